@@ -1,0 +1,24 @@
+namespace DorneLix.TableMetaInfo
+{
+	public class ActivityGiftAwardConfigMeta
+	{
+		/// <summary>
+		/// Packs id into the low 16 bits and sub_id above it. Example: (3, 4) gives 0x00040003.
+		/// </summary>
+		public static int get_map_key(int id,int sub_id)
+		{
+			int tmp_map_key = 0;
+			int tmp_offset = 0;
+
+			id <<= tmp_offset;
+			tmp_map_key |= id;
+			tmp_offset += 16;
+
+			sub_id <<= tmp_offset;
+			tmp_map_key |= sub_id;
+			tmp_offset += 16;
+
+			return tmp_map_key ;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+namespace DorneLix.TableMetaInfo
+{
+	public class ActivityPayConfigMeta
+	{
+		/// <summary>
+		/// Packs id into the low 16 bits and index above it. Example: (9, 2) gives 0x00020009.
+		/// </summary>
+		public static int get_map_key(int id,int index)
+		{
+			int tmp_map_key = 0;
+			int tmp_offset = 0;
+
+			id <<= tmp_offset;
+			tmp_map_key |= id;
+			tmp_offset += 16;
+
+			index <<= tmp_offset;
+			tmp_map_key |= index;
+			tmp_offset += 16;
+
+			return tmp_map_key ;
+		}
+	}
+}

@@ -1,0 +1,2 @@
+namespace DorneLix.Adam.Motion {
+}

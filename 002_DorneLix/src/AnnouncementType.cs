@@ -1,0 +1,8 @@
+/// <summary>
+/// Values are implicit, so Game is 0 and System is 1.
+/// </summary>
+public enum AnnouncementType
+{
+	Game,
+	System
+}

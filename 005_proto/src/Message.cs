@@ -1,0 +1,641 @@
+using ProtoBuf;
+
+namespace proto
+{
+    /// <summary>
+    /// These constants travel with the other enums, but nothing in them is checked on the wire. A
+    /// length or star limit applies only where code reads it, so both client and server must be
+    /// changed together.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"ConstDefine")]
+    public enum ConstDefine
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"MAX_TEST", Value=3)]
+        MAX_TEST = 3,
+        
+        /// <summary>
+        /// A stage star count runs from 0 to this value. AwardSourceType gives one first-time
+        /// source per star, STAR_1 to STAR_3, so raising this also needs new award sources.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"MAX_STAGE_STAR_NUM", Value=3)]
+        MAX_STAGE_STAR_NUM = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PLAYER_NAME_LEN", Value=16)]
+        PLAYER_NAME_LEN = 16
+    }
+    
+    /// <summary>
+    /// The Name and Value in each ProtoEnumAttribute are what protobuf-net writes and matches on.
+    /// Renaming the C# member is harmless, but changing either attribute argument breaks agreement
+    /// with the other side. When protobuf-net reads a number it has no member for, it fails, so a
+    /// new value must reach both client and server before either sends it.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"BattleType")]
+    public enum BattleType
+    {        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PVE", Value=0)]
+        PVE = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PVP", Value=1)]
+        PVP = 1
+    }
+    
+    /// <summary>
+    /// Four player slots, 0 to 3, come before the non-player sides. Inserting a fifth player would
+    /// shift MONSTER and TRAP and change their wire numbers.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"BattleCamp")]
+    public enum BattleCamp
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PLAYER0", Value=0)]
+        PLAYER0 = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PLAYER1", Value=1)]
+        PLAYER1 = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PLAYER2", Value=2)]
+        PLAYER2 = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PLAYER3", Value=3)]
+        PLAYER3 = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"MONSTER", Value=4)]
+        MONSTER = 4,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"TRAP", Value=5)]
+        TRAP = 5
+    }
+    
+    /// <summary>
+    /// The numbers are an ordinal, not a head count: BATTLE_TEAM_4 is 2, not 4. Do not use the
+    /// value as a player count.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"BattlePlayerCntType")]
+    public enum BattlePlayerCntType
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_SINGLE", Value=0)]
+        BATTLE_SINGLE = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_TEAM_2", Value=1)]
+        BATTLE_TEAM_2 = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_TEAM_4", Value=2)]
+        BATTLE_TEAM_4 = 2
+    }
+    
+    /// <summary>
+    /// INVALID is -1 so that it stays apart from FAIL, which is 0. A field that is never set reads
+    /// as 0, which is FAIL, not INVALID. Negative values cost ten bytes each as protobuf varints.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"BattleResultType")]
+    public enum BattleResultType
+    {        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_RESULT_INVALID", Value=-1)]
+        BATTLE_RESULT_INVALID = -1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_RESULT_FAIL", Value=0)]
+        BATTLE_RESULT_FAIL = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_RESULT_VICTORY", Value=1)]
+        BATTLE_RESULT_VICTORY = 1,
+        
+        /// <summary>
+        /// CLOSE and UNAUTH sit after VICTORY, so a test like "value &gt; FAIL" does not mean the
+        /// battle was won.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_RESULT_CLOSE", Value=2)]
+        BATTLE_RESULT_CLOSE = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_RESULT_UNAUTH", Value=3)]
+        BATTLE_RESULT_UNAUTH = 3
+    }
+    
+    /// <summary>
+    /// BATTLE_VICTORY_CONDITION_NUM is a count and not a condition. It equals the number of real
+    /// members, 0 to 8. It must stay last and be raised by one for each new condition, or arrays
+    /// sized by it will be too short.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"BattleVictoryConditionType")]
+    public enum BattleVictoryConditionType
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_VICTORY_KILL_MONSTER_ALL", Value=0)]
+        BATTLE_VICTORY_KILL_MONSTER_ALL = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_VICTORY_KILL_MONSTER_GROUP", Value=1)]
+        BATTLE_VICTORY_KILL_MONSTER_GROUP = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_VICTORY_OPEN_ALL_CHEST", Value=2)]
+        BATTLE_VICTORY_OPEN_ALL_CHEST = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_VICTORY_TIME_LIMIT", Value=3)]
+        BATTLE_VICTORY_TIME_LIMIT = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_VICTORY_SPECIAL_NPC_SURVIVE", Value=4)]
+        BATTLE_VICTORY_SPECIAL_NPC_SURVIVE = 4,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_VICTORY_HERO_SURVIVE_N", Value=5)]
+        BATTLE_VICTORY_HERO_SURVIVE_N = 5,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_VICTORY_VICTORY_ALL_HERO_DEAD", Value=6)]
+        BATTLE_VICTORY_VICTORY_ALL_HERO_DEAD = 6,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_VICTORY_VICTORY_TIME_LIMIT", Value=7)]
+        BATTLE_VICTORY_VICTORY_TIME_LIMIT = 7,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_VICTORY_KILL_MONSTER_GROUP_UI", Value=8)]
+        BATTLE_VICTORY_KILL_MONSTER_GROUP_UI = 8,
+
+        /// <summary>
+        /// This must stay equal to the highest real condition plus one. For example, 8 + 1 gives 9.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name = @"BATTLE_VICTORY_CONDITION_NUM", Value = 9)]
+        BATTLE_VICTORY_CONDITION_NUM = 9
+    }
+    
+    /// <summary>
+    /// CHAT_INVALID and CHAT_MAX bracket the real channels. A valid channel lies in the range
+    /// INVALID &lt; value &lt; MAX, which is 0 to 4. A new channel goes before CHAT_MAX, and
+    /// CHAT_MAX is raised to match.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"ChatType")]
+    public enum ChatType
+    {        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"CHAT_INVALID", Value=-1)]
+        CHAT_INVALID = -1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"CHAT_WORLD", Value=0)]
+        CHAT_WORLD = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"CHAT_PRIVATE", Value=1)]
+        CHAT_PRIVATE = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"CHAT_SYSTEM", Value=2)]
+        CHAT_SYSTEM = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"CHAT_UNION", Value=3)]
+        CHAT_UNION = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"CHAT_TEAM", Value=4)]
+        CHAT_TEAM = 4,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"CHAT_MAX", Value=5)]
+        CHAT_MAX = 5
+    }
+    
+    /// <summary>
+    /// The values from 1 to 4 are ordered by stage-first events. STAR_n is FIRST_FINISH + n, so
+    /// STAR_2 is 1 + 2 = 3. Code that computes the source from a star count depends on this
+    /// spacing.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"AwardSourceType")]
+    public enum AwardSourceType
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_COMMON", Value=0)]
+        AWARD_SOURCE_COMMON = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_STAGE_FIRST_FINISH", Value=1)]
+        AWARD_SOURCE_STAGE_FIRST_FINISH = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_STAGE_FIRST_STAR_1", Value=2)]
+        AWARD_SOURCE_STAGE_FIRST_STAR_1 = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_STAGE_FIRST_STAR_2", Value=3)]
+        AWARD_SOURCE_STAGE_FIRST_STAR_2 = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_STAGE_FIRST_STAR_3", Value=4)]
+        AWARD_SOURCE_STAGE_FIRST_STAR_3 = 4,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_STAGE_RANDOM", Value=5)]
+        AWARD_SOURCE_STAGE_RANDOM = 5,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_ARENA_FIRST_RANK", Value=6)]
+        AWARD_SOURCE_ARENA_FIRST_RANK = 6,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_GUILD_MISSION_EVENT", Value=7)]
+        AWARD_SOURCE_GUILD_MISSION_EVENT = 7,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_GUILD_MISSION_SPECIAL", Value=8)]
+        AWARD_SOURCE_GUILD_MISSION_SPECIAL = 8,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_BOX_OPEN", Value=9)]
+        AWARD_SOURCE_BOX_OPEN = 9
+    }
+    
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"ArenaLineUpType")]
+    public enum ArenaLineUpType
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ARENA_LINEUP_DEFEND", Value=0)]
+        ARENA_LINEUP_DEFEND = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ARENA_LINEUP_ATTACK", Value=1)]
+        ARENA_LINEUP_ATTACK = 1
+    }
+    
+    /// <summary>
+    /// DISABLE is 0, so an activity whose state was never sent reads as disabled.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"ActivityStateFlag")]
+    public enum ActivityStateFlag
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ASF_DISABLE", Value=0)]
+        ASF_DISABLE = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ASF_ENABLE", Value=1)]
+        ASF_ENABLE = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ASF_FINISH", Value=2)]
+        ASF_FINISH = 2
+    }
+    
+    /// <summary>
+    /// These are slot indexes into per-activity counter arrays, so many members share a number. For
+    /// example, DailySign, RoyalDailySign, EnergyPresent, Pit, Gift and others all use 0. A value
+    /// only has meaning together with the activity it belongs to. Converting a number back to a
+    /// member name gives whichever alias comes first, so log or switch on the number, not the name.
+    /// Duplicate values are legal here because each alias has its own ProtoEnumAttribute Name.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"ActivityCounterDefine")]
+    public enum ActivityCounterDefine
+    {        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DailySignCounterIndex_AwardFlags", Value=0)]
+        DailySignCounterIndex_AwardFlags = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DailySignCounterIndex_SignTimes", Value=1)]
+        DailySignCounterIndex_SignTimes = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DailySignCounterIndex_LastSignTime", Value=2)]
+        DailySignCounterIndex_LastSignTime = 2,
+
+        [global::ProtoBuf.ProtoEnumAttribute(Name = @"RoyalDailySignCounterIndex_AwardFlags", Value = 0)]
+        RoyalDailySignCounterIndex_AwardFlags = 0,
+
+        [global::ProtoBuf.ProtoEnumAttribute(Name = @"RoyalDailySignCounterIndex_SignTimes", Value = 1)]
+        RoyalDailySignCounterIndex_SignTimes = 1,
+
+        [global::ProtoBuf.ProtoEnumAttribute(Name = @"RoyalDailySignCounterIndex_DailyCharge", Value = 2)]
+        RoyalDailySignCounterIndex_DailyCharge = 2,
+
+        [global::ProtoBuf.ProtoEnumAttribute(Name = @"RoyalDailySignCounterIndex_DailySignState", Value = 3)]
+        RoyalDailySignCounterIndex_DailySignState = 3,
+
+        [global::ProtoBuf.ProtoEnumAttribute(Name = @"RoyalDailySignCounterIndex_LastResetStateTime", Value = 4)]
+        RoyalDailySignCounterIndex_LastResetStateTime = 4,
+
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"EnergyPresentCounterIndex_AwardFlags", Value=0)]
+        EnergyPresentCounterIndex_AwardFlags = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PitCounterIndex_LastResetTime", Value=0)]
+        PitCounterIndex_LastResetTime = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PitCounterIndex_GateFinish", Value=1)]
+        PitCounterIndex_GateFinish = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PitCounterIndex_GatePatrol", Value=2)]
+        PitCounterIndex_GatePatrol = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PitCounterIndex_GatePatrolTimes", Value=3)]
+        PitCounterIndex_GatePatrolTimes = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PitCounterIndex_VipGatePatrolTimes", Value=4)]
+        PitCounterIndex_VipGatePatrolTimes = 4,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"GiftCounterIndex_AwardFlags", Value=0)]
+        GiftCounterIndex_AwardFlags = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"GiftCounterIndex_SubCounterValue", Value=1)]
+        GiftCounterIndex_SubCounterValue = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"GiftCounterIndex_TimeGiftFlags", Value=2)]
+        GiftCounterIndex_TimeGiftFlags = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ChargeReturnCounterIndex_SyncFlag", Value=0)]
+        ChargeReturnCounterIndex_SyncFlag = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ChargeReturnCounterIndex_SyncTotalCharge", Value=1)]
+        ChargeReturnCounterIndex_SyncTotalCharge = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ChargeReturnCounterIndex_AwardFlag", Value=2)]
+        ChargeReturnCounterIndex_AwardFlag = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ChargeReturnCounterIndex_CanAwardFlag", Value=3)]
+        ChargeReturnCounterIndex_CanAwardFlag = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"FirstChargeCounterIndex_ChargeFlag", Value=0)]
+        FirstChargeCounterIndex_ChargeFlag = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"FirstChargeCounterIndex_AwardFlag", Value=1)]
+        FirstChargeCounterIndex_AwardFlag = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"GoldMineCounterIndex_AwardID", Value=0)]
+        GoldMineCounterIndex_AwardID = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"GoldMineCounterIndex_BuyFlag", Value=1)]
+        GoldMineCounterIndex_BuyFlag = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BarrelCounterIndex_NextJoinTime", Value=0)]
+        BarrelCounterIndex_NextJoinTime = 0,
+        
+        /// <summary>
+        /// History is 9 and Today is 8, so they are listed out of numeric order. Slots 1 to 7 of
+        /// this activity are not named here, and Diff takes slot 0.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"HolyCounterIndex_TopScore_History", Value=9)]
+        HolyCounterIndex_TopScore_History = 9,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"HolyCounterIndex_TopScore_Today", Value=8)]
+        HolyCounterIndex_TopScore_Today = 8,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"HolyCounterIndex_Diff", Value=0)]
+        HolyCounterIndex_Diff = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_CurHeroIndex", Value=0)]
+        KinglyOrderCounterIndex_CurHeroIndex = 0,
+        
+        /// <summary>
+        /// Need-item slots start at 1 and state slots at 2. With Count 3, that leaves slots 1 to 6
+        /// free before SelectItemIndex_Begin at 7, which is room for three entries of two slots
+        /// each.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_NeedItemIndex_Begin", Value=1)]
+        KinglyOrderCounterIndex_NeedItemIndex_Begin = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_NeedItemState_Begin", Value=2)]
+        KinglyOrderCounterIndex_NeedItemState_Begin = 2,
+        
+        /// <summary>
+        /// Max is 2 and Count is 3 in this group. They are separate constants and are not
+        /// interchangeable, so read each where it is used.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_NeedItem_Max", Value=2)]
+        KinglyOrderCounterIndex_NeedItem_Max = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_NeedItem_Count", Value=3)]
+        KinglyOrderCounterIndex_NeedItem_Count = 3,
+        
+        /// <summary>
+        /// The select-item range is Begin 7 with Count 4, covering slots 7 to 10. AwardLevel
+        /// follows directly at 11.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_SelectItemIndex_Begin", Value=7)]
+        KinglyOrderCounterIndex_SelectItemIndex_Begin = 7,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_SelectItem_Count", Value=4)]
+        KinglyOrderCounterIndex_SelectItem_Count = 4,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_AwardLevel", Value=11)]
+        KinglyOrderCounterIndex_AwardLevel = 11,
+        
+        /// <summary>
+        /// The award-level range is Begin 12 with Count 10, covering slots 12 to 21.
+        /// Success_Help_Times takes the next slot, 22. Growing either count means moving every
+        /// later slot, up to CurRefreshCount at 26.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_GetAwardLevel_Begin", Value=12)]
+        KinglyOrderCounterIndex_GetAwardLevel_Begin = 12,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_GetAwardLevel_Count", Value=10)]
+        KinglyOrderCounterIndex_GetAwardLevel_Count = 10,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_Success_Help_Times", Value=22)]
+        KinglyOrderCounterIndex_Success_Help_Times = 22,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_Can_Award_Count", Value=23)]
+        KinglyOrderCounterIndex_Can_Award_Count = 23,
+
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_Has_Award_Count", Value=24)]
+        KinglyOrderCounterIndex_Has_Award_Count = 24,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_CurCompleteCount", Value=25)]
+        KinglyOrderCounterIndex_CurCompleteCount = 25,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"KinglyOrderCounterIndex_CurRefreshCount", Value=26)]
+        KinglyOrderCounterIndex_CurRefreshCount = 26,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"TimeStoreCounterIndex_RefreshTimes", Value=0)]
+        TimeStoreCounterIndex_RefreshTimes = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"TimeStoreCounterIndex_NextRefreshTime", Value=1)]
+        TimeStoreCounterIndex_NextRefreshTime = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"TimeStoreCounterIndex_BuyFlags", Value=2)]
+        TimeStoreCounterIndex_BuyFlags = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"TimeStoreCounterIndex_CheckRefreshTime", Value=3)]
+        TimeStoreCounterIndex_CheckRefreshTime = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"TimeStoreCounterIndex_ManualOpenTime", Value=4)]
+        TimeStoreCounterIndex_ManualOpenTime = 4,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"LevelRankCounterIndex_Award_Count", Value=0)]
+        LevelRankCounterIndex_Award_Count = 0,
+        
+        /// <summary>
+        /// This marks only where the state slots begin. Their number is not given here, and
+        /// Award_Count in slot 0 may be what bounds it.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"LevelRankCounterIndex_State_Begin", Value=1)]
+        LevelRankCounterIndex_State_Begin = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"RoyalStoreCounterIndex_NextOpenID", Value=0)]
+        RoyalStoreCounterIndex_NextOpenID = 0,
+        
+        /// <summary>
+        /// The Info slots are 1 to 3. Info_Max equals the last info slot, 3, and not a count of
+        /// slots. MaxOpenCount is also 3 but is a separate limit.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"RoyalStoreCounterIndex_Info_ID", Value=1)]
+        RoyalStoreCounterIndex_Info_ID = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"RoyalStoreCounterIndex_Info_ManualOpenTime", Value=2)]
+        RoyalStoreCounterIndex_Info_ManualOpenTime = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"RoyalStoreCounterIndex_Info_BuyFlags", Value=3)]
+        RoyalStoreCounterIndex_Info_BuyFlags = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"RoyalStoreCounterIndex_Info_Max", Value=3)]
+        RoyalStoreCounterIndex_Info_Max = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"RoyalStoreCounterIndex_MaxOpenCount", Value=3)]
+        RoyalStoreCounterIndex_MaxOpenCount = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ChargeCounterIndex_TotalChargeNum", Value=0)]
+        ChargeCounterIndex_TotalChargeNum = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"ChargeCounterIndex_AwardFlag", Value=1)]
+        ChargeCounterIndex_AwardFlag = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PayCounterIndex_TotalPayNum", Value=0)]
+        PayCounterIndex_TotalPayNum = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"PayCounterIndex_AwardFlag", Value=1)]
+        PayCounterIndex_AwardFlag = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawCounterIndex_NextFreeTime", Value=0)]
+        DrawCounterIndex_NextFreeTime = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawCounterIndex_Count", Value=1)]
+        DrawCounterIndex_Count = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawCounterIndex_Point", Value=2)]
+        DrawCounterIndex_Point = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawCounterIndex_PointAwardFlag", Value=3)]
+        DrawCounterIndex_PointAwardFlag = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawCounterIndex_OpenPoint", Value=4)]
+        DrawCounterIndex_OpenPoint = 4,
+        
+        /// <summary>
+        /// Slots 5 and 6 count single draws and ten-draws apart from each other. DrawType uses 0
+        /// and 1 for the same two kinds, but those numbers are not slot indexes.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawCounterIndex_OneDrawTimes", Value=5)]
+        DrawCounterIndex_OneDrawTimes = 5,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawCounterIndex_TenDrawTimes", Value=6)]
+        DrawCounterIndex_TenDrawTimes = 6,
+        
+        /// <summary>
+        /// Only slots 2 and 9 of this activity are named. Other slots of the same array are outside
+        /// this enum.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"Activity3V3CounterIndex_JoinTimes", Value=2)]
+        Activity3V3CounterIndex_JoinTimes = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"Activity3V3CounterIndex_SteakTime", Value=9)]
+        Activity3V3CounterIndex_SteakTime = 9,
+        
+        /// <summary>
+        /// WorldBoss starts at slot 1 and skips slot 2. Slots 0 and 2 are not named here.
+        /// </summary>
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"WorldBossCounterIndex_AwardFlag", Value=1)]
+        WorldBossCounterIndex_AwardFlag = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"WorldBossCounterIndex_BeforeRank", Value=3)]
+        WorldBossCounterIndex_BeforeRank = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"WorldBossCounterIndex_AfterRank", Value=4)]
+        WorldBossCounterIndex_AfterRank = 4,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"WorldBossCounterIndex_BattleStartTime", Value=5)]
+        WorldBossCounterIndex_BattleStartTime = 5,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"TeamPVECounterIndex_FirstWinPerDay", Value=9)]
+        TeamPVECounterIndex_FirstWinPerDay = 9
+    }
+    
+    /// <summary>
+    /// INVALID is 0, so a box with no state set reads as invalid. The DIAMOND pair, 4 and 5,
+    /// mirrors NOT_DRAW and ALREADY_DRAW, 1 and 3. A check for "already drawn" has to test both 3
+    /// and 5.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"BarrelAwardState")]
+    public enum BarrelAwardState
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BARRELAWARDSTATE_INVALID", Value=0)]
+        BARRELAWARDSTATE_INVALID = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BARRELAWARDSTATE_NOT_DRAW", Value=1)]
+        BARRELAWARDSTATE_NOT_DRAW = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BARRELAWARDSTATE_NOT_DRAW_FAKE", Value=2)]
+        BARRELAWARDSTATE_NOT_DRAW_FAKE = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BARRELAWARDSTATE_ALREADY_DRAW", Value=3)]
+        BARRELAWARDSTATE_ALREADY_DRAW = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BARRELAWARDSTATE_NOT_DRAW_DIAMOND", Value=4)]
+        BARRELAWARDSTATE_NOT_DRAW_DIAMOND = 4,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BARRELAWARDSTATE_ALREADY_DRAW_DIAMOND", Value=5)]
+        BARRELAWARDSTATE_ALREADY_DRAW_DIAMOND = 5
+    }
+    
+    /// <summary>
+    /// Value 1 is skipped. A 1 on the wire matches no member, and protobuf-net fails on it.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"AutoMatchState")]
+    public enum AutoMatchState
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"kMatchNone", Value=0)]
+        kMatchNone = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"kMatchingUser", Value=2)]
+        kMatchingUser = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"kMatchingEnemy", Value=3)]
+        kMatchingEnemy = 3
+    }
+    
+    /// <summary>
+    /// States rise from NONE to UNLOCK in order 0 to 3, so code may compare them as ordered steps.
+    /// A new state placed between them would change that order.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"AwardBoxState")]
+    public enum AwardBoxState
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARDBOX_STATE_NONE", Value=0)]
+        AWARDBOX_STATE_NONE = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARDBOX_STATE_LOCK", Value=1)]
+        AWARDBOX_STATE_LOCK = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARDBOX_STATE_COUNTING", Value=2)]
+        AWARDBOX_STATE_COUNTING = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARDBOX_STATE_UNLOCK", Value=3)]
+        AWARDBOX_STATE_UNLOCK = 3
+    }
+    
+    /// <summary>
+    /// INVALID and MAX bracket the real kinds, 0 to 3. A new kind goes before BUIT_MAX, and
+    /// BUIT_MAX is raised to match.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"BasicUserInfoType")]
+    public enum BasicUserInfoType
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BUIT_INVALID", Value=-1)]
+        BUIT_INVALID = -1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BUIT_OTHER", Value=0)]
+        BUIT_OTHER = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BUIT_FRIEND", Value=1)]
+        BUIT_FRIEND = 1,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BUIT_GUILD", Value=2)]
+        BUIT_GUILD = 2,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BUIT_TEAM", Value=3)]
+        BUIT_TEAM = 3,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BUIT_MAX", Value=4)]
+        BUIT_MAX = 4
+    }
+    
+    /// <summary>
+    /// The value is an index and not the number of draws. DrawType_10Draw is 1, so use the name's
+    /// meaning, ten draws, rather than the value.
+    /// </summary>
+    [global::ProtoBuf.ProtoContractAttribute(Name=@"DrawType")]
+    public enum DrawType
+    {
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawType_1Draw", Value=0)]
+        DrawType_1Draw = 0,
+        
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawType_10Draw", Value=1)]
+        DrawType_10Draw = 1
+    }
+}

@@ -1,0 +1,9 @@
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+namespace DorneLix
+{
+    public sealed partial class Serializer : TypeModel
+    {
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+
+namespace DorneLix
+{
+    public sealed partial class Serializer
+    {
+        #region proto.GoblinStoreItemInfo
+        /// <summary>
+        /// Fields are written in ascending number order. Each is written only when its Specified
+        /// flag is set, so an unset field is absent rather than sent as zero.
+        /// </summary>
+        private static void Write(proto.GoblinStoreItemInfo obj, ProtoBuf.ProtoWriter dest)
+        {
+            Type expected = typeof(proto.GoblinStoreItemInfo);
+            // Requires an exact type match, so an instance of a subclass throws instead of being
+            // written as this type.
+            if (obj.GetType() != expected) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(expected, obj.GetType());
+            if (obj.grid_idSpecified)
+            {
+                uint tmp = obj.grid_id;
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
+            }
+            if (obj.idSpecified)
+            {
+                int tmp = obj.id;
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
+            }
+            if (obj.sub_idSpecified)
+            {
+                int tmp = obj.sub_id;
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
+            }
+            if (obj.can_buySpecified)
+            {
+                bool tmp = obj.can_buy;
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(tmp, dest);
+            }
+            // Unknown fields kept from an earlier read are written back after the known ones. A
+            // message passed through therefore keeps fields this build does not know.
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
+        }
+
+        /// <summary>
+        /// Reads until ReadFieldHeader returns 0, which marks the end of this message or sub-item.
+        /// value may be null. The instance is then created on first use and registered with
+        /// NoteObject before its fields are set.
+        /// </summary>
+        private static proto.GoblinStoreItemInfo Read(proto.GoblinStoreItemInfo value, ProtoBuf.ProtoReader source)
+        {
+            int fieldNumber;
+            while ((fieldNumber = source.ReadFieldHeader()) > 0)
+            {
+                switch (fieldNumber)
+                {
+                    case 1:
+                        {
+                            if ((object)value == null)
+                            {
+                                proto.GoblinStoreItemInfo val = new proto.GoblinStoreItemInfo();
+                                ProtoBuf.ProtoReader.NoteObject(val, source);
+                                value = val;
+                            }
+                            uint old = source.ReadUInt32();
+                            value.grid_id = old;
+                            // Setting the flag marks the field as present, so a zero read from the
+                            // wire is still written back later.
+                            value.grid_idSpecified = true;
+                        }
+                        continue;
+                    case 2:
+                        {
+                            if ((object)value == null)
+                            {
+                                proto.GoblinStoreItemInfo val = new proto.GoblinStoreItemInfo();
+                                ProtoBuf.ProtoReader.NoteObject(val, source);
+                                value = val;
+                            }
+                            int old = source.ReadInt32();
+                            value.id = old;
+                            value.idSpecified = true;
+                        }
+                        continue;
+                    case 3:
+                        {
+                            if ((object)value == null)
+                            {
+                                proto.GoblinStoreItemInfo val = new proto.GoblinStoreItemInfo();
+                                ProtoBuf.ProtoReader.NoteObject(val, source);
+                                value = val;
+                            }
+                            int old = source.ReadInt32();
+                            value.sub_id = old;
+                            value.sub_idSpecified = true;
+                        }
+                        continue;
+                    case 4:
+                        {
+                            if ((object)value == null)
+                            {
+                                proto.GoblinStoreItemInfo val = new proto.GoblinStoreItemInfo();
+                                ProtoBuf.ProtoReader.NoteObject(val, source);
+                                value = val;
+                            }
+                            bool old = source.ReadBoolean();
+                            value.can_buy = old;
+                            value.can_buySpecified = true;
+                        }
+                        continue;
+                    default:
+                        {
+                            if ((object)value == null)
+                            {
+                                proto.GoblinStoreItemInfo val = new proto.GoblinStoreItemInfo();
+                                ProtoBuf.ProtoReader.NoteObject(val, source);
+                                value = val;
+                            }
+                            // Fields with unrecognised numbers are stored on the object as
+                            // extension data instead of being dropped.
+                            source.AppendExtensionData(value);
+                        }
+                        continue;
+                }
+            }
+            // An empty payload still yields a new instance, never null.
+            if ((object)value == null)
+            {
+                proto.GoblinStoreItemInfo val = new proto.GoblinStoreItemInfo();
+                ProtoBuf.ProtoReader.NoteObject(val, source);
+                value = val;
+            }
+            return value;
+        }
+        #endregion
+    }
+}

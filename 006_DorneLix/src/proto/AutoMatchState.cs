@@ -1,0 +1,12 @@
+namespace proto
+{
+    /// <summary>
+    /// Value 1 is not defined. A raw 1 on the wire is rejected, like any other undefined number.
+    /// </summary>
+    public enum AutoMatchState
+    {
+        AUTO_MATCH_STATE_NONE = 0,
+        AUTO_MATCH_STATE_MATCHING = 2,
+        AUTO_MATCH_STATE_NEED_ACCEPT = 3
+    }
+}

@@ -1,0 +1,694 @@
+namespace table
+{
+  /// <summary>
+  /// The Value numbers are what goes on the wire. Renumbering a member changes how data already
+  /// stored or sent is read, while renaming it only affects the schema name.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"HeroDrawPkgId")]
+  public enum HeroDrawPkgId
+    {
+            
+    /// <summary>
+    /// Zero is the default that comes back when the field is absent, so HeroPkg_Invalid doubles as
+    /// "not set".
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"HeroPkg_Invalid", Value = 0)]
+    HeroPkg_Invalid = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HeroPkg_Normal", Value = 1)]
+    HeroPkg_Normal = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HeroPkg_Medium", Value = 2)]
+    HeroPkg_Medium = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HeroPkg_High", Value = 3)]
+    HeroPkg_High = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HeroPkg_ItemNormal", Value = 4)]
+    HeroPkg_ItemNormal = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HeroPkg_ItemMedium", Value = 5)]
+    HeroPkg_ItemMedium = 5,
+            
+    /// <summary>
+    /// HeroPkg_Max is 18 while the highest named package is 5, so 6..17 have no name here. A loop
+    /// or array bounded by HeroPkg_Max covers those unnamed ids too, and they can still arrive as
+    /// plain integers.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"HeroPkg_Max", Value = 18)]
+    HeroPkg_Max = 18
+  }
+  
+  /// <summary>
+  /// PRO_INVALID is -1, so a HeroClass field that is never set reads back as 0, which is PRO_ROGUE,
+  /// not as invalid. Code that needs to spot a missing class cannot rely on the default value.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"HeroClass")]
+  public enum HeroClass
+    {
+            
+    /// <summary>
+    /// Negative enum values go on the wire as ten-byte varints in protocol buffers. The value must
+    /// stay -1 on both ends, or old data will read as a different class.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"PRO_INVALID", Value = -1)]
+    PRO_INVALID = -1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PRO_ROGUE", Value = 0)]
+    PRO_ROGUE = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PRO_WARRIOR", Value = 1)]
+    PRO_WARRIOR = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PRO_PALADIN", Value = 2)]
+    PRO_PALADIN = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PRO_MAGE", Value = 3)]
+    PRO_MAGE = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PRO_PRIEST", Value = 4)]
+    PRO_PRIEST = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PRO_HUNTER", Value = 5)]
+    PRO_HUNTER = 5,
+            
+    /// <summary>
+    /// HERO_CLASS_NUM and PRO_MONSTER share the value 6. They are aliases, so a switch cannot have
+    /// a case for both, and turning 6 back into a name gives only one of them. HERO_CLASS_NUM
+    /// counts the playable classes 0..5, so a per-class array sized by it has no slot for monsters.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_CLASS_NUM", Value = 6)]
+    HERO_CLASS_NUM = 6,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PRO_MONSTER", Value = 6)]
+    PRO_MONSTER = 6,
+            
+    /// <summary>
+    /// CLASS_NUM is 7, which counts the playable classes plus PRO_MONSTER. Arrays sized by it are
+    /// one slot larger than ones sized by HERO_CLASS_NUM, so don't swap the two.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"CLASS_NUM", Value = 7)]
+    CLASS_NUM = 7
+  }
+  
+  /// <summary>
+  /// HERO_FATE_ONE is 0 and is what an unset field reads as.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"HeroFateType")]
+  public enum HeroFateType
+    {
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_FATE_ONE", Value = 0)]
+    HERO_FATE_ONE = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_FATE_MANY", Value = 1)]
+    HERO_FATE_MANY = 1
+  }
+  
+  /// <summary>
+  /// These values are sent over the network as integers. A new source gets the next free number so
+  /// that existing values keep their meaning.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"FriendnessSourceType")]
+  public enum FriendnessSourceType
+    {
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FRIENDNESS_SOURCE_TEAM_PVP", Value = 0)]
+    FRIENDNESS_SOURCE_TEAM_PVP = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FRIENDNESS_SOURCE_TEAM_PVE", Value = 1)]
+    FRIENDNESS_SOURCE_TEAM_PVE = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FRIENDNESS_SOURCE_PRESENT_ENERGY", Value = 2)]
+    FRIENDNESS_SOURCE_PRESENT_ENERGY = 2
+  }
+  
+  /// <summary>
+  /// EXPEDITIONEVENT_BLANK is 0, so an event that was never set reads as blank, not as an award or
+  /// a hero death.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"ExpeditionEventType")]
+  public enum ExpeditionEventType
+    {
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"EXPEDITIONEVENT_BLANK", Value = 0)]
+    EXPEDITIONEVENT_BLANK = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"EXPEDITIONEVENT_AWARD", Value = 1)]
+    EXPEDITIONEVENT_AWARD = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"EXPEDITIONEVENT_HERO_DIE", Value = 2)]
+    EXPEDITIONEVENT_HERO_DIE = 2
+  }
+  
+  /// <summary>
+  /// HERO_ATTR_TARGET_ALL is 0, so an attribute bonus with no target set reads as applying to every
+  /// hero.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"HeroAttrTargetType")]
+  public enum HeroAttrTargetType
+    {
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_ATTR_TARGET_ALL", Value = 0)]
+    HERO_ATTR_TARGET_ALL = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_ATTR_TARGET_OCCUPATION", Value = 1)]
+    HERO_ATTR_TARGET_OCCUPATION = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_ATTR_TARGET_ELEMENT", Value = 2)]
+    HERO_ATTR_TARGET_ELEMENT = 2
+  }
+  
+  /// <summary>
+  /// GUILD_MISSION_SPEC_OCCUPATION is 0, so a condition with no type set reads as an occupation
+  /// condition.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"GuildMissionSpecialConditionType")]
+  public enum GuildMissionSpecialConditionType
+    {
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_MISSION_SPEC_OCCUPATION", Value = 0)]
+    GUILD_MISSION_SPEC_OCCUPATION = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_MISSION_SPEC_RACE", Value = 1)]
+    GUILD_MISSION_SPEC_RACE = 1
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name = @"GuidePoint")]
+  public enum GuidePoint
+    {
+            
+    /// <summary>
+    /// GP_INVALID is -1 so that no real guide point defaults to it. An unset field still reads as
+    /// 0, which is GP_PVE_FINISH.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_INVALID", Value = -1)]
+    GP_INVALID = -1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_PVE_FINISH", Value = 0)]
+    GP_PVE_FINISH = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_DRAWCARD", Value = 1)]
+    GP_DRAWCARD = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_LINEUP", Value = 2)]
+    GP_LINEUP = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_PVE_AWARD", Value = 3)]
+    GP_PVE_AWARD = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_HERO_TALENT", Value = 4)]
+    GP_HERO_TALENT = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_HERO_AWAKE", Value = 5)]
+    GP_HERO_AWAKE = 5,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_ITEM_USE_HERO_EXP", Value = 6)]
+    GP_ITEM_USE_HERO_EXP = 6,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_3V3_FINISH", Value = 7)]
+    GP_3V3_FINISH = 7,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_CALL_HERO", Value = 8)]
+    GP_CALL_HERO = 8,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_EQUIP_STRENGTHEN", Value = 9)]
+    GP_EQUIP_STRENGTHEN = 9,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_GUILD_APPLY", Value = 10)]
+    GP_GUILD_APPLY = 10,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_DEMO_3V3_FINISH", Value = 11)]
+    GP_DEMO_3V3_FINISH = 11,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_AWARD_BOX_GEN", Value = 12)]
+    GP_AWARD_BOX_GEN = 12,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_AWARD_BOX_BEGINCOUNTING", Value = 13)]
+    GP_AWARD_BOX_BEGINCOUNTING = 13,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_AWARD_BOX_OPEN", Value = 14)]
+    GP_AWARD_BOX_OPEN = 14,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_SECTION_UNLOCK", Value = 15)]
+    GP_SECTION_UNLOCK = 15,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_PVE_SWEEP_FINISH", Value = 16)]
+    GP_PVE_SWEEP_FINISH = 16,
+            
+    /// <summary>
+    /// GP_MAX equals the number of guide points 0..16. A new point has to take the value 17, and
+    /// GP_MAX must then move up, or tables sized by it will be one entry short.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"GP_MAX", Value = 17)]
+    GP_MAX = 17
+  }
+  
+  /// <summary>
+  /// The values here are sparse and not in order (26, 27, 11), so this enum cannot be used as an
+  /// array index or looped over by range. Zero has no name, so an unset field reads as a value no
+  /// member matches.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"GuideID")]
+  public enum GuideID
+    {
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUIDE_3V3_MAIN", Value = 26)]
+    GUIDE_3V3_MAIN = 26,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUIDE_DEMO_3V3", Value = 27)]
+    GUIDE_DEMO_3V3 = 27,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUIDE_GUIDE_APPLY", Value = 11)]
+    GUIDE_GUIDE_APPLY = 11
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name = @"HeroRace")]
+  public enum HeroRace
+    {
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_RACE_HUMAN", Value = 0)]
+    HERO_RACE_HUMAN = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_RACE_GOBLIN", Value = 1)]
+    HERO_RACE_GOBLIN = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_RACE_ELF", Value = 2)]
+    HERO_RACE_ELF = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_RACE_ORC", Value = 3)]
+    HERO_RACE_ORC = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_RACE_UNDEAD", Value = 4)]
+    HERO_RACE_UNDEAD = 4,
+            
+    /// <summary>
+    /// HERO_RACE_NUM is the count of races 0..4 and is meant for sizing, not as a race. A new race
+    /// goes in before it, and the count goes up by one.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_RACE_NUM", Value = 5)]
+    HERO_RACE_NUM = 5
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name = @"EquipItemType")]
+  public enum EquipItemType
+    {
+            
+    /// <summary>
+    /// EQUIPITEMTYPE_INVALID is -1, so an unset slot field reads as 0, which is
+    /// EQUIPITEMTYPE_WEAPON, not as invalid.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIPITEMTYPE_INVALID", Value = -1)]
+    EQUIPITEMTYPE_INVALID = -1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIPITEMTYPE_WEAPON", Value = 0)]
+    EQUIPITEMTYPE_WEAPON = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIPITEMTYPE_NECKLACE", Value = 1)]
+    EQUIPITEMTYPE_NECKLACE = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIPITEMTYPE_RING", Value = 2)]
+    EQUIPITEMTYPE_RING = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIPITEMTYPE_DIAMOND", Value = 3)]
+    EQUIPITEMTYPE_DIAMOND = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIPITEMTYPE_MANTLE", Value = 4)]
+    EQUIPITEMTYPE_MANTLE = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIPITEMTYPE_BELT", Value = 5)]
+    EQUIPITEMTYPE_BELT = 5,
+            
+    /// <summary>
+    /// EQUIPITEMTYPE_MAX is the number of slots 0..5, for example for a six-entry equipment array
+    /// per hero. Adding a slot means raising it.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIPITEMTYPE_MAX", Value = 6)]
+    EQUIPITEMTYPE_MAX = 6
+  }
+  
+  /// <summary>
+  /// Titles rise in value from none to president. Any code that compares titles with &lt; or &gt;
+  /// depends on this order, so a new title must keep it.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"GuildTitleType")]
+  public enum GuildTitleType
+    {
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_TITLE_NONE", Value = 0)]
+    GUILD_TITLE_NONE = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_TITLE_ELITE", Value = 1)]
+    GUILD_TITLE_ELITE = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_TITLE_ELDER", Value = 2)]
+    GUILD_TITLE_ELDER = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_TITLE_PRESIDENT", Value = 3)]
+    GUILD_TITLE_PRESIDENT = 3
+  }
+  
+  /// <summary>
+  /// The permissions run from 0 to 10 without gaps, which lets them serve as bit positions or array
+  /// indexes. GUILD_AUTH_NUM (11) is the count and is not a permission itself.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"GuildAuthType")]
+  public enum GuildAuthType
+    {
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_MODITY_MEMBER_TITLE", Value = 0)]
+    GUILD_AUTH_MODITY_MEMBER_TITLE = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_KICKOUT_MEMBER", Value = 1)]
+    GUILD_AUTH_KICKOUT_MEMBER = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_MODITY_BULLETIN", Value = 2)]
+    GUILD_AUTH_MODITY_BULLETIN = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_ACCEPT_APPLICANT", Value = 3)]
+    GUILD_AUTH_ACCEPT_APPLICANT = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_MEMBER_MANAGE_VIEW", Value = 4)]
+    GUILD_AUTH_MEMBER_MANAGE_VIEW = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_SETTING", Value = 5)]
+    GUILD_AUTH_SETTING = 5,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_BROADCAST_MSG", Value = 6)]
+    GUILD_AUTH_BROADCAST_MSG = 6,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_EXPEDITION_SUPPLY", Value = 7)]
+    GUILD_AUTH_EXPEDITION_SUPPLY = 7,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_APPLICANT_VIEW", Value = 8)]
+    GUILD_AUTH_APPLICANT_VIEW = 8,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_WAR_BUT_DOUBLE", Value = 9)]
+    GUILD_AUTH_WAR_BUT_DOUBLE = 9,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_WAR_ENCOURAGE", Value = 10)]
+    GUILD_AUTH_WAR_ENCOURAGE = 10,
+            
+    /// <summary>
+    /// A new permission takes the value 11, and GUILD_AUTH_NUM then has to move to 12.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_NUM", Value = 11)]
+    GUILD_AUTH_NUM = 11
+  }
+  
+  /// <summary>
+  /// Feature ids run from 0 to 93 without gaps and are stored in configuration tables by number.
+  /// New features go on the end, and existing numbers must never be reused or shifted.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name = @"FunctionID")]
+  public enum FunctionID
+    {
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EQUIP_SOLID", Value = 0)]
+    FUNC_EQUIP_SOLID = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EQUIP_REFINE", Value = 1)]
+    FUNC_EQUIP_REFINE = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HERO_TALENT", Value = 2)]
+    FUNC_HERO_TALENT = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HERO_WAKE", Value = 3)]
+    FUNC_HERO_WAKE = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_LINEUP_BUTTON", Value = 4)]
+    FUNC_LINEUP_BUTTON = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_MAKEWEPONSRORE", Value = 5)]
+    FUNC_MAKEWEPONSRORE = 5,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BAG_BUTTON", Value = 6)]
+    FUNC_BAG_BUTTON = 6,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HERO_BUTTON", Value = 7)]
+    FUNC_HERO_BUTTON = 7,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_SOLE_BUTTON", Value = 8)]
+    FUNC_SOLE_BUTTON = 8,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BATTLE_GROUP", Value = 9)]
+    FUNC_BATTLE_GROUP = 9,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BATTLE_GROUP01", Value = 10)]
+    FUNC_BATTLE_GROUP01 = 10,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BATTLE_GROUP02", Value = 11)]
+    FUNC_BATTLE_GROUP02 = 11,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BATTLE_GROUP03", Value = 12)]
+    FUNC_BATTLE_GROUP03 = 12,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BATTLE_GROUP04", Value = 13)]
+    FUNC_BATTLE_GROUP04 = 13,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BATTLE_GROUP05", Value = 14)]
+    FUNC_BATTLE_GROUP05 = 14,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BATTLE_GROUP06", Value = 15)]
+    FUNC_BATTLE_GROUP06 = 15,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EQUIP_CHANGE", Value = 16)]
+    FUNC_EQUIP_CHANGE = 16,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EXPLORE_HARD", Value = 17)]
+    FUNC_EXPLORE_HARD = 17,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BATTLE_DELEGATE", Value = 18)]
+    FUNC_BATTLE_DELEGATE = 18,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_ACTIVIY_SOLO", Value = 19)]
+    FUNC_ACTIVIY_SOLO = 19,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_ACTIVIY_GROUP", Value = 20)]
+    FUNC_ACTIVIY_GROUP = 20,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_STORE_DIJINGS", Value = 21)]
+    FUNC_STORE_DIJINGS = 21,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_RANK", Value = 22)]
+    FUNC_RANK = 22,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EXPLORE_LAZY", Value = 23)]
+    FUNC_EXPLORE_LAZY = 23,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EQUIP_GOD", Value = 24)]
+    FUNC_EQUIP_GOD = 24,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_VIP", Value = 25)]
+    FUNC_VIP = 25,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_PIT", Value = 26)]
+    FUNC_PIT = 26,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_RAPUTATION", Value = 27)]
+    FUNC_RAPUTATION = 27,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EXPLORE_COMMON", Value = 28)]
+    FUNC_EXPLORE_COMMON = 28,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BATTLE_EQUIP06", Value = 29)]
+    FUNC_BATTLE_EQUIP06 = 29,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EQUIP_YUANSU", Value = 30)]
+    FUNC_EQUIP_YUANSU = 30,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_DIALYMISSION", Value = 31)]
+    FUNC_DIALYMISSION = 31,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_GIFT_KAIFU", Value = 32)]
+    FUNC_GIFT_KAIFU = 32,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_GIFT_LEVELUP", Value = 33)]
+    FUNC_GIFT_LEVELUP = 33,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_SIGN", Value = 34)]
+    FUNC_SIGN = 34,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_SECRET", Value = 35)]
+    FUNC_SECRET = 35,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_DRAW_EQUIP", Value = 36)]
+    FUNC_DRAW_EQUIP = 36,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_GONGHUI_TRAVEL", Value = 37)]
+    FUNC_GONGHUI_TRAVEL = 37,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_GONGHUI_MISSION", Value = 38)]
+    FUNC_GONGHUI_MISSION = 38,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_CHARGE", Value = 39)]
+    FUNC_CHARGE = 39,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_FOOD", Value = 40)]
+    FUNC_FOOD = 40,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_MONEYGET", Value = 41)]
+    FUNC_MONEYGET = 41,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_ARENA", Value = 42)]
+    FUNC_ARENA = 42,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BLARKMAIL", Value = 43)]
+    FUNC_BLARKMAIL = 43,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_NEWCHAPTER_JUMP", Value = 44)]
+    FUNC_NEWCHAPTER_JUMP = 44,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EQUIP_NONE", Value = 45)]
+    FUNC_EQUIP_NONE = 45,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_GONGHUI_BASE", Value = 46)]
+    FUNC_GONGHUI_BASE = 46,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_DRAW_HERO", Value = 47)]
+    FUNC_DRAW_HERO = 47,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_MOBA", Value = 48)]
+    FUNC_MOBA = 48,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_SOULFUKE", Value = 49)]
+    FUNC_SOULFUKE = 49,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EXPLORE_LEVEL", Value = 50)]
+    FUNC_EXPLORE_LEVEL = 50,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EXPLORE_LEVEL_GUILD", Value = 51)]
+    FUNC_EXPLORE_LEVEL_GUILD = 51,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_ANNOUNCEMENT", Value = 52)]
+    FUNC_ANNOUNCEMENT = 52,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_GIFT", Value = 53)]
+    FUNC_GIFT = 53,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_SWAP_HERO_ASST", Value = 54)]
+    FUNC_SWAP_HERO_ASST = 54,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BLARKMAIL_ROBBERY", Value = 55)]
+    FUNC_BLARKMAIL_ROBBERY = 55,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_GET_SOLEVALUE", Value = 56)]
+    FUNC_GET_SOLEVALUE = 56,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_SKILL_LEVELUP", Value = 57)]
+    FUNC_SKILL_LEVELUP = 57,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_PRESTIGE_FORCE_WAR", Value = 58)]
+    FUNC_PRESTIGE_FORCE_WAR = 58,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_BATTLE_DELEGATE_FULL", Value = 59)]
+    FUNC_BATTLE_DELEGATE_FULL = 59,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_RELIVE", Value = 60)]
+    FUNC_RELIVE = 60,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_ACHIEVEMENT", Value = 61)]
+    FUNC_ACHIEVEMENT = 61,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_CALLASST", Value = 62)]
+    FUNC_CALLASST = 62,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_GET_EQUIP", Value = 63)]
+    FUNC_GET_EQUIP = 63,
+            
+    /// <summary>
+    /// This id keeps its number 64 even though its name marks it deprecated. Reusing 64 would make
+    /// stored data that refers to it point at a different feature.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_AUTO_SWITCH_HERO_DEPRECATED", Value = 64)]
+    FUNC_AUTO_SWITCH_HERO_DEPRECATED = 64,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_DRAW_BESTHERO", Value = 65)]
+    FUNC_DRAW_BESTHERO = 65,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_DRAW_NOMALHERO", Value = 66)]
+    FUNC_DRAW_NOMALHERO = 66,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_DRAW_SUPPORT", Value = 67)]
+    FUNC_DRAW_SUPPORT = 67,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_SHOP", Value = 68)]
+    FUNC_SHOP = 68,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_SEVEN_MISSION", Value = 69)]
+    FUNC_SEVEN_MISSION = 69,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_LUCKY", Value = 70)]
+    FUNC_LUCKY = 70,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_KINGMISSION", Value = 71)]
+    FUNC_KINGMISSION = 71,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_ACTIVITY_STORE", Value = 72)]
+    FUNC_ACTIVITY_STORE = 72,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_ACTIVITY_PUSH", Value = 73)]
+    FUNC_ACTIVITY_PUSH = 73,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_ACTIVITY_LEVEL", Value = 74)]
+    FUNC_ACTIVITY_LEVEL = 74,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_ACTIVITY_DESERTISLAND", Value = 75)]
+    FUNC_ACTIVITY_DESERTISLAND = 75,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_ACTIVITY_EQUIPLIST", Value = 76)]
+    FUNC_ACTIVITY_EQUIPLIST = 76,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_TRAINNING_MANNAL", Value = 77)]
+    FUNC_TRAINNING_MANNAL = 77,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HOLY_SOLID", Value = 78)]
+    FUNC_HOLY_SOLID = 78,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HOLY_REFINE", Value = 79)]
+    FUNC_HOLY_REFINE = 79,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_PVP", Value = 80)]
+    FUNC_PVP = 80,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EQUIP_DECOMPOSE", Value = 81)]
+    FUNC_EQUIP_DECOMPOSE = 81,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EQUIP_WAKE", Value = 82)]
+    FUNC_EQUIP_WAKE = 82,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_EXPLORE_LAST", Value = 83)]
+    FUNC_EXPLORE_LAST = 83,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_PROP_COMPOSE", Value = 84)]
+    FUNC_PROP_COMPOSE = 84,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_INTERACT_SCENE", Value = 85)]
+    FUNC_INTERACT_SCENE = 85,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_WORLD_BOSS", Value = 86)]
+    FUNC_WORLD_BOSS = 86,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HOME", Value = 87)]
+    FUNC_HOME = 87,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_REQUEST_POWER", Value = 88)]
+    FUNC_REQUEST_POWER = 88,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HOME_WOOD_WAREHOUSE", Value = 89)]
+    FUNC_HOME_WOOD_WAREHOUSE = 89,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HOME_STONE_WAREHOUSE", Value = 90)]
+    FUNC_HOME_STONE_WAREHOUSE = 90,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HOME_USE_PROP", Value = 91)]
+    FUNC_HOME_USE_PROP = 91,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HOME_SHOP", Value = 92)]
+    FUNC_HOME_SHOP = 92,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HOME_POP", Value = 93)]
+    FUNC_HOME_POP = 93
+  }
+  
+}

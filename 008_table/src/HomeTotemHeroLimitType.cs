@@ -1,0 +1,33 @@
+namespace table
+{
+	    
+    /// <summary>
+    /// Zero is OCCUPATION, so a limit row with no type set is read as an occupation limit.
+    /// </summary>
+    [global::ProtoBuf.ProtoContract(Name=@"HomeTotemHeroLimitType")]
+    public enum HomeTotemHeroLimitType
+    {
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"HTHERO_LIMIT_OCCUPATION", Value=0)]
+      HTHERO_LIMIT_OCCUPATION = 0,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"HTHERO_LIMIT_SEX", Value=1)]
+      HTHERO_LIMIT_SEX = 1,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"HTHERO_LIMIT_ELEMENT", Value=2)]
+      HTHERO_LIMIT_ELEMENT = 2,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"HTHERO_LIMIT_LEVEL", Value=3)]
+      HTHERO_LIMIT_LEVEL = 3,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"HTHERO_LIMIT_STAR", Value=4)]
+      HTHERO_LIMIT_STAR = 4,
+            
+      /// <summary>
+      /// TELENT spelling is part of the wire name and stays as is.
+      /// </summary>
+      [global::ProtoBuf.ProtoEnum(Name=@"HTHERO_LIMIT_TELENT", Value=5)]
+      HTHERO_LIMIT_TELENT = 5
+    }
+  
+}
