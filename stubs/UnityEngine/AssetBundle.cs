@@ -1,0 +1,13 @@
+// Engine stand-in: UnityEngine.AssetBundle keeps the bytes it is made from; it renders nothing.
+namespace UnityEngine
+{
+    public class AssetBundle
+    {
+        public byte[] bytes;
+
+        public static AssetBundle CreateFromMemoryImmediate(byte[] binary)
+        {
+            return new AssetBundle { bytes = binary };
+        }
+    }
+}
