@@ -10,10 +10,10 @@ namespace telrelor
     /// Null unless set, so an absent area reads as null rather than an empty Rect. Null-check it
     /// before use.
     /// </summary>
-    private global::Rect _refresh_area = null;
+    private global::telrelor.Rect _refresh_area = null;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"refresh_area", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public global::Rect refresh_area
+    public global::telrelor.Rect refresh_area
     {
       get { return _refresh_area; }
       set { _refresh_area = value; }

@@ -16,7 +16,7 @@ namespace telrelor
         /// size.
         /// </summary>
         private float? _body_height;
-        [ProtoMember(1, IsRequired = false, Name=@"body_height", DataFormat = DataFormat.FloatLittleEndian)]
+        [ProtoMember(1, IsRequired = false, Name=@"body_height", DataFormat = DataFormat.FixedSize)]
         public float body_height
         {
             get { return _body_height ?? default(float); }
@@ -33,7 +33,7 @@ namespace telrelor
         private void Resetbody_height() { body_heightSpecified = false; }
         
         private float? _body_radius;
-        [ProtoMember(2, IsRequired = false, Name=@"body_radius", DataFormat = DataFormat.FloatLittleEndian)]
+        [ProtoMember(2, IsRequired = false, Name=@"body_radius", DataFormat = DataFormat.FixedSize)]
         public float body_radius
         {
             get { return _body_radius ?? default(float); }
@@ -83,7 +83,7 @@ namespace telrelor
         }
         
         private float? _deactive_delay;
-        [ProtoMember(5, IsRequired = false, Name=@"deactive_delay", DataFormat = DataFormat.FloatLittleEndian)]
+        [ProtoMember(5, IsRequired = false, Name=@"deactive_delay", DataFormat = DataFormat.FixedSize)]
         public float deactive_delay
         {
             // An absent deactive_delay reads -1, not 0. When present it is written as a fixed
@@ -102,7 +102,7 @@ namespace telrelor
         private void Resetdeactive_delay() { deactive_delaySpecified = false; }
         
         private float? _hit_cooldown;
-        [ProtoMember(6, IsRequired = false, Name=@"hit_cooldown", DataFormat = DataFormat.FloatLittleEndian)]
+        [ProtoMember(6, IsRequired = false, Name=@"hit_cooldown", DataFormat = DataFormat.FixedSize)]
         public float hit_cooldown
         {
             get { return _hit_cooldown ?? default(float); }

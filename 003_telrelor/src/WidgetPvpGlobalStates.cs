@@ -18,9 +18,9 @@ namespace telrelor
         /// </summary>
         private float? _initial_delay;
         /// <summary>
-        /// FloatLittleEndian writes a fixed 4-byte value rather than a varint.
+        /// FixedSize writes a fixed 4-byte value rather than a varint.
         /// </summary>
-        [ProtoMember(1, IsRequired = false, Name=@"initial_delay", DataFormat = DataFormat.FloatLittleEndian)]
+        [ProtoMember(1, IsRequired = false, Name=@"initial_delay", DataFormat = DataFormat.FixedSize)]
         public float initial_delay
         {
             get { return _initial_delay ?? default(float); }
@@ -43,7 +43,7 @@ namespace telrelor
         private void Resetinitial_delay() { initial_delaySpecified = false; }
         
         private float? _interval;
-        [ProtoMember(2, IsRequired = false, Name=@"interval", DataFormat = DataFormat.FloatLittleEndian)]
+        [ProtoMember(2, IsRequired = false, Name=@"interval", DataFormat = DataFormat.FixedSize)]
         public float interval
         {
             get { return _interval ?? default(float); }
