@@ -1,6 +1,5 @@
-// Engine stand-in: UnityEngine.Application, its paths set by the host from its arguments or settings.
+// Engine stand-in: UnityEngine.Application, its paths set by the host through EngineLoop (or here).
 using System;
-using System.IO;
 
 namespace UnityEngine
 {
@@ -16,11 +15,26 @@ namespace UnityEngine
         LinuxEditor = 16,
     }
 
-    public static class Application
+    public enum NetworkReachability
     {
-        public static string dataPath = Path.Combine(AppContext.BaseDirectory, "Data");
-        public static string persistentDataPath = Path.Combine(AppContext.BaseDirectory, "Persistent");
-        public static string streamingAssetsPath = Path.Combine(AppContext.BaseDirectory, "Data", "StreamingAssets");
+        NotReachable,
+        ReachableViaCarrierDataNetwork,
+        ReachableViaLocalAreaNetwork,
+    }
+
+    public static partial class Application
+    {
+        public static string dataPath { get { return EngineLoop.DataPath; } set { EngineLoop.DataPath = value; } }
+        public static string persistentDataPath { get { return EngineLoop.PersistentDataPath; } set { EngineLoop.PersistentDataPath = value; } }
+        public static string streamingAssetsPath { get { return EngineLoop.StreamingAssetsPath; } set { EngineLoop.StreamingAssetsPath = value; } }
+        public static string temporaryCachePath { get { return EngineLoop.TemporaryCachePath; } set { EngineLoop.TemporaryCachePath = value; } }
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
+        public static bool isPlaying { get { return true; } }
+        public static int targetFrameRate { get; set; } = -1;
+        public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+
+        public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); }
+
+        public static void Quit() { Debug.Log("Application.Quit"); }
     }
 }

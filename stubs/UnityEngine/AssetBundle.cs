@@ -1,7 +1,7 @@
 // Engine stand-in: UnityEngine.AssetBundle keeps the bytes it is made from; it renders nothing.
 namespace UnityEngine
 {
-    public class AssetBundle
+    public partial class AssetBundle : Object
     {
         public byte[] bytes;
 
