@@ -1,5 +1,5 @@
 using UnityEngine;
-using MyJson;
+using static MyJson;
 
 /// <summary>
 /// Manager ad SDKs

@@ -6,7 +6,7 @@
 //                              Update, Invoke/InvokeRepeating, coroutines (null, WaitForSeconds, WWW, AsyncOperation,
 //                              Coroutine), LateUpdate, coroutines at WaitForEndOfFrame, then the Destroy calls made.
 //   EngineLoop.RunFrames(n, dt), EngineLoop.RunUntil(condition, dt, maxFrames)
-//   EngineLoop.Reset()         destroys every object, clears coroutines, invokes, loaded resources and the clock.
+//   EngineLoop.Reset()         destroys every object, clears coroutines, invokes, loaded resources, Input and the clock.
 // Messages are found by reflection on public or private methods without parameters, as Unity does; an exception in
 // one is logged (Debug.LogException) and the frame goes on.
 using System;
@@ -123,6 +123,7 @@ namespace UnityEngine
             destroyQueue.Clear();
             Resources.cache.Clear();
             PlayerPrefs.Reload();
+            Input.Reset();
             Time.Reset();
             fixedTimeLeft = 0f;
         }
