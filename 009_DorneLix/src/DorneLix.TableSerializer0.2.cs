@@ -54,7 +54,7 @@ namespace DorneLix
             {
                 global::System.Int32 pbX_V = instance.weight;
                 // The header byte is (field << 3) | wire type, so field 1 as a varint gives 0x08.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Int32 values are written as plain varints, not zigzag. Example: 5 takes one
                 // byte, but -1 sign-extends to ten bytes.
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
@@ -62,7 +62,7 @@ namespace DorneLix
             if (instance.idSpecified)
             {
                 global::System.Int32 pbX_V = instance.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
             }
             // Unknown fields are appended after the known ones. A round trip keeps their bytes,
@@ -142,13 +142,13 @@ namespace DorneLix
             if (instance.serialize_typeSpecified)
             {
                 global::System.UInt32 pbX_V = instance.serialize_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
             }
             if (instance.max_indexSpecified)
             {
                 global::System.UInt32 pbX_V = instance.max_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
             }
             // A null records list and an empty one produce identical output, because no field 4 is
@@ -277,13 +277,13 @@ namespace DorneLix
             if (instance.record_keySpecified)
             {
                 global::System.Int32 pbX_V = instance.record_key;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
             }
             if (instance.idSpecified)
             {
                 global::System.Int32 pbX_V = instance.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
             }
             // Data entries are written in list order. The reader appends them in the order they
@@ -415,25 +415,25 @@ namespace DorneLix
             if (instance.charging_effectSpecified)
             {
                 global::System.Int32 pbX_V = instance.charging_effect;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
             }
             if (instance.charged_effectSpecified)
             {
                 global::System.Int32 pbX_V = instance.charged_effect;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
             }
             if (instance.charging_soundSpecified)
             {
                 global::System.Int32 pbX_V = instance.charging_sound;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
             }
             if (instance.charged_soundSpecified)
             {
                 global::System.Int32 pbX_V = instance.charged_sound;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -524,13 +524,13 @@ namespace DorneLix
             if (instance.serialize_typeSpecified)
             {
                 global::System.UInt32 pbX_V = instance.serialize_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
             }
             if (instance.max_indexSpecified)
             {
                 global::System.UInt32 pbX_V = instance.max_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
             }
             if (instance.records != null)
@@ -791,13 +791,13 @@ namespace DorneLix
             if (instance.serialize_typeSpecified)
             {
                 global::System.UInt32 pbX_V = instance.serialize_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
             }
             if (instance.max_indexSpecified)
             {
                 global::System.UInt32 pbX_V = instance.max_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
             }
             if (instance.records != null)
@@ -904,19 +904,19 @@ namespace DorneLix
             if (instance.record_keySpecified)
             {
                 global::System.Int32 pbX_V = instance.record_key;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
             }
             if (instance.idSpecified)
             {
                 global::System.Int32 pbX_V = instance.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
             }
             if (instance.levelSpecified)
             {
                 global::System.Int32 pbX_V = instance.level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

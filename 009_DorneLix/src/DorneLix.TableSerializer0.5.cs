@@ -37,7 +37,7 @@ namespace DorneLix
                 #pragma warning restore 612, 618
                 // Varint encoding: values below 128 take one byte and 300 takes two, so small
                 // table counts stay compact.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(serializeType, writer);
             }
             if (obj.max_indexSpecified)
@@ -45,7 +45,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 uint maxIndex = obj.max_index;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(maxIndex, writer);
             }
             #pragma warning disable 612, 618
@@ -223,7 +223,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 int recordKey = obj.record_key;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // WriteInt32 sign-extends negative values, so a negative record_key such as -1
                 // takes ten bytes on the wire, while 5 takes one.
                 global::ProtoBuf.ProtoWriter.WriteInt32(recordKey, writer);
@@ -466,7 +466,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 uint serializeType = obj.serialize_type;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(serializeType, writer);
             }
             if (obj.max_indexSpecified)
@@ -474,7 +474,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 uint maxIndex = obj.max_index;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(maxIndex, writer);
             }
             #pragma warning disable 612, 618
@@ -650,7 +650,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 uint serializeType = obj.serialize_type;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(serializeType, writer);
             }
             if (obj.max_indexSpecified)
@@ -658,7 +658,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 uint maxIndex = obj.max_index;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(maxIndex, writer);
             }
             #pragma warning disable 612, 618
@@ -819,7 +819,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 int recordKey = obj.record_key;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // A negative int32 takes ten bytes here. Small positive costs such as 1000 take
                 // two.
                 global::ProtoBuf.ProtoWriter.WriteInt32(recordKey, writer);
@@ -829,7 +829,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 int id = obj.id;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             }
             if (obj.levelSpecified)
@@ -837,7 +837,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 int level = obj.level;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(level, writer);
             }
             if (obj.gold_needSpecified)
@@ -845,7 +845,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 int goldNeed = obj.gold_need;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(goldNeed, writer);
             }
             if (obj.soul_needSpecified)
@@ -853,7 +853,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 int soulNeed = obj.soul_need;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(soulNeed, writer);
             }
             #pragma warning disable 612, 618
@@ -911,7 +911,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 int upgradeSkillType = obj.upgrade_skill_type;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(upgradeSkillType, writer);
             }
             if (obj.upgrade_skill_descSpecified)
@@ -932,7 +932,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 int upgradeSkillLevel = obj.upgrade_skill_level;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(upgradeSkillLevel, writer);
             }
             // Unknown record fields are written after field 13.
@@ -1280,7 +1280,7 @@ namespace DorneLix
                 #pragma warning disable 612, 618
                 int id = obj.id;
                 #pragma warning restore 612, 618
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

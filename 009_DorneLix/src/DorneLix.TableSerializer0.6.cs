@@ -161,7 +161,7 @@ namespace DorneLix
 						
 							// Each record is read into a fresh instance because null is passed; an
 							// element is never merged into an existing one.
-							var ii = Read(null, b);
+							var ii = Read((table.HomeBuildingLevelRecord)null, b);
 
 						// EndSubItem checks that the nested read consumed exactly the length
 						// prefix. It must pair with the token from StartSubItem, in nesting order.
@@ -338,7 +338,7 @@ namespace DorneLix
 						var aa = bb;
 						var tok = ProtoReader.StartSubItem(b);
 						
-							var ii = Read(null, b);
+							var ii = Read((table.HomeBuildingLevelStruct.Resources_need)null, b);
 
 						ProtoReader.EndSubItem(tok, b);
 						aa.Add(ii);
@@ -678,7 +678,7 @@ namespace DorneLix
 						var aa = bb;
 						var tok = ProtoReader.StartSubItem(b);
 						
-							var ii = Read(null, b);
+							var ii = Read((table.HomeConfigExpeditionRecord)null, b);
 
 						ProtoReader.EndSubItem(tok, b);
 						aa.Add(ii);
@@ -1038,7 +1038,7 @@ namespace DorneLix
 						var aa = bb;
 						var tok = ProtoReader.StartSubItem(b);
 						
-							var ii = Read(null, b);
+							var ii = Read((table.HomeConfigMainRecord)null, b);
 
 						ProtoReader.EndSubItem(tok, b);
 						aa.Add(ii);

@@ -107,7 +107,7 @@ namespace DorneLix {
             // restores the same flag.
             if ((obj.typeSpecified)) {
                 int type = obj.type;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(type, writer);
             }
             if ((obj.valueSpecified)) {
@@ -124,12 +124,12 @@ namespace DorneLix {
             }
             if ((obj.target_typeSpecified)) {
                 int targetType = obj.target_type;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(targetType, writer);
             }
             if ((obj.target_valueSpecified)) {
                 int targetValue = obj.target_value;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(targetValue, writer);
             }
             // Extension data is appended after the known fields, so unknown fields captured on
@@ -201,12 +201,12 @@ namespace DorneLix {
             }
             if ((obj.serialize_typeSpecified)) {
                 UInt32 serializeType = obj.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(serializeType, writer);
             }
             if ((obj.max_indexSpecified)) {
                 UInt32 maxIndex = obj.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(maxIndex, writer);
             }
             {
@@ -295,24 +295,24 @@ namespace DorneLix {
             if (obj.GetType() != typeof(table.HomeConfigWarehouseRecord)) { ThrowUnexpectedSubtype(typeof(table.HomeConfigWarehouseRecord), obj.GetType()); }
             if ((obj.record_keySpecified)) {
                 int recordKey = obj.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(recordKey, writer);
             }
             if ((obj.config_idSpecified)) {
                 int configId = obj.config_id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(configId, writer);
             }
             if ((obj.levelSpecified)) {
                 int level = obj.level;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(level, writer);
             }
             // capacity is a signed Int32 written as a plain varint, so a negative capacity takes
             // ten bytes on the wire instead of failing.
             if ((obj.capacitySpecified)) {
                 int capacity = obj.capacity;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(capacity, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -393,12 +393,12 @@ namespace DorneLix {
             }
             if ((obj.serialize_typeSpecified)) {
                 UInt32 serializeType = obj.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(serializeType, writer);
             }
             if ((obj.max_indexSpecified)) {
                 UInt32 maxIndex = obj.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(maxIndex, writer);
             }
             {
@@ -475,29 +475,29 @@ namespace DorneLix {
             if (obj.GetType() != typeof(table.HomeDefaultRecord)) { ThrowUnexpectedSubtype(typeof(table.HomeDefaultRecord), obj.GetType()); }
             if ((obj.record_keySpecified)) {
                 int recordKey = obj.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(recordKey, writer);
             }
             if ((obj.idSpecified)) {
                 int id = obj.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(id, writer);
             }
             if ((obj.building_idSpecified)) {
                 int buildingId = obj.building_id;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(buildingId, writer);
             }
             if ((obj.building_levelSpecified)) {
                 int buildingLevel = obj.building_level;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(buildingLevel, writer);
             }
             if ((obj.pos_indexSpecified)) {
                 // A negative int here is written as a ten-byte varint, because WriteInt32
                 // sign-extends it to 64 bits.
                 int posIndex = obj.pos_index;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(posIndex, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -584,12 +584,12 @@ namespace DorneLix {
             }
             if ((obj.serialize_typeSpecified)) {
                 UInt32 serializeType = obj.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(serializeType, writer);
             }
             if ((obj.max_indexSpecified)) {
                 UInt32 maxIndex = obj.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(maxIndex, writer);
             }
             {

@@ -57,7 +57,7 @@ namespace DorneLix
             if (value.typeSpecified)
             {
                 int number = value.type;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // WriteInt32 encodes a negative number as a ten-byte varint, while small positive
                 // values take one byte.
                 ProtoWriter.WriteInt32(number, writer);
@@ -65,13 +65,13 @@ namespace DorneLix
             if (value.idSpecified)
             {
                 int number = value.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(number, writer);
             }
             if (value.cntSpecified)
             {
                 int number = value.cnt;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(number, writer);
             }
             // Unknown fields captured while reading are appended after the known ones, so a read
@@ -180,7 +180,7 @@ namespace DorneLix
             if (value.serialize_typeSpecified)
             {
                 uint number = value.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 // serialize_type and max_index are unsigned and use WriteUInt32; values at or
                 // above 2^31 still fit in five varint bytes with no sign extension.
                 ProtoWriter.WriteUInt32(number, writer);
@@ -188,7 +188,7 @@ namespace DorneLix
             if (value.max_indexSpecified)
             {
                 uint number = value.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(number, writer);
             }
             List<global::table.EffectRecord> records = value.records;
@@ -330,13 +330,13 @@ namespace DorneLix
             if (value.record_keySpecified)
             {
                 int number = value.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(number, writer);
             }
             if (value.idSpecified)
             {
                 int number = value.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(number, writer);
             }
             List<global::table.EffectStruct.Data> data = value.data;
@@ -507,7 +507,7 @@ namespace DorneLix
             if (value.idSpecified)
             {
                 int number = value.id;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(number, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
@@ -622,13 +622,13 @@ namespace DorneLix
             if (value.serialize_typeSpecified)
             {
                 uint number = value.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(number, writer);
             }
             if (value.max_indexSpecified)
             {
                 uint number = value.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(number, writer);
             }
             List<global::table.ElementVsChartRecord> records = value.records;
@@ -753,13 +753,13 @@ namespace DorneLix
             if (value.record_keySpecified)
             {
                 int number = value.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(number, writer);
             }
             if (value.idSpecified)
             {
                 int number = value.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(number, writer);
             }
             List<float> elements = value.ele;
@@ -938,13 +938,13 @@ namespace DorneLix
             if (value.serialize_typeSpecified)
             {
                 uint number = value.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(number, writer);
             }
             if (value.max_indexSpecified)
             {
                 uint number = value.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(number, writer);
             }
             // A null or empty record list produces no field-4 entries.

@@ -27,43 +27,43 @@ namespace DorneLix
                 int value = instance.record_key;
                 // Int32 fields use WriteInt32, so a negative value takes the full ten-byte varint
                 // form; for example -1 takes 10 bytes while 1 takes 1 byte.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.idSpecified)
             {
                 int value = instance.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.start_hourSpecified)
             {
                 int value = instance.start_hour;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.start_minSpecified)
             {
                 int value = instance.start_min;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.end_hourSpecified)
             {
                 int value = instance.end_hour;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.end_minSpecified)
             {
                 int value = instance.end_min;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.energySpecified)
             {
                 int value = instance.energy;
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.time_descSpecified)
@@ -274,13 +274,13 @@ namespace DorneLix
                 // serialize_type and max_index are unsigned, so they are written with WriteUInt32
                 // and are never sign-extended on the wire.
                 uint value = instance.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(value, writer);
             }
             if (instance.max_indexSpecified)
             {
                 uint value = instance.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(value, writer);
             }
             // A null records list writes nothing, and so does an empty one, so the reader cannot
@@ -417,13 +417,13 @@ namespace DorneLix
             if (instance.record_keySpecified)
             {
                 int value = instance.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.idSpecified)
             {
                 int value = instance.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.nameSpecified)
@@ -447,19 +447,19 @@ namespace DorneLix
             if (instance.occupationSpecified)
             {
                 int value = instance.occupation;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.qualitySpecified)
             {
                 int value = instance.quality;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.quality_levelSpecified)
             {
                 int value = instance.quality_level;
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             // Active skills are written in list order, each one as its own field-8 sub-message.
@@ -664,19 +664,19 @@ namespace DorneLix
             if (instance.numSpecified)
             {
                 int value = instance.num;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.typeSpecified)
             {
                 int value = instance.type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.idSpecified)
             {
                 int value = instance.id;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
@@ -765,13 +765,13 @@ namespace DorneLix
             if (instance.serialize_typeSpecified)
             {
                 uint value = instance.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(value, writer);
             }
             if (instance.max_indexSpecified)
             {
                 uint value = instance.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(value, writer);
             }
             if (instance.records != null)
@@ -892,13 +892,13 @@ namespace DorneLix
             if (instance.record_keySpecified)
             {
                 int value = instance.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.idSpecified)
             {
                 int value = instance.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             if (instance.nameSpecified)
@@ -941,7 +941,7 @@ namespace DorneLix
             if (instance.cost_goldSpecified)
             {
                 int value = instance.cost_gold;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             // Here the icon is an integer written as a varint, while the attachment record stores
@@ -949,7 +949,7 @@ namespace DorneLix
             if (instance.iconSpecified)
             {
                 int value = instance.icon;
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);

@@ -231,7 +231,7 @@ namespace DorneLix
                                 SubItemToken token = ProtoReader.StartSubItem(source);
                                 // Passing null rather than an existing record keeps each element
                                 // separate. Passing one object would merge every entry into it.
-                                table.ActivityChargeConfigRecord newObj = Read(null, source);
+                                table.ActivityChargeConfigRecord newObj = Read((table.ActivityChargeConfigRecord)null, source);
                                 ProtoReader.EndSubItem(token, source);
                                 required.Add(newObj);
                             }
@@ -367,7 +367,7 @@ namespace DorneLix
                             do {
                                 List<table.ActivityChargeConfigStruct.Award> required = list;
                                 SubItemToken token = ProtoReader.StartSubItem(source);
-                                table.ActivityChargeConfigStruct.Award newObj = Read(null, source);
+                                table.ActivityChargeConfigStruct.Award newObj = Read((table.ActivityChargeConfigStruct.Award)null, source);
                                 ProtoReader.EndSubItem(token, source);
                                 required.Add(newObj);
                             }
@@ -607,7 +607,7 @@ namespace DorneLix
                             do {
                                 List<table.ActivityDrawConfigRecord> required = list;
                                 SubItemToken token = ProtoReader.StartSubItem(source);
-                                table.ActivityDrawConfigRecord newObj = Read(null, source);
+                                table.ActivityDrawConfigRecord newObj = Read((table.ActivityDrawConfigRecord)null, source);
                                 ProtoReader.EndSubItem(token, source);
                                 required.Add(newObj);
                             }

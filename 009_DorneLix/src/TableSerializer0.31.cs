@@ -118,34 +118,34 @@ namespace DorneLix
 				var val = @object.record_key;
 				// Field numbers and wire types here must match the cases in the Read for the same
 				// type. A mismatch would land values in the wrong member or in extension data.
-				pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
 				// Int32 values are sent as varints. 300 takes two bytes, while any negative number
 				// takes ten, since it is sign-extended to 64 bits.
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.rule_idSpecified) {
 				var val = @object.rule_id;
-				pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.refine_levelSpecified) {
 				var val = @object.refine_level;
-				pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.level_requiredSpecified) {
 				var val = @object.level_required;
-				pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.quality_levelSpecified) {
 				var val = @object.quality_level;
-				pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.gold_consumeSpecified) {
 				var val = @object.gold_consume;
-				pb::ProtoWriter.WriteFieldHeader(6, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(6, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			{
@@ -168,7 +168,7 @@ namespace DorneLix
 			}
 			if (@object.qualitySpecified) {
 				var val = @object.quality;
-				pb::ProtoWriter.WriteFieldHeader(8, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(8, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.hp_incSpecified) {
@@ -443,7 +443,7 @@ namespace DorneLix
 			}
 			if (@object.typeSpecified) {
 				var val = @object.type;
-				pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.valueSpecified) {
@@ -525,17 +525,17 @@ namespace DorneLix
 			}
 			if (@object.typeSpecified) {
 				var val = @object.type;
-				pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.idSpecified) {
 				var val = @object.id;
-				pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.cntSpecified) {
 				var val = @object.cnt;
-				pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			pb::ProtoWriter.AppendExtensionData(@object, dest);
@@ -605,57 +605,57 @@ namespace DorneLix
 			}
 			if (@object.record_keySpecified) {
 				var val = @object.record_key;
-				pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.rule_idSpecified) {
 				var val = @object.rule_id;
-				pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.refine_levelSpecified) {
 				var val = @object.refine_level;
-				pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.cost_refine_valueSpecified) {
 				var val = @object.cost_refine_value;
-				pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.healthSpecified) {
 				var val = @object.health;
-				pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.energySpecified) {
 				var val = @object.energy;
-				pb::ProtoWriter.WriteFieldHeader(6, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(6, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.attackSpecified) {
 				var val = @object.attack;
-				pb::ProtoWriter.WriteFieldHeader(7, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(7, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.defenceSpecified) {
 				var val = @object.defence;
-				pb::ProtoWriter.WriteFieldHeader(8, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(8, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.crackSpecified) {
 				var val = @object.crack;
-				pb::ProtoWriter.WriteFieldHeader(9, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(9, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.toughSpecified) {
 				var val = @object.tough;
-				pb::ProtoWriter.WriteFieldHeader(10, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(10, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			if (@object.solid_level_limitSpecified) {
 				var val = @object.solid_level_limit;
-				pb::ProtoWriter.WriteFieldHeader(11, pb::WireType.Varint, dest);
+				pb::ProtoWriter.WriteFieldHeader(11, pb::WireType.Variant, dest);
 				pb::ProtoWriter.WriteInt32((int)val, dest);
 			}
 			pb::ProtoWriter.AppendExtensionData(@object, dest);

@@ -26,7 +26,7 @@ namespace DorneLix
             if(obj.typeSpecified)
             {
                 writeValue = obj.type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Negative int32 values are sign-extended to 64 bits in varint form, so any
                 // negative value costs ten bytes after the tag.
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue, dest);
@@ -34,7 +34,7 @@ namespace DorneLix
             if(obj.valueSpecified)
             {
                 writeValue = obj.value;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue, dest);
             }
             // If the flag is set but desc is null, nothing is written. A reader will then see the
@@ -164,13 +164,13 @@ namespace DorneLix
             if(obj.serialize_typeSpecified)
             {
                 writeValue = obj.serialize_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(writeValue, dest);
             }
             if(obj.max_indexSpecified)
             {
                 writeValue = obj.max_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(writeValue, dest);
             }
             // A null records collection and an empty one both write nothing, and a reader cannot
@@ -328,13 +328,13 @@ namespace DorneLix
             if(obj.record_keySpecified)
             {
                 writeValue = obj.record_key;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue, dest);
             }
             if(obj.idSpecified)
             {
                 writeValue = obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue, dest);
             }
             if(obj.nameSpecified)
@@ -350,13 +350,13 @@ namespace DorneLix
             if(obj.normal_map_conf_idSpecified)
             {
                 writeValue = obj.normal_map_conf_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue, dest);
             }
             if(obj.hard_map_conf_idSpecified)
             {
                 writeValue = obj.hard_map_conf_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -533,13 +533,13 @@ namespace DorneLix
             if(obj.serialize_typeSpecified)
             {
                 writeValue = obj.serialize_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(writeValue, dest);
             }
             if(obj.max_indexSpecified)
             {
                 writeValue = obj.max_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(writeValue, dest);
             }
             // A null collection and an empty one both produce no field 4.
@@ -683,13 +683,13 @@ namespace DorneLix
             if(obj.record_keySpecified)
             {
                 writeValue = obj.record_key;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue, dest);
             }
             if(obj.idSpecified)
             {
                 writeValue = obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue, dest);
             }
             // Data entries are written in enumeration order, and none are written when the
@@ -877,7 +877,7 @@ namespace DorneLix
                 // type is the only integer field here. A negative value takes ten bytes in varint
                 // form.
                 writeValue0 = obj.type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue0, dest);
             }
             if(obj.angular_speedSpecified)
@@ -996,13 +996,13 @@ namespace DorneLix
             if(obj.serialize_typeSpecified)
             {
                 writeValue = obj.serialize_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(writeValue, dest);
             }
             if(obj.max_indexSpecified)
             {
                 writeValue = obj.max_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(writeValue, dest);
             }
             // Records are written in enumeration order, and none are written for a null or empty
@@ -1147,13 +1147,13 @@ namespace DorneLix
             if(obj.record_keySpecified)
             {
                 writeValue = obj.record_key;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue, dest);
             }
             if(obj.idSpecified)
             {
                 writeValue = obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(writeValue, dest);
             }
             // The fake_award entries go out in enumeration order, and a null or empty collection

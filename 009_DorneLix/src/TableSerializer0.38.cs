@@ -19,17 +19,17 @@ namespace DorneLix {
       global::System.Single val2;
       if(obj.record_keySpecified) {
         val = (global::System.Int32)(obj.record_key);
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.idSpecified) {
         val = (global::System.Int32)(obj.id);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.prefabSpecified) {
         val = (global::System.Int32)(obj.prefab);
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.life_timeSpecified) {
@@ -47,7 +47,7 @@ namespace DorneLix {
       }
       if(obj.ignore_entrySpecified) {
         val = (global::System.Int32)(obj.ignore_entry);
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       // Unknown fields captured while reading are written back last, so data from newer schemas
@@ -177,12 +177,12 @@ namespace DorneLix {
       }
       if(obj.serialize_typeSpecified) {
         val2 = (global::System.UInt32)(obj.serialize_type);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant,writer);
         ProtoWriter.WriteUInt32(val2,writer);
       }
       if(obj.max_indexSpecified) {
         val2 = (global::System.UInt32)(obj.max_index);
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant,writer);
         ProtoWriter.WriteUInt32(val2,writer);
       }
       list = obj.records;
@@ -260,12 +260,12 @@ namespace DorneLix {
       global::System.Collections.Generic.List<global::System.Int32> list;
       if(obj.record_keySpecified) {
         val = (global::System.Int32)(obj.record_key);
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.idSpecified) {
         val = (global::System.Int32)(obj.id);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.award_detailSpecified) {
@@ -293,23 +293,23 @@ namespace DorneLix {
       if (list != null) {
         // The list is emitted without a flag. Null and empty both write nothing.
         foreach (global::System.Int32 item in ((global::System.Collections.Generic.List<global::System.Int32>)list)) {
-          ProtoWriter.WriteFieldHeader(6, WireType.Varint,writer);
+          ProtoWriter.WriteFieldHeader(6, WireType.Variant,writer);
           ProtoWriter.WriteInt32(item,writer);
         }
       }
       if(obj.open_levelSpecified) {
         val = (global::System.Int32)(obj.open_level);
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.open_sectionSpecified) {
         val = (global::System.Int32)(obj.open_section);
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.unopened_showSpecified) {
         val = (global::System.Int32)(obj.unopened_show);
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.unopend_tipsSpecified) {
@@ -321,17 +321,17 @@ namespace DorneLix {
       }
       if(obj.lock_levelup_panelSpecified) {
         val = (global::System.Int32)(obj.lock_levelup_panel);
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.lock_fail_panelSpecified) {
         val = (global::System.Int32)(obj.lock_fail_panel);
-        ProtoWriter.WriteFieldHeader(12, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(12, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.lock_levelupdis_panelSpecified) {
         val = (global::System.Int32)(obj.lock_levelupdis_panel);
-        ProtoWriter.WriteFieldHeader(13, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(13, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.iconSpecified) {
@@ -343,7 +343,7 @@ namespace DorneLix {
       }
       if(obj.show_open_animSpecified) {
         val = (global::System.Int32)(obj.show_open_anim);
-        ProtoWriter.WriteFieldHeader(15, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(15, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.icon_jumpSpecified) {
@@ -415,7 +415,7 @@ namespace DorneLix {
             } while (reader.TryReadFieldHeader(fieldNumber));
           } else {
             global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-            while(ProtoReader.HasSubValue(WireType.Varint,reader)) { var newItem = (global::System.Int32)(reader.ReadInt32()); list.Add(newItem); }
+            while(ProtoReader.HasSubValue(WireType.Variant,reader)) { var newItem = (global::System.Int32)(reader.ReadInt32()); list.Add(newItem); }
             ProtoReader.EndSubItem(token,reader);
           }
           break;
@@ -536,12 +536,12 @@ namespace DorneLix {
       }
       if(obj.serialize_typeSpecified) {
         val2 = (global::System.UInt32)(obj.serialize_type);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant,writer);
         ProtoWriter.WriteUInt32(val2,writer);
       }
       if(obj.max_indexSpecified) {
         val2 = (global::System.UInt32)(obj.max_index);
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint,writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant,writer);
         ProtoWriter.WriteUInt32(val2,writer);
       }
       list = obj.records;
@@ -631,7 +631,7 @@ namespace DorneLix {
       list = obj.r_int;
       if (list != null) {
         foreach (global::System.Int32 item in ((global::System.Collections.Generic.List<global::System.Int32>)list)) {
-          ProtoWriter.WriteFieldHeader(3, WireType.Varint,writer);
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant,writer);
           ProtoWriter.WriteInt32(item,writer);
         }
       }

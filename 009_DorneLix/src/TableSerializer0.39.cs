@@ -65,7 +65,7 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                         // returning true until that many bytes are used up, so a block with zero
                         // bytes adds no items.
                         global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) list.Add(source.ReadInt32());
+                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) list.Add(source.ReadInt32());
                         // EndSubItem must pair with the token from StartSubItem, or the reader's
                         // position and nesting depth stay wrong for every field that follows.
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -148,7 +148,7 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
             var list = ((global::table.GlobalStruct.Rst_int)model).value;
             if (list != null) for (int i = 0, count = list.Count; i < count; i++)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
                 // WriteInt32 encodes negative values as 10-byte varints because they are
                 // sign-extended, not zigzag-encoded. For example, -1 takes ten bytes while 1 takes
                 // one byte.
@@ -186,7 +186,7 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                     else
                     {
                         global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) list.Add(source.ReadInt32());
+                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) list.Add(source.ReadInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                     continue;
@@ -228,13 +228,13 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
             // serialize_type and max_index are unsigned, so WriteUInt32 never produces the 10-byte
             // negative encoding that WriteInt32 can.
             uint value = ((global::table.GoldMineGetDiamond)model).serialize_type;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
         if(((global::table.GoldMineGetDiamond)model).max_indexSpecified)
         {
             uint value = ((global::table.GoldMineGetDiamond)model).max_index;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
         {
@@ -334,13 +334,13 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
             // record_key and id are int32 varints, so a negative value costs ten bytes on the
             // wire.
             int value = ((global::table.GoldMineGetDiamondRecord)model).record_key;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
         if(((global::table.GoldMineGetDiamondRecord)model).idSpecified)
         {
             int value = ((global::table.GoldMineGetDiamondRecord)model).id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
         if(((global::table.GoldMineGetDiamondRecord)model).iconSpecified)
@@ -356,13 +356,13 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
         if(((global::table.GoldMineGetDiamondRecord)model).need_levelSpecified)
         {
             int value = ((global::table.GoldMineGetDiamondRecord)model).need_level;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
         if(((global::table.GoldMineGetDiamondRecord)model).can_get_diamond_numSpecified)
         {
             int value = ((global::table.GoldMineGetDiamondRecord)model).can_get_diamond_num;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)5, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)5, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)model, dest);
@@ -477,13 +477,13 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
         if(((global::table.Guide)model).serialize_typeSpecified)
         {
             uint value = ((global::table.Guide)model).serialize_type;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
         if(((global::table.Guide)model).max_indexSpecified)
         {
             uint value = ((global::table.Guide)model).max_index;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
         {
@@ -582,13 +582,13 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
         if(((global::table.GuideForce)model).serialize_typeSpecified)
         {
             uint value = ((global::table.GuideForce)model).serialize_type;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
         if(((global::table.GuideForce)model).max_indexSpecified)
         {
             uint value = ((global::table.GuideForce)model).max_index;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
         {
@@ -675,19 +675,19 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
         if(((global::table.GuideForceRecord)model).record_keySpecified)
         {
             int value = ((global::table.GuideForceRecord)model).record_key;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
         if(((global::table.GuideForceRecord)model).idSpecified)
         {
             int value = ((global::table.GuideForceRecord)model).id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
         if(((global::table.GuideForceRecord)model).guide_pointSpecified)
         {
             int value = ((global::table.GuideForceRecord)model).guide_point;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
         {
@@ -696,7 +696,7 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
             var list = ((global::table.GuideForceRecord)model).guide_point_params;
             if (list != null) for (int i = 0, count = list.Count; i < count; i++)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.Variant, dest);
                 // The repeated values are written unpacked. The reader accepts this and the packed
                 // form alike.
                 ProtoBuf.ProtoWriter.WriteInt32((int)list[i], dest);
@@ -753,7 +753,7 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                     else
                     {
                         global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) list.Add(source.ReadInt32());
+                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) list.Add(source.ReadInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                     continue;

@@ -24,25 +24,25 @@ namespace DorneLix
             if (obj.record_keySpecified)
             {
                 int @int = obj.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(@int, writer);
             }
             if (obj.idSpecified)
             {
                 int int2 = obj.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(int2, writer);
             }
             if (obj.stepSpecified)
             {
                 int int3 = obj.step;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(int3, writer);
             }
             if (obj.restart_stepSpecified)
             {
                 int int4 = obj.restart_step;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(int4, writer);
             }
             if (obj.guide_uiSpecified)
@@ -65,26 +65,26 @@ namespace DorneLix
                 list = guide_ui_params;
                 foreach (int item in list)
                 {
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item, writer);
                 }
             }
             if (obj.close_guideSpecified)
             {
                 int int5 = obj.close_guide;
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(int5, writer);
             }
             if (obj.show_stepSpecified)
             {
                 int int6 = obj.show_step;
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(int6, writer);
             }
             if (obj.mirror_guideSpecified)
             {
                 int int7 = obj.mirror_guide;
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(int7, writer);
             }
             List<int> light_area = obj.light_area;
@@ -93,7 +93,7 @@ namespace DorneLix
                 list = light_area;
                 foreach (int item2 in list)
                 {
-                    ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item2, writer);
                 }
             }
@@ -109,7 +109,7 @@ namespace DorneLix
             if (obj.cover_alphaSpecified)
             {
                 int int8 = obj.cover_alpha;
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(int8, writer);
             }
             List<int> click_pos = obj.click_pos;
@@ -118,20 +118,20 @@ namespace DorneLix
                 list = click_pos;
                 foreach (int item3 in list)
                 {
-                    ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item3, writer);
                 }
             }
             if (obj.click_coverSpecified)
             {
                 int int9 = obj.click_cover;
-                ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(int9, writer);
             }
             if (obj.dialog_posSpecified)
             {
                 int int10 = obj.dialog_pos;
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(int10, writer);
             }
             if (obj.dialogue_textSpecified)
@@ -185,7 +185,7 @@ namespace DorneLix
                 list = delay_time;
                 foreach (int item4 in list)
                 {
-                    ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item4, writer);
                 }
             }
@@ -228,7 +228,7 @@ namespace DorneLix
             if (obj.special_jumpSpecified)
             {
                 int int11 = obj.special_jump;
-                ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(int11, writer);
             }
             List<string> keep_closing_panels = obj.keep_closing_panels;
@@ -247,7 +247,7 @@ namespace DorneLix
                 list = gesture_direction;
                 foreach (int item7 in list)
                 {
-                    ProtoWriter.WriteFieldHeader(28, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item7, writer);
                 }
             }
@@ -380,7 +380,7 @@ namespace DorneLix
                         // Packed form: the length prefix bounds the sub-item, and HasSubValue
                         // stops at its end, so an empty block adds nothing.
                         SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             list.Add(reader.ReadInt32());
                         }
@@ -454,7 +454,7 @@ namespace DorneLix
                     else
                     {
                         SubItemToken subItemToken2 = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             list.Add(reader.ReadInt32());
                         }
@@ -516,7 +516,7 @@ namespace DorneLix
                     else
                     {
                         SubItemToken subItemToken3 = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             list.Add(reader.ReadInt32());
                         }
@@ -655,7 +655,7 @@ namespace DorneLix
                     else
                     {
                         SubItemToken subItemToken4 = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             list.Add(reader.ReadInt32());
                         }
@@ -790,7 +790,7 @@ namespace DorneLix
                     else
                     {
                         SubItemToken subItemToken5 = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             list.Add(reader.ReadInt32());
                         }
@@ -883,13 +883,13 @@ namespace DorneLix
                 // without sign extension, for example 3000000000 takes five varint bytes instead
                 // of ten.
                 uint @uint = obj.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(@uint, writer);
             }
             if (obj.max_indexSpecified)
             {
                 uint uint2 = obj.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(uint2, writer);
             }
             List<table.GuildConfigRecord> records = obj.records;

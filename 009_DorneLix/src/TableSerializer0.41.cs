@@ -22,49 +22,49 @@ namespace DorneLix
                 // WriteInt32 sign-extends negative values to 64 bits. For example, -1 takes ten
                 // bytes on the wire, while 1 takes one.
                 int __val = (int)value.record_key;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.idSpecified)
             {
                 int __val = (int)value.id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.create_level_limitSpecified)
             {
                 int __val = (int)value.create_level_limit;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.create_diamond_costSpecified)
             {
                 int __val = (int)value.create_diamond_cost;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.supply_add_need_flourishSpecified)
             {
                 int __val = (int)value.supply_add_need_flourish;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.supply_can_add_min_percentSpecified)
             {
                 int __val = (int)value.supply_can_add_min_percent;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.broadcast_mail_costSpecified)
             {
                 int __val = (int)value.broadcast_mail_cost;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.broadcast_push_costSpecified)
             {
                 int __val = (int)value.broadcast_push_cost;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             {
@@ -76,7 +76,7 @@ namespace DorneLix
                     for (int __i = 0; __i < __piList.Count; ++__i)
                     {
                         int __val = __piList[__i];
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
                         ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
                     }
                 }
@@ -84,7 +84,7 @@ namespace DorneLix
             if (value.maid_modelSpecified)
             {
                 int __val = (int)value.maid_model;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             // write normal_notice
@@ -307,7 +307,7 @@ namespace DorneLix
                                 ProtoBuf.SubItemToken pack = ProtoBuf.ProtoReader.StartSubItem(reader);
                                 // HasSubValue stops at the end of the packed block, so an empty
                                 // block adds no elements.
-                                while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                                while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                                 {
                                     int ___pbi_t = reader.ReadInt32();
                                     __newValueList.Add(___pbi_t);
@@ -560,13 +560,13 @@ namespace DorneLix
                 // The value is written as unsigned. For example, 300 encodes as the two bytes 0xAC
                 // 0x02, and values up to 127 take a single byte.
                 uint __val = (uint)value.serialize_type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
             }
             if (value.max_indexSpecified)
             {
                 uint __val = (uint)value.max_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
             }
             // write records
@@ -714,49 +714,49 @@ namespace DorneLix
             if (value.record_keySpecified)
             {
                 int __val = (int)value.record_key;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.idSpecified)
             {
                 int __val = (int)value.id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.guild_level_limitSpecified)
             {
                 int __val = (int)value.guild_level_limit;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.explore_section_limitSpecified)
             {
                 int __val = (int)value.explore_section_limit;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.prev_stage_indexSpecified)
             {
                 int __val = (int)value.prev_stage_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.stage_idSpecified)
             {
                 int __val = (int)value.stage_id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.first_award_flourishSpecified)
             {
                 int __val = (int)value.first_award_flourish;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.supply_costSpecified)
             {
                 int __val = (int)value.supply_cost;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -960,13 +960,13 @@ namespace DorneLix
             if (value.serialize_typeSpecified)
             {
                 uint __val = (uint)value.serialize_type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
             }
             if (value.max_indexSpecified)
             {
                 uint __val = (uint)value.max_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
             }
             // write records

@@ -25,13 +25,13 @@ namespace DorneLix
                 int tmp9 = obj.record_key;
                 // Int32 values go out as plain varints. A small value such as 300 takes two bytes,
                 // but any negative value, such as -1, is sign-extended and takes ten bytes.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp9, writer);
             }
             if(obj.idSpecified)
             {
                 int tmp16 = obj.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp16, writer);
             }
             if(obj.nameSpecified)
@@ -67,13 +67,13 @@ namespace DorneLix
             if(obj.cv_idSpecified)
             {
                 int tmp41 = obj.cv_id;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp41, writer);
             }
             if(obj.slogan_cv_idSpecified)
             {
                 int tmp48 = obj.slogan_cv_id;
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp48, writer);
             }
             if(obj.leader_descSpecified)
@@ -97,13 +97,13 @@ namespace DorneLix
             if(obj.can_outputSpecified)
             {
                 int tmp67 = obj.can_output;
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp67, writer);
             }
             if(obj.hero_finishSpecified)
             {
                 int tmp74 = obj.hero_finish;
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp74, writer);
             }
             if(obj.output_descSpecified)
@@ -118,37 +118,37 @@ namespace DorneLix
             if(obj.star_initialSpecified)
             {
                 int tmp87 = obj.star_initial;
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp87, writer);
             }
             if(obj.star_maxSpecified)
             {
                 int tmp94 = obj.star_max;
-                ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp94, writer);
             }
             if(obj.aptitudeSpecified)
             {
                 int tmp101 = obj.aptitude;
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp101, writer);
             }
             if(obj.factionSpecified)
             {
                 int tmp108 = obj.faction;
-                ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp108, writer);
             }
             if(obj.raceSpecified)
             {
                 int tmp115 = obj.race;
-                ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp115, writer);
             }
             if(obj.occupationSpecified)
             {
                 int tmp122 = obj.occupation;
-                ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp122, writer);
             }
             if(obj.occupation_iconSpecified)
@@ -163,7 +163,7 @@ namespace DorneLix
             if(obj.sexSpecified)
             {
                 int tmp135 = obj.sex;
-                ProtoWriter.WriteFieldHeader(20, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp135, writer);
             }
             if(obj.iconSpecified)
@@ -178,79 +178,79 @@ namespace DorneLix
             if(obj.exclusive_weaponSpecified)
             {
                 int tmp148 = obj.exclusive_weapon;
-                ProtoWriter.WriteFieldHeader(22, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp148, writer);
             }
             if(obj.aiSpecified)
             {
                 int tmp155 = obj.ai;
-                ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp155, writer);
             }
             if(obj.levelup_conf_idSpecified)
             {
                 int tmp162 = obj.levelup_conf_id;
-                ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp162, writer);
             }
             if(obj.battle_attr_conf_idSpecified)
             {
                 int tmp169 = obj.battle_attr_conf_id;
-                ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp169, writer);
             }
             if(obj.debuff_resistSpecified)
             {
                 int tmp176 = obj.debuff_resist;
-                ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp176, writer);
             }
             if(obj.wake_conf_idSpecified)
             {
                 int tmp183 = obj.wake_conf_id;
-                ProtoWriter.WriteFieldHeader(27, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(27, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp183, writer);
             }
             if(obj.talent_idSpecified)
             {
                 int tmp190 = obj.talent_id;
-                ProtoWriter.WriteFieldHeader(28, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp190, writer);
             }
             if(obj.base_skill_conf_idSpecified)
             {
                 int tmp197 = obj.base_skill_conf_id;
-                ProtoWriter.WriteFieldHeader(29, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp197, writer);
             }
             if(obj.combo_skill_levelSpecified)
             {
                 int tmp204 = obj.combo_skill_level;
-                ProtoWriter.WriteFieldHeader(30, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(30, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp204, writer);
             }
             if(obj.charge_skill_levelSpecified)
             {
                 int tmp211 = obj.charge_skill_level;
-                ProtoWriter.WriteFieldHeader(31, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(31, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp211, writer);
             }
             if(obj.summon_soul_numSpecified)
             {
                 int tmp218 = obj.summon_soul_num;
-                ProtoWriter.WriteFieldHeader(32, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp218, writer);
             }
             if(obj.clone_soul_numSpecified)
             {
                 int tmp225 = obj.clone_soul_num;
-                ProtoWriter.WriteFieldHeader(33, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(33, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp225, writer);
             }
             if(obj.clone_soul_priceSpecified)
             {
                 int tmp232 = obj.clone_soul_price;
-                ProtoWriter.WriteFieldHeader(34, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(34, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp232, writer);
             }
             // Repeated ints are written unpacked, with one header per element. A list of three ids
@@ -261,7 +261,7 @@ namespace DorneLix
             {
                 foreach (int tmp236 in tmp237)
                 {
-                    ProtoWriter.WriteFieldHeader(35, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(35, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(tmp236, writer);
                 }
             }
@@ -272,26 +272,26 @@ namespace DorneLix
             {
                 foreach (int tmp243 in tmp244)
                 {
-                    ProtoWriter.WriteFieldHeader(36, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(36, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(tmp243, writer);
                 }
             }
             if(obj.tree_indexSpecified)
             {
                 int tmp250 = obj.tree_index;
-                ProtoWriter.WriteFieldHeader(37, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(37, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp250, writer);
             }
             if(obj.element_typeSpecified)
             {
                 int tmp257 = obj.element_type;
-                ProtoWriter.WriteFieldHeader(38, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(38, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp257, writer);
             }
             if(obj.ratitySpecified)
             {
                 int tmp264 = obj.ratity;
-                ProtoWriter.WriteFieldHeader(39, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(39, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp264, writer);
             }
             // A null common_frag is skipped entirely, with no header written. Field 40 needs no
@@ -907,7 +907,7 @@ namespace DorneLix
                                 SubItemToken token528 = ProtoReader.StartSubItem(reader);
                                 // Inside a packed block, varints are read until the block's length
                                 // is used up. A zero-length block adds no items.
-                                while(ProtoReader.HasSubValue(WireType.Varint, reader))
+                                while(ProtoReader.HasSubValue(WireType.Variant, reader))
                                 {
                                     int tmp534 = reader.ReadInt32();
                                     tmp514.Add(tmp534);
@@ -943,7 +943,7 @@ namespace DorneLix
                             else
                             {
                                 SubItemToken token562 = ProtoReader.StartSubItem(reader);
-                                while(ProtoReader.HasSubValue(WireType.Varint, reader))
+                                while(ProtoReader.HasSubValue(WireType.Variant, reader))
                                 {
                                     int tmp568 = reader.ReadInt32();
                                     tmp548.Add(tmp568);
@@ -1076,13 +1076,13 @@ namespace DorneLix
                 // serialize_type and max_index are unsigned and written with WriteUInt32. They
                 // never take the ten-byte negative encoding, and values below 128 fit in one byte.
                 uint tmp12 = obj.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(tmp12, writer);
             }
             if(obj.max_indexSpecified)
             {
                 uint tmp17 = obj.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(tmp17, writer);
             }
             // Each record is written as its own length-prefixed sub-message under field 4, in list

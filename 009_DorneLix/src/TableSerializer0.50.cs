@@ -1,5 +1,5 @@
 namespace DorneLix { 
-	public sealed class TableSerializer0 : global::ProtoBuf.Meta.TypeModel {
+	public sealed partial class TableSerializer0 : global::ProtoBuf.Meta.TypeModel {
 		/// <summary>
 		/// Reads one talent level record. Fields may arrive in any order and repeated scalars
 		/// overwrite earlier values; when a non-null value is passed in, the fields are merged into
@@ -263,7 +263,7 @@ namespace DorneLix {
 			if (type != typeof(global::table.HeroTalentNewStruct.Attr_inc))  ThrowUnexpectedSubtype(typeof(global::table.HeroTalentNewStruct.Attr_inc), type);
 
 			if(value.typeSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value.type, source);
 			}
 			if(value.valueSpecified) {
@@ -346,11 +346,11 @@ namespace DorneLix {
 			if (type != typeof(global::table.HeroTalentNewStruct.Materials))  ThrowUnexpectedSubtype(typeof(global::table.HeroTalentNewStruct.Materials), type);
 
 			if(value.idSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value.id, source);
 			}
 			if(value.cntSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value.cnt, source);
 			}
 
@@ -421,13 +421,13 @@ namespace DorneLix {
 				}
 			}
 			if(value.serialize_typeSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, source);
 				// serialize_type and max_index are unsigned, so they are written as UInt32 varints
 				// and must be read back as UInt32.
 				global::ProtoBuf.ProtoWriter.WriteUInt32(value.serialize_type, source);
 			}
 			if(value.max_indexSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteUInt32(value.max_index, source);
 			}
 			var list = value.records;
@@ -536,15 +536,15 @@ namespace DorneLix {
 			if (type != typeof(global::table.HeroTalentPointRecord))  ThrowUnexpectedSubtype(typeof(global::table.HeroTalentPointRecord), type);
 
 			if(value.record_keySpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value.record_key, source);
 			}
 			if(value.idSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value.id, source);
 			}
 			if(value.need_goldSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value.need_gold, source);
 			}
 			var list = value.need_material;
@@ -558,11 +558,11 @@ namespace DorneLix {
 				}
 			}
 			if(value.added_attr_idSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value.added_attr_id, source);
 			}
 			if(value.added_attr_valSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value.added_attr_val, source);
 			}
 
@@ -713,11 +713,11 @@ namespace DorneLix {
 			// A negative Int32 is encoded as a ten-byte varint, since WriteInt32 sign-extends it;
 			// for example, -1 takes ten bytes while 1 takes one.
 			if(value.idSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value.id, source);
 			}
 			if(value.numSpecified) {
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, source);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, source);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value.num, source);
 			}
 

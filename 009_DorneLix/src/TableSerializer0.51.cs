@@ -27,7 +27,7 @@ namespace DorneLix
             {
                 int num = obj.record_key;
                 // Field 1 with wire type Varint gives the tag byte (1 << 3) | 0 = 0x08.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // Int32 is written as a plain varint, not zigzag. 300 takes two bytes (0xAC 0x02),
                 // while any negative value such as -1 takes ten.
                 ProtoWriter.WriteInt32(num, dest);
@@ -36,14 +36,14 @@ namespace DorneLix
             if (idSpecified)
             {
                 int num2 = obj.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num2, dest);
             }
             bool levelSpecified = obj.levelSpecified;
             if (levelSpecified)
             {
                 int num3 = obj.level;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3, dest);
             }
             bool descSpecified = obj.descSpecified;
@@ -63,14 +63,14 @@ namespace DorneLix
             if (need_hero_levelSpecified)
             {
                 int num4 = obj.need_hero_level;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num4, dest);
             }
             bool need_goldSpecified = obj.need_goldSpecified;
             if (need_goldSpecified)
             {
                 int num5 = obj.need_gold;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num5, dest);
             }
             List<table.HeroTalentStruct.Need_material> need_material = obj.need_material;
@@ -107,7 +107,7 @@ namespace DorneLix
             if (talent_point_layoutSpecified)
             {
                 int num6 = obj.talent_point_layout;
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num6, dest);
             }
             List<table.HeroTalentStruct.Talent_point> talent_point = obj.talent_point;
@@ -384,14 +384,14 @@ namespace DorneLix
                 // UInt32 is written as a varint of at most five bytes. For example, 4294967295
                 // takes five bytes, and values from 0 to 127 take one.
                 uint num = obj.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(num, dest);
             }
             bool max_indexSpecified = obj.max_indexSpecified;
             if (max_indexSpecified)
             {
                 uint num2 = obj.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(num2, dest);
             }
             List<table.HeroTalentSkillRecord> records = obj.records;
@@ -533,56 +533,56 @@ namespace DorneLix
             if (record_keySpecified)
             {
                 int num = obj.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             bool idSpecified = obj.idSpecified;
             if (idSpecified)
             {
                 int num2 = obj.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num2, dest);
             }
             bool levelSpecified = obj.levelSpecified;
             if (levelSpecified)
             {
                 int num3 = obj.level;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3, dest);
             }
             bool mana_regenerationSpecified = obj.mana_regenerationSpecified;
             if (mana_regenerationSpecified)
             {
                 int num4 = obj.mana_regeneration;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num4, dest);
             }
             bool passive_skill_idSpecified = obj.passive_skill_idSpecified;
             if (passive_skill_idSpecified)
             {
                 int num5 = obj.passive_skill_id;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num5, dest);
             }
             bool passive_skill_levelSpecified = obj.passive_skill_levelSpecified;
             if (passive_skill_levelSpecified)
             {
                 int num6 = obj.passive_skill_level;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num6, dest);
             }
             bool combo_skill_levelSpecified = obj.combo_skill_levelSpecified;
             if (combo_skill_levelSpecified)
             {
                 int num7 = obj.combo_skill_level;
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num7, dest);
             }
             bool charge_skill_levelSpecified = obj.charge_skill_levelSpecified;
             if (charge_skill_levelSpecified)
             {
                 int num8 = obj.charge_skill_level;
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num8, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -824,7 +824,7 @@ namespace DorneLix
             if (idSpecified)
             {
                 int num = obj.id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             bool valueSpecified = obj.valueSpecified;
@@ -832,7 +832,7 @@ namespace DorneLix
             {
                 // A negative value is legal, but as a non-zigzag varint it costs ten bytes.
                 int num2 = obj.value;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num2, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -911,14 +911,14 @@ namespace DorneLix
             if (idSpecified)
             {
                 int num = obj.id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             bool numSpecified = obj.numSpecified;
             if (numSpecified)
             {
                 int num2 = obj.num;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num2, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -998,21 +998,21 @@ namespace DorneLix
             if (idSpecified)
             {
                 int num = obj.id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             bool prevSpecified = obj.prevSpecified;
             if (prevSpecified)
             {
                 int num2 = obj.prev;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num2, dest);
             }
             bool posSpecified = obj.posSpecified;
             if (posSpecified)
             {
                 int num3 = obj.pos;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);

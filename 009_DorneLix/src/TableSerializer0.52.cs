@@ -23,7 +23,7 @@ namespace DorneLix
             if (obj.record_keySpecified)
             {
                 int record_key = (int)obj.record_key;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // WriteInt32 uses a plain varint. A negative value such as -1 takes ten bytes,
                 // while values from 0 to 127 take one.
                 global::ProtoBuf.ProtoWriter.WriteInt32(record_key, writer);
@@ -31,13 +31,13 @@ namespace DorneLix
             if (obj.idSpecified)
             {
                 int id = (int)obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             }
             if (obj.levelSpecified)
             {
                 int level = (int)obj.level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(level, writer);
             }
             if (obj.nameSpecified)
@@ -72,31 +72,31 @@ namespace DorneLix
             if (obj.hero_level_needSpecified)
             {
                 int hero_level_need = (int)obj.hero_level_need;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(hero_level_need, writer);
             }
             if (obj.gold_needSpecified)
             {
                 int gold_need = (int)obj.gold_need;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(gold_need, writer);
             }
             if (obj.soul_needSpecified)
             {
                 int soul_need = (int)obj.soul_need;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(soul_need, writer);
             }
             if (obj.item_need_idSpecified)
             {
                 int item_need_id = (int)obj.item_need_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(item_need_id, writer);
             }
             if (obj.item_need_numSpecified)
             {
                 int item_need_num = (int)obj.item_need_num;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(item_need_num, writer);
             }
             {
@@ -138,13 +138,13 @@ namespace DorneLix
             if (obj.starSpecified)
             {
                 int star = (int)obj.star;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(star, writer);
             }
             if (obj.aptitudeSpecified)
             {
                 int aptitude = (int)obj.aptitude;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(aptitude, writer);
             }
             if (obj.active_skill_conf_idSpecified)
@@ -152,19 +152,19 @@ namespace DorneLix
                 int active_skill_conf_id = (int)obj.active_skill_conf_id;
                 // Field 16 is the first field whose header needs two bytes: (16 << 3) | 0 = 128 is
                 // at least 128. Fields 1 to 15 with a varint wire type fit in one byte.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(active_skill_conf_id, writer);
             }
             if (obj.passive_skill_idSpecified)
             {
                 int passive_skill_id = (int)obj.passive_skill_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(passive_skill_id, writer);
             }
             if (obj.passive_skill_levelSpecified)
             {
                 int passive_skill_level = (int)obj.passive_skill_level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(passive_skill_level, writer);
             }
             // Unknown fields kept from an earlier read are written after all known fields. Readers
@@ -572,13 +572,13 @@ namespace DorneLix
             if (obj.idSpecified)
             {
                 int id = (int)obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             }
             if (obj.valueSpecified)
             {
                 int value = (int)obj.value;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -670,13 +670,13 @@ namespace DorneLix
             if (obj.serialize_typeSpecified)
             {
                 uint serialize_type = obj.serialize_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(serialize_type, writer);
             }
             if (obj.max_indexSpecified)
             {
                 uint max_index = obj.max_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(max_index, writer);
             }
             {
@@ -819,13 +819,13 @@ namespace DorneLix
             if (obj.record_keySpecified)
             {
                 int record_key = (int)obj.record_key;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(record_key, writer);
             }
             if (obj.idSpecified)
             {
                 int id = (int)obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             }
             {
@@ -1036,25 +1036,25 @@ namespace DorneLix
             {
                 // A negative weight still encodes, but takes ten bytes as a varint.
                 int weight = (int)obj.weight;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(weight, writer);
             }
             if (obj.qualitySpecified)
             {
                 int quality = (int)obj.quality;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(quality, writer);
             }
             if (obj.attrSpecified)
             {
                 int attr = (int)obj.attr;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(attr, writer);
             }
             if (obj.scoreSpecified)
             {
                 int score = (int)obj.score;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(score, writer);
             }
             // Unknown factor fields are appended last so they round-trip unchanged.

@@ -155,13 +155,13 @@ namespace DorneLix
             if (homeExpeditionEventRecord.record_keySpecified)
             {
                 int num = homeExpeditionEventRecord.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num, protoWriter);
             }
             if (homeExpeditionEventRecord.idSpecified)
             {
                 int num2 = homeExpeditionEventRecord.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num2, protoWriter);
             }
             if (homeExpeditionEventRecord.descSpecified)
@@ -178,7 +178,7 @@ namespace DorneLix
             if (homeExpeditionEventRecord.typeSpecified)
             {
                 int num3 = homeExpeditionEventRecord.type;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num3, protoWriter);
             }
             {
@@ -196,7 +196,7 @@ namespace DorneLix
                 if (homeExpeditionEventRecord.die_countSpecified)
                 {
                     int num4 = homeExpeditionEventRecord.die_count;
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, protoWriter);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, protoWriter);
                     ProtoWriter.WriteInt32(num4, protoWriter);
                 }
                 // Extension data is appended last, after all known fields. The reader accepts
@@ -408,19 +408,19 @@ namespace DorneLix
             if (award.typeSpecified)
             {
                 int num = award.type;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num, protoWriter);
             }
             if (award.idSpecified)
             {
                 int num2 = award.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num2, protoWriter);
             }
             if (award.cntSpecified)
             {
                 int num3 = award.cnt;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num3, protoWriter);
             }
             ProtoWriter.AppendExtensionData(award, protoWriter);
@@ -529,13 +529,13 @@ namespace DorneLix
             if (homePopularityLevel.serialize_typeSpecified)
             {
                 uint num = homePopularityLevel.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
                 ProtoWriter.WriteUInt32(num, protoWriter);
             }
             if (homePopularityLevel.max_indexSpecified)
             {
                 uint num2 = homePopularityLevel.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
                 ProtoWriter.WriteUInt32(num2, protoWriter);
             }
             {
@@ -684,31 +684,31 @@ namespace DorneLix
             if (homePopularityLevelRecord.record_keySpecified)
             {
                 int num = homePopularityLevelRecord.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num, protoWriter);
             }
             if (homePopularityLevelRecord.idSpecified)
             {
                 int num2 = homePopularityLevelRecord.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num2, protoWriter);
             }
             if (homePopularityLevelRecord.value_minSpecified)
             {
                 int num3 = homePopularityLevelRecord.value_min;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num3, protoWriter);
             }
             if (homePopularityLevelRecord.value_maxSpecified)
             {
                 int num4 = homePopularityLevelRecord.value_max;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num4, protoWriter);
             }
             if (homePopularityLevelRecord.dec_valueSpecified)
             {
                 int num5 = homePopularityLevelRecord.dec_value;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num5, protoWriter);
             }
             ProtoWriter.AppendExtensionData(homePopularityLevelRecord, protoWriter);
@@ -890,13 +890,13 @@ namespace DorneLix
             if (homePos.serialize_typeSpecified)
             {
                 uint num = homePos.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
                 ProtoWriter.WriteUInt32(num, protoWriter);
             }
             if (homePos.max_indexSpecified)
             {
                 uint num2 = homePos.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
                 ProtoWriter.WriteUInt32(num2, protoWriter);
             }
             {
@@ -1041,13 +1041,13 @@ namespace DorneLix
             if (homePosRecord.record_keySpecified)
             {
                 int num = homePosRecord.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num, protoWriter);
             }
             if (homePosRecord.indexSpecified)
             {
                 int num2 = homePosRecord.index;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num2, protoWriter);
             }
             if (homePosRecord.descSpecified)
@@ -1071,7 +1071,7 @@ namespace DorneLix
             if (homePosRecord.level_limitSpecified)
             {
                 int num3 = homePosRecord.level_limit;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
                 ProtoWriter.WriteInt32(num3, protoWriter);
             }
             ProtoWriter.AppendExtensionData(homePosRecord, protoWriter);

@@ -12,7 +12,7 @@ namespace DorneLix
         /// through the cast and reaches Write as null. What happens to a null from there is up to
         /// Write, not this method.
         /// </summary>
-        protected internal void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
+        protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
 		{
 			// There is no default branch. A negative key, or any key above 496, matches no case
 			// and returns without writing anything or throwing. A caller that passes a wrong key

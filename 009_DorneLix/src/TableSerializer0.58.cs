@@ -9,7 +9,7 @@ namespace DorneLix
     /// keep pointing at the same type it was registered under. The keys are consecutive, from 0 to
     /// 496, with no gaps.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
             // Renumbering is risky. The keys follow the list of known types. Table types come in
             // case-insensitive name order, and each nested type comes right after its parent. If a
             // new type is slotted into the middle, every key after it moves up by one. Then this

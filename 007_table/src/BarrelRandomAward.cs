@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace table
+{
+    [Serializable, ProtoContract(Name = @"BarrelRandomAward")]
+    public class BarrelRandomAward : IExtensible
+    {
+        private string _version;
+        [ProtoMember(1, IsRequired = false, Name = @"version", DataFormat = DataFormat.Default)]
+        public string version
+        {
+            get { return _version ?? ""; }
+            set { _version = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool versionSpecified
+        {
+            get { return _version != null; }
+            set { if (value == (_version == null)) _version = value ? this.version : (string)null; }
+        }
+        private bool ShouldSerializeversion() { return versionSpecified; }
+        private void Resetversion() { versionSpecified = false; }
+
+        private uint? _serialize_type;
+        [ProtoMember(2, IsRequired = false, Name = @"serialize_type", DataFormat = DataFormat.TwosComplement)]
+        public uint serialize_type
+        {
+            get { return _serialize_type ?? default(uint); }
+            set { _serialize_type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool serialize_typeSpecified
+        {
+            get { return _serialize_type != null; }
+            set { if (value == (_serialize_type == null)) _serialize_type = value ? this.serialize_type : (uint?)null; }
+        }
+        private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+        private void Resetserialize_type() { serialize_typeSpecified = false; }
+
+        private uint? _max_index;
+        [ProtoMember(3, IsRequired = false, Name = @"max_index", DataFormat = DataFormat.TwosComplement)]
+        public uint max_index
+        {
+            get { return _max_index ?? default(uint); }
+            set { _max_index = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool max_indexSpecified
+        {
+            get { return _max_index != null; }
+            set { if (value == (_max_index == null)) _max_index = value ? this.max_index : (uint?)null; }
+        }
+        private bool ShouldSerializemax_index() { return max_indexSpecified; }
+        private void Resetmax_index() { max_indexSpecified = false; }
+
+        private readonly List<BarrelRandomAwardRecord> _records = new List<BarrelRandomAwardRecord>();
+        [ProtoMember(4, Name = @"records", DataFormat = DataFormat.Default)]
+        public List<BarrelRandomAwardRecord> records
+        {
+            get { return _records; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"BarrelRandomAwardRecord")]
+    public class BarrelRandomAwardRecord : IExtensible
+    {
+        private int? _record_key;
+        [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]
+        public int record_key
+        {
+            get { return _record_key ?? default(int); }
+            set { _record_key = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool record_keySpecified
+        {
+            get { return _record_key != null; }
+            set { if (value == (_record_key == null)) _record_key = value ? this.record_key : (int?)null; }
+        }
+        private bool ShouldSerializerecord_key() { return record_keySpecified; }
+        private void Resetrecord_key() { record_keySpecified = false; }
+
+        private int? _id;
+        [ProtoMember(2, IsRequired = false, Name = @"id", DataFormat = DataFormat.TwosComplement)]
+        public int id
+        {
+            get { return _id ?? default(int); }
+            set { _id = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool idSpecified
+        {
+            get { return _id != null; }
+            set { if (value == (_id == null)) _id = value ? this.id : (int?)null; }
+        }
+        private bool ShouldSerializeid() { return idSpecified; }
+        private void Resetid() { idSpecified = false; }
+
+        private int? _type;
+        [ProtoMember(3, IsRequired = false, Name = @"type", DataFormat = DataFormat.TwosComplement)]
+        public int type
+        {
+            get { return _type ?? default(int); }
+            set { _type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool typeSpecified
+        {
+            get { return _type != null; }
+            set { if (value == (_type == null)) _type = value ? this.type : (int?)null; }
+        }
+        private bool ShouldSerializetype() { return typeSpecified; }
+        private void Resettype() { typeSpecified = false; }
+
+        private int? _item_id;
+        [ProtoMember(4, IsRequired = false, Name = @"item_id", DataFormat = DataFormat.TwosComplement)]
+        public int item_id
+        {
+            get { return _item_id ?? default(int); }
+            set { _item_id = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool item_idSpecified
+        {
+            get { return _item_id != null; }
+            set { if (value == (_item_id == null)) _item_id = value ? this.item_id : (int?)null; }
+        }
+        private bool ShouldSerializeitem_id() { return item_idSpecified; }
+        private void Resetitem_id() { item_idSpecified = false; }
+
+        private int? _count;
+        [ProtoMember(5, IsRequired = false, Name = @"count", DataFormat = DataFormat.TwosComplement)]
+        public int count
+        {
+            get { return _count ?? default(int); }
+            set { _count = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool countSpecified
+        {
+            get { return _count != null; }
+            set { if (value == (_count == null)) _count = value ? this.count : (int?)null; }
+        }
+        private bool ShouldSerializecount() { return countSpecified; }
+        private void Resetcount() { countSpecified = false; }
+
+        private int? _best_award_flag;
+        [ProtoMember(6, IsRequired = false, Name = @"best_award_flag", DataFormat = DataFormat.TwosComplement)]
+        public int best_award_flag
+        {
+            get { return _best_award_flag ?? default(int); }
+            set { _best_award_flag = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool best_award_flagSpecified
+        {
+            get { return _best_award_flag != null; }
+            set { if (value == (_best_award_flag == null)) _best_award_flag = value ? this.best_award_flag : (int?)null; }
+        }
+        private bool ShouldSerializebest_award_flag() { return best_award_flagSpecified; }
+        private void Resetbest_award_flag() { best_award_flagSpecified = false; }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"BarrelRandomAwardStruct")]
+    public class BarrelRandomAwardStruct : IExtensible
+    {
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

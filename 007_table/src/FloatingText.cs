@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace table
+{
+    [Serializable, ProtoContract(Name = @"FloatingText")]
+    public class FloatingText : IExtensible
+    {
+        private string _version;
+        [ProtoMember(1, IsRequired = false, Name = @"version", DataFormat = DataFormat.Default)]
+        public string version
+        {
+            get { return _version ?? ""; }
+            set { _version = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool versionSpecified
+        {
+            get { return _version != null; }
+            set { if (value == (_version == null)) _version = value ? this.version : (string)null; }
+        }
+        private bool ShouldSerializeversion() { return versionSpecified; }
+        private void Resetversion() { versionSpecified = false; }
+
+        private uint? _serialize_type;
+        [ProtoMember(2, IsRequired = false, Name = @"serialize_type", DataFormat = DataFormat.TwosComplement)]
+        public uint serialize_type
+        {
+            get { return _serialize_type ?? default(uint); }
+            set { _serialize_type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool serialize_typeSpecified
+        {
+            get { return _serialize_type != null; }
+            set { if (value == (_serialize_type == null)) _serialize_type = value ? this.serialize_type : (uint?)null; }
+        }
+        private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+        private void Resetserialize_type() { serialize_typeSpecified = false; }
+
+        private uint? _max_index;
+        [ProtoMember(3, IsRequired = false, Name = @"max_index", DataFormat = DataFormat.TwosComplement)]
+        public uint max_index
+        {
+            get { return _max_index ?? default(uint); }
+            set { _max_index = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool max_indexSpecified
+        {
+            get { return _max_index != null; }
+            set { if (value == (_max_index == null)) _max_index = value ? this.max_index : (uint?)null; }
+        }
+        private bool ShouldSerializemax_index() { return max_indexSpecified; }
+        private void Resetmax_index() { max_indexSpecified = false; }
+
+        private readonly List<FloatingTextRecord> _records = new List<FloatingTextRecord>();
+        [ProtoMember(4, Name = @"records", DataFormat = DataFormat.Default)]
+        public List<FloatingTextRecord> records
+        {
+            get { return _records; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"FloatingTextRecord")]
+    public class FloatingTextRecord : IExtensible
+    {
+        private int? _record_key;
+        [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]
+        public int record_key
+        {
+            get { return _record_key ?? default(int); }
+            set { _record_key = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool record_keySpecified
+        {
+            get { return _record_key != null; }
+            set { if (value == (_record_key == null)) _record_key = value ? this.record_key : (int?)null; }
+        }
+        private bool ShouldSerializerecord_key() { return record_keySpecified; }
+        private void Resetrecord_key() { record_keySpecified = false; }
+
+        private int? _id;
+        [ProtoMember(2, IsRequired = false, Name = @"id", DataFormat = DataFormat.TwosComplement)]
+        public int id
+        {
+            get { return _id ?? default(int); }
+            set { _id = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool idSpecified
+        {
+            get { return _id != null; }
+            set { if (value == (_id == null)) _id = value ? this.id : (int?)null; }
+        }
+        private bool ShouldSerializeid() { return idSpecified; }
+        private void Resetid() { idSpecified = false; }
+
+        private int? _prefab;
+        [ProtoMember(3, IsRequired = false, Name = @"prefab", DataFormat = DataFormat.TwosComplement)]
+        public int prefab
+        {
+            get { return _prefab ?? default(int); }
+            set { _prefab = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool prefabSpecified
+        {
+            get { return _prefab != null; }
+            set { if (value == (_prefab == null)) _prefab = value ? this.prefab : (int?)null; }
+        }
+        private bool ShouldSerializeprefab() { return prefabSpecified; }
+        private void Resetprefab() { prefabSpecified = false; }
+
+        private float? _life_time;
+        [ProtoMember(4, IsRequired = false, Name = @"life_time", DataFormat = DataFormat.FixedSize)]
+        public float life_time
+        {
+            get { return _life_time ?? default(float); }
+            set { _life_time = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool life_timeSpecified
+        {
+            get { return _life_time != null; }
+            set { if (value == (_life_time == null)) _life_time = value ? this.life_time : (float?)null; }
+        }
+        private bool ShouldSerializelife_time() { return life_timeSpecified; }
+        private void Resetlife_time() { life_timeSpecified = false; }
+
+        private readonly List<float> _offset = new List<float>();
+        [ProtoMember(5, Name = @"offset", DataFormat = DataFormat.FixedSize)]
+        public List<float> offset
+        {
+            get { return _offset; }
+        }
+
+        private int? _ignore_entry;
+        [ProtoMember(6, IsRequired = false, Name = @"ignore_entry", DataFormat = DataFormat.TwosComplement)]
+        public int ignore_entry
+        {
+            get { return _ignore_entry ?? default(int); }
+            set { _ignore_entry = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool ignore_entrySpecified
+        {
+            get { return _ignore_entry != null; }
+            set { if (value == (_ignore_entry == null)) _ignore_entry = value ? this.ignore_entry : (int?)null; }
+        }
+        private bool ShouldSerializeignore_entry() { return ignore_entrySpecified; }
+        private void Resetignore_entry() { ignore_entrySpecified = false; }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"FloatingTextStruct")]
+    public class FloatingTextStruct : IExtensible
+    {
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace table
+{
+    [Serializable, ProtoContract(Name = @"HolyRandom")]
+    public class HolyRandom : IExtensible
+    {
+        private string _version;
+        [ProtoMember(1, IsRequired = false, Name = @"version", DataFormat = DataFormat.Default)]
+        public string version
+        {
+            get { return _version ?? ""; }
+            set { _version = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool versionSpecified
+        {
+            get { return _version != null; }
+            set { if (value == (_version == null)) _version = value ? this.version : (string)null; }
+        }
+        private bool ShouldSerializeversion() { return versionSpecified; }
+        private void Resetversion() { versionSpecified = false; }
+
+        private uint? _serialize_type;
+        [ProtoMember(2, IsRequired = false, Name = @"serialize_type", DataFormat = DataFormat.TwosComplement)]
+        public uint serialize_type
+        {
+            get { return _serialize_type ?? default(uint); }
+            set { _serialize_type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool serialize_typeSpecified
+        {
+            get { return _serialize_type != null; }
+            set { if (value == (_serialize_type == null)) _serialize_type = value ? this.serialize_type : (uint?)null; }
+        }
+        private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+        private void Resetserialize_type() { serialize_typeSpecified = false; }
+
+        private uint? _max_index;
+        [ProtoMember(3, IsRequired = false, Name = @"max_index", DataFormat = DataFormat.TwosComplement)]
+        public uint max_index
+        {
+            get { return _max_index ?? default(uint); }
+            set { _max_index = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool max_indexSpecified
+        {
+            get { return _max_index != null; }
+            set { if (value == (_max_index == null)) _max_index = value ? this.max_index : (uint?)null; }
+        }
+        private bool ShouldSerializemax_index() { return max_indexSpecified; }
+        private void Resetmax_index() { max_indexSpecified = false; }
+
+        private readonly List<HolyRandomRecord> _records = new List<HolyRandomRecord>();
+        [ProtoMember(4, Name = @"records", DataFormat = DataFormat.Default)]
+        public List<HolyRandomRecord> records
+        {
+            get { return _records; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"HolyRandomRecord")]
+    public class HolyRandomRecord : IExtensible
+    {
+        private int? _record_key;
+        [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]
+        public int record_key
+        {
+            get { return _record_key ?? default(int); }
+            set { _record_key = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool record_keySpecified
+        {
+            get { return _record_key != null; }
+            set { if (value == (_record_key == null)) _record_key = value ? this.record_key : (int?)null; }
+        }
+        private bool ShouldSerializerecord_key() { return record_keySpecified; }
+        private void Resetrecord_key() { record_keySpecified = false; }
+
+        private int? _id;
+        [ProtoMember(2, IsRequired = false, Name = @"id", DataFormat = DataFormat.TwosComplement)]
+        public int id
+        {
+            get { return _id ?? default(int); }
+            set { _id = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool idSpecified
+        {
+            get { return _id != null; }
+            set { if (value == (_id == null)) _id = value ? this.id : (int?)null; }
+        }
+        private bool ShouldSerializeid() { return idSpecified; }
+        private void Resetid() { idSpecified = false; }
+
+        private readonly List<string> _slot = new List<string>();
+        [ProtoMember(3, Name = @"slot", DataFormat = DataFormat.Default)]
+        public List<string> slot
+        {
+            get { return _slot; }
+        }
+
+        private readonly List<HolyRandomStruct.Factor> _factor = new List<HolyRandomStruct.Factor>();
+        [ProtoMember(4, Name = @"factor", DataFormat = DataFormat.Default)]
+        public List<HolyRandomStruct.Factor> factor
+        {
+            get { return _factor; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"HolyRandomStruct")]
+    public class HolyRandomStruct : IExtensible
+    {
+        [Serializable, ProtoContract(Name = @"Factor")]
+        public class Factor : IExtensible
+        {
+            private int? _weight;
+            [ProtoMember(1, IsRequired = false, Name = @"weight", DataFormat = DataFormat.TwosComplement)]
+            public int weight
+            {
+                get { return _weight ?? default(int); }
+                set { _weight = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool weightSpecified
+            {
+                get { return _weight != null; }
+                set { if (value == (_weight == null)) _weight = value ? this.weight : (int?)null; }
+            }
+            private bool ShouldSerializeweight() { return weightSpecified; }
+            private void Resetweight() { weightSpecified = false; }
+
+            private int? _quality;
+            [ProtoMember(2, IsRequired = false, Name = @"quality", DataFormat = DataFormat.TwosComplement)]
+            public int quality
+            {
+                get { return _quality ?? default(int); }
+                set { _quality = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool qualitySpecified
+            {
+                get { return _quality != null; }
+                set { if (value == (_quality == null)) _quality = value ? this.quality : (int?)null; }
+            }
+            private bool ShouldSerializequality() { return qualitySpecified; }
+            private void Resetquality() { qualitySpecified = false; }
+
+            private int? _attr;
+            [ProtoMember(3, IsRequired = false, Name = @"attr", DataFormat = DataFormat.TwosComplement)]
+            public int attr
+            {
+                get { return _attr ?? default(int); }
+                set { _attr = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool attrSpecified
+            {
+                get { return _attr != null; }
+                set { if (value == (_attr == null)) _attr = value ? this.attr : (int?)null; }
+            }
+            private bool ShouldSerializeattr() { return attrSpecified; }
+            private void Resetattr() { attrSpecified = false; }
+
+            private int? _score;
+            [ProtoMember(4, IsRequired = false, Name = @"score", DataFormat = DataFormat.TwosComplement)]
+            public int score
+            {
+                get { return _score ?? default(int); }
+                set { _score = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool scoreSpecified
+            {
+                get { return _score != null; }
+                set { if (value == (_score == null)) _score = value ? this.score : (int?)null; }
+            }
+            private bool ShouldSerializescore() { return scoreSpecified; }
+            private void Resetscore() { scoreSpecified = false; }
+
+            private IExtension extensionObject;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

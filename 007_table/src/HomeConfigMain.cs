@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace table
+{
+    [Serializable, ProtoContract(Name = @"HomeConfigMain")]
+    public class HomeConfigMain : IExtensible
+    {
+        private string _version;
+        [ProtoMember(1, IsRequired = false, Name = @"version", DataFormat = DataFormat.Default)]
+        public string version
+        {
+            get { return _version ?? ""; }
+            set { _version = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool versionSpecified
+        {
+            get { return _version != null; }
+            set { if (value == (_version == null)) _version = value ? this.version : (string)null; }
+        }
+        private bool ShouldSerializeversion() { return versionSpecified; }
+        private void Resetversion() { versionSpecified = false; }
+
+        private uint? _serialize_type;
+        [ProtoMember(2, IsRequired = false, Name = @"serialize_type", DataFormat = DataFormat.TwosComplement)]
+        public uint serialize_type
+        {
+            get { return _serialize_type ?? default(uint); }
+            set { _serialize_type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool serialize_typeSpecified
+        {
+            get { return _serialize_type != null; }
+            set { if (value == (_serialize_type == null)) _serialize_type = value ? this.serialize_type : (uint?)null; }
+        }
+        private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+        private void Resetserialize_type() { serialize_typeSpecified = false; }
+
+        private uint? _max_index;
+        [ProtoMember(3, IsRequired = false, Name = @"max_index", DataFormat = DataFormat.TwosComplement)]
+        public uint max_index
+        {
+            get { return _max_index ?? default(uint); }
+            set { _max_index = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool max_indexSpecified
+        {
+            get { return _max_index != null; }
+            set { if (value == (_max_index == null)) _max_index = value ? this.max_index : (uint?)null; }
+        }
+        private bool ShouldSerializemax_index() { return max_indexSpecified; }
+        private void Resetmax_index() { max_indexSpecified = false; }
+
+        private readonly List<HomeConfigMainRecord> _records = new List<HomeConfigMainRecord>();
+        [ProtoMember(4, Name = @"records", DataFormat = DataFormat.Default)]
+        public List<HomeConfigMainRecord> records
+        {
+            get { return _records; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"HomeConfigMainRecord")]
+    public class HomeConfigMainRecord : IExtensible
+    {
+        private int? _record_key;
+        [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]
+        public int record_key
+        {
+            get { return _record_key ?? default(int); }
+            set { _record_key = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool record_keySpecified
+        {
+            get { return _record_key != null; }
+            set { if (value == (_record_key == null)) _record_key = value ? this.record_key : (int?)null; }
+        }
+        private bool ShouldSerializerecord_key() { return record_keySpecified; }
+        private void Resetrecord_key() { record_keySpecified = false; }
+
+        private int? _config_id;
+        [ProtoMember(2, IsRequired = false, Name = @"config_id", DataFormat = DataFormat.TwosComplement)]
+        public int config_id
+        {
+            get { return _config_id ?? default(int); }
+            set { _config_id = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool config_idSpecified
+        {
+            get { return _config_id != null; }
+            set { if (value == (_config_id == null)) _config_id = value ? this.config_id : (int?)null; }
+        }
+        private bool ShouldSerializeconfig_id() { return config_idSpecified; }
+        private void Resetconfig_id() { config_idSpecified = false; }
+
+        private int? _level;
+        [ProtoMember(3, IsRequired = false, Name = @"level", DataFormat = DataFormat.TwosComplement)]
+        public int level
+        {
+            get { return _level ?? default(int); }
+            set { _level = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool levelSpecified
+        {
+            get { return _level != null; }
+            set { if (value == (_level == null)) _level = value ? this.level : (int?)null; }
+        }
+        private bool ShouldSerializelevel() { return levelSpecified; }
+        private void Resetlevel() { levelSpecified = false; }
+
+        private int? _output_speed;
+        [ProtoMember(4, IsRequired = false, Name = @"output_speed", DataFormat = DataFormat.TwosComplement)]
+        public int output_speed
+        {
+            get { return _output_speed ?? default(int); }
+            set { _output_speed = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool output_speedSpecified
+        {
+            get { return _output_speed != null; }
+            set { if (value == (_output_speed == null)) _output_speed = value ? this.output_speed : (int?)null; }
+        }
+        private bool ShouldSerializeoutput_speed() { return output_speedSpecified; }
+        private void Resetoutput_speed() { output_speedSpecified = false; }
+
+        private int? _capacity;
+        [ProtoMember(5, IsRequired = false, Name = @"capacity", DataFormat = DataFormat.TwosComplement)]
+        public int capacity
+        {
+            get { return _capacity ?? default(int); }
+            set { _capacity = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool capacitySpecified
+        {
+            get { return _capacity != null; }
+            set { if (value == (_capacity == null)) _capacity = value ? this.capacity : (int?)null; }
+        }
+        private bool ShouldSerializecapacity() { return capacitySpecified; }
+        private void Resetcapacity() { capacitySpecified = false; }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"HomeConfigMainStruct")]
+    public class HomeConfigMainStruct : IExtensible
+    {
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
