@@ -49,7 +49,7 @@ public sealed partial class TableSerializer0 : TypeModel {
 	} else if(c == 4)
 		{
 		if(a == null) {var l = new table.ActivityTaskLevel(); ProtoReader.NoteObject(l, b); a = l; }
-		var f = a.records ?? new List<table.ActivityTaskLevelRecord>();
+		var f = a.records ?? (a.records = new List<table.ActivityTaskLevelRecord>());
 		// Consecutive entries with field number 4 are read in one pass. TryReadFieldHeader
 		// consumes the next header only if it repeats g, so three records in a row take one branch
 		// entry. A record after another field re-enters this branch and appends again.

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DorneLix;
+using DorneLix.TableMetaInfo;
+using Xunit;
+
+public class TableTests
+{
+    static readonly TableSerializer0 serializer = new TableSerializer0();
+
+    // The table file as TableManager names it: "hero_level" for table.HeroLevel.
+    static string WriteTable(table.HeroLevel data)
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory().FullName, "hero_level");
+        using (var file = File.Create(path))
+        {
+            serializer.Serialize(file, data);
+        }
+        return path;
+    }
+
+    // Reads the file as ProtoBufMap does (Deserialize(stream, null, type)) and keys its records by record_key.
+    static Dictionary<int, table.HeroLevelRecord> LoadMap(string path)
+    {
+        table.HeroLevel pb;
+        using (var stream = File.OpenRead(path))
+        {
+            pb = (table.HeroLevel)serializer.Deserialize(stream, null, typeof(table.HeroLevel));
+        }
+        var map = new Dictionary<int, table.HeroLevelRecord>();
+        foreach (var record in pb.records)
+        {
+            map[record.record_key] = record;
+        }
+        return map;
+    }
+
+    static table.HeroLevelRecord Level(int id, int level, int max_exp)
+    {
+        return new table.HeroLevelRecord { record_key = HeroLevelMeta.get_map_key(id, level), id = id, level = level, max_exp = max_exp };
+    }
+
+    [Fact]
+    public void HeroLevelTable_WrittenAndLoaded_FindsRecordByMetaKey()
+    {
+        var data = new table.HeroLevel { version = "1", serialize_type = 1, max_index = 3 };
+        data.records.Add(Level(1, 2, 120));
+        data.records.Add(Level(2, 1, 210));
+        data.records.Add(Level(300, 40, 30040));
+
+        var map = LoadMap(WriteTable(data));
+
+        Assert.Equal(3, map.Count);
+        Assert.Equal(120, map[HeroLevelMeta.get_map_key(1, 2)].max_exp);
+        Assert.Equal(210, map[HeroLevelMeta.get_map_key(2, 1)].max_exp);
+        var last = map[HeroLevelMeta.get_map_key(300, 40)];
+        Assert.Equal(new[] { 300, 40, 30040 }, new[] { last.id, last.level, last.max_exp });
+    }
+
+    [Fact]
+    public void HeroLevelLookup_MissingIdOrEmptyTable_FindsNothing()
+    {
+        var data = new table.HeroLevel();
+        data.records.Add(Level(1, 2, 120));
+        var map = LoadMap(WriteTable(data));
+        Assert.False(map.ContainsKey(HeroLevelMeta.get_map_key(1, 3)));
+        Assert.False(map.ContainsKey(HeroLevelMeta.get_map_key(9, 2)));
+
+        // An empty file still reads as a table, with no records rather than null.
+        var empty = LoadMap(WriteTable(new table.HeroLevel()));
+        Assert.Empty(empty);
+        Assert.False(empty.ContainsKey(HeroLevelMeta.get_map_key(1, 2)));
+    }
+
+    [Fact]
+    public void ActivityTaskLevelTable_ReadBack_KeepsItsRecords()
+    {
+        // This table's records list starts out null; reading must store the list it fills.
+        var data = new table.ActivityTaskLevel { records = new List<table.ActivityTaskLevelRecord>() };
+        data.records.Add(new table.ActivityTaskLevelRecord { record_key = ActivityTaskLevelMeta.get_map_key(5), id = 5, min_level = 10, max_level = 20 });
+        var stream = new MemoryStream();
+        serializer.Serialize(stream, data);
+        stream.Position = 0;
+
+        var pb = (table.ActivityTaskLevel)serializer.Deserialize(stream, null, typeof(table.ActivityTaskLevel));
+
+        var record = Assert.Single(pb.records);
+        Assert.Equal(new[] { 5, 5, 10, 20 }, new[] { record.record_key, record.id, record.min_level, record.max_level });
+    }
+}
