@@ -213,9 +213,9 @@ namespace DorneLix.UI.Battle
 			// Down and right swipes step back, up and left swipes step forward. Both skip dead
 			// players, and if nobody is alive, Count steps bring the index back to where it
 			// started.
-			if( (gesture.Direction & (SwipeGestureDirection.DonwRight 
-				| SwipeGestureDirection.DownLeft
-				| SwipeGestureDirection.Right)) != 0 ) {
+			if( (gesture.Direction & (FingerGestures.SwipeDirection.LowerRightDiagonal 
+				| FingerGestures.SwipeDirection.LowerLeftDiagonal
+				| FingerGestures.SwipeDirection.Right)) != 0 ) {
 				for( var i = 0; i < mPlayers.Count; ++i ) {
 					mViewIndex--;
 					if( mViewIndex < 0 )
@@ -223,9 +223,9 @@ namespace DorneLix.UI.Battle
 					if( mPlayers[mViewIndex].hero.status.alive )
 						break;
 				}
-			} else if( (gesture.Direction & (SwipeGestureDirection.UpRight
-					| SwipeGestureDirection.UpLeft
-					| SwipeGestureDirection.Left)) != 0 ) {
+			} else if( (gesture.Direction & (FingerGestures.SwipeDirection.UpperRightDiagonal
+					| FingerGestures.SwipeDirection.UpperLeftDiagonal
+					| FingerGestures.SwipeDirection.Left)) != 0 ) {
 				for( var i = 0; i < mPlayers.Count; ++i ) {
 					mViewIndex = (mViewIndex + 1) % mPlayers.Count;
 					if( mPlayers[mViewIndex].hero.status.alive )
