@@ -1,7 +1,6 @@
 using DorneLix;
 using DorneLix.UI;
 using System.Text;
-using DorneLix.Attr;
 using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Locale;

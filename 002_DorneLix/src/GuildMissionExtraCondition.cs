@@ -1,5 +1,4 @@
 using UnityEngine;
-using DorneLix.Game;
 using proto;
 using DorneLix.Table;
 using DorneLix.Network;

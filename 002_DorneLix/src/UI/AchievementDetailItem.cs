@@ -1,5 +1,4 @@
 using System.Text;
-using DorneLix.Attr;
 using UnityEngine;
 using DorneLix.Locale;
 using DorneLix.Util;

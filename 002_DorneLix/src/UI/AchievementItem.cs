@@ -2,7 +2,6 @@ using DorneLix.Table;
 using proto;
 using UnityEngine;
 using System.Collections.Generic;
-using DorneLix.Attr;
 using DorneLix.Locale;
 using table;
 using DorneLix.ResourceProxy;

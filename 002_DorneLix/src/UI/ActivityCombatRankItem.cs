@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DorneLix.Locale;
 using DorneLix.Network;
 using proto;
-using Table;
+using DorneLix.Table;
 using table;
 using DorneLix.TableMetaInfo;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using table;
-using Table;
+using DorneLix.Table;
 using DorneLix.Locale;
 namespace DorneLix.UI
 {

@@ -3,7 +3,7 @@ using System;
 using DorneLix.TableMetaInfo;
 using System.Collections.Generic;
 using UnityEngine;
-using Table;
+using DorneLix.Table;
 using DorneLix.Locale;
 using DorneLix.Network;
 using table;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using DorneLix.Net;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using System;
 
 namespace DorneLix.UI

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections;
-using Adam;
+using DorneLix.Adam;
 using proto;
 using DorneLix.Adam;
 using DorneLix.Util;

@@ -6,7 +6,6 @@ using DorneLix.Table;
 using DorneLix.Locale;
 using DorneLix.Timing;
 using DorneLix.Error;
-using DorneLix.Sound;
 
 using table;
 using proto;

@@ -5,7 +5,6 @@ using DorneLix.Table;
 using DorneLix.Locale;
 using DorneLix.Timing;
 using DorneLix.Error;
-using DorneLix.Sound;
 using DorneLix.Network;
 using proto;
 using table;

@@ -6,7 +6,7 @@ using UnityEngine;
 using DorneLix;
 using DorneLix.Locale;
 using DorneLix.Table;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using DorneLix.Network;
 using DorneLix.UI;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.Adam;
-using DorneLix.Adam.AggroSystem;
+using static DorneLix.Adam.AggroSystem;
 using DorneLix.Adam.SceneWidgets;
 
 namespace DorneLix.UI

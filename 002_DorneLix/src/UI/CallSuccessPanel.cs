@@ -7,7 +7,6 @@ using proto;
 using DorneLix.Table.Decorations;
 using DorneLix.UI;
 using System.Linq;
-using DorneLix.Data;
 using System;
 
 namespace DorneLix.UI

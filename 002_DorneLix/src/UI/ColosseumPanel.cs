@@ -5,7 +5,7 @@ using protocol.game;
 using DorneLix.Network;
 using table;
 using DorneLix;
-using DataSerializer;
+using static DorneLix.DataSerializer;
 using DorneLix.Locale;
 
 namespace DorneLix.UI

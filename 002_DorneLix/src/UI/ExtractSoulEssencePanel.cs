@@ -4,12 +4,10 @@ using System.Collections.Generic;
 using DorneLix.Locale;
 using DorneLix.Network;
 using DorneLix.Table;
-using DorneLix.Serializer;
-using DorneLix.Data;
+using static DorneLix.Serializer;
 using DorneLix.Util;
 using FunctionID = table.FunctionID;
 using DorneLix.Performance;
-using DorneLix.Action;
 using proto;
 using table;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DorneLix.Table;
 using proto;
 using UnityEngine;
-using Adam;
+using DorneLix.Adam;
 using DorneLix.Locale;
 using StringTable = DorneLix.Table.StringTable;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Linq;
-using IFSpy;
 using DorneLix.Locale;
 using DorneLix.Table;
 

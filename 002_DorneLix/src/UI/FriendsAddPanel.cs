@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DorneLix.Locale;
 using UnityEngine;
-using DorneLix.Effect;
 
 namespace DorneLix.UI
 {

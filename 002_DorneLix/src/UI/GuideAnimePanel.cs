@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 using DorneLix.Adam;
 using DorneLix.Adam.Motion;
 using DorneLix.Collections;

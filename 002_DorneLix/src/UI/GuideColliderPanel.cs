@@ -1,5 +1,5 @@
 using UnityEngine;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 
 namespace DorneLix.UI {
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using table;
 using System.Collections.Generic;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 using System;
 using DorneLix.Adam;
 using DorneLix.TableMetaInfo;

@@ -1,11 +1,10 @@
 using DorneLix.Locale;
 using proto;
 using DorneLix.Network;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using DorneLix.Table;
 using UnityEngine;
 using Table = table;
-using DorneLix.Game;
 
 namespace DorneLix.UI
 {

@@ -1,7 +1,7 @@
 using DorneLix.Locale;
 using proto;
 using DorneLix.Network;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using DorneLix.Table;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using DorneLix.Game;
 using DorneLix.Locale;
 using proto;
 using DorneLix.Table;

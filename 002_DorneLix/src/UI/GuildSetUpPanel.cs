@@ -3,7 +3,7 @@ using UnityEngine;
 using DorneLix.Locale;
 using proto;
 using DorneLix.Network;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using DorneLix.Table;
 
 namespace DorneLix.UI

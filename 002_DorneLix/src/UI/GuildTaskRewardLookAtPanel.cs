@@ -1,10 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DorneLix.Game;
 using DorneLix.Locale;
 using proto;
 using DorneLix.Network;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using DorneLix.Table;
 using table;
 using Table = table;

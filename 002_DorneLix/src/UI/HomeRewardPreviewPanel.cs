@@ -7,7 +7,6 @@ using proto;
 using DorneLix.TableMetaInfo;
 using DorneLix.Adam;
 using DorneLix.Locale;
-using DorneLix.Input;
 using DorneLix.Table;
 
 namespace DorneLix.UI

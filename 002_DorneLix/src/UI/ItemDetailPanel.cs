@@ -3,7 +3,7 @@ using table;
 using proto;
 using System.Collections.Generic;
 using DorneLix.Table;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using DorneLix;
 using DorneLix.Locale;
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using DorneLix.Table;
 using DorneLix.Locale;
 using DorneLix.Scene;
-using MyJson;
+using static MyJson;
 
 
 namespace DorneLix.UI

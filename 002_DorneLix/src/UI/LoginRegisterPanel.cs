@@ -1,6 +1,6 @@
 using UnityEngine;
 using DorneLix.Scene;
-using Atlas;
+using static DorneLix.Atlas;
 using DorneLix.Locale;
 
 namespace DorneLix.UI

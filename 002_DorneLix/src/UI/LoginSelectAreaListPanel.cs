@@ -1,4 +1,4 @@
-using Atlas;
+using static DorneLix.Atlas;
 using DorneLix.Locale;
 using DorneLix.Network;
 using proto;

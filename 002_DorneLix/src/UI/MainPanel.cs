@@ -7,7 +7,7 @@ using DorneLix.Adam;
 using DorneLix.Procedure;
 using DorneLix.Scene;
 using DorneLix.Table;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 using DorneLix.Locale;
 using proto;
 using table;

@@ -2,7 +2,6 @@ using UnityEngine;
 using DorneLix.Locale;
 using divine;
 using proto;
-using DorneLix.Sound;
 using DorneLix.Network;
 using table;
 

@@ -5,7 +5,7 @@ using DorneLix.Network;
 using AlleRio;
 using proto;
 using table;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 using DorneLix.Adam;
 
 namespace DorneLix.UI

@@ -3,7 +3,7 @@ using DorneLix;
 using DorneLix.UI;
 using System.Collections.Generic;
 using UnityEngine;
-using Atlas;
+using static DorneLix.Atlas;
 using Message;
 using table;
 using DorneLix.Table;

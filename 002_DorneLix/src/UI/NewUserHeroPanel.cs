@@ -7,7 +7,7 @@ using table;
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 namespace DorneLix.UI
 {
     /// <summary>

@@ -1,4 +1,4 @@
-using Adam;
+using DorneLix.Adam;
 using proto;
 using System.Collections.Generic;
 using DorneLix.Table;

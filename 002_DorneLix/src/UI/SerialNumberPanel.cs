@@ -3,7 +3,7 @@ using proto;
 using DorneLix.UI;
 using UnityEngine;
 using DorneLix.Table;
-using Atlas;
+using static DorneLix.Atlas;
 using table;
 
 namespace DorneLix.UI

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Adam;
+using DorneLix.Adam;
 using DorneLix.Table;
 using proto;
 using UnityEngine;

@@ -1,4 +1,4 @@
-using Adam;
+using DorneLix.Adam;
 using DorneLix.Table;
 using proto;
 using UnityEngine;

@@ -1,8 +1,7 @@
 using UnityEngine;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using DorneLix.Locale;
 using DorneLix.TableMetaInfo;
-using DorneLix.Char;
 using proto;
 using DorneLix.Table;
 

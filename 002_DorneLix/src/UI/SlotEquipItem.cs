@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using table;
 using System.Collections.Generic;
-using DorneLix.TypeDefine;
 using DorneLix;
 using DorneLix.Locale;
 

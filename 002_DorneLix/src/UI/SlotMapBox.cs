@@ -2,7 +2,6 @@ using DorneLix.Locale;
 using DorneLix.Table;
 using proto;
 using UnityEngine;
-using EventType = UnityReference.EventType;
 
 namespace DorneLix.UI
 {

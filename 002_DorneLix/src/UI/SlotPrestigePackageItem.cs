@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using IFSpyClient;
 using table = DorneLix.Table0;
 using DorneLix.Locale;
 

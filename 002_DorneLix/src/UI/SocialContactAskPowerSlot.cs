@@ -1,7 +1,7 @@
 using UnityEngine;
 using DorneLix.Table;
 using proto;
-using Adam;
+using DorneLix.Adam;
 
 
 namespace DorneLix.UI

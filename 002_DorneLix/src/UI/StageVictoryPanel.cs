@@ -6,7 +6,7 @@ using DorneLix.Adam.XInput;
 using DorneLix.Locale;
 using DorneLix.Network;
 using DorneLix.Scene;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
 using proto;

@@ -6,7 +6,6 @@ using proto;
 using DorneLix.TableMetaInfo;
 using table;
 using DorneLix;
-using DorneLix.Sound;
 using DorneLix.Locale;
 
 #if UNITY_IOS || UNITY_ANDROID

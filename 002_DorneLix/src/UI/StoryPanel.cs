@@ -5,7 +5,6 @@ using UnityEngine;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
 using DorneLix.Locale;
-using DorneLix.Data;
 using DorneLix.Network;
 using table;
 

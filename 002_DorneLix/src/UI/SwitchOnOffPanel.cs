@@ -5,11 +5,10 @@ using DorneLix.Util;
 using DorneLix.Script;
 using ClientBattle;
 using proto;
-using DorneLix.DataSerializer;
+using static DorneLix.DataSerializer;
 using table;
 using System.Linq;
 using DorneLix.Lobby;
-using DorneLix.Data;
 using DorneLix.Locale;
 
 namespace DorneLix.UI

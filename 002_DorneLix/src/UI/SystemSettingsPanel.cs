@@ -4,7 +4,7 @@ using DorneLix.UI;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Atlas;
+using static DorneLix.Atlas;
 using Message;
 using table;
 using DorneLix.Table;

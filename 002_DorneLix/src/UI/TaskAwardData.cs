@@ -1,6 +1,5 @@
 using DorneLix;
 using DorneLix.Activity;
-using DorneLix.Data;
 using DorneLix.Locale;
 using proto;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using DorneLix;
 using DorneLix.Adam;
-using DorneLix.Data;
 using DorneLix.Locale;
 using DorneLix.Network;
 using DorneLix.Table;

@@ -9,7 +9,7 @@ using TableDef;
 using UploadUserInfoManager;
 using System;
 using DorneLix;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 using VersionSetHandle;
 
 namespace DorneLix.UI

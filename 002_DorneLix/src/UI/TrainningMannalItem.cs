@@ -4,7 +4,7 @@ using UnityEngine;
 using DorneLix.Table;
 using UIUnit;
 using DorneLix.Locale;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 using TableDef;
 using VersionSetHandle;
 

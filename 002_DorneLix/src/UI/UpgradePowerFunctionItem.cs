@@ -3,7 +3,7 @@ using UnityEngine;
 using System .Collections .Generic ;
 using DorneLix.Table;
 using DorneLix.Locale;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 
 namespace DorneLix.UI
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using DorneLix.Table;
 using System.Collections.Generic;
 using DorneLix.Locale;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 
 namespace DorneLix.UI
 {

@@ -9,7 +9,6 @@ using table;
 using System;
 using AlleRio.DynamicUI;
 using Object = UnityEngine.Object;
-using Spy;
 using DorneLix;
 using DorneLix.Network;
 

@@ -4,7 +4,7 @@ using DorneLix;
 using proto;
 using Table = DorneLix.Table;
 using System.Linq;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 
 namespace DorneLix.UI
 {

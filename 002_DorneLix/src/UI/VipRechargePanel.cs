@@ -3,7 +3,7 @@ using DorneLix.Model;
 using DorneLix.Table;
 using proto;
 using table;
-using UICommon;
+using static UICommon;
 using UnityEngine;
 using DorneLix.BaseModule.Sound;
 

@@ -1,5 +1,5 @@
 using DorneLix;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 
 namespace DorneLix.UI
 {

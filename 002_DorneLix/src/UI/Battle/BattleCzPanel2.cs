@@ -7,7 +7,7 @@ using DorneLix.Adam;
 using DorneLix.Adam.SceneWidgets;
 using DorneLix.Adam.SceneDirectors;
 using BNS = Atlas.BattleNtfStruct;
-using Atlas;
+using static DorneLix.Atlas;
 using DorneLix.Network;
 
 namespace DorneLix.UI.Battle

@@ -1,4 +1,4 @@
-using Atlas;
+using static DorneLix.Atlas;
 using DorneLix.Adam;
 using DorneLix.Adam.SceneWidgets;
 using DorneLix.Table.Village;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using DorneLix.Adam;
-using DorneLix.Adam.SceneWidgets.ConflictZone2;
+using static DorneLix.Adam.SceneWidgets.ConflictZone2;
 using DorneLix.Adam.SceneWidgets;
 using System;
 

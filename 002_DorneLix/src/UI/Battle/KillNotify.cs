@@ -1,8 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DorneLix.Adam.SceneWidgets.ConflictZone2;
+using static DorneLix.Adam.SceneWidgets.ConflictZone2;
 using DorneLix.Table;
-using Atlas;
+using static DorneLix.Atlas;
 
 namespace DorneLix.UI.Battle
 {

@@ -5,7 +5,6 @@ using DorneLix.Adam;
 using DorneLix.Locale;
 using DorneLix.Table;
 using DorneLix.Adam.XInput;
-using DorneLix.Data;
 
 namespace DorneLix.UI.Battle
 {

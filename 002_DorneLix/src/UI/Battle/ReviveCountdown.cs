@@ -1,9 +1,9 @@
 using UnityEngine;
 using DorneLix.Adam;
 using DorneLix.Adam.SceneWidgets;
-using DorneLix.Adam.CameraSystem;
+using static DorneLix.Adam.CameraSystem;
 using System.Collections.Generic;
-using Atlas;
+using static DorneLix.Atlas;
 
 using Sprite = Atlas.Sprite;
 
