@@ -7,7 +7,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public sealed partial class SerializeField : Attribute { }
 
-    [AttributeUsage(AttributeTargets.Field)]
     public sealed partial class HideInInspector : Attribute { }
 
     [AttributeUsage(AttributeTargets.Class)]

@@ -39,6 +39,36 @@ namespace UnityEngine
         public Component[] GetComponentsInChildren(Type type) { return go.GetComponentsInChildren(type); }
 
         public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
+
+        public Component[] GetComponents(Type type) { return go.GetComponents(type); }
+
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            go.SendMessage(methodName, value, options);
+        }
+
+        public void SendMessage(string methodName, SendMessageOptions options) { go.SendMessage(methodName, null, options); }
+
+        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            go.BroadcastMessage(methodName, parameter, options);
+        }
+
+        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            go.SendMessageUpwards(methodName, value, options);
+        }
+
+        // The component shortcuts of the older API.
+        public Animation animation { get { return go.animation; } }
+        public Renderer renderer { get { return go.renderer; } }
+        public Collider collider { get { return go.collider; } }
+        public Camera camera { get { return go.camera; } }
+        public AudioSource audio { get { return go.audio; } }
+        public ParticleSystem particleSystem { get { return go.particleSystem; } }
+        public Rigidbody rigidbody { get { return go.rigidbody; } }
+        public Light light { get { return go.light; } }
+        public GUITexture guiTexture { get { return go.guiTexture; } }
     }
 
     public partial class Behaviour : Component

@@ -45,8 +45,10 @@ namespace UnityEngine
 
     public partial class AsyncOperation : YieldInstruction
     {
+        internal float progressValue;
+
         public bool isDone { get; internal set; }
-        public float progress { get { return isDone ? 1f : 0f; } }
+        public float progress { get { return isDone ? 1f : progressValue; } }
         public bool allowSceneActivation { get; set; } = true;
 
         internal override bool keepWaiting { get { return !isDone; } }

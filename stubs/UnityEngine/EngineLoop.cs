@@ -4,7 +4,9 @@
 //   EngineLoop.ResourcesPath   the folder Resources.Load reads (default: DataPath/Resources)
 //   EngineLoop.Frame(dt)       one frame: Start (first frame of a behaviour), FixedUpdate (as fixedDeltaTime fits),
 //                              Update, Invoke/InvokeRepeating, coroutines (null, WaitForSeconds, WWW, AsyncOperation,
-//                              Coroutine), LateUpdate, coroutines at WaitForEndOfFrame, then the Destroy calls made.
+//                              Coroutine), the engine's own components (animations, navigation agents, particles,
+//                              audio clocks), LateUpdate, coroutines at WaitForEndOfFrame, then the Destroy calls made.
+//                              A scene load asked for (SceneManager.LoadScene) takes place at the start of the next frame.
 //   EngineLoop.RunFrames(n, dt), EngineLoop.RunUntil(condition, dt, maxFrames)
 //   EngineLoop.Reset()         destroys every object, clears coroutines, invokes, loaded resources, Input and the clock.
 // Messages are found by reflection on public or private methods without parameters, as Unity does; an exception in
@@ -40,8 +42,35 @@ namespace UnityEngine
         internal static readonly List<Invocation> invokes = new List<Invocation>();
         internal static readonly List<Object> destroyQueue = new List<Object>();
         static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
+        internal static readonly List<ITicked> ticked = new List<ITicked>();
         static bool endOfFrame;
         static float fixedTimeLeft;
+
+        /// <summary>An engine component that runs its own clock each frame (while its object is active in the scene).</summary>
+        internal interface ITicked
+        {
+            void Tick(float deltaTime);
+        }
+
+        internal static void Track(ITicked component) { ticked.Add(component); }
+
+        static void TickComponents(float deltaTime)
+        {
+            ticked.RemoveAll(t => ((Component)t).destroyed);
+            foreach (ITicked t in ticked.ToArray())
+            {
+                Component c = (Component)t;
+                if (c.destroyed || c.go == null || c.go.isAsset || !c.go.activeInHierarchy) continue;
+                try
+                {
+                    t.Tick(deltaTime);
+                }
+                catch (Exception e)
+                {
+                    Debug.LogException(e);
+                }
+            }
+        }
 
         public static void Frame(float deltaTime)
         {
@@ -51,6 +80,7 @@ namespace UnityEngine
             try
             {
                 Time.Advance(deltaTime);
+                SceneManagement.SceneManager.LoadPending();
                 MonoBehaviour[] list = behaviours.ToArray();
                 foreach (MonoBehaviour b in list)
                 {
@@ -76,6 +106,7 @@ namespace UnityEngine
                     Send(i.owner, i.method);
                 }
                 RunCoroutines();
+                TickComponents(Time.deltaTime);
                 SendAll(list, "LateUpdate");
                 endOfFrame = true;
                 RunCoroutines();
@@ -121,6 +152,8 @@ namespace UnityEngine
             coroutines.Clear();
             invokes.Clear();
             destroyQueue.Clear();
+            ticked.Clear();
+            SceneManagement.SceneManager.Reset();
             Resources.cache.Clear();
             PlayerPrefs.Reload();
             Input.Reset();
@@ -155,6 +188,29 @@ namespace UnityEngine
                 Debug.LogException(e.InnerException);
                 return null;
             }
+        }
+
+        /// <summary>Calls the behaviour's method of that name taking no parameter or the one given; false if it has none.</summary>
+        internal static bool SendWithArgument(MonoBehaviour b, string message, object argument)
+        {
+            for (Type t = b.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+                foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (m.Name != message) continue;
+                    ParameterInfo[] p = m.GetParameters();
+                    if (p.Length > 1 || p.Length == 1 && argument != null && !p[0].ParameterType.IsInstanceOfType(argument)) continue;
+                    try
+                    {
+                        object result = m.Invoke(b, p.Length == 0 ? null : new[] { argument });
+                        if (result is IEnumerator routine) StartCoroutine(b, routine, null);
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        Debug.LogException(e.InnerException);
+                    }
+                    return true;
+                }
+            return false;
         }
 
         internal static void Added(MonoBehaviour b)

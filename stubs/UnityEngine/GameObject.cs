@@ -139,6 +139,45 @@ namespace UnityEngine
                     yield return c;
         }
 
+        /// <summary>Calls the method on every active behaviour of this object (none if the object is inactive).</summary>
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            bool received = false;
+            if (activeInHierarchy && !isAsset)
+                foreach (Component c in components.ToArray())
+                    if (c is MonoBehaviour b && !b.destroyed && b.enabledValue) received |= EngineLoop.SendWithArgument(b, methodName, value);
+            if (!received && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+        }
+
+        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+
+        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
+            foreach (Transform child in transformValue.children.ToArray())
+                child.gameObject.BroadcastMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
+        }
+
+        public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
+
+        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            for (Transform t = transformValue; t != null; t = t.parent)
+                t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
+        }
+
+        // The component shortcuts of the older API: the first component of that type, or null.
+        public Animation animation { get { return GetComponent<Animation>(); } }
+        public Renderer renderer { get { return GetComponent<Renderer>(); } }
+        public Collider collider { get { return GetComponent<Collider>(); } }
+        public Camera camera { get { return GetComponent<Camera>(); } }
+        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+        public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
+        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
+        public Light light { get { return GetComponent<Light>(); } }
+        public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
+
         /// <summary>Finds an active scene object by name, or by a path "a/b/c" from a root object.</summary>
         public static GameObject Find(string name)
         {

@@ -50,26 +50,38 @@ namespace UnityEngine
 
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { isDone = true }; }
 
-        static Object LoadFile(string path)
+        /// <summary>The older editor call: "Assets/a/b.prefab" is read as the file a/b.prefab under Application.dataPath.</summary>
+        public static T LoadAssetAtPath<T>(string assetPath) where T : Object
+        {
+            string path = assetPath.Replace('\\', '/');
+            if (path.StartsWith("Assets/")) path = path.Substring("Assets/".Length);
+            string ext = Path.GetExtension(path);
+            path = Path.Combine(EngineLoop.DataPath, path.Substring(0, path.Length - ext.Length));
+            Object asset = LoadFile(path, ext.Length > 0 ? new[] { ext } : null);
+            if (asset is GameObject go && typeof(Component).IsAssignableFrom(typeof(T))) return go.GetComponent(typeof(T)) as T;
+            return asset as T;
+        }
+
+        static Object LoadFile(string path, string[] extensions = null)
         {
             string name = Path.GetFileName(path);
-            foreach (string ext in new[] { ".prefab", ".txt", ".bytes", ".json", ".png", ".jpg" })
+            foreach (string ext in extensions ?? new[] { ".prefab", ".txt", ".bytes", ".json", ".png", ".jpg" })
             {
                 string file = Path.Combine(EngineLoop.ResourcesPath, path + ext);
                 if (!File.Exists(file)) continue;
-                if (ext == ".prefab") return BuildPrefab(file);
+                if (ext == ".prefab") return BuildPrefab(file, File.ReadAllLines(file));
                 if (ext == ".png" || ext == ".jpg") return new Texture2D(2, 2) { name = name };
                 return new TextAsset(File.ReadAllBytes(file)) { name = name };
             }
             return null;
         }
 
-        static GameObject BuildPrefab(string file)
+        /// <summary>Builds the prefab text (lines) as a GameObject asset; file names the source in errors.</summary>
+        internal static GameObject BuildPrefab(string file, string[] lines)
         {
             Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
             List<(object target, string setting, int line)> settings = new List<(object, string, int)>();
             GameObject root = null, current = null;
-            string[] lines = File.ReadAllLines(file);
             for (int n = 1; n <= lines.Length; n++)
             {
                 string line = lines[n - 1].Trim();
