@@ -139,19 +139,20 @@ namespace UnityEngine
                     yield return c;
         }
 
-        /// <summary>Calls the method on every active behaviour of this object (none if the object is inactive).</summary>
+        /// <summary>Calls the method on every behaviour of this object, enabled or not (none if the object is inactive).</summary>
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
             bool received = false;
             if (activeInHierarchy && !isAsset)
                 foreach (Component c in components.ToArray())
-                    if (c is MonoBehaviour b && !b.destroyed && b.enabledValue) received |= EngineLoop.SendWithArgument(b, methodName, value);
+                    if (c is MonoBehaviour b && !b.destroyed) received |= EngineLoop.SendWithArgument(b, methodName, value);
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
         public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 
+        /// <summary>SendMessage to this object and its children; inactive ones get nothing.</summary>
         public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
             SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);

@@ -108,6 +108,13 @@ namespace UnityEngine
         public Vector3 ClosestPointOnBounds(Vector3 position) { return bounds.ClosestPoint(position); }
     }
 
+    /// <summary>A 2D collider: kept, not queried.</summary>
+    public partial class Collider2D : Behaviour
+    {
+        public bool isTrigger { get; set; }
+        public Vector2 offset { get; set; }
+    }
+
     public partial class BoxCollider : Collider
     {
         public Vector3 center { get; set; }
