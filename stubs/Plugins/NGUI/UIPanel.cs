@@ -74,6 +74,15 @@ public class UIPanel : UIRect
 
     public bool IsVisible(UIWidget w) { return IsVisible(w, false); }
 
+    /// <summary>Whether the world point lies inside the clip region (always, without clipping).</summary>
+    public bool IsVisible(Vector3 worldPos)
+    {
+        if (clipping == UIDrawCall.Clipping.None) return true;
+        Vector4 clip = finalClipRegion;
+        Vector3 p = cachedTransform.InverseTransformPoint(worldPos);
+        return Mathf.Abs(p.x - clip.x) <= clip.z * 0.5f && Mathf.Abs(p.y - clip.y) <= clip.w * 0.5f;
+    }
+
     /// <summary>Whether any part of the widget lies inside the clip region (always, without clipping). The widget
     /// must be shown too unless ignoreAlpha.</summary>
     public bool IsVisible(UIWidget w, bool ignoreAlpha)
