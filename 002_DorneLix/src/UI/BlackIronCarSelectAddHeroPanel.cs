@@ -355,7 +355,7 @@ namespace DorneLix.UI
             List<LineUpPos> pos = AdjustLineUpNormal.GetProxy().ListUpHeroList();
             // The lineup is resent and redrawn only when equipping succeeds.
             LineUpAdjustRet ret = AdjustLineUpNormal.HeroEquipAll(hero_pos_index, true, false, true);
-            if (ret == LineUpAdjustRet.Success)
+            if (ret == LineUpAdjustRet.OK)
             {
                 AdjustLineUpNormal.GetLineUpInfoMessage();
                 FreshData(pos);
@@ -471,7 +471,7 @@ namespace DorneLix.UI
             // Unchanged is treated as taking the hero off, so picking the hero already in this
             // slot empties it.
             LineUpAdjustRet ret = AdjustLineUpNormal.HeroOnOff(hero_pos_index, hero.RawInfo.id, true);
-            if (ret == LineUpAdjustRet.Success)
+            if (ret == LineUpAdjustRet.OK)
             {
                 AdjustLineUpNormal.OpenFateActivePanel(hero_pos_index);
             }

@@ -391,7 +391,7 @@ namespace DorneLix.UI
                 LineUpAdjustRet ret = lineup_ajust_.HeroEquipAll(hero_pos_index, true, false, true);
                 // On any other result the snapshot and line_up_index stay set until the next
                 // FreshData.
-                if (ret == LineUpAdjustRet.Ok)
+                if (ret == LineUpAdjustRet.OK)
                 {
                     FreshData();
                 }

@@ -23,7 +23,7 @@ namespace DorneLix.UI
         {
             set
             {
-                UIEventListener.Get(getAwardBtn[(int)eGetAward.CanGet]).onClick = value;
+                UIEventListener.Get(getAwardBtn[(int)eGetAward.can_get]).onClick = value;
             }
         }
 

@@ -110,7 +110,7 @@ namespace DorneLix.UI
 
                     // The change is synced to the server only when the equip check succeeds.
                     LineUpAdjustRet check_ret = adjustUp.EquipOnOff(i, 0, (int)equip_item.Info.grid_index, true);
-                    if (check_ret == LineUpAdjustRet.LIP_UP_SUCCESS)
+                    if (check_ret == LineUpAdjustRet.OK)
                         adjustUp.Sync2Server();
                     break;
                 }
