@@ -382,7 +382,7 @@ namespace DorneLix
           while (enumerator.MoveNext())
           {
             int current = enumerator.Current;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             // An int32 varint takes 1 to 5 bytes for non-negative values. A negative value is
             // sign-extended and takes 10 bytes, for example -1.
             global::ProtoBuf.ProtoWriter.WriteInt32(current, dest);
@@ -396,7 +396,7 @@ namespace DorneLix
       if (value.rig_evSpecified)
       {
         int num = value.rig_ev;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) value, dest);
@@ -436,7 +436,7 @@ namespace DorneLix
             global::ProtoBuf.SubItemToken token_loop = global::ProtoBuf.ProtoReader.StartSubItem(source);
             // HasSubValue stops at the end of the packed block, so a zero-length block adds no
             // elements.
-            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
               loop.Add(source.ReadInt32());
             global::ProtoBuf.ProtoReader.EndSubItem(token_loop, source);
             continue;
@@ -558,13 +558,13 @@ namespace DorneLix
       if (value.to_evSpecified)
       {
         int num = value.to_ev;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       if (value.rig_evSpecified)
       {
         int num = value.rig_ev;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) value, dest);
@@ -628,13 +628,13 @@ namespace DorneLix
       if (value.monster_idSpecified)
       {
         int num = value.monster_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       if (value.guide_idSpecified)
       {
         int num = value.guide_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) value, dest);
@@ -696,19 +696,19 @@ namespace DorneLix
       if (value.hit_hero_fxSpecified)
       {
         int num = value.hit_hero_fx;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       if (value.skill_effectSpecified)
       {
         int num = value.skill_effect;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       if (value.dispatch_star_countSpecified)
       {
         int num = value.dispatch_star_count;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) value, dest);
@@ -782,7 +782,7 @@ namespace DorneLix
       if (value.attrs_table_idSpecified)
       {
         int num = value.attrs_table_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       if (value.datas != null)
@@ -807,7 +807,7 @@ namespace DorneLix
       if (value.stage_typeSpecified)
       {
         int num = value.stage_type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) value, dest);

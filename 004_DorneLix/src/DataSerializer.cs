@@ -226,7 +226,7 @@ namespace DorneLix
                 {
                     // Each value costs a 1-byte tag plus its varint. For example, the value 300
                     // takes 2 bytes (AC 02), so 3 bytes in total.
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(eterm, writer);
                 }
             }
@@ -266,7 +266,7 @@ namespace DorneLix
                             var token = ProtoReader.StartSubItem(reader);
                             // Varints are consumed until the packed block's declared length is
                             // used up. A zero-length block adds nothing to the list.
-                            while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                            while (ProtoReader.HasSubValue(WireType.Variant, reader))
                             {
                                 ai_types.Add(reader.ReadInt32());
                             }
@@ -300,19 +300,19 @@ namespace DorneLix
                 bool val = instance.disable_other_player;
                 // A boolean is written as a one-byte varint, 0 or 1. A set false is still written,
                 // so a reader can tell it apart from an unset field.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(val, writer);
             }
             if (instance.disable_assistSpecified)
             {
                 bool val = instance.disable_assist;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(val, writer);
             }
             if (instance.status_color_typeSpecified)
             {
                 int val = instance.status_color_type;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 // WriteInt32 uses a plain varint, not zigzag encoding. Any negative value
                 // therefore takes 10 bytes: -1 is FF written nine times followed by 01. Values
                 // from 0 to 127 take a single byte.
@@ -386,13 +386,13 @@ namespace DorneLix
             if (instance.cast_skillSpecified)
             {
                 bool val = instance.cast_skill;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(val, writer);
             }
             if (instance.switch_inSpecified)
             {
                 bool val = instance.switch_in;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(val, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
@@ -538,7 +538,7 @@ namespace DorneLix
             if (instance.reinit_with_data_idSpecified)
             {
                 int val = instance.reinit_with_data_id;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
@@ -736,7 +736,7 @@ namespace DorneLix
             if (instance.res_typeSpecified)
             {
                 int val = instance.res_type;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val, writer);
             }
             List<string> res_list = instance.res_list;
@@ -817,13 +817,13 @@ namespace DorneLix
                 int val = instance.friendly_color;
                 // A colour value with the top bit set is negative as an int. It is written as a
                 // 10-byte varint and reads back as the same int.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val, writer);
             }
             if (instance.hostile_colorSpecified)
             {
                 int val = instance.hostile_color;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
@@ -886,13 +886,13 @@ namespace DorneLix
             if (instance.rig_idSpecified)
             {
                 int val = instance.rig_id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val, writer);
             }
             if (instance.evSpecified)
             {
                 int val = instance.ev;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val, writer);
             }
             if (instance.method_nameSpecified)
@@ -911,7 +911,7 @@ namespace DorneLix
                 // trigger_count is written as a plain int varint, so a negative count takes 10
                 // bytes on the wire.
                 int val = instance.trigger_count;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);

@@ -47,7 +47,21 @@ namespace proto
 		ACCOUNT_RET_INVALIDACCOUNT = 10,
 
 		[ProtoEnum(Name=@"ACCOUNT_RET_GUESTCHANGEPASSWORD", Value=11)]
-		ACCOUNT_RET_GUESTCHANGEPASSWORD = 11
+		ACCOUNT_RET_GUESTCHANGEPASSWORD = 11,
+		// The names the serializers (006) use: each is set to the member with its wire number
+		kAccountReturnInvalid = ACCOUNT_RET_SUCCESS,
+		kAccountReturnSuc = ACCOUNT_RET_VERIFYCODEERROR,
+		kAccountReturnErrorParam = ACCOUNT_RET_PASSWORDERROR,
+		kAccountReturnSignError = ACCOUNT_RET_NOTMOBILE,
+		kAccountReturnBusy = ACCOUNT_RET_SENDCODEERROR,
+		kAccountReturnErrorAppid = ACCOUNT_RET_VERIFYCODETIMEOUT,
+		kAccountReturnAlreadyBindOtherAccount = ACCOUNT_RET_ACCOUNTNOTEXIST,
+		kAccountReturnThirdPartySignError = ACCOUNT_RET_ACCOUNTEXIST,
+		kAccountReturnCreateMainPlayerDataError = ACCOUNT_RET_BINDALREADY,
+		kAccountReturnLoadMainPlayerDataError = ACCOUNT_RET_GUESTBIND,
+		kAccountReturnAccountBindOnOtherAccount = ACCOUNT_RET_INVALIDACCOUNT,
+		kAccountReturnConnectLoginServerError = ACCOUNT_RET_GUESTCHANGEPASSWORD,
+		kAccountReturnNull = ACCOUNT_RET_ERROR
 	}
 
 	[Serializable, ProtoContract(Name=@"InteractRoomInfo")]

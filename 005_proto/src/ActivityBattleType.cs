@@ -14,6 +14,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_BATTLE_PVE", Value=0)]
         ACTIVITY_BATTLE_PVE = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_BATTLE_TEAM_PVE", Value=1)]
-        ACTIVITY_BATTLE_TEAM_PVE = 1
+        ACTIVITY_BATTLE_TEAM_PVE = 1,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        ACTIVITY_BATTLE_PVP = ACTIVITY_BATTLE_TEAM_PVE
     }
 }

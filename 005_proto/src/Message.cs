@@ -38,7 +38,12 @@ namespace proto
         PVE = 0,
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"PVP", Value=1)]
-        PVP = 1
+        PVP = 1,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        NORMAL = PVE,
+        TOWER = PVP,
+        Normal = PVE,
+        MultiDefense = PVP
     }
     
     /// <summary>
@@ -65,7 +70,26 @@ namespace proto
         MONSTER = 4,
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"TRAP", Value=5)]
-        TRAP = 5
+        TRAP = 5,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        Camp_A = PLAYER0,
+        Camp_B = PLAYER1,
+        Camp_C = PLAYER2,
+        Camp_D = PLAYER3,
+        Camp_E = MONSTER,
+        Camp_F = TRAP,
+        noCamp = PLAYER0,
+        left = PLAYER1,
+        right = PLAYER2,
+        common = PLAYER3,
+        Groundy = MONSTER,
+        enemy = TRAP,
+        BATTLE_CAMP_ATTACKER = PLAYER0,
+        BATTLE_CAMP_DEFENDER = PLAYER1,
+        BATTLE_CAMP_GUEST = PLAYER2,
+        BATTLE_CAMP_ATTACKER_SUPPORT = PLAYER3,
+        BATTLE_CAMP_DEFENDER_SUPPORT = MONSTER,
+        BATTLE_CAMP_GUEST_SUPPORT = TRAP
     }
     
     /// <summary>
@@ -83,7 +107,11 @@ namespace proto
         BATTLE_TEAM_2 = 1,
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_TEAM_4", Value=2)]
-        BATTLE_TEAM_4 = 2
+        BATTLE_TEAM_4 = 2,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        dead = BATTLE_SINGLE,
+        connected = BATTLE_TEAM_2,
+        Run_away = BATTLE_TEAM_4
     }
     
     /// <summary>
@@ -110,7 +138,33 @@ namespace proto
         BATTLE_RESULT_CLOSE = 2,
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_RESULT_UNAUTH", Value=3)]
-        BATTLE_RESULT_UNAUTH = 3
+        BATTLE_RESULT_UNAUTH = 3,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        Result_Invalid = BATTLE_RESULT_INVALID,
+        Win = BATTLE_RESULT_FAIL,
+        Lose = BATTLE_RESULT_VICTORY,
+        Draw = BATTLE_RESULT_CLOSE,
+        Time_Out = BATTLE_RESULT_UNAUTH,
+        Victory = BATTLE_RESULT_INVALID,
+        Defeat = BATTLE_RESULT_FAIL,
+        Exit = BATTLE_RESULT_VICTORY,
+        SweepFailed = BATTLE_RESULT_CLOSE,
+        SweepLimitFailed = BATTLE_RESULT_UNAUTH,
+        BRT_WIN = BATTLE_RESULT_INVALID,
+        BRT_STAR1 = BATTLE_RESULT_FAIL,
+        BRT_STAR2 = BATTLE_RESULT_VICTORY,
+        BRT_STAR3 = BATTLE_RESULT_CLOSE,
+        BRT_PERFECT = BATTLE_RESULT_UNAUTH,
+        BATTLE_RESULT_NEVER = BATTLE_RESULT_INVALID,
+        BATTLE_RESULT_WIN = BATTLE_RESULT_FAIL,
+        BATTLE_RESULT_DRAW = BATTLE_RESULT_VICTORY,
+        BATTLE_RESULT_LOST = BATTLE_RESULT_CLOSE,
+        BATTLE_RESULT_LEAVE = BATTLE_RESULT_UNAUTH,
+        NULL_BATTLE_RESULT = BATTLE_RESULT_INVALID,
+        BATTLE_VICTORY = BATTLE_RESULT_FAIL,
+        BATTLE_DEFEAT = BATTLE_RESULT_VICTORY,
+        BATTLE_UNENTERED = BATTLE_RESULT_CLOSE,
+        BATTLE_ABORTED = BATTLE_RESULT_UNAUTH
     }
     
     /// <summary>
@@ -153,7 +207,18 @@ namespace proto
         /// This must stay equal to the highest real condition plus one. For example, 8 + 1 gives 9.
         /// </summary>
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"BATTLE_VICTORY_CONDITION_NUM", Value = 9)]
-        BATTLE_VICTORY_CONDITION_NUM = 9
+        BATTLE_VICTORY_CONDITION_NUM = 9,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        CLEAR_RECREATION_TYPE = BATTLE_VICTORY_KILL_MONSTER_ALL,
+        MONSTER_REMAIN_REMAIN_TURN = BATTLE_VICTORY_KILL_MONSTER_GROUP,
+        BOSS_KILL = BATTLE_VICTORY_OPEN_ALL_CHEST,
+        AVOID_TRAP_BY_THIS_CONHORT = BATTLE_VICTORY_TIME_LIMIT,
+        SURVIV_REMAIN_TURN = BATTLE_VICTORY_SPECIAL_NPC_SURVIVE,
+        BOSS_KILL_OR_REMAIN_TURN = BATTLE_VICTORY_HERO_SURVIVE_N,
+        SURVIV_AND_BOSS_KILL = BATTLE_VICTORY_VICTORY_ALL_HERO_DEAD,
+        CLEAR_RECREATION_TYPE_2 = BATTLE_VICTORY_VICTORY_TIME_LIMIT,
+        CLEAR_RECREATION_TYPE_3 = BATTLE_VICTORY_KILL_MONSTER_GROUP_UI,
+        BUILD_BOSS_KILL = BATTLE_VICTORY_CONDITION_NUM
     }
     
     /// <summary>
@@ -183,9 +248,31 @@ namespace proto
         CHAT_TEAM = 4,
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"CHAT_MAX", Value=5)]
-        CHAT_MAX = 5
+        CHAT_MAX = 5,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        CHAT_TYPE_WORLD = CHAT_PRIVATE,
+        CHAT_TYPE_WORLD_SPECIAL = CHAT_WORLD,
+        CHAT_TYPE_RACE = CHAT_SYSTEM,
+        CHAT_TYPE_GUILD = CHAT_UNION,
+        CHAT_TYPE_TEAM = CHAT_TEAM,
+        CHAT_TYPE_WHISPER = CHAT_MAX,
+        CHAT_TYPE_SERVER_ERROR = CHAT_INVALID,
+        CHAT_UNDEFINED = CHAT_INVALID,
+        PUBLIC = CHAT_WORLD,
+        PRIVATE = CHAT_PRIVATE,
+        GUILD = CHAT_SYSTEM,
+        ROOM = CHAT_UNION,
+        BATTLE_ROOM = CHAT_TEAM,
+        SYSTEM = CHAT_MAX,
+        CHAT_TYPE_ALL = CHAT_WORLD,
+        CHAT_TYPE_EQUIP = CHAT_PRIVATE,
+        CHAT_TYPE_THEME = CHAT_SYSTEM,
+        CHAT_TYPE_WEAPON = CHAT_UNION,
+        CHAT_TYPE_SEAL = CHAT_TEAM,
+        CHAT_TYPE_AMAZING = CHAT_MAX
     }
     
+#if REPEAT_OF_006_PROTO // a repeat of proto.AwardSourceType: the built copy is 006_DorneLix/src/proto/AwardSourceType.cs, whose member names the serializers use
     /// <summary>
     /// The values from 1 to 4 are ordered by stage-first events. STAR_n is FIRST_FINISH + n, so
     /// STAR_2 is 1 + 2 = 3. Code that computes the source from a star count depends on this
@@ -225,7 +312,9 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARD_SOURCE_BOX_OPEN", Value=9)]
         AWARD_SOURCE_BOX_OPEN = 9
     }
+#endif
     
+#if REPEAT_OF_006_PROTO // a repeat of proto.ArenaLineUpType: the built copy is 006_DorneLix/src/proto/ArenaLineUpType.cs, whose member names the serializers use
     [global::ProtoBuf.ProtoContractAttribute(Name=@"ArenaLineUpType")]
     public enum ArenaLineUpType
     {
@@ -236,6 +325,7 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"ARENA_LINEUP_ATTACK", Value=1)]
         ARENA_LINEUP_ATTACK = 1
     }
+#endif
     
     /// <summary>
     /// DISABLE is 0, so an activity whose state was never sent reads as disabled.
@@ -528,9 +618,86 @@ namespace proto
         WorldBossCounterIndex_BattleStartTime = 5,
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"TeamPVECounterIndex_FirstWinPerDay", Value=9)]
-        TeamPVECounterIndex_FirstWinPerDay = 9
+        TeamPVECounterIndex_FirstWinPerDay = 9,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        ACTIVITY_COUNTER_BEGIN = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_FIRST_CHARGE = DailySignCounterIndex_SignTimes,
+        ACTIVITY_COUNTER_NEW_USER_GIFT = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_COUNTER_DOUBLE_TASK_EXP = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_ADD_POINT_REMAIN = DailySignCounterIndex_SignTimes,
+        ACTIVITY_COUNTER_ADD_POINT = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_COUNTER_DOUBLE_EXP_REMAIN = RoyalDailySignCounterIndex_DailySignState,
+        ACTIVITY_COUNTER_DOUBLE_EXP = RoyalDailySignCounterIndex_LastResetStateTime,
+        ACTIVITY_COUNTER_YAO_SAI_DAY = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_YAO_SAI_REWARD = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_YAO_SAI_POINT = DailySignCounterIndex_SignTimes,
+        ACTIVITY_COUNTER_YAO_SAI_POINT_EXCHANGE = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_COUNTER_YAO_SAI_KILL_YAO = RoyalDailySignCounterIndex_DailySignState,
+        ACTIVITY_COUNTER_YAO_SAI_KILL_DEVIL = RoyalDailySignCounterIndex_LastResetStateTime,
+        ACTIVITY_COUNTER_SHI_TU_EXP = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_SHI_TU_EXP_REMAIN = DailySignCounterIndex_SignTimes,
+        ACTIVITY_COUNTER_SHI_TU_EXP_REMAIN_MIN = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_COUNTER_SHI_TU_EXP_REMAIN_MAX = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_ZHU_XIAN_REFRESH_TIMES = DailySignCounterIndex_SignTimes,
+        ACTIVITY_COUNTER_ZHU_XIAN_TIME_ADD = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_COUNTER_ZHU_XIAN_TIME_ADD_MIN = RoyalDailySignCounterIndex_DailySignState,
+        ACTIVITY_COUNTER_ZHU_XIAN_TIME_ADD_MAX = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_LUCKY_ROLL_TY = DailySignCounterIndex_SignTimes,
+        ACTIVITY_COUNTER_LUCKY_ROLL_HX = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_LUCKY_ROLL_DK = DailySignCounterIndex_SignTimes,
+        ACTIVITY_COUNTER_DEVIL_CHALLENGE = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_MEMBER = HolyCounterIndex_TopScore_History,
+        ACTIVITY_COUNTER_ITEM_EXCHANGE = HolyCounterIndex_TopScore_Today,
+        ACTIVITY_COUNTER_DEVIL_REFRESH = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_CROSS_PK_DAY = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_COUNTER_CROSS_PK_COIN = DailySignCounterIndex_SignTimes,
+        ACTIVITY_COUNTER_POINT_EXCHANGE_LIMIT = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_COUNTER_WUXING_FUSE = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_COUNTER_WUXING_FUSE_CRITICAL = RoyalDailySignCounterIndex_DailySignState,
+        ACTIVITY_COUNTER_WUXING_FUSE_FORGE = KinglyOrderCounterIndex_SelectItemIndex_Begin,
+        ACTIVITY_COUNTER_WUXING_FUSE_COST = RoyalDailySignCounterIndex_LastResetStateTime,
+        ACTIVITY_COUNTER_ENHANCE = KinglyOrderCounterIndex_AwardLevel,
+        ACTIVITY_COUNTER_ENHANCE_CRITICAL = KinglyOrderCounterIndex_GetAwardLevel_Begin,
+        ACTIVITY_COUNTER_ENHANCE_FAIL = KinglyOrderCounterIndex_GetAwardLevel_Count,
+        ACTIVITY_COUNTER_ENHANCE_COST = KinglyOrderCounterIndex_Success_Help_Times,
+        ACTIVITY_CHARGE_EXCHANGE_NEW_USER_GIFT_DAILY = KinglyOrderCounterIndex_Can_Award_Count,
+        ACTIVITY_CHARGE_EXCHANGE_NEW_USER_GIFT = KinglyOrderCounterIndex_Has_Award_Count,
+        ACTIVITY_ACCUMULATED_CHARGE_LOGIN = KinglyOrderCounterIndex_CurCompleteCount,
+        ACTIVITY_ACCUMULATED_CHARGE = KinglyOrderCounterIndex_CurRefreshCount,
+        ACTIVITY_CHARGE_EXCHANGE = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_CHARGE_COUNTER = DailySignCounterIndex_SignTimes,
+        ACTIVITY_CHARGE_REWARD = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_REDEEM_CODE = RoyalDailySignCounterIndex_DailySignState,
+        ACTIVITY_REDEEM_CODE_LIMIT_DATE = RoyalDailySignCounterIndex_LastResetStateTime,
+        ACTIVITY_REDEEM_CODE_REWARD = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_MAX_LEVEL = DailySignCounterIndex_SignTimes,
+        ACTIVITY_MAX_LEVEL_REWARD = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_MAX_ACHIEVEMENT = DailySignCounterIndex_SignTimes,
+        ACTIVITY_MAX_ACHIEVEMENT_REWARD = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_EXCHANGE_POINT = RoyalDailySignCounterIndex_DailySignState,
+        ACTIVITY_CENTER_DISCOUNT = RoyalDailySignCounterIndex_DailySignState,
+        ACTIVITY_CENTER_DISCOUNT_H = RoyalDailySignCounterIndex_DailySignState,
+        ACTIVITY_ITEM_BREAKDOWN = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_ITEM_BREAKDOWN_CRITICAL = DailySignCounterIndex_SignTimes,
+        ACTIVITY_ITEM_BREAKDOWN_FORGE = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_ITEM_BREAKDOWN_COST = DailySignCounterIndex_SignTimes,
+        ACTIVITY_MEMBER_HX_LUCKY_ROLL = DailySignCounterIndex_AwardFlags,
+        ACTIVITY_MEMBER_DK_LUCKY_ROLL = DailySignCounterIndex_SignTimes,
+        ACTIVITY_COUNTER_RESERVED_1 = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_COUNTER_RESERVED_2 = RoyalDailySignCounterIndex_DailySignState,
+        ACTIVITY_COUNTER_RESERVED_3 = RoyalDailySignCounterIndex_LastResetStateTime,
+        ACTIVITY_COUNTER_RESERVED_4 = DrawCounterIndex_OneDrawTimes,
+        ACTIVITY_COUNTER_RESERVED_5 = DrawCounterIndex_TenDrawTimes,
+        ACTIVITY_COUNTER_RESERVED_6 = DailySignCounterIndex_LastSignTime,
+        ACTIVITY_COUNTER_RESERVED_7 = HolyCounterIndex_TopScore_History,
+        ACTIVITY_COUNTER_RESERVED_8 = DailySignCounterIndex_SignTimes,
+        ACTIVITY_COUNTER_RESERVED_9 = RoyalDailySignCounterIndex_DailySignState,
+        ACTIVITY_COUNTER_RESERVED_10 = RoyalDailySignCounterIndex_LastResetStateTime,
+        ACTIVITY_COUNTER_RESERVED_11 = DrawCounterIndex_OneDrawTimes,
+        ACTIVITY_COUNTER_RESERVED_12 = HolyCounterIndex_TopScore_History
     }
     
+#if REPEAT_OF_006_PROTO // a repeat of proto.BarrelAwardState: the built copy is 006_DorneLix/src/proto/BarrelAwardState.cs, whose member names the serializers use
     /// <summary>
     /// INVALID is 0, so a box with no state set reads as invalid. The DIAMOND pair, 4 and 5,
     /// mirrors NOT_DRAW and ALREADY_DRAW, 1 and 3. A check for "already drawn" has to test both 3
@@ -558,7 +725,9 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"BARRELAWARDSTATE_ALREADY_DRAW_DIAMOND", Value=5)]
         BARRELAWARDSTATE_ALREADY_DRAW_DIAMOND = 5
     }
+#endif
     
+#if REPEAT_OF_006_PROTO // a repeat of proto.AutoMatchState: the built copy is 006_DorneLix/src/proto/AutoMatchState.cs, whose member names the serializers use
     /// <summary>
     /// Value 1 is skipped. A 1 on the wire matches no member, and protobuf-net fails on it.
     /// </summary>
@@ -575,7 +744,9 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"kMatchingEnemy", Value=3)]
         kMatchingEnemy = 3
     }
+#endif
     
+#if REPEAT_OF_006_PROTO // a repeat of proto.AwardBoxState: the built copy is 006_DorneLix/src/proto/AwardBoxState.cs, whose member names the serializers use
     /// <summary>
     /// States rise from NONE to UNLOCK in order 0 to 3, so code may compare them as ordered steps.
     /// A new state placed between them would change that order.
@@ -596,6 +767,7 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"AWARDBOX_STATE_UNLOCK", Value=3)]
         AWARDBOX_STATE_UNLOCK = 3
     }
+#endif
     
     /// <summary>
     /// INVALID and MAX bracket the real kinds, 0 to 3. A new kind goes before BUIT_MAX, and
@@ -621,7 +793,20 @@ namespace proto
         BUIT_TEAM = 3,
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"BUIT_MAX", Value=4)]
-        BUIT_MAX = 4
+        BUIT_MAX = 4,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        BUI_None = BUIT_INVALID,
+        BUI_WufaAndBlood = BUIT_OTHER,
+        BUI_WufaAndBlood_Limit = BUIT_FRIEND,
+        BUI_State = BUIT_GUILD,
+        BUI_Shield = BUIT_TEAM,
+        BUI_Revive = BUIT_MAX,
+        BasicUserInfoType_Invaild = BUIT_INVALID,
+        BasicUserInfoType_Self = BUIT_OTHER,
+        BasicUserInfoType_NPC = BUIT_FRIEND,
+        BasicUserInfoType_SERVER_ROBOT = BUIT_GUILD,
+        BasicUserInfoType_SERVER_SELF = BUIT_TEAM,
+        BasicUserInfoType_SERVER_ARENA_ROBOT = BUIT_MAX
     }
     
     /// <summary>
@@ -636,6 +821,15 @@ namespace proto
         DrawType_1Draw = 0,
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawType_10Draw", Value=1)]
-        DrawType_10Draw = 1
+        DrawType_10Draw = 1,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        ONE_DRAW = DrawType_1Draw,
+        TEN_DRAW = DrawType_10Draw,
+        DRAW_DIAMOND = DrawType_1Draw,
+        DRAW_HERO = DrawType_10Draw,
+        DAT_DIAMOND = 2,
+        DAT_FRIENDPOINT = 3,
+        draw_normal = DrawType_1Draw,
+        draw_force_equip = DrawType_10Draw
     }
 }

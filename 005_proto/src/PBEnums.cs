@@ -25,7 +25,14 @@ namespace proto
         /// covers WELL through FIX.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PS_PART_MAX", Value=4)]
-        PS_PART_MAX = 4
+        PS_PART_MAX = 4,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        PART_UNKNOW = 5,
+        PART_OPENED = 6,
+        PART_UNOPEN = 7,
+        PART_OPEN = 8,
+        PART_NOTOPEN = 9,
+        PART_SOLDOUT = 10
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"PayType")]
@@ -124,7 +131,126 @@ namespace proto
         /// and push PT_MAX to 41.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PT_MAX", Value=40)]
-        PT_MAX = 40
+        PT_MAX = 40,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        PT_APPLE = PT_IAP,
+        PT_ALIBABA = PT_QQ,
+        PT_DANGZAI = PT_UC,
+        PT_YIJIE = PT_QIKU,
+        PT_TENGXUN = PT_XIAOMI,
+        PT_TAOBAO = PT_XY,
+        PT_YIXUN = PT_VIVO,
+        PT_ZALO = PT_KUPAI,
+        PT_KAIXIENG = PT_JINLI,
+        PT_TOHE = PT_LENOVO,
+        PT_HAIMA = PT_ANZHI,
+        PT_HONOR = PT_PPS,
+        PT_JUWAI = PT_PPTV,
+        PT_WANYUN = PT_SOGOU,
+        PT_WANBA = PT_WANDOUJIA,
+        PT_WECHAT = PT_SINA,
+        PT_FACEBOOK = PT_YOUKU,
+        PT_LINE = PT_4399,
+        PT_MIBI = PT_LESHI,
+        PT_MMMYQD = PT_SHOUMENG,
+        PT_WZWY_WX = PT_YOUXIQUN,
+        PT_WZWY_ZFB = PT_PAOJIAO,
+        PT_WJ_WX = PT_KUGOU,
+        PT_WJ_ZFB = PT_GUOPAN,
+        PT_QQ_QQ = PT_TTYUYIN,
+        PT_QQ_WX = PT_PENGYOUWAN,
+        PT_QQ_ZFB = PT_SHUOWAN,
+        PT_1979 = PT_YESHEN,
+        PT_DB = PT_ANFENG,
+        PT_NO = PT_DREAMSKY,
+        PT_JW_WX = PT_GOOGLE,
+        PT_JW_ZFB = PT_DORNELIX,
+        PT_ZFB_HOT = PT_MILERA,
+        PT_APPLE_DIRECT = PT_MAX,
+        PAY_UNKNOW = 41,
+        PAY_BILLING_ALI = 42,
+        PAY_BILLING_WEIXIN = 43,
+        PAY_BILLING_MM = 44,
+        PAY_BILLING_UNION = 45,
+        PAY_BILLING_MOL = 46,
+        PAY_BILLING_YD = 47,
+        PAY_BILLING_QB = 48,
+        PAY_BILLING_OTHER = 49,
+        PAY_MONEY_RMB = 50,
+        PAY_MONEY_USD = 51,
+        PAY_MONEY_WDB = 52,
+        PAY_MONEY_WXB = 53,
+        PAY_MONEY_GOLD = 54,
+        PAY_MONEY_TICKET = 55,
+        PAY_MONEY_LIJIA = 56,
+        PAY_MONEY_COUPON = 57,
+        PAY_MONEY_POINT = 58,
+        PAY_MONEY_JI = 59,
+        PAY_MONEY_ZHAO = 60,
+        PAY_MONEY_SILVER = 61,
+        PAY_MONEY_HERO = 62,
+        PAY_MONEY_COIN = 63,
+        PAY_MONEY_BRONZE = 64,
+        PAY_MONEY_COPPER = 65,
+        PAY_MONEY_MT = 66,
+        PAY_MONEY_AC3 = 67,
+        PAY_MONEY_HZ = 68,
+        PAY_MONEY_SILKWORM = 69,
+        PAY_MONEY_GOLDBAR = 70,
+        PAY_MONEY_AP = 71,
+        PAY_APPLE_VIPTQ1 = 72,
+        PAY_APPLE_VIPTQ2 = 73,
+        PAY_APPLE_VIPTQ3 = 74,
+        PAY_APPLE_VIPYXS1 = 75,
+        PAY_APPLE_VIPYXS2 = 76,
+        PAY_APPLE_VIPYXS3 = 77,
+        PAY_APPLE_VIPYS1 = 78,
+        PAY_APPLE_VIPYS2 = 79,
+        PAY_APPLE_VIPYS3 = 80,
+        PAY_APPLE_SELF = 81,
+        PAY_APPLE_SET = 82,
+        PAY_TYPE_INVALID = PT_INVALID,
+        CYBER = PT_IAP,
+        UNICOM = PT_QQ,
+        MOBILE = PT_TEST,
+        ALIPAY = PT_UC,
+        WEIXIN = PT_QIKU,
+        UT = PT_XIAOMI,
+        ANDROIDMARKET = PT_XY,
+        HUAWEI = PT_BAIDU,
+        XIAOMI = PT_HUAWEI,
+        OPPO = PT_OPPO,
+        VIVO = PT_VIVO,
+        DOKAPAY = PT_MEIZU,
+        MYCARD = PT_KUPAI,
+        ANZHIYI = PT_JINLI,
+        AOBAO = PT_LENOVO,
+        BAIDU = PT_ANZHI,
+        BDUNION = PT_MUZHIWAN,
+        DANGLE = PT_PPS,
+        FLYPPIZHU = PT_PPTV,
+        FYGAME = PT_SOGOU,
+        HAIMAWAI = PT_WANDOUJIA,
+        IFENG = PT_SINA,
+        JIANWAN = PT_YOUKU,
+        JIUXIANLIU = PT_AIBEI,
+        KUWEN = PT_4399,
+        L1 = PT_LESHI,
+        L2 = PT_SHOUMENG,
+        M2 = PT_YOUXIQUN,
+        MEIZU = PT_PAOJIAO,
+        P91 = PT_KUGOU,
+        PPS = PT_GUOPAN,
+        PYWABEI = PT_TTYUYIN,
+        QIHOO = PT_PENGYOUWAN,
+        QUYOUXI = PT_SHUOWAN,
+        SAMSUNG = PT_YESHEN,
+        TBP = PT_ANFENG,
+        TFD = PT_DREAMSKY,
+        TJXUNQU = PT_GOOGLE,
+        TONGBU = PT_DORNELIX,
+        APPLEID = PT_MILERA,
+        FENGBEI = PT_MAX
     }
     
     /// <summary>
@@ -139,7 +265,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"PIT_PATROL_PERFECT", Value=1)]
         PIT_PATROL_PERFECT = 1,
         [global::ProtoBuf.ProtoEnum(Name=@"PIT_PATROL_BAD", Value=2)]
-        PIT_PATROL_BAD = 2
+        PIT_PATROL_BAD = 2,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        Lock = PIT_PATROL_GOOD,
+        Start = PIT_PATROL_PERFECT,
+        Finish = PIT_PATROL_BAD
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"PraiseType")]
@@ -158,7 +288,17 @@ namespace proto
         /// an array indexed by those values. It is not a source itself.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PRAISE_NUM", Value=3)]
-        PRAISE_NUM = 3
+        PRAISE_NUM = 3,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        PRAISE_NEVER = PRAISE_INVALID,
+        PRAISE_START = PRAISE_FRIEND,
+        PRAISE_DONE = PRAISE_WORLD_CHAT,
+        PRAISE_REJECT = PRAISE_GUILD_CHAT,
+        PRAISE_AGAIN = PRAISE_NUM,
+        PraiseType_Player = PRAISE_FRIEND,
+        PraiseType_Guild = PRAISE_WORLD_CHAT,
+        PraiseType_Diamonds = PRAISE_GUILD_CHAT,
+        PraiseType_CountDown = PRAISE_NUM
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"PropItemOperType")]
@@ -181,7 +321,21 @@ namespace proto
         /// this member to 6.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PIOT_MAX", Value=5)]
-        PIOT_MAX = 5
+        PIOT_MAX = 5,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        PIOT_NONE = PIOT_INVALID,
+        PIOT_BUY = PIOT_FRAG,
+        PIOT_SELL = PIOT_SOLD,
+        PIOT_EQUIP = PIOT_PECULIAR_SOLD,
+        PIOT_UNEQUIP = PIOT_COMPOSE,
+        PIOT_GET_NEW = PIOT_MAX,
+        OPER_NEVER = PIOT_INVALID,
+        OPER_GET = PIOT_USE,
+        OPER_USE = PIOT_FRAG,
+        OPER_GIVE = PIOT_SOLD,
+        OPER_REMOVE = PIOT_PECULIAR_SOLD,
+        OPER_TIMEOUT = PIOT_COMPOSE,
+        OPER_OVERLAP = PIOT_MAX
     }
     
     /// <summary>
@@ -193,7 +347,14 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"RANK_QUERY_SERVER", Value=0)]
         RANK_QUERY_SERVER = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"RANK_QUERY_FRIEND", Value=1)]
-        RANK_QUERY_FRIEND = 1
+        RANK_QUERY_FRIEND = 1,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        RQT_ME = RANK_QUERY_SERVER,
+        RQT_REVIEW = RANK_QUERY_FRIEND,
+        NEIGHBOUR = RANK_QUERY_SERVER,
+        RANGE = RANK_QUERY_FRIEND,
+        RANK_QUERY_TOP100 = 2,
+        RANK_QUERY_MY = 3
     }
     
     /// <summary>
@@ -208,7 +369,14 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_EMPTY", Value=1)]
         RED_PACKET_EMPTY = 1,
         [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_CAN_GET", Value=2)]
-        RED_PACKET_CAN_GET = 2
+        RED_PACKET_CAN_GET = 2,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        RPS_NOT_ARRIVAL = RED_PACKET_ALREADY_GET,
+        RPS_ALREADY_ARRIVAL = RED_PACKET_EMPTY,
+        RPS_ALREADY_EXPIRE = RED_PACKET_CAN_GET,
+        RED_PACKET_STATUS_FINISH = RED_PACKET_ALREADY_GET,
+        RED_PACKET_STATUS_TIMEOUT = RED_PACKET_EMPTY,
+        RED_PACKET_STATUS_RECVIED_FROM_OTHER_SERVER = RED_PACKET_CAN_GET
     }
     
     /// <summary>
@@ -221,7 +389,10 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"REGISTER_NORMAL", Value=0)]
         REGISTER_NORMAL = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"REGISTER_MOBILE", Value=1)]
-        REGISTER_MOBILE = 1
+        REGISTER_MOBILE = 1,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        RAT_MOBILE = REGISTER_NORMAL,
+        RAT_EMAIL = REGISTER_MOBILE
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"RoleGender")]
@@ -240,7 +411,20 @@ namespace proto
         /// loop up to GENDER_MAX also visits it.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"GENDER_MAX", Value=3)]
-        GENDER_MAX = 3
+        GENDER_MAX = 3,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        ERROR = GENDER_INVALID,
+        NONE = GENDER_MALE,
+        MALE = GENDER_FEMALE,
+        FEMALE = GENDER_ANY,
+        PHONE = GENDER_MAX,
+        GENDER_UNISEX = 4,
+        GENDER_UNKNOWN = GENDER_MALE,
+        RoleGender_Invaild = GENDER_INVALID,
+        RoleGender_Male = GENDER_MALE,
+        RoleGender_Female = GENDER_FEMALE,
+        RoleGender_Other = GENDER_ANY,
+        RoleGender_ROBOT = GENDER_MAX
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"RoleVocation")]
@@ -264,7 +448,24 @@ namespace proto
         /// VOCATION_MAX is 6, which is the number of vocations from 0 to 5.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"VOCATION_MAX", Value=6)]
-        VOCATION_MAX = 6
+        VOCATION_MAX = 6,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        ERROR = VOCATION_INVALID,
+        ARCHER = VOCATION_DAOZEI,
+        SWORDMAN = VOCATION_ZHANSHI,
+        WARRIEAR = VOCATION_SHENGQISHI,
+        SNIPER = VOCATION_FASHI,
+        KNIGHT = VOCATION_MUSHI,
+        BERSERKER = VOCATION_LIEREN,
+        PHONE = VOCATION_MAX,
+        VOC_INVALID = VOCATION_INVALID,
+        VOC_WARRIOR = VOCATION_DAOZEI,
+        VOC_ASSASSIN = VOCATION_ZHANSHI,
+        VOC_MAGE = VOCATION_SHENGQISHI,
+        VOC_VAMPIRE = VOCATION_FASHI,
+        VOC_DRUID = VOCATION_MUSHI,
+        VOC_WFALCON = VOCATION_LIEREN,
+        VOC_GOLEM = VOCATION_MAX
     }
     
     /// <summary>
@@ -306,7 +507,69 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_WORLD_BOSS", Value=13)]
         STAGE_TYPE_WORLD_BOSS = 13,
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_HOME_ROB", Value=14)]
-        STAGE_TYPE_HOME_ROB = 14
+        STAGE_TYPE_HOME_ROB = 14,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        NONE = STAGE_TYPE_INVALID,
+        EXPLORE = STAGE_TYPE_EXPLORE,
+        GENBATTLE = STAGE_TYPE_ACTIVITY,
+        ARENA = STAGE_TYPE_HERO_SKILL_LEVELUP,
+        MISSION = STAGE_TYPE_EQUIP_CAST,
+        ELITE = STAGE_TYPE_TREASURE_BAY,
+        ACTIVITY = STAGE_TYPE_ARENA,
+        TBAY = STAGE_TYPE_MISSION,
+        FRIEND = STAGE_TYPE_TRANSPORT,
+        CROSS_FRIEND = STAGE_TYPE_FORCE_WAR,
+        CROSS_GALAXY = STAGE_TYPE_INFINITE,
+        CROSS_MINE = STAGE_TYPE_DESERT_ISLAND,
+        SEVEN = STAGE_TYPE_GUILD_WAR,
+        FORCEWAR = STAGE_TYPE_ACTIVITY_3V3,
+        INFINITE = STAGE_TYPE_WORLD_BOSS,
+        WORLDBOSS = STAGE_TYPE_HOME_ROB,
+        STAGE_TYPE_PUTONG = STAGE_TYPE_EXPLORE,
+        STAGE_TYPE_GUIMIAO = STAGE_TYPE_ACTIVITY,
+        STAGE_TYPE_XIONGSHOU = STAGE_TYPE_HERO_SKILL_LEVELUP,
+        STAGE_TYPE_XINGYUN = STAGE_TYPE_EQUIP_CAST,
+        STAGE_TYPE_ELITE_STAGE = STAGE_TYPE_TREASURE_BAY,
+        STAGE_TYPE_MONTH_CARD_STAGE = STAGE_TYPE_ARENA,
+        STAGE_TYPE_SENIOR_COLLECT = STAGE_TYPE_MISSION,
+        STAGE_TYPE_TASK_MAIN = STAGE_TYPE_TRANSPORT,
+        STAGE_TYPE_OPEN_ACT = STAGE_TYPE_FORCE_WAR,
+        STAGE_TYPE_GUIDE_STAGE = STAGE_TYPE_INFINITE,
+        STAGE_TYPE_TOP_TOWER = STAGE_TYPE_DESERT_ISLAND,
+        STAGE_TYPE_TOP_TOWER_LUNHUI = STAGE_TYPE_GUILD_WAR,
+        STAGE_TYPE_KUANGBAO_FANGSHI = STAGE_TYPE_ACTIVITY_3V3,
+        STAGE_TYPE_CROSS_SVR_STAGE = STAGE_TYPE_WORLD_BOSS,
+        STAGE_TYPE_ELITE_PVP = STAGE_TYPE_HOME_ROB,
+        ST_NORMAL = STAGE_TYPE_EXPLORE,
+        ST_INSTANCE = STAGE_TYPE_ACTIVITY,
+        ST_TOWER = STAGE_TYPE_HERO_SKILL_LEVELUP,
+        ST_ELITE = STAGE_TYPE_EQUIP_CAST,
+        ST_FORGE = STAGE_TYPE_TREASURE_BAY,
+        ST_CROSS = STAGE_TYPE_ARENA,
+        ST_RESOURCE = STAGE_TYPE_MISSION,
+        ST_ACTIVITY = STAGE_TYPE_TRANSPORT,
+        ST_JOY = STAGE_TYPE_FORCE_WAR,
+        ST_AWAKE = STAGE_TYPE_INFINITE,
+        ST_SOLDIER = STAGE_TYPE_DESERT_ISLAND,
+        ST_WEEKLY = STAGE_TYPE_GUILD_WAR,
+        ST_TOWER_ACTIVITY = STAGE_TYPE_ACTIVITY_3V3,
+        ST_JOY_DOUBLE = STAGE_TYPE_WORLD_BOSS,
+        ST_BOSS_INSTANCE = 15,
+        normal_plot = STAGE_TYPE_EXPLORE,
+        genesis_sanctuary = STAGE_TYPE_ACTIVITY,
+        recycle_gallery_documents = STAGE_TYPE_HERO_SKILL_LEVELUP,
+        instance_exp = STAGE_TYPE_EQUIP_CAST,
+        instance_golden = STAGE_TYPE_TREASURE_BAY,
+        instance_natural = STAGE_TYPE_ARENA,
+        pvp_match = STAGE_TYPE_MISSION,
+        activity = STAGE_TYPE_TRANSPORT,
+        cross_server_match = STAGE_TYPE_FORCE_WAR,
+        defense_battle = STAGE_TYPE_INFINITE,
+        world_boss = STAGE_TYPE_DESERT_ISLAND,
+        daily_instance = STAGE_TYPE_GUILD_WAR,
+        test = STAGE_TYPE_ACTIVITY_3V3,
+        lord_test = STAGE_TYPE_WORLD_BOSS,
+        robot = STAGE_TYPE_HOME_ROB
     }
     
     /// <summary>
@@ -322,7 +585,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"SysDlgPrm_QBuyVipTimes_CurTimes", Value=1)]
         SysDlgPrm_QBuyVipTimes_CurTimes = 1,
         [global::ProtoBuf.ProtoEnum(Name=@"SysDlgPrm_QBuyVipTimes_Num", Value=2)]
-        SysDlgPrm_QBuyVipTimes_Num = 2
+        SysDlgPrm_QBuyVipTimes_Num = 2,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN = SysDlgPrm_QBuyVipTimes_Id,
+        SystemDialogueParamIndexDefine_PARAM_INDEX_END = SysDlgPrm_QBuyVipTimes_CurTimes,
+        SystemDialogueParamIndexDefine_PARAM_INDEX_MAX = SysDlgPrm_QBuyVipTimes_Num
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"SystemDialogueType")]
@@ -344,7 +611,26 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"SysDlgType_Light", Value=4)]
         SysDlgType_Light = 4,
         [global::ProtoBuf.ProtoEnum(Name=@"SysDlgType_EnergyNotEnough", Value=5)]
-        SysDlgType_EnergyNotEnough = 5
+        SysDlgType_EnergyNotEnough = 5,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        SYS_NOTICE = SysDlgType_Normal,
+        SYS_ALERT = SysDlgType_QBuyVipTimes,
+        SYS_ERROR = SysDlgType_DiamondNotEnough,
+        SYS_OK = SysDlgType_GoldNotEnough,
+        SYS_OK_CANCEL = SysDlgType_Light,
+        SYS_YES_NO = 6,
+        SystemDialogueType_BEGIN = SysDlgType_Normal,
+        SystemDialogueType_WORLD = SysDlgType_QBuyVipTimes,
+        SystemDialogueType_TEAM = SysDlgType_DiamondNotEnough,
+        SystemDialogueType_SINGLE = SysDlgType_GoldNotEnough,
+        SystemDialogueType_MAX = SysDlgType_Light,
+        SystemDialogueType_COUNT = SysDlgType_EnergyNotEnough,
+        DLG_TYPE_OK_CANCEL = 7,
+        DLG_TYPE_SWITCH_SERVER = 8,
+        DLG_TYPE_BUYMONTH_CARD = 9,
+        DLG_TYPE_ENTER_GAME = 10,
+        DLG_TYPE_CREATE_GUILD = 11,
+        DLG_TYPE_OK = 12
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"SystemDlgRecycleKey")]
@@ -365,7 +651,13 @@ namespace proto
         /// should not be reused for a client key.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"RECYCLE_KEY_SERVERSTART", Value=10000)]
-        RECYCLE_KEY_SERVERSTART = 10000
+        RECYCLE_KEY_SERVERSTART = 10000,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        SystemDlgRecycleKeySelectDungeonFail = RECYCLE_KEY_INVALID,
+        SystemDlgRecycleKeyCallBack = RECYCLE_KEY_HYPER_LINK,
+        SystemDlgRecycleKeyDestroyDigsTeam = RECYCLE_CLIENT_QUICK_BUY_ITEM,
+        SystemDlgRecycleKeyTeamFormation = RECYCLE_CLIENT_QUICK_BUY_VALUE,
+        SystemDlgRecycleKeyMax = RECYCLE_KEY_SERVERSTART
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"SystemTipType")]
@@ -382,7 +674,15 @@ namespace proto
         /// TIP_TYPE_MAX is 2, which covers NORMAL and ROLLING.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"TIP_TYPE_MAX", Value=2)]
-        TIP_TYPE_MAX = 2
+        TIP_TYPE_MAX = 2,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        SYSTEM_TYPE_INVALD = TIP_TYPE_INVALID,
+        SYSTEM_TYPE_ARIA = TIP_TYPE_NORMAL,
+        SYSTEM_TYPE_DIALOGUE = TIP_TYPE_ROLLING,
+        SystemTipType_PROGRESS = TIP_TYPE_MAX,
+        SYSTIP_TYPE_NORMAL = TIP_TYPE_NORMAL,
+        SYSTIP_TYPE_ADVANCED = TIP_TYPE_ROLLING,
+        SYSTIP_TYPE_CENTER_FLASH = TIP_TYPE_MAX
     }
     
     /// <summary>
@@ -397,7 +697,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kConfirmYes", Value=1)]
         kConfirmYes = 1,
         [global::ProtoBuf.ProtoEnum(Name=@"kConfirmNo", Value=2)]
-        kConfirmNo = 2
+        kConfirmNo = 2,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        CONFIRM_NONE = kConfirmNone,
+        CONFIRMED = kConfirmYes,
+        UN_CONFIRMED = kConfirmNo
     }
     
     /// <summary>
@@ -424,7 +728,15 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_OPER_STARTCONFIRM", Value=7)]
         TEAM_OPER_STARTCONFIRM = 7,
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_OPER_SEPARAM", Value=8)]
-        TEAM_OPER_SEPARAM = 8
+        TEAM_OPER_SEPARAM = 8,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        TEAM_OPER_INVALID = TEAM_OPER_DISMISS,
+        TEAM_OPER_JOIN = 9,
+        TEAM_OPER_INVITE = TEAM_OPER_KICKMEMBER,
+        TEAM_OPER_DISSOLVE = TEAM_OPER_AUTOMATCH,
+        TEAM_OPER_KICK = TEAM_OPER_CANCELMATCH,
+        TEAM_OPER_SWITCH_POS = TEAM_OPER_STARTCONFIRM,
+        TEAM_OPER_READY = TEAM_OPER_SEPARAM
     }
     
     /// <summary>
@@ -444,7 +756,13 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kTeamConfirming", Value=3)]
         kTeamConfirming = 3,
         [global::ProtoBuf.ProtoEnum(Name=@"kTeamPlayering", Value=4)]
-        kTeamPlayering = 4
+        kTeamPlayering = 4,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        TEAM_STATE_INIT = kTeamWaiting,
+        TEAM_STATE_CONFIRM = kTeamCounting,
+        TEAM_STATE_BEGIN = kTeamMatchingEnemy,
+        TEAM_STATE_CLONE = kTeamConfirming,
+        TEAM_STATE_END = kTeamPlayering
     }
     
     /// <summary>
@@ -455,7 +773,9 @@ namespace proto
     public enum TreasureBayActivityCounter
     {
         [global::ProtoBuf.ProtoEnum(Name=@"TREASURE_BAY_AC_START_TIME", Value=0)]
-        TREASURE_BAY_AC_START_TIME = 0
+        TREASURE_BAY_AC_START_TIME = 0,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        TreasureBayActivityCounter_Forbid = TREASURE_BAY_AC_START_TIME
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"UserBarrelState")]
@@ -468,7 +788,12 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"USERBARRELSTATE_SHOW", Value=2)]
         USERBARRELSTATE_SHOW = 2,
         [global::ProtoBuf.ProtoEnum(Name=@"USERBARRELSTATE_DRAWING", Value=3)]
-        USERBARRELSTATE_DRAWING = 3
+        USERBARRELSTATE_DRAWING = 3,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        UserBarrelState_None = USERBARRELSTATE_COUNTING,
+        UserBarrelState_Start = USERBARRELSTATE_READY,
+        UserBarrelState_Roll = USERBARRELSTATE_SHOW,
+        UserBarrelState_Over = USERBARRELSTATE_DRAWING
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"UserInfoSynFlag")]
@@ -487,7 +812,12 @@ namespace proto
         /// distinct bit flags, since BASE is 0.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"MAX_USER_INFO_SYN_FLAG", Value=3)]
-        MAX_USER_INFO_SYN_FLAG = 3
+        MAX_USER_INFO_SYN_FLAG = 3,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        UserInfoSyn_NoForce = USER_INFO_SYN_BASE,
+        UserInfoSyn_Basic = USER_INFO_SYN_HERO_TREE,
+        UserInfoSyn_Property = USER_INFO_SYN_EQUIP_TREE,
+        UserInfoSyn_Flag = MAX_USER_INFO_SYN_FLAG
     }
     
     /// <summary>
@@ -498,7 +828,9 @@ namespace proto
     {
         
         [global::ProtoBuf.ProtoEnum(Name=@"QBUY_ITEM_NORMAL", Value=0)]
-        QBUY_ITEM_NORMAL = 0
+        QBUY_ITEM_NORMAL = 0,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        EQBUY_ITEM_LOGIC_TYPE_UNSPECIFIED = QBUY_ITEM_NORMAL
     }
     
     /// <summary>
@@ -515,7 +847,12 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"QBUY_VALUE_DIAMOND", Value=2)]
         QBUY_VALUE_DIAMOND = 2,
         [global::ProtoBuf.ProtoEnum(Name=@"QBUY_VALUE_AP", Value=3)]
-        QBUY_VALUE_AP = 3
+        QBUY_VALUE_AP = 3,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        EQBUY_VALUE_LOGIC_TYPE_UNSPECIFIED = QBUY_VALUE_ENERGY,
+        EQBUY_VALUE_LOGIC_TYPE_1 = QBUY_VALUE_GOLD,
+        EQBUY_VALUE_LOGIC_TYPE_2 = QBUY_VALUE_DIAMOND,
+        EQBUY_VALUE_LOGIC_TYPE_3 = QBUY_VALUE_AP
     }
     
 }

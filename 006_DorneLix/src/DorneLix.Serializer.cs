@@ -3,7 +3,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoBuf.Serializers;
 using System.Collections.Generic;
-using DorneLix.Network;
 
 namespace DorneLix
 {

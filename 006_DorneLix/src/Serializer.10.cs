@@ -385,7 +385,7 @@ namespace DorneLix
           // serialised.
           if (!object.ReferenceEquals((object)(obj).GetType(), typeof(global::proto.BattleStatisticalData.InfiniteData)))
           {
-              global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.BattleStatisticalData.InfiniteData), (object)(obj).GetType());
+              global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.BattleStatisticalData.InfiniteData), (obj).GetType());
           }
           if (obj.common_kill_numSpecified) {
               var tval = obj.common_kill_num;
@@ -482,7 +482,7 @@ namespace DorneLix
       {
           if (!object.ReferenceEquals((object)(obj).GetType(), typeof(global::proto.BattleStatisticalData.SceneStatistical)))
           {
-              global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.BattleStatisticalData.SceneStatistical), (object)(obj).GetType());
+              global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.BattleStatisticalData.SceneStatistical), (obj).GetType());
           }
           if (obj.chest_open_flags != null) {
               var arr = obj.chest_open_flags;
@@ -681,7 +681,7 @@ namespace DorneLix
       {
           if (!object.ReferenceEquals((object)(obj).GetType(), typeof(global::proto.ChatMsg)))
           {
-              global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.ChatMsg), (object)(obj).GetType());
+              global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.ChatMsg), (obj).GetType());
           }
           if (obj.typeSpecified) {
               var val0 = obj.type;

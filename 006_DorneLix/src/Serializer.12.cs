@@ -10,7 +10,7 @@ namespace DorneLix
 	/// from a switch throws rather than passing through. Adding a member to a message or an enum
 	/// means editing both directions here, or the value will round-trip as extension data or throw.
 	/// </summary>
-	public sealed class Serializer : TypeModel
+	public sealed partial class Serializer : TypeModel
 	{
 		/// <summary>
 		/// Reads a DiamondStoreItem from the current sub-message, field by field. If instance is

@@ -99,7 +99,7 @@ namespace DorneLix {
         /// is checked, so an unmapped value throws after the header is already in the stream.
         /// </summary>
         private static void Write(ExploreDefine obj, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             // This enum has a single wire value, 20. Any other member or cast integer is rejected
             // rather than written.
             if ((obj == ExploreDefine.EXPLORE_DEFINE_COUNT)) {
@@ -133,7 +133,7 @@ namespace DorneLix {
         /// changing Read breaks round trips with the other side.
         /// </summary>
         private static void Write(ExploreMapAwardType obj, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if ((obj == ExploreMapAwardType.MAP_AWARD_FREE)) {
                 ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
             }
@@ -181,7 +181,7 @@ namespace DorneLix {
         /// throws.
         /// </summary>
         private static void Write(ExploreMapType obj, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if ((obj == ExploreMapType.MAP_NORMAL)) {
                 ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
             }
@@ -228,7 +228,7 @@ namespace DorneLix {
         /// EXPLORE_COUNT is sent as an ordinary value 3, so it round-trips like the other members.
         /// </summary>
         private static void Write(ExploreStageForm obj, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if ((obj == ExploreStageForm.EXPLORE_STAGE_FRIEND)) {
                 ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
             }
@@ -292,53 +292,53 @@ namespace DorneLix {
                 int section_index = ((int)(obj.section_index));
                 // Field 1 varint header. Example: section_index = 3 goes out as the two bytes 0x08
                 // 0x03.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(section_index, writer);
             }
             if (obj.map_typeSpecified) {
                 int map_type = ((int)(obj.map_type));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(map_type, writer);
             }
             if (obj.stage_indexSpecified) {
                 int stage_index = ((int)(obj.stage_index));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(stage_index, writer);
             }
             if (obj.is_deleteSpecified) {
                 bool is_delete = ((bool)(obj.is_delete));
                 // Booleans are varints: true is written as 1 and false as 0. False is still sent
                 // when is_deleteSpecified is set.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteBoolean(is_delete, writer);
             }
             if (obj.is_finishSpecified) {
                 bool is_finish = ((bool)(obj.is_finish));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteBoolean(is_finish, writer);
             }
             if (obj.star_flagSpecified) {
                 uint star_flag = ((uint)(obj.star_flag));
                 // star_flag is unsigned. A value with the top bit set, such as 0x80000000, goes
                 // out as a five-byte varint and stays non-negative.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(star_flag, writer);
             }
             if (obj.fight_timesSpecified) {
                 int fight_times = ((int)(obj.fight_times));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(fight_times, writer);
             }
             if (obj.reset_timesSpecified) {
                 int reset_times = ((int)(obj.reset_times));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(reset_times, writer);
             }
             if (obj.expire_timeSpecified) {
                 uint expire_time = ((uint)(obj.expire_time));
                 // expire_time is field 9 here but field 4 in ExploreTimeLimitStageInfo. The
                 // numbers are per message and must not be unified.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(expire_time, writer);
             }
             // The nested user has no Specified flag. It is written only when non-null, and then as
@@ -514,7 +514,7 @@ namespace DorneLix {
             }
             if (obj.guidSpecified) {
                 ulong guid = ((ulong)(obj.guid));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 // guid is sent as an unsigned 64-bit varint. Values at or above 2^63 take the full
                 // ten bytes but keep their sign.
                 ProtoBuf.ProtoWriter.WriteUInt64(guid, writer);
@@ -583,7 +583,7 @@ namespace DorneLix {
         /// is written.
         /// </summary>
         private static void Write(ExploreStageType obj, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if ((obj == ExploreStageType.EXPLORE_STAGE_NORMAL)) {
                 ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
             }
@@ -630,7 +630,7 @@ namespace DorneLix {
         /// every other member.
         /// </summary>
         private static void Write(ExploreSynFlag obj, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if ((obj == ExploreSynFlag.EXPLORE_SYN_DEL)) {
                 ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
             }
@@ -682,22 +682,22 @@ namespace DorneLix {
             }
             if (obj.section_indexSpecified) {
                 int section_index = ((int)(obj.section_index));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(section_index, writer);
             }
             if (obj.map_typeSpecified) {
                 int map_type = ((int)(obj.map_type));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(map_type, writer);
             }
             if (obj.stage_indexSpecified) {
                 int stage_index = ((int)(obj.stage_index));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(stage_index, writer);
             }
             if (obj.expire_timeSpecified) {
                 uint expire_time = ((uint)(obj.expire_time));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(expire_time, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -773,7 +773,7 @@ namespace DorneLix {
         /// 64 bits and takes ten bytes: 0xFF repeated nine times, then 0x01.
         /// </summary>
         private static void Write(Faction obj, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             // The members map to -1, 0, 1 and 2 in that order. Any other value throws.
             if ((obj == Faction.FACTION_NON)) {
                 ProtoBuf.ProtoWriter.WriteInt32(((int)(-1)), writer);
@@ -836,29 +836,29 @@ namespace DorneLix {
             // a single byte.
             if (obj.grid_idSpecified) {
                 uint grid_id = ((uint)(obj.grid_id));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(grid_id, writer);
             }
             if (obj.guidSpecified) {
                 ulong guid = ((ulong)(obj.guid));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt64(guid, writer);
             }
             if (obj.create_timeSpecified) {
                 uint create_time = ((uint)(obj.create_time));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(create_time, writer);
             }
             if (obj.rand_indexSpecified) {
                 uint rand_index = ((uint)(obj.rand_index));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(rand_index, writer);
             }
             // new_flag = false is still sent when new_flagSpecified is true, which lets a receiver
             // tell "explicitly false" from "absent".
             if (obj.new_flagSpecified) {
                 bool new_flag = ((bool)(obj.new_flag));
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteBoolean(new_flag, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

@@ -8,7 +8,7 @@ namespace DorneLix
     /// Holds the hand-written protobuf-net write path for the login message. It extends TypeModel
     /// so the library's subtype and enum error helpers can be used.
     /// </summary>
-    public sealed class Serializer : global::ProtoBuf.Meta.TypeModel
+    public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
     {
 					/// <summary>
 					/// Writes one LoginInfo message field by field in ascending field-number order,

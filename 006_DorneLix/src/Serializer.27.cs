@@ -65,7 +65,7 @@ namespace DorneLix {
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Passing null means every list element is decoded into a fresh Faction.
                         // An element is never merged into one that is already in the list.
-                        proto.MSG_CC_SyncConflictZone.Faction item = Read(null, reader);
+                        proto.MSG_CC_SyncConflictZone.Faction item = Read((proto.MSG_CC_SyncConflictZone.Faction)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         target.Add(item);
                     } while (reader.TryReadFieldHeader(fieldNumber));
@@ -275,7 +275,7 @@ namespace DorneLix {
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Each player is decoded from scratch and appended. A player with the same
                         // guid appearing twice becomes two separate entries.
-                        proto.MSG_CC_SyncConflictZone2.Player item = Read(null, reader);
+                        proto.MSG_CC_SyncConflictZone2.Player item = Read((proto.MSG_CC_SyncConflictZone2.Player)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         target.Add(item);
                     } while (reader.TryReadFieldHeader(fieldNumber));
@@ -729,9 +729,9 @@ namespace DorneLix {
                     do {
                         List<proto.MSG_CC_SyncConflictZoneScore.FactionScore> target = list;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        // This Read overload takes a FactionScore. Overload resolution on the null
-                        // argument's target type picks it.
-                        proto.MSG_CC_SyncConflictZoneScore.FactionScore item = Read(null, reader);
+                        // This Read overload takes a FactionScore.
+                        // The null is cast to it, since a bare null matches every overload.
+                        proto.MSG_CC_SyncConflictZoneScore.FactionScore item = Read((proto.MSG_CC_SyncConflictZoneScore.FactionScore)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         target.Add(item);
                     } while (reader.TryReadFieldHeader(fieldNumber));

@@ -10,7 +10,7 @@ namespace DorneLix
     /// types here must match the peer's schema exactly, or the other side will misread or drop
     /// fields.
     /// </summary>
-    public sealed class Serializer : TypeModel
+    public sealed partial class Serializer : TypeModel
     {
         private static void Write(global::proto.MSG_CS_BattleRevive obj, ProtoWriter writer)
         {

@@ -22,19 +22,19 @@ namespace DorneLix
                 // section_index is written as a protobuf int32. A negative value is sign-extended
                 // to a 10-byte varint.
                 System.Int32 val = obj.section_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.map_typeSpecified)
             {
                 System.Int32 val = obj.map_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.award_typeSpecified)
             {
                 proto.ExploreMapAwardType val = obj.award_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 // Each known member is written as its own numeric value. Any other value, such as
                 // a cast from an arbitrary int, throws here instead of putting a number on the
                 // wire that the reader would reject.
@@ -58,7 +58,7 @@ namespace DorneLix
             if (obj.award_indexSpecified)
             {
                 System.Int32 val = obj.award_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             // Unknown fields kept from an earlier read are emitted last. A round-trip therefore
@@ -149,13 +149,13 @@ namespace DorneLix
             if (obj.section_indexSpecified)
             {
                 System.Int32 val = obj.section_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.map_typeSpecified)
             {
                 System.Int32 val = obj.map_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -199,19 +199,19 @@ namespace DorneLix
             if (obj.section_indexSpecified)
             {
                 System.Int32 val = obj.section_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.map_typeSpecified)
             {
                 System.Int32 val = obj.map_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.stage_indexSpecified)
             {
                 System.Int32 val = obj.stage_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -259,7 +259,7 @@ namespace DorneLix
             {
                 foreach(System.UInt32 val in ids)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -270,7 +270,7 @@ namespace DorneLix
             {
                 foreach(System.UInt32 val in use_times)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -278,7 +278,7 @@ namespace DorneLix
             if (obj.target_hero_idSpecified)
             {
                 System.UInt32 val = obj.target_hero_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -299,7 +299,7 @@ namespace DorneLix
                             var pack = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Values are read until the packed block's declared length is used up.
                             // A zero-length block adds no elements.
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                             {
                                 ids.Add(reader.ReadUInt32());
                             }
@@ -328,7 +328,7 @@ namespace DorneLix
                         if(reader.WireType == global::ProtoBuf.WireType.String)
                         {
                             var pack = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                             {
                                 use_times.Add(reader.ReadUInt32());
                             }
@@ -375,7 +375,7 @@ namespace DorneLix
             if (obj.battlefield_idSpecified)
             {
                 System.Int32 val = obj.battlefield_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -410,25 +410,25 @@ namespace DorneLix
             if (obj.guide_pointSpecified)
             {
                 System.Int32 val = obj.guide_point;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.param1Specified)
             {
                 System.Int32 val = obj.param1;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.param2Specified)
             {
                 System.Int32 val = obj.param2;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.param3Specified)
             {
                 System.Int32 val = obj.param3;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -482,7 +482,7 @@ namespace DorneLix
             {
                 foreach(System.UInt64 val in targets)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt64(val, writer);
                 }
             }
@@ -501,7 +501,7 @@ namespace DorneLix
                         if(reader.WireType == global::ProtoBuf.WireType.String)
                         {
                             var pack = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                             {
                                 targets.Add(reader.ReadUInt64());
                             }
@@ -538,13 +538,13 @@ namespace DorneLix
             if (obj.grid_idSpecified)
             {
                 System.UInt32 val = obj.grid_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             if (obj.typeSpecified)
             {
                 proto.FriendEnergyMsgType val = obj.type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 // Only Agree, Ask and Refuse are written. Any other value throws before a payload
                 // is emitted, although the field header is already written by then.
                 switch (val)
@@ -622,7 +622,7 @@ namespace DorneLix
             if (obj.typeSpecified)
             {
                 proto.FriendInfoType val = obj.type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // All six members are written as their numeric value. Any value outside the enum
                 // throws, after the field header has already been written.
                 switch (val)

@@ -133,25 +133,25 @@ namespace DorneLix
             if (obj.idSpecified)
             {
                 int id = obj.id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(id, dest);
             }
             if (obj.displaySpecified)
             {
                 bool flag = obj.display;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
             }
             if (obj.openSpecified)
             {
                 bool open = obj.open;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(open, dest);
             }
             if (obj.stateSpecified)
             {
                 proto.ActivityStateFlag state = obj.state;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 // Only states 0 to 2 can be encoded. Any other value throws after the field header
                 // has been written, so the writer is left with an unfinished field.
                 proto.ActivityStateFlag flag3 = state;
@@ -175,19 +175,19 @@ namespace DorneLix
             if (obj.timesSpecified)
             {
                 int times = obj.times;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(times, dest);
             }
             if (obj.maxtimesSpecified)
             {
                 int maxtimes = obj.maxtimes;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(maxtimes, dest);
             }
             if (obj.next_timeSpecified)
             {
                 uint next_time = obj.next_time;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(next_time, dest);
             }
             // Each counter is written as its own tagged varint, which is the unpacked form. The
@@ -196,7 +196,7 @@ namespace DorneLix
             {
                 foreach (int num4 in obj.counters)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
                 }
             }
@@ -220,7 +220,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto.ActivityStateFlag x, ProtoBuf.ProtoWriter source)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, source);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, source);
             if (x == 0)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(0, source);
@@ -253,13 +253,13 @@ namespace DorneLix
             if (obj.rankSpecified)
             {
                 int rank = obj.rank;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(rank, dest);
             }
             if (obj.guidSpecified)
             {
                 ulong guid = obj.guid;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 // guid is written as an unsigned 64-bit varint, so values up to ulong.MaxValue
                 // round-trip through ReadUInt64.
                 ProtoBuf.ProtoWriter.WriteUInt64(guid, dest);
@@ -267,13 +267,13 @@ namespace DorneLix
             if (obj.levelSpecified)
             {
                 int level = obj.level;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(level, dest);
             }
             if (obj.vip_levelSpecified)
             {
                 int vip_level = obj.vip_level;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(vip_level, dest);
             }
             if (obj.nameSpecified)
@@ -302,7 +302,7 @@ namespace DorneLix
             if (obj.combat_powerSpecified)
             {
                 int combat_power = obj.combat_power;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(combat_power, dest);
             }
             proto.BasicUserShowHeroInfo show_hero = obj.show_hero;
@@ -329,31 +329,31 @@ namespace DorneLix
             if (obj.monster_idSpecified)
             {
                 int monster_id = obj.monster_id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(monster_id, dest);
             }
             if (obj.idSpecified)
             {
                 int id = obj.id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(id, dest);
             }
             if (obj.levelSpecified)
             {
                 int level = obj.level;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(level, dest);
             }
             if (obj.starSpecified)
             {
                 int star = obj.star;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(star, dest);
             }
             if (obj.talent_levelSpecified)
             {
                 int talent_level = obj.talent_level;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(talent_level, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -365,7 +365,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto.ArenaLineUpType x, ProtoBuf.ProtoWriter source)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, source);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, source);
             if (x == 0)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(0, source);
@@ -523,7 +523,7 @@ namespace DorneLix
                             if (source.WireType == ProtoBuf.WireType.String)
                             {
                                 ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
-                                while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                                while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                                 {
                                     counters.Add(source.ReadInt32());
                                 }

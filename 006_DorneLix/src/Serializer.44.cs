@@ -46,13 +46,13 @@ namespace DorneLix
             if (instance.idSpecified)
             {
                 int val = instance.id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (instance.cntSpecified)
             {
                 int val = instance.cnt;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 // WriteInt32 encodes a negative count as a ten-byte varint, so a cnt of -1 costs
                 // ten bytes, while a cnt of 1 costs one.
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
@@ -93,7 +93,7 @@ namespace DorneLix
             if (instance.idSpecified)
             {
                 int val = instance.id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             // cost_equip_grid goes on the wire as field 2. Its number must match what the reader
@@ -101,7 +101,7 @@ namespace DorneLix
             if (instance.cost_equip_gridSpecified)
             {
                 int val = instance.cost_equip_grid;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -168,7 +168,7 @@ namespace DorneLix
                         // If btn_data already exists, the incoming bytes are merged into it rather
                         // than replacing it, so repeated field-1 entries build up on one object.
                         if (__pbn__btn_data != null) Read(__pbn__btn_data, source);
-                        else __pbn__btn_data = Read(null, source);
+                        else __pbn__btn_data = Read((proto.SystemDialogButtonData)null, source);
                         ProtoBuf.ProtoReader.EndSubItem(token_btn_data, source);
                         // Assigning only when the result is non-null keeps any existing object if
                         // the nested read returns nothing.
@@ -187,7 +187,7 @@ namespace DorneLix
             if (instance.box_guidSpecified)
             {
                 ulong val = instance.box_guid;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -282,7 +282,7 @@ namespace DorneLix
             if (instance.guidSpecified)
             {
                 ulong val = instance.guid;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -313,7 +313,7 @@ namespace DorneLix
             if (instance.team_idSpecified)
             {
                 uint val = instance.team_id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
             }
             if (instance.team_passwordSpecified)
@@ -330,13 +330,13 @@ namespace DorneLix
             if (instance.team_guidSpecified)
             {
                 ulong val = instance.team_guid;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
             }
             if (instance.hyper_linkSpecified)
             {
                 bool val = instance.hyper_link;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 // A boolean goes on the wire as a one-byte varint, 0 or 1.
                 ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
@@ -399,7 +399,7 @@ namespace DorneLix
             if (instance.readySpecified)
             {
                 bool val = instance.ready;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -421,7 +421,7 @@ namespace DorneLix
                         // As in the other nested fields, an existing custom object is merged into
                         // in place. A second field 1 adds its values to the same TeamCustomInfo.
                         if (__pbn__custom != null) Read(__pbn__custom, source);
-                        else __pbn__custom = Read(null, source);
+                        else __pbn__custom = Read((proto.TeamCustomInfo)null, source);
                         ProtoBuf.ProtoReader.EndSubItem(token_custom, source);
                         if (__pbn__custom != null) instance.custom = __pbn__custom;
                         break;
@@ -482,25 +482,25 @@ namespace DorneLix
             if (instance.need_passwordSpecified)
             {
                 bool val = instance.need_password;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
             if (instance.readySpecified)
             {
                 bool val = instance.ready;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
             if (instance.auto_startSpecified)
             {
                 bool val = instance.auto_start;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
             if (instance.join_last_teamSpecified)
             {
                 bool val = instance.join_last_team;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -522,7 +522,7 @@ namespace DorneLix
                         // bytes, not swapped for a new one.
                         var __pbn__custom = instance.custom;
                         if (__pbn__custom != null) Read(__pbn__custom, source);
-                        else __pbn__custom = Read(null, source);
+                        else __pbn__custom = Read((proto.TeamCustomInfo)null, source);
                         ProtoBuf.ProtoReader.EndSubItem(token_custom, source);
                         if (__pbn__custom != null) instance.custom = __pbn__custom;
                         break;
@@ -567,13 +567,13 @@ namespace DorneLix
             if (instance.real_timeSpecified)
             {
                 bool val = instance.real_time;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
             if (instance.refreshSpecified)
             {
                 bool val = instance.refresh;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

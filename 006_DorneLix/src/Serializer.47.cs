@@ -75,7 +75,7 @@ namespace DorneLix {
 			// serializer knows no subtype layout and would silently drop the subclass's own
 			// fields.
 			if (((object)(a).GetType() != (object)typeof(proto.MSG_CSC_BattleTick))) {
-				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_BattleTick), ((object)(a).GetType()));
+				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_BattleTick), ((a).GetType()));
 			}
 			float cli_t = a.cli_t;
 			// Unlike the optional fields, this header is unconditional. A zero cli_t therefore
@@ -174,7 +174,7 @@ namespace DorneLix {
 		/// </summary>
 		static void Write(proto.MSG_CSC_FullSync a, ProtoWriter b) {
 			if (((object)(a).GetType() != (object)typeof(proto.MSG_CSC_FullSync))) {
-				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_FullSync), ((object)(a).GetType()));
+				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_FullSync), ((a).GetType()));
 			}
 			if (a.issue_seqSpecified) {
 				int issue_seq = a.issue_seq;
@@ -431,7 +431,7 @@ namespace DorneLix {
 		/// </summary>
 		static void Write(proto.MSG_CSC_FullSync.BattleTimer a, ProtoWriter b) {
 			if (((object)(a).GetType() != (object)typeof(proto.MSG_CSC_FullSync.BattleTimer))) {
-				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_FullSync.BattleTimer), ((object)(a).GetType()));
+				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_FullSync.BattleTimer), ((a).GetType()));
 			}
 			if (a.idSpecified) {
 				int id = a.id;
@@ -492,7 +492,7 @@ namespace DorneLix {
 		/// </summary>
 		static void Write(proto.MSG_CSC_GAMEBACK a, ProtoWriter b) {
 			if (((object)(a).GetType() != (object)typeof(proto.MSG_CSC_GAMEBACK))) {
-				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_GAMEBACK), ((object)(a).GetType()));
+				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_GAMEBACK), ((a).GetType()));
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -525,7 +525,7 @@ namespace DorneLix {
 		/// </summary>
 		static void Write(proto.MSG_CSC_HeartBeat a, ProtoWriter b) {
 			if (((object)(a).GetType() != (object)typeof(proto.MSG_CSC_HeartBeat))) {
-				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_HeartBeat), ((object)(a).GetType()));
+				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_HeartBeat), ((a).GetType()));
 			}
 			if (a.send_timeSpecified) {
 				float send_time = a.send_time;
@@ -604,7 +604,7 @@ namespace DorneLix {
 		/// </summary>
 		static void Write(proto.MSG_CSC_SyncBattleObjects a, ProtoWriter b) {
 			if (((object)(a).GetType() != (object)typeof(proto.MSG_CSC_SyncBattleObjects))) {
-				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_SyncBattleObjects), ((object)(a).GetType()));
+				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_SyncBattleObjects), ((a).GetType()));
 			}
 			if (a.battlefield_idSpecified) {
 				int battlefield_id = a.battlefield_id;
@@ -685,7 +685,7 @@ namespace DorneLix {
 		/// </summary>
 		static void Write(proto.MSG_CSC_SyncPlayer a, ProtoWriter b) {
 			if (((object)(a).GetType() != (object)typeof(proto.MSG_CSC_SyncPlayer))) {
-				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_SyncPlayer), ((object)(a).GetType()));
+				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_SyncPlayer), ((a).GetType()));
 			}
 			if (a.guidSpecified) {
 				ulong guid = a.guid;
@@ -759,7 +759,7 @@ namespace DorneLix {
 		/// </summary>
 		static void Write(proto.MSG_CSC_SyncReviveState a, ProtoWriter b) {
 			if (((object)(a).GetType() != (object)typeof(proto.MSG_CSC_SyncReviveState))) {
-				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_SyncReviveState), ((object)(a).GetType()));
+				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_SyncReviveState), ((a).GetType()));
 			}
 			float svr_time = a.svr_time;
 			ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);

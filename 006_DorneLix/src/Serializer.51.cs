@@ -9,13 +9,13 @@ namespace DorneLix
 			// Scalar fields are written only when their Specified flag is set. A set flag with
 			// value 0 still puts the field on the wire, while a cleared flag leaves it out
 			// entirely, and the reader restores the flag from presence.
-			if(obj.close_timeSpecified)							{ uint b_f = obj.close_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_f, writer );}
+			if(obj.close_timeSpecified)							{ uint b_f = obj.close_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_f, writer );}
 			
 			{System.Collections.Generic.List<proto.HeroRankInfo> list = obj.rankers; if(list != null) {foreach(proto.HeroRankInfo item in list) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer); ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer); Write(item, writer ); ProtoBuf.ProtoWriter.EndSubItem(token, writer); } }}
 			
 			
-			if(obj.end_timeSpecified)							{ uint b_d = obj.end_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_d, writer );}
-			if(obj.had_endSpecified)							{ bool b_e = obj.had_end;							 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteBoolean(b_e, writer );}
+			if(obj.end_timeSpecified)							{ uint b_d = obj.end_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_d, writer );}
+			if(obj.had_endSpecified)							{ bool b_e = obj.had_end;							 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteBoolean(b_e, writer );}
 			// Extension data captured on read is written after the known fields, so fields this
 			// model does not know about survive a read-then-write round trip.
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
@@ -47,18 +47,18 @@ namespace DorneLix
 		}
 		private static void Write(proto.MSG_SC_ActivityOpen.CombatPowerRankInfo obj, ProtoBuf.ProtoWriter writer) {
 			if ((object)((object)obj).GetType() != (object)typeof(proto.MSG_SC_ActivityOpen.CombatPowerRankInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_SC_ActivityOpen.CombatPowerRankInfo), ((object)obj).GetType());
-			if(obj.close_timeSpecified)							{ uint b_f = obj.close_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_f, writer );}
+			if(obj.close_timeSpecified)							{ uint b_f = obj.close_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_f, writer );}
 			
 			{System.Collections.Generic.List<proto.RankInfo> list = obj.rankers; if(list != null) {foreach(proto.RankInfo item in list) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer); ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer); Write(item, writer ); ProtoBuf.ProtoWriter.EndSubItem(token, writer); } }}
 			
 			// my_rank uses a plain int32 varint; a negative value is sign-extended and also costs
 			// ten bytes.
-			if(obj.my_rankSpecified)							{ int b_d = obj.my_rank;							 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteInt32(b_d, writer );}
+			if(obj.my_rankSpecified)							{ int b_d = obj.my_rank;							 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteInt32(b_d, writer );}
 			// score is written as a plain int64 varint, not zigzag, so a negative score such as -1
 			// takes ten bytes on the wire.
-			if(obj.scoreSpecified)							{ long b_e = obj.score;							 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteInt64(b_e, writer );}
-			if(obj.end_timeSpecified)							{ uint b_g = obj.end_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_g, writer );}
-			if(obj.had_endSpecified)							{ bool b_h = obj.had_end;							 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteBoolean(b_h, writer );}
+			if(obj.scoreSpecified)							{ long b_e = obj.score;							 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteInt64(b_e, writer );}
+			if(obj.end_timeSpecified)							{ uint b_g = obj.end_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_g, writer );}
+			if(obj.had_endSpecified)							{ bool b_h = obj.had_end;							 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteBoolean(b_h, writer );}
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 		}
 		private static proto.MSG_SC_ActivityOpen.CombatPowerRankInfo Read(proto.MSG_SC_ActivityOpen.CombatPowerRankInfo obj, ProtoBuf.ProtoReader reader)
@@ -81,7 +81,7 @@ namespace DorneLix
 			if ((object)((object)obj).GetType() != (object)typeof(proto.MSG_SC_ActivityOpen.KinglyOrderInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_SC_ActivityOpen.KinglyOrderInfo), ((object)obj).GetType());
 			// event_id is the only known field of this message, so anything else on the wire ends
 			// up in extension data.
-			if(obj.event_idSpecified)							{ int b_a = obj.event_id;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteInt32(b_a, writer );}
+			if(obj.event_idSpecified)							{ int b_a = obj.event_id;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteInt32(b_a, writer );}
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 		}
 		private static proto.MSG_SC_ActivityOpen.KinglyOrderInfo Read(proto.MSG_SC_ActivityOpen.KinglyOrderInfo obj, ProtoBuf.ProtoReader reader)
@@ -95,12 +95,12 @@ namespace DorneLix
 		}
 		private static void Write(proto.MSG_SC_ActivityOpen.LevelRankInfo obj, ProtoBuf.ProtoWriter writer) {
 			if ((object)((object)obj).GetType() != (object)typeof(proto.MSG_SC_ActivityOpen.LevelRankInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_SC_ActivityOpen.LevelRankInfo), ((object)obj).GetType());
-			if(obj.close_timeSpecified)							{ uint b_d = obj.close_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_d, writer );}
+			if(obj.close_timeSpecified)							{ uint b_d = obj.close_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_d, writer );}
 			
-			{System.Collections.Generic.List<uint> list = obj.award_count; if(list != null) {foreach(uint item in list) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(item, writer); }} }
+			{System.Collections.Generic.List<uint> list = obj.award_count; if(list != null) {foreach(uint item in list) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(item, writer); }} }
 			
-			if(obj.end_timeSpecified)							{ uint b_e = obj.end_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_e, writer );}
-			if(obj.had_endSpecified)							{ bool b_f = obj.had_end;							 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteBoolean(b_f, writer );}
+			if(obj.end_timeSpecified)							{ uint b_e = obj.end_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_e, writer );}
+			if(obj.had_endSpecified)							{ bool b_f = obj.had_end;							 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteBoolean(b_f, writer );}
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 		}
 		private static proto.MSG_SC_ActivityOpen.LevelRankInfo Read(proto.MSG_SC_ActivityOpen.LevelRankInfo obj, ProtoBuf.ProtoReader reader)
@@ -113,7 +113,7 @@ namespace DorneLix
 				// packed block whose varints are read until the block ends. Readers must keep both
 				// paths, because the writer above emits the unpacked form but a peer may send
 				// packed.
-				case 2: if(obj == null)  { proto.MSG_SC_ActivityOpen.LevelRankInfo created = new proto.MSG_SC_ActivityOpen.LevelRankInfo(); ProtoBuf.ProtoReader.NoteObject((object)created, reader); obj = created; }									{ System.Collections.Generic.List<uint> list = obj.award_count; if(list == null) list = new System.Collections.Generic.List<uint>(); if (reader.WireType != ProtoBuf.WireType.String) { int fn = reader.FieldNumber; do list.Add(reader.ReadUInt32()); while(reader.TryReadFieldHeader(fn)); } else { ProtoBuf.SubItemToken pt = ProtoBuf.ProtoReader.StartSubItem(reader); while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) list.Add(reader.ReadUInt32()); ProtoBuf.ProtoReader.EndSubItem(pt, reader); } }									break;
+				case 2: if(obj == null)  { proto.MSG_SC_ActivityOpen.LevelRankInfo created = new proto.MSG_SC_ActivityOpen.LevelRankInfo(); ProtoBuf.ProtoReader.NoteObject((object)created, reader); obj = created; }									{ System.Collections.Generic.List<uint> list = obj.award_count; if(list == null) list = new System.Collections.Generic.List<uint>(); if (reader.WireType != ProtoBuf.WireType.String) { int fn = reader.FieldNumber; do list.Add(reader.ReadUInt32()); while(reader.TryReadFieldHeader(fn)); } else { ProtoBuf.SubItemToken pt = ProtoBuf.ProtoReader.StartSubItem(reader); while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) list.Add(reader.ReadUInt32()); ProtoBuf.ProtoReader.EndSubItem(pt, reader); } }									break;
 				case 3: if(obj == null)  { proto.MSG_SC_ActivityOpen.LevelRankInfo created = new proto.MSG_SC_ActivityOpen.LevelRankInfo(); ProtoBuf.ProtoReader.NoteObject((object)created, reader); obj = created; }									uint b_c = reader.ReadUInt32(); obj.end_time = b_c; obj.end_timeSpecified = true; break;
 				case 4: if(obj == null)  { proto.MSG_SC_ActivityOpen.LevelRankInfo created = new proto.MSG_SC_ActivityOpen.LevelRankInfo(); ProtoBuf.ProtoReader.NoteObject((object)created, reader); obj = created; }									bool b_d = reader.ReadBoolean(); obj.had_end = b_d; obj.had_endSpecified = true; break;
 				default: if(obj == null)  { proto.MSG_SC_ActivityOpen.LevelRankInfo created = new proto.MSG_SC_ActivityOpen.LevelRankInfo(); ProtoBuf.ProtoReader.NoteObject((object)created, reader); obj = created; }									reader.AppendExtensionData((ProtoBuf.IExtensible)obj); break;
@@ -122,18 +122,18 @@ namespace DorneLix
 		}
 		private static void Write(proto.MSG_SC_ActivityOpen.WorldBossInfo obj, ProtoBuf.ProtoWriter writer) {
 			if ((object)((object)obj).GetType() != (object)typeof(proto.MSG_SC_ActivityOpen.WorldBossInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_SC_ActivityOpen.WorldBossInfo), ((object)obj).GetType());
-			if(obj.boss_idSpecified)							{ int b_d = obj.boss_id;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteInt32(b_d, writer );}
+			if(obj.boss_idSpecified)							{ int b_d = obj.boss_id;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteInt32(b_d, writer );}
 			// left_hp, kill_user and total_hp are unsigned 64-bit varints, so values above the int
 			// range are carried without loss.
-			if(obj.left_hpSpecified)							{ ulong b_e = obj.left_hp;							 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteUInt64(b_e, writer );}
-			if(obj.kill_userSpecified)							{ ulong b_f = obj.kill_user;							 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteUInt64(b_f, writer );}
-			if(obj.join_player_countSpecified)							{ int b_g = obj.join_player_count;							 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteInt32(b_g, writer );}
+			if(obj.left_hpSpecified)							{ ulong b_e = obj.left_hp;							 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteUInt64(b_e, writer );}
+			if(obj.kill_userSpecified)							{ ulong b_f = obj.kill_user;							 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteUInt64(b_f, writer );}
+			if(obj.join_player_countSpecified)							{ int b_g = obj.join_player_count;							 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteInt32(b_g, writer );}
 			
 			{proto.RankListInfo rankInfo = obj.rank_info; if(rankInfo != null) {			 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer); ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(rankInfo, writer); Write(rankInfo, writer ); ProtoBuf.ProtoWriter.EndSubItem(token, writer); }}
 			
-			if(obj.total_hpSpecified)							{ ulong b_h = obj.total_hp;							 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteUInt64(b_h, writer );}
-			if(obj.close_timeSpecified)							{ uint b_i = obj.close_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_i, writer );}
-			if(obj.is_asyncSpecified)							{ bool b_j = obj.is_async;							 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteBoolean(b_j, writer );}
+			if(obj.total_hpSpecified)							{ ulong b_h = obj.total_hp;							 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteUInt64(b_h, writer );}
+			if(obj.close_timeSpecified)							{ uint b_i = obj.close_time;							 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteUInt32(b_i, writer );}
+			if(obj.is_asyncSpecified)							{ bool b_j = obj.is_async;							 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteBoolean(b_j, writer );}
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 		}
 		private static proto.MSG_SC_ActivityOpen.WorldBossInfo Read(proto.MSG_SC_ActivityOpen.WorldBossInfo obj, ProtoBuf.ProtoReader reader)
@@ -167,10 +167,10 @@ namespace DorneLix
 			// such as an integer cast to ErrorCode, is never written silently: ThrowEnumException
 			// aborts the message. Adding a member to ErrorCode needs a matching case here, or
 			// sending it throws.
-			if(obj.retSpecified)							{ proto.ErrorCode b_a = obj.ret;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer );							switch(b_a) {case proto.ErrorCode.ERR_TryAgain :  ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer); break;case proto.ErrorCode.ERR_Succeed :  ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;case proto.ErrorCode.ERR_Foolish :  ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;case proto.ErrorCode.ERR_ConnectFailed :  ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;case proto.ErrorCode.ERR_RecvFailed :  ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;case proto.ErrorCode.ERR_SendFailed :  ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;case proto.ErrorCode.ERR_ConnectDenyed :  ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;case proto.ErrorCode.ERR_ConnectClosed :  ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;case proto.ErrorCode.ERR_SendBufferOverflowed :  ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;case proto.ErrorCode.ERR_ConnectDuplicated :  ProtoBuf.ProtoWriter.WriteInt32((int)8, writer); break;case proto.ErrorCode.ERR_ConnectAlreadyEstablished :  ProtoBuf.ProtoWriter.WriteInt32((int)9, writer); break;case proto.ErrorCode.ERR_NetWorkUnkonwn :  ProtoBuf.ProtoWriter.WriteInt32((int)10, writer); break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, b_a); break; }}
+			if(obj.retSpecified)							{ proto.ErrorCode b_a = obj.ret;							 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer );							switch(b_a) {case proto.ErrorCode.ERR_TryAgain :  ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer); break;case proto.ErrorCode.ERR_Succeed :  ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;case proto.ErrorCode.ERR_Foolish :  ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;case proto.ErrorCode.ERR_ConnectFailed :  ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;case proto.ErrorCode.ERR_RecvFailed :  ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;case proto.ErrorCode.ERR_SendFailed :  ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;case proto.ErrorCode.ERR_ConnectDenyed :  ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;case proto.ErrorCode.ERR_ConnectClosed :  ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;case proto.ErrorCode.ERR_SendBufferOverflowed :  ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;case proto.ErrorCode.ERR_ConnectDuplicated :  ProtoBuf.ProtoWriter.WriteInt32((int)8, writer); break;case proto.ErrorCode.ERR_ConnectAlreadyEstablished :  ProtoBuf.ProtoWriter.WriteInt32((int)9, writer); break;case proto.ErrorCode.ERR_NetWorkUnkonwn :  ProtoBuf.ProtoWriter.WriteInt32((int)10, writer); break; default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, b_a); break; }}
 			// id is a plain int32 varint, so a negative id costs ten bytes like the other signed
 			// fields.
-			if(obj.idSpecified)							{ int b_c = obj.id;							 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer );							ProtoBuf.ProtoWriter.WriteInt32(b_c, writer );}
+			if(obj.idSpecified)							{ int b_c = obj.id;							 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer );							ProtoBuf.ProtoWriter.WriteInt32(b_c, writer );}
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 		}
 	}

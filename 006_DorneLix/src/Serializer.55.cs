@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf.Meta;
 
 namespace DorneLix {
-	public sealed class Serializer : TypeModel {
+	public sealed partial class Serializer : TypeModel {
 		/// <summary>
 		/// Reads one MSG_SC_BuyInfo from the current message or sub-item and returns it. A non-null
 		/// instance is filled in place. With null, a new object is made on the first field, or at

@@ -15,7 +15,7 @@ namespace DorneLix {
       if (instance.retSpecified)
       {
         global::proto.ErrorCode __value = instance.ret;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         // The wire numbers in this switch must match the read switch below and the same tables in
         // the other messages. A new ErrorCode member needs a case in all six switches, or writing
         // it throws and reading it throws.
@@ -58,19 +58,19 @@ namespace DorneLix {
       if (instance.scene_idSpecified)
       {
         int __value = instance.scene_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
       }
       if (instance.room_idSpecified)
       {
         int __value = instance.room_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
       }
       if (instance.room_countSpecified)
       {
         int __value = instance.room_count;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
       }
       // Re-emits unknown fields kept from an earlier read. A message read and written again keeps
@@ -262,7 +262,7 @@ namespace DorneLix {
       if (instance.free_chat_timesSpecified)
       {
         int __value = instance.free_chat_times;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
       }
       if (instance.sequence_chat_channels != null)
@@ -270,7 +270,7 @@ namespace DorneLix {
         // Each channel gets its own header, for example [3,5] gives 0x10 0x03 0x10 0x05.
         foreach(int __item in instance.sequence_chat_channels)
         {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(__item, writer);
         }
       }
@@ -307,7 +307,7 @@ namespace DorneLix {
               // Packed: one length prefix, then varints until that length is used up. [3,5]
               // arrives as 0x12 0x02 0x03 0x05.
               global::ProtoBuf.SubItemToken __token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) __list.Add(reader.ReadInt32());
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) __list.Add(reader.ReadInt32());
               global::ProtoBuf.ProtoReader.EndSubItem(__token, reader);
             }
             break;
@@ -367,7 +367,7 @@ namespace DorneLix {
       if (instance.retSpecified)
       {
         global::proto.ErrorCode __value = instance.ret;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch(__value) {
           case global::proto.ErrorCode.Err_invalid_operate: global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer); break;
           case global::proto.ErrorCode.Err_suc: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
@@ -388,7 +388,7 @@ namespace DorneLix {
       if (instance.create_timeSpecified)
       {
         int __value = instance.create_time;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -450,7 +450,7 @@ namespace DorneLix {
       if (instance.retSpecified)
       {
         global::proto.ErrorCode __value = instance.ret;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch(__value) {
           case global::proto.ErrorCode.Err_invalid_operate: global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer); break;
           case global::proto.ErrorCode.Err_suc: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;

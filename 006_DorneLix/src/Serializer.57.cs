@@ -6,62 +6,62 @@ namespace DorneLix
 {
 	public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
 	{
-		private static void Write(DorneLix.proto.MSG_SC_DesertIslandChallenge obj, global::ProtoBuf.ProtoWriter writer)
+		private static void Write(global::proto.MSG_SC_DesertIslandChallenge obj, global::ProtoBuf.ProtoWriter writer)
 		{
 			// Only the exact type is accepted. A subclass instance throws, because this method
 			// writes only the fields listed here and would drop any a subclass adds.
-			if((object)((object)obj).GetType() != (object)typeof(DorneLix.proto.MSG_SC_DesertIslandChallenge)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(DorneLix.proto.MSG_SC_DesertIslandChallenge), ((object)obj).GetType());
+			if((object)((object)obj).GetType() != (object)typeof(global::proto.MSG_SC_DesertIslandChallenge)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_DesertIslandChallenge), ((object)obj).GetType());
 			// Fields are written only when their Specified flag is set. A ret left with the flag
 			// clear is absent from the output, and a reader then sees retSpecified false rather
 			// than SUCC.
 			if(obj.retSpecified)
 			{
-				DorneLix.proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = obj.ret;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
-				DorneLix.proto.ErrorCode __enum__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = __pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret;
+				global::proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = obj.ret;
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+				global::proto.ErrorCode __enum__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = __pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret;
 				// The wire numbers are pinned by member name in this switch rather than by casting
 				// the enum, so they hold even if the enum's underlying values change. Any change
 				// here must be mirrored in the matching Read switch and in every other message
 				// that carries ErrorCode.
 				switch (__enum__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret)
 				{
-					case DorneLix.proto.ErrorCode.NONE_ERROR:
+					case global::proto.ErrorCode.NONE_ERROR:
 						// NONE_ERROR goes on the wire as -1. WriteInt32 sign-extends negatives to
 						// 64 bits as a varint, so this one value costs ten bytes, while 0 to 10
 						// take one byte each.
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer);
 						break;
-					case DorneLix.proto.ErrorCode.SUCC:
+					case global::proto.ErrorCode.SUCC:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 						break;
-					case DorneLix.proto.ErrorCode.NO_BOX_ERROR:
+					case global::proto.ErrorCode.NO_BOX_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 						break;
-					case DorneLix.proto.ErrorCode.RES_VERSION_ERROR:
+					case global::proto.ErrorCode.RES_VERSION_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_ERROR:
+					case global::proto.ErrorCode.DATA_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 						break;
-					case DorneLix.proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
+					case global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DB_ERROR:
+					case global::proto.ErrorCode.DB_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
 						break;
-					case DorneLix.proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
+					case global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
+					case global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_OUT_TIME:
+					case global::proto.ErrorCode.DATA_OUT_TIME:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_INVALID:
+					case global::proto.ErrorCode.DATA_INVALID:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
 						break;
-					case DorneLix.proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
+					case global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
 						break;
 					default:
@@ -77,11 +77,11 @@ namespace DorneLix
 			// the known fields.
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
 		}
-		private static DorneLix.proto.MSG_SC_DesertIslandChallenge Read(DorneLix.proto.MSG_SC_DesertIslandChallenge obj, global::ProtoBuf.ProtoReader reader)
+		private static global::proto.MSG_SC_DesertIslandChallenge Read(global::proto.MSG_SC_DesertIslandChallenge obj, global::ProtoBuf.ProtoReader reader)
 		{
 			// This value reaches obj only after a wire number maps successfully, since unmapped
 			// numbers throw before the assignment below.
-			DorneLix.proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = default(DorneLix.proto.ErrorCode);
+			global::proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = default(global::proto.ErrorCode);
 			int num;
 			// ReadFieldHeader returns 0 at the end of the message or of the current sub-item,
 			// which ends the loop.
@@ -92,50 +92,50 @@ namespace DorneLix
 				{
 					// The instance is created on the first field. NoteObject registers it with the
 					// reader before any value is stored.
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandChallenge(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandChallenge(), reader);
 					int __enum__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = reader.ReadInt32();
 					switch (__enum__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret)
 					{
 						case -1:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.NONE_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.NONE_ERROR;
 							break;
 						case 0:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.SUCC;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.SUCC;
 							break;
 						case 1:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.NO_BOX_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.NO_BOX_ERROR;
 							break;
 						case 2:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.RES_VERSION_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.RES_VERSION_ERROR;
 							break;
 						case 3:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.DATA_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.DATA_ERROR;
 							break;
 						case 4:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.ETER_NO_DIAMOND_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR;
 							break;
 						case 5:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.DB_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.DB_ERROR;
 							break;
 						case 6:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH;
 							break;
 						case 7:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.DUEL_ENEMY_IN_BATTLE;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE;
 							break;
 						case 8:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.DATA_OUT_TIME;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.DATA_OUT_TIME;
 							break;
 						case 9:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.DATA_INVALID;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.DATA_INVALID;
 							break;
 						case 10:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = DorneLix.proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret = global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR;
 							break;
 						default:
 							// An unrecognised wire number throws and is not kept as extension
 							// data, so an error code missing from this table fails the whole read.
-							reader.ThrowEnumException(typeof(DorneLix.proto.ErrorCode), __enum__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret);
+							reader.ThrowEnumException(typeof(global::proto.ErrorCode), __enum__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret);
 							break;
 					}
 					obj.ret = __pb__DorneLix_proto_MSG_SC_DesertIslandChallenge_ret;
@@ -147,40 +147,40 @@ namespace DorneLix
 				// Fields with unlisted numbers are buffered as extension data rather than dropped,
 				// and they are emitted again on write.
 				default:
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandChallenge(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandChallenge(), reader);
 					reader.AppendExtensionData(obj);
 					break;
 			}
 			// An empty payload has no fields, so nothing above creates the object. This line
 			// guarantees a non-null instance is always returned.
-			if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandChallenge(), reader);
+			if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandChallenge(), reader);
 			return obj;
 		}
 		/// <summary>
 		/// Fields go out in ascending number order: 1, 2, 3, then 5 through 11. The Read loop
 		/// accepts them in any order.
 		/// </summary>
-		private static void Write(DorneLix.proto.MSG_SC_DesertIslandInfo obj, global::ProtoBuf.ProtoWriter writer)
+		private static void Write(global::proto.MSG_SC_DesertIslandInfo obj, global::ProtoBuf.ProtoWriter writer)
 		{
-			if((object)((object)obj).GetType() != (object)typeof(DorneLix.proto.MSG_SC_DesertIslandInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(DorneLix.proto.MSG_SC_DesertIslandInfo), ((object)obj).GetType());
+			if((object)((object)obj).GetType() != (object)typeof(global::proto.MSG_SC_DesertIslandInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_DesertIslandInfo), ((object)obj).GetType());
 			if(obj.versionSpecified)
 			{
 				// version is unsigned, so WriteUInt32 keeps values above int.MaxValue as a
 				// positive varint of at most five bytes.
 				uint __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_version = obj.version;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteUInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_version, writer);
 			}
 			if(obj.cur_progressSpecified)
 			{
 				int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_cur_progress = obj.cur_progress;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_cur_progress, writer);
 			}
 			if(obj.reset_timesSpecified)
 			{
 				int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_reset_times = obj.reset_times;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_reset_times, writer);
 			}
 			// Field numbers skip 4. A field 4 arriving on the wire falls to the default case in
@@ -188,7 +188,7 @@ namespace DorneLix
 			if(obj.coinSpecified)
 			{
 				int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_coin = obj.coin;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_coin, writer);
 			}
 			// Sub-messages are length-prefixed, so StartSubItem and EndSubItem must pair around
@@ -213,7 +213,7 @@ namespace DorneLix
 			// list.
 			if(obj.enemys != null)
 			{
-				foreach(DorneLix.proto.DesertIslandEnemyInfo __item in obj.enemys)
+				foreach(global::proto.DesertIslandEnemyInfo __item in obj.enemys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, writer);
 					var token = global::ProtoBuf.ProtoWriter.StartSubItem(__item, writer);
@@ -232,13 +232,13 @@ namespace DorneLix
 			if(obj.table_level_idSpecified)
 			{
 				int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_table_level_id = obj.table_level_id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_table_level_id, writer);
 			}
 			if(obj.total_win_timesSpecified)
 			{
 				int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_total_win_times = obj.total_win_times;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_total_win_times, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -247,7 +247,7 @@ namespace DorneLix
 		/// Fills obj in place when one is given, so fields absent from the payload keep whatever
 		/// values obj already held.
 		/// </summary>
-		private static DorneLix.proto.MSG_SC_DesertIslandInfo Read(DorneLix.proto.MSG_SC_DesertIslandInfo obj, global::ProtoBuf.ProtoReader reader)
+		private static global::proto.MSG_SC_DesertIslandInfo Read(global::proto.MSG_SC_DesertIslandInfo obj, global::ProtoBuf.ProtoReader reader)
 		{
 			int num;
 			while((num = reader.ReadFieldHeader()) > 0)
@@ -255,7 +255,7 @@ namespace DorneLix
 			{
 				case 1:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					// This is read as unsigned to match the write side. Reading it as Int32 would
 					// turn values above int.MaxValue negative.
 					uint __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_version = reader.ReadUInt32();
@@ -265,7 +265,7 @@ namespace DorneLix
 				}
 				case 2:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_cur_progress = reader.ReadInt32();
 					obj.cur_progress = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_cur_progress;
 					obj.cur_progressSpecified = true;
@@ -273,7 +273,7 @@ namespace DorneLix
 				}
 				case 3:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_reset_times = reader.ReadInt32();
 					obj.reset_times = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_reset_times;
 					obj.reset_timesSpecified = true;
@@ -281,7 +281,7 @@ namespace DorneLix
 				}
 				case 5:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_coin = reader.ReadInt32();
 					obj.coin = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_coin;
 					obj.coinSpecified = true;
@@ -289,7 +289,7 @@ namespace DorneLix
 				}
 				case 6:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					// The current lineup_info is passed in so a second occurrence of field 6
 					// merges into the same object rather than replacing it.
 					var __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_lineup_info = obj.lineup_info;
@@ -304,7 +304,7 @@ namespace DorneLix
 				}
 				case 7:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					var __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_hero_bag = obj.hero_bag;
 					var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 					var __x__DorneLix_proto_MSG_SC_DesertIslandInfo_hero_bag = Read(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_hero_bag, reader);
@@ -315,9 +315,9 @@ namespace DorneLix
 				}
 				case 8:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					var list = obj.enemys;
-					if(list == null) list = new List<DorneLix.proto.DesertIslandEnemyInfo>();
+					if(list == null) list = new List<global::proto.DesertIslandEnemyInfo>();
 					int field = reader.FieldNumber;
 					// The do/while drains a run of consecutive field-8 entries in one pass.
 					// TryReadFieldHeader consumes the next header only when it is field 8 and
@@ -328,7 +328,7 @@ namespace DorneLix
 						var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 						// Each element is read into a fresh instance because null is passed in, so
 						// consecutive enemy entries never merge into one another.
-						DorneLix.proto.DesertIslandEnemyInfo item = Read((DorneLix.proto.DesertIslandEnemyInfo)null, reader);
+						global::proto.DesertIslandEnemyInfo item = Read((global::proto.DesertIslandEnemyInfo)null, reader);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
 						list.Add(item);
 					}
@@ -337,7 +337,7 @@ namespace DorneLix
 				}
 				case 9:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					// AppendBytes joins the incoming chunk onto any bytes already in award_flag,
 					// so a payload carrying field 9 twice yields one array holding both. For
 					// example, 2 bytes and then 3 bytes give 5.
@@ -348,7 +348,7 @@ namespace DorneLix
 				}
 				case 10:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_table_level_id = reader.ReadInt32();
 					obj.table_level_id = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_table_level_id;
 					obj.table_level_idSpecified = true;
@@ -356,66 +356,66 @@ namespace DorneLix
 				}
 				case 11:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_total_win_times = reader.ReadInt32();
 					obj.total_win_times = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_total_win_times;
 					obj.total_win_timesSpecified = true;
 					break;
 				}
 				default:
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					reader.AppendExtensionData(obj);
 					break;
 			}
-			if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandInfo(), reader);
+			if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 			return obj;
 		}
-		private static void Write(DorneLix.proto.MSG_SC_DesertIslandReset obj, global::ProtoBuf.ProtoWriter writer)
+		private static void Write(global::proto.MSG_SC_DesertIslandReset obj, global::ProtoBuf.ProtoWriter writer)
 		{
-			if((object)((object)obj).GetType() != (object)typeof(DorneLix.proto.MSG_SC_DesertIslandReset)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(DorneLix.proto.MSG_SC_DesertIslandReset), ((object)obj).GetType());
+			if((object)((object)obj).GetType() != (object)typeof(global::proto.MSG_SC_DesertIslandReset)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_DesertIslandReset), ((object)obj).GetType());
 			// This uses the same ErrorCode wire table as the challenge reply, and both switches,
 			// along with their Read counterparts, must stay in step.
 			if(obj.retSpecified)
 			{
-				DorneLix.proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = obj.ret;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
-				DorneLix.proto.ErrorCode __enum__DorneLix_proto_MSG_SC_DesertIslandReset_ret = __pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret;
+				global::proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = obj.ret;
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+				global::proto.ErrorCode __enum__DorneLix_proto_MSG_SC_DesertIslandReset_ret = __pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret;
 				switch (__enum__DorneLix_proto_MSG_SC_DesertIslandReset_ret)
 				{
-					case DorneLix.proto.ErrorCode.NONE_ERROR:
+					case global::proto.ErrorCode.NONE_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer);
 						break;
-					case DorneLix.proto.ErrorCode.SUCC:
+					case global::proto.ErrorCode.SUCC:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 						break;
-					case DorneLix.proto.ErrorCode.NO_BOX_ERROR:
+					case global::proto.ErrorCode.NO_BOX_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 						break;
-					case DorneLix.proto.ErrorCode.RES_VERSION_ERROR:
+					case global::proto.ErrorCode.RES_VERSION_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_ERROR:
+					case global::proto.ErrorCode.DATA_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 						break;
-					case DorneLix.proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
+					case global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DB_ERROR:
+					case global::proto.ErrorCode.DB_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
 						break;
-					case DorneLix.proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
+					case global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
+					case global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_OUT_TIME:
+					case global::proto.ErrorCode.DATA_OUT_TIME:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_INVALID:
+					case global::proto.ErrorCode.DATA_INVALID:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
 						break;
-					case DorneLix.proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
+					case global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
 						break;
 					default:
@@ -426,64 +426,64 @@ namespace DorneLix
 			if(obj.is_resetSpecified)
 			{
 				bool __pb__DorneLix_proto_MSG_SC_DesertIslandReset_is_reset = obj.is_reset;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				// WriteBoolean emits a one-byte varint, 1 or 0, and false is written too whenever
 				// is_resetSpecified is set.
 				global::ProtoBuf.ProtoWriter.WriteBoolean(__pb__DorneLix_proto_MSG_SC_DesertIslandReset_is_reset, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
 		}
-		private static DorneLix.proto.MSG_SC_DesertIslandReset Read(DorneLix.proto.MSG_SC_DesertIslandReset obj, global::ProtoBuf.ProtoReader reader)
+		private static global::proto.MSG_SC_DesertIslandReset Read(global::proto.MSG_SC_DesertIslandReset obj, global::ProtoBuf.ProtoReader reader)
 		{
-			DorneLix.proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = default(DorneLix.proto.ErrorCode);
+			global::proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = default(global::proto.ErrorCode);
 			int num;
 			while((num = reader.ReadFieldHeader()) > 0)
 			switch (num)
 			{
 				case 1: 
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandReset(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandReset(), reader);
 					int __enum__DorneLix_proto_MSG_SC_DesertIslandReset_ret = reader.ReadInt32();
 					switch (__enum__DorneLix_proto_MSG_SC_DesertIslandReset_ret)
 					{
 						case -1:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.NONE_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.NONE_ERROR;
 							break;
 						case 0:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.SUCC;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.SUCC;
 							break;
 						case 1:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.NO_BOX_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.NO_BOX_ERROR;
 							break;
 						case 2:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.RES_VERSION_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.RES_VERSION_ERROR;
 							break;
 						case 3:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.DATA_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.DATA_ERROR;
 							break;
 						case 4:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.ETER_NO_DIAMOND_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR;
 							break;
 						case 5:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.DB_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.DB_ERROR;
 							break;
 						case 6:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH;
 							break;
 						case 7:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.DUEL_ENEMY_IN_BATTLE;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE;
 							break;
 						case 8:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.DATA_OUT_TIME;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.DATA_OUT_TIME;
 							break;
 						case 9:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.DATA_INVALID;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.DATA_INVALID;
 							break;
 						case 10:
-							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = DorneLix.proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret = global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR;
 							break;
 						default:
-							reader.ThrowEnumException(typeof(DorneLix.proto.ErrorCode), __enum__DorneLix_proto_MSG_SC_DesertIslandReset_ret);
+							reader.ThrowEnumException(typeof(global::proto.ErrorCode), __enum__DorneLix_proto_MSG_SC_DesertIslandReset_ret);
 							break;
 					}
 					obj.ret = __pb__DorneLix_proto_MSG_SC_DesertIslandReset_ret;
@@ -492,64 +492,64 @@ namespace DorneLix
 				}
 				case 2:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandReset(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandReset(), reader);
 					bool __pb__DorneLix_proto_MSG_SC_DesertIslandReset_is_reset = reader.ReadBoolean();
 					obj.is_reset = __pb__DorneLix_proto_MSG_SC_DesertIslandReset_is_reset;
 					obj.is_resetSpecified = true;
 					break;
 				}
 				default:
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandReset(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandReset(), reader);
 					reader.AppendExtensionData(obj);
 					break;
 			}
-			if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DesertIslandReset(), reader);
+			if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandReset(), reader);
 			return obj;
 		}
-		private static void Write(DorneLix.proto.MSG_SC_DiamondStoreBuy obj, global::ProtoBuf.ProtoWriter writer)
+		private static void Write(global::proto.MSG_SC_DiamondStoreBuy obj, global::ProtoBuf.ProtoWriter writer)
 		{
-			if((object)((object)obj).GetType() != (object)typeof(DorneLix.proto.MSG_SC_DiamondStoreBuy)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(DorneLix.proto.MSG_SC_DiamondStoreBuy), ((object)obj).GetType());
+			if((object)((object)obj).GetType() != (object)typeof(global::proto.MSG_SC_DiamondStoreBuy)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_DiamondStoreBuy), ((object)obj).GetType());
 			if(obj.retSpecified)
 			{
-				DorneLix.proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = obj.ret;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
-				DorneLix.proto.ErrorCode __enum__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret;
+				global::proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = obj.ret;
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+				global::proto.ErrorCode __enum__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret;
 				switch (__enum__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret)
 				{
-					case DorneLix.proto.ErrorCode.NONE_ERROR:
+					case global::proto.ErrorCode.NONE_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer);
 						break;
-					case DorneLix.proto.ErrorCode.SUCC:
+					case global::proto.ErrorCode.SUCC:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 						break;
-					case DorneLix.proto.ErrorCode.NO_BOX_ERROR:
+					case global::proto.ErrorCode.NO_BOX_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 						break;
-					case DorneLix.proto.ErrorCode.RES_VERSION_ERROR:
+					case global::proto.ErrorCode.RES_VERSION_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_ERROR:
+					case global::proto.ErrorCode.DATA_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 						break;
-					case DorneLix.proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
+					case global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DB_ERROR:
+					case global::proto.ErrorCode.DB_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
 						break;
-					case DorneLix.proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
+					case global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
+					case global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_OUT_TIME:
+					case global::proto.ErrorCode.DATA_OUT_TIME:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_INVALID:
+					case global::proto.ErrorCode.DATA_INVALID:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
 						break;
-					case DorneLix.proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
+					case global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
 						break;
 					default:
@@ -568,62 +568,62 @@ namespace DorneLix
 			if(obj.diamond_idSpecified)
 			{
 				int __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_diamond_id = obj.diamond_id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_diamond_id, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
 		}
-		private static DorneLix.proto.MSG_SC_DiamondStoreBuy Read(DorneLix.proto.MSG_SC_DiamondStoreBuy obj, global::ProtoBuf.ProtoReader reader)
+		private static global::proto.MSG_SC_DiamondStoreBuy Read(global::proto.MSG_SC_DiamondStoreBuy obj, global::ProtoBuf.ProtoReader reader)
 		{
-			DorneLix.proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = default(DorneLix.proto.ErrorCode);
+			global::proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = default(global::proto.ErrorCode);
 			int num;
 			while((num = reader.ReadFieldHeader()) > 0)
 			switch (num)
 			{
 				case 1: 
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DiamondStoreBuy(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DiamondStoreBuy(), reader);
 					int __enum__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = reader.ReadInt32();
 					switch (__enum__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret)
 					{
 						case -1:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.NONE_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.NONE_ERROR;
 							break;
 						case 0:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.SUCC;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.SUCC;
 							break;
 						case 1:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.NO_BOX_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.NO_BOX_ERROR;
 							break;
 						case 2:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.RES_VERSION_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.RES_VERSION_ERROR;
 							break;
 						case 3:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.DATA_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.DATA_ERROR;
 							break;
 						case 4:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.ETER_NO_DIAMOND_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR;
 							break;
 						case 5:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.DB_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.DB_ERROR;
 							break;
 						case 6:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH;
 							break;
 						case 7:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.DUEL_ENEMY_IN_BATTLE;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE;
 							break;
 						case 8:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.DATA_OUT_TIME;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.DATA_OUT_TIME;
 							break;
 						case 9:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.DATA_INVALID;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.DATA_INVALID;
 							break;
 						case 10:
-							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = DorneLix.proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR;
+							__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret = global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR;
 							break;
 						default:
-							reader.ThrowEnumException(typeof(DorneLix.proto.ErrorCode), __enum__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret);
+							reader.ThrowEnumException(typeof(global::proto.ErrorCode), __enum__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret);
 							break;
 					}
 					obj.ret = __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret;
@@ -632,7 +632,7 @@ namespace DorneLix
 				}
 				case 2:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DiamondStoreBuy(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DiamondStoreBuy(), reader);
 					string __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_cp_order_id = reader.ReadString();
 					// A null result leaves the existing cp_order_id in place, while the Specified
 					// flag is set regardless.
@@ -642,66 +642,66 @@ namespace DorneLix
 				}
 				case 3:
 				{
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DiamondStoreBuy(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DiamondStoreBuy(), reader);
 					int __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_diamond_id = reader.ReadInt32();
 					obj.diamond_id = __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_diamond_id;
 					obj.diamond_idSpecified = true;
 					break;
 				}
 				default:
-					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DiamondStoreBuy(), reader);
+					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DiamondStoreBuy(), reader);
 					reader.AppendExtensionData(obj);
 					break;
 			}
-			if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new DorneLix.proto.MSG_SC_DiamondStoreBuy(), reader);
+			if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DiamondStoreBuy(), reader);
 			return obj;
 		}
-		private static void Write(DorneLix.proto.MSG_SC_DiamondStoreBuyCancel obj, global::ProtoBuf.ProtoWriter writer)
+		private static void Write(global::proto.MSG_SC_DiamondStoreBuyCancel obj, global::ProtoBuf.ProtoWriter writer)
 		{
 			// The cancellation reply repeats the purchase reply's layout for fields 1 and 2, while
 			// field 3 carries state instead of diamond_id.
-			if((object)((object)obj).GetType() != (object)typeof(DorneLix.proto.MSG_SC_DiamondStoreBuyCancel)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(DorneLix.proto.MSG_SC_DiamondStoreBuyCancel), ((object)obj).GetType());
+			if((object)((object)obj).GetType() != (object)typeof(global::proto.MSG_SC_DiamondStoreBuyCancel)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_DiamondStoreBuyCancel), ((object)obj).GetType());
 			if(obj.retSpecified)
 			{
-				DorneLix.proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_ret = obj.ret;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
-				DorneLix.proto.ErrorCode __enum__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_ret = __pb__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_ret;
+				global::proto.ErrorCode __pb__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_ret = obj.ret;
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+				global::proto.ErrorCode __enum__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_ret = __pb__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_ret;
 				switch (__enum__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_ret)
 				{
-					case DorneLix.proto.ErrorCode.NONE_ERROR:
+					case global::proto.ErrorCode.NONE_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer);
 						break;
-					case DorneLix.proto.ErrorCode.SUCC:
+					case global::proto.ErrorCode.SUCC:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 						break;
-					case DorneLix.proto.ErrorCode.NO_BOX_ERROR:
+					case global::proto.ErrorCode.NO_BOX_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 						break;
-					case DorneLix.proto.ErrorCode.RES_VERSION_ERROR:
+					case global::proto.ErrorCode.RES_VERSION_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_ERROR:
+					case global::proto.ErrorCode.DATA_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 						break;
-					case DorneLix.proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
+					case global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DB_ERROR:
+					case global::proto.ErrorCode.DB_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
 						break;
-					case DorneLix.proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
+					case global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
+					case global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_OUT_TIME:
+					case global::proto.ErrorCode.DATA_OUT_TIME:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
 						break;
-					case DorneLix.proto.ErrorCode.DATA_INVALID:
+					case global::proto.ErrorCode.DATA_INVALID:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
 						break;
-					case DorneLix.proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
+					case global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
 						global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
 						break;
 					default:
@@ -720,7 +720,7 @@ namespace DorneLix
 			if(obj.stateSpecified)
 			{
 				int __pb__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_state = obj.state;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_state, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);

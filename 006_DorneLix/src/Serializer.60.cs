@@ -11,7 +11,7 @@ namespace DorneLix
     /// fields in ascending field-number order, skips unset or null fields, and appends preserved
     /// unknown fields last.
     /// </summary>
-    public sealed class Serializer : TypeModel
+    public sealed partial class Serializer : TypeModel
     {
         /// <summary>
         /// The caller may pass null, either at the root or for a new sub-message. The instance is

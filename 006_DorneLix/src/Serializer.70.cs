@@ -18,7 +18,7 @@ namespace DorneLix {
 				if (obj.indexSpecified)
 				{
 					uint __field_value = obj.index;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteUInt32(__field_value, dest);
 				}
 				// Unknown fields captured during Read are re-emitted here, so a message passed
@@ -97,7 +97,7 @@ namespace DorneLix {
 				if (obj.hero_indexSpecified)
 				{
 					int __field_value = obj.hero_index;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(__field_value, dest);
 				}
 				global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -160,7 +160,7 @@ namespace DorneLix {
 				if (obj.indexSpecified)
 				{
 					uint __field_value = obj.index;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteUInt32(__field_value, dest);
 				}
 				global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -226,7 +226,7 @@ namespace DorneLix {
 				if (obj.retSpecified)
 				{
 					proto.ErrorCode __enum_value = obj.ret;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					// The wire number is the contract with the server and must match the Read
 					// table below. ERR_INTERNAL_ERROR maps to -1, which as an int32 varint takes
 					// 10 bytes, for example -1 becomes ten bytes on the wire while 10 takes one.
@@ -253,19 +253,19 @@ namespace DorneLix {
 				{
 					// home_guid is a full uint64 varint, so a large guid can take up to 10 bytes.
 					ulong __field_value = obj.home_guid;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteUInt64(__field_value, dest);
 				}
 				if (obj.building_indexSpecified)
 				{
 					int __field_value = obj.building_index;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(__field_value, dest);
 				}
 				if (obj.typeSpecified)
 				{
 					proto.HomeBuildingOperType __enum_value = obj.type;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 					// These wire numbers must stay in step with the read switch for field 4.
 					// Adding a member to HomeBuildingOperType requires a case in both places, or
 					// both directions will throw for it.
@@ -567,7 +567,7 @@ namespace DorneLix {
 				if (obj.retSpecified)
 				{
 					proto.ErrorCode __enum_value = obj.ret;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					switch (__enum_value)
 					{
 						case proto.ErrorCode.ERR_INTERNAL_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest); break;

@@ -155,7 +155,7 @@ namespace DorneLix
             if (instance.retSpecified)
             {
                 var val = instance.ret;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 // The writer enforces the same -1 to 10 range as the reader. A value like
                 // (ErrorCode)11 fails here rather than producing bytes the reader would reject. -1
                 // is written as a 10-byte varint, because negative Int32 values are sign-extended
@@ -197,7 +197,7 @@ namespace DorneLix
             if (instance.retSpecified)
             {
                 var val = instance.ret;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 if ((int) val >= -1 && (int) val <= 10) ProtoBuf.ProtoWriter.WriteInt32((int) val, dest);
                 else ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object) val);
               }
@@ -236,14 +236,14 @@ namespace DorneLix
             // costs 10 bytes, and 300 costs 2.
             if (instance.input_frameSpecified)
             {
-              ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(instance.input_frame, dest);
             }
             // The GUIDs are always written unpacked, with one field-2 header and varint per value.
             if(instance.player_guids != null)
               foreach (var item in instance.player_guids)
               {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt64(item, dest);
               }
             if(instance.input_data != null)
@@ -288,7 +288,7 @@ namespace DorneLix
                             var token = ProtoBuf.ProtoReader.StartSubItem(source);
                             // Varints are read until the packed block's declared length is used
                             // up. An empty block adds nothing.
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                               player_guids.Add(source.ReadUInt64());
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
                         }
@@ -354,7 +354,7 @@ namespace DorneLix
             if (instance.retSpecified)
             {
                 var val = instance.ret;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 if ((int) val >= -1 && (int) val <= 10) ProtoBuf.ProtoWriter.WriteInt32((int) val, dest);
                 else ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object) val);
               }

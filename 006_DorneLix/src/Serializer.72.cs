@@ -22,7 +22,7 @@ namespace DorneLix
             }
             if (instance.retSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Each code is mapped to its wire number by name rather than by cast. This keeps 0
                 // to 10 fixed on the wire even if the enum's own values are reordered.
                 switch (instance.ret)
@@ -190,7 +190,7 @@ namespace DorneLix
             }
             if (instance.prop_versionSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // The uint32 is written as a varint even when it is 0, as long as the flag is set.
                 // For example, 300 takes two bytes and 5 takes one.
                 ProtoBuf.ProtoWriter.WriteUInt32(instance.prop_version, dest);
@@ -212,12 +212,12 @@ namespace DorneLix
             }
             if (instance.prop_grid_cntSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(instance.prop_grid_cnt, dest);
             }
             if (instance.equip_versionSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(instance.equip_version, dest);
             }
             // This follows the same rules as prop_items, under field 5.
@@ -234,7 +234,7 @@ namespace DorneLix
             }
             if (instance.equip_grid_cntSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(instance.equip_grid_cnt, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
@@ -380,7 +380,7 @@ namespace DorneLix
             }
             if (instance.typeSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // The type is mapped by name to wire numbers 0 to 8, with -1 passed through as for
                 // the error codes.
                 switch (instance.type)
@@ -439,14 +439,14 @@ namespace DorneLix
             }
             if (instance.enable_change_accountSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 // A boolean goes out as a one-byte varint, 0 or 1, and false is still written when
                 // flagged.
                 ProtoBuf.ProtoWriter.WriteBoolean(instance.enable_change_account, dest);
             }
             if (instance.kick_reasonSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 // kick_reason is a free int32 with no range check, unlike type. A negative value
                 // takes ten bytes.
                 ProtoBuf.ProtoWriter.WriteInt32(instance.kick_reason, dest);
@@ -585,7 +585,7 @@ namespace DorneLix
             }
             if (instance.retSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Names map to fixed wire numbers, independent of the enum's declared values.
                 switch (instance.ret)
                 {
@@ -737,7 +737,7 @@ namespace DorneLix
             }
             if (instance.retSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch (instance.ret)
                 {
                     case proto.ErrorCode.SUCCESS:
@@ -799,7 +799,7 @@ namespace DorneLix
             }
             if (instance.lineup_indexSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 // The index is an unsigned varint and is written even when it is 0 if flagged.
                 // Values up to 127 take one byte.
                 ProtoBuf.ProtoWriter.WriteUInt32(instance.lineup_index, dest);

@@ -80,7 +80,7 @@ namespace DorneLix
             if (obj.mail_idSpecified)
             {
                 ulong val = obj.mail_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // The id is encoded as an unsigned varint. For example, 300 takes two bytes, and
                 // the largest ulong takes ten.
                 global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
@@ -290,7 +290,7 @@ namespace DorneLix
             if (obj.idSpecified)
             {
                 int val = obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // A plain int32 varint is used, so a negative id, type or count costs ten bytes.
                 // For example, 5 takes one byte and -5 takes ten.
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
@@ -298,13 +298,13 @@ namespace DorneLix
             if (obj.typeSpecified)
             {
                 int val = obj.type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.need_cntSpecified)
             {
                 int val = obj.need_cnt;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
@@ -393,7 +393,7 @@ namespace DorneLix
             if (obj.oper_typeSpecified)
             {
                 global::proto.MissionOperType oper_type = obj.oper_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // The enum is mapped case by case rather than cast. The wire numbers therefore do
                 // not depend on the numeric values of the C# enum members.
                 switch (oper_type)
@@ -424,7 +424,7 @@ namespace DorneLix
             if (obj.typeSpecified)
             {
                 global::proto.MissionType type1 = obj.type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 switch (type1)
                 {
                     case global::proto.MissionType.main:
@@ -450,7 +450,7 @@ namespace DorneLix
             if (obj.idSpecified)
             {
                 int val = obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
@@ -586,7 +586,7 @@ namespace DorneLix
             if (obj.retSpecified)
             {
                 global::proto.ErrorCode ret = obj.ret;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch (ret)
                 {
                     case global::proto.ErrorCode.none:
@@ -739,7 +739,7 @@ namespace DorneLix
             if (obj.retSpecified)
             {
                 global::proto.ErrorCode ret = obj.ret;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch (ret)
                 {
                     case global::proto.ErrorCode.none:
@@ -882,7 +882,7 @@ namespace DorneLix
             if (obj.retSpecified)
             {
                 global::proto.ErrorCode ret = obj.ret;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch (ret)
                 {
                     case global::proto.ErrorCode.none:

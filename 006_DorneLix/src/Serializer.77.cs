@@ -116,7 +116,7 @@ namespace DorneLix
                 // other value throws through ThrowEnumException and never reaches the wire. A -1
                 // goes out as a sign-extended varint of ten bytes, where the raw values 0 to 10
                 // take one byte each.
-                if (code == unchecked ((proto.ErrorCode) -1))
+                if (code == unchecked ((proto.ErrorCode)(-1)))
                     ProtoWriter.WriteInt32(-1, writer);
                 else if (code == proto.ErrorCode.Success)
                     ProtoWriter.WriteInt32((int) proto.ErrorCode.Success, writer);
@@ -167,7 +167,7 @@ namespace DorneLix
                     // missing from this table fails the whole read rather than being kept as
                     // extension data, and this table must match the one in Write.
                     if (raw == -1)
-                        ret = unchecked ((proto.ErrorCode) -1);
+                        ret = unchecked ((proto.ErrorCode)(-1));
                     else if (raw == 0)
                         ret = proto.ErrorCode.Success;
                     else if (raw == 1)
@@ -228,7 +228,7 @@ namespace DorneLix
                 proto.ErrorCode retValue = message.ret;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 proto.ErrorCode code = retValue;
-                if (code == unchecked ((proto.ErrorCode) -1))
+                if (code == unchecked ((proto.ErrorCode)(-1)))
                     ProtoWriter.WriteInt32(-1, writer);
                 else if (code == proto.ErrorCode.Success)
                     ProtoWriter.WriteInt32((int) proto.ErrorCode.Success, writer);
@@ -276,7 +276,7 @@ namespace DorneLix
                     // This table mirrors the one in the Write above and the one in
                     // MSG_SC_PitStoreBuy's Read.
                     if (raw == -1)
-                        ret = unchecked ((proto.ErrorCode) -1);
+                        ret = unchecked ((proto.ErrorCode)(-1));
                     else if (raw == 0)
                         ret = proto.ErrorCode.Success;
                     else if (raw == 1)
@@ -333,7 +333,7 @@ namespace DorneLix
                 proto.ErrorCode retValue = message.ret;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 proto.ErrorCode code = retValue;
-                if (code == unchecked ((proto.ErrorCode) -1))
+                if (code == unchecked ((proto.ErrorCode)(-1)))
                     ProtoWriter.WriteInt32(-1, writer);
                 else if (code == proto.ErrorCode.Success)
                     ProtoWriter.WriteInt32((int) proto.ErrorCode.Success, writer);
@@ -369,7 +369,7 @@ namespace DorneLix
                 proto.PraiseType praiseKind = typeValue;
                 // Only -1 and the four named kinds are written, and any other value throws. This
                 // list must match the raw 0 to 3 table in Read.
-                if (praiseKind == unchecked ((proto.PraiseType) -1))
+                if (praiseKind == unchecked ((proto.PraiseType)(-1)))
                     ProtoWriter.WriteInt32(-1, writer);
                 else if (praiseKind == proto.PraiseType.PraiseType_Player)
                     ProtoWriter.WriteInt32((int) proto.PraiseType.PraiseType_Player, writer);
@@ -483,7 +483,7 @@ namespace DorneLix
                     // The same five values as in Write are accepted, and anything else throws
                     // before type is stored.
                     if (raw == -1)
-                        type = unchecked ((proto.PraiseType) -1);
+                        type = unchecked ((proto.PraiseType)(-1));
                     else if (raw == 0)
                         type = proto.PraiseType.PraiseType_Player;
                     else if (raw == 1)
@@ -507,7 +507,7 @@ namespace DorneLix
                     }
                     raw = reader.ReadInt32();
                     if (raw == -1)
-                        ret = unchecked ((proto.ErrorCode) -1);
+                        ret = unchecked ((proto.ErrorCode)(-1));
                     else if (raw == 0)
                         ret = proto.ErrorCode.Success;
                     else if (raw == 1)
@@ -558,7 +558,7 @@ namespace DorneLix
                 proto.ErrorCode retValue = message.ret;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 proto.ErrorCode code = retValue;
-                if (code == unchecked ((proto.ErrorCode) -1))
+                if (code == unchecked ((proto.ErrorCode)(-1)))
                     ProtoWriter.WriteInt32(-1, writer);
                 else if (code == proto.ErrorCode.Success)
                     ProtoWriter.WriteInt32((int) proto.ErrorCode.Success, writer);
@@ -590,7 +590,7 @@ namespace DorneLix
                 proto.PraiseType typeValue = message.type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 proto.PraiseType praiseKind = typeValue;
-                if (praiseKind == unchecked ((proto.PraiseType) -1))
+                if (praiseKind == unchecked ((proto.PraiseType)(-1)))
                     ProtoWriter.WriteInt32(-1, writer);
                 else if (praiseKind == proto.PraiseType.PraiseType_Player)
                     ProtoWriter.WriteInt32((int) proto.PraiseType.PraiseType_Player, writer);
@@ -640,7 +640,7 @@ namespace DorneLix
                     // This table must stay identical to MSG_SC_Praise's PraiseType table and to
                     // the Write above.
                     if (raw == -1)
-                        type = unchecked ((proto.PraiseType) -1);
+                        type = unchecked ((proto.PraiseType)(-1));
                     else if (raw == 0)
                         type = proto.PraiseType.PraiseType_Player;
                     else if (raw == 1)
@@ -666,7 +666,7 @@ namespace DorneLix
                     // This is the same ErrorCode table as the other Read methods, and a new code
                     // has to be added to all of them.
                     if (raw == -1)
-                        ret = unchecked ((proto.ErrorCode) -1);
+                        ret = unchecked ((proto.ErrorCode)(-1));
                     else if (raw == 0)
                         ret = proto.ErrorCode.Success;
                     else if (raw == 1)

@@ -162,7 +162,7 @@ public sealed partial class Serializer : TypeModel {
                 do {
                     List<global::proto.UserAwardInfo> list = award_infos;
                     SubItemToken itemToken = ProtoReader.StartSubItem(reader);
-                    global::proto.UserAwardInfo item = Read(null, reader);
+                    global::proto.UserAwardInfo item = Read((global::proto.UserAwardInfo)null, reader);
                     ProtoReader.EndSubItem(itemToken, reader);
                     list.Add(item);
                 } while(reader.TryReadFieldHeader(fieldNumber));
@@ -242,7 +242,7 @@ public sealed partial class Serializer : TypeModel {
                 do {
                     List<global::proto.PartInfo> list = part_list;
                     SubItemToken token = ProtoReader.StartSubItem(reader);
-                    global::proto.PartInfo item = Read(null, reader);
+                    global::proto.PartInfo item = Read((global::proto.PartInfo)null, reader);
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(item);
                 } while(reader.TryReadFieldHeader(fieldNumber));
@@ -315,7 +315,7 @@ public sealed partial class Serializer : TypeModel {
                 do {
                     List<global::proto.PVPBattleLog> list = logs;
                     SubItemToken token = ProtoReader.StartSubItem(reader);
-                    global::proto.PVPBattleLog item = Read(null, reader);
+                    global::proto.PVPBattleLog item = Read((global::proto.PVPBattleLog)null, reader);
                     ProtoReader.EndSubItem(token, reader);
                     list.Add(item);
                 } while(reader.TryReadFieldHeader(fieldNumber));

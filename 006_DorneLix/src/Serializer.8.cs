@@ -121,7 +121,7 @@ namespace DorneLix
             if (obj.guidSpecified)
             {
                 ulong val = obj.guid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Field 1 as a varint has tag byte (1 << 3) | 0 = 0x08. An unsigned varint carries
                 // 7 bits per byte, so a guid of 300 goes out as 08 AC 02.
                 global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
@@ -129,7 +129,7 @@ namespace DorneLix
             if (obj.hero_indexSpecified)
             {
                 int val1 = obj.hero_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 // A negative int32 is sign-extended to 64 bits as a varint. On the wire, -1
                 // therefore takes 10 bytes while 1 takes one.
                 global::ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
@@ -137,7 +137,7 @@ namespace DorneLix
             if (obj.area_idSpecified)
             {
                 int val2 = obj.area_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
             }
             global::System.Collections.Generic.List<proto::SyncObject> heros = obj.heros;
@@ -164,7 +164,7 @@ namespace DorneLix
                     // States are written unpacked, one 0x28 header ((5 << 3) | 0) per element.
                     // Three states therefore carry three headers, and an empty list writes nothing
                     // at all.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(enumerator.Current, dest);
                 }
             }
@@ -295,7 +295,7 @@ namespace DorneLix
                                 // HasSubValue stops at the end of the packed block's declared
                                 // length. For example, a block of length 3 holding bytes 01 02 7F
                                 // yields 1, 2 and 127.
-                                while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                                while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                                 {
                                     list3.Add(source.ReadInt32());
                                 }
@@ -364,7 +364,7 @@ namespace DorneLix
             if (obj.hero_indexSpecified)
             {
                 int val = obj.hero_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             if (obj.timeoutSpecified)
@@ -378,25 +378,25 @@ namespace DorneLix
             if (obj.is_deadSpecified)
             {
                 bool val2 = obj.is_dead;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val2, dest);
             }
             if (obj.stateSpecified)
             {
                 int val3 = obj.state;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
             }
             if (obj.recover_stateSpecified)
             {
                 int val4 = obj.recover_state;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
             }
             if (obj.wait_for_motionSpecified)
             {
                 int val5 = obj.wait_for_motion;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -522,7 +522,7 @@ namespace DorneLix
             // This method writes its own field-1 header before the number. The matching Read below
             // reads only the number, so there the header must already have been consumed before
             // the call.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // Wire numbers are fixed per case here, independent of the enum's own numeric values.
             // Reordering the C# enum does not change the wire, but the Read mapping below must
             // change together with this one.
@@ -598,13 +598,13 @@ namespace DorneLix
             if (obj.guidSpecified)
             {
                 ulong val = obj.guid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
             }
             if (obj.stateSpecified)
             {
                 proto::BattlePlayerConnectState.State enumValue = obj.state;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 // This is the same mapping as Write(State), the conn_state block in
                 // BattlePlayerData and both State readers: Connected 0, ReConnect 1, LeaveTimeout
                 // 2, Leave 3. All of them must agree.
@@ -737,7 +737,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto::BattlePlayerConnectState.ChangeReason value, global::ProtoBuf.ProtoWriter dest)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
                 case proto::BattlePlayerConnectState.ChangeReason.Init:
@@ -831,7 +831,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto::BattlePlayerConnectState.State value, global::ProtoBuf.ProtoWriter dest)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
                 case proto::BattlePlayerConnectState.State.Connected:
@@ -914,19 +914,19 @@ namespace DorneLix
             if (obj.guidSpecified)
             {
                 ulong val = obj.guid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
             }
             if (obj.is_hostSpecified)
             {
                 bool val1 = obj.is_host;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val1, dest);
             }
             if (obj.conn_stateSpecified)
             {
                 proto::BattlePlayerConnectState.State enumValue = obj.conn_state;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 // Uses the same State numbers as Write(State), so conn_state and
                 // BattlePlayerConnectState.state share one wire meaning.
                 switch (enumValue)
@@ -998,13 +998,13 @@ namespace DorneLix
             if (obj.player_levelSpecified)
             {
                 int val3 = obj.player_level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
             }
             if (obj.campSpecified)
             {
                 proto::BattleCamp enumValue1 = obj.camp;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
                 // BattleCamp wire numbers are noCamp 0, left 1, right 2, common 3, Groundy 4,
                 // enemy 5. Only these six members can be written.
                 switch (enumValue1)
@@ -1059,19 +1059,19 @@ namespace DorneLix
             if (obj.vip_levelSpecified)
             {
                 int val4 = obj.vip_level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
             }
             if (obj.call_asst_energySpecified)
             {
                 int val5 = obj.call_asst_energy;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
             }
             if (obj.main_hero_idSpecified)
             {
                 int val6 = obj.main_hero_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val6, dest);
             }
             if (obj.match_pointSpecified)
@@ -1079,7 +1079,7 @@ namespace DorneLix
                 int val7 = obj.match_point;
                 // Field 13 still fits a one-byte tag: (13 << 3) | 0 = 0x68. Field numbers from 16
                 // upward would need two tag bytes.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val7, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

@@ -844,7 +844,7 @@ namespace DorneLix
 						SubItemToken token = ProtoReader.StartSubItem(b);
 						// Passing null makes the nested Read create a fresh UserAwardInfo for
 						// every element.
-						UserAwardInfo obj = Serializer.Read(null, b);
+						UserAwardInfo obj = Serializer.Read((UserAwardInfo)null, b);
 						ProtoReader.EndSubItem(token, b);
 						awardList.Add(obj);
 					}
@@ -891,7 +891,7 @@ namespace DorneLix
 					{
 						List<UserAwardInfo> heroFragList = list3;
 						SubItemToken token2 = ProtoReader.StartSubItem(b);
-						UserAwardInfo obj2 = Serializer.Read(null, b);
+						UserAwardInfo obj2 = Serializer.Read((UserAwardInfo)null, b);
 						ProtoReader.EndSubItem(token2, b);
 						heroFragList.Add(obj2);
 					}

@@ -150,13 +150,13 @@ namespace DorneLix
 				// invitee_guid goes out as an unsigned 64-bit varint. A value at or above 2^63 is
 				// still written correctly, taking up to 10 bytes on the wire.
 				ulong invitee_guid = instance.invitee_guid;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteUInt64(invitee_guid, dest);
 			}
 			if (instance.hp_addSpecified)
 			{
 				int hp_add = instance.hp_add;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				// A negative hp_add written as int32 is sign-extended and so costs 10 bytes. For
 				// example, -1 encodes as ten bytes rather than one.
 				global::ProtoBuf.ProtoWriter.WriteInt32(hp_add, dest);
@@ -240,7 +240,7 @@ namespace DorneLix
 						ulong current = enumerator.Current;
 						// Each id is written as its own field-2 entry (unpacked). The reader below
 						// accepts both this form and the packed form.
-						global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+						global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 						global::ProtoBuf.ProtoWriter.WriteUInt64(current, dest);
 					}
 				}
@@ -282,7 +282,7 @@ namespace DorneLix
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
 						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
 							source2.Add(source.ReadUInt64());
 						}
@@ -332,7 +332,7 @@ namespace DorneLix
 			if (instance.idSpecified)
 			{
 				int id = instance.id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 			}
 			if (instance.log_list != null)
@@ -446,19 +446,19 @@ namespace DorneLix
 			if (instance.create_timeSpecified)
 			{
 				uint create_time = instance.create_time;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteUInt32(create_time, dest);
 			}
 			if (instance.resultSpecified)
 			{
 				int result = instance.result;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(result, dest);
 			}
 			if (instance.guidSpecified)
 			{
 				ulong guid = instance.guid;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteUInt64(guid, dest);
 			}
 			if (instance.nameSpecified)
@@ -475,7 +475,7 @@ namespace DorneLix
 			if (instance.money_robbed_numSpecified)
 			{
 				int money_robbed_num = instance.money_robbed_num;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(money_robbed_num, dest);
 			}
 			if (instance.goods_item_robbed_num != null)
@@ -488,7 +488,7 @@ namespace DorneLix
 					{
 						int current = enumerator.Current;
 						// Both robbed-item lists are written unpacked, as one header per value.
-						global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+						global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 						global::ProtoBuf.ProtoWriter.WriteInt32(current, dest);
 					}
 				}
@@ -506,7 +506,7 @@ namespace DorneLix
 					while (enumerator.MoveNext())
 					{
 						int current2 = enumerator.Current;
-						global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+						global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 						global::ProtoBuf.ProtoWriter.WriteInt32(current2, dest);
 					}
 				}
@@ -616,7 +616,7 @@ namespace DorneLix
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
 						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
 							source2.Add(source.ReadInt32());
 						}
@@ -649,7 +649,7 @@ namespace DorneLix
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
 						global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
 							source3.Add(source.ReadInt32());
 						}
@@ -717,13 +717,13 @@ namespace DorneLix
 			if (instance.goods_idSpecified)
 			{
 				int goods_id = instance.goods_id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(goods_id, dest);
 			}
 			if (instance.random_award_idSpecified)
 			{
 				int random_award_id = instance.random_award_id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(random_award_id, dest);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
@@ -825,7 +825,7 @@ namespace DorneLix
 			if (instance.goods_levelSpecified)
 			{
 				int goods_level = instance.goods_level;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(goods_level, dest);
 			}
 			if (instance.rob_info_list != null)
@@ -937,13 +937,13 @@ namespace DorneLix
 			if (instance.goods_idSpecified)
 			{
 				int goods_id = instance.goods_id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(goods_id, dest);
 			}
 			if (instance.random_award_idSpecified)
 			{
 				int random_award_id = instance.random_award_id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(random_award_id, dest);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);

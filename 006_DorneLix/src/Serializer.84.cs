@@ -4,7 +4,7 @@ namespace DorneLix
   /// Hand-written protobuf-net model for the server-to-client messages. Every Write/Read pair below
   /// must keep the same field numbers and wire types, or the other side will misread the stream.
   /// </summary>
-  public sealed class Serializer : global::ProtoBuf.Meta.TypeModel
+  public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
   {
     private static void Write(global::proto.MSG_SC_TransportSynInfo obj, global::ProtoBuf.ProtoWriter dest)
     {

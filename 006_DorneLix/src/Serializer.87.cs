@@ -156,7 +156,7 @@ namespace DorneLix {
       }
       if (obj.gate_idSpecified) {
         int val = obj.gate_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       {
@@ -176,12 +176,12 @@ namespace DorneLix {
       }
       if (obj.open_timeSpecified) {
         int val = obj.open_time;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       if (obj.close_timeSpecified) {
         int val = obj.close_time;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       // Unknown fields kept from an earlier read are written back after the known ones, so
@@ -286,12 +286,12 @@ namespace DorneLix {
       }
       if (obj.idSpecified) {
         int val = obj.id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       if (obj.stateSpecified) {
         int val = obj.state;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       {
@@ -383,7 +383,7 @@ namespace DorneLix {
     /// throw rather than being written as raw numbers.
     /// </summary>
     private static void Write(global::proto.PitPatrolState obj, global::ProtoBuf.ProtoWriter dest) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (obj
       ) {
         case global::proto.PitPatrolState.Lock: {
@@ -437,17 +437,17 @@ namespace DorneLix {
       }
       if (obj.stage_indexSpecified) {
         int val = obj.stage_index;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       if (obj.award_flagSpecified) {
         int val = obj.award_flag;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       if (obj.last_battle_timeSpecified) {
         int val = obj.last_battle_time;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -521,17 +521,17 @@ namespace DorneLix {
       }
       if (obj.idSpecified) {
         int val = obj.id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       if (obj.buy_timesSpecified) {
         int val = obj.buy_times;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       if (obj.can_buySpecified) {
         bool val = obj.can_buy;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -605,17 +605,17 @@ namespace DorneLix {
       }
       if (obj.guidSpecified) {
         ulong val = obj.guid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
       }
       if (obj.total_damageSpecified) {
         int val = obj.total_damage;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       if (obj.total_healSpecified) {
         int val = obj.total_heal;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       {
@@ -633,7 +633,7 @@ namespace DorneLix {
       // 0, so changing member order in BattleResultType does not change the wire values.
       if (obj.resultSpecified) {
         global::proto.BattleResultType val = obj.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
         switch (val) {
           case global::proto.BattleResultType.Result_Invalid: {
             global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, dest);
@@ -666,7 +666,7 @@ namespace DorneLix {
       // Camps A to F map to 0 to 5; any other value throws.
       if (obj.campSpecified) {
         global::proto.BattleCamp val = obj.camp;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         switch (val) {
           case global::proto.BattleCamp.Camp_A: {
             global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);

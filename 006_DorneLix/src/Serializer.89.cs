@@ -88,7 +88,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(global::proto.RedPacketStatus value, global::ProtoBuf.ProtoWriter dest)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
                 case global::proto.RedPacketStatus.RPS_NOT_ARRIVAL:
@@ -133,7 +133,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(global::proto.RegisterAccountType value, global::ProtoBuf.ProtoWriter dest)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
                 case global::proto.RegisterAccountType.RAT_MOBILE:
@@ -174,7 +174,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(global::proto.RoleGender value, global::ProtoBuf.ProtoWriter dest)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
                 case global::proto.RoleGender.ERROR:
@@ -229,7 +229,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(global::proto.RoleVocation value, global::ProtoBuf.ProtoWriter dest)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
                 case global::proto.RoleVocation.ERROR:
@@ -318,7 +318,7 @@ namespace DorneLix
             if (instance.portSpecified)
             {
                 uint num3 = instance.port;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(num3, dest);
             }
             // Unknown fields kept from an earlier read are emitted last, after the known fields.
@@ -400,7 +400,7 @@ namespace DorneLix
             if (instance.stage_typeSpecified)
             {
                 global::proto.StageType tmp4 = instance.stage_type;
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 tmp2 = tmp4;
                 switch (tmp2)
                 {
@@ -460,19 +460,19 @@ namespace DorneLix
             if (instance.stage_idSpecified)
             {
                 int num3 = instance.stage_id;
-                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3, dest);
             }
             if (instance.star_flagSpecified)
             {
                 uint num5 = instance.star_flag;
-                ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(num5, dest);
             }
             if (instance.is_first_finishSpecified)
             {
                 bool tmp5 = instance.is_first_finish;
-                ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(tmp5, dest);
             }
             // Each cache is written only when its reference is non-null. A cache with no set
@@ -864,7 +864,7 @@ namespace DorneLix
             if (instance.activity_idSpecified)
             {
                 int num3 = instance.activity_id;
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -927,19 +927,19 @@ namespace DorneLix
             if (instance.old_rankSpecified)
             {
                 int num3 = instance.old_rank;
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3, dest);
             }
             if (instance.new_rankSpecified)
             {
                 int num5 = instance.new_rank;
-                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num5, dest);
             }
             if (instance.rank_award_numSpecified)
             {
                 int num7 = instance.rank_award_num;
-                ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num7, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((IExtensible)instance, dest);

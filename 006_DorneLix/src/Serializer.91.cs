@@ -12,7 +12,7 @@ namespace DorneLix {
     /// throws instead of writing a raw number.
     /// </summary>
     private static void Write(proto.SystemDialogueParamIndexDefine obj, ProtoWriter writer) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 switch(obj) { 
 case proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN*/, writer);
@@ -34,8 +34,8 @@ break;
     /// Any other number throws, so the return is reached only with a mapped member.
     /// </summary>
     private static proto.SystemDialogueParamIndexDefine Read(proto.SystemDialogueParamIndexDefine obj, ProtoReader reader) {
-      switch (reader.ReadInt32()) {
-        default: reader.ThrowEnumException(typeof(proto.SystemDialogueParamIndexDefine), reader.Value); break;
+      int raw; switch (raw = reader.ReadInt32()) {
+        default: reader.ThrowEnumException(typeof(proto.SystemDialogueParamIndexDefine), raw); break;
         case (int)0/*SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN*/: obj = proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN; break;
         case (int)1/*SystemDialogueParamIndexDefine_PARAM_INDEX_END*/: obj = proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_END; break;
         case (int)2/*SystemDialogueParamIndexDefine_PARAM_INDEX_MAX*/: obj = proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_MAX; break;
@@ -48,7 +48,7 @@ break;
     /// alone makes a round trip throw or come back as a different member.
     /// </summary>
     private static void Write(proto.SystemDialogueType obj, ProtoWriter writer) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 switch(obj) { 
 case proto.SystemDialogueType.SystemDialogueType_BEGIN:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*SystemDialogueType_BEGIN*/, writer);
@@ -75,8 +75,8 @@ break;
     }
 
     private static proto.SystemDialogueType Read(proto.SystemDialogueType obj, ProtoReader reader) {
-      switch (reader.ReadInt32()) {
-        default: reader.ThrowEnumException(typeof(proto.SystemDialogueType), reader.Value); break;
+      int raw; switch (raw = reader.ReadInt32()) {
+        default: reader.ThrowEnumException(typeof(proto.SystemDialogueType), raw); break;
         case (int)0/*SystemDialogueType_BEGIN*/: obj = proto.SystemDialogueType.SystemDialogueType_BEGIN; break;
         case (int)1/*SystemDialogueType_WORLD*/: obj = proto.SystemDialogueType.SystemDialogueType_WORLD; break;
         case (int)2/*SystemDialogueType_TEAM*/: obj = proto.SystemDialogueType.SystemDialogueType_TEAM; break;
@@ -92,7 +92,7 @@ break;
     /// explicit number on both sides.
     /// </summary>
     private static void Write(proto.SystemDlgRecycleKey obj, ProtoWriter writer) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 switch(obj) { 
 case proto.SystemDlgRecycleKey.SystemDlgRecycleKeySelectDungeonFail:
 // A negative int32 is sign-extended to 64 bits before varint encoding, so -1 costs ten bytes on
@@ -120,8 +120,8 @@ break;
     }
 
     private static proto.SystemDlgRecycleKey Read(proto.SystemDlgRecycleKey obj, ProtoReader reader) {
-      switch (reader.ReadInt32()) {
-        default: reader.ThrowEnumException(typeof(proto.SystemDlgRecycleKey), reader.Value); break;
+      int raw; switch (raw = reader.ReadInt32()) {
+        default: reader.ThrowEnumException(typeof(proto.SystemDlgRecycleKey), raw); break;
         case (int)-1/*SystemDlgRecycleKeySelectDungeonFail*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeySelectDungeonFail; break;
         case (int)0/*SystemDlgRecycleKeyCallBack*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeyCallBack; break;
         case (int)1/*SystemDlgRecycleKeyDestroyDigsTeam*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeyDestroyDigsTeam; break;
@@ -136,7 +136,7 @@ break;
     /// key above.
     /// </summary>
     private static void Write(proto.SystemTipType obj, ProtoWriter writer) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 switch(obj) { 
 case proto.SystemTipType.SYSTEM_TYPE_INVALD:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)-1/*SYSTEM_TYPE_INVALD*/, writer);
@@ -157,8 +157,8 @@ break;
     }
 
     private static proto.SystemTipType Read(proto.SystemTipType obj, ProtoReader reader) {
-      switch (reader.ReadInt32()) {
-        default: reader.ThrowEnumException(typeof(proto.SystemTipType), reader.Value); break;
+      int raw; switch (raw = reader.ReadInt32()) {
+        default: reader.ThrowEnumException(typeof(proto.SystemTipType), raw); break;
         case (int)-1/*SYSTEM_TYPE_INVALD*/: obj = proto.SystemTipType.SYSTEM_TYPE_INVALD; break;
         case (int)0/*SYSTEM_TYPE_ARIA*/: obj = proto.SystemTipType.SYSTEM_TYPE_ARIA; break;
         case (int)1/*SYSTEM_TYPE_DIALOGUE*/: obj = proto.SystemTipType.SYSTEM_TYPE_DIALOGUE; break;
@@ -288,7 +288,7 @@ break;
     /// the same 0/1/2 numbers.
     /// </summary>
     private static void Write(proto.TeamConfirmState obj, ProtoWriter writer) {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 switch(obj) { 
 case proto.TeamConfirmState.CONFIRM_NONE:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*CONFIRM_NONE*/, writer);
@@ -306,8 +306,8 @@ break;
     }
 
     private static proto.TeamConfirmState Read(proto.TeamConfirmState obj, ProtoReader reader) {
-      switch (reader.ReadInt32()) {
-        default: reader.ThrowEnumException(typeof(proto.TeamConfirmState), reader.Value); break;
+      int raw; switch (raw = reader.ReadInt32()) {
+        default: reader.ThrowEnumException(typeof(proto.TeamConfirmState), raw); break;
         case (int)0/*CONFIRM_NONE*/: obj = proto.TeamConfirmState.CONFIRM_NONE; break;
         case (int)1/*CONFIRMED*/: obj = proto.TeamConfirmState.CONFIRMED; break;
         case (int)2/*UN_CONFIRMED*/: obj = proto.TeamConfirmState.UN_CONFIRMED; break;
@@ -323,12 +323,12 @@ break;
       if (obj.GetType() != typeof(proto.TeamCustomInfo)) ThrowUnexpectedSubtype(typeof(proto.TeamCustomInfo), obj.GetType());
       if (obj.activity_idSpecified) {
         uint val = obj.activity_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
       }
       if (obj.diff_indexSpecified) {
         uint val = obj.diff_index;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
       }
       ProtoWriter.AppendExtensionData(obj, writer);
@@ -388,7 +388,7 @@ break;
       if (obj.GetType() != typeof(proto.TeamInfo)) ThrowUnexpectedSubtype(typeof(proto.TeamInfo), obj.GetType());
       if (obj.idSpecified) {
         int val = obj.id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
       if (obj.nameSpecified) {
@@ -402,7 +402,7 @@ break;
       }
       if (obj.need_passwordSpecified) {
         bool val = obj.need_password;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
       }
       if (obj.passwordSpecified) {
@@ -424,7 +424,7 @@ break;
       }
       if (obj.team_guidSpecified) {
         ulong val = obj.team_guid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
         // The guid is written as a full 64-bit varint, so large values take up to ten bytes.
         global::ProtoBuf.ProtoWriter.WriteUInt64(val, writer);
       }
@@ -442,7 +442,7 @@ break;
         var val = obj.state;
         // The header is written before the switch. An unmapped TeamState therefore throws after
         // the field header is already in the output, leaving the message incomplete.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
         switch(val) { 
         case proto.TeamState.TEAM_STATE_INIT:
         global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*TEAM_STATE_INIT*/, writer);
@@ -465,12 +465,12 @@ break;
       }
       if (obj.auto_startSpecified) {
         bool val = obj.auto_start;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
       }
       if (obj.max_member_cntSpecified) {
         int val = obj.max_member_cnt;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
       ProtoWriter.AppendExtensionData(obj, writer);
@@ -590,10 +590,10 @@ break;
               obj = new proto.TeamInfo();
               ProtoReader.NoteObject(obj, reader);
             }
-            switch (reader.ReadInt32()) {
+            int raw; switch (raw = reader.ReadInt32()) {
               // An unknown state number throws instead of being kept as extension data. Adding a
               // TeamState member therefore needs the writer and this reader updated together.
-              default: reader.ThrowEnumException(typeof(proto.TeamState), reader.Value); break;
+              default: reader.ThrowEnumException(typeof(proto.TeamState), raw); break;
               case (int)0/*TEAM_STATE_INIT*/: obj.state = proto.TeamState.TEAM_STATE_INIT; break;
               case (int)1/*TEAM_STATE_CONFIRM*/: obj.state = proto.TeamState.TEAM_STATE_CONFIRM; break;
               case (int)2/*TEAM_STATE_BEGIN*/: obj.state = proto.TeamState.TEAM_STATE_BEGIN; break;
@@ -641,22 +641,22 @@ break;
       if (obj.GetType() != typeof(proto.TeamMemberInfo)) ThrowUnexpectedSubtype(typeof(proto.TeamMemberInfo), obj.GetType());
       if (obj.guidSpecified) {
         ulong val = obj.guid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteUInt64(val, writer);
       }
       if (obj.readySpecified) {
         bool val = obj.ready;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
       }
       if (obj.offlineSpecified) {
         bool val = obj.offline;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
       }
       if (obj.confirmSpecified) {
         var val = obj.confirm;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         // This must use the same 0/1/2 mapping as the standalone TeamConfirmState writer. Keep the
         // two in step.
         switch(val) { 
@@ -682,12 +682,12 @@ break;
       }
       if (obj.levelSpecified) {
         int val = obj.level;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
       if (obj.showheroidSpecified) {
         int val = obj.showheroid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
       // heros is repeated field 8 with one length-prefixed entry per hero. A null list and an
@@ -702,7 +702,7 @@ break;
       }
       if (obj.match_pointSpecified) {
         int val = obj.match_point;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
       ProtoWriter.AppendExtensionData(obj, writer);

@@ -6,7 +6,7 @@ namespace DorneLix
         /// Looks up the key registered for a type in knownTypes; -1 tells the caller the type is
         /// not one this model knows.
         /// </summary>
-        protected int GetKeyImpl(global::System.Type type)
+        protected override int GetKeyImpl(global::System.Type type)
         {
             int num;
             if (knownTypes.TryGetValue(type, out num))

@@ -13,7 +13,7 @@ namespace DorneLix
         /// InvalidCastException before anything is read. Whatever the chosen reader returns is
         /// passed back as the result.
         /// </summary>
-        protected internal override object Deserialize(int key, object value, ProtoReader source)
+        protected override object Deserialize(int key, object value, ProtoReader source)
         {
             // Cases are grouped by namespace and then ordered by type name, and keys run densely
             // from 0 with no gaps. Each key is bound to one type, so inserting a type in the

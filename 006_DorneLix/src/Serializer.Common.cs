@@ -20,7 +20,7 @@ namespace DorneLix
             if(obj.retSpecified)
             {
                 var ret = obj.ret;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 switch(ret)
                 {
                     // Any ErrorCode member missing from the cases below throws here. The header
@@ -89,7 +89,7 @@ namespace DorneLix
                 int teamId = obj.team_id;
                 // A negative team_id is also sign-extended to ten bytes. Values 0 to 127 take one
                 // byte.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(teamId, writer);
             }
             if(obj.team_passwordSpecified)
@@ -104,7 +104,7 @@ namespace DorneLix
             if(obj.team_guidSpecified)
             {
                 ulong teamGuid = obj.team_guid;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 // An unsigned 64-bit varint uses 7 bits per byte, so a guid of 2^63 or more takes
                 // ten bytes.
                 ProtoBuf.ProtoWriter.WriteUInt64(teamGuid, writer);
@@ -341,7 +341,7 @@ namespace DorneLix
             if(obj.refresh_onlySpecified)
             {
                 bool refreshOnly = obj.refresh_only;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 // Written as a varint of 0 or 1. False is still sent whenever the flag is set.
                 ProtoBuf.ProtoWriter.WriteBoolean(refreshOnly, writer);
             }
@@ -509,7 +509,7 @@ namespace DorneLix
             if(obj.retSpecified)
             {
                 var ret = obj.ret;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 switch(ret)
                 {
                     default:
@@ -560,7 +560,7 @@ namespace DorneLix
                 // The property is cast to TeamOperType before matching. Only members 0 through 8
                 // below are accepted, and anything else throws after the header for field 2.
                 var type = ((global::proto.TeamOperType) obj.type);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 switch(type)
                 {
                     default:
@@ -787,7 +787,7 @@ namespace DorneLix
             if(obj.idSpecified)
             {
                 int id = obj.id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -845,13 +845,13 @@ namespace DorneLix
             if(obj.goods_idSpecified)
             {
                 int goodsId = obj.goods_id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(goodsId, writer);
             }
             if(obj.random_award_idSpecified)
             {
                 int randomAwardId = obj.random_award_id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(randomAwardId, writer);
             }
             if(obj.retSpecified)
@@ -859,7 +859,7 @@ namespace DorneLix
                 var ret = obj.ret;
                 // In this message ErrorCode travels as field 3, not field 1. Field numbers are
                 // fixed per message and cannot be shared between them.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 switch(ret)
                 {
                     default:

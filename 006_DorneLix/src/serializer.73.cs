@@ -28,7 +28,7 @@ namespace DorneLix
                     var val = obj.version;
                     // The field header is (field << 3) | wire type, so field 1 as a varint is the
                     // single byte 0x08. A uint32 of 300 then follows as the two bytes 0xAC 0x02.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -64,7 +64,7 @@ namespace DorneLix
                         // Integers are written unpacked, one header per value. The reader also
                         // accepts the packed form, so either encoding from a peer decodes the
                         // same.
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                         // A negative int32 is sign-extended to 64 bits on the wire, so -1 costs
                         // ten bytes rather than one.
                         global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
@@ -152,7 +152,7 @@ namespace DorneLix
                                 var tok = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                                 // HasSubValue stays true until the packed block's length is used
                                 // up. An empty packed block adds no items but is still consumed.
-                                while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                                while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                                 {
                                     list.Add(reader.ReadInt32());
                                 }
@@ -196,7 +196,7 @@ namespace DorneLix
                 if (obj.retSpecified)
                 {
                     var val = obj.ret;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     // Only the listed ErrorCode members can be written. Any other value, including
                     // a cast integer with no named member, throws instead of being sent.
                     switch (val)
@@ -250,7 +250,7 @@ namespace DorneLix
                 if (obj.session_idSpecified)
                 {
                     var val = obj.session_id;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -303,7 +303,7 @@ namespace DorneLix
                     global::System.Collections.Generic.List<uint> items = list;
                     foreach (var item in items)
                     {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteUInt32(item, writer);
                     }
                 }
@@ -363,7 +363,7 @@ namespace DorneLix
                 if (obj.server_encryptSpecified)
                 {
                     var val = obj.server_encrypt;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
             }
@@ -384,7 +384,7 @@ namespace DorneLix
                 if (obj.adultSpecified)
                 {
                     var val = obj.adult;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                 }
             }
@@ -529,7 +529,7 @@ namespace DorneLix
                             else
                             {
                                 var tok = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                                while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                                while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                                 {
                                     list.Add(reader.ReadUInt32());
                                 }
@@ -737,7 +737,7 @@ namespace DorneLix
                     global::System.Collections.Generic.List<ulong> items = list;
                     foreach (var item in items)
                     {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteUInt64(item, writer);
                     }
                 }
@@ -775,7 +775,7 @@ namespace DorneLix
                             else
                             {
                                 var tok = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                                while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                                while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                                 {
                                     list.Add(reader.ReadUInt64());
                                 }

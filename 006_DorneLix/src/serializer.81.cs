@@ -235,7 +235,7 @@ namespace DorneLix
           // -1 is the only value outside the named members that is written through. Read accepts
           // it too, so it round-trips. Any other undeclared value throws before a value follows
           // the header already written.
-          case (proto.SystemTipType) -1:
+          case (proto.SystemTipType)(-1):
             ProtoWriter.WriteInt32(-1, dest);
             break;
           case proto.SystemTipType.SYSTIP_TYPE_NORMAL:
@@ -258,7 +258,7 @@ namespace DorneLix
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         switch (chat_type)
         {
-          case (proto.ChatType) -1:
+          case (proto.ChatType)(-1):
             ProtoWriter.WriteInt32(-1, dest);
             break;
           case proto.ChatType.CHAT_TYPE_ALL:
@@ -354,7 +354,7 @@ namespace DorneLix
                 type = proto.SystemTipType.SYSTIP_TYPE_NORMAL;
             }
             else
-              type = (proto.SystemTipType) -1;
+              type = (proto.SystemTipType)(-1);
             instance.type = type;
             instance.typeSpecified = true;
             continue;
@@ -370,7 +370,7 @@ namespace DorneLix
             switch (num1)
             {
               case -1:
-                chat_type = (proto.ChatType) -1;
+                chat_type = (proto.ChatType)(-1);
                 break;
               case 0:
                 chat_type = proto.ChatType.CHAT_TYPE_ALL;

@@ -7,6 +7,10 @@ namespace proto
     {
         AUTO_MATCH_STATE_NONE = 0,
         AUTO_MATCH_STATE_MATCHING = 2,
-        AUTO_MATCH_STATE_NEED_ACCEPT = 3
+        AUTO_MATCH_STATE_NEED_ACCEPT = 3,
+        // The names the serializers (006) use: each is set to the member with its wire number
+        AMS_Idle = 4,
+        AMS_Matching = AUTO_MATCH_STATE_MATCHING,
+        AMS_Matched = AUTO_MATCH_STATE_NEED_ACCEPT
     }
 }
