@@ -48,7 +48,7 @@ namespace proto
 
 		[ProtoEnum(Name=@"ACCOUNT_RET_GUESTCHANGEPASSWORD", Value=11)]
 		ACCOUNT_RET_GUESTCHANGEPASSWORD = 11,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		kAccountReturnInvalid = ACCOUNT_RET_SUCCESS,
 		kAccountReturnSuc = ACCOUNT_RET_VERIFYCODEERROR,
 		kAccountReturnErrorParam = ACCOUNT_RET_PASSWORDERROR,

@@ -114,7 +114,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name = @"AT_MAX", Value = 45)]
         AT_MAX = 45,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         ACCOUNT_GUEST = AT_QQ,
         ACCOUNT_TEST = 46,
         ACCOUNT_EVDEVO = AT_TT,

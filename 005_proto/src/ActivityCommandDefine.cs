@@ -166,7 +166,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"WorldBossCmd_Channelge", Value=0)]
         WorldBossCmd_Channelge = 0,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         ACTIVITY_CMD_BEGIN = DailySignCmd_GetAward,
         ACTIVITY_CMD_NEW_USER_GIFT = 6,
         ACTIVITY_CMD_DOUBLE_RATE_TASK_EXP = 7,

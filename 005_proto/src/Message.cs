@@ -39,7 +39,7 @@ namespace proto
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"PVP", Value=1)]
         PVP = 1,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         NORMAL = PVE,
         TOWER = PVP,
         Normal = PVE,
@@ -71,7 +71,7 @@ namespace proto
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"TRAP", Value=5)]
         TRAP = 5,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         Camp_A = PLAYER0,
         Camp_B = PLAYER1,
         Camp_C = PLAYER2,
@@ -108,7 +108,7 @@ namespace proto
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_TEAM_4", Value=2)]
         BATTLE_TEAM_4 = 2,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         dead = BATTLE_SINGLE,
         connected = BATTLE_TEAM_2,
         Run_away = BATTLE_TEAM_4
@@ -139,7 +139,7 @@ namespace proto
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_RESULT_UNAUTH", Value=3)]
         BATTLE_RESULT_UNAUTH = 3,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         Result_Invalid = BATTLE_RESULT_INVALID,
         Win = BATTLE_RESULT_FAIL,
         Lose = BATTLE_RESULT_VICTORY,
@@ -208,7 +208,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"BATTLE_VICTORY_CONDITION_NUM", Value = 9)]
         BATTLE_VICTORY_CONDITION_NUM = 9,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         CLEAR_RECREATION_TYPE = BATTLE_VICTORY_KILL_MONSTER_ALL,
         MONSTER_REMAIN_REMAIN_TURN = BATTLE_VICTORY_KILL_MONSTER_GROUP,
         BOSS_KILL = BATTLE_VICTORY_OPEN_ALL_CHEST,
@@ -249,7 +249,7 @@ namespace proto
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"CHAT_MAX", Value=5)]
         CHAT_MAX = 5,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         CHAT_TYPE_WORLD = CHAT_PRIVATE,
         CHAT_TYPE_WORLD_SPECIAL = CHAT_WORLD,
         CHAT_TYPE_RACE = CHAT_SYSTEM,
@@ -619,7 +619,7 @@ namespace proto
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"TeamPVECounterIndex_FirstWinPerDay", Value=9)]
         TeamPVECounterIndex_FirstWinPerDay = 9,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         ACTIVITY_COUNTER_BEGIN = DailySignCounterIndex_AwardFlags,
         ACTIVITY_COUNTER_FIRST_CHARGE = DailySignCounterIndex_SignTimes,
         ACTIVITY_COUNTER_NEW_USER_GIFT = DailySignCounterIndex_LastSignTime,
@@ -794,7 +794,7 @@ namespace proto
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"BUIT_MAX", Value=4)]
         BUIT_MAX = 4,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         BUI_None = BUIT_INVALID,
         BUI_WufaAndBlood = BUIT_OTHER,
         BUI_WufaAndBlood_Limit = BUIT_FRIEND,
@@ -822,7 +822,7 @@ namespace proto
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"DrawType_10Draw", Value=1)]
         DrawType_10Draw = 1,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         ONE_DRAW = DrawType_1Draw,
         TEN_DRAW = DrawType_10Draw,
         DRAW_DIAMOND = DrawType_1Draw,

@@ -26,7 +26,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PS_PART_MAX", Value=4)]
         PS_PART_MAX = 4,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         PART_UNKNOW = 5,
         PART_OPENED = 6,
         PART_UNOPEN = 7,
@@ -132,7 +132,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PT_MAX", Value=40)]
         PT_MAX = 40,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         PT_APPLE = PT_IAP,
         PT_ALIBABA = PT_QQ,
         PT_DANGZAI = PT_UC,
@@ -266,7 +266,7 @@ namespace proto
         PIT_PATROL_PERFECT = 1,
         [global::ProtoBuf.ProtoEnum(Name=@"PIT_PATROL_BAD", Value=2)]
         PIT_PATROL_BAD = 2,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         Lock = PIT_PATROL_GOOD,
         Start = PIT_PATROL_PERFECT,
         Finish = PIT_PATROL_BAD
@@ -289,7 +289,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PRAISE_NUM", Value=3)]
         PRAISE_NUM = 3,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         PRAISE_NEVER = PRAISE_INVALID,
         PRAISE_START = PRAISE_FRIEND,
         PRAISE_DONE = PRAISE_WORLD_CHAT,
@@ -322,7 +322,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PIOT_MAX", Value=5)]
         PIOT_MAX = 5,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         PIOT_NONE = PIOT_INVALID,
         PIOT_BUY = PIOT_FRAG,
         PIOT_SELL = PIOT_SOLD,
@@ -348,7 +348,7 @@ namespace proto
         RANK_QUERY_SERVER = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"RANK_QUERY_FRIEND", Value=1)]
         RANK_QUERY_FRIEND = 1,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         RQT_ME = RANK_QUERY_SERVER,
         RQT_REVIEW = RANK_QUERY_FRIEND,
         NEIGHBOUR = RANK_QUERY_SERVER,
@@ -370,7 +370,7 @@ namespace proto
         RED_PACKET_EMPTY = 1,
         [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_CAN_GET", Value=2)]
         RED_PACKET_CAN_GET = 2,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         RPS_NOT_ARRIVAL = RED_PACKET_ALREADY_GET,
         RPS_ALREADY_ARRIVAL = RED_PACKET_EMPTY,
         RPS_ALREADY_EXPIRE = RED_PACKET_CAN_GET,
@@ -390,7 +390,7 @@ namespace proto
         REGISTER_NORMAL = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"REGISTER_MOBILE", Value=1)]
         REGISTER_MOBILE = 1,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         RAT_MOBILE = REGISTER_NORMAL,
         RAT_EMAIL = REGISTER_MOBILE
     }
@@ -412,7 +412,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"GENDER_MAX", Value=3)]
         GENDER_MAX = 3,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         ERROR = GENDER_INVALID,
         NONE = GENDER_MALE,
         MALE = GENDER_FEMALE,
@@ -449,7 +449,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"VOCATION_MAX", Value=6)]
         VOCATION_MAX = 6,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         ERROR = VOCATION_INVALID,
         ARCHER = VOCATION_DAOZEI,
         SWORDMAN = VOCATION_ZHANSHI,
@@ -508,7 +508,7 @@ namespace proto
         STAGE_TYPE_WORLD_BOSS = 13,
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_HOME_ROB", Value=14)]
         STAGE_TYPE_HOME_ROB = 14,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         NONE = STAGE_TYPE_INVALID,
         EXPLORE = STAGE_TYPE_EXPLORE,
         GENBATTLE = STAGE_TYPE_ACTIVITY,
@@ -586,7 +586,7 @@ namespace proto
         SysDlgPrm_QBuyVipTimes_CurTimes = 1,
         [global::ProtoBuf.ProtoEnum(Name=@"SysDlgPrm_QBuyVipTimes_Num", Value=2)]
         SysDlgPrm_QBuyVipTimes_Num = 2,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN = SysDlgPrm_QBuyVipTimes_Id,
         SystemDialogueParamIndexDefine_PARAM_INDEX_END = SysDlgPrm_QBuyVipTimes_CurTimes,
         SystemDialogueParamIndexDefine_PARAM_INDEX_MAX = SysDlgPrm_QBuyVipTimes_Num
@@ -612,7 +612,7 @@ namespace proto
         SysDlgType_Light = 4,
         [global::ProtoBuf.ProtoEnum(Name=@"SysDlgType_EnergyNotEnough", Value=5)]
         SysDlgType_EnergyNotEnough = 5,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         SYS_NOTICE = SysDlgType_Normal,
         SYS_ALERT = SysDlgType_QBuyVipTimes,
         SYS_ERROR = SysDlgType_DiamondNotEnough,
@@ -652,7 +652,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"RECYCLE_KEY_SERVERSTART", Value=10000)]
         RECYCLE_KEY_SERVERSTART = 10000,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         SystemDlgRecycleKeySelectDungeonFail = RECYCLE_KEY_INVALID,
         SystemDlgRecycleKeyCallBack = RECYCLE_KEY_HYPER_LINK,
         SystemDlgRecycleKeyDestroyDigsTeam = RECYCLE_CLIENT_QUICK_BUY_ITEM,
@@ -675,7 +675,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"TIP_TYPE_MAX", Value=2)]
         TIP_TYPE_MAX = 2,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         SYSTEM_TYPE_INVALD = TIP_TYPE_INVALID,
         SYSTEM_TYPE_ARIA = TIP_TYPE_NORMAL,
         SYSTEM_TYPE_DIALOGUE = TIP_TYPE_ROLLING,
@@ -698,7 +698,7 @@ namespace proto
         kConfirmYes = 1,
         [global::ProtoBuf.ProtoEnum(Name=@"kConfirmNo", Value=2)]
         kConfirmNo = 2,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         CONFIRM_NONE = kConfirmNone,
         CONFIRMED = kConfirmYes,
         UN_CONFIRMED = kConfirmNo
@@ -729,9 +729,9 @@ namespace proto
         TEAM_OPER_STARTCONFIRM = 7,
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_OPER_SEPARAM", Value=8)]
         TEAM_OPER_SEPARAM = 8,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         TEAM_OPER_INVALID = TEAM_OPER_DISMISS,
-        TEAM_OPER_JOIN = 9,
+        TEAM_OPER_JOIN = 9, // wire number 2, which is TEAM_OPER_CREATE here but not in Serializer.Common.cs
         TEAM_OPER_INVITE = TEAM_OPER_KICKMEMBER,
         TEAM_OPER_DISSOLVE = TEAM_OPER_AUTOMATCH,
         TEAM_OPER_KICK = TEAM_OPER_CANCELMATCH,
@@ -757,7 +757,7 @@ namespace proto
         kTeamConfirming = 3,
         [global::ProtoBuf.ProtoEnum(Name=@"kTeamPlayering", Value=4)]
         kTeamPlayering = 4,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         TEAM_STATE_INIT = kTeamWaiting,
         TEAM_STATE_CONFIRM = kTeamCounting,
         TEAM_STATE_BEGIN = kTeamMatchingEnemy,
@@ -774,7 +774,7 @@ namespace proto
     {
         [global::ProtoBuf.ProtoEnum(Name=@"TREASURE_BAY_AC_START_TIME", Value=0)]
         TREASURE_BAY_AC_START_TIME = 0,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         TreasureBayActivityCounter_Forbid = TREASURE_BAY_AC_START_TIME
     }
     
@@ -789,7 +789,7 @@ namespace proto
         USERBARRELSTATE_SHOW = 2,
         [global::ProtoBuf.ProtoEnum(Name=@"USERBARRELSTATE_DRAWING", Value=3)]
         USERBARRELSTATE_DRAWING = 3,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         UserBarrelState_None = USERBARRELSTATE_COUNTING,
         UserBarrelState_Start = USERBARRELSTATE_READY,
         UserBarrelState_Roll = USERBARRELSTATE_SHOW,
@@ -813,7 +813,7 @@ namespace proto
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"MAX_USER_INFO_SYN_FLAG", Value=3)]
         MAX_USER_INFO_SYN_FLAG = 3,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         UserInfoSyn_NoForce = USER_INFO_SYN_BASE,
         UserInfoSyn_Basic = USER_INFO_SYN_HERO_TREE,
         UserInfoSyn_Property = USER_INFO_SYN_EQUIP_TREE,
@@ -829,7 +829,7 @@ namespace proto
         
         [global::ProtoBuf.ProtoEnum(Name=@"QBUY_ITEM_NORMAL", Value=0)]
         QBUY_ITEM_NORMAL = 0,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         EQBUY_ITEM_LOGIC_TYPE_UNSPECIFIED = QBUY_ITEM_NORMAL
     }
     
@@ -848,7 +848,7 @@ namespace proto
         QBUY_VALUE_DIAMOND = 2,
         [global::ProtoBuf.ProtoEnum(Name=@"QBUY_VALUE_AP", Value=3)]
         QBUY_VALUE_AP = 3,
-        // The names the serializers (006) use: each is set to the member with its wire number
+        // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         EQBUY_VALUE_LOGIC_TYPE_UNSPECIFIED = QBUY_VALUE_ENERGY,
         EQBUY_VALUE_LOGIC_TYPE_1 = QBUY_VALUE_GOLD,
         EQBUY_VALUE_LOGIC_TYPE_2 = QBUY_VALUE_DIAMOND,

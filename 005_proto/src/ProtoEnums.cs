@@ -100,7 +100,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"DDT_MAX", Value=28)]
     DDT_MAX = 28,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     SEARCH_ACCOUNTINFO = DDT_INVALID,
     HERO = DDT_USERATTR,
     ESCORT = DDT_HERO,
@@ -144,7 +144,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"HIGH", Value=2)]
     HIGH = 2,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     QUALITY_DESIGNATION_WHITE = LOW,
     QUALITY_SPECIFIED_GREEN = MEDIUM,
     QUALITY_SPIRITUAL_BLUE = HIGH
@@ -173,7 +173,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"ET_HERO", Value=5)]
     ET_HERO = 5,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     EMPTY = ET_WATER,
     GOLD = ET_FIRE,
     WOOD = ET_WIND,
@@ -194,7 +194,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"EQUIP_DAMAGE_ATTR_NUM", Value=2)]
     EQUIP_DAMAGE_ATTR_NUM = 2,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     EQUIP_DAMAGE_FATAL = EQUIP_DAMAGE_ATTR_DAMAGE,
     EQUIP_DAMAGE_WREAK = EQUIP_DAMAGE_ATTR_ARMOR,
     EQUIP_DAMAGE_REDUCE = EQUIP_DAMAGE_ATTR_NUM
@@ -232,7 +232,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"EIOT_MAX", Value=8)]
     EIOT_MAX = 8,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     None = EIOT_INVALID,
     StrEnchant = EIOT_PUT_ON,
     StrReset = EIOT_SOLD,
@@ -303,7 +303,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"EC_LOGIN_GUEST_INVALID", Value=10)]
     EC_LOGIN_GUEST_INVALID = 10,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     RET_SUCCESS = EC_SUCCESS,
     ERR_ACCOUNT_NOTEXIST = 11,
     ERR_PASSWORD_INVALID = EC_LOGIN_ERROR,
@@ -642,7 +642,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAX_EXPLORE_PER_MAP_STAGE_NUM", Value=20)]
     EXPLORE_MAX_EXPLORE_PER_MAP_STAGE_NUM = 20,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     EXPLORE_DEFINE_COUNT = EXPLORE_MAX_EXPLORE_PER_MAP_STAGE_NUM
   }
   
@@ -657,7 +657,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_AWARD_NUM", Value=2)]
     EXPLORE_MAP_AWARD_NUM = 2,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     EMAT_AT_PASS = EXPLORE_MAP_AWARD_2,
     EMAT_AT_PASS_VICTORY = EXPLORE_MAP_AWARD_3,
     EMAT_AT_BOX = EXPLORE_MAP_AWARD_NUM,
@@ -680,7 +680,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_NUM", Value=2)]
     EXPLORE_MAP_TYPE_NUM = 2,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     MAP_NORMAL = EXPLORE_MAP_NORMAL,
     MAP_SECRET = EXPLORE_MAP_HARD,
     MAP_TOURNAMENT = EXPLORE_MAP_TYPE_NUM
@@ -700,7 +700,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_STAGE_FORM_STORY", Value=3)]
     EXPLORE_STAGE_FORM_STORY = 3,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     EXPLORE_STAGE_FRIEND = EXPLORE_STAGE_FORM_COMMON,
     EXPLORE_STAGE_SELF = EXPLORE_STAGE_FORM_ELITE,
     EXPLORE_STAGE_ROB = EXPLORE_STAGE_FORM_BOSS,
@@ -718,7 +718,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_STAGE_ACTIVITY", Value=2)]
     EXPLORE_STAGE_ACTIVITY = 2,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     EXPLORE_STAGE_NORMAL = EXPLORE_STAGE_MAIN,
     EXPLORE_STAGE_ELITE = EXPLORE_STAGE_BRANCH,
     EXPLORE_STAGE_BOSS = EXPLORE_STAGE_ACTIVITY
@@ -735,7 +735,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_SYN_FLAG_NUM", Value=2)]
     EXPLORE_SYN_FLAG_NUM = 2,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     EXPLORE_SYN_DEL = EXPLORE_SYN_FLAG_STAGE,
     EXPLORE_SYN_ADD = EXPLORE_SYN_FLAG_RESET_DAY_TIMES_LIMITED,
     EXPLORE_SYN_UPDATE = EXPLORE_SYN_FLAG_NUM
@@ -755,7 +755,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"MYTHOLOGY", Value=2)]
     MYTHOLOGY = 2,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     FACTION_NON = NONE,
     FACTION_WEI = FANTASY,
     FACTION_SHU = HISTORY,
@@ -773,7 +773,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_ENERGYMSG_MAX", Value=2)]
     FRIEND_ENERGYMSG_MAX = 2,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     fems_Agree = FRINED_ENERGYMSG_ASK,
     fems_Ask = FRINED_ENERGYMSG_PRESENT,
     fems_Refuse = FRIEND_ENERGYMSG_MAX,
@@ -802,7 +802,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_MAX", Value=4)]
     FRIEND_INFO_MAX = 4,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     fit_Null = FRIEND_INFO_INVALID,
     fit_Sliver = FRIEND_INFO_LIST,
     fit_Friend = FRIEND_INFO_APPLY_LIST,
@@ -891,7 +891,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_MAX", Value=22)]
     FRIEND_NEWS_MAX = 22,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     TYPE_ADD_FRIEND = FRIEND_NEWS_HERO_SUMMON,
     TYPE_AGREE_FRIEND = FRIEND_NEWS_HERO_STAR_UP,
     TYPE_SEND_BEER = FRIEND_NEWS_EQUIP_EXPLORE_NORMAL,
@@ -967,7 +967,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_OPER_MAX", Value=6)]
     FRIEND_OPER_MAX = 6,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     FRIEND_OPER_UNKNOWN = FRIEND_OPER_APPLY,
     FRIEND_OPER_SEND_REQUEST = FRIEND_OPER_DELETE,
     FRIEND_OPER_DISAGREE = FRIEND_OPER_BLACK_ADD,
@@ -989,7 +989,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"FriendSearchRetType_Stranger", Value=3)]
     FriendSearchRetType_Stranger = 3,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     SEARCH_RET_FAILED = FriendSearchRetType_INVALID,
     SEARCH_RET_OK = FriendSearchRetType_SELF,
     SEARCH_RET_NULL = FriendSearchRetType_Friend,
@@ -1059,7 +1059,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"GUILD_DBLOG_DECLARATION", Value=18)]
     GUILD_DBLOG_DECLARATION = 18,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     TYPE_GUILD_UNKNOWN = GUILD_DBLOG_INVALID,
     TYPE_GUILD_ADD = GUILD_DBLOG_CREATE,
     TYPE_GUILD_CREATE = GUILD_DBLOG_APPLICANT_JOIN,
@@ -1092,7 +1092,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"GUILD_DIAMOND_DONATE", Value=1)]
     GUILD_DIAMOND_DONATE = 1,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     NONE = GUILD_NONE_DONATE,
     SILVER = GUILD_GOLD_DONATE,
     GOLD = GUILD_DIAMOND_DONATE,
@@ -1112,7 +1112,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_NOBODY", Value=2)]
     GUILD_JOIN_NOBODY = 2,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     GUILD_AUTO_JOIN = GUILD_JOIN_NEED_APPLY,
     GUILD_NEED_CHECK = GUILD_JOIN_ANYONE,
     GUILD_NOT_JOIN = GUILD_JOIN_NOBODY,
@@ -1138,7 +1138,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"NO_WAY", Value=2)]
     NO_WAY = 2,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     Reject = 3,
     Accept = 4,
     IgnoreThis = 5
@@ -1164,7 +1164,7 @@ namespace proto {
     
     [global::ProtoBuf.ProtoEnum(Name=@"GUILD_WAR_COND_FAIL_ON_QUIT", Value=5)]
     GUILD_WAR_COND_FAIL_ON_QUIT = 5,
-    // The names the serializers (006) use: each is set to the member with its wire number
+    // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     kWarCondition0 = GUILD_WAR_COND_NEW,
     kWarCondition1 = GUILD_WAR_COND_NORMAL,
     kWarCondition2 = GUILD_WAR_COND_BYE,

@@ -42,7 +42,7 @@ namespace proto
 		/// </summary>
 		[ProtoEnum(Name = "LINUPTYPE_MAX", Value = 20)]
 		LINUPTYPE_MAX = 20,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		LINEUP_ARENA = LINUPTYPE_MAIN,
 		LINEUP_DEFENCE = LINUPTYPE_TBAY_MAIN,
 		LINEUP_GEMMA = LINUPTYPE_TBAY_CHALLENGE,
@@ -151,7 +151,7 @@ namespace proto
 		/// </summary>
 		[ProtoEnum(Name = "HERO_BATTLE_ATTR_NUM", Value = 20)]
 		HERO_BATTLE_ATTR_NUM = 20,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		HeroBattleAttrMaxHp = HERO_BATTLE_ATTR_HEALTH,
 		HeroBattleAttrMaxAttack = HERO_BATTLE_ATTR_MANA,
 		HeroBattleAttrMaxDefense = HERO_BATTLE_ATTR_ATTACK,
@@ -188,7 +188,7 @@ namespace proto
 		GUILD_WAR_WAITTING = 1,
 		[ProtoEnum(Name = "GUILD_WAR_START", Value = 2)]
 		GUILD_WAR_START = 2,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		kWarState0 = GUILD_WAR_END,
 		kWarState1 = GUILD_WAR_WAITTING,
 		kWarState2 = GUILD_WAR_START,
@@ -209,7 +209,7 @@ namespace proto
 		GUILD_WAR_RESULT_VICTORY = 1,
 		[ProtoEnum(Name = "GUILD_WAR_RESULT_DRAWN", Value = 2)]
 		GUILD_WAR_RESULT_DRAWN = 2,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		LOSE = GUILD_WAR_RESULT_FAIL,
 		WIN = GUILD_WAR_RESULT_VICTORY,
 		NONE = GUILD_WAR_RESULT_DRAWN,
@@ -233,7 +233,7 @@ namespace proto
 		OT_ANDROID = 1,
 		[ProtoEnum(Name = "OT_MAX", Value = 2)]
 		OT_MAX = 2,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		OT_UNITY = OT_IOS,
 		UNKNOW = 3,
 		IOS = OT_IOS,
@@ -266,7 +266,7 @@ namespace proto
 		HOME_NOTIFY_FLAG_MAIN_CAN_ROB = 6,
 		[ProtoEnum(Name = "HOME_NOTIFY_FLAG_MAX", Value = 7)]
 		HOME_NOTIFY_FLAG_MAX = 7,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		HNFTY_INFO = HOME_NOTIFY_FLAG_CAN_ROB,
 		HNFTY_MAP = HOME_NOTIFY_FLAG_CAN_HELP,
 		HNFTY_HERO = HOME_NOTIFY_FLAG_ACTIVITY_OPEN,
@@ -322,7 +322,7 @@ namespace proto
 		HOME_BUILDINGOPER_PUB_INVITE = 17,
 		[ProtoEnum(Name = "HOME_BUILDINGOPER_MAX", Value = 18)]
 		HOME_BUILDINGOPER_MAX = 18,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		Build = HOME_BUILDINGOPER_UPGRADE,
 		Destroy = HOME_BUILDINGOPER_DESTORY,
 		Strengthen = HOME_BUILDINGOPER_SPEEDUP,
@@ -408,7 +408,7 @@ namespace proto
 		HOME_HERO_LOCK_EXPEDITION = 1,
 		[ProtoEnum(Name = "HOME_HERO_LOCK_PUB", Value = 2)]
 		HOME_HERO_LOCK_PUB = 2,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		HHLT_NONE = HOME_HERO_LOCK_NONE,
 		HHLT_USER = HOME_HERO_LOCK_TOTEM,
 		HHLT_INFO = HOME_HERO_LOCK_EXPEDITION,
@@ -429,7 +429,7 @@ namespace proto
 		HOME_OPER_BUY_WORKER = 2,
 		[ProtoEnum(Name = "HOME_OPER_MAX", Value = 3)]
 		HOME_OPER_MAX = 3,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		HOT_SET_GUEST = HOME_OPER_PRAISE,
 		HOT_SET_CLOSE = HOME_OPER_WORSHIP,
 		HOT_INC_OPEN = HOME_OPER_BUY_WORKER,
@@ -456,7 +456,7 @@ namespace proto
 		KINGLYORDERNEEDITEMSTATE_NOT_CHOOSE = 1,
 		[ProtoEnum(Name = "KINGLYORDERNEEDITEMSTATE_RIGHT", Value = 2)]
 		KINGLYORDERNEEDITEMSTATE_RIGHT = 2,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		KNOIS_NOT_HAVE = KINGLYORDERNEEDITEMSTATE_INVALID,
 		KNOIS_ENOUGH = KINGLYORDERNEEDITEMSTATE_NOT_CHOOSE,
 		KNOIS_FINISHED = KINGLYORDERNEEDITEMSTATE_RIGHT
@@ -475,7 +475,7 @@ namespace proto
 		LEVELRANKAWARDSTATE_NOT_AWARD = 1,
 		[ProtoEnum(Name = "LEVELRANKAWARDSTATE_AWARD", Value = 2)]
 		LEVELRANKAWARDSTATE_AWARD = 2,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		UNAVALIABLE = LEVELRANKAWARDSTATE_NOT_REACH,
 		GETABLE = LEVELRANKAWARDSTATE_NOT_AWARD,
 		FINISHED = LEVELRANKAWARDSTATE_AWARD
@@ -531,7 +531,7 @@ namespace proto
 		/// </summary>
 		[ProtoEnum(Name = "KT_MAX", Value = 8)]
 		KT_MAX = 8,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		KICK_BEGINNING = KT_INVALID,
 		KICK_ZHAN_DOU_LI = KT_TIMEOUT,
 		KICK_ARENA_RANK = KT_ROBOT,
@@ -570,7 +570,7 @@ namespace proto
 		MISSION_OPER_SUBMIT = 3,
 		[ProtoEnum(Name = "MISSION_OPER_GOTO", Value = 4)]
 		MISSION_OPER_GOTO = 4,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		normal = MISSION_OPER_ACCEPT,
 		add = MISSION_OPER_GIVEUP,
 		del = MISSION_OPER_COMPLETE,
@@ -603,7 +603,7 @@ namespace proto
 		MISSION_STATE_SUBMITED = 3,
 		[ProtoEnum(Name = "MISSION_STATE_GIVEUP", Value = 4)]
 		MISSION_STATE_GIVEUP = 4,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		STATE_NOT_ACCEPTED = MISSION_STATE_NONE,
 		STATE_NOT_ACHIEVED = MISSION_STATE_RUNING,
 		STATE_NOT_DELIVER = MISSION_STATE_COMPLETED,
@@ -625,7 +625,7 @@ namespace proto
 		MISSION_TYPE_ACTIVITY = 2,
 		[ProtoEnum(Name = "MISSION_TYPE_NUM", Value = 3)]
 		MISSION_TYPE_NUM = 3,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		main = MISSION_TYPE_DAILY,
 		edu = MISSION_TYPE_BEGINNER,
 		achieve = MISSION_TYPE_ACTIVITY,
@@ -650,7 +650,7 @@ namespace proto
 		MAIL_STATE_UNREAD = 0,
 		[ProtoEnum(Name = "MAIL_STATE_READ", Value = 1)]
 		MAIL_STATE_READ = 1,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		UNREAD = MAIL_STATE_UNREAD,
 		READ = MAIL_STATE_READ,
 		MS_UNREAD = MAIL_STATE_UNREAD,
@@ -669,7 +669,7 @@ namespace proto
 		MAIL_TYPE_USER = 1,
 		[ProtoEnum(Name = "MAIL_TYPE_BATTLE", Value = 2)]
 		MAIL_TYPE_BATTLE = 2,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		Normal = MAIL_TYPE_SYSTEM,
 		Friend = MAIL_TYPE_USER,
 		Union = MAIL_TYPE_BATTLE,
@@ -739,7 +739,7 @@ namespace proto
 		/// </summary>
 		[ProtoEnum(Name = "MAX_MAIL_SYSTEM_ID", Value = 10000)]
 		MAX_MAIL_SYSTEM_ID = 10000,
-		// The names the serializers (006) use: each is set to the member with its wire number
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
 		Welfare = MAIL_SYSTEM_INVALID,
 		Union_member_constribute = MAIL_SYSTEM_GUILD,
 		Propgation = MAIL_SYSTEM_ARENA,
