@@ -298,7 +298,7 @@ namespace DorneLix.Network
                         // GetEncryptType returned.
                         if (null == shareKey)
                         {
-                            encrypt = EncryptType.encrypt_fixres_key;
+                            encrypt = EncryptType.Fixed;
                         }
                         packet_info.PacketBytes = packet_info.KeepAlive ? null : codec_.Encode(message, packet_info.Seq, encrypt,shareKey);
                         send_queue_.Enqueue(packet_info);
