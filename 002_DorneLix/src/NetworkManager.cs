@@ -64,7 +64,7 @@ namespace DorneLix.Network
         /// <summary>
         /// Seconds without any packet after which the server has dropped this client; 0 is never.
         /// </summary>
-        public uint kickTimeout;
+        public int kickTimeout;
         public int execute_per_frame = int.MaxValue;
 
         private int reconnect_times_;
@@ -203,7 +203,6 @@ namespace DorneLix.Network
                 if (pair.Value.isCancel)
                 {
                     var cancel = new MSG_CS_DiamondStoreBuyCancel();
-                    cancel.id = pair.Value.receiptID;
                     cancel.cp_order_id = pair.Key;
                     SendMessage(cancel, false);
                 }

@@ -9,9 +9,10 @@ namespace DorneLix.Network {
 /// <summary>
 /// On the login server: logs the account in, agrees on the share key (Diffie-Hellman over the
 /// p, g and public x of MSG_SC_Login), lets the player pick a zone from MSG_SC_PublicY and asks
-/// MSG_CS_Dispatch for its game server, which ConnectState then opens.
+/// MSG_CS_Dispatch for its game server, which ConnectState then opens. The state itself waits
+/// for each reply, so its requests are sent without the reply wait of Connection.
 /// </summary>
-internal sealed class LoginState : NetState {
+public sealed class LoginState : NetState {
 	/// <summary>
 	/// The login server; UpdateRes sets it from the server list.
 	/// </summary>
@@ -70,7 +71,7 @@ internal sealed class LoginState : NetState {
 		m.login_info.os_type = SDKManager.Instance.GetOSType ();
 		m.login_info.client_version = ManifestManager.Instance.VersionStr;
 		m.login_info.device_token = DeviceInfoManager.Instance.GetDeviceToken ();
-		connection.Send (m);
+		connection.Send (m, false);
 	}
 
 	private int Handle_MSG_SC_Login (MSG_SC_Login message) {
@@ -98,7 +99,7 @@ internal sealed class LoginState : NetState {
 
 		var m = new MSG_CS_PublicY ();
 		m.public_y = BigInteger.ModPow (g, y, p).ToByteArray (true, true);
-		connection.Send (m);
+		connection.Send (m, false);
 		return 0;
 	}
 
@@ -129,7 +130,7 @@ internal sealed class LoginState : NetState {
 		var m = new MSG_CS_Dispatch ();
 		m.part_id = part_id;
 		net_status = NetworkManager.Status.DISPATCH;
-		connection.Send (m);
+		connection.Send (m, false);
 	}
 
 	private int Handle_MSG_SC_Dispatch (MSG_SC_Dispatch message) {
