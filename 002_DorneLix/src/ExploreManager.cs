@@ -1,10 +1,4 @@
-using sdata;
-using ifchannel;
-using ifbridge.define;
-using game.network;
-using game.login;
 using table;
-using data_server;
 
 using UnityEngine;
 using UnityEngine.SocialPlatforms;

@@ -4,7 +4,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using GenerateIdentifierCode;
 using DorneLix.Table;
 using DorneLix.Adam;
 using DorneLix.UI;

@@ -8,7 +8,6 @@ using table;
 using DorneLix.Adam;
 using proto;
 using DorneLix.UI;
-using DorneLix.AudioEffect;
 using System.Text;
 
 namespace DorneLix

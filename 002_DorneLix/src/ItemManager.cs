@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using protodef;
 using proto;
 using DorneLix.UI;
 using table;
-using Atlas;
 using DorneLix.Adam;
 using DorneLix.Network;
 using DorneLix.TableMetaInfo;

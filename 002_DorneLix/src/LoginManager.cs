@@ -9,10 +9,8 @@ namespace DorneLix{
     using DorneLix.Scene;
     using table;
     using disk_data;
-    using DorneLix.Data;
     using DorneLix.Util;
     using proto;
-    using RelationSystem;
 
     public class LoginManager
     {

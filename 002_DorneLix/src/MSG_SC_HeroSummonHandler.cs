@@ -3,7 +3,6 @@ using proto;
 using DorneLix;
 using DorneLix.Interact;
 using DorneLix.UI;
-using DorneLix.Audio;
 
 namespace DorneLix .Network 
 {

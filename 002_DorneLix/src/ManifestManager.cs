@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Security.Cryptography;
 using System;
 using System.Text;
-using DorneLix.Data;
 using DorneLix.Util;
 using System.Collections.Generic;
 using System.Collections;

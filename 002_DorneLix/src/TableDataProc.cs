@@ -2,15 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DorneLix.TableMetaInfo;
-using DorneLix.Data;
-using DorneLix.Char;
-using DorneLix.Net;
 using proto;
-using DorneLix.Serializer;
-using DorneLix.DataSerializer;
 using UnityEngine;
 using RAIN.Utility;
-using DorneLix.Effect;
 using RAIN.Serialization;
 
 namespace DorneLix

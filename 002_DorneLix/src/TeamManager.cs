@@ -7,7 +7,6 @@ using DorneLix.Table;
 using DorneLix.Locale;
 using DorneLix.UI;
 using DorneLix.Util;
-using Atlas;
 
 namespace DorneLix
 {

@@ -5,9 +5,7 @@ using DorneLix.UI;
 using UnityEngine;
 using DorneLix;
 using DorneLix.Table;
-using Atlas;
 using System;
-using DorneLix.Comm;
 
 namespace DorneLix
 {

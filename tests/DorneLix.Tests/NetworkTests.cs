@@ -152,7 +152,7 @@ public class NetworkTests : IDisposable
         var g = new BigInteger(5);
         var x_secret = new BigInteger(123456789012345);
         var login = new MSG_SC_Login();
-        login.ret = default(ErrorCode);
+        login.ret = ErrorCode.ERR_SUCCESS;
         login.account = "gs-account";
         login.server_encrypt = true;
         login.p = p.ToByteArray(true, true);
@@ -168,6 +168,7 @@ public class NetworkTests : IDisposable
         Assert.Equal("gs-account", LoginManager.Instance.GSNewAccount);
 
         var dispatch = new MSG_SC_Dispatch();
+        dispatch.ret = ErrorCode.ERR_SUCCESS;
         dispatch.guid = 42;
         var gs = new SockConnectInfo();
         gs.host = "127.0.0.1";

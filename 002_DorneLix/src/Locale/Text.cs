@@ -1,5 +1,4 @@
 using UnityEngine;
-using DorneLix.Data;
 
 namespace DorneLix.Locale
 {

@@ -2,7 +2,6 @@ using proto;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.Locale;
-using DorneLix.Data;
 namespace DorneLix.Network
 {
 	[MessageHandlerAttribute(typeof(MSG_SC_ArenaOpen))]

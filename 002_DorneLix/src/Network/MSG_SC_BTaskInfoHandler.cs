@@ -1,5 +1,4 @@
 using UnityEngine;
-using DorneLix.Data;
 using DorneLix.Scene;
 using DorneLix.Table;
 using DorneLix.UI;

@@ -1,9 +1,7 @@
 using proto;
 using DorneLix;
 using DorneLix.UI;
-using Invasion.BI;
 using DorneLix.Adam;
-using DorneLix.Data;
 using DorneLix.Scene;
 using DorneLix.Table;
 

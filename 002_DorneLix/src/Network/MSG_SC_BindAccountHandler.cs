@@ -2,7 +2,6 @@ using proto;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.Locale;
-using DorneLix.Data;
 using DorneLix.Adam;
 using DorneLix.Table;
 

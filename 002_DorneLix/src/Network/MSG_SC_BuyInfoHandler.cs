@@ -1,6 +1,5 @@
 using proto;
 using DorneLix;
-using DorneLix.Data;
 using DorneLix.Adam;
 using DorneLix.UI;
 using DorneLix.Locale;

@@ -1,11 +1,9 @@
 using UnityEngine;
-using DorneLix.Data;
 using DorneLix.Table;
 using DorneLix.Adam;
 using DorneLix.UI;
 using DorneLix.Locale;
 using proto;
-using DorneLix.UI.Chat;
 using DorneLix.Scene;
 using DorneLix.Interact;
 

@@ -1,6 +1,5 @@
 using proto;
 using DorneLix;
-using DorneLix.Data;
 using DorneLix.UI;
 using DorneLix.Adam;
 using DorneLix.Table;

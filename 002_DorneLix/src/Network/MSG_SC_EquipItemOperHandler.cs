@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.Network;
-using DorneLix.Preferences;
-using DorneLix.SDK;
 using DorneLix.Table;
 using DorneLix.Scene;
 using DorneLix.Locale;

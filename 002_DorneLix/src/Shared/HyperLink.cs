@@ -1,9 +1,7 @@
 using UnityEngine;
-using DorneLix.Battle;
 using DorneLix.UI;
 using DorneLix;
 using DorneLix.Adam;
-using DorneLix.GameData;
 using DorneLix.Locale;
 
 
