@@ -183,6 +183,27 @@ public class NetworkTests : IDisposable
     }
 
     [Fact]
+    public void Dispatcher_HandsBasicUserInfoToItsHandler_WhichUpdatesBasicUserManager()
+    {
+        manager_.netState = new OpenState();
+        GlobalVars.Instance = new GameObject("MainRoot").AddComponent<GlobalVars>();
+        BasicUserManager.Instance.CleanUp();
+        Connect();
+
+        var friend = new BasicUserInfo();
+        friend.type = BasicUserInfoType.BUIT_FRIEND;
+        friend.guid = 77;
+        friend.name = "friend-77";
+        friend.guild_name = "guild";
+        var message = new MSG_SC_BasicUserInfo();
+        message.info.Add(friend);
+        ServerSend(codec_.Encode(message, 0, EncryptType.Fixed, null));
+
+        Assert.True(RunFramesUntil(() => BasicUserManager.Instance.GetBasicUser(77) != null));
+        Assert.Equal("friend-77", BasicUserManager.Instance.GetBasicUser(BasicUserInfoType.BUIT_FRIEND, 77).name);
+    }
+
+    [Fact]
     public void Codec_UnknownCommandIsConsumedWhole_SoTheNextFrameStillDecodes()
     {
         manager_.netState = new OpenState();
