@@ -1,5 +1,6 @@
 using System;
 using RAIN.Utility;
+using Random = System.Random;
 
 namespace DorneLix.Adam {
 	/// <summary>
