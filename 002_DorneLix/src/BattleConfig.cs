@@ -44,7 +44,7 @@ namespace DorneLix
         public byte starFlag;
         public bool isFirstFinish;
 
-		public DorneLix.Evteno.BattleEvents.EventNode.OnResultChanged onBattleEnd;
+		public DorneLix.Adam.BattleEvents.EventNode.OnResultChanged onBattleEnd;
 
         /// <summary>
         /// Defaults for these timing fields apply only when message.config is null.
@@ -67,7 +67,7 @@ namespace DorneLix
         public StageBattleParam.InfiniteCache infiniteCache = null;
         public StageBattleParam.WorldBossCache worldBossCache = null;
 
-        public static BattleConfig Create( proto.MSG_SC_StartBattle message, DorneLix.Evteno.BattleEvents.EventNode.OnResultChanged onBattleEnd = null )
+        public static BattleConfig Create( proto.MSG_SC_StartBattle message, DorneLix.Adam.BattleEvents.EventNode.OnResultChanged onBattleEnd = null )
         {
             var obj = new BattleConfig();
 

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Collections;
 using UnityEngine;
-using StopWatch;
+using static StopWatch;
 
 using DorneLix.Adam.BattleGameplayNS;
 

@@ -4,6 +4,7 @@ namespace DorneLix.Adam
 	using table;
 	using proto;
 	using DorneLix.UI;
+	using FloatingText = DorneLix.UI.FloatingText;
 
 	/// <summary>
 	/// Damage taken by this object. attr/status belong to the victim, and e.ctx is the attacker.

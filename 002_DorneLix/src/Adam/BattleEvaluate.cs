@@ -26,6 +26,8 @@ namespace DorneLix.Adam
         /// </summary>
         public abstract bool conditionMet { get; }
 
+        public virtual string desc { get { return DorneLix.Table.StringTable.getValue(record.desc); } }
+
         public virtual void Start()
         {
         }

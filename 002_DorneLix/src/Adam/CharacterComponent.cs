@@ -1,5 +1,6 @@
 using DorneLix.UI;
 using System;
+using Attribute = System.Attribute;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Text.RegularExpressions;

@@ -1,8 +1,8 @@
-using DorneLix.Evteno.SkillEffect;
+using DorneLix.Adam.SkillEffect;
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
     public static class ApplyEffect
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
-using DorneLix.Evteno;
+using DorneLix.Adam;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
 	/// <summary>
 	/// Follows the hero camera each frame so battle sound is heard from the camera position. While

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
     /// <summary>
     /// Tracks each player's connection state, the host, server and host lag, and pausing. Loss of

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
     /// <summary>
     /// Auto-battle flag with a stack for temporary pauses. The stage-battle choice persists on disk

@@ -2,7 +2,7 @@ using proto;
 using table;
 using UnityEngine;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
 	/// <summary>
 	/// Base for one battle rating rule. Subclasses report whether it is met and may add statistics.

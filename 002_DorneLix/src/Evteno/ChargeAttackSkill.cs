@@ -1,8 +1,8 @@
 using System;
-using DorneLix.Evteno.Motion;
+using DorneLix.Adam.Motion;
 using UnityEngine;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
     public class ChargeAttackSkill : Skill
     {

@@ -1,7 +1,7 @@
-using DorneLix.Evteno.Motion;
+using DorneLix.Adam.Motion;
 using UnityEngine;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
 
     public class ComboSkill : Skill

@@ -1,4 +1,4 @@
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
 	using System;
 	using System.Collections.Generic;

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DorneLix.Evteno.XInput;
+using DorneLix.Adam.XInput;
 using System;
 using DorneLix.Equip;
 using System.Linq;
 
-namespace DorneLix.Evteno {
+namespace DorneLix.Adam {
 
     /// <summary>
     /// Records input and transform snapshots per fixed frame in Sample state and compares a later

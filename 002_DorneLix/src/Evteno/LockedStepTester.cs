@@ -2,9 +2,9 @@ using UnityEngine;
 using System.Collections;
 using Lidgren.Network;
 using System;
-using DorneLix.Evteno.XInput;
+using DorneLix.Adam.XInput;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
     /// <summary>
     /// Test client that connects to a locked-step server over Lidgren and routes input through the

@@ -1,4 +1,4 @@
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
     public enum PlayerAI
     {

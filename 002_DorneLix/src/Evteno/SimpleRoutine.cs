@@ -1,9 +1,9 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using DorneLix.Evteno.CommunicationSystem;
+using DorneLix.Adam.CommunicationSystem;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
     /// <summary>
     /// State for one routine. Timeout counts down in fixed-frame seconds, and waitForRoutine blocks

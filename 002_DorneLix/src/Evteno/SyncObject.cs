@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using DorneLix;
-using DorneLix.Evteno;
+using DorneLix.Adam;
 using DorneLix.Network;
-using DorneLix.Evteno.Sync;
-using DorneLix.Evteno.CommunicationSystem;
-using DorneLix.Evteno.XAnim;
+using DorneLix.Adam.Sync;
+using DorneLix.Adam.CommunicationSystem;
+using DorneLix.Adam.XAnim;
 using LionFramework;
 
 using LionFramework.Event;
@@ -16,7 +16,7 @@ using UnityEngine;
 
 using proto;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
 
     /// <summary>
@@ -63,7 +63,7 @@ namespace DorneLix.Evteno
 
             // Registration throws if a live object already holds this id. Negative ids are not
             // registered.
-            DorneLix.Evteno.SyncObjectSystem.Instance.Add(this);
+            DorneLix.Adam.SyncObjectSystem.Instance.Add(this);
 
         }
 
@@ -71,7 +71,7 @@ namespace DorneLix.Evteno
         {
             // Unregisters by the current id before resetting it to -1, so this call must come
             // first.
-            DorneLix.Evteno.SyncObjectSystem.Instance.Remove(id);
+            DorneLix.Adam.SyncObjectSystem.Instance.Remove(id);
 
             id = -1;
             isMasterObject = false;

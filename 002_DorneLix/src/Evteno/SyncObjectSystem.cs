@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
 using DorneLix;
-using DorneLix.Evteno;
+using DorneLix.Adam;
 using DorneLix.Network;
-using DorneLix.Evteno.Sync;
-using DorneLix.Evteno.CommunicationSystem;
-using DorneLix.Evteno.SceneWidgets;
-using DorneLix.Evteno.XAnim;
+using DorneLix.Adam.Sync;
+using DorneLix.Adam.CommunicationSystem;
+using DorneLix.Adam.SceneWidgets;
+using DorneLix.Adam.XAnim;
 using LionFramework;
 
 using LionFramework.Event;
@@ -14,7 +14,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using UnityEngine;
 
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
 
     /// <summary>

@@ -1,11 +1,11 @@
 using DorneLix;
-using DorneLix.Evteno;
-using DorneLix.Evteno.XInput;
+using DorneLix.Adam;
+using DorneLix.Adam.XInput;
 using DorneLix.Interact;
 using UnityEngine;
 
 using System.Collections.Generic;
-namespace DorneLix.Evteno
+namespace DorneLix.Adam
 {
     /// <summary>
     /// Base for the fixed-frame updater. The static helpers forward to Instance, so Creat must run

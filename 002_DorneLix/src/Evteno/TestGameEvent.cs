@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 using System.Text;
 
-namespace DorneLix.Evteno {
+namespace DorneLix.Adam {
     /// <summary>
     /// Editor harness run from the component's context menu. A failed check shows up as an "Assert"
     /// error in the log.

@@ -13,6 +13,7 @@ using DorneLix.Adam;
 using DorneLix.Adam.XInput;
 using DorneLix.Interact.Utilities;
 using DorneLix.Adam.Preload;
+using Blackboard = DorneLix.Adam.Preload.Blackboard;
 using PathologicalGames;
 using proto;
 using table;

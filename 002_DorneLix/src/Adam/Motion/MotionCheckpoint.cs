@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DorneLix.Adam.Character;
+using static DorneLix.Adam.Character;
 using DorneLix.Adam.Animation;
 using DorneLix.Adam.XMotion;
 

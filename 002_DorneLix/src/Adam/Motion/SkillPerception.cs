@@ -3,7 +3,7 @@ using UnityEngine;
 using SLua;
 using DorneLix.Util;
 using DorneLix.Adam.RW;
-using DorneLix.Adam.Skill;
+using static DorneLix.Adam.Skill;
 using DorneLix.Adam.TargetComparer;
 using table;
 

@@ -3,7 +3,7 @@ using SLua;
 using DorneLix.Util;
 using System.Collections.Generic;
 using DorneLix.Adam.RW;
-using DorneLix.Adam.Skill;
+using static DorneLix.Adam.Skill;
 using table;
 
 namespace DorneLix.Adam.Motion {

@@ -5,7 +5,7 @@ using UnityEngine;
 using proto;
 using ProtoBuf;
 using DorneLix.Adam.Sync;
-using DorneLix.Adam.Sync.Stub;
+using static DorneLix.Adam.Sync.Stub;
 using DorneLix.Util;
 
 namespace DorneLix.Adam.SceneWidgets

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DorneLix.Adam.Character;
+using static DorneLix.Adam.Character;
 
 namespace DorneLix.Adam.XInput
 {

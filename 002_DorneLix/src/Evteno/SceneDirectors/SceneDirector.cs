@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using DorneLix.Evteno.XInput;
+using DorneLix.Adam.XInput;
 using DorneLix.UI;
 using DorneLix.UI.Battle;
 
@@ -10,7 +10,7 @@ using Random = UnityEngine.Random;
 
 using sm = DorneLix.StringManager;
 
-namespace DorneLix.Evteno.SceneDirectors {
+namespace DorneLix.Adam.SceneDirectors {
 
 /// <summary>
 /// Plays queued Directors one at a time. A single Constraint spans the whole queue, so status bars
@@ -428,4 +428,4 @@ public class SceneDirector : MonoBehaviour {
         return director;
     } // End of CreateDirector
 } // End of SceneDirector
-} // End of namespace DorneLix.Evteno.SceneDirectors
+} // End of namespace DorneLix.Adam.SceneDirectors

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace DorneLix.Evteno.SceneDirectors {
+namespace DorneLix.Adam.SceneDirectors {
 /// <summary>
 /// Inspector data pairing a region with animation names, exposed through
 /// SceneDirector.regionConfig.

@@ -4,7 +4,7 @@ using UI = DorneLix.UI;
 
 using BM = DorneLix.SkillGuideBinding;
 
-namespace DorneLix.Evteno.SceneDirectors {
+namespace DorneLix.Adam.SceneDirectors {
 public class ShowBoss : SceneDirector.Director {
 
     [System.Serializable]
@@ -64,4 +64,4 @@ public class ShowBoss : SceneDirector.Director {
         ToggleBattlePanel(true);
     }
 } // End of ShowBoss
-} // End of namespace DorneLix.Evteno.SceneDirectors
+} // End of namespace DorneLix.Adam.SceneDirectors

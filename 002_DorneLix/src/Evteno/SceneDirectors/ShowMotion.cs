@@ -1,4 +1,4 @@
-using DorneLix.Evteno.XInput;
+using DorneLix.Adam.XInput;
 
 using System.Collections;
 using UnityEngine;
@@ -6,7 +6,7 @@ using UI = DorneLix.UI;
 
 using BM = DorneLix.SkillGuideBinding;
 
-namespace DorneLix.Evteno.SceneDirectors {
+namespace DorneLix.Adam.SceneDirectors {
 using Random = SRand;
 
 /// <summary>
@@ -211,4 +211,4 @@ public class ShowMotion : SceneDirector.Director {
         return Quaternion.Euler(eulerAngles);
     }
 } // End of ShowMotion
-} // End of namespace DorneLix.Evteno.SceneDirectors
+} // End of namespace DorneLix.Adam.SceneDirectors

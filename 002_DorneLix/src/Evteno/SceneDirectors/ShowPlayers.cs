@@ -4,7 +4,7 @@ using UI = DorneLix.UI;
 
 using BM = DorneLix.SkillGuideBinding;
 
-namespace DorneLix.Evteno.SceneDirectors {
+namespace DorneLix.Adam.SceneDirectors {
 public class ShowPlayers : SceneDirector.Director {
     [System.Serializable]
     public class Config {
@@ -41,4 +41,4 @@ public class ShowPlayers : SceneDirector.Director {
         }
     } // End of Play
 } // End of ShowPlayers
-} // End of namespace DorneLix.Evteno.SceneDirectors
+} // End of namespace DorneLix.Adam.SceneDirectors

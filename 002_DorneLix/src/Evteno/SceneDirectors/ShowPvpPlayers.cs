@@ -5,7 +5,7 @@ using UI = DorneLix.UI;
 
 using BM = DorneLix.SkillGuideBinding;
 
-namespace DorneLix.Evteno.SceneDirectors {
+namespace DorneLix.Adam.SceneDirectors {
 public class ShowPvpPlayers : SceneDirector.Director {
     [System.Serializable]
     public class Seq {
@@ -142,4 +142,4 @@ public class ShowPvpPlayers : SceneDirector.Director {
         }
     } // End of ShowHeroSequentially
 } // End of ShowPvpPlayers
-} // End of namespace DorneLix.Evteno.SceneDirectors
+} // End of namespace DorneLix.Adam.SceneDirectors

@@ -4,7 +4,7 @@ using UI = DorneLix.UI;
 using sm = DorneLix.StringManager;
 using BM = DorneLix.SkillGuideBinding;
 
-namespace DorneLix.Evteno.SceneDirectors {
+namespace DorneLix.Adam.SceneDirectors {
 public class ShowStory : SceneDirector.Director {
     int mStoryId;
     bool mSetPeace;
@@ -39,4 +39,4 @@ public class ShowStory : SceneDirector.Director {
         BattleTimeManager.Instance.pauseTimers = false;
     }
 } // End of ShowStory
-} // End of namespace DorneLix.Evteno.SceneDirectors
+} // End of namespace DorneLix.Adam.SceneDirectors

@@ -1,6 +1,6 @@
-namespace DorneLix.Evteno.SceneWidgets
+namespace DorneLix.Adam.SceneWidgets
 {
-    using DorneLix.Evteno.SceneDirectors;
+    using DorneLix.Adam.SceneDirectors;
     using ProtoBuf;
     using telrelor;
     using System;

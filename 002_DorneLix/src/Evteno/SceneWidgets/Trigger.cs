@@ -1,4 +1,4 @@
-namespace DorneLix.Evteno.SceneWidgets
+namespace DorneLix.Adam.SceneWidgets
 {
     using ProtoBuf;
     using telrelor;

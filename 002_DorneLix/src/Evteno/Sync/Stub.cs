@@ -1,7 +1,7 @@
 using System;
 using ProtoBuf;
 
-namespace DorneLix.Evteno.Sync
+namespace DorneLix.Adam.Sync
 {
     public static class Stub
     {

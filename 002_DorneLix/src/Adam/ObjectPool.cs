@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+
+namespace DorneLix
+{
+    /// <summary>
+    /// Marks a class whose instances are reused through an ObjectPool; Dispose resets one before
+    /// it goes back.
+    /// </summary>
+    public interface IPooling : IDisposable
+    {
+    }
+
+    public abstract class ObjectPool
+    {
+        public abstract void Clear();
+    }
+
+    /// <summary>
+    /// Keeps freed instances of T for reuse. AllocT hands out a kept one or a new one; Dealloc
+    /// disposes it and keeps it.
+    /// </summary>
+    public class ObjectPool<T> : ObjectPool where T : class, IPooling, new()
+    {
+        private Stack<T> mFree;
+
+        public ObjectPool(int capacity)
+        {
+            mFree = new Stack<T>(capacity);
+            for (int i = 0; i < capacity; ++i)
+            {
+                mFree.Push(new T());
+            }
+        }
+
+        public int count { get { return mFree.Count; } }
+
+        public T AllocT()
+        {
+            return mFree.Count > 0 ? mFree.Pop() : new T();
+        }
+
+        public void Dealloc(T obj)
+        {
+            if (null == obj)
+            {
+                return;
+            }
+            obj.Dispose();
+            mFree.Push(obj);
+        }
+
+        public override void Clear()
+        {
+            mFree.Clear();
+        }
+    }
+
+    /// <summary>
+    /// Holds one pool per pooled type.
+    /// </summary>
+    public class ObjectPoolManager
+    {
+        public static readonly ObjectPoolManager Instance = new ObjectPoolManager();
+
+        private Dictionary<Type, ObjectPool> mPools = new Dictionary<Type, ObjectPool>();
+
+        /// <summary>
+        /// A type already pooled keeps its pool; capacity instances are made up front otherwise.
+        /// </summary>
+        public ObjectPool<T> AddPool<T>(int capacity) where T : class, IPooling, new()
+        {
+            ObjectPool pool;
+            if (!mPools.TryGetValue(typeof(T), out pool))
+            {
+                pool = new ObjectPool<T>(capacity);
+                mPools.Add(typeof(T), pool);
+            }
+            return (ObjectPool<T>)pool;
+        }
+
+        /// <summary>
+        /// Drops the kept instances; the pools stay registered and fill again as objects come back.
+        /// </summary>
+        public void Clear()
+        {
+            foreach (var pool in mPools.Values)
+            {
+                pool.Clear();
+            }
+        }
+    }
+}
