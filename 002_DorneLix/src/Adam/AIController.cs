@@ -1,6 +1,5 @@
 namespace DorneLix.Adam
 {
-	using Motion = DorneLix.Adam.Motion;
 
 	/// <summary>
 	/// Runs the character's AI at most once every framesBetweenUpdate + 1 fixed ticks.

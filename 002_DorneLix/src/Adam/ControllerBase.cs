@@ -1,7 +1,6 @@
 namespace DorneLix.Adam
 {
 	using System;
-	using Motion = DorneLix.Adam.Motion;
 
 	/// <summary>
 	/// Base for player and AI controllers. Every accessor goes through controllerSystem, so they

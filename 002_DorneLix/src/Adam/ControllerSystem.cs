@@ -3,7 +3,6 @@ namespace DorneLix.Adam
 	using System;
 	using System.Collections.Generic;
 	using UnityEngine;
-	using Motion = DorneLix.Adam.Motion;
 
 	/// <summary>
 	/// Per-tick input. Num means no motion requested, and skillKey -1 means no skill.

@@ -41,7 +41,7 @@ namespace DorneLix.Adam.BattleEvents
                 return BattleResult.None;
             }
             
-            return cache.is_last_kill ? BattleResult.Victory : BattleResult.Failed;
+            return cache.is_last_kill ? BattleResult.Victory : BattleResult.Failure;
         }
     }
 }
