@@ -162,7 +162,7 @@ namespace PathologicalGames
                 return;
             }
             pool.despawned.Add(instance);
-            Broadcast(instance, "OnDespawned");
+            instance.BroadcastMessage("OnDespawned", null, SendMessageOptions.DontRequireReceiver);
             instance.gameObject.SetActive(false);
         }
 
@@ -198,7 +198,7 @@ namespace PathologicalGames
             pool.spawned.Add(t);
             t.parent = null != parent ? parent : transform;
             t.gameObject.SetActive(true);
-            Broadcast(t, "OnSpawned");
+            t.BroadcastMessage("OnSpawned", null, SendMessageOptions.DontRequireReceiver);
             return t;
         }
 
@@ -208,19 +208,6 @@ namespace PathologicalGames
             t.name = pool.name;
             t.parent = transform;
             return t;
-        }
-
-        /// <summary>Calls the instance's (and its children's) scripts' method of that name, where they have one.</summary>
-        static void Broadcast(Transform instance, string method)
-        {
-            foreach (MonoBehaviour b in instance.GetComponentsInChildren<MonoBehaviour>(true))
-            {
-                System.Reflection.MethodInfo m = b.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, System.Type.EmptyTypes, null);
-                if (null != m)
-                {
-                    m.Invoke(b, null);
-                }
-            }
         }
 
         PrefabPool Find(Transform instance)
