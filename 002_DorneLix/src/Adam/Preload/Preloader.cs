@@ -11,7 +11,6 @@ using MotionChainRigEvent = DorneLix.Adam.SceneWidgets.Rig.Event;
 using DorneLix.Adam.SkillEffect;
 using DorneLix.Data;
 using DorneLix.Network;
-using telrelor = DorneLix.CsProto.SceneWidget;
 using DorneLix.Util;
 using DorneLix.Session;
 using DorneLix.UI;
