@@ -58,6 +58,9 @@ namespace DorneLix.Adam
 		HP,
 		SP,
 		END,
+
+		Hp = HP,
+		Num = END,
 	}
 
 	/// <summary>
