@@ -26,6 +26,8 @@ namespace UnityEngine
 
         public T[] GetComponents<T>() { return go.GetComponents<T>(); }
 
+        public void GetComponents<T>(List<T> results) { go.GetComponents(results); }
+
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(false); }
 
         public T GetComponentInChildren<T>(bool includeInactive) { return go.GetComponentInChildren<T>(includeInactive); }

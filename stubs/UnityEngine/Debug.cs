@@ -16,6 +16,7 @@ namespace UnityEngine
             Console.Error.WriteLine("Exception: " + exception);
             Application.RaiseLog(exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? "", LogType.Exception);
         }
+        public static void LogException(Exception exception, Object context) { LogException(exception); }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
         public static void Break() { }
     }

@@ -80,6 +80,18 @@ namespace UnityEngine
             return c;
         }
 
+        /// <summary>The older call by class name (a Component type of that name in the loaded assemblies).</summary>
+        public Component AddComponent(string className)
+        {
+            Type type = Resources.FindType(className);
+            if (type == null)
+            {
+                Debug.LogError("AddComponent asking for invalid class name '" + className + "'");
+                return null;
+            }
+            return AddComponent(type);
+        }
+
         public Component GetComponent(Type type)
         {
             foreach (Component c in components)
@@ -92,6 +104,12 @@ namespace UnityEngine
         public Component[] GetComponents(Type type) { return components.FindAll(type.IsInstanceOfType).ToArray(); }
 
         public T[] GetComponents<T>() { return Array.ConvertAll(GetComponents(typeof(T)), c => (T)(object)c); }
+
+        public void GetComponents<T>(List<T> results)
+        {
+            results.Clear();
+            results.AddRange(GetComponents<T>());
+        }
 
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 

@@ -211,7 +211,7 @@ namespace UnityEngine
             return items;
         }
 
-        static Type FindType(string name)
+        internal static Type FindType(string name)
         {
             if (types.TryGetValue(name, out Type found)) return found;
             Assembly[] assemblies = AppDomain.CurrentDomain.GetAssemblies();
