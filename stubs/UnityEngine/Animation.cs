@@ -258,7 +258,7 @@ namespace UnityEngine
         }
     }
 
-    public partial class Animation : Behaviour, IEnumerable, EngineLoop.ITicked
+    public partial class Animation : Behaviour, IEnumerable, EngineLoop.ITicked, EngineLoop.ICopied
     {
         readonly List<AnimationState> states = new List<AnimationState>();
         readonly List<AnimationState> queued = new List<AnimationState>();
@@ -278,7 +278,31 @@ namespace UnityEngine
             set
             {
                 clipValue = value;
-                if (value != null && this[value.name] == null) AddClip(value, value.name);
+                if (value == null) return;
+                if (this[value.name] == null || this[value.name].clip != value) AddClip(value, value.name);
+            }
+        }
+
+        // What the serialized component lists (prefab text: clips=a:1|b:2); each clip becomes a state of its name.
+        AnimationClip[] clips
+        {
+            get { return states.ConvertAll(s => s.clip).ToArray(); }
+            set
+            {
+                foreach (AnimationClip c in value ?? new AnimationClip[0])
+                    if (c != null) AddClip(c, c.name);
+            }
+        }
+
+        void EngineLoop.ICopied.CopyFrom(Component source)
+        {
+            foreach (AnimationState s in ((Animation)source).states)
+            {
+                AddClip(s.clip, s.name);
+                AnimationState copy = this[s.name];
+                copy.speed = s.speed;
+                copy.layer = s.layer;
+                copy.wrapMode = s.wrapMode;
             }
         }
 

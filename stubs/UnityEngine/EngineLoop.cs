@@ -52,6 +52,12 @@ namespace UnityEngine
             void Tick(float deltaTime);
         }
 
+        /// <summary>An engine component whose state Instantiate copies itself (after the fields are copied).</summary>
+        internal interface ICopied
+        {
+            void CopyFrom(Component source);
+        }
+
         internal static void Track(ITicked component) { ticked.Add(component); }
 
         static void TickComponents(float deltaTime)
@@ -392,7 +398,11 @@ namespace UnityEngine
             GameObject clone = CloneTree(original, null, map);
             clone.name = original.name + "(Clone)";
             foreach (KeyValuePair<Object, Object> pair in map)
-                if (pair.Key is Component source && !(source is Transform)) CopyFields(source, pair.Value, map);
+                if (pair.Key is Component source && !(source is Transform))
+                {
+                    CopyFields(source, pair.Value, map);
+                    if (pair.Value is ICopied copied) copied.CopyFrom(source);
+                }
             Publish(clone);
             if (clone.activeInHierarchy) ActiveChanged(clone, true);
             return clone;

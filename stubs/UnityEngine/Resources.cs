@@ -1,6 +1,7 @@
 // Engine stand-in: UnityEngine.Resources, TextAsset, Texture and Texture2D. Resources.Load("a/b") reads the file
 // <EngineLoop.ResourcesPath>/a/b.<ext> once (later loads get the same object):
 //   .txt .bytes .json -> TextAsset        .png .jpg -> a blank Texture2D (art is not drawn)
+//   .ogg .wav .mp3    -> a silent AudioClip of length 0
 //   .prefab           -> a GameObject asset built from the text below (outside the scene: no Awake, not found by
 //                        Find); Instantiate makes live copies of it.     any other file, or none -> null
 //
@@ -12,6 +13,10 @@
 //                               name. Only the fields (or settable properties, any visibility) the code reads are given:
 //                               numbers, true/false, enum names, text, vectors/colours/rects as 1,2,3(,4), a GameObject
 //                               or component of this prefab as @path (null for none), arrays and Lists as a|b|c.
+//                               An art asset is a blank placeholder by name: name[:number[:WrapMode]] — a Material,
+//                               Texture (the number its width and height), Font, Shader, Mesh, Sprite, an AudioClip
+//                               (the number its length) or an AnimationClip (its length, and its wrap mode); in one
+//                               prefab one name is one asset. An Animation's clips: clips=idle:1:Loop|run:0.8 clip=idle
 // Example (Resources/Prefabs/Dialog.prefab, loaded by Resources.Load("Prefabs/Dialog")):
 //   go Dialog layer=5
 //   + UIPanel depth=3
@@ -32,6 +37,7 @@ namespace UnityEngine
     {
         internal static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
         static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
+        static readonly Dictionary<(Type, string), Object> placeholders = new Dictionary<(Type, string), Object>();
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
 
@@ -65,12 +71,13 @@ namespace UnityEngine
         static Object LoadFile(string path, string[] extensions = null)
         {
             string name = Path.GetFileName(path);
-            foreach (string ext in extensions ?? new[] { ".prefab", ".txt", ".bytes", ".json", ".png", ".jpg" })
+            foreach (string ext in extensions ?? new[] { ".prefab", ".txt", ".bytes", ".json", ".png", ".jpg", ".ogg", ".wav", ".mp3" })
             {
                 string file = Path.Combine(EngineLoop.ResourcesPath, path + ext);
                 if (!File.Exists(file)) continue;
                 if (ext == ".prefab") return BuildPrefab(file, File.ReadAllLines(file));
                 if (ext == ".png" || ext == ".jpg") return new Texture2D(2, 2) { name = name };
+                if (ext == ".ogg" || ext == ".wav" || ext == ".mp3") return new AudioClip { name = name };
                 return new TextAsset(File.ReadAllBytes(file)) { name = name };
             }
             return null;
@@ -82,6 +89,7 @@ namespace UnityEngine
             Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
             List<(object target, string setting, int line)> settings = new List<(object, string, int)>();
             GameObject root = null, current = null;
+            placeholders.Clear();
             for (int n = 1; n <= lines.Length; n++)
             {
                 string line = lines[n - 1].Trim();
@@ -170,6 +178,7 @@ namespace UnityEngine
             if (typeof(Object).IsAssignableFrom(type))
             {
                 if (text == "null") return null;
+                if (!text.StartsWith("@") && !typeof(Component).IsAssignableFrom(type) && type != typeof(GameObject)) return Placeholder(type, text);
                 if (!text.StartsWith("@") || !objects.TryGetValue(text.Substring(1), out GameObject go))
                     throw new FormatException("a reference is @path of an object above, not " + text);
                 return type.IsInstanceOfType(go) ? go : go.GetComponent(type) ?? throw new FormatException(text + " has no " + type.Name);
@@ -187,6 +196,28 @@ namespace UnityEngine
                 return new Rect(Get(0), Get(1), Get(2), Get(3));
             }
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>A blank art asset from name[:number[:WrapMode]]; within one prefab a name is one asset.</summary>
+        static Object Placeholder(Type type, string text)
+        {
+            string[] parts = text.Split(':');
+            string name = parts[0];
+            if (placeholders.TryGetValue((type, name), out Object made)) return made;
+            float number = parts.Length > 1 ? float.Parse(parts[1], CultureInfo.InvariantCulture) : 0f;
+            WrapMode wrap = parts.Length > 2 ? (WrapMode)Enum.Parse(typeof(WrapMode), parts[2], true) : WrapMode.Default;
+            Object asset;
+            if (type.IsAssignableFrom(typeof(AnimationClip))) asset = new AnimationClip { length = parts.Length > 1 ? number : 1f, wrapMode = wrap };
+            else if (type.IsAssignableFrom(typeof(AudioClip))) asset = new AudioClip { length = number };
+            else if (type.IsAssignableFrom(typeof(Texture2D))) asset = new Texture2D((int)Math.Max(number, 2f), (int)Math.Max(number, 2f));
+            else if (type.IsAssignableFrom(typeof(Material))) asset = new Material(Shader.Find("Diffuse"));
+            else if (type.IsAssignableFrom(typeof(Shader))) return Shader.Find(name);
+            else if (type.IsAssignableFrom(typeof(Font))) asset = new Font();
+            else if (type.IsAssignableFrom(typeof(Mesh))) asset = new Mesh();
+            else if (type.IsAssignableFrom(typeof(Sprite))) asset = Sprite.Create(new Texture2D(2, 2), new Rect(0f, 0f, 2f, 2f), new Vector2(0.5f, 0.5f));
+            else throw new FormatException("no placeholder " + type.Name + " for " + text + "; a reference is @path of an object above");
+            asset.name = name;
+            return placeholders[(type, name)] = asset;
         }
 
         static List<string> Split(string line)
