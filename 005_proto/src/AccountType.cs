@@ -342,6 +342,56 @@ namespace proto
         MOMO = AT_GUEST,
         NETEASE = AT_GOOGLE,
         NINIZHIBO = AT_FACEBOOK,
-        PAOPAO = AT_MAX
+        PAOPAO = AT_MAX,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name = @"AT_KUAIYOU", Value = 47)]
+        AT_KUAIYOU = 47,
+        [global::ProtoBuf.ProtoEnum(Name = @"AT_Oversea", Value = 48)]
+        AT_Oversea = 48,
+        [global::ProtoBuf.ProtoEnum(Name = @"AT_U9", Value = 49)]
+        AT_U9 = 49,
+        [global::ProtoBuf.ProtoEnum(Name = @"AT_User", Value = 50)]
+        AT_User = 50,
+        [global::ProtoBuf.ProtoEnum(Name = @"AT_YYH", Value = 51)]
+        AT_YYH = 51,
+        [global::ProtoBuf.ProtoEnum(Name = @"AccountType_9130", Value = 52)]
+        AccountType_9130 = 52,
+        [global::ProtoBuf.ProtoEnum(Name = @"AccountType_Elmero_SDK", Value = 53)]
+        AccountType_Elmero_SDK = 53,
+        [global::ProtoBuf.ProtoEnum(Name = @"AccountType_FWL_SDK", Value = 54)]
+        AccountType_FWL_SDK = 54,
+        [global::ProtoBuf.ProtoEnum(Name = @"AccountType_U8SDk", Value = 55)]
+        AccountType_U8SDk = 55,
+        [global::ProtoBuf.ProtoEnum(Name = @"AccountType_Wan853Sdk", Value = 56)]
+        AccountType_Wan853Sdk = 56,
+        [global::ProtoBuf.ProtoEnum(Name = @"AccountType_Xiuxian", Value = 57)]
+        AccountType_Xiuxian = 57,
+        [global::ProtoBuf.ProtoEnum(Name = @"NO_SDK", Value = 58)]
+        NO_SDK = 58,
+        [global::ProtoBuf.ProtoEnum(Name = @"OVERSEA_SERVERSIDE", Value = 59)]
+        OVERSEA_SERVERSIDE = 59,
+        [global::ProtoBuf.ProtoEnum(Name = @"WEB", Value = 60)]
+        WEB = 60,
+        AT_Guest = AT_GUEST,
+        OVERSEA_GUEST = AT_GUEST,
+        Guest = GUEST,
+        kGuest = GUEST,
+        OVERSEA_GOOGLE = ACCOUNT_GOOGLE,
+        OVERSEA_FACEBOOK = ACCOUNT_FACEBOOK,
+        FACEBOOK_ACCOUNT = ACCOUNT_FACEBOOK,
+        INVALID = AT_INVALID,
+        Null = AT_INVALID,
+        AccountType_NONE = AT_INVALID,
+        WECHAT = AT_WECHAT,
+        DEBUG = AT_TEST,
+        AccountType_Huawei_SDK = AT_HUAWEI,
+        AccountType_XYSDK = AT_XY,
+        AccountType_Baidu_Gfan_Sdk = AT_BAIDU,
+        AccountType_DORNELIX_SDK = AT_DORNELIX,
+        kDorneLixAccount = AT_DORNELIX,
+        kMileRaAccount = AT_MILERA,
+        kElmeroAccountSdk = AccountType_Elmero_SDK,
+        EMAIL = AccountType_Mail,
+        GCENTER = GAMECENTER
     }
 }

@@ -2390,7 +2390,12 @@ namespace proto
       [global::ProtoBuf.ProtoEnum(Name=@"JOIN", Value=0)]
       JOIN = 0,
       [global::ProtoBuf.ProtoEnum(Name=@"ADD_SUPPLY", Value=1)]
-      ADD_SUPPLY = 1
+      ADD_SUPPLY = 1,
+      // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+      [global::ProtoBuf.ProtoEnum(Name=@"MsgType_Mail", Value=2)]
+      MsgType_Mail = 2,
+      [global::ProtoBuf.ProtoEnum(Name=@"MsgType_Push", Value=3)]
+      MsgType_Push = 3
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -43,7 +43,25 @@ namespace proto
         NORMAL = PVE,
         TOWER = PVP,
         Normal = PVE,
-        MultiDefense = PVP
+        MultiDefense = PVP,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_TYPE_DEMO", Value=2)]
+        BATTLE_TYPE_DEMO = 2,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_OTHER", Value=3)]
+        BATTLE_OTHER = 3,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BT_WORLD_BOSS", Value=4)]
+        BT_WORLD_BOSS = 4,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"NOT_BATTLE", Value=5)]
+        NOT_BATTLE = 5,
+        BATTLE_TYPE_STAGE = PVE,
+        PveStage = PVE,
+        BT_PVE_DUNGEON = PVE,
+        Level = PVE,
+        BT_NORMAL = PVE,
+        BT_ARENA = PVP,
+        BT_Pvp = PVP,
+        PVP_MULTI = PVP,
+        kBattleOnlinePvp = PVP
     }
     
     /// <summary>
@@ -89,7 +107,18 @@ namespace proto
         BATTLE_CAMP_GUEST = PLAYER2,
         BATTLE_CAMP_ATTACKER_SUPPORT = PLAYER3,
         BATTLE_CAMP_DEFENDER_SUPPORT = MONSTER,
-        BATTLE_CAMP_GUEST_SUPPORT = TRAP
+        BATTLE_CAMP_GUEST_SUPPORT = TRAP,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BC_NEUTRAL", Value=6)]
+        BC_NEUTRAL = 6,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BC_HOSTILE", Value=7)]
+        BC_HOSTILE = 7,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"UP", Value=8)]
+        UP = 8,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"Unknown", Value=9)]
+        Unknown = 9,
+        kCampDefense = PLAYER1,
+        NEUTRAL = BC_NEUTRAL
     }
     
     /// <summary>
@@ -111,7 +140,11 @@ namespace proto
         // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         dead = BATTLE_SINGLE,
         connected = BATTLE_TEAM_2,
-        Run_away = BATTLE_TEAM_4
+        Run_away = BATTLE_TEAM_4,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BPCT_NONE", Value=3)]
+        BPCT_NONE = 3,
+        BattlePlayerCntTypeOne = BATTLE_SINGLE
     }
     
     /// <summary>
@@ -164,7 +197,21 @@ namespace proto
         BATTLE_VICTORY = BATTLE_RESULT_FAIL,
         BATTLE_DEFEAT = BATTLE_RESULT_VICTORY,
         BATTLE_UNENTERED = BATTLE_RESULT_CLOSE,
-        BATTLE_ABORTED = BATTLE_RESULT_UNAUTH
+        BATTLE_ABORTED = BATTLE_RESULT_UNAUTH,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_RESULT_ERROR", Value=4)]
+        BATTLE_RESULT_ERROR = 4,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"BATTLE_RESULT_OTHER_ERROR", Value=5)]
+        BATTLE_RESULT_OTHER_ERROR = 5,
+        BATTLE_RESULT_LOSE = BATTLE_RESULT_FAIL,
+        BRT_FAILED = BATTLE_RESULT_FAIL,
+        FAILURE = BATTLE_RESULT_FAIL,
+        LOSE = BATTLE_RESULT_FAIL,
+        BRT_VICTORY = BATTLE_RESULT_VICTORY,
+        VICTORY = BATTLE_RESULT_VICTORY,
+        RESULT = BATTLE_RESULT_VICTORY,
+        BattleResultSuccess = BATTLE_RESULT_VICTORY,
+        NONE = BATTLE_RESULT_INVALID
     }
     
     /// <summary>
@@ -269,7 +316,41 @@ namespace proto
         CHAT_TYPE_THEME = CHAT_SYSTEM,
         CHAT_TYPE_WEAPON = CHAT_UNION,
         CHAT_TYPE_SEAL = CHAT_TEAM,
-        CHAT_TYPE_AMAZING = CHAT_MAX
+        CHAT_TYPE_AMAZING = CHAT_MAX,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"Recruit", Value=6)]
+        Recruit = 6,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"CHAT_TYPE_TEMP_GROUP", Value=7)]
+        CHAT_TYPE_TEMP_GROUP = 7,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"CT_PROP", Value=8)]
+        CT_PROP = 8,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"CT_MICROPHONE", Value=9)]
+        CT_MICROPHONE = 9,
+        All = CHAT_WORLD,
+        CHATTYPE_WORLD = CHAT_WORLD,
+        WORLD_CHAT = CHAT_WORLD,
+        _CHAT_CHANNEL_WORLD = CHAT_WORLD,
+        CT_Common = CHAT_WORLD,
+        CHAT_TYPE_GLOBAL = CHAT_WORLD,
+        CHATTYPE_PRIVATE = CHAT_PRIVATE,
+        CHAT_TYPE_PRIVATE = CHAT_PRIVATE,
+        CT_PRIVATE = CHAT_PRIVATE,
+        CT_Private = CHAT_PRIVATE,
+        Chat_Private = CHAT_PRIVATE,
+        CHATTYPE_SYSTEM = CHAT_SYSTEM,
+        CT_System = CHAT_SYSTEM,
+        CHAT_BROAD = CHAT_SYSTEM,
+        CHATTYPE_GUILD = CHAT_UNION,
+        CT_GUILD = CHAT_UNION,
+        CT_Guild = CHAT_UNION,
+        ChatType_Guild = CHAT_UNION,
+        Guild = CHAT_UNION,
+        _CHAT_CHANNEL_GUILD = CHAT_UNION,
+        CHATTYPE_TEAM = CHAT_TEAM,
+        _CHAT_CHANNEL_TEAM = CHAT_TEAM,
+        CHATTYPE_MAX = CHAT_MAX,
+        CHATTYPE_INVALID = CHAT_INVALID,
+        ChatType_None = CHAT_INVALID
     }
     
 #if REPEAT_OF_006_PROTO // a repeat of proto.AwardSourceType: the built copy is 006_DorneLix/src/proto/AwardSourceType.cs, whose member names the serializers use
@@ -341,7 +422,30 @@ namespace proto
         ASF_ENABLE = 1,
         
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"ASF_FINISH", Value=2)]
-        ASF_FINISH = 2
+        ASF_FINISH = 2,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"TIME_LIMIT", Value=3)]
+        TIME_LIMIT = 3,
+        ACTIVITY_END_TIME = ASF_FINISH,
+        AS_FINISHED = ASF_FINISH,
+        Finished = ASF_FINISH,
+        ACT_STAGE_ON = ASF_ENABLE,
+        AOSF_OPEN = ASF_ENABLE,
+        AS_OPEN = ASF_ENABLE,
+        AS_START = ASF_ENABLE,
+        ActivityStateFlag_Validity = ASF_ENABLE,
+        Open = ASF_ENABLE,
+        Opening = ASF_ENABLE,
+        Progress = ASF_ENABLE,
+        ESF_STARTED = ASF_ENABLE,
+        ASF_NONE = ASF_DISABLE,
+        AS_DO_NOT_OPEN = ASF_DISABLE,
+        Close = ASF_DISABLE,
+        Closed = ASF_DISABLE,
+        NONE = ASF_DISABLE,
+        NotYet = ASF_DISABLE,
+        ESF_NOT_BEGIN = ASF_DISABLE,
+        VIRTUAL_CLOSE = ASF_DISABLE
     }
     
     /// <summary>
@@ -806,7 +910,22 @@ namespace proto
         BasicUserInfoType_NPC = BUIT_FRIEND,
         BasicUserInfoType_SERVER_ROBOT = BUIT_GUILD,
         BasicUserInfoType_SERVER_SELF = BUIT_TEAM,
-        BasicUserInfoType_SERVER_ARENA_ROBOT = BUIT_MAX
+        BasicUserInfoType_SERVER_ARENA_ROBOT = BUIT_MAX,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        BUIC_MAX_COUNT = BUIT_MAX,
+        BUIT_FRIEND_USER = BUIT_FRIEND,
+        BUIT_Friend = BUIT_FRIEND,
+        BUT_FRIEND_ENTRY = BUIT_FRIEND,
+        BASIC_INFO_TYPE_ACCOUNT = BUIT_OTHER,
+        BASIC_USER_FULL = BUIT_OTHER,
+        BASIC_USER_INFO_GENERAL = BUIT_OTHER,
+        BUIT_NORMAL = BUIT_OTHER,
+        INFO_SIMPLE = BUIT_OTHER,
+        BUT_WORD = BUIT_OTHER,
+        BUT_ZIPPED = BUIT_OTHER,
+        basic_user_type = BUIT_OTHER,
+        BUIT_HOME_DETAIL = BUIT_OTHER,
+        BASIC_USER_INFO_TYPE_NONE = BUIT_OTHER
     }
     
     /// <summary>
@@ -830,6 +949,18 @@ namespace proto
         DAT_DIAMOND = 2,
         DAT_FRIENDPOINT = 3,
         draw_normal = DrawType_1Draw,
-        draw_force_equip = DrawType_10Draw
+        draw_force_equip = DrawType_10Draw,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"HCC_TYPE_SPRNG", Value=4)]
+        HCC_TYPE_SPRNG = 4,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"HDT_EQUIPMENT", Value=5)]
+        HDT_EQUIPMENT = 5,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"HDT_NEW_HERO_POINT", Value=6)]
+        HDT_NEW_HERO_POINT = 6,
+        [global::ProtoBuf.ProtoEnumAttribute(Name=@"HDT_SOUL_POINT", Value=7)]
+        HDT_SOUL_POINT = 7,
+        Single = DrawType_1Draw,
+        Multi = DrawType_10Draw,
+        HCC_TYPE_GOLD_10 = DrawType_10Draw
     }
 }

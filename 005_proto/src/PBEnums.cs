@@ -32,7 +32,15 @@ namespace proto
         PART_UNOPEN = 7,
         PART_OPEN = 8,
         PART_NOTOPEN = 9,
-        PART_SOLDOUT = 10
+        PART_SOLDOUT = 10,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name=@"NEW", Value=11)]
+        NEW = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"controlled", Value=12)]
+        controlled = 12,
+        GOOD = PS_PART_WELL,
+        FULL = PS_PART_FULL,
+        MAINTAIN = PS_PART_FIX
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"PayType")]
@@ -250,7 +258,13 @@ namespace proto
         TJXUNQU = PT_GOOGLE,
         TONGBU = PT_DORNELIX,
         APPLEID = PT_MILERA,
-        FENGBEI = PT_MAX
+        FENGBEI = PT_MAX,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        IOS_IAP = PT_IAP,
+        PAY_MOLIBAO_APPSTORE_PAY = PT_IAP,
+        PAYT_GOOGLE_PAY = PT_GOOGLE,
+        PAY_GOOGLE_IAB = PT_GOOGLE,
+        PAY_MOLIBAO_GOOGLE_PAY = PT_GOOGLE
     }
     
     /// <summary>
@@ -298,7 +312,16 @@ namespace proto
         PraiseType_Player = PRAISE_FRIEND,
         PraiseType_Guild = PRAISE_WORLD_CHAT,
         PraiseType_Diamonds = PRAISE_GUILD_CHAT,
-        PraiseType_CountDown = PRAISE_NUM
+        PraiseType_CountDown = PRAISE_NUM,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name=@"COMMON_CHAT", Value=4)]
+        COMMON_CHAT = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"_PRAISETYPE_PAOMA", Value=5)]
+        _PRAISETYPE_PAOMA = 5,
+        _PRAISETYPE_FRIEND = PRAISE_FRIEND,
+        PT_FRIEND_DYNAMIC = PRAISE_FRIEND,
+        CHAT = PRAISE_WORLD_CHAT,
+        _PRAISETYPE_CHAT = PRAISE_WORLD_CHAT
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"PropItemOperType")]
@@ -335,7 +358,23 @@ namespace proto
         OPER_GIVE = PIOT_SOLD,
         OPER_REMOVE = PIOT_PECULIAR_SOLD,
         OPER_TIMEOUT = PIOT_COMPOSE,
-        OPER_OVERLAP = PIOT_MAX
+        OPER_OVERLAP = PIOT_MAX,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name=@"SellEquip", Value=6)]
+        SellEquip = 6,
+        POIT_USE = PIOT_USE,
+        PROP_ITEM_OPER_USE = PIOT_USE,
+        PROP_OPER_N_USE = PIOT_USE,
+        PROP_OPER_TYPE_USE = PIOT_USE,
+        Pioper_Use = PIOT_USE,
+        PropItemOper_Use = PIOT_USE,
+        kUseItem = PIOT_USE,
+        PROPITEMOPEAR_SELL = PIOT_PECULIAR_SOLD,
+        kSellPeculiar = PIOT_PECULIAR_SOLD,
+        PropItemOper_Sold = PIOT_SOLD,
+        kSellItem = PIOT_SOLD,
+        kComposeProp = PIOT_COMPOSE,
+        kSynthesisMaterial = PIOT_COMPOSE
     }
     
     /// <summary>
@@ -354,7 +393,17 @@ namespace proto
         NEIGHBOUR = RANK_QUERY_SERVER,
         RANGE = RANK_QUERY_FRIEND,
         RANK_QUERY_TOP100 = 2,
-        RANK_QUERY_MY = 3
+        RANK_QUERY_MY = 3,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name=@"QUERY_GUILD", Value=4)]
+        QUERY_GUILD = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"RQT_THIS_WEEK", Value=5)]
+        RQT_THIS_WEEK = 5,
+        RANK_SERVER = RANK_QUERY_SERVER,
+        QUERY_NORMAL = RANK_QUERY_SERVER,
+        RANK_FRIEND = RANK_QUERY_FRIEND,
+        RQT_MY = RANK_QUERY_MY,
+        Guild = QUERY_GUILD
     }
     
     /// <summary>
@@ -376,7 +425,11 @@ namespace proto
         RPS_ALREADY_EXPIRE = RED_PACKET_CAN_GET,
         RED_PACKET_STATUS_FINISH = RED_PACKET_ALREADY_GET,
         RED_PACKET_STATUS_TIMEOUT = RED_PACKET_EMPTY,
-        RED_PACKET_STATUS_RECVIED_FROM_OTHER_SERVER = RED_PACKET_CAN_GET
+        RED_PACKET_STATUS_RECVIED_FROM_OTHER_SERVER = RED_PACKET_CAN_GET,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name=@"WAITING", Value=3)]
+        WAITING = 3,
+        ALREADY_COMPLETED = RED_PACKET_EMPTY
     }
     
     /// <summary>
@@ -424,7 +477,10 @@ namespace proto
         RoleGender_Male = GENDER_MALE,
         RoleGender_Female = GENDER_FEMALE,
         RoleGender_Other = GENDER_ANY,
-        RoleGender_ROBOT = GENDER_MAX
+        RoleGender_ROBOT = GENDER_MAX,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        RG_MALE = GENDER_MALE,
+        RG_FEMALE = GENDER_FEMALE
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"RoleVocation")]
@@ -569,7 +625,54 @@ namespace proto
         daily_instance = STAGE_TYPE_GUILD_WAR,
         test = STAGE_TYPE_ACTIVITY_3V3,
         lord_test = STAGE_TYPE_WORLD_BOSS,
-        robot = STAGE_TYPE_HOME_ROB
+        robot = STAGE_TYPE_HOME_ROB,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name=@"Guide3V3", Value=16)]
+        Guide3V3 = 16,
+        [global::ProtoBuf.ProtoEnum(Name=@"Kizuna", Value=17)]
+        Kizuna = 17,
+        [global::ProtoBuf.ProtoEnum(Name=@"MULTIPLAYER_ARENA", Value=18)]
+        MULTIPLAYER_ARENA = 18,
+        [global::ProtoBuf.ProtoEnum(Name=@"MULTIPLAYER_PVP", Value=19)]
+        MULTIPLAYER_PVP = 19,
+        [global::ProtoBuf.ProtoEnum(Name=@"PVE_ASST_TRAIN", Value=20)]
+        PVE_ASST_TRAIN = 20,
+        [global::ProtoBuf.ProtoEnum(Name=@"PVP_PLACEMENT", Value=21)]
+        PVP_PLACEMENT = 21,
+        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_DAILY", Value=22)]
+        STAGE_TYPE_DAILY = 22,
+        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_NEW_GUIDE", Value=23)]
+        STAGE_TYPE_NEW_GUIDE = 23,
+        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_MCCP", Value=24)]
+        STAGE_TYPE_MCCP = 24,
+        [global::ProtoBuf.ProtoEnum(Name=@"StageType_ExpSkillExam", Value=25)]
+        StageType_ExpSkillExam = 25,
+        [global::ProtoBuf.ProtoEnum(Name=@"StageType_HeroChallenge", Value=26)]
+        StageType_HeroChallenge = 26,
+        [global::ProtoBuf.ProtoEnum(Name=@"TEACH", Value=27)]
+        TEACH = 27,
+        [global::ProtoBuf.ProtoEnum(Name=@"kSTPVE", Value=28)]
+        kSTPVE = 28,
+        [global::ProtoBuf.ProtoEnum(Name=@"kSTPlayer5v5", Value=29)]
+        kSTPlayer5v5 = 29,
+        INFINITY = STAGE_TYPE_INFINITE,
+        InfiniteBattle = STAGE_TYPE_INFINITE,
+        StageTypeInfinite = STAGE_TYPE_INFINITE,
+        kInfinite = STAGE_TYPE_INFINITE,
+        ST_INFINITE = STAGE_TYPE_INFINITE,
+        STAGE_GUILD_COMBAT = STAGE_TYPE_GUILD_WAR,
+        STAGE_PVP_OLD = STAGE_TYPE_ACTIVITY_3V3,
+        kSTPlayer3v3 = STAGE_TYPE_ACTIVITY_3V3,
+        STAGE_TYPE_BATTLE = STAGE_TYPE_ACTIVITY,
+        kStageActivity = STAGE_TYPE_ACTIVITY,
+        STAGE_TYPE_LEVEL = STAGE_TYPE_EXPLORE,
+        ST_EXPLORE = STAGE_TYPE_EXPLORE,
+        kStageExplore = STAGE_TYPE_EXPLORE,
+        ST_ARENA = STAGE_TYPE_ARENA,
+        ST_BAY = STAGE_TYPE_TREASURE_BAY,
+        ST_PRESTIGE_FORCE_WAR = STAGE_TYPE_FORCE_WAR,
+        WORLD_BOSS = STAGE_TYPE_WORLD_BOSS,
+        kSTWorldBoss = STAGE_TYPE_WORLD_BOSS
     }
     
     /// <summary>
@@ -630,7 +733,15 @@ namespace proto
         DLG_TYPE_BUYMONTH_CARD = 9,
         DLG_TYPE_ENTER_GAME = 10,
         DLG_TYPE_CREATE_GUILD = 11,
-        DLG_TYPE_OK = 12
+        DLG_TYPE_OK = 12,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name=@"kUnlockPowerOutput", Value=13)]
+        kUnlockPowerOutput = 13,
+        kNoticeMessage = SysDlgType_Normal,
+        kUseDiamonCost = SysDlgType_DiamondNotEnough,
+        kUseGoldCost = SysDlgType_GoldNotEnough,
+        kFlashMessage = SysDlgType_Light,
+        kAddPower = SysDlgType_EnergyNotEnough
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"SystemDlgRecycleKey")]
@@ -657,7 +768,12 @@ namespace proto
         SystemDlgRecycleKeyCallBack = RECYCLE_KEY_HYPER_LINK,
         SystemDlgRecycleKeyDestroyDigsTeam = RECYCLE_CLIENT_QUICK_BUY_ITEM,
         SystemDlgRecycleKeyTeamFormation = RECYCLE_CLIENT_QUICK_BUY_VALUE,
-        SystemDlgRecycleKeyMax = RECYCLE_KEY_SERVERSTART
+        SystemDlgRecycleKeyMax = RECYCLE_KEY_SERVERSTART,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name=@"SDRK_LINEUP_LEARN_SKILL", Value=10001)]
+        SDRK_LINEUP_LEARN_SKILL = 10001,
+        SDRK_OPEN_HTTP_HYPERLINK = RECYCLE_KEY_HYPER_LINK,
+        SysDlgKeyHyperLink = RECYCLE_KEY_HYPER_LINK
     }
     
     [global::ProtoBuf.ProtoContract(Name=@"SystemTipType")]
@@ -682,7 +798,10 @@ namespace proto
         SystemTipType_PROGRESS = TIP_TYPE_MAX,
         SYSTIP_TYPE_NORMAL = TIP_TYPE_NORMAL,
         SYSTIP_TYPE_ADVANCED = TIP_TYPE_ROLLING,
-        SYSTIP_TYPE_CENTER_FLASH = TIP_TYPE_MAX
+        SYSTIP_TYPE_CENTER_FLASH = TIP_TYPE_MAX,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        kNoticeTip = TIP_TYPE_NORMAL,
+        kBroadcastTip = TIP_TYPE_ROLLING
     }
     
     /// <summary>
@@ -701,7 +820,10 @@ namespace proto
         // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         CONFIRM_NONE = kConfirmNone,
         CONFIRMED = kConfirmYes,
-        UN_CONFIRMED = kConfirmNo
+        UN_CONFIRMED = kConfirmNo,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        CONFIRM_NULL = kConfirmNone,
+        accept = kConfirmYes
     }
     
     /// <summary>
@@ -736,7 +858,20 @@ namespace proto
         TEAM_OPER_DISSOLVE = TEAM_OPER_AUTOMATCH,
         TEAM_OPER_KICK = TEAM_OPER_CANCELMATCH,
         TEAM_OPER_SWITCH_POS = TEAM_OPER_STARTCONFIRM,
-        TEAM_OPER_READY = TEAM_OPER_SEPARAM
+        TEAM_OPER_READY = TEAM_OPER_SEPARAM,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name=@"Invite", Value=10)]
+        Invite = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"AutoMatchBreak", Value=11)]
+        AutoMatchBreak = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"AutoMatchOver", Value=12)]
+        AutoMatchOver = 12,
+        Kick = TEAM_OPER_KICKMEMBER,
+        Quit = TEAM_OPER_QUIT,
+        Create = TEAM_OPER_CREATE,
+        Ready = TEAM_OPER_MEMBERREADY,
+        Start = TEAM_OPER_STARTCONFIRM,
+        AutoMatchCancel = TEAM_OPER_CANCELMATCH
     }
     
     /// <summary>
@@ -762,7 +897,15 @@ namespace proto
         TEAM_STATE_CONFIRM = kTeamCounting,
         TEAM_STATE_BEGIN = kTeamMatchingEnemy,
         TEAM_STATE_CLONE = kTeamConfirming,
-        TEAM_STATE_END = kTeamPlayering
+        TEAM_STATE_END = kTeamPlayering,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_STATE_COOLING_FOR_MATCH", Value=5)]
+        TEAM_STATE_COOLING_FOR_MATCH = 5,
+        TEAM_WAITING = kTeamWaiting,
+        TEAM_STATE_NORMAL = kTeamWaiting,
+        Teaming = kTeamWaiting,
+        TEAM_STATE_FIGHT = kTeamPlayering,
+        TEAM_STATE_ING = kTeamPlayering
     }
     
     /// <summary>
@@ -852,7 +995,11 @@ namespace proto
         EQBUY_VALUE_LOGIC_TYPE_UNSPECIFIED = QBUY_VALUE_ENERGY,
         EQBUY_VALUE_LOGIC_TYPE_1 = QBUY_VALUE_GOLD,
         EQBUY_VALUE_LOGIC_TYPE_2 = QBUY_VALUE_DIAMOND,
-        EQBUY_VALUE_LOGIC_TYPE_3 = QBUY_VALUE_AP
+        EQBUY_VALUE_LOGIC_TYPE_3 = QBUY_VALUE_AP,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        EQBUY_VALUE_LOGIC_TYPE_BUY_ENERGY = QBUY_VALUE_ENERGY,
+        E_LOGIC_BUY_ENERGY = QBUY_VALUE_ENERGY,
+        eQBuyValueLogicType_Energy = QBUY_VALUE_ENERGY
     }
     
 }

@@ -1480,7 +1480,20 @@ namespace proto
       [global::ProtoBuf.ProtoEnum(Name=@"LeaveTimeout", Value=2)]
       LeaveTimeout = 2,
       [global::ProtoBuf.ProtoEnum(Name=@"Leave", Value=3)]
-      Leave = 3
+      Leave = 3,
+      // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+      [global::ProtoBuf.ProtoEnum(Name=@"DISCONNECT", Value=4)]
+      DISCONNECT = 4,
+      [global::ProtoBuf.ProtoEnum(Name=@"FULLSYNC", Value=5)]
+      FULLSYNC = 5,
+      [global::ProtoBuf.ProtoEnum(Name=@"READY", Value=6)]
+      READY = 6,
+      [global::ProtoBuf.ProtoEnum(Name=@"UNCONNECT", Value=7)]
+      UNCONNECT = 7,
+      CONNECT = Connected,
+      CONNECTED = Connected,
+      Fine = Connected,
+      DROP = LeaveTimeout
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -130,7 +130,36 @@ namespace proto {
     FETTERS = DDT_DESERT_ISLAND,
     WORLDBOSS = DDT_ACTIVITY_TASK,
     POTENCY = DDT_AWARD_BOX,
-    CHEERS_EVENT = DDT_MAX
+    CHEERS_EVENT = DDT_MAX,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name=@"DD_SLAVEMARKET_INFO", Value=29)]
+    DD_SLAVEMARKET_INFO = 29,
+    [global::ProtoBuf.ProtoEnum(Name=@"DD_SLAVEMARKET_TABLE", Value=30)]
+    DD_SLAVEMARKET_TABLE = 30,
+    [global::ProtoBuf.ProtoEnum(Name=@"DD_TEAM_LIST", Value=31)]
+    DD_TEAM_LIST = 31,
+    [global::ProtoBuf.ProtoEnum(Name=@"DD_TEAM_SINGLE", Value=32)]
+    DD_TEAM_SINGLE = 32,
+    DD_ACHIEVE = DDT_ACHIEVE,
+    DD_ACTIVITY = DDT_ACTIVITY,
+    DD_ARENA_INFO = DDT_ARENA,
+    DD_BEGINNER_MISSION = DDT_BEGINNER_TASK,
+    DD_BUY_INFO = DDT_BUY,
+    DD_COLOSSEUM = DDT_PIT,
+    DD_EQUIPMENT = DDT_EQUIP,
+    DD_EXPLORE = DDT_EXPLORE,
+    DD_FRIEND = DDT_FRIEND,
+    DD_GUIDE = DDT_GUIDE,
+    DD_GUILD_MINE = DDT_GUILD,
+    DD_HERO = DDT_HERO,
+    DD_ITEM = DDT_ITEM,
+    DD_LINEUP = DDT_LINEUP,
+    DD_MISSION = DDT_MISSION,
+    DD_REDPACKAGE = DDT_REDPACKET,
+    DD_TEAM = DDT_TEAM,
+    DD_TRANSPORT = DDT_TRANSPORT,
+    DD_TREASURE_BAY = DDT_TREASURE_BAY,
+    DD_USERINFO = DDT_USERATTR
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"EffectLevel")]
@@ -180,7 +209,22 @@ namespace proto {
     WATER = ET_EARTH,
     FIRE = ET_NUM,
     EARTH = ET_HERO,
-    EMPTY_UNSPECIFIED = ET_NONE
+    EMPTY_UNSPECIFIED = ET_NONE,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name=@"AUTO", Value=6)]
+    AUTO = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"Mix", Value=7)]
+    Mix = 7,
+    // The client counts its four elements Fire, Light, Darkness, None as 0 to 3, the wire numbers of WATER to EARTH
+    ElementTypeFire = ET_WATER,
+    ElementTypeLight = ET_FIRE,
+    ElementTypeDarkness = ET_WIND,
+    ElementTypeNone = ET_EARTH,
+    EL_FIRE = ET_WATER,
+    EL_MAX = ET_NUM,
+    NUM = ET_NUM,
+    NORMAL = ET_NONE,
+    UNKNOWN_ELEMENT = ET_NONE
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"EquipDamageAttr")]
@@ -262,7 +306,25 @@ namespace proto {
     EQUIP_ITEM_OPER_TYPE_6 = EIOT_WAKE,
     EQUIP_ITEM_OPER_TYPE_7 = EIOT_DECOMPOSE,
     EQUIP_ITEM_OPER_TYPE_8 = EIOT_MAX,
-    EQUIP_ITEM_OPER_TYPE_UNSPECIFIED_UNSPECIFIED = EIOT_INVALID
+    EQUIP_ITEM_OPER_TYPE_UNSPECIFIED_UNSPECIFIED = EIOT_INVALID,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_Melt", Value=9)]
+    EIOT_Melt = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_FEED", Value=10)]
+    EIOT_FEED = 10,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_SKILL_UP", Value=11)]
+    EIOT_SKILL_UP = 11,
+    EIOT_EQUIP = EIOT_PUT_ON,
+    EIOT_EQUIP_RESOLVE = EIOT_DECOMPOSE,
+    EquipItemOperType_Recycle = EIOT_DECOMPOSE,
+    EIOT_WAKE_UP = EIOT_WAKE,
+    EIOT_Soild = EIOT_SOLID,
+    EQUIP_ITEM_OPER_TYPE_SOLID = EIOT_HOLY_SOLID,
+    EIOT_Refine = EIOT_REFINE,
+    ITEM_GRID_OPER_REFINE_RQST = EIOT_REFINE,
+    EquipItemOper_Sold = EIOT_SOLD,
+    EquipStrengthen = EIOT_ONEKEY_SOLID,
+    ITEM_OPER_TYPE_FAST_USE = EIOT_ONEKEY_SOLID
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"ErrorCode")]
@@ -634,7 +696,20 @@ namespace proto {
     OP_NO_DIAMOND = EC_VIP_BOX_AWARD_NOT_GET,
     OP_NO_ITEM = EC_REFINE_LEVEL_UP,
     OP_NO_TICKIT = EC_MONTH_CHECK_FAIL,
-    OP_MAX_DIAMOND = EC_LOGIN_GUEST_INVALID
+    OP_MAX_DIAMOND = EC_LOGIN_GUEST_INVALID,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name=@"ERR_QUEUE_FULL", Value=28)]
+    ERR_QUEUE_FULL = 28,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERR_NOT_LEVEL_UP_LEVEL", Value=29)]
+    ERR_NOT_LEVEL_UP_LEVEL = 29,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERR_ORDER_BUY_CONFLICT_OR_CANCEL", Value=30)]
+    ERR_ORDER_BUY_CONFLICT_OR_CANCEL = 30,
+    [global::ProtoBuf.ProtoEnum(Name=@"Inventory", Value=31)]
+    Inventory = 31,
+    ERR_SUCCEED = EC_SUCCESS,
+    NoError = EC_SUCCESS,
+    _OK = EC_SUCCESS,
+    kOk = EC_SUCCESS
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"ExploreDefine")]
@@ -683,7 +758,36 @@ namespace proto {
     // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
     MAP_NORMAL = EXPLORE_MAP_NORMAL,
     MAP_SECRET = EXPLORE_MAP_HARD,
-    MAP_TOURNAMENT = EXPLORE_MAP_TYPE_NUM
+    MAP_TOURNAMENT = EXPLORE_MAP_TYPE_NUM,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name=@"ExploreMapType_Invalid", Value=3)]
+    ExploreMapType_Invalid = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"EMT_PROLOGUE", Value=4)]
+    EMT_PROLOGUE = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"HISTORY", Value=5)]
+    HISTORY = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"emt_maintown", Value=6)]
+    emt_maintown = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"kPatrol", Value=7)]
+    kPatrol = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"kRaidRoute", Value=8)]
+    kRaidRoute = 8,
+    NORMAL = EXPLORE_MAP_NORMAL,
+    Normal = EXPLORE_MAP_NORMAL,
+    ExploreMapType_Normal = EXPLORE_MAP_NORMAL,
+    EMT_COMMON = EXPLORE_MAP_NORMAL,
+    EMT_DEFAULT = EXPLORE_MAP_NORMAL,
+    kMapMain = EXPLORE_MAP_NORMAL,
+    explore_map_type_normal_explore = EXPLORE_MAP_NORMAL,
+    Hard = EXPLORE_MAP_HARD,
+    EXPLORE_MAP_ELITE = EXPLORE_MAP_HARD,
+    EXPLORE_MAP_ESLITE = EXPLORE_MAP_HARD,
+    ExploreMapType_Elite = EXPLORE_MAP_HARD,
+    explore_map_type_elite_explore = EXPLORE_MAP_HARD,
+    kMapHero = EXPLORE_MAP_HARD,
+    ExploreMapType_hero = EXPLORE_MAP_HARD,
+    Advance = EXPLORE_MAP_HARD,
+    kMapMax = EXPLORE_MAP_TYPE_NUM
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"ExploreStageForm")]
@@ -704,7 +808,16 @@ namespace proto {
     EXPLORE_STAGE_FRIEND = EXPLORE_STAGE_FORM_COMMON,
     EXPLORE_STAGE_SELF = EXPLORE_STAGE_FORM_ELITE,
     EXPLORE_STAGE_ROB = EXPLORE_STAGE_FORM_BOSS,
-    EXPLORE_COUNT = EXPLORE_STAGE_FORM_STORY
+    EXPLORE_COUNT = EXPLORE_STAGE_FORM_STORY,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name=@"SPECIAL", Value=4)]
+    SPECIAL = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"ExploreEncounterStage", Value=5)]
+    ExploreEncounterStage = 5,
+    ELITE = EXPLORE_STAGE_FORM_ELITE,
+    NORMAL = EXPLORE_STAGE_FORM_COMMON,
+    ExploreStageNormal = EXPLORE_STAGE_FORM_COMMON,
+    ExploreStageForm_boss = EXPLORE_STAGE_FORM_BOSS
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"ExploreStageType")]
@@ -759,7 +872,9 @@ namespace proto {
     FACTION_NON = NONE,
     FACTION_WEI = FANTASY,
     FACTION_SHU = HISTORY,
-    FACTION_WU = MYTHOLOGY
+    FACTION_WU = MYTHOLOGY,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    INVALID = NONE
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"FriendEnergyMsgType")]
@@ -779,7 +894,12 @@ namespace proto {
     fems_Refuse = FRIEND_ENERGYMSG_MAX,
     FRIEND_ENERGY_RECEIVED = FRINED_ENERGYMSG_ASK,
     FRIEND_ENERGY_ASK = FRINED_ENERGYMSG_PRESENT,
-    FRIEND_ENERGY_BATCH = FRIEND_ENERGYMSG_MAX
+    FRIEND_ENERGY_BATCH = FRIEND_ENERGYMSG_MAX,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    FRIEND_ENERGY_MSG_TYPE_GET = FRINED_ENERGYMSG_PRESENT,
+    FEMT_Praise = FRINED_ENERGYMSG_PRESENT,
+    FRIEND_ENERGY_MSG_TYPE_GIVE = FRINED_ENERGYMSG_ASK,
+    FEMT_Relax = FRINED_ENERGYMSG_ASK
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"FriendInfoType")]
@@ -814,7 +934,23 @@ namespace proto {
     TYPE_FRIEND_ASKED = FRIEND_INFO_APPLY_LIST,
     TYPE_FRIEND_CANPLAY = FRIEND_INFO_NEWS_LIST,
     TYPE_FRIEND_CANNOTPLAY = FRIEND_INFO_BLACK_LIST,
-    TYPE_FRIEND_BLACK = FRIEND_INFO_MAX
+    TYPE_FRIEND_BLACK = FRIEND_INFO_MAX,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name=@"FIT_BLACK_INFOVIEW", Value=5)]
+    FIT_BLACK_INFOVIEW = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"FIT_CMDINDEX1", Value=6)]
+    FIT_CMDINDEX1 = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"FIT_RECOMMEND_INFO", Value=7)]
+    FIT_RECOMMEND_INFO = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"_FRIENDPAGE_PRAISE", Value=8)]
+    _FRIENDPAGE_PRAISE = 8,
+    FIT_FRIEND_INFO = FRIEND_INFO_LIST,
+    FRIEND_INFO_TYPE_FRIENDS = FRIEND_INFO_LIST,
+    FIT_APPLY_INFO = FRIEND_INFO_APPLY_LIST,
+    FRIEND_INFO_TYPE_APPLYS = FRIEND_INFO_APPLY_LIST,
+    FRIEND_INFO_TYPE_NEWS = FRIEND_INFO_NEWS_LIST,
+    FIT_BLACK_INFO = FRIEND_INFO_BLACK_LIST,
+    FIT_FRIEND_BLACKLIST = FRIEND_INFO_BLACK_LIST
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"FriendNewsType")]
@@ -938,7 +1074,44 @@ namespace proto {
     TYPE_ACHIEVE_OXYGENWIND_UP = FRIEND_NEWS_PROP_GEN_EQUIP,
     TYPE_ACHIEVE_METEORITE_UP = FRIEND_NEWS_PROP_GEN_HERO,
     TYPE_ACHIEVE_SNOWWIND_UP = FRIEND_NEWS_PROP_GEN_SOUL,
-    TYPE_ACHIEVE_CRASHRAY_UP = FRIEND_NEWS_MAX
+    TYPE_ACHIEVE_CRASHRAY_UP = FRIEND_NEWS_MAX,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_REMOVE", Value=23)]
+    FRIEND_NEWS_REMOVE = 23,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_EXCHANGE_PROP_SSR", Value=24)]
+    FRIEND_NEWS_TYPE_EXCHANGE_PROP_SSR = 24,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_FIRST", Value=25)]
+    FRIEND_NEWS_TYPE_FIRST = 25,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_HERO_INITIAL_SR", Value=26)]
+    FRIEND_NEWS_TYPE_HERO_INITIAL_SR = 26,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_HERO_INITIAL_SSR", Value=27)]
+    FRIEND_NEWS_TYPE_HERO_INITIAL_SSR = 27,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_PVP_CHALLENGE_WIN", Value=28)]
+    FRIEND_NEWS_TYPE_PVP_CHALLENGE_WIN = 28,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_REFINE", Value=29)]
+    FRIEND_NEWS_TYPE_REFINE = 29,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_SUMMON_SSR", Value=30)]
+    FRIEND_NEWS_TYPE_SUMMON_SSR = 30,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_WORLDBOSS_FINISH", Value=31)]
+    FRIEND_NEWS_TYPE_WORLDBOSS_FINISH = 31,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_WORLDBOSS_POINT_70", Value=32)]
+    FRIEND_NEWS_TYPE_WORLDBOSS_POINT_70 = 32,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_WORLDBOSS_POINT_700", Value=33)]
+    FRIEND_NEWS_TYPE_WORLDBOSS_POINT_700 = 33,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_WORLDBOSS_RANK_NONE", Value=34)]
+    FRIEND_NEWS_TYPE_WORLDBOSS_RANK_NONE = 34,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_TYPE_WORLDBOSS_RANK_TOP_20", Value=35)]
+    FRIEND_NEWS_TYPE_WORLDBOSS_RANK_TOP_20 = 35,
+    FRIEND_NEWS_TYPE_ACHIEVE = FRIEND_NEWS_ACHIEVE,
+    FRIEND_NEWS_TYPE_BUY_POWER_SSR = FRIEND_NEWS_PROP_GEN_EQUIP,
+    FRIEND_NEWS_TYPE_CLASS_UP_SR = FRIEND_NEWS_DRAWCARD_HERO,
+    FRIEND_NEWS_TYPE_CLASS_UP_SSR = FRIEND_NEWS_DRAWCARD_EQUIP,
+    FRIEND_NEWS_TYPE_ELITE_SSR = FRIEND_NEWS_EQUIP_EXPLORE_HARD,
+    FRIEND_NEWS_TYPE_NORMAL_SSR = FRIEND_NEWS_EQUIP_EXPLORE_NORMAL,
+    FRIEND_NEWS_TYPE_FIRST_NORAML_SECTION = FRIEND_NEWS_EXPLORE_NORMAL,
+    FRIEND_NEWS_TYPE_FIRST_ELITE_SECTION = FRIEND_NEWS_EXPLORE_HARD,
+    FRIEND_NEWS_TYPE_SUMMON_SPRIT_SSR = FRIEND_NEWS_PROP_GEN_SOUL,
+    FRIEND_NEWS_TYPE_TOTAL = FRIEND_NEWS_MAX
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"FriendOperType")]
@@ -972,7 +1145,30 @@ namespace proto {
     FRIEND_OPER_SEND_REQUEST = FRIEND_OPER_DELETE,
     FRIEND_OPER_DISAGREE = FRIEND_OPER_BLACK_ADD,
     FRIEND_OPER_RECOMMEND = FRIEND_OPER_BLACK_REM,
-    FRIEND_OPER_AUTO_AGREE = FRIEND_OPER_REFUSE
+    FRIEND_OPER_AUTO_AGREE = FRIEND_OPER_REFUSE,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name=@"FOT_REJECTALL", Value=7)]
+    FOT_REJECTALL = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"FOT_GIVE_ENERGY", Value=8)]
+    FOT_GIVE_ENERGY = 8,
+    ADD_FRIEND = FRIEND_OPER_APPLY,
+    FOT_ADD = FRIEND_OPER_APPLY,
+    FOT_APPLY_FRIEND = FRIEND_OPER_APPLY,
+    FRIENDOPER_ADD = FRIEND_OPER_APPLY,
+    FRIEND_ADD = FRIEND_OPER_APPLY,
+    FRIEND_ADD_APPLY = FRIEND_OPER_APPLY,
+    FRIEND_OPER_ADD_F = FRIEND_OPER_APPLY,
+    KInvite = FRIEND_OPER_APPLY,
+    DEL_FRIEND = FRIEND_OPER_DELETE,
+    FOT_DELETE = FRIEND_OPER_DELETE,
+    FRIEND_OPER_TYPE_DEL = FRIEND_OPER_DELETE,
+    FOT_ADD_FRIEND_BY_APPLY = FRIEND_OPER_AGREE,
+    FRIEND_OPER_AGREE_APPLY = FRIEND_OPER_AGREE,
+    FOT_ADD_BLACK = FRIEND_OPER_BLACK_ADD,
+    FRIENDOPER_BLACKLIST = FRIEND_OPER_BLACK_ADD,
+    FRIEND_OPER_DEL_B = FRIEND_OPER_BLACK_REM,
+    FOT_REJECT = FRIEND_OPER_REFUSE,
+    FRIEND_OPER_IGNORE_APPLY = FRIEND_OPER_REFUSE
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"FriendSearchRetType")]
@@ -997,7 +1193,11 @@ namespace proto {
     OK = FriendSearchRetType_INVALID,
     NOT_EXIST = FriendSearchRetType_SELF,
     OFFLINE_NOT_EXIST = FriendSearchRetType_Friend,
-    PLAYER_NOT_LV_REQUEST = FriendSearchRetType_Stranger
+    PLAYER_NOT_LV_REQUEST = FriendSearchRetType_Stranger,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    FRIEND_SEARCH_FRIEND = FriendSearchRetType_Friend,
+    FRIEND_SEARCH_NOEXIST = FriendSearchRetType_INVALID,
+    FRIEND_SEARCH_SUCCESS = FriendSearchRetType_Stranger
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"GuildDBLogType")]
@@ -1098,7 +1298,10 @@ namespace proto {
     GOLD = GUILD_DIAMOND_DONATE,
     Culture = 2,
     ResourceItem = 3,
-    Diamond = 4
+    Diamond = 4,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    GUILD_DONATE_COIN = GUILD_GOLD_DONATE,
+    GUILD_DONATE_DIAMOND = GUILD_DIAMOND_DONATE
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"GuildJoinCondition")]
@@ -1124,7 +1327,11 @@ namespace proto {
     Reject = GUILD_JOIN_NOBODY,
     Allow = 3,
     LevelLimit = 4,
-    Forbid = 5
+    Forbid = 5,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    GUILD_JOIN_FORBID = GUILD_JOIN_NOBODY,
+    GUILD_JOIN_IMMEDIATELY = GUILD_JOIN_ANYONE,
+    GuildJoinCondition_Free = GUILD_JOIN_ANYONE
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"GuildJoinRequest")]
@@ -1182,7 +1389,19 @@ namespace proto {
     WarItBegins = GUILD_WAR_COND_BYE,
     WarWithdrew = GUILD_WAR_COND_FAIL,
     WarItOver = GUILD_WAR_COND_VICTORY,
-    WarHasEnded = GUILD_WAR_COND_FAIL_ON_QUIT
+    WarHasEnded = GUILD_WAR_COND_FAIL_ON_QUIT,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD_WAR_CONDITION_ENEMY_GAVE_UP", Value=6)]
+    GUILD_WAR_CONDITION_ENEMY_GAVE_UP = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD_WAR_CONDITION_INVALID_GUILD", Value=7)]
+    GUILD_WAR_CONDITION_INVALID_GUILD = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD_WAR_CONDITION_INVITE_OR_APPLY_FIGHT", Value=8)]
+    GUILD_WAR_CONDITION_INVITE_OR_APPLY_FIGHT = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD_WAR_CONDITION_MEMBER_TOO_LITTLE", Value=9)]
+    GUILD_WAR_CONDITION_MEMBER_TOO_LITTLE = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD_WAR_CONDITION_NOT_ENOUGH_MEMBER", Value=10)]
+    GUILD_WAR_CONDITION_NOT_ENOUGH_MEMBER = 10,
+    GUILD_WAR_CONDITION_NONE = GUILD_WAR_COND_NEW
   }
   #endregion
   

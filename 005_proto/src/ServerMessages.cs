@@ -2709,7 +2709,11 @@ namespace proto
       [global::ProtoBuf.ProtoEnum(Name=@"ER_NO_FIND_SECTION_CFG", Value=1)]
       ER_NO_FIND_SECTION_CFG = 1,
       [global::ProtoBuf.ProtoEnum(Name=@"ER_ALREADY_TAKE", Value=2)]
-      ER_ALREADY_TAKE = 2
+      ER_ALREADY_TAKE = 2,
+      // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+      RT_SUCCESS = ER_SUCCESS,
+      kCanGet = ER_SUCCESS,
+      kGeted = ER_ALREADY_TAKE
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -2778,7 +2782,9 @@ namespace proto
       [global::ProtoBuf.ProtoEnum(Name=@"ER_SUCCESS", Value=0)]
       ER_SUCCESS = 0,
       [global::ProtoBuf.ProtoEnum(Name=@"ER_NO_FIND_SECTION_CFG", Value=1)]
-      ER_NO_FIND_SECTION_CFG = 1
+      ER_NO_FIND_SECTION_CFG = 1,
+      // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+      RT_SUCCESS = ER_SUCCESS
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -11,6 +11,12 @@ namespace proto
         // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         AMS_Idle = 4,
         AMS_Matching = AUTO_MATCH_STATE_MATCHING,
-        AMS_Matched = AUTO_MATCH_STATE_NEED_ACCEPT
+        AMS_Matched = AUTO_MATCH_STATE_NEED_ACCEPT,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        AUTO_MATCH_STATE_MATCHING_INVALID = 5,
+        AUTO_MATCH_STATE_CLOSE = AUTO_MATCH_STATE_NONE,
+        AUTO_MATCH_STATE_RUNNING = AUTO_MATCH_STATE_MATCHING,
+        AUTO_MATCH_STATE_STARTED = AUTO_MATCH_STATE_MATCHING,
+        MATCH_STATE_CONFIRM = AUTO_MATCH_STATE_NEED_ACCEPT
     }
 }

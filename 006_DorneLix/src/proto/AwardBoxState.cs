@@ -9,6 +9,13 @@ namespace proto
         LOCKED,
         UNLOCKING,
         OPENABLE,
-        OPENED
+        OPENED,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        ABS_NONE = 4,
+        ABS_NOT_OPEN = LOCKED,
+        ABS_OPENING = UNLOCKING,
+        ABS_OPEN_FINISH = OPENABLE,
+        AwardBoxState_None = ABS_NONE,
+        Empty = ABS_NONE
     }
 }

@@ -15,6 +15,10 @@ namespace proto
         AWARD_SOURCE_TYPE_ONLY_ARENA = 6,
         AWARD_SOURCE_TYPE_WONDERLAND = 7,
         AWARD_SOURCE_TYPE_MARS_MISSION = 8,
-        AWARD_SOURCE_TYPE_MARBLE_MISSION = 9
+        AWARD_SOURCE_TYPE_MARBLE_MISSION = 9,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        AST_EXPLORE_FIRST_PASS = 10,
+        AST_EXPLORE_FIRST_TWO_STARS = 11,
+        AST_EXPLORE_FIRST_THREE_STARS = 12
     }
 }
