@@ -106,6 +106,16 @@ namespace proto {
         }
         
         /// <summary>
+        /// Bit indexes into syn_flag; ResetEnum is the bit of ExploreSynFlag.EXPLORE_SYN_FLAG_RESET_DAY_TIMES_LIMITED.
+        /// </summary>
+        [global::ProtoBuf.ProtoContract(Name=@"SynInfoFlagEnum")]
+        public enum SynInfoFlagEnum
+        {
+            [global::ProtoBuf.ProtoEnum(Name=@"ResetEnum", Value=1)]
+            ResetEnum = 1
+        }
+        
+        /// <summary>
         /// This keeps unknown-tag fields so a re-encode does not drop them.
         /// </summary>
         private global::ProtoBuf.IExtension extensionObject;

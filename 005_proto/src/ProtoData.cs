@@ -2667,6 +2667,23 @@ namespace proto
     private bool ShouldSerializestar() { return starSpecified; }
     private void Resetstar() { starSpecified = false; }
 
+    private int? _refine_value;
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"refine_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int refine_value
+    {
+      get { return _refine_value ?? default(int); }
+      set { _refine_value = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool refine_valueSpecified
+    {
+      get { return _refine_value != null; }
+      set { if (value == (_refine_value == null)) _refine_value = value ? this.refine_value : (int?)null; }
+    }
+    private bool ShouldSerializerefine_value() { return refine_valueSpecified; }
+    private void Resetrefine_value() { refine_valueSpecified = false; }
+
     private proto.EquipItemInfo.HolyExtra _holy_extra = null;
     [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"holy_extra", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]

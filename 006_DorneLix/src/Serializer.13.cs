@@ -290,6 +290,12 @@ private static void Write(proto.EquipItemInfo obj, ProtoWriter writer)
         ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
         ProtoWriter.WriteInt32(value, writer);
     }
+    if (obj.refine_valueSpecified)
+    {
+        int value = obj.refine_value;
+        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteInt32(value, writer);
+    }
 
     {
         // A null holy_extra writes nothing, and the reader then keeps whatever value the target
@@ -361,6 +367,11 @@ private static proto.EquipItemInfo Read(proto.EquipItemInfo obj, ProtoReader rea
                 if(obj == null) ProtoReader.NoteObject(obj = new proto.EquipItemInfo(), reader);
                 obj.star = reader.ReadInt32();
                 obj.starSpecified = true;
+                break;
+            case 9:
+                if(obj == null) ProtoReader.NoteObject(obj = new proto.EquipItemInfo(), reader);
+                obj.refine_value = reader.ReadInt32();
+                obj.refine_valueSpecified = true;
                 break;
             case 20:
                 if(obj == null) ProtoReader.NoteObject(obj = new proto.EquipItemInfo(), reader);

@@ -394,7 +394,7 @@ namespace DorneLix
 				ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(team_id, writer);
 			}
-			BattleConfig config = obj.config;
+			proto.BattleConfig config = obj.config;
 			if (config != null)
 			{
 				ProtoWriter.WriteFieldHeader(9, WireType.String, writer);

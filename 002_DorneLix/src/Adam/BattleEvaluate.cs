@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using proto;
 using PBBattleStatistical = proto.BattleStatisticalData;
-using PBVector3 = proto.Vector3;
+using PBVector3 = proto.V3;
 
 namespace DorneLix.Adam
 {

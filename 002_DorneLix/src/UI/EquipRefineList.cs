@@ -1038,7 +1038,7 @@ namespace DorneLix.UI
 					
 					frag.gameObject.SetActive(prop_data.IsRefineFrag);
 					
-					grid_award.BindData(new GridAward.AwardInfo((int)proto.AwardType.PROP, prop_data.Record.id, prop_data.Info.overlap));
+					grid_award.BindData(new GridAward.AwardInfo((int)table.AwardType.AWARD_TYPE_PROP_ITEM, prop_data.Record.id, prop_data.Info.overlap));
 					grid_award.lb_count_new.gameObject.SetActive(false);
 					grid_award.lb_count_.gameObject.SetActive(false);
 					grid_award.sp_fragment_.gameObject.SetActive(false);
@@ -1063,7 +1063,7 @@ namespace DorneLix.UI
 					has_num.gameObject.SetActive(false);
 
 					// 圣痕显示评分
-					grid_award.BindData(new GridAward.AwardInfo((int)proto.AwardType.EQUIP, equip_data.Record.id, 1, equip_data.GetHolyScore()));
+					grid_award.BindData(new GridAward.AwardInfo((int)table.AwardType.AWARD_TYPE_EQUIP_ITEM, equip_data.Record.id, 1, equip_data.GetHolyScore()));
 					grid_award.lb_count_.gameObject.SetActive(false);
 					grid_award.sp_fragment_.gameObject.SetActive(false);
 					

@@ -180,7 +180,7 @@ namespace DorneLix.UI
                 else
                 {
                     //因为领取的是pvp的奖励
-                    Table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.point);
+                    Table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.match_point);
                     // With no matching point record the key stays 0.
                     if (matchPointRecord != null)
                     {

@@ -59,7 +59,7 @@ namespace DorneLix.UI
             else
             {
                 //因为领取的是pvp的奖励
-                Table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.point);
+                Table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.match_point);
                 if (matchPointRecord != null)
                 {
                     key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(groupIndex, matchPointRecord.id);

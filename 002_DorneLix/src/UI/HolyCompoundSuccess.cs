@@ -87,7 +87,7 @@ namespace DorneLix.UI
             big_animation.gameObject.SetActive(false);
             small_animation.gameObject.SetActive(false);
 
-            grid_award.BindData(new GridAward.AwardInfo((byte)proto.AwardType.AT_HOLY, record.id, 1));
+            grid_award.BindData(new GridAward.AwardInfo((byte)table.AwardType.AWARD_TYPE_EQUIP_ITEM, record.id, 1));
        
              StartCoroutine(playLevel(adapter,record,level));
         }

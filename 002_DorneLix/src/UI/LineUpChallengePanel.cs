@@ -338,7 +338,7 @@ namespace DorneLix.UI
             if (be_clicked != null && be_clicked.Valid)
             {
                 int hero_index = be_clicked.HeroData.RawInfo.id;
-                List<proto.LineUpPos> lineup_heros = lineup_adjust_.GetProxy().ListUpHeroList();
+                List<LineUpPos> lineup_heros = lineup_adjust_.GetProxy().ListUpHeroList();
                 //如果该英雄上阵
                 for (int i = 0; i < lineup_heros.Count; i++)
                 {

@@ -78,7 +78,7 @@ namespace DorneLix.UI {
             // Defaults to position 0 when the hero is not on the team. If the hero appears more
             // than once, the last match wins.
             total_pos_index_ = 0;
-            List<proto.LineUpPos> lineup_heros = lineup_adjust_.GetProxy ().ListUpHeroList ();
+            List<LineUpPos> lineup_heros = lineup_adjust_.GetProxy ().ListUpHeroList ();
             for (int i = 0; i < lineup_heros.Count; i++) {
                 if (lineup_heros[i].heroIndex == hero_index) {
                     total_pos_index_ = i;

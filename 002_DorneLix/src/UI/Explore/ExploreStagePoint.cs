@@ -275,7 +275,7 @@ namespace DorneLix.UI.Explore
 
                     // The box-star effect plays only for normal quests, only when the precious box
                     // manager asks for it, and never for encounter stages.
-                    if (PreciousBoxManager.Instance.needPlayExpStar && StageData.MapType == proto.QuestType.QUEST_TYPE_NORMAL)
+                    if (PreciousBoxManager.Instance.needPlayExpStar && StageData.MapType == (int)proto.ExploreMapType.EXPLORE_MAP_NORMAL)
                     {
                         proto.AwardBoxFullData boxData = PreciousBoxManager.Instance.awardBoxInfo.systems[0];
                         if (boxData != null && StageData.StageForm != proto.ExploreStageForm.ExploreEncounterStage)
@@ -389,7 +389,7 @@ namespace DorneLix.UI.Explore
             if (stage_data_.StageForm == proto.ExploreStageForm.ExploreEncounterStage)
             {
                 ExploreManager.Instance.BattleCache.Init((proto.ExploreMapType)stage_data_.MapType, stage_data_.SectionIndex, stage_data_.StageIndex);
-                ExploreManager.Instance.Send_MSG_CS_ExploreChallenge(stage_data_.SectionIndex, (proto.QuestType)stage_data_.MapType, stage_data_.StageIndex, 0);
+                ExploreManager.Instance.Send_MSG_CS_ExploreChallenge(stage_data_.SectionIndex, stage_data_.MapType, stage_data_.StageIndex, 0);
             }
             else
             {
