@@ -1480,7 +1480,20 @@ namespace proto
       [global::ProtoBuf.ProtoEnum(Name=@"LeaveTimeout", Value=2)]
       LeaveTimeout = 2,
       [global::ProtoBuf.ProtoEnum(Name=@"Leave", Value=3)]
-      Leave = 3
+      Leave = 3,
+      // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+      [global::ProtoBuf.ProtoEnum(Name=@"DISCONNECT", Value=4)]
+      DISCONNECT = 4,
+      [global::ProtoBuf.ProtoEnum(Name=@"FULLSYNC", Value=5)]
+      FULLSYNC = 5,
+      [global::ProtoBuf.ProtoEnum(Name=@"READY", Value=6)]
+      READY = 6,
+      [global::ProtoBuf.ProtoEnum(Name=@"UNCONNECT", Value=7)]
+      UNCONNECT = 7,
+      CONNECT = Connected,
+      CONNECTED = Connected,
+      Fine = Connected,
+      DROP = LeaveTimeout
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
@@ -2653,6 +2666,23 @@ namespace proto
     }
     private bool ShouldSerializestar() { return starSpecified; }
     private void Resetstar() { starSpecified = false; }
+
+    private int? _refine_value;
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"refine_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int refine_value
+    {
+      get { return _refine_value ?? default(int); }
+      set { _refine_value = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool refine_valueSpecified
+    {
+      get { return _refine_value != null; }
+      set { if (value == (_refine_value == null)) _refine_value = value ? this.refine_value : (int?)null; }
+    }
+    private bool ShouldSerializerefine_value() { return refine_valueSpecified; }
+    private void Resetrefine_value() { refine_valueSpecified = false; }
 
     private proto.EquipItemInfo.HolyExtra _holy_extra = null;
     [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"holy_extra", DataFormat = global::ProtoBuf.DataFormat.Default)]
