@@ -4,6 +4,7 @@ using System.Linq;
 using proto;
 using DorneLix.UI;
 using table;
+using static DorneLix.Atlas;
 using DorneLix.Adam;
 using DorneLix.Network;
 using DorneLix.TableMetaInfo;

@@ -87,7 +87,7 @@ namespace DorneLix{
 
         public string GetAcount()
         {
-            ShareGlobal share_data = ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal share_data = ShareGlobal.disk_share_global_;
             if (share_data == null)
                 return null;
 
@@ -98,7 +98,7 @@ namespace DorneLix{
 
         public string GetPassward()
         {
-            ShareGlobal share_data = ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal share_data = ShareGlobal.disk_share_global_;
             if (share_data == null)
                 return null;
 
@@ -162,7 +162,7 @@ namespace DorneLix{
         /// </summary>
         public bool HaveGuest(ref string account, ref string pwd, ref string uid)
         {
-            ShareGlobal share_data = ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal share_data = ShareGlobal.disk_share_global_;
 
             if (share_data != null 
                 && share_data.account_history_list.Count > 0)
@@ -187,11 +187,11 @@ namespace DorneLix{
         public void SaveAccountData(string account, string passwd, int acount_type, string user_id, bool is_guest = false)
         {
             
-            ShareGlobal share_data = ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal share_data = ShareGlobal.disk_share_global_;
 
             if (share_data == null)
             {
-                share_data = new ShareGlobal();
+                share_data = new disk_data.ShareGlobal();
                 ShareGlobal.disk_share_global_ = share_data;
             }
             int delete_index = -1;
