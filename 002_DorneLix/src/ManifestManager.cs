@@ -196,7 +196,7 @@ namespace DorneLix
         }
         void DownloadResFilesCallback(DownloadManager.DownloadFileGroup dfg)
         {
-            if (dfg.errorFileList.Count > 0 || dfg.downloadingStatus != DownloadManager.DownloadFileState.Succeed)
+            if (dfg.errorFileList.Count > 0 || dfg.downloadingStatus != DownloadManager.DownloadFileState.Finish)
             {
                 Debug.LogWarning("check optional res fail");
                 return;

@@ -20,9 +20,9 @@ namespace DorneLix.Network
 
 			UIManager.Instance.ClosePopupWindow();
 			
-			BattlePlayer mine = BattlefieldManager.Instance.player.mine;
+			Adam.BattlePlayer mine = BattlefieldManager.Instance.player.mine;
 			// The revive state is cleared before the hero is revived at the index the server sent.
-			mine.reviveState = BattlePlayer.ReviveState.None;
+			mine.reviveState = Adam.BattlePlayer.ReviveState.None;
 			mine.heros[message.hero_pos_index].status.Revive(message.revive_times, 1f);
 			if(message.hero_pos_index != mine.heroIndex)
 			{
