@@ -9,7 +9,7 @@ namespace DorneLix
     /// </summary>
     public abstract class Building
     {
-        protected int building_index;
+        public int building_index;
 
         /// <summary>
         /// The server's data of the building at this position; null for an empty position.

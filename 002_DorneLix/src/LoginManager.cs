@@ -14,6 +14,15 @@ namespace DorneLix{
 
     public class LoginManager
     {
+        /// <summary>
+        /// How a saved account is known to the server.
+        /// </summary>
+        public enum ServerUserType
+        {
+            UT_NORMAL = 0,
+            UT_GUEST = 1,
+        }
+
         public List<UInt32> FixEncryptCmds;
 
         public bool IsLogOut

@@ -348,8 +348,8 @@ namespace DorneLix
 
 			// Runs for both the first load and merges, so the bit lookups always match the stored
 			// tree values.
-			hero_tree_flag.Init((uint)dynamic_info_.hero_tree);
-			equip_tree_flag.Init((uint)dynamic_info_.equip_tree);
+			hero_tree_flag.Init(dynamic_info_.hero_tree);
+			equip_tree_flag.Init(dynamic_info_.equip_tree);
 
 			GameEvent.Fire(2005);
 

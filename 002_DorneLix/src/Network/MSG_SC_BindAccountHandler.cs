@@ -4,6 +4,7 @@ using DorneLix.UI;
 using DorneLix.Locale;
 using DorneLix.Adam;
 using DorneLix.Table;
+using DorneLix.Scene;
 
 namespace DorneLix.Network
 {
