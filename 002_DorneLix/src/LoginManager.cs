@@ -14,6 +14,15 @@ namespace DorneLix{
 
     public class LoginManager
     {
+        /// <summary>
+        /// How a saved account is known to the server.
+        /// </summary>
+        public enum ServerUserType
+        {
+            UT_NORMAL = 0,
+            UT_GUEST = 1,
+        }
+
         public List<UInt32> FixEncryptCmds;
 
         public bool IsLogOut
@@ -87,7 +96,7 @@ namespace DorneLix{
 
         public string GetAcount()
         {
-            ShareGlobal share_data = ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal share_data = ShareGlobal.disk_share_global_;
             if (share_data == null)
                 return null;
 
@@ -98,7 +107,7 @@ namespace DorneLix{
 
         public string GetPassward()
         {
-            ShareGlobal share_data = ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal share_data = ShareGlobal.disk_share_global_;
             if (share_data == null)
                 return null;
 
@@ -162,7 +171,7 @@ namespace DorneLix{
         /// </summary>
         public bool HaveGuest(ref string account, ref string pwd, ref string uid)
         {
-            ShareGlobal share_data = ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal share_data = ShareGlobal.disk_share_global_;
 
             if (share_data != null 
                 && share_data.account_history_list.Count > 0)
@@ -187,11 +196,11 @@ namespace DorneLix{
         public void SaveAccountData(string account, string passwd, int acount_type, string user_id, bool is_guest = false)
         {
             
-            ShareGlobal share_data = ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal share_data = ShareGlobal.disk_share_global_;
 
             if (share_data == null)
             {
-                share_data = new ShareGlobal();
+                share_data = new disk_data.ShareGlobal();
                 ShareGlobal.disk_share_global_ = share_data;
             }
             int delete_index = -1;
