@@ -18,6 +18,17 @@ namespace DorneLix
     /// </summary>
     public class ActivityManager
     {
+        /// <summary>
+        /// The activity ids the activity pages are known by.
+        /// </summary>
+        public static class EActivityID
+        {
+            public const int kEnergy = (int)table.ActivityIDDefine.ACTIVITY_ID_ENERGY;
+            public const int VIP = (int)table.ActivityIDDefine.ACTIVITY_ID_VIP_DAILY_AWARD;
+            public const int MONTH_CARD = (int)table.ActivityIDDefine.ACTIVITY_ID_MONTH_CARD;
+            public const int kLevelRank = (int)table.ActivityIDDefine.ACTIVITY_ID_LEVEL_RANK;
+        }
+
         public int ActivityCacheID { get; set; }
 
         private Dictionary<uint, ActivityAdapter> _activities;

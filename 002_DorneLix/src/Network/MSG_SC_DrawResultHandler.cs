@@ -20,7 +20,7 @@ namespace DorneLix.Network
             {
                 // Only whole heroes are recorded as new. Fragments and other award types are
                 // skipped.
-                if (message.awards[i].type == (int)(EConvertType.HERO))
+                if (message.awards[i].type == (int)(table.AwardType.AWARD_TYPE_HERO))
                 {
                     if (message.awards[i].is_frag == false)
                     {

@@ -20,7 +20,7 @@ namespace DorneLix.Network
             // Only hero awards go to AddNewHeroId, and other award types rely on the parse above.
             for (int i = 0; i < message.awards.Count;i++ )
             {
-                if (message.awards[i].type == (int)AwardType.kAwardHero)
+                if (message.awards[i].type == (int)table.AwardType.kAwardHero)
                     HeroManager.Instance.AddNewHeroId(message.awards[i].id);
             }
 
