@@ -25,7 +25,7 @@ public sealed class MSG_SC_VipGetDailyAwardHandler {
 			
 			if (UIManager.Instance.IsPanelVisible<ActivityNormalPanel> ()) {
 				UIManager.Instance.GetPanel<ActivityNormalPanel> ().RefreshTab ();
-				GameObject vip_page_go = UIManager.Instance.GetPanel<ActivityNormalPanel> ().GetPage ((int)ActivityTabType.ACTIVITY_TAB_VIPAWARD);
+				GameObject vip_page_go = UIManager.Instance.GetPanel<ActivityNormalPanel> ().GetPage (ActivityManager.EActivityID.VIP);
 				if (vip_page_go == null)
 					return 0;
 				var vip_page = vip_page_go.GetComponent<VipAwardPage> ();
@@ -50,7 +50,7 @@ public sealed class MSG_SC_VipStoreBuyHandler {
 			}
 			if (UIManager.Instance.IsPanelVisible<ActivityNormalPanel> ()) {
 				UIManager.Instance.GetPanel<ActivityNormalPanel> ().RefreshTab ();
-				GameObject vip_page_go = UIManager.Instance.GetPanel<ActivityNormalPanel> ().GetPage ((int)ActivityTabType.ACTIVITY_TAB_VIPAWARD);
+				GameObject vip_page_go = UIManager.Instance.GetPanel<ActivityNormalPanel> ().GetPage (ActivityManager.EActivityID.VIP);
 				if (vip_page_go == null)
 					return 0;
 				var vip_page = vip_page_go.GetComponent<VipAwardPage> ();
