@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using static DorneLix.Adam.Character;
-using DorneLix.Adam.Animation;
-using DorneLix.Adam.XMotion;
+using DorneLix.Adam.Motion;
 
 namespace DorneLix.Adam.Motion
 {
@@ -10,7 +9,7 @@ namespace DorneLix.Adam.Motion
     /// Runs callbacks over time windows of a motion. index is the next timepoint to fire, and Start
     /// rewinds it so the motion can replay.
     /// </summary>
-    public class MotionCheckpoint : XMotion.MotionNode.Component
+    public class MotionCheckpoint : Motion.MotionNode.Component
     {
         public int index;
 
@@ -127,7 +126,7 @@ namespace DorneLix.Adam.Motion
                     break;
             }
         }
-        public override void End(XMotion.MotionNode next)
+        public override void End(Motion.MotionNode next)
         {
             base.End(next);
 
