@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Security.Cryptography;
 using System;
 using System.Text;
-using DorneLix.Data;
 using DorneLix.Util;
 using System.Collections.Generic;
 using System.Collections;
@@ -197,7 +196,7 @@ namespace DorneLix
         }
         void DownloadResFilesCallback(DownloadManager.DownloadFileGroup dfg)
         {
-            if (dfg.errorFileList.Count > 0 || dfg.downloadingStatus != DownloadManager.DownloadFileState.Succeed)
+            if (dfg.errorFileList.Count > 0 || dfg.downloadingStatus != DownloadManager.DownloadFileState.Finish)
             {
                 Debug.LogWarning("check optional res fail");
                 return;
