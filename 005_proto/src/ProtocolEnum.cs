@@ -42,6 +42,49 @@ namespace proto
 		/// </summary>
 		[ProtoEnum(Name = "LINUPTYPE_MAX", Value = 20)]
 		LINUPTYPE_MAX = 20,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		LINEUP_ARENA = LINUPTYPE_MAIN,
+		LINEUP_DEFENCE = LINUPTYPE_TBAY_MAIN,
+		LINEUP_GEMMA = LINUPTYPE_TBAY_CHALLENGE,
+		LINEUP_GEMMA_ST = LINUPTYPE_ACTIVITY_HOLY,
+		LINEUP_SEIGE = LINUPTYPE_TEAM_PVE,
+		LINEUP_LOTTERY_SIMPLE = LINUPTYPE_SINGLE_PVE,
+		LINEUP_LOTTERY_HARD = LINUPTYPE_EXPLORE,
+		LINEUP_KUANG_XI = LINUPTYPE_HOME_ROB,
+		LINEUP_GOD_TRIAL = LINUPTYPE_DESERT_ISLAND,
+		LINEUP_PVE_BOSS = LINUPTYPE_ARENA,
+		LINEUP_SEIGE_DEFEND = LINUPTYPE_PIT,
+		LINEUP_SEIGE_ALLY_DEFEND = LINUPTYPE_TEAM_PVP,
+		LINEUP_GUILD_GROUND_BATTLE = LINUPTYPE_WORLD_BOSS,
+		LINEUP_SKY_BATTLE = LINUPTYPE_MAX,
+		empty = LINUPTYPE_MAIN,
+		connect = LINUPTYPE_TBAY_MAIN,
+		normal_plot = LINUPTYPE_TBAY_CHALLENGE,
+		genesis_sanctuary = LINUPTYPE_ACTIVITY_HOLY,
+		instance_exp = LINUPTYPE_TEAM_PVE,
+		instance_golden = LINUPTYPE_SINGLE_PVE,
+		pvp_match = LINUPTYPE_EXPLORE,
+		cross_server_match = LINUPTYPE_HOME_ROB,
+		activity = LINUPTYPE_DESERT_ISLAND,
+		defense_battle = LINUPTYPE_ARENA,
+		world_boss = LINUPTYPE_PIT,
+		daily_instance = LINUPTYPE_TEAM_PVP,
+		additional = LINUPTYPE_WORLD_BOSS,
+		helper = LINUPTYPE_MAX,
+		START = LINUPTYPE_MAIN,
+		PVE_LINEUP = LINUPTYPE_TBAY_MAIN,
+		BOSS_BATTLE = LINUPTYPE_TBAY_CHALLENGE,
+		CLIMB_TOWER = LINUPTYPE_ACTIVITY_HOLY,
+		PVP_LINEUP = LINUPTYPE_TEAM_PVE,
+		WILD_PVP_LINEUP = LINUPTYPE_SINGLE_PVE,
+		PVE_MAIN_LINEUP = LINUPTYPE_EXPLORE,
+		TRIALS = LINUPTYPE_HOME_ROB,
+		GUILD_COMBATJISHA = LINUPTYPE_DESERT_ISLAND,
+		GUILD_COMBATTUIDUN = LINUPTYPE_ARENA,
+		PVE_MAIN_LINEUP_BACKUP = LINUPTYPE_PIT,
+		DAILY_DUNGEON_LINEUP = LINUPTYPE_TEAM_PVP,
+		ARENA_3v3_LINEUP = LINUPTYPE_WORLD_BOSS,
+		LIGHTNING_ARENA_LINEUP = LINUPTYPE_MAX
 	}
 
 	/// <summary>
@@ -108,6 +151,28 @@ namespace proto
 		/// </summary>
 		[ProtoEnum(Name = "HERO_BATTLE_ATTR_NUM", Value = 20)]
 		HERO_BATTLE_ATTR_NUM = 20,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		HeroBattleAttrMaxHp = HERO_BATTLE_ATTR_HEALTH,
+		HeroBattleAttrMaxAttack = HERO_BATTLE_ATTR_MANA,
+		HeroBattleAttrMaxDefense = HERO_BATTLE_ATTR_ATTACK,
+		HeroBattleAttrMaxHitRate = HERO_BATTLE_ATTR_DEFENCE,
+		HeroBattleAttrMaxDodgeRate = HERO_BATTLE_ATTR_CRITICAL,
+		HeroBattleAttrMaxDoubleAttack = HERO_BATTLE_ATTR_TOUGHNESS,
+		HeroBattleAttrMaxDoubleAttackResisit = HERO_BATTLE_ATTR_SUNDER,
+		HeroBattleAttrMaxDoubleAttackRate = HERO_BATTLE_ATTR_MANA_RECOVER,
+		HeroBattleAttrMaxDoubleAttackResisitRate = HERO_BATTLE_ATTR_ELEMENT_ATTACK,
+		HeroBattleAttrCurHp = HERO_BATTLE_ATTR_PERCENT_BEGIN,
+		HeroBattleAttrCurAttack = HERO_BATTLE_ATTR_TOUGHNESS_PER,
+		HeroBattleAttrCurDefense = HERO_BATTLE_ATTR_BACKSTAB_DAMAGE,
+		HeroBattleAttrCurAttackSpeed = HERO_BATTLE_ATTR_CIRICAL_DAMAGE,
+		HeroBattleAttrCurMoveSpeed = HERO_BATTLE_ATTR_ATTACK_SPEED,
+		HeroBattleAttrCurHitRate = HERO_BATTLE_ATTR_MOVE_SPEED,
+		HeroBattleAttrCurDodgeRate = HERO_BATTLE_ATTR_SKILL_DAMAGE,
+		HeroBattleAttrCurDoubleAttack = HERO_BATTLE_ATTR_NORMAL_DAMAGE,
+		HeroBattleAttrCurDoubleAttackResisit = HERO_BATTLE_ATTR_CHARGE_DAMAGE,
+		HeroBattleAttrCurDoubleAttackRate = HERO_BATTLE_ATTR_FIGHTBACK_DAMAGE,
+		HeroBattleAttrCurDoubleAttackResistRate = HERO_BATTLE_ATTR_HEAL_PER,
+		HeroBattleAttrMax = HERO_BATTLE_ATTR_NUM
 	}
 
 	/// <summary>
@@ -123,6 +188,13 @@ namespace proto
 		GUILD_WAR_WAITTING = 1,
 		[ProtoEnum(Name = "GUILD_WAR_START", Value = 2)]
 		GUILD_WAR_START = 2,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		kWarState0 = GUILD_WAR_END,
+		kWarState1 = GUILD_WAR_WAITTING,
+		kWarState2 = GUILD_WAR_START,
+		WarStatePrepare = GUILD_WAR_END,
+		WarStateOnBattle = GUILD_WAR_WAITTING,
+		WarStateEnd = GUILD_WAR_START
 	}
 
 	/// <summary>
@@ -137,6 +209,13 @@ namespace proto
 		GUILD_WAR_RESULT_VICTORY = 1,
 		[ProtoEnum(Name = "GUILD_WAR_RESULT_DRAWN", Value = 2)]
 		GUILD_WAR_RESULT_DRAWN = 2,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		LOSE = GUILD_WAR_RESULT_FAIL,
+		WIN = GUILD_WAR_RESULT_VICTORY,
+		NONE = GUILD_WAR_RESULT_DRAWN,
+		None = GUILD_WAR_RESULT_FAIL,
+		Win = GUILD_WAR_RESULT_VICTORY,
+		Lose = GUILD_WAR_RESULT_DRAWN
 	}
 
 	[ProtoContract(Name = "OsType")]
@@ -154,6 +233,14 @@ namespace proto
 		OT_ANDROID = 1,
 		[ProtoEnum(Name = "OT_MAX", Value = 2)]
 		OT_MAX = 2,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		OT_UNITY = OT_IOS,
+		UNKNOW = 3,
+		IOS = OT_IOS,
+		ANDROID = OT_ANDROID,
+		WP = 4,
+		OS_TYPE_INVALID = OT_INVALID,
+		WINDOWS_PHONE = OT_MAX
 	}
 
 	/// <summary>
@@ -179,6 +266,15 @@ namespace proto
 		HOME_NOTIFY_FLAG_MAIN_CAN_ROB = 6,
 		[ProtoEnum(Name = "HOME_NOTIFY_FLAG_MAX", Value = 7)]
 		HOME_NOTIFY_FLAG_MAX = 7,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		HNFTY_INFO = HOME_NOTIFY_FLAG_CAN_ROB,
+		HNFTY_MAP = HOME_NOTIFY_FLAG_CAN_HELP,
+		HNFTY_HERO = HOME_NOTIFY_FLAG_ACTIVITY_OPEN,
+		HNFTY_FACT = HOME_NOTIFY_FLAG_FREE_WORKER,
+		HNFTY_BATT = HOME_NOTIFY_FLAG_EXPEDIONT_FREE,
+		HNFTY_SYST = HOME_NOTIFY_FLAG_PUB_FULL,
+		HNFTY_SHOP = HOME_NOTIFY_FLAG_MAIN_CAN_ROB,
+		HNFTY_OTHRS = HOME_NOTIFY_FLAG_MAX
 	}
 
 	/// <summary>
@@ -226,6 +322,45 @@ namespace proto
 		HOME_BUILDINGOPER_PUB_INVITE = 17,
 		[ProtoEnum(Name = "HOME_BUILDINGOPER_MAX", Value = 18)]
 		HOME_BUILDINGOPER_MAX = 18,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		Build = HOME_BUILDINGOPER_UPGRADE,
+		Destroy = HOME_BUILDINGOPER_DESTORY,
+		Strengthen = HOME_BUILDINGOPER_SPEEDUP,
+		Input = HOME_BUILDINGOPER_COLLECT,
+		HarvestInput = HOME_BUILDINGOPER_ROBRESOURCE,
+		HarvestInputCancel = HOME_BUILDINGOPER_COMPLETE,
+		Harvest = HOME_BUILDINGOPER_HELP,
+		HarvestCancel = HOME_BUILDINGOPER_TOTEM_SETHERO,
+		Repair = HOME_BUILDINGOPER_TOTEM_OFFHERO,
+		UpLevel = HOME_BUILDINGOPER_PUB_ENTER,
+		SetHelper = HOME_BUILDINGOPER_PUB_OFFHERO,
+		Decorate = HOME_BUILDINGOPER_PUB_OPEN_ACTIVITY,
+		Guard = HOME_BUILDINGOPER_PUB_GET_AWARD,
+		GuardPos = HOME_BUILDINGOPER_EXPEDITION_START,
+		Patrol = HOME_BUILDINGOPER_EXPEDITION_END,
+		Repaired = HOME_BUILDINGOPER_COLLECT_MAINBUILDING,
+		CancelProduce = HOME_BUILDINGOPER_ROB_MAINBUILDING,
+		HarvestWarehouse = HOME_BUILDINGOPER_PUB_INVITE,
+		RandomHand = HOME_BUILDINGOPER_MAX,
+		HOMEBUILDING_UPGRADE = HOME_BUILDINGOPER_UPGRADE,
+		HOMEBUILDING_UP = HOME_BUILDINGOPER_DESTORY,
+		HOMEBUILDING_DOWN = HOME_BUILDINGOPER_SPEEDUP,
+		HOMEBUILDING_GOLD = HOME_BUILDINGOPER_COLLECT,
+		HOMEBUILDING_FOOD = HOME_BUILDINGOPER_ROBRESOURCE,
+		HOMEBUILDING_MINERAL = HOME_BUILDINGOPER_COMPLETE,
+		HOMEBUILDING_PLANT = HOME_BUILDINGOPER_HELP,
+		HOMEBUILDING_MATERIAL1 = HOME_BUILDINGOPER_TOTEM_SETHERO,
+		HOMEBUILDING_MATERIAL2 = HOME_BUILDINGOPER_TOTEM_OFFHERO,
+		HOMEBUILDING_MATERIAL3 = HOME_BUILDINGOPER_PUB_ENTER,
+		HOMEBUILDING_MATERIAL4 = HOME_BUILDINGOPER_PUB_OFFHERO,
+		HOMEBUILDING_SELL = HOME_BUILDINGOPER_PUB_OPEN_ACTIVITY,
+		HOMEBUILDING_CHANGE_GOD = HOME_BUILDINGOPER_PUB_GET_AWARD,
+		HOMEBUILDING_CHANGE_POSITION = HOME_BUILDINGOPER_EXPEDITION_START,
+		HOMEBUILDING_CHANGE_BUFF = HOME_BUILDINGOPER_EXPEDITION_END,
+		HOMEBUILDING_OPEN_GOLD_MINER_FACTORY = HOME_BUILDINGOPER_COLLECT_MAINBUILDING,
+		HOMEBUILDING_OPEN_SILVER_MINER_FACTORY = HOME_BUILDINGOPER_ROB_MAINBUILDING,
+		HOMEBUILDING_SPEED_UP = HOME_BUILDINGOPER_PUB_INVITE,
+		HOMEBUILDING_UPGRADE_FORTRESS = HOME_BUILDINGOPER_MAX
 	}
 
 	/// <summary>
@@ -273,6 +408,11 @@ namespace proto
 		HOME_HERO_LOCK_EXPEDITION = 1,
 		[ProtoEnum(Name = "HOME_HERO_LOCK_PUB", Value = 2)]
 		HOME_HERO_LOCK_PUB = 2,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		HHLT_NONE = HOME_HERO_LOCK_NONE,
+		HHLT_USER = HOME_HERO_LOCK_TOTEM,
+		HHLT_INFO = HOME_HERO_LOCK_EXPEDITION,
+		HHLT_ADVS = HOME_HERO_LOCK_PUB
 	}
 
 	/// <summary>
@@ -289,6 +429,19 @@ namespace proto
 		HOME_OPER_BUY_WORKER = 2,
 		[ProtoEnum(Name = "HOME_OPER_MAX", Value = 3)]
 		HOME_OPER_MAX = 3,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		HOT_SET_GUEST = HOME_OPER_PRAISE,
+		HOT_SET_CLOSE = HOME_OPER_WORSHIP,
+		HOT_INC_OPEN = HOME_OPER_BUY_WORKER,
+		HOT_SET_INVITE_TIME = HOME_OPER_MAX,
+		EOT_CLEAR = HOME_OPER_PRAISE,
+		EOT_HELP = HOME_OPER_WORSHIP,
+		EOT_LIKE = HOME_OPER_BUY_WORKER,
+		EOT_WORSHIP = HOME_OPER_MAX,
+		Leave = HOME_OPER_PRAISE,
+		Refresh = HOME_OPER_WORSHIP,
+		Log = HOME_OPER_BUY_WORKER,
+		RandList = HOME_OPER_MAX
 	}
 
 	/// <summary>
@@ -303,6 +456,10 @@ namespace proto
 		KINGLYORDERNEEDITEMSTATE_NOT_CHOOSE = 1,
 		[ProtoEnum(Name = "KINGLYORDERNEEDITEMSTATE_RIGHT", Value = 2)]
 		KINGLYORDERNEEDITEMSTATE_RIGHT = 2,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		KNOIS_NOT_HAVE = KINGLYORDERNEEDITEMSTATE_INVALID,
+		KNOIS_ENOUGH = KINGLYORDERNEEDITEMSTATE_NOT_CHOOSE,
+		KNOIS_FINISHED = KINGLYORDERNEEDITEMSTATE_RIGHT
 	}
 
 	/// <summary>
@@ -318,6 +475,10 @@ namespace proto
 		LEVELRANKAWARDSTATE_NOT_AWARD = 1,
 		[ProtoEnum(Name = "LEVELRANKAWARDSTATE_AWARD", Value = 2)]
 		LEVELRANKAWARDSTATE_AWARD = 2,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		UNAVALIABLE = LEVELRANKAWARDSTATE_NOT_REACH,
+		GETABLE = LEVELRANKAWARDSTATE_NOT_AWARD,
+		FINISHED = LEVELRANKAWARDSTATE_AWARD
 	}
 
 	/// <summary>
@@ -370,6 +531,26 @@ namespace proto
 		/// </summary>
 		[ProtoEnum(Name = "KT_MAX", Value = 8)]
 		KT_MAX = 8,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		KICK_BEGINNING = KT_INVALID,
+		KICK_ZHAN_DOU_LI = KT_TIMEOUT,
+		KICK_ARENA_RANK = KT_ROBOT,
+		KICK_BAOSHI_ZONGHE_LEY = KT_REPLACE,
+		KICK_BAO_SHI_ST_RANK = KT_GM,
+		KICK_HERO_SEIGE_RANK = KT_ALL_FIX,
+		KICK_LOTTERY_SIMPLE_RANK = KT_GS_FIX,
+		KICK_KUANG_XI_RANK = KT_DROP,
+		KICK_GOD_TRIAL_RANK = KT_TRANSFORM,
+		KICK_PVE_BOSS_HP_RANK = KT_MAX,
+		ANOTHER_LOGIN = KT_TIMEOUT,
+		DUP_LOGIN = KT_ROBOT,
+		SERVER_STOP = KT_REPLACE,
+		CHEAT = KT_GM,
+		BAD_NETWORK = KT_ALL_FIX,
+		ACTIVE_LOGOUT = KT_GS_FIX,
+		TIME_LIMIT = KT_DROP,
+		SESSION_TOKEN_INVALID = KT_TRANSFORM,
+		SERVER_FORCE_DISCONNECT = KT_MAX
 	}
 
 	/// <summary>
@@ -389,6 +570,21 @@ namespace proto
 		MISSION_OPER_SUBMIT = 3,
 		[ProtoEnum(Name = "MISSION_OPER_GOTO", Value = 4)]
 		MISSION_OPER_GOTO = 4,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		normal = MISSION_OPER_ACCEPT,
+		add = MISSION_OPER_GIVEUP,
+		del = MISSION_OPER_COMPLETE,
+		update = MISSION_OPER_SUBMIT,
+		gethead = MISSION_OPER_GOTO,
+		MISSION_OPER_CANCEL = MISSION_OPER_GIVEUP,
+		MISSION_OPER_FINISH = MISSION_OPER_COMPLETE,
+		MISSION_OPER_INIT = MISSION_OPER_SUBMIT,
+		MISSION_OPER_INITTASKLINE = MISSION_OPER_GOTO,
+		OPER_ACCEPT = MISSION_OPER_ACCEPT,
+		OPER_DELIVER = MISSION_OPER_GIVEUP,
+		OPER_CLOSE = MISSION_OPER_COMPLETE,
+		OPER_SYNC_MISSION = MISSION_OPER_SUBMIT,
+		OPER_SYNC_TABLE = MISSION_OPER_GOTO
 	}
 
 	/// <summary>
@@ -407,6 +603,12 @@ namespace proto
 		MISSION_STATE_SUBMITED = 3,
 		[ProtoEnum(Name = "MISSION_STATE_GIVEUP", Value = 4)]
 		MISSION_STATE_GIVEUP = 4,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		STATE_NOT_ACCEPTED = MISSION_STATE_NONE,
+		STATE_NOT_ACHIEVED = MISSION_STATE_RUNING,
+		STATE_NOT_DELIVER = MISSION_STATE_COMPLETED,
+		STATE_DELIVERED = MISSION_STATE_SUBMITED,
+		STATE_CLOSED = MISSION_STATE_GIVEUP
 	}
 
 	/// <summary>
@@ -423,6 +625,19 @@ namespace proto
 		MISSION_TYPE_ACTIVITY = 2,
 		[ProtoEnum(Name = "MISSION_TYPE_NUM", Value = 3)]
 		MISSION_TYPE_NUM = 3,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		main = MISSION_TYPE_DAILY,
+		edu = MISSION_TYPE_BEGINNER,
+		achieve = MISSION_TYPE_ACTIVITY,
+		daily = MISSION_TYPE_NUM,
+		MISSION_DAILY = MISSION_TYPE_DAILY,
+		MISSION_WEEKLY = MISSION_TYPE_BEGINNER,
+		MISSION_MONTHLY = MISSION_TYPE_ACTIVITY,
+		MISSION_FAIMLY = MISSION_TYPE_NUM,
+		MISSION_TYPE_HAPPEN = MISSION_TYPE_DAILY,
+		MISSION_TYPE_OPENTIME = MISSION_TYPE_BEGINNER,
+		MISSION_TYPE_USER = MISSION_TYPE_ACTIVITY,
+		MISSION_TYPE_TIME_SUPPORT = MISSION_TYPE_NUM
 	}
 
 	/// <summary>
@@ -435,6 +650,11 @@ namespace proto
 		MAIL_STATE_UNREAD = 0,
 		[ProtoEnum(Name = "MAIL_STATE_READ", Value = 1)]
 		MAIL_STATE_READ = 1,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		UNREAD = MAIL_STATE_UNREAD,
+		READ = MAIL_STATE_READ,
+		MS_UNREAD = MAIL_STATE_UNREAD,
+		MS_READED = MAIL_STATE_READ
 	}
 
 	/// <summary>
@@ -449,6 +669,19 @@ namespace proto
 		MAIL_TYPE_USER = 1,
 		[ProtoEnum(Name = "MAIL_TYPE_BATTLE", Value = 2)]
 		MAIL_TYPE_BATTLE = 2,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		Normal = MAIL_TYPE_SYSTEM,
+		Friend = MAIL_TYPE_USER,
+		Union = MAIL_TYPE_BATTLE,
+		MT_NORMAL = MAIL_TYPE_SYSTEM,
+		MT_SYSTEM = MAIL_TYPE_USER,
+		MT_ACTIVITY = MAIL_TYPE_BATTLE,
+		MAIL_PVP = MAIL_TYPE_SYSTEM,
+		MAIL_RAID = MAIL_TYPE_USER,
+		MAIL_FRIEND = MAIL_TYPE_BATTLE,
+		MailType_System = MAIL_TYPE_SYSTEM,
+		MailType_Normal = MAIL_TYPE_USER,
+		MailType_Alliance = MAIL_TYPE_BATTLE
 	}
 
 	/// <summary>
@@ -506,5 +739,28 @@ namespace proto
 		/// </summary>
 		[ProtoEnum(Name = "MAX_MAIL_SYSTEM_ID", Value = 10000)]
 		MAX_MAIL_SYSTEM_ID = 10000,
+		// The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
+		Welfare = MAIL_SYSTEM_INVALID,
+		Union_member_constribute = MAIL_SYSTEM_GUILD,
+		Propgation = MAIL_SYSTEM_ARENA,
+		Personnel_changes = MAIL_SYSTEM_TBAY,
+		Buyin = MAIL_SYSTEM_REDPACKET,
+		Treasure = MAIL_SYSTEM_COMPENSATION,
+		Lottery_out = MAIL_SYSTEM_RANK,
+		Arena = MAIL_SYSTEM_LEVEL_RANK,
+		Daily_free = MAIL_SYSTEM_CB_RANK,
+		Bonus = MAIL_SYSTEM_HERO_RANK,
+		Collect_success = MAIL_SYSTEM_BEGINNER_TASK,
+		Collect_fail = MAIL_SYSTEM_NOTICE,
+		Donate = MAIL_SYSTEM_EVERYDAY_LOGIN,
+		Coliseum = MAIL_SYSTEM_CBT_SPECAIL,
+		Ladder = MAIL_SYSTEM_MATCHPOINT_RESET,
+		Friend_message = MAIL_SYSTEM_HEROADD,
+		Friend_accept = MAIL_SYSTEM_HOMEPUB_ACTIVITY,
+		Friend_refuse = MAIL_SYSTEM_TEAMPVE4_FIST_AWARD,
+		Friend_System = MAIL_SYSTEM_HERO_WAKE_STAR,
+		Pet_Site = MAIL_SYSTEM_HOME_TOTEM_LEVELUP,
+		Guide_Assistant = MAIL_SYSTEM_MATCHPOINT_FIRST,
+		GM = MAX_MAIL_SYSTEM_ID
 	}
 }
