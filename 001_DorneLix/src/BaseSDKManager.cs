@@ -305,6 +305,17 @@ public abstract partial class BaseSDKManager : MonoBehaviour
         Debug.Log("SDK data " + code + " " + key + " " + datainfo);
     }
 
+    /// <summary>A BI event (ElmeroBiConfig's motion id) with its parameters; only logged without a channel SDK.</summary>
+    public void SendBiEvent(string motionId, Dictionary<string, string> param)
+    {
+        var sb = new System.Text.StringBuilder("SDK bi " + motionId);
+        foreach (var pair in param)
+        {
+            sb.Append(' ').Append(pair.Key).Append('=').Append(pair.Value);
+        }
+        Debug.Log(sb.ToString());
+    }
+
     public virtual void JumpToUrl(string str)
     {
         Application.OpenURL(str);

@@ -1,17 +1,12 @@
 using UnityEngine;
-using ResourceManager;
+using static DorneLix.ResourceManager;
 using System;
 using System.Collections.Generic;
 using DorneLix.Shared;
 using proto;
-using Effect;
 using table;
-using IFSpy;
-using ImpactEffect;
 using DorneLix.Util;
-using UGUI;
 using DorneLix;
-using DorneLix.Utils;
 
 namespace DorneLix
 {

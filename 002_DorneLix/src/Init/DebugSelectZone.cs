@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections;
 using DorneLix.Util;
 using DorneLix.Table;
-using DorneLix.Client;
-using DorneLix.ServerLog;
 
 
 namespace DorneLix.Init
@@ -27,7 +25,7 @@ namespace DorneLix.Init
 		}
 
 		string mWebviewUrl = string.Empty;
-		HttpDownloader mHttp = null;
+		DownloadThread mHttp = null;
 		bool mHaveSize = false;
 		
 		private float screenScale

@@ -86,12 +86,12 @@ namespace DorneLix.Init
             }
 
             ManifestManager.Instance.EmbedVersionStr = string.Format("{0}.{1}.{2}.{3}", inVer.big, inVer.small, inVer.tiny, embed_build_config.build_no);
-            GameEvent.Fire((int)EventId.Update_UI_Version, ManifestManager.Instance.EmbedVersionStr);
+            GameEvent.Fire(GameEvent.GameVersion, ManifestManager.Instance.EmbedVersionStr);
             if (outVer != null)
             {
                 ManifestManager.Instance.VersionStr = string.Format("{0}.{1}.{2}", outVer.big, outVer.small, outVer.tiny);
                 ManifestManager.Instance.DisplayVersionStr = string.Format("{0}.{1}.{2}.{3}", outVer.big, outVer.small, outVer.tiny, embed_build_config.build_no);
-                GameEvent.Fire((int)EventId.Update_UI_Version, ManifestManager.Instance.DisplayVersionStr);
+                GameEvent.Fire(GameEvent.GameVersion, ManifestManager.Instance.DisplayVersionStr);
             }
 
             // Both the embedded and installed version files must name the running platform.
@@ -127,7 +127,7 @@ namespace DorneLix.Init
             // direction. An equal or older version with the same build number skips extraction.
             if (inVer.CompareTo(outVer) > 0 || null == cache_build_config || embed_build_config.build_no != cache_build_config.build_no)
             {
-                GameEvent.Fire((int)EventId.Update_UI_Version, ManifestManager.Instance.EmbedVersionStr);
+                GameEvent.Fire(GameEvent.GameVersion, ManifestManager.Instance.EmbedVersionStr);
                 string sourcepath = FileSystem.GetReadOnlyResourcesPath().Replace('\\', '/');
                 string extractPath = FileSystem.GetWriteReadResourcesPath().Replace('\\', '/');
 
@@ -141,7 +141,7 @@ namespace DorneLix.Init
                     File.Copy(cache_embed_build_file_path, cache_build_file_path, true);
                     ManifestManager.Instance.VersionStr = string.Format("{0}.{1}.{2}", inVer.big, inVer.small, inVer.tiny);
                     ManifestManager.Instance.DisplayVersionStr = string.Format("{0}.{1}.{2}.{3}", inVer.big, inVer.small, inVer.tiny, embed_build_config.build_no);
-                    GameEvent.Fire((int)EventId.Update_UI_Version, ManifestManager.Instance.DisplayVersionStr);
+                    GameEvent.Fire(GameEvent.GameVersion, ManifestManager.Instance.DisplayVersionStr);
                 }
                 else
                 {
@@ -320,7 +320,7 @@ namespace DorneLix.Init
                     string pak = BundleManager.SupportExtractFileDir[i].Replace("/", "") + ".pak";
                     string srcfile = sourcepath + pak;
 
-                    GameEvent.Fire((int)EventId.InitGame_Event_CopyData, string.Format(Locale.Text.init_game_extract_pak, pak), "Opening " + pak);
+                    GameEvent.Fire(GameEvent.InitStatus, string.Format(Locale.Text.init_game_extract_pak, pak), "Opening " + pak);
                 
                     WWW www = null;
                     // On Android the path is given to WWW unchanged. Elsewhere it is made into a
@@ -336,7 +336,7 @@ namespace DorneLix.Init
                 
                     while (!www.isDone)
                     {
-                        GameEvent.Fire((int)EventId.InitGame_Event_CopyDataProgress, www.progress);
+                        GameEvent.Fire(GameEvent.InitProgress, www.progress);
                         yield return null;
                     }
                     if (www.error != null)
@@ -440,7 +440,7 @@ namespace DorneLix.Init
                 {
                     // A file that cannot be read fails the extraction only when its manifest type
                     // is Update. Other types are counted as done.
-                    if (ResOper.FileInfoType.Update == m_dicFilesInStreamingAssets[curFile].type)
+                    if (ResOper.FileInfoType.require == m_dicFilesInStreamingAssets[curFile].type)
                     {
                         m_ExtractFilesResult = false;
                         InitGame.Error("extract file: " + infile.ToString() + "error: " + www.error, (int)UpdateError.EMBED_RESOURCE_NOT_EXIST);
@@ -673,7 +673,7 @@ namespace DorneLix.Init
             if (m_FilesToBeExtracted > 0)
             {
                 float progress = (float)m_ExtractedFiles / (float)m_FilesToBeExtracted;
-                GameEvent.Fire((int)DorneLix.EventId.InitGame_Event_CopyDataProgress, progress);
+                GameEvent.Fire(GameEvent.InitProgress, progress);
             }
         }
     }

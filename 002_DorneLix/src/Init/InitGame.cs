@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using Util;
-using DorneLix.Tables;
 
 /// <summary>
 /// Ids of 1000 or less are reported to the SDK when Initializing catches this exception. The
@@ -34,6 +33,14 @@ public class InitException : System.Exception
 public class InitGame : MonoBehaviour
 {
     const string javaMethod = "checkOBB";
+
+    /// <summary>
+    /// Ids of the start's own checks, reported to the SDK by Error.
+    /// </summary>
+    public enum InitGameError
+    {
+        DORNELIX_INITGAME_CHECKVERSIONPLATFORMERROR = 10,
+    }
 
     public Camera tmpCam;
     public Locale.Localization localization;
@@ -94,13 +101,13 @@ public class InitGame : MonoBehaviour
 
     public static void Info( string log )
     {
-        GameEvent.Fire( GameEvent.LOADING_STATUS, null, log );
+        GameEvent.Fire( GameEvent.InitStatus, null, log );
         Debug.Log( log );
     }
 
     public static void Warn( string log )
     {
-        GameEvent.Fire( GameEvent.LOADING_STATUS, string.Format( "[ffff00]{0}[-]", log ), log );
+        GameEvent.Fire( GameEvent.InitStatus, string.Format( "[ffff00]{0}[-]", log ), log );
         Debug.LogWarning( log );
     }
 
@@ -109,7 +116,7 @@ public class InitGame : MonoBehaviour
     /// </summary>
     public static void Error( string log, int errorLog = 1001)
     {
-        GameEvent.Fire( GameEvent.LOADING_STATUS, string.Format( "[ff0000]{0}[-]", log ), log );
+        GameEvent.Fire( GameEvent.InitStatus, string.Format( "[ff0000]{0}[-]", log ), log );
         if (errorLog <= 1000) {
         	SendExtractErrorSDK( errorLog);
         }
@@ -118,7 +125,7 @@ public class InitGame : MonoBehaviour
 
     public static void Exception( System.Exception e )
     {
-        GameEvent.Fire( GameEvent.LOADING_STATUS, Locale.Text.init_game_status_error, e.Message );
+        GameEvent.Fire( GameEvent.InitStatus, Locale.Text.init_game_status_error, e.Message );
         Debug.LogException( e );
     }
 
@@ -131,7 +138,7 @@ public class InitGame : MonoBehaviour
 		var btns = new List<InitGamePopup.BtnSetup>();
         if( btn0 != null && btn0cb != null ) btns.Add( new InitGamePopup.BtnSetup( btn0, btn0cb ) );
         if( btn1 != null && btn1cb != null ) btns.Add( new InitGamePopup.BtnSetup( btn1, btn1cb ) );
-        GameEvent.Fire( GameEvent.LOADING_POPUP, title, text0, text1, text2, btns );
+        GameEvent.Fire( GameEvent.InitPopup, title, text0, text1, text2, btns );
     }
 
     public static void Popup( string text, string btn0 = null, UIEventListener.VoidDelegate btn0cb = null, string btn1 = null, UIEventListener.VoidDelegate btn1cb = null )
@@ -139,7 +146,7 @@ public class InitGame : MonoBehaviour
 		var btns = new List<InitGamePopup.BtnSetup>();
         if( btn0 != null && btn0cb != null ) btns.Add( new InitGamePopup.BtnSetup( btn0, btn0cb ) );
         if( btn1 != null && btn1cb != null ) btns.Add( new InitGamePopup.BtnSetup( btn1, btn1cb ) );
-        GameEvent.Fire( GameEvent.LOADING_POPUP, null, text, null, null, btns );
+        GameEvent.Fire( GameEvent.InitPopup, null, text, null, null, btns );
     }
     
     /// <summary>
@@ -295,7 +302,7 @@ public class InitGame : MonoBehaviour
 
 	public static void DemoBattle()
 	{
-		BattleConfig battleConfig = new BattleConfig();
+		DorneLix.BattleConfig battleConfig = new DorneLix.BattleConfig();
 		battleConfig.firstSpawnpointID = 0;
 		battleConfig.canRevive = false;
 
@@ -324,7 +331,7 @@ public class InitGame : MonoBehaviour
 
 		// Subscribed before GoToBattle so the leave event cannot be missed. The handler
 		// unsubscribes itself on first use.
-		GameEvent.Subscribe (GameEvent.SCENE_BATTLE_LEAVE, OnDemoBattleEnd);
+		GameEvent.Subscribe (GameEvent.DemoBattleFinished, OnDemoBattleEnd);
 		
 		BattleSceneManager.Instance.GoToBattle(battleConfig);
 	}
@@ -334,7 +341,7 @@ public class InitGame : MonoBehaviour
 	{
 		SDKManager.Instance.MarkDemoBattle(true);
 		
-		GameEvent.Unsubscribe(GameEvent.SCENE_BATTLE_LEAVE, OnDemoBattleEnd);
+		GameEvent.Unsubscribe(GameEvent.DemoBattleFinished, OnDemoBattleEnd);
 		SDKManager.Instance.BP((int)BaseSDKManager.AvidlyPoint.DEMOBATTLE_BEHIND);
 		CameraManager.Instance.Use("none");
 		using (StopWatch.Calculate("OnDemoBattleEnd:destroy resources", false))
@@ -478,7 +485,7 @@ public class InitGame : MonoBehaviour
 
         yield return StartCoroutine( HeroCommonAnimations.Init( managers ) );
         yield return StartCoroutine( UIManager.Instance.AwakeCoroutine() );
-        yield return StartCoroutine( Joystick2.Init() );
+        yield return StartCoroutine( Joystick.Init() );
 
         MainRoot.Instance.Init();
         
@@ -601,7 +608,7 @@ public class InitGame : MonoBehaviour
         // remove mem garbage
         ReleaseMem();
         // Fired before InitDemoBattle, the last step, runs.
-        GameEvent.Fire( GameEvent.LOADING_FINISH );
+        GameEvent.Fire( GameEvent.CloseInitPanel );
     }
 
     void ReleaseMem( bool full = false )
@@ -659,12 +666,12 @@ public class InitGame : MonoBehaviour
         for( int i = 0, imax = mSequences.Count; i < imax; ++i )
         {
             Sequence seq = mSequences[i];
-            GameEvent.Fire( GameEvent.LOADING_STATUS, StatusText( seq.status ), seq.routine.Method.Name );
+            GameEvent.Fire( GameEvent.InitStatus, StatusText( seq.status ), seq.routine.Method.Name );
             // Weight is added before the step runs, so the bar shows each step as done at its
             // start. With the eleven weight-1 steps, the third step reports 3/11 ≈ 0.27, and
             // InitStartScene already reports 1.0.
             weight += seq.weight;
-            GameEvent.Fire( GameEvent.LOADING_WEIGHT, weight / mTotalWeight );
+            GameEvent.Fire( GameEvent.InitProgress, weight / mTotalWeight );
             CoroutineEx coroutine = this.StartCoroutineEx( seq.routine( i ) );
             yield return coroutine.coroutine;
             Debug.Log( string.Format( "Coroutine finished: {0}, {1}/{2}", seq.routine.Method.Name, i + 1, imax ) );
@@ -674,7 +681,7 @@ public class InitGame : MonoBehaviour
             }
             catch (InitException e)
             {
-            	GameEvent.Fire( GameEvent.LOADING_STATUS, e.Message, null );
+            	GameEvent.Fire( GameEvent.InitStatus, e.Message, null );
             	
         		// Only ids of 1000 or less go to the SDK. The default 1001 is shown and logged but
         		// never reported.
@@ -687,7 +694,7 @@ public class InitGame : MonoBehaviour
             }
             catch( System.Exception e )
             {
-                GameEvent.Fire( GameEvent.LOADING_STATUS, Locale.Text.init_game_status_error, e.Message );
+                GameEvent.Fire( GameEvent.InitStatus, Locale.Text.init_game_status_error, e.Message );
                 Debug.LogException(e);
                 hasError = true;
                 break;

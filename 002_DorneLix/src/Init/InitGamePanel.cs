@@ -45,12 +45,12 @@ namespace DorneLix.Init
     {
       mPanel = GetComponent<UIPanel>();
       // Register Events
-      DorneLix.Adam.GameEvent.Subscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.ProgressChanged, UpdateInitProgress);
-      DorneLix.Adam.GameEvent.Subscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.VersionChanged, UpdateGameVersion);
-      DorneLix.Adam.GameEvent.Subscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.StatusChanged, UpdateInitStatus);
-      DorneLix.Adam.GameEvent.Subscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.PopupDialog, OnInitPopup);
-      DorneLix.Adam.GameEvent.Subscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.CloseInitPanel, OnCloseInitPanel);
-      DorneLix.Adam.GameEvent.Subscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.WarnStatus, OnInitWarn);
+      DorneLix.Adam.GameEvent.Subscribe(DorneLix.Adam.GameEvent.InitProgress, UpdateInitProgress);
+      DorneLix.Adam.GameEvent.Subscribe(DorneLix.Adam.GameEvent.GameVersion, UpdateGameVersion);
+      DorneLix.Adam.GameEvent.Subscribe(DorneLix.Adam.GameEvent.InitStatus, UpdateInitStatus);
+      DorneLix.Adam.GameEvent.Subscribe(DorneLix.Adam.GameEvent.InitPopup, OnInitPopup);
+      DorneLix.Adam.GameEvent.Subscribe(DorneLix.Adam.GameEvent.CloseInitPanel, OnCloseInitPanel);
+      DorneLix.Adam.GameEvent.Subscribe(DorneLix.Adam.GameEvent.InitWarn, OnInitWarn);
       mInitDebugPaneY = debugPane.transform.localPosition.y;
 #if Debug
       UIEventListener.Get(logo).onClick = delegate (GameObject go)
@@ -88,12 +88,12 @@ namespace DorneLix.Init
     void OnDestroy()
     {
       // UnRegister Events
-      DorneLix.Adam.GameEvent.Unsubscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.ProgressChanged, UpdateInitProgress);
-      DorneLix.Adam.GameEvent.Unsubscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.VersionChanged, UpdateGameVersion);
-      DorneLix.Adam.GameEvent.Unsubscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.StatusChanged, UpdateInitStatus);
-      DorneLix.Adam.GameEvent.Unsubscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.PopupDialog, OnInitPopup);
-      DorneLix.Adam.GameEvent.Unsubscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.CloseInitPanel, OnCloseInitPanel);
-      DorneLix.Adam.GameEvent.Unsubscribe((int)DorneLix.Adam.GameEvent.ReservedEvent.WarnStatus, OnInitWarn);
+      DorneLix.Adam.GameEvent.Unsubscribe(DorneLix.Adam.GameEvent.InitProgress, UpdateInitProgress);
+      DorneLix.Adam.GameEvent.Unsubscribe(DorneLix.Adam.GameEvent.GameVersion, UpdateGameVersion);
+      DorneLix.Adam.GameEvent.Unsubscribe(DorneLix.Adam.GameEvent.InitStatus, UpdateInitStatus);
+      DorneLix.Adam.GameEvent.Unsubscribe(DorneLix.Adam.GameEvent.InitPopup, OnInitPopup);
+      DorneLix.Adam.GameEvent.Unsubscribe(DorneLix.Adam.GameEvent.CloseInitPanel, OnCloseInitPanel);
+      DorneLix.Adam.GameEvent.Unsubscribe(DorneLix.Adam.GameEvent.InitWarn, OnInitWarn);
     }
 
     void Update()

@@ -58,7 +58,7 @@ namespace DorneLix.Init
         proto.SystemDlgRecycleKey key = (proto.SystemDlgRecycleKey)data.key;
         switch (key)
         {
-          case proto.SystemDlgRecycleKey.SDRK_OPEN_HTTP_HYPERLINK:
+          case proto.SystemDlgRecycleKey.RECYCLE_KEY_HYPER_LINK:
             HyperlinkSystem.Instance.Publish(data.str_param);
             break;
           default:

@@ -11,7 +11,6 @@ using FileInfo = DorneLix.Util.ResOper.FileInfo;
 using DorneLix.Network;
 using DorneLix.Adam;
 using DorneLix.Locale;
-using DorneLix.Data;
 
 namespace DorneLix.Init
 {
@@ -63,7 +62,7 @@ namespace DorneLix.Init
 		
 		private int get_res_lock_state = 0;
 		
-		public HttpDownloader http_down;
+		public DownloadThread http_down;
 		private DownloadBase.eDownloadState  m_apk_download_state = DownloadBase.eDownloadState.None;
 		
 		private BuildConfig build_config{
@@ -85,14 +84,14 @@ namespace DorneLix.Init
 		{
 			InitGame.Info(Text.init_game_select_svr);
 			SDKManager.Instance.SendBiEvent(ElmeroBiConfig.GetMotionID(ElmeroBiConfig.MotionID.INSTALLSTART), ElmeroBiConfig.channelPoint);
-			if (GlobalVars.Instance.sceneState == eSceneState.Init && m_curUpdateResult != UpdateResult.Success) {
+			if (GlobalVars.Instance.sceneState == eSceneState.kStart && m_curUpdateResult != UpdateResult.Success) {
 				yield return InitGame.Instance.StartCoroutine (WWWResourceUpdate ());
 			}
 		}
 		
 		private IEnumerator ReadServerLoginInfo (string res_server_id)
 		{
-			GameEvent.Fire ((int)EventID.UpdateInfo, Text.init_game_read_svr_info, "ReadServerLoginInfo");
+			GameEvent.Fire (GameEvent.InitStatus, Text.init_game_read_svr_info, "ReadServerLoginInfo");
 			string servers_file = build_config.res_servers [build_config.res_server_id].res_root + "/Servers/" + res_server_id + ".info";
 			servers_file = servers_file.Replace ('\\', '/');
 			Caching.CleanCache ();
@@ -106,7 +105,7 @@ namespace DorneLix.Init
 				HideDownloadTimeout ();
 			},
 					delegate(float progress) {
-				GameEvent.Fire((int)EventID.Progress, progress);
+				GameEvent.Fire(GameEvent.InitProgress, progress);
 			},
 					delegate() {
 				ShowDownloadTimeout ();
@@ -198,7 +197,7 @@ namespace DorneLix.Init
 				yield return null;
 			}
 			
-			if(!ManifestManager.Instance.Init()){
+			if(!ManifestManager.Instance.Init(null)){
 				throw new InitException(Text.init_game_update_failed, 2);
 			}
 
@@ -230,14 +229,14 @@ namespace DorneLix.Init
 						string texttips = string.Format (Text.s_UpdatingResourcePerc,
 	                                         CalcSizeReadable(m_dataFileDownloader.AlreadyDownloadSize(),true),
 	                                         CalcSizeReadable(m_dataFileDownloader.totalDownloadSize,true));
-						GameEvent.Fire ((int)EventID.UpdateInfo, texttips, null);
+						GameEvent.Fire (GameEvent.InitStatus, texttips, null);
 						if (m_total == 0) {
-							GameEvent.Fire ((int)EventID.Progress, 0f);
+							GameEvent.Fire (GameEvent.InitProgress, 0f);
 						} else {
 							float progress = (float)m_dataFileDownloader.AlreadyDownloadSize() / (float)m_dataFileDownloader.totalDownloadSize;
 							if(progress > 1)
 								progress = 1;
-							GameEvent.Fire ((int)EventID.Progress, progress);
+							GameEvent.Fire (GameEvent.InitProgress, progress);
 						}
 					}
 				}
@@ -257,12 +256,12 @@ namespace DorneLix.Init
 
 		private void ShowDownloadTimeout ()
 		{
-			GameEvent.Fire ((int)EventID.TimeOut, true, Text.init_game_slow_network);
+			GameEvent.Fire (GameEvent.InitWarn, true, Text.init_game_slow_network);
 		}
 
 		private void HideDownloadTimeout ()
 		{
-			GameEvent.Fire ((int)EventID.TimeOut, false);
+			GameEvent.Fire (GameEvent.InitWarn, false);
 		}
 		
 		private void ProcFinishStatus ()
@@ -433,7 +432,7 @@ namespace DorneLix.Init
 		
 		IEnumerator GetResLock()
 		{
-			GameEvent.Fire ((int)EventID.UpdateInfo, Text.init_game_acquire_res, "GetResLock");
+			GameEvent.Fire (GameEvent.InitStatus, Text.init_game_acquire_res, "GetResLock");
 			string res_lock_file = m_resServerUrl + "/" + ResLockFileName;
 			
 			InitGame.Info ("check lock from  " + res_lock_file);
@@ -448,7 +447,7 @@ namespace DorneLix.Init
 				HideDownloadTimeout ();
 			},
 					delegate(float progress) {
-				GameEvent.Fire((int)EventID.Progress, progress);
+				GameEvent.Fire(GameEvent.InitProgress, progress);
 			},
 					delegate() {
 				ShowDownloadTimeout ();
@@ -478,7 +477,7 @@ namespace DorneLix.Init
 		
 		IEnumerator GetResVersion ()
 		{
-			GameEvent.Fire ((int)EventID.UpdateInfo, Text.init_game_acquire_ver, "GetResVersion");
+			GameEvent.Fire (GameEvent.InitStatus, Text.init_game_acquire_ver, "GetResVersion");
 			
 			m_curUpdateStep = UpdateStep.GetCfgConfig;
 			yield return null;
@@ -503,7 +502,7 @@ namespace DorneLix.Init
 					HideDownloadTimeout ();
 				},
 					delegate(float progress) {
-					GameEvent.Fire((int)EventID.Progress, progress);
+					GameEvent.Fire(GameEvent.InitProgress, progress);
 				},
 					delegate() {
 					ShowDownloadTimeout ();
@@ -615,12 +614,12 @@ namespace DorneLix.Init
 			m_listDownloadFileUrls.Clear ();
 			m_listDownloadFiles.Clear ();
 			m_listDownloadFileLengths.Clear ();
-			GameEvent.Fire ((int)EventID.UpdateInfo, Text.init_game_compare_files, "CalcDownloadInfo");
+			GameEvent.Fire (GameEvent.InitStatus, Text.init_game_compare_files, "CalcDownloadInfo");
 			int updateProgressStep = Math.Max (1, total / 100);
 			foreach (KeyValuePair<string,FileInfo> curPair in m_dicRemoteFiles) {
 				index++;
 				if (index == total || index % updateProgressStep == 0) {
-					GameEvent.Fire ((int)EventID.Progress, (float)index / (float)total);
+					GameEvent.Fire (GameEvent.InitProgress, (float)index / (float)total);
 					yield return null;
 				}
 				if (!IsInsideFolder (m_cacheDataPath, curPair.Key) || !IsInsideFolder (Application.persistentDataPath, curPair.Key)) {
@@ -642,7 +641,7 @@ namespace DorneLix.Init
 				} 
 				
 				//处理其他文件
-				if (curPair.Value.type == FileInfoType.FileInfoTypeFromBashStream) {
+				if (curPair.Value.type == FileInfoType.optional) {
 					if (localFileExist) {
 						if(FileSystem.GetMD5Hash(localFilePath).Equals(curPair.Value.md5,StringComparison.OrdinalIgnoreCase)){
 							continue;
@@ -667,7 +666,7 @@ namespace DorneLix.Init
 						}
 					} else if (dicEmbedUpdateInfoFiles.ContainsKey(curPair.Key) && 
 					           dicEmbedUpdateInfoFiles[curPair.Key].md5.Equals(curPair.Value.md5,StringComparison.OrdinalIgnoreCase)) {
-						GameEvent.Fire ((int)EventID.UpdateInfo, "local exist embed not download: " + curPair.Key, null);
+						GameEvent.Fire (GameEvent.InitStatus, "local exist embed not download: " + curPair.Key, null);
 						continue;
 					}
 				}				
@@ -690,7 +689,7 @@ namespace DorneLix.Init
 		
 		IEnumerator CalcDownloadSize ()
 		{
-			GameEvent.Fire ((int)EventID.UpdateInfo, Text.init_game_acquire_list, "CalcDownloadSize");
+			GameEvent.Fire (GameEvent.InitStatus, Text.init_game_acquire_list, "CalcDownloadSize");
 			
 			yield return null;
 			
@@ -715,7 +714,7 @@ namespace DorneLix.Init
 				HideDownloadTimeout ();
 			},
 				delegate(float progress) {
-				GameEvent.Fire((int)EventID.Progress, progress);
+				GameEvent.Fire(GameEvent.InitProgress, progress);
 			},
 				delegate() {
 				ShowDownloadTimeout ();
@@ -789,7 +788,7 @@ namespace DorneLix.Init
 		
 		IEnumerator GenerateDownloadListByResManifest ()
 		{
-			GameEvent.Fire ((int)EventID.UpdateInfo, Text.init_game_download_res, "GenerateDownloadListByResManifest#start");
+			GameEvent.Fire (GameEvent.InitStatus, Text.init_game_download_res, "GenerateDownloadListByResManifest#start");
 			
 			m_curUpdateStep = UpdateStep.CompareFile;
 			InitGame.Info ("generate download filelist");
@@ -814,7 +813,7 @@ namespace DorneLix.Init
 			DownloadManager.Instance.StartDownloadGroup (dfg);
 			m_dataFileDownloader = dfg;
 			m_dataFileDownloader.totalDownloadSize = m_down_total_size;
-			GameEvent.Fire((int)EventID.UpdateInfo, Text.init_game_finish_download, "GenerateDownloadListByResManifest#finish");
+			GameEvent.Fire(GameEvent.InitStatus, Text.init_game_finish_download, "GenerateDownloadListByResManifest#finish");
 		}
 		
 		void DownloadResStepCallback (DownloadManager.DownloadFileState ret, int curr_file_count, int total_file_num, string downloaded_file = null)
@@ -861,8 +860,8 @@ namespace DorneLix.Init
 					cur_cnt++;
 					
 					string tipstext = string.Format (Text.s_CheckingResourcePerc, cur_cnt, total_cnt);
-					GameEvent.Fire ((int)EventID.UpdateInfo, tipstext, null);
-					GameEvent.Fire ((int)EventID.Progress, (float)i / (float)total_cnt);
+					GameEvent.Fire (GameEvent.InitStatus, tipstext, null);
+					GameEvent.Fire (GameEvent.InitProgress, (float)i / (float)total_cnt);
 					if (cur_cnt % 100 == 0) {
 						yield return null;
 					}
@@ -958,7 +957,7 @@ namespace DorneLix.Init
 				if (WriteVersionInfoToVersionFile (m_remoteVersion, localFileListName)) {
 					ManifestManager.Instance.VersionStr = string.Format ("{0}.{1}.{2}", m_remoteVersion.big, m_remoteVersion.small, m_remoteVersion.tiny);
 					ManifestManager.Instance.DisplayVersionStr = string.Format ("{0}.{1}.{2}.{3}", m_remoteVersion.big, m_remoteVersion.small, m_remoteVersion.tiny, build_config.build_no);
-					GameEvent.Fire ((int)EventID.GameVersion, ManifestManager.Instance.DisplayVersionStr);
+					GameEvent.Fire (GameEvent.GameVersion, ManifestManager.Instance.DisplayVersionStr);
 				} else {
 					return false;
 				}
@@ -972,8 +971,8 @@ namespace DorneLix.Init
 		
 		private void CleanCacheFiles()
 		{
-			GameEvent.Fire ((int)EventID.UpdateInfo, Text.s_ClearCache, "CleanCacheFiles");
-			GameEvent.Fire ((int)EventID.Progress, 1.0f);
+			GameEvent.Fire (GameEvent.InitStatus, Text.s_ClearCache, "CleanCacheFiles");
+			GameEvent.Fire (GameEvent.InitProgress, 1.0f);
 			string cacheFileListName = CacheVersionPath + "/" + ResFileListName;
 			try{
 				if(File.Exists(cacheFileListName))
@@ -1006,7 +1005,7 @@ namespace DorneLix.Init
 
 		IEnumerator CheckEmbeddedRes ()
 		{
-			GameEvent.Fire ((int)EventID.UpdateInfo, "Check Res", "Check Res");
+			GameEvent.Fire (GameEvent.InitStatus, "Check Res", "Check Res");
 			List<string> downloadFiles = new List<string> ();
 			yield return InitGame.Instance.StartCoroutine (GetDownloadFileName (downloadFiles));
 			float total = downloadFiles.Count;
@@ -1020,7 +1019,7 @@ namespace DorneLix.Init
 				if (!File.Exists (localFilePath)) {
 					ExtractRes.PakFileListNotExist.Add (fileName);
 				}
-				GameEvent.Fire ((int)EventID.Progress, index / total);
+				GameEvent.Fire (GameEvent.InitProgress, index / total);
 			}
 			yield return null;
 		}

@@ -105,6 +105,14 @@ namespace DorneLix.Util
             }
         }
 
+        public void ClearAllFlags()
+        {
+            if (flags_ != null)
+            {
+                Array.Clear(flags_, 0, flags_.Length);
+            }
+        }
+
         public bool IsHaveFlagMarked()
         {
             if (flags_ == null)

@@ -17,20 +17,20 @@ namespace DorneLix.Util
 
         public enum UpdateResult
         {
-            NONE,
-            CleanCacheSucceed,
-            DownloadSuccess,
+            Uninitialized,
+            NeedNothingUpdate,
+            Success,
             ResLock,
-            NeedConfirmRequire,
-            NeedConfirmMain,
-            NeedConfirmSub,
-            NeedConfirmTiny,
-            IgnoreResCheck,
-            IgnoreExtract,
+            NeedWoldUpdate,
+            NeedFuncUpdate,
+            NeedOption0Update,
+            NeedOption1Update,
+            IgnoreUpdate,
+            IgnoreExtractUpdate,
             HighVersion,
             NoNetWork,
             NoMemory,
-            OtherError
+            OtherErrorFatal
         }
 
         static public string DorneLixResgisterUrl;
@@ -40,18 +40,18 @@ namespace DorneLix.Util
 
 		public enum UpdateStep
 		{
-			NONE,
+			WaitingForSetup,
 			CheckResLock,
 			CheckVersion,
-			GetFileList,
-			CompareRes,
-			QueryDownload,
-			DownloadRes,
-			CheckRes,
-			CopyRes,
+			GetCfgConfig,
+			CompareFile,
+			GetManifest,
+			DownLoadingFile,
+			VerifyFileDownload,
+			MoveFile,
             CleanCache,
-			FINISH,
-			WAIT_FOR_CMD,
+			Finished,
+			WaitingForOK,
 		}
 
 		public class FileInfo
