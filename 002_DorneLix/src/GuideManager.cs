@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using static HyperlinkSystem;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.Network;
