@@ -22,6 +22,7 @@ using DorneLix.Test;
 
 using XInput = DorneLix.Adam.XInput;
 using proto;
+using table;
 
 namespace DorneLix
 {

@@ -80,7 +80,7 @@ namespace DorneLix
             for (int i = 0; i < DailyTaskList.Count; ++i)
             {
                 int id = DailyTaskList[i].id;
-                table.DailyTaskMissionRefreshRecord record = table.TableManager.Instance.daily_task_mission_refresh_.GetRecord(id);
+                table.DailyTaskMissionRefreshRecord record = TableManager.Instance.daily_task_mission_refresh_.GetRecord(id);
 
                 if (record != null &&
                     record.need_tips == 1 &&
@@ -97,10 +97,10 @@ namespace DorneLix
         }
         public int CompareTask(MissionAcceptedInfo a, MissionAcceptedInfo b)
         {
-            table.DailyTaskMissionRefreshRecord record_a = table.TableManager.Instance.daily_task_mission_refresh_.GetRecord(a.id);
+            table.DailyTaskMissionRefreshRecord record_a = TableManager.Instance.daily_task_mission_refresh_.GetRecord(a.id);
             if (record_a == null)
                 return 1;
-            table.DailyTaskMissionRefreshRecord record_b = table.TableManager.Instance.daily_task_mission_refresh_.GetRecord(b.id);
+            table.DailyTaskMissionRefreshRecord record_b = TableManager.Instance.daily_task_mission_refresh_.GetRecord(b.id);
             if (record_b == null)
                 return 1;
 

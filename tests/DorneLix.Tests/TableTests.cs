@@ -88,4 +88,42 @@ public class TableTests
         var record = Assert.Single(pb.records);
         Assert.Equal(new[] { 5, 5, 10, 20 }, new[] { record.record_key, record.id, record.min_level, record.max_level });
     }
+
+    // TableManager's loader: SerializerHelper("DorneLix.TableSerializer") reads every table file.
+    static readonly SerializerHelper helper = new SerializerHelper("DorneLix.TableSerializer");
+
+    [Fact]
+    public void PropItemTable_NoGeneratedSerializer_ReadThroughHelperByAttributes()
+    {
+        var data = new table.PropItem { version = "1", max_index = 2 };
+        var potion = new table.PropItemRecord { record_key = PropItemMeta.get_map_key(2001), id = 2001, name = "D_ITEM_2001", quality = 3 };
+        potion.use_gen_param.Add(new table.PropItemStruct.Use_gen_param { id = 7, cnt = 5 });
+        data.records.Add(potion);
+        var stream = new MemoryStream();
+        ProtoBuf.Serializer.Serialize(stream, data);
+        stream.Position = 0;
+
+        var pb = (table.PropItem)helper.Deserialize(stream, null, typeof(table.PropItem));
+
+        var record = Assert.Single(pb.records);
+        Assert.Equal(PropItemMeta.get_map_key(2001), record.record_key);
+        Assert.Equal(new object[] { 2001, "D_ITEM_2001", 3, 7, 5 }, new object[] { record.id, record.name, record.quality, record.use_gen_param[0].id, record.use_gen_param[0].cnt });
+    }
+
+    [Fact]
+    public void HeroLevelTable_ReadThroughHelper_GoesToTableSerializer0()
+    {
+        var data = new table.HeroLevel { version = "1", max_index = 1 };
+        data.records.Add(Level(4, 9, 940));
+        var path = WriteTable(data);
+
+        table.HeroLevel pb;
+        using (var stream = File.OpenRead(path))
+        {
+            pb = (table.HeroLevel)helper.Deserialize(stream, null, typeof(table.HeroLevel));
+        }
+
+        Assert.True(serializer.IsDefined(typeof(table.HeroLevel)));
+        Assert.Equal(940, Assert.Single(pb.records, r => r.record_key == HeroLevelMeta.get_map_key(4, 9)).max_exp);
+    }
 }

@@ -3,6 +3,7 @@ namespace DorneLix.Adam
 	using System;
 	using System.Collections.Generic;
 	using UnityEngine;
+	using table;
 
 	/// <summary>
 	/// Spawns pooled effects on attach points. Effects that are not detached are tracked by spawn

@@ -8,7 +8,8 @@ namespace DorneLix
     /// <summary>
     /// The table serializers are TypeModels named prefix0, prefix1 ... (TableSerializer0 for
     /// "DorneLix.TableSerializer"), each knowing a share of the table types; a read goes to the one
-    /// that knows the type.
+    /// that knows the type. A table type that no generated serializer knows is read by
+    /// protobuf-net from its ProtoContract/ProtoMember attributes.
     /// </summary>
     public class SerializerHelper
     {
@@ -36,7 +37,7 @@ namespace DorneLix
                     return model.Deserialize(source, value, type);
                 }
             }
-            throw new ArgumentException("no table serializer reads " + type);
+            return RuntimeTypeModel.Default.Deserialize(source, value, type);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace DorneLix.UI
             {
                 return;
             }
-            activity_charge_confige_records = DorneLix.Table.TableManager.Instance.activity_charge_configs_.RecordList;
+            activity_charge_confige_records = DorneLix.TableManager.Instance.activity_charge_configs_.RecordList;
             UIManager.Instance.activityNotifyer.Register(
                 panel_, OnRefresh);
             container_scroll_view.Init(activity_share_item.gameObject, 1f);

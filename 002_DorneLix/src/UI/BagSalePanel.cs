@@ -1,3 +1,4 @@
+using table;
 namespace DorneLix.UI {
 /// <summary>
 /// Bulk-sale panel. Tab index 0 is equipment, 1 is props and 2 is fragments. It picks the entry in

@@ -222,7 +222,7 @@ namespace DorneLix.UI
                 yield return 0;
             }
             int current_phase = ColosseumManager.Instance.DoorList[currentGateIndex].battle_phase;
-            table.PitPhasesRecord phase = table.TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(ColosseumManager.Instance.PitInfo.infos[currentGateIndex].gate_id, current_phase));
+            table.PitPhasesRecord phase = TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(ColosseumManager.Instance.PitInfo.infos[currentGateIndex].gate_id, current_phase));
             if (phase != null)
             {
                 // Type 0 plays the phase-up animation and brings the battle button back. Type 1
@@ -396,7 +396,7 @@ namespace DorneLix.UI
                 return;
             }
             int gate_id = ColosseumManager.Instance.PitInfo.infos[currentGateIndex].gate_id;
-            table.PitGatesRecord gate_record = table.TableManager.Instance.pit_gates_.GetRecord(gate_id);
+            table.PitGatesRecord gate_record = TableManager.Instance.pit_gates_.GetRecord(gate_id);
             if (gate_record == null)
             {
                 return;
@@ -423,7 +423,7 @@ namespace DorneLix.UI
                 if (prev_gate_id >= 0)
                 {
                     //显示最低级开启等级
-                    table.PitGatesRecord prev_record = table.TableManager.Instance.pit_gates_.GetRecord(prev_gate_id);
+                    table.PitGatesRecord prev_record = TableManager.Instance.pit_gates_.GetRecord(prev_gate_id);
                     if (prev_record != null)
                     {
                         lb_not_enough_level.text = string.Format(Text.pit_gate_open_prev_limit, StringTable.getValue(prev_record.name), Text.pit_mode_name[(int)(ModeType.kModeMain)]);
@@ -457,7 +457,7 @@ namespace DorneLix.UI
 
                 //显示当前关卡的阶段信息
                 int current_phase = ColosseumManager.Instance.DoorList[currentGateIndex].battle_phase;
-                table.PitPhasesRecord phase = table.TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(ColosseumManager.Instance.PitInfo.infos[currentGateIndex].gate_id, current_phase));
+                table.PitPhasesRecord phase = TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(ColosseumManager.Instance.PitInfo.infos[currentGateIndex].gate_id, current_phase));
                 // Every phase in the table has been passed. Returning here also skips the
                 // hidden-gate timer, sweep and award-progress refresh.
                 if (phase == null)
@@ -599,7 +599,7 @@ namespace DorneLix.UI
             List<int> pair = new List<int>();
             for (int i = current_phase; i >= 0; i--)
             {
-                table.PitPhasesRecord phase = table.TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(gate_id, i));
+                table.PitPhasesRecord phase = TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(gate_id, i));
                 if (phase == null)
                 {
                     continue;
@@ -620,15 +620,15 @@ namespace DorneLix.UI
         void OnBossFightClick(GameObject go)
         {
             int current_phase = ColosseumManager.Instance.DoorList[currentGateIndex].battle_phase;
-            table.PitPhasesRecord phase = table.TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(ColosseumManager.Instance.PitInfo.infos[currentGateIndex].gate_id, current_phase));
+            table.PitPhasesRecord phase = TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(ColosseumManager.Instance.PitInfo.infos[currentGateIndex].gate_id, current_phase));
             // phase is used without a null check. This handler is reached through the boss widget,
             // which FreshData only shows for an existing phase of type 1.
-            table.StageRecord record = table.TableManager.Instance.stage_.GetRecord(phase.stages[0].id);
+            table.StageRecord record = TableManager.Instance.stage_.GetRecord(phase.stages[0].id);
             if (record == null)
             {
                 return;
             }
-            StageLimitRecord limit_record = table.TableManager.Instance.stage_limit_.GetRecord(record.limit_id);
+            StageLimitRecord limit_record = TableManager.Instance.stage_limit_.GetRecord(record.limit_id);
             // A hidden obj_consume means the stage costs nothing. Only the currency whose icon is
             // shown is checked against the label amount, and the other one is checked against 0.
             if ((!obj_consume.activeSelf || (UserManager.Instance.IsGoldEnough(obj_gold.activeSelf ? int.Parse(lb_cost_num.text) : 0, true) && UserManager.Instance.IsDiamondEnough(obj_diamond.activeSelf ? int.Parse(lb_cost_num.text) : 0, true)))) //不显示话 代表没有资源消耗
@@ -688,7 +688,7 @@ namespace DorneLix.UI
         void OnColosseumChooseBattleClick(GameObject go)
         {
             int open_gate_id = ColosseumManager.Instance.PitInfo.infos[currentGateIndex].gate_id;
-            table.PitGatesRecord record = table.TableManager.Instance.pit_gates_.GetRecord(open_gate_id);
+            table.PitGatesRecord record = TableManager.Instance.pit_gates_.GetRecord(open_gate_id);
             if (record == null)
             {
                 return;
@@ -848,7 +848,7 @@ namespace DorneLix.UI
                     {
                         ColosseumManager.ShowDoorInfo doorInfo = ColosseumManager.Instance.LevelGateList[currentLevelIndex].gateArray[new_mode];
                         int new_gate_id = doorInfo.gate_id;
-                        table.PitGatesRecord record = table.TableManager.Instance.pit_gates_.GetRecord(new_gate_id);
+                        table.PitGatesRecord record = TableManager.Instance.pit_gates_.GetRecord(new_gate_id);
                         if (record == null)
                         {
                         }
@@ -864,7 +864,7 @@ namespace DorneLix.UI
                                 if (prev_gate_id >= 0)
                                 {
                                     //显示最低级开启等级
-                                    table.PitGatesRecord prev_record = table.TableManager.Instance.pit_gates_.GetRecord(prev_gate_id);
+                                    table.PitGatesRecord prev_record = TableManager.Instance.pit_gates_.GetRecord(prev_gate_id);
                                     if (prev_record != null)
                                     {
                                         UIManager.Instance.Notice(string.Format(Text.pit_gate_open_prev_limit, StringTable.getValue(prev_record.name), Text.pit_mode_name[(int)(ModeType.kModeMain)]));
@@ -943,7 +943,7 @@ namespace DorneLix.UI
             // gaps.
             while (true)
             {
-                table.PitPhasesRecord phase = table.TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(gate_id, i));
+                table.PitPhasesRecord phase = TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(gate_id, i));
                 if (phase == null)
                 {
                     break;

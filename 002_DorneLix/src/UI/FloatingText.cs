@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using DorneLix;
 using DorneLix.Adam;
+using table;
 
 namespace DorneLix.UI
 {

@@ -27,7 +27,7 @@ namespace DorneLix.UI
 
         public GameObject boxFull;
 
-        private Table.AwardBoxSystemType mAwardBoxSystemType;
+        private table.AwardBoxSystemType mAwardBoxSystemType;
         private PreciousBoxOpenType mOpenType;
         // Use this for initialization
         void Awake()
@@ -57,7 +57,7 @@ namespace DorneLix.UI
 
             if (isBoxOpenComplete)
             {
-                if (mAwardBoxSystemType == Table.AwardBoxSystemType.PVE_SYSTEM)
+                if (mAwardBoxSystemType == table.AwardBoxSystemType.PVE_SYSTEM)
                     UIManager.Instance.Notice(Table.StringTable.getValue("D_AWARD_BOX_TIPS_3"));
                 else
                     UIManager.Instance.Notice(Table.StringTable.getValue("D_AWARD_BOX_TIPS_4"));
@@ -66,7 +66,7 @@ namespace DorneLix.UI
 
             if (awardBoxFullData.mission_cur_value < awardBoxFullData.mission_max_value)
             {
-                if (mAwardBoxSystemType == Table.AwardBoxSystemType.PVE_SYSTEM)
+                if (mAwardBoxSystemType == table.AwardBoxSystemType.PVE_SYSTEM)
                     UIManager.Instance.Notice(Table.StringTable.getValue("D_AWARD_BOX_TIPS_1"));
                 else
                     UIManager.Instance.Notice(Table.StringTable.getValue("D_AWARD_BOX_TIPS_2"));
@@ -77,7 +77,7 @@ namespace DorneLix.UI
             PreciousBoxManager.Instance.Send_MSG_CS_AwardBoxGenerate((int)mAwardBoxSystemType);
         }
 
-        public void RefreshBoxData(Table.AwardBoxSystemType awardBoxSystemType, PreciousBoxOpenType openType, UIPanel parentPanel)
+        public void RefreshBoxData(table.AwardBoxSystemType awardBoxSystemType, PreciousBoxOpenType openType, UIPanel parentPanel)
         {
             mOpenType = openType;
             mAwardBoxSystemType = awardBoxSystemType;
@@ -117,7 +117,7 @@ namespace DorneLix.UI
             if (awardBoxData == null)
                 return;
 
-            Table.AwardBoxSystemRecord systemRecord = DorneLix.Table.TableManager.Instance.award_box_system_.GetRecord((int)awardBoxSystemType);
+            table.AwardBoxSystemRecord systemRecord = DorneLix.TableManager.Instance.award_box_system_.GetRecord((int)awardBoxSystemType);
             if (systemRecord != null)
             {
                 starIcon.spriteName = systemRecord.icon;
@@ -164,7 +164,7 @@ namespace DorneLix.UI
                     groupIndex = systemRecord.group_id[systemRecord.group_id.Count - 1];
 
                 int key = 0;
-                if (awardBoxSystemType == Table.AwardBoxSystemType.PVE_SYSTEM)
+                if (awardBoxSystemType == table.AwardBoxSystemType.PVE_SYSTEM)
                 {
                     //因为是领取地图奖励箱 
                     int currMap = ExploreManager.Instance.CurrChallengeMapIndex(ExploreMapType.EMT_DEFAULT);
@@ -180,7 +180,7 @@ namespace DorneLix.UI
                 else
                 {
                     //因为领取的是pvp的奖励
-                    Table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.point);
+                    table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.point);
                     // With no matching point record the key stays 0.
                     if (matchPointRecord != null)
                     {
@@ -188,13 +188,13 @@ namespace DorneLix.UI
                     }
                 }
 
-                Table.AwardBoxGroupRecord awardBoxGroupRecord = DorneLix.Table.TableManager.Instance.award_box_group_.GetRecord(key);
+                table.AwardBoxGroupRecord awardBoxGroupRecord = DorneLix.TableManager.Instance.award_box_group_.GetRecord(key);
                 if (awardBoxGroupRecord != null)
                 {
                     // The name shown is that of the first box in the group.
                     if (awardBoxGroupRecord.box.Count > 0)
                     {
-                        Table.AwardBoxRecord awardBoxRecord = DorneLix.Table.TableManager.Instance.award_box_.GetRecord((int)awardBoxGroupRecord.box[0].id);
+                        table.AwardBoxRecord awardBoxRecord = DorneLix.TableManager.Instance.award_box_.GetRecord((int)awardBoxGroupRecord.box[0].id);
                         if (awardBoxRecord != null)
                         {
                             boxName.text = Table.StringTable.getValue(awardBoxRecord.name);

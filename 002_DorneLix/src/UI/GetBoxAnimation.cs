@@ -29,7 +29,7 @@ namespace DorneLix.UI
         /// deactivates only when the whole sequence completes. Early exits leave it active with
         /// bgRoot shown.
         /// </summary>
-        public IEnumerator GetBox(Table.AwardBoxSystemType awardBoxSystemType, int needBoxIndex, UIPanel parentPanel, Transform ReallyBoxPlayTo, bool needChangeScale = true, FinishDelegate finishDelegate = null)
+        public IEnumerator GetBox(table.AwardBoxSystemType awardBoxSystemType, int needBoxIndex, UIPanel parentPanel, Transform ReallyBoxPlayTo, bool needChangeScale = true, FinishDelegate finishDelegate = null)
         {
             panelRoot.depth = parentPanel.depth + 10;
             frontPanel.depth = parentPanel.depth + 11;
@@ -40,7 +40,7 @@ namespace DorneLix.UI
             if (awardBoxFullData == null)
                 yield break;
 
-            Table.AwardBoxSystemRecord systemRecord = DorneLix.Table.TableManager.Instance.award_box_system_.GetRecord((int)awardBoxSystemType);
+            table.AwardBoxSystemRecord systemRecord = DorneLix.TableManager.Instance.award_box_system_.GetRecord((int)awardBoxSystemType);
             if (systemRecord == null)
                 yield break;
 
@@ -52,20 +52,20 @@ namespace DorneLix.UI
                 groupIndex = systemRecord.id;
 
             int key = 0;
-            if (awardBoxSystemType == Table.AwardBoxSystemType.PVE_SYSTEM)
+            if (awardBoxSystemType == table.AwardBoxSystemType.PVE_SYSTEM)
             {
                 key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(groupIndex, ExploreManager.Instance.CurrChallengeMapIndex(ExploreMapType.EMT_DEFAULT));
             }
             else
             {
                 //因为领取的是pvp的奖励
-                Table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.point);
+                table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.point);
                 if (matchPointRecord != null)
                 {
                     key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(groupIndex, matchPointRecord.id);
                 }
             }
-            Table.AwardBoxGroupRecord awardBoxGroupRecord = DorneLix.Table.TableManager.Instance.award_box_group_.GetRecord(key);
+            table.AwardBoxGroupRecord awardBoxGroupRecord = DorneLix.TableManager.Instance.award_box_group_.GetRecord(key);
             if (awardBoxGroupRecord == null)
                 yield break;
 
@@ -90,14 +90,14 @@ namespace DorneLix.UI
             this.gameObject.SetActive(false);
         }
 
-        IEnumerator ChangeBox(Table.AwardBoxGroupRecord groupRecord, float rate)
+        IEnumerator ChangeBox(table.AwardBoxGroupRecord groupRecord, float rate)
         {
             // Each round flashes only a few icons, and zero when the group is empty.
             int eCnt2 = Adam.SRand.Range(0, (groupRecord.box.Count >= 2 ? 2 : groupRecord.box.Count));
             for (int j = 0; j < eCnt2; j++)
             {
                 int boxIndex = Adam.SRand.Range(0, groupRecord.box.Count);
-                Table.AwardBoxRecord boxRecord = DorneLix.Table.TableManager.Instance.award_box_.GetRecord((int)groupRecord.box[boxIndex].id);
+                table.AwardBoxRecord boxRecord = DorneLix.TableManager.Instance.award_box_.GetRecord((int)groupRecord.box[boxIndex].id);
                 if (boxRecord != null)
                 {
                     boxIcon.spriteName = boxRecord.icon;
@@ -112,13 +112,13 @@ namespace DorneLix.UI
                 }
             }
         } 
-        IEnumerator ReallyBox(Table.AwardBoxGroupRecord groupRecord, int ReallyboxId, Transform ReallyBoxPlayTo, bool needChangeScale)
+        IEnumerator ReallyBox(table.AwardBoxGroupRecord groupRecord, int ReallyboxId, Transform ReallyBoxPlayTo, bool needChangeScale)
         {
             // A negative value skips the reveal. The value is looked up directly as an award_box
             // record id, not as a position in the group.
             if (ReallyboxId >= 0)
             {
-                Table.AwardBoxRecord boxRecord = DorneLix.Table.TableManager.Instance.award_box_.GetRecord((int)ReallyboxId);
+                table.AwardBoxRecord boxRecord = DorneLix.TableManager.Instance.award_box_.GetRecord((int)ReallyboxId);
                 if (boxRecord != null)
                 {
                     reallyBoxICon.gameObject.SetActive(true);

@@ -3,6 +3,7 @@ using DorneLix.Table;
 using DorneLix.ClientServerCommon;
 using DorneLix.Locale;
 using DorneLix.TableMetaInfo;
+using table;
 
 namespace DorneLix.UI
 {

@@ -158,18 +158,18 @@ namespace DorneLix.UI
                 return;
 
             // Stays Normal if the local player is not found in MyGuildPanel's member list.
-            table.GuildTitleType title = Table.GuildTitleType.GuildTitleType_Normal;
+            table.GuildTitleType title = table.GuildTitleType.GuildTitleType_Normal;
             MyGuildPanel panel = UIManager.Instance.GetPanel<MyGuildPanel>();
             for (int i = 0; i < panel.playerPage.guild_member_list.Count; i++)
             {
                 if (panel.playerPage.guild_member_list[i].player_guid == NetworkManager.Instance.Guid)
                 {
-                    title = (Table.GuildTitleType)panel.playerPage.guild_member_list[i].title;
+                    title = (table.GuildTitleType)panel.playerPage.guild_member_list[i].title;
                     break;
                 }
             }
 
-            Table.GuildTitleRecord record = TableManager.Instance.guild_title_.GetRecord((int)title);
+            table.GuildTitleRecord record = TableManager.Instance.guild_title_.GetRecord((int)title);
             // auth is indexed by permission type. A value above 0 grants the broadcast right.
             if (record.auth[(int)table.GuildPermission.GuildPermissionType_BroadCastMsg] > 0)
             {

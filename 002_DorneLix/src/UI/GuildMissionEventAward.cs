@@ -24,7 +24,7 @@ namespace DorneLix.UI
         public UIGrid gr_award_pos;
 
         private GameObject gridAwardTemplate;
-        private Table.GuildMissionRecord missionRecord;
+        private table.GuildMissionRecord missionRecord;
         private System.Collections.Generic.List<GridAward> awardItems = new System.Collections.Generic.List<GridAward>();
         private int event_index_ = -1;
 

@@ -33,9 +33,9 @@ namespace DorneLix.UI
         /// Greys the row and its awards when the mission has not started or the player did not take
         /// part.
         /// </summary>
-        public void BindData(string name,bool ifStart,bool ifTakePart, bool isfinish, int award_rate, Table.GuildMissionAwardRecord record)
+        public void BindData(string name,bool ifStart,bool ifTakePart, bool isfinish, int award_rate, table.GuildMissionAwardRecord record)
         {
-            List<Table.GuildMissionAwardStruct.Add_award> record_awards = record.add_award;
+            List<table.GuildMissionAwardStruct.Add_award> record_awards = record.add_award;
 
             this.lb_name.text = name;
             lb_name_not_take_part.gameObject.SetActive(!ifStart || !ifTakePart);

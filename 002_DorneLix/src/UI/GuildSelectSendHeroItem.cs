@@ -89,13 +89,13 @@ namespace DorneLix.UI
 
                 lb_combat_power.text = heroData.GetCombatPower().ToString();
 
-                Table.HeroRecord heroRecord = TableManager.Instance.hero_.GetRecord(heroData.RawInfo.id);
+                table.HeroRecord heroRecord = TableManager.Instance.hero_.GetRecord(heroData.RawInfo.id);
                 sp_special_icon.spriteName = Atlas.Sprite.race_icon[heroRecord.race];
                 lb_special_name.text = Text.prestige_force[heroRecord.race];
 
                 this.sp_occupation.spriteName = heroRecord.occupation_icon;
                 this.sp_quality.spriteName = UICommon.GetAwardRing((int)Constants.CUSTOM_AWARD_TYPE.CAT_HERO, heroData.RawInfo.id, heroData.RawInfo.star);
-                Table.HeroRecord hero_record = TableManager.Instance.hero_.GetRecord(heroData.RawInfo.id);
+                table.HeroRecord hero_record = TableManager.Instance.hero_.GetRecord(heroData.RawInfo.id);
                 if (hero_record != null)
                 {
                     tp_hero_icon.SetIcon(hero_record.icon);
@@ -117,7 +117,7 @@ namespace DorneLix.UI
 
             // The tip is reset only when a condition record exists. Otherwise it keeps its earlier
             // state. This block reads heroData, so a condition needs a non-null userHero.
-            Table.GuildMissionSpecialConditionRecord conditionRecord = TableManager.Instance.guild_mission_special_condition_.GetRecord(gridData.conditionId);
+            table.GuildMissionSpecialConditionRecord conditionRecord = TableManager.Instance.guild_mission_special_condition_.GetRecord(gridData.conditionId);
             if (conditionRecord != null)
             {
                 bool ifMatch = false;

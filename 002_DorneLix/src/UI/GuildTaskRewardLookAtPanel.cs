@@ -53,7 +53,7 @@ namespace DorneLix.UI
             this.message_ = message;
             this._mission_id = message.mission_id;
             // If the record is missing, the previous task name stays.
-            Table.GuildMissionRecord record = TableManager.Instance.guild_mission_.GetRecord(_mission_id);
+            table.GuildMissionRecord record = TableManager.Instance.guild_mission_.GetRecord(_mission_id);
 			if (record != null)
             {
 				task_name.text = string.Format(Text.guild_award_name, DorneLix.Table.StringTable.getValue(record.name));

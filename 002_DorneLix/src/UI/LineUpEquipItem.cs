@@ -1,5 +1,6 @@
 using UnityEngine;
 using DorneLix.Locale;
+using table;
 
 namespace DorneLix.UI
 {

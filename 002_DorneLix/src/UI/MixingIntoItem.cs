@@ -4,7 +4,7 @@ using proto;
 
 namespace DorneLix.UI
 {
-    using Table;
+    using table;
     using UnityEngine;
 
     /// <summary>

@@ -4,7 +4,7 @@ using DorneLix.TableMetaInfo;
 
 namespace DorneLix.UI
 {
-    using Table;
+    using table;
     using UnityEngine;
     using proto;
 

@@ -5,6 +5,7 @@ using UnityEngine;
 namespace DorneLix.UI
 {
     using DorneLix.Table;
+    using table;
 
     /// <summary>
     /// 缺少界面起始界面

@@ -10,7 +10,7 @@ namespace DorneLix.UI
     public class PreciousBoxItemAdapter
     {
         public AwardBoxInfo awardBoxInfo;
-        public Table.AwardBoxSystemType awardBoxSystemType;
+        public table.AwardBoxSystemType awardBoxSystemType;
         public int box_index;
         public bool OneBoxIsCounting;
     }

@@ -78,7 +78,7 @@ namespace DorneLix.UI
             }
             SlotContainer.SetDataList(list,0);
             //兑换次数上限
-            int exchange_time_max = DorneLix.Table.TableManager.Instance.GetGlobalInt("G_PRESTIGE_EXCHANGE_TIMES",0);
+            int exchange_time_max = DorneLix.TableManager.Instance.GetGlobalInt("G_PRESTIGE_EXCHANGE_TIMES",0);
             lb_exchange_time.text = PrestigeManager.Instance.ExchangeTimes + "/" + exchange_time_max;
             lb_prestige_num.text = PrestigeManager.Instance.Prestige.ToString();
         }
@@ -100,7 +100,7 @@ namespace DorneLix.UI
                 _itemobj.GetExchangeItem();
             }
             //兑换次数上限
-            int exchange_time_max = DorneLix.Table.TableManager.Instance.GetGlobalInt("G_PRESTIGE_EXCHANGE_TIMES", 0);
+            int exchange_time_max = DorneLix.TableManager.Instance.GetGlobalInt("G_PRESTIGE_EXCHANGE_TIMES", 0);
             lb_exchange_time.text = PrestigeManager.Instance.ExchangeTimes + "/" + exchange_time_max;
             lb_prestige_num.text = PrestigeManager.Instance.Prestige.ToString();
         }

@@ -95,7 +95,7 @@ namespace DorneLix.UI
             // FreshData receives the server's rank list reply as its first argument. It is
             // unsubscribed in OnDestroy.
             GameEvent.Subscribe(2042, FreshData);
-            List<RankListRecord> record_list = DorneLix.Table.TableManager.Instance.rank_list_.RecordList;
+            List<RankListRecord> record_list = DorneLix.TableManager.Instance.rank_list_.RecordList;
 
             // Only rows with show_in_client 1 become tabs. Rows sharing a class_type go under one
             // tab in table order, and the first id serves as the tab's id.

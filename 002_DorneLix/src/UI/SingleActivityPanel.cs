@@ -8,6 +8,7 @@ using DorneLix.UI;
 using DorneLix.Locale;
 using DorneLix.Table;
 using CacheData;
+using table;
 
 namespace DorneLix.UI
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using table = DorneLix.Table0;
+using table;
 using DorneLix.Locale;
 
 namespace DorneLix.UI

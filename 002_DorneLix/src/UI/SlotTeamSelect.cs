@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using DorneLix.Table;
-using table = DorneLix.Table0;
+using table;
 using proto = Proto.Common;
 using DorneLix.GameData;
 

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using proto;
 using DorneLix.Table;
+using table;
 
 namespace DorneLix.UI
 {

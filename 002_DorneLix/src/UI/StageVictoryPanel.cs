@@ -15,6 +15,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
+using table;
 
 namespace DorneLix.UI
 {

@@ -7,6 +7,7 @@ using ClientBattle;
 using proto;
 using static DorneLix.DataSerializer;
 using table;
+using QualitySettings = UnityEngine.QualitySettings;
 using System.Linq;
 using DorneLix.Lobby;
 using DorneLix.Locale;

@@ -5,6 +5,7 @@ using proto;
 using Table = DorneLix.Table;
 using System.Linq;
 using static HyperlinkSystem;
+using table;
 
 namespace DorneLix.UI
 {
@@ -89,9 +90,9 @@ namespace DorneLix.UI
             // 12. A missing table row shows "0".
             label_user_level_old.text = (levelNow - 1).ToString();
             label_user_level_new.text = (levelNow).ToString();
-            UserLevelRecord table_data1 = Table.TableManager.Instance.user_level_.GetRecord((int)(levelNow - 1));
+            UserLevelRecord table_data1 = TableManager.Instance.user_level_.GetRecord((int)(levelNow - 1));
             label_power_low.text = table_data1 != null ? table_data1.max_energey.ToString() : "0";
-            UserLevelRecord table_data2 = Table.TableManager.Instance.user_level_.GetRecord((int)(levelNow));
+            UserLevelRecord table_data2 = TableManager.Instance.user_level_.GetRecord((int)(levelNow));
             label_power_high.text = table_data2 != null ? table_data2.max_energey.ToString() : "0";
             // At level 0 both labels read "0" rather than -1 and 0.
             label_equip_strengthen_low.text = levelNow > 0 ? (levelNow - 1).ToString() : "0";
@@ -108,7 +109,7 @@ namespace DorneLix.UI
         /// </summary>
         private void ShowFunctionGuide(int level, bool showNow = true)
         {
-            List<FunctionConfigRecord> temp_configs = Table.TableManager.Instance.function_config_.RecordList;
+            List<FunctionConfigRecord> temp_configs = TableManager.Instance.function_config_.RecordList;
             List<int> new_functions = new List<int>();
 
             int func_count = 0;
@@ -276,7 +277,7 @@ namespace DorneLix.UI
             if ( act != null && !act.Info.display)
                 return;
 
-            List<RoyalStoreRecord> temp_configs = Table.TableManager.Instance.royal_store_.RecordList;
+            List<RoyalStoreRecord> temp_configs = TableManager.Instance.royal_store_.RecordList;
 
             for (int i = 0; i < temp_configs.Count; i++)
             {

@@ -1,5 +1,6 @@
 using DorneLix;
 using Table = DorneLix.Table;
+using table;
 
 namespace DorneLix.UI
 {
@@ -32,7 +33,7 @@ namespace DorneLix.UI
                 // keeps its previous text.
                 if (Data.desc == "D_VIP_PRIVILEGE06")
                 {
-                    PitGatesRecord temp = Table.TableManager.Instance.pit_gates_.GetRecord(Data.vip[vip_level].cnt);
+                    PitGatesRecord temp = TableManager.Instance.pit_gates_.GetRecord(Data.vip[vip_level].cnt);
                     if (temp != null)
                     {
                         details.text = string.Format(Table.StringTable.getValue(Data.desc), DorneLix.Table.StringTable.getValue(temp.name));
@@ -40,7 +41,7 @@ namespace DorneLix.UI
                 }
                 else if (Data.desc == "D_VIP_PRIVILEGE10")
                 {
-                    PropItemRecord temp = Table.TableManager.Instance.prop_item_.GetRecord(Data.vip[vip_level].cnt);
+                    PropItemRecord temp = TableManager.Instance.prop_item_.GetRecord(Data.vip[vip_level].cnt);
                     if (temp != null)
                     {
                         details.text = string.Format(Table.StringTable.getValue(Data.desc), DorneLix.Table.StringTable.getValue(temp.name));

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System;
 using DorneLix.Interact;
 using DorneLix.Adam;
+using table;
 namespace DorneLix.UI
 {
 	/// <summary>

@@ -7,6 +7,7 @@ using proto;
 using DorneLix.Interact;
 using DorneLix.Adam;
 using System.Collections;
+using table;
 namespace DorneLix.UI
 {
 	/// <summary>

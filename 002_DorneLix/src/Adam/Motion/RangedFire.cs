@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using DorneLix.Adam.RW;
 using static DorneLix.Adam.Skill;
 using table;
+using RangedWeapon = DorneLix.Adam.RW.RangedWeapon;
 
 namespace DorneLix.Adam.Motion {
 /// <summary>

@@ -10,8 +10,7 @@ using proto;
 
 using table;
 
-using StartTable = table.StartRecord;
-using TableManager = table.TableManager;
+using TableManager = DorneLix.TableManager;
 
 namespace DorneLix.Adam.SceneDirectors
 {

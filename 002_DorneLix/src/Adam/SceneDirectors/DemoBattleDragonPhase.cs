@@ -12,7 +12,7 @@ namespace DorneLix.Adam.SceneDirectors
     using DorneLix.Adam.SceneWidgets;
     using DorneLix.Adam.XInput;
     using DorneLix.BattleLogic;
-    using DorneLix.Tables0;
+    using table;
     using DorneLix.UI;
     using System;
 

@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace table
+{
+    [Serializable, ProtoContract(Name = @"MissionAward")]
+    public class MissionAward : IExtensible
+    {
+        private string _version;
+        [ProtoMember(1, IsRequired = false, Name = @"version", DataFormat = DataFormat.Default)]
+        public string version
+        {
+            get { return _version ?? ""; }
+            set { _version = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool versionSpecified
+        {
+            get { return _version != null; }
+            set { if (value == (_version == null)) _version = value ? this.version : (string)null; }
+        }
+        private bool ShouldSerializeversion() { return versionSpecified; }
+        private void Resetversion() { versionSpecified = false; }
+
+        private uint? _serialize_type;
+        [ProtoMember(2, IsRequired = false, Name = @"serialize_type", DataFormat = DataFormat.TwosComplement)]
+        public uint serialize_type
+        {
+            get { return _serialize_type ?? default(uint); }
+            set { _serialize_type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool serialize_typeSpecified
+        {
+            get { return _serialize_type != null; }
+            set { if (value == (_serialize_type == null)) _serialize_type = value ? this.serialize_type : (uint?)null; }
+        }
+        private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+        private void Resetserialize_type() { serialize_typeSpecified = false; }
+
+        private uint? _max_index;
+        [ProtoMember(3, IsRequired = false, Name = @"max_index", DataFormat = DataFormat.TwosComplement)]
+        public uint max_index
+        {
+            get { return _max_index ?? default(uint); }
+            set { _max_index = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool max_indexSpecified
+        {
+            get { return _max_index != null; }
+            set { if (value == (_max_index == null)) _max_index = value ? this.max_index : (uint?)null; }
+        }
+        private bool ShouldSerializemax_index() { return max_indexSpecified; }
+        private void Resetmax_index() { max_indexSpecified = false; }
+
+        private readonly List<MissionAwardRecord> _records = new List<MissionAwardRecord>();
+        [ProtoMember(4, Name = @"records", DataFormat = DataFormat.Default)]
+        public List<MissionAwardRecord> records
+        {
+            get { return _records; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"MissionAwardRecord")]
+    public class MissionAwardRecord : IExtensible
+    {
+        private int? _record_key;
+        [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]
+        public int record_key
+        {
+            get { return _record_key ?? default(int); }
+            set { _record_key = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool record_keySpecified
+        {
+            get { return _record_key != null; }
+            set { if (value == (_record_key == null)) _record_key = value ? this.record_key : (int?)null; }
+        }
+        private bool ShouldSerializerecord_key() { return record_keySpecified; }
+        private void Resetrecord_key() { record_keySpecified = false; }
+
+        private readonly List<MissionAwardStruct.Award> _award = new List<MissionAwardStruct.Award>();
+        [ProtoMember(2, Name = @"award", DataFormat = DataFormat.Default)]
+        public List<MissionAwardStruct.Award> award
+        {
+            get { return _award; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"MissionAwardStruct")]
+    public class MissionAwardStruct : IExtensible
+    {
+        [Serializable, ProtoContract(Name = @"Award")]
+        public class Award : IExtensible
+        {
+            private int? _id;
+            [ProtoMember(1, IsRequired = false, Name = @"id", DataFormat = DataFormat.TwosComplement)]
+            public int id
+            {
+                get { return _id ?? default(int); }
+                set { _id = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool idSpecified
+            {
+                get { return _id != null; }
+                set { if (value == (_id == null)) _id = value ? this.id : (int?)null; }
+            }
+            private bool ShouldSerializeid() { return idSpecified; }
+            private void Resetid() { idSpecified = false; }
+
+            private int? _num;
+            [ProtoMember(2, IsRequired = false, Name = @"num", DataFormat = DataFormat.TwosComplement)]
+            public int num
+            {
+                get { return _num ?? default(int); }
+                set { _num = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool numSpecified
+            {
+                get { return _num != null; }
+                set { if (value == (_num == null)) _num = value ? this.num : (int?)null; }
+            }
+            private bool ShouldSerializenum() { return numSpecified; }
+            private void Resetnum() { numSpecified = false; }
+
+            private int? _type;
+            [ProtoMember(3, IsRequired = false, Name = @"type", DataFormat = DataFormat.TwosComplement)]
+            public int type
+            {
+                get { return _type ?? default(int); }
+                set { _type = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool typeSpecified
+            {
+                get { return _type != null; }
+                set { if (value == (_type == null)) _type = value ? this.type : (int?)null; }
+            }
+            private bool ShouldSerializetype() { return typeSpecified; }
+            private void Resettype() { typeSpecified = false; }
+
+            private IExtension extensionObject;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace table
+{
+    [Serializable, ProtoContract(Name = @"PrestigeExchangeItem")]
+    public class PrestigeExchangeItem : IExtensible
+    {
+        private string _version;
+        [ProtoMember(1, IsRequired = false, Name = @"version", DataFormat = DataFormat.Default)]
+        public string version
+        {
+            get { return _version ?? ""; }
+            set { _version = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool versionSpecified
+        {
+            get { return _version != null; }
+            set { if (value == (_version == null)) _version = value ? this.version : (string)null; }
+        }
+        private bool ShouldSerializeversion() { return versionSpecified; }
+        private void Resetversion() { versionSpecified = false; }
+
+        private uint? _serialize_type;
+        [ProtoMember(2, IsRequired = false, Name = @"serialize_type", DataFormat = DataFormat.TwosComplement)]
+        public uint serialize_type
+        {
+            get { return _serialize_type ?? default(uint); }
+            set { _serialize_type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool serialize_typeSpecified
+        {
+            get { return _serialize_type != null; }
+            set { if (value == (_serialize_type == null)) _serialize_type = value ? this.serialize_type : (uint?)null; }
+        }
+        private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+        private void Resetserialize_type() { serialize_typeSpecified = false; }
+
+        private uint? _max_index;
+        [ProtoMember(3, IsRequired = false, Name = @"max_index", DataFormat = DataFormat.TwosComplement)]
+        public uint max_index
+        {
+            get { return _max_index ?? default(uint); }
+            set { _max_index = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool max_indexSpecified
+        {
+            get { return _max_index != null; }
+            set { if (value == (_max_index == null)) _max_index = value ? this.max_index : (uint?)null; }
+        }
+        private bool ShouldSerializemax_index() { return max_indexSpecified; }
+        private void Resetmax_index() { max_indexSpecified = false; }
+
+        private readonly List<PrestigeExchangeItemRecord> _records = new List<PrestigeExchangeItemRecord>();
+        [ProtoMember(4, Name = @"records", DataFormat = DataFormat.Default)]
+        public List<PrestigeExchangeItemRecord> records
+        {
+            get { return _records; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"PrestigeExchangeItemRecord")]
+    public class PrestigeExchangeItemRecord : IExtensible
+    {
+        private int? _record_key;
+        [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]
+        public int record_key
+        {
+            get { return _record_key ?? default(int); }
+            set { _record_key = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool record_keySpecified
+        {
+            get { return _record_key != null; }
+            set { if (value == (_record_key == null)) _record_key = value ? this.record_key : (int?)null; }
+        }
+        private bool ShouldSerializerecord_key() { return record_keySpecified; }
+        private void Resetrecord_key() { record_keySpecified = false; }
+
+        private int? _item_id;
+        [ProtoMember(2, IsRequired = false, Name = @"item_id", DataFormat = DataFormat.TwosComplement)]
+        public int item_id
+        {
+            get { return _item_id ?? default(int); }
+            set { _item_id = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool item_idSpecified
+        {
+            get { return _item_id != null; }
+            set { if (value == (_item_id == null)) _item_id = value ? this.item_id : (int?)null; }
+        }
+        private bool ShouldSerializeitem_id() { return item_idSpecified; }
+        private void Resetitem_id() { item_idSpecified = false; }
+
+        private int? _item_num;
+        [ProtoMember(3, IsRequired = false, Name = @"item_num", DataFormat = DataFormat.TwosComplement)]
+        public int item_num
+        {
+            get { return _item_num ?? default(int); }
+            set { _item_num = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool item_numSpecified
+        {
+            get { return _item_num != null; }
+            set { if (value == (_item_num == null)) _item_num = value ? this.item_num : (int?)null; }
+        }
+        private bool ShouldSerializeitem_num() { return item_numSpecified; }
+        private void Resetitem_num() { item_numSpecified = false; }
+
+        private int? _item_type;
+        [ProtoMember(4, IsRequired = false, Name = @"item_type", DataFormat = DataFormat.TwosComplement)]
+        public int item_type
+        {
+            get { return _item_type ?? default(int); }
+            set { _item_type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool item_typeSpecified
+        {
+            get { return _item_type != null; }
+            set { if (value == (_item_type == null)) _item_type = value ? this.item_type : (int?)null; }
+        }
+        private bool ShouldSerializeitem_type() { return item_typeSpecified; }
+        private void Resetitem_type() { item_typeSpecified = false; }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace table
+{
+    [Serializable, ProtoContract(Name = @"PrestigeForceLevel")]
+    public class PrestigeForceLevel : IExtensible
+    {
+        private string _version;
+        [ProtoMember(1, IsRequired = false, Name = @"version", DataFormat = DataFormat.Default)]
+        public string version
+        {
+            get { return _version ?? ""; }
+            set { _version = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool versionSpecified
+        {
+            get { return _version != null; }
+            set { if (value == (_version == null)) _version = value ? this.version : (string)null; }
+        }
+        private bool ShouldSerializeversion() { return versionSpecified; }
+        private void Resetversion() { versionSpecified = false; }
+
+        private uint? _serialize_type;
+        [ProtoMember(2, IsRequired = false, Name = @"serialize_type", DataFormat = DataFormat.TwosComplement)]
+        public uint serialize_type
+        {
+            get { return _serialize_type ?? default(uint); }
+            set { _serialize_type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool serialize_typeSpecified
+        {
+            get { return _serialize_type != null; }
+            set { if (value == (_serialize_type == null)) _serialize_type = value ? this.serialize_type : (uint?)null; }
+        }
+        private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+        private void Resetserialize_type() { serialize_typeSpecified = false; }
+
+        private uint? _max_index;
+        [ProtoMember(3, IsRequired = false, Name = @"max_index", DataFormat = DataFormat.TwosComplement)]
+        public uint max_index
+        {
+            get { return _max_index ?? default(uint); }
+            set { _max_index = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool max_indexSpecified
+        {
+            get { return _max_index != null; }
+            set { if (value == (_max_index == null)) _max_index = value ? this.max_index : (uint?)null; }
+        }
+        private bool ShouldSerializemax_index() { return max_indexSpecified; }
+        private void Resetmax_index() { max_indexSpecified = false; }
+
+        private readonly List<PrestigeForceLevelRecord> _records = new List<PrestigeForceLevelRecord>();
+        [ProtoMember(4, Name = @"records", DataFormat = DataFormat.Default)]
+        public List<PrestigeForceLevelRecord> records
+        {
+            get { return _records; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"PrestigeForceLevelRecord")]
+    public class PrestigeForceLevelRecord : IExtensible
+    {
+        private int? _record_key;
+        [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]
+        public int record_key
+        {
+            get { return _record_key ?? default(int); }
+            set { _record_key = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool record_keySpecified
+        {
+            get { return _record_key != null; }
+            set { if (value == (_record_key == null)) _record_key = value ? this.record_key : (int?)null; }
+        }
+        private bool ShouldSerializerecord_key() { return record_keySpecified; }
+        private void Resetrecord_key() { record_keySpecified = false; }
+
+        private int? _force;
+        [ProtoMember(2, IsRequired = false, Name = @"force", DataFormat = DataFormat.TwosComplement)]
+        public int force
+        {
+            get { return _force ?? default(int); }
+            set { _force = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool forceSpecified
+        {
+            get { return _force != null; }
+            set { if (value == (_force == null)) _force = value ? this.force : (int?)null; }
+        }
+        private bool ShouldSerializeforce() { return forceSpecified; }
+        private void Resetforce() { forceSpecified = false; }
+
+        private int? _level;
+        [ProtoMember(3, IsRequired = false, Name = @"level", DataFormat = DataFormat.TwosComplement)]
+        public int level
+        {
+            get { return _level ?? default(int); }
+            set { _level = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool levelSpecified
+        {
+            get { return _level != null; }
+            set { if (value == (_level == null)) _level = value ? this.level : (int?)null; }
+        }
+        private bool ShouldSerializelevel() { return levelSpecified; }
+        private void Resetlevel() { levelSpecified = false; }
+
+        private readonly List<PrestigeForceLevelStruct.Exchange> _exchange = new List<PrestigeForceLevelStruct.Exchange>();
+        [ProtoMember(4, Name = @"exchange", DataFormat = DataFormat.Default)]
+        public List<PrestigeForceLevelStruct.Exchange> exchange
+        {
+            get { return _exchange; }
+        }
+
+        private int? _gift_id;
+        [ProtoMember(5, IsRequired = false, Name = @"gift_id", DataFormat = DataFormat.TwosComplement)]
+        public int gift_id
+        {
+            get { return _gift_id ?? default(int); }
+            set { _gift_id = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool gift_idSpecified
+        {
+            get { return _gift_id != null; }
+            set { if (value == (_gift_id == null)) _gift_id = value ? this.gift_id : (int?)null; }
+        }
+        private bool ShouldSerializegift_id() { return gift_idSpecified; }
+        private void Resetgift_id() { gift_idSpecified = false; }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"PrestigeForceLevelStruct")]
+    public class PrestigeForceLevelStruct : IExtensible
+    {
+        [Serializable, ProtoContract(Name = @"Exchange")]
+        public class Exchange : IExtensible
+        {
+            private int? _item;
+            [ProtoMember(1, IsRequired = false, Name = @"item", DataFormat = DataFormat.TwosComplement)]
+            public int item
+            {
+                get { return _item ?? default(int); }
+                set { _item = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool itemSpecified
+            {
+                get { return _item != null; }
+                set { if (value == (_item == null)) _item = value ? this.item : (int?)null; }
+            }
+            private bool ShouldSerializeitem() { return itemSpecified; }
+            private void Resetitem() { itemSpecified = false; }
+
+            private IExtension extensionObject;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace table
+{
+    [Serializable, ProtoContract(Name = @"PrestigeForceWar")]
+    public class PrestigeForceWar : IExtensible
+    {
+        private string _version;
+        [ProtoMember(1, IsRequired = false, Name = @"version", DataFormat = DataFormat.Default)]
+        public string version
+        {
+            get { return _version ?? ""; }
+            set { _version = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool versionSpecified
+        {
+            get { return _version != null; }
+            set { if (value == (_version == null)) _version = value ? this.version : (string)null; }
+        }
+        private bool ShouldSerializeversion() { return versionSpecified; }
+        private void Resetversion() { versionSpecified = false; }
+
+        private uint? _serialize_type;
+        [ProtoMember(2, IsRequired = false, Name = @"serialize_type", DataFormat = DataFormat.TwosComplement)]
+        public uint serialize_type
+        {
+            get { return _serialize_type ?? default(uint); }
+            set { _serialize_type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool serialize_typeSpecified
+        {
+            get { return _serialize_type != null; }
+            set { if (value == (_serialize_type == null)) _serialize_type = value ? this.serialize_type : (uint?)null; }
+        }
+        private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+        private void Resetserialize_type() { serialize_typeSpecified = false; }
+
+        private uint? _max_index;
+        [ProtoMember(3, IsRequired = false, Name = @"max_index", DataFormat = DataFormat.TwosComplement)]
+        public uint max_index
+        {
+            get { return _max_index ?? default(uint); }
+            set { _max_index = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool max_indexSpecified
+        {
+            get { return _max_index != null; }
+            set { if (value == (_max_index == null)) _max_index = value ? this.max_index : (uint?)null; }
+        }
+        private bool ShouldSerializemax_index() { return max_indexSpecified; }
+        private void Resetmax_index() { max_indexSpecified = false; }
+
+        private readonly List<PrestigeForceWarRecord> _records = new List<PrestigeForceWarRecord>();
+        [ProtoMember(4, Name = @"records", DataFormat = DataFormat.Default)]
+        public List<PrestigeForceWarRecord> records
+        {
+            get { return _records; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"PrestigeForceWarRecord")]
+    public class PrestigeForceWarRecord : IExtensible
+    {
+        private int? _record_key;
+        [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]
+        public int record_key
+        {
+            get { return _record_key ?? default(int); }
+            set { _record_key = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool record_keySpecified
+        {
+            get { return _record_key != null; }
+            set { if (value == (_record_key == null)) _record_key = value ? this.record_key : (int?)null; }
+        }
+        private bool ShouldSerializerecord_key() { return record_keySpecified; }
+        private void Resetrecord_key() { record_keySpecified = false; }
+
+        private string _desc;
+        [ProtoMember(2, IsRequired = false, Name = @"desc", DataFormat = DataFormat.Default)]
+        public string desc
+        {
+            get { return _desc ?? ""; }
+            set { _desc = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool descSpecified
+        {
+            get { return _desc != null; }
+            set { if (value == (_desc == null)) _desc = value ? this.desc : (string)null; }
+        }
+        private bool ShouldSerializedesc() { return descSpecified; }
+        private void Resetdesc() { descSpecified = false; }
+
+        private readonly List<PrestigeForceWarStruct.Force> _force = new List<PrestigeForceWarStruct.Force>();
+        [ProtoMember(3, Name = @"force", DataFormat = DataFormat.Default)]
+        public List<PrestigeForceWarStruct.Force> force
+        {
+            get { return _force; }
+        }
+
+        private string _name;
+        [ProtoMember(4, IsRequired = false, Name = @"name", DataFormat = DataFormat.Default)]
+        public string name
+        {
+            get { return _name ?? ""; }
+            set { _name = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool nameSpecified
+        {
+            get { return _name != null; }
+            set { if (value == (_name == null)) _name = value ? this.name : (string)null; }
+        }
+        private bool ShouldSerializename() { return nameSpecified; }
+        private void Resetname() { nameSpecified = false; }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"PrestigeForceWarStruct")]
+    public class PrestigeForceWarStruct : IExtensible
+    {
+        [Serializable, ProtoContract(Name = @"Force")]
+        public class Force : IExtensible
+        {
+            private int? _battle_id;
+            [ProtoMember(1, IsRequired = false, Name = @"battle_id", DataFormat = DataFormat.TwosComplement)]
+            public int battle_id
+            {
+                get { return _battle_id ?? default(int); }
+                set { _battle_id = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool battle_idSpecified
+            {
+                get { return _battle_id != null; }
+                set { if (value == (_battle_id == null)) _battle_id = value ? this.battle_id : (int?)null; }
+            }
+            private bool ShouldSerializebattle_id() { return battle_idSpecified; }
+            private void Resetbattle_id() { battle_idSpecified = false; }
+
+            private int? _id;
+            [ProtoMember(2, IsRequired = false, Name = @"id", DataFormat = DataFormat.TwosComplement)]
+            public int id
+            {
+                get { return _id ?? default(int); }
+                set { _id = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool idSpecified
+            {
+                get { return _id != null; }
+                set { if (value == (_id == null)) _id = value ? this.id : (int?)null; }
+            }
+            private bool ShouldSerializeid() { return idSpecified; }
+            private void Resetid() { idSpecified = false; }
+
+            private int? _limit;
+            [ProtoMember(3, IsRequired = false, Name = @"limit", DataFormat = DataFormat.TwosComplement)]
+            public int limit
+            {
+                get { return _limit ?? default(int); }
+                set { _limit = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool limitSpecified
+            {
+                get { return _limit != null; }
+                set { if (value == (_limit == null)) _limit = value ? this.limit : (int?)null; }
+            }
+            private bool ShouldSerializelimit() { return limitSpecified; }
+            private void Resetlimit() { limitSpecified = false; }
+
+            private string _name;
+            [ProtoMember(4, IsRequired = false, Name = @"name", DataFormat = DataFormat.Default)]
+            public string name
+            {
+                get { return _name ?? ""; }
+                set { _name = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool nameSpecified
+            {
+                get { return _name != null; }
+                set { if (value == (_name == null)) _name = value ? this.name : (string)null; }
+            }
+            private bool ShouldSerializename() { return nameSpecified; }
+            private void Resetname() { nameSpecified = false; }
+
+            private int? _story_id;
+            [ProtoMember(5, IsRequired = false, Name = @"story_id", DataFormat = DataFormat.TwosComplement)]
+            public int story_id
+            {
+                get { return _story_id ?? default(int); }
+                set { _story_id = value; }
+            }
+            [XmlIgnore]
+            [Browsable(false)]
+            public bool story_idSpecified
+            {
+                get { return _story_id != null; }
+                set { if (value == (_story_id == null)) _story_id = value ? this.story_id : (int?)null; }
+            }
+            private bool ShouldSerializestory_id() { return story_idSpecified; }
+            private void Resetstory_id() { story_idSpecified = false; }
+
+            private IExtension extensionObject;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using ProtoBuf;
+
+namespace table
+{
+    [Serializable, ProtoContract(Name = @"StoreMonthCard")]
+    public class StoreMonthCard : IExtensible
+    {
+        private string _version;
+        [ProtoMember(1, IsRequired = false, Name = @"version", DataFormat = DataFormat.Default)]
+        public string version
+        {
+            get { return _version ?? ""; }
+            set { _version = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool versionSpecified
+        {
+            get { return _version != null; }
+            set { if (value == (_version == null)) _version = value ? this.version : (string)null; }
+        }
+        private bool ShouldSerializeversion() { return versionSpecified; }
+        private void Resetversion() { versionSpecified = false; }
+
+        private uint? _serialize_type;
+        [ProtoMember(2, IsRequired = false, Name = @"serialize_type", DataFormat = DataFormat.TwosComplement)]
+        public uint serialize_type
+        {
+            get { return _serialize_type ?? default(uint); }
+            set { _serialize_type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool serialize_typeSpecified
+        {
+            get { return _serialize_type != null; }
+            set { if (value == (_serialize_type == null)) _serialize_type = value ? this.serialize_type : (uint?)null; }
+        }
+        private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+        private void Resetserialize_type() { serialize_typeSpecified = false; }
+
+        private uint? _max_index;
+        [ProtoMember(3, IsRequired = false, Name = @"max_index", DataFormat = DataFormat.TwosComplement)]
+        public uint max_index
+        {
+            get { return _max_index ?? default(uint); }
+            set { _max_index = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool max_indexSpecified
+        {
+            get { return _max_index != null; }
+            set { if (value == (_max_index == null)) _max_index = value ? this.max_index : (uint?)null; }
+        }
+        private bool ShouldSerializemax_index() { return max_indexSpecified; }
+        private void Resetmax_index() { max_indexSpecified = false; }
+
+        private readonly List<StoreMonthCardRecord> _records = new List<StoreMonthCardRecord>();
+        [ProtoMember(4, Name = @"records", DataFormat = DataFormat.Default)]
+        public List<StoreMonthCardRecord> records
+        {
+            get { return _records; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+    [Serializable, ProtoContract(Name = @"StoreMonthCardRecord")]
+    public class StoreMonthCardRecord : IExtensible
+    {
+        private int? _record_key;
+        [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]
+        public int record_key
+        {
+            get { return _record_key ?? default(int); }
+            set { _record_key = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool record_keySpecified
+        {
+            get { return _record_key != null; }
+            set { if (value == (_record_key == null)) _record_key = value ? this.record_key : (int?)null; }
+        }
+        private bool ShouldSerializerecord_key() { return record_keySpecified; }
+        private void Resetrecord_key() { record_keySpecified = false; }
+
+        private int? _every_day_cnt;
+        [ProtoMember(2, IsRequired = false, Name = @"every_day_cnt", DataFormat = DataFormat.TwosComplement)]
+        public int every_day_cnt
+        {
+            get { return _every_day_cnt ?? default(int); }
+            set { _every_day_cnt = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool every_day_cntSpecified
+        {
+            get { return _every_day_cnt != null; }
+            set { if (value == (_every_day_cnt == null)) _every_day_cnt = value ? this.every_day_cnt : (int?)null; }
+        }
+        private bool ShouldSerializeevery_day_cnt() { return every_day_cntSpecified; }
+        private void Resetevery_day_cnt() { every_day_cntSpecified = false; }
+
+        private int? _id;
+        [ProtoMember(3, IsRequired = false, Name = @"id", DataFormat = DataFormat.TwosComplement)]
+        public int id
+        {
+            get { return _id ?? default(int); }
+            set { _id = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool idSpecified
+        {
+            get { return _id != null; }
+            set { if (value == (_id == null)) _id = value ? this.id : (int?)null; }
+        }
+        private bool ShouldSerializeid() { return idSpecified; }
+        private void Resetid() { idSpecified = false; }
+
+        private int? _is_on;
+        [ProtoMember(4, IsRequired = false, Name = @"is_on", DataFormat = DataFormat.TwosComplement)]
+        public int is_on
+        {
+            get { return _is_on ?? default(int); }
+            set { _is_on = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool is_onSpecified
+        {
+            get { return _is_on != null; }
+            set { if (value == (_is_on == null)) _is_on = value ? this.is_on : (int?)null; }
+        }
+        private bool ShouldSerializeis_on() { return is_onSpecified; }
+        private void Resetis_on() { is_onSpecified = false; }
+
+        private string _name;
+        [ProtoMember(5, IsRequired = false, Name = @"name", DataFormat = DataFormat.Default)]
+        public string name
+        {
+            get { return _name ?? ""; }
+            set { _name = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool nameSpecified
+        {
+            get { return _name != null; }
+            set { if (value == (_name == null)) _name = value ? this.name : (string)null; }
+        }
+        private bool ShouldSerializename() { return nameSpecified; }
+        private void Resetname() { nameSpecified = false; }
+
+        private int? _recommend;
+        [ProtoMember(6, IsRequired = false, Name = @"recommend", DataFormat = DataFormat.TwosComplement)]
+        public int recommend
+        {
+            get { return _recommend ?? default(int); }
+            set { _recommend = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool recommendSpecified
+        {
+            get { return _recommend != null; }
+            set { if (value == (_recommend == null)) _recommend = value ? this.recommend : (int?)null; }
+        }
+        private bool ShouldSerializerecommend() { return recommendSpecified; }
+        private void Resetrecommend() { recommendSpecified = false; }
+
+        private int? _type;
+        [ProtoMember(7, IsRequired = false, Name = @"type", DataFormat = DataFormat.TwosComplement)]
+        public int type
+        {
+            get { return _type ?? default(int); }
+            set { _type = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool typeSpecified
+        {
+            get { return _type != null; }
+            set { if (value == (_type == null)) _type = value ? this.type : (int?)null; }
+        }
+        private bool ShouldSerializetype() { return typeSpecified; }
+        private void Resettype() { typeSpecified = false; }
+
+        private int? _valid_period;
+        [ProtoMember(8, IsRequired = false, Name = @"valid_period", DataFormat = DataFormat.TwosComplement)]
+        public int valid_period
+        {
+            get { return _valid_period ?? default(int); }
+            set { _valid_period = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool valid_periodSpecified
+        {
+            get { return _valid_period != null; }
+            set { if (value == (_valid_period == null)) _valid_period = value ? this.valid_period : (int?)null; }
+        }
+        private bool ShouldSerializevalid_period() { return valid_periodSpecified; }
+        private void Resetvalid_period() { valid_periodSpecified = false; }
+
+        private int? _vip_level_limit;
+        [ProtoMember(9, IsRequired = false, Name = @"vip_level_limit", DataFormat = DataFormat.TwosComplement)]
+        public int vip_level_limit
+        {
+            get { return _vip_level_limit ?? default(int); }
+            set { _vip_level_limit = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool vip_level_limitSpecified
+        {
+            get { return _vip_level_limit != null; }
+            set { if (value == (_vip_level_limit == null)) _vip_level_limit = value ? this.vip_level_limit : (int?)null; }
+        }
+        private bool ShouldSerializevip_level_limit() { return vip_level_limitSpecified; }
+        private void Resetvip_level_limit() { vip_level_limitSpecified = false; }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
