@@ -695,7 +695,7 @@ namespace DorneLix.UI
             }
             // The previous-gate check is skipped when the activity is not loaded. It is also
             // skipped when the gate has no previous gate (prev_id < 0).
-            table.activity.ActivityAdapter sub_act = ActivityManager.Instance.GetActivity((uint)ActivityAdapter.ActivityType.kPit);
+            ActivityAdapter sub_act = ActivityManager.Instance.GetActivity((uint)ActivityAdapter.ActivityType.kPit);
             if (record.prev_id >= 0 && sub_act != null)
             {
                 //前置关卡未通过时提示
@@ -1011,7 +1011,7 @@ namespace DorneLix.UI
             // mode never shows one.
             obj_sweep_button.SetActive(false);
             obj_vip_sweep_button.SetActive(false);
-            table.activity.ActivityAdapter adapter = ActivityManager.Instance.GetActivity((uint)ActivityAdapter.ActivityType.kPit);
+            ActivityAdapter adapter = ActivityManager.Instance.GetActivity((uint)ActivityAdapter.ActivityType.kPit);
             if (adapter == null)
             {
                 return;

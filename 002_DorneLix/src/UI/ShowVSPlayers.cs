@@ -28,7 +28,7 @@ namespace DorneLix.UI
             table.HeroRecord	record = TableManager.Instance.hero_.GetRecord(battlePlayer.portrait.id);
             portrait.icon.SetIcon(record.icon, true);
 			portrait.icon.DeltaDepth		=	10;
-            portrait.frame.spriteName       =   UICommon.GetAwardRing((int)table.eAwardType.Type_HERO, battlePlayer.portrait.id, battlePlayer.portrait.star);
+            portrait.frame.spriteName       =   UICommon.GetAwardRing((int)table.AwardType.AWARD_TYPE_HERO, battlePlayer.portrait.id, battlePlayer.portrait.star);
             portrait.vip.level              =   battlePlayer.vip;
             portrait.name.text              =   battlePlayer.playerName;
         }

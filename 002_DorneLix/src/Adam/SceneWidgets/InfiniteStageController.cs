@@ -72,7 +72,7 @@ namespace DorneLix.Adam.SceneWidgets
 			int level = 0;
 			// Levels are read from 0 upward until the first missing record, so a gap ends the
 			// load. If level 0 is missing, the previous factors are kept.
-			var tab = TableManager.Instance.infinite_attr_factors_.GetRecord (table.InfiniteAttrFactorsMeta.get_map_key (tableID, level));
+			var tab = TableManager.Instance.infinite_attr_factors_.GetRecord (TableMetaInfo.InfiniteAttrFactorsMeta.get_map_key (tableID, level));
 			if (tab != null) {
 				attrList.Clear ();
 			}
@@ -86,7 +86,7 @@ namespace DorneLix.Adam.SceneWidgets
 					tou = tab.tou_factor,
 				});
 				level++;
-				tab = TableManager.Instance.infinite_attr_factors_.GetRecord (table.InfiniteAttrFactorsMeta.get_map_key (tableID, level));
+				tab = TableManager.Instance.infinite_attr_factors_.GetRecord (TableMetaInfo.InfiniteAttrFactorsMeta.get_map_key (tableID, level));
 			}
 		}
 		[EventMethod]
