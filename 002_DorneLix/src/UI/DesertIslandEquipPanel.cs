@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using table;
 
 
 namespace DorneLix.UI
@@ -391,7 +392,7 @@ namespace DorneLix.UI
                 LineUpAdjustRet ret = lineup_ajust_.HeroEquipAll(hero_pos_index, true, false, true);
                 // On any other result the snapshot and line_up_index stay set until the next
                 // FreshData.
-                if (ret == LineUpAdjustRet.Ok)
+                if (ret == LineUpAdjustRet.OK)
                 {
                     FreshData();
                 }

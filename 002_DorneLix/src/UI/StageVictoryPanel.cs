@@ -6,7 +6,7 @@ using DorneLix.Adam.XInput;
 using DorneLix.Locale;
 using DorneLix.Network;
 using DorneLix.Scene;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
 using proto;
@@ -15,6 +15,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
+using table;
 
 namespace DorneLix.UI
 {
