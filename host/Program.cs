@@ -1,8 +1,221 @@
-// The start, as Unity would do it: it gets its body with the start issue (InitGame under the engine stand-in).
+// The start, as Unity would do it and no more: it lays out what the start scene holds (the object with InitGame, its
+// Localization and a temporary camera), points Application's folders where its settings say, serves the update
+// server's folder over HTTP on the address the build config names, and runs frames through the engine stand-in until
+// InitGame's sequence has ended (or the frame limit), printing the loading status and progress InitGame reports.
+//
+//   dotnet run --project host -- [--settings host/start.settings] [--data DIR] [--resources DIR] [--streaming DIR]
+//                                 [--persistent DIR] [--cache DIR] [--update-server DIR] [--frames N] [--after N]
+// Paths are taken relative to the working directory. --after runs that many frames more once the sequence has ended,
+// so the login panel's automatic login can reach the server named by the server list.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Threading;
+using DorneLix.Adam;
+using DorneLix.Init;
+using DorneLix.Util;
+using UnityEngine;
+
 public static class Program
 {
     public static int Main(string[] args)
     {
-        return 0;
+        Dictionary<string, string> settings = Settings(args);
+        if (settings == null)
+        {
+            return 2;
+        }
+
+        EngineLoop.DataPath = Full(settings["data"]);
+        EngineLoop.ResourcesPath = Full(settings["resources"]);
+        EngineLoop.StreamingAssetsPath = Full(settings["streaming"]);
+        EngineLoop.PersistentDataPath = Full(settings["persistent"]);
+        EngineLoop.TemporaryCachePath = Full(settings["cache"]);
+        Directory.CreateDirectory(EngineLoop.PersistentDataPath);
+        Directory.CreateDirectory(EngineLoop.TemporaryCachePath);
+        AndroidSide.config = settings.ContainsKey("channel") ? settings["channel"] : null;
+
+        HttpListener updateServer = ServeUpdateServer(Full(settings["update-server"]));
+
+        bool finished = false;
+        Application.logMessageReceived += (condition, stack, type) =>
+        {
+            if (condition.StartsWith("Finished, Has Error:"))
+            {
+                finished = true;
+            }
+        };
+        GameEvent.Subscribe(GameEvent.InitStatus, (e, p) =>
+        {
+            if (p[0] != null)
+            {
+                Console.WriteLine("[status] " + p[0]);
+            }
+        });
+        GameEvent.Subscribe(GameEvent.InitProgress, (e, p) => Console.WriteLine(string.Format("[progress] {0:P0}", p[0])));
+
+        BuildStartScene();
+
+        int frames = int.Parse(settings["frames"]);
+        bool ended = EngineLoop.RunUntil(() => finished, 1f / 30f, frames);
+        if (ended)
+        {
+            EngineLoop.RunUntil(() => false, 1f / 30f, int.Parse(settings["after"]));
+        }
+        else
+        {
+            Console.WriteLine("the start sequence did not end within " + frames + " frames");
+        }
+
+        if (updateServer != null)
+        {
+            updateServer.Stop();
+        }
+        return ended ? 0 : 1;
     }
+
+    /// <summary>
+    /// What the start scene holds: InitGame with its Localization below it, and a camera that InitGame destroys once the
+    /// managers have their own. The object is made inactive and woken once its fields are set, as a scene load does.
+    /// </summary>
+    public static void BuildStartScene()
+    {
+        var camera = new GameObject("Main Camera");
+        camera.AddComponent<Camera>();
+
+        var start = new GameObject("InitGame");
+        start.SetActive(false);
+        var localization = new GameObject("Localization");
+        localization.transform.parent = start.transform;
+        var init = start.AddComponent<InitGame>();
+        init.localization = localization.AddComponent<DorneLix.Locale.Localization>();
+        init.tmpCam = camera.GetComponent<Camera>();
+        start.SetActive(true);
+    }
+
+    /// <summary>
+    /// The update server of the build config's resource server, when it is an http address on this machine: the folder
+    /// is served as it lies (the query a request carries is ignored).
+    /// </summary>
+    public static HttpListener ServeUpdateServer(string folder)
+    {
+        ResOper.BuildConfig config = ResOper.ReadBuildConfigFile(Path.Combine(EngineLoop.StreamingAssetsPath, ResOper.ConfigFileName));
+        if (config == null || !config.res_servers.ContainsKey(config.res_server_id))
+        {
+            Console.WriteLine("no resource server in " + ResOper.ConfigFileName);
+            return null;
+        }
+        var root = new Uri(config.res_servers[config.res_server_id].res_root.TrimEnd('/') + "/");
+        if (root.Scheme != "http" || !root.IsLoopback)
+        {
+            Console.WriteLine("the resource server " + root + " is not served here");
+            return null;
+        }
+        var listener = new HttpListener();
+        listener.Prefixes.Add(root.GetLeftPart(UriPartial.Path));
+        listener.Start();
+        Console.WriteLine("update server " + root + " serves " + folder);
+        var thread = new Thread(() =>
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = listener.GetContext();
+                }
+                catch (HttpListenerException)
+                {
+                    return;
+                }
+                string relative = Uri.UnescapeDataString(context.Request.Url.AbsolutePath.Substring(root.AbsolutePath.Length));
+                string file = Path.GetFullPath(Path.Combine(folder, relative));
+                if (file.StartsWith(folder + Path.DirectorySeparatorChar) && File.Exists(file))
+                {
+                    byte[] data = File.ReadAllBytes(file);
+                    context.Response.ContentLength64 = data.Length;
+                    context.Response.OutputStream.Write(data, 0, data.Length);
+                }
+                else
+                {
+                    context.Response.StatusCode = 404;
+                }
+                context.Response.Close();
+            }
+        });
+        thread.IsBackground = true;
+        thread.Start();
+        return listener;
+    }
+
+    /// <summary>The settings file's key=value lines, then the arguments (--key value) over them.</summary>
+    static Dictionary<string, string> Settings(string[] args)
+    {
+        var settings = new Dictionary<string, string>
+        {
+            { "data", "game" },
+            { "resources", "game/Resources" },
+            { "streaming", "game/StreamingAssets" },
+            { "persistent", "run/persistent" },
+            { "cache", "run/cache" },
+            { "update-server", "game/StreamingAssets/UpdateServer" },
+            { "frames", "3000" },
+            { "after", "300" },
+        };
+        string file = "host/start.settings";
+        for (int i = 0; i + 1 < args.Length; i += 2)
+        {
+            if (args[i] == "--settings")
+            {
+                file = args[i + 1];
+            }
+        }
+        if (File.Exists(file))
+        {
+            foreach (string line in File.ReadAllLines(file))
+            {
+                int eq = line.IndexOf('=');
+                if (eq > 0 && !line.StartsWith("#"))
+                {
+                    settings[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
+                }
+            }
+        }
+        for (int i = 0; i < args.Length; i += 2)
+        {
+            if (!args[i].StartsWith("--") || i + 1 >= args.Length)
+            {
+                Console.Error.WriteLine("usage: host [--settings FILE] [--data DIR] [--resources DIR] [--streaming DIR] [--persistent DIR] [--cache DIR] [--update-server DIR] [--frames N] [--after N]");
+                return null;
+            }
+            settings[args[i].Substring(2)] = args[i + 1];
+        }
+        return settings;
+    }
+
+    static string Full(string path)
+    {
+        return Path.GetFullPath(path);
+    }
+}
+
+namespace com.dornelix.demo
+{
+    /// <summary>
+    /// The device's side of ConfigManager (a Java class on the phone, reached through AndroidJavaClass): the channel
+    /// config the package was built with, here the settings' "channel" line.
+    /// </summary>
+    public static class ConfigManager
+    {
+        public static string GetConfig()
+        {
+            return AndroidSide.config;
+        }
+    }
+}
+
+public static class AndroidSide
+{
+    public static string config;
 }

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using DorneLix;
+using DorneLix.Adam;
+using DorneLix.Init;
+using DorneLix.Network;
+using DorneLix.UI;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The start as the host runs it: the shipped data under game/, a fresh persistent folder, the update server served by
+/// the host and the game server stand-in on the port the server list names.
+/// </summary>
+public class StartTests : IDisposable
+{
+    static readonly string Root = FindRoot();
+    readonly string run_ = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+    readonly List<string> steps_ = new List<string>();
+    readonly List<float> progress_ = new List<float>();
+    readonly List<string> logs_ = new List<string>();
+    readonly GameEvent.EventHandler onStatus_;
+    readonly GameEvent.EventHandler onProgress_;
+    bool finished_;
+    string finishLine_;
+
+    public StartTests()
+    {
+        EngineLoop.Reset();
+        // A new process starts InitGame's sequence once; each test here is such a start.
+        typeof(InitGame).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        EngineLoop.DataPath = Path.Combine(Root, "game");
+        EngineLoop.ResourcesPath = Path.Combine(Root, "game", "Resources");
+        EngineLoop.StreamingAssetsPath = Path.Combine(Root, "game", "StreamingAssets");
+        EngineLoop.PersistentDataPath = Path.Combine(run_, "persistent");
+        EngineLoop.TemporaryCachePath = Path.Combine(run_, "cache");
+        Directory.CreateDirectory(EngineLoop.PersistentDataPath);
+        Directory.CreateDirectory(EngineLoop.TemporaryCachePath);
+        foreach (string line in File.ReadAllLines(Path.Combine(Root, "host", "start.settings")))
+        {
+            if (line.StartsWith("channel=")) AndroidSide.config = line.Substring("channel=".Length);
+        }
+        onStatus_ = (e, p) => { if (p.Length > 1 && p[1] is string s) steps_.Add(s); };
+        onProgress_ = (e, p) => progress_.Add((float)p[0]);
+        GameEvent.Subscribe(GameEvent.InitStatus, onStatus_);
+        GameEvent.Subscribe(GameEvent.InitProgress, onProgress_);
+        Application.logMessageReceived += OnLog;
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        GameEvent.Unsubscribe(GameEvent.InitStatus, onStatus_);
+        GameEvent.Unsubscribe(GameEvent.InitProgress, onProgress_);
+        EngineLoop.Reset();
+        SystemInfo.systemMemorySize = 4096;
+        Directory.Delete(run_, true);
+    }
+
+    void OnLog(string condition, string stack, LogType type)
+    {
+        logs_.Add(condition);
+        if (condition.StartsWith("Finished, Has Error:"))
+        {
+            finished_ = true;
+            finishLine_ = condition;
+        }
+    }
+
+    static readonly string[] Steps = { "AdjustResolution", "InitSDKConfig", "InitBasicManagers", "InitOBB", "InitBaseSettings",
+        "InitUI", "InitMainRoot", "ExtractResources", "UpdateResources", "InitManagers", "InitStartScene", "InitDemoBattle" };
+
+    [Fact]
+    public void Start_RunsEveryStepInOrder_ThenTheLoginReachesGameState()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 9000);
+        listener.Start();
+        new Thread(() => { try { while (true) { var c = listener.AcceptTcpClient(); new Thread(() => GameServer.Serve(c)) { IsBackground = true }.Start(); } } catch (SocketException) { } }) { IsBackground = true }.Start();
+        HttpListener updateServer = Program.ServeUpdateServer(Path.Combine(Root, "game", "StreamingAssets", "UpdateServer"));
+        try
+        {
+            Program.BuildStartScene();
+            Assert.True(EngineLoop.RunUntil(() => finished_, 1f / 30f, 3000));
+
+            Assert.Equal("Finished, Has Error:False", finishLine_);
+            Assert.Equal(Steps, steps_.FindAll(s => Array.IndexOf(Steps, s) >= 0).ToArray());
+            // Each step reports its share as it starts; the last step weighs nothing, so the bar is full before it.
+            Assert.Equal(1f, progress_[progress_.Count - 1]);
+            Assert.True(File.Exists(Path.Combine(EngineLoop.PersistentDataPath, "Tables", "global.bytes")));
+
+            // The login panel logs in by itself; the player enters the zone the server offered.
+            Assert.True(EngineLoop.RunUntil(() => NetworkManager.Instance.NetStatus == NetworkManager.Status.SELECT_PART, 1f / 30f, 600));
+            UIManager.Instance.GetPanel<LoginPanel>().OnZoneClick();
+            Assert.True(EngineLoop.RunUntil(() => NetworkManager.Instance.netState.GetType().Name == "GameState", 1f / 30f, 600));
+        }
+        finally
+        {
+            updateServer.Stop();
+            listener.Stop();
+        }
+    }
+
+    [Fact]
+    public void Start_StepThatThrows_StopsTheSequenceWithItsStatus()
+    {
+        // Too little memory: InitBaseSettings throws, the steps after it never start.
+        SystemInfo.systemMemorySize = 512;
+        Program.BuildStartScene();
+        Assert.True(EngineLoop.RunUntil(() => finished_, 1f / 30f, 600));
+
+        Assert.Equal("Finished, Has Error:True", finishLine_);
+        Assert.Equal("InitBaseSettings", steps_.FindLast(s => Array.IndexOf(Steps, s) >= 0));
+        // Its id (1) is at most 1000, so the failure goes to the SDK too.
+        Assert.Contains(logs_, l => l.StartsWith("InitException"));
+        Assert.Contains(logs_, l => l.EndsWith("|E|1"));
+    }
+
+    static string FindRoot()
+    {
+        string dir = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "DorneLix.sln"))) dir = Path.GetDirectoryName(dir);
+        return dir;
+    }
+}
