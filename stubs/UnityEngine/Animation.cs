@@ -2,8 +2,8 @@
 // Animator. Nothing is posed: an Animation keeps its states' clocks — a played state runs its time on by
 // deltaTime * speed each frame (after Update), a Once/Default state stops at the clip's end, Loop and PingPong run on,
 // ClampForever holds — and sends each of its clip's AnimationEvents to the GameObject as the time passes it.
-// CrossFade and Blend change over at once. AnimationCurve.Evaluate is Unity's Hermite evaluation. An Animator keeps
-// its parameters and the state it was told to play.
+// CrossFade changes over at once. AnimationCurve.Evaluate is Unity's Hermite evaluation (clamped outside its keys).
+// An Animator keeps its parameters.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,15 +16,13 @@ namespace UnityEngine
 
     public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
 
-    public enum AnimationBlendMode { Blend, Additive }
-
     public enum AnimationCullingType { AlwaysAnimate, BasedOnRenderers, BasedOnClipBounds, BasedOnUserBounds }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
     public partial struct Keyframe
     {
-        public Keyframe(float time, float value) { this.time = time; this.value = value; inTangent = outTangent = 0f; tangentMode = 0; }
+        public Keyframe(float time, float value) { this.time = time; this.value = value; inTangent = outTangent = 0f; }
 
         public Keyframe(float time, float value, float inTangent, float outTangent)
         {
@@ -32,14 +30,12 @@ namespace UnityEngine
             this.value = value;
             this.inTangent = inTangent;
             this.outTangent = outTangent;
-            tangentMode = 0;
         }
 
         public float time { get; set; }
         public float value { get; set; }
         public float inTangent { get; set; }
         public float outTangent { get; set; }
-        public int tangentMode { get; set; }
     }
 
     [Serializable]
@@ -50,9 +46,6 @@ namespace UnityEngine
         public AnimationCurve() { }
 
         public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
-
-        public WrapMode preWrapMode { get; set; } = WrapMode.ClampForever;
-        public WrapMode postWrapMode { get; set; } = WrapMode.ClampForever;
 
         public Keyframe[] keys
         {
@@ -68,46 +61,12 @@ namespace UnityEngine
 
         public Keyframe this[int index] { get { return keyList[index]; } }
 
-        public int AddKey(float time, float value) { return AddKey(new Keyframe(time, value)); }
-
-        /// <summary>Index of the new key, or -1 if a key already stands at that time.</summary>
-        public int AddKey(Keyframe key)
-        {
-            int i = 0;
-            while (i < keyList.Count && keyList[i].time < key.time) i++;
-            if (i < keyList.Count && keyList[i].time == key.time) return -1;
-            keyList.Insert(i, key);
-            return i;
-        }
-
-        public int MoveKey(int index, Keyframe key)
-        {
-            keyList.RemoveAt(index);
-            int i = AddKey(key);
-            return i;
-        }
-
-        public void RemoveKey(int index) { keyList.RemoveAt(index); }
-
-        public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            float tangent = timeEnd == timeStart ? 0f : (valueEnd - valueStart) / (timeEnd - timeStart);
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, tangent), new Keyframe(timeEnd, valueEnd, tangent, 0f));
-        }
-
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
-        }
-
         public float Evaluate(float time)
         {
             int n = keyList.Count;
             if (n == 0) return 0f;
             if (n == 1) return keyList[0].value;
-            float start = keyList[0].time, end = keyList[n - 1].time, span = end - start;
-            if (time < start) time = Wrap(time, start, span, preWrapMode);
-            else if (time > end) time = Wrap(time, start, span, postWrapMode);
+            float start = keyList[0].time, end = keyList[n - 1].time;
             if (time <= start) return keyList[0].value;
             if (time >= end) return keyList[n - 1].value;
             int i = 1;
@@ -120,19 +79,6 @@ namespace UnityEngine
             float h00 = 2f * t3 - 3f * t2 + 1f, h10 = t3 - 2f * t2 + t, h01 = -2f * t3 + 3f * t2, h11 = t3 - t2;
             return h00 * a.value + h10 * dt * a.outTangent + h01 * b.value + h11 * dt * b.inTangent;
         }
-
-        static float Wrap(float time, float start, float span, WrapMode mode)
-        {
-            if (span <= 0f) return start;
-            float local = time - start;
-            if (mode == WrapMode.Loop) return start + (local - (float)Math.Floor(local / span) * span);
-            if (mode == WrapMode.PingPong)
-            {
-                float m = local - (float)Math.Floor(local / (2f * span)) * 2f * span;
-                return start + (m <= span ? m : 2f * span - m);
-            }
-            return time;
-        }
     }
 
     public partial class AnimationEvent
@@ -140,11 +86,9 @@ namespace UnityEngine
         public float time { get; set; }
         public string functionName { get; set; } = "";
         public string stringParameter { get; set; } = "";
-        public float floatParameter { get; set; }
         public int intParameter { get; set; }
         public Object objectReferenceParameter { get; set; }
         public SendMessageOptions messageOptions { get; set; }
-        public AnimationState animationState { get; internal set; }
     }
 
     public partial class AnimationClip : Object
@@ -155,8 +99,6 @@ namespace UnityEngine
         public float frameRate { get; set; } = 30f;
         public WrapMode wrapMode { get; set; }
         public bool legacy { get; set; } = true;
-        public bool isLooping { get { return wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong; } }
-        public Bounds localBounds { get; set; }
 
         public AnimationEvent[] events
         {
@@ -174,9 +116,6 @@ namespace UnityEngine
             eventList.Add(evt);
             eventList.Sort((a, b) => a.time.CompareTo(b.time));
         }
-
-        /// <summary>There is no pose to set.</summary>
-        public void SampleAnimation(GameObject go, float time) { }
     }
 
     public partial class AnimationState
@@ -198,7 +137,6 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
         public float time { get; set; }
         public int layer { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
         public float length { get { return clip != null ? clip.length : 0f; } }
 
         public WrapMode wrapMode
@@ -212,16 +150,6 @@ namespace UnityEngine
             get { return length > 0f ? time / length : 0f; }
             set { time = value * length; }
         }
-
-        public float normalizedSpeed
-        {
-            get { return length > 0f ? speed / length : 0f; }
-            set { speed = value * length; }
-        }
-
-        public void AddMixingTransform(Transform mix) { }
-        public void AddMixingTransform(Transform mix, bool recursive) { }
-        public void RemoveMixingTransform(Transform mix) { }
 
         /// <summary>Runs the clock on and sends the events whose time it passed (each cycle of a loop); false once a
         /// Once/Default state has reached its end.</summary>
@@ -249,10 +177,8 @@ namespace UnityEngine
         void Fire(AnimationEvent e, GameObject target)
         {
             if (string.IsNullOrEmpty(e.functionName)) return;
-            e.animationState = this;
             object arg = e.objectReferenceParameter != null ? e.objectReferenceParameter
                 : !string.IsNullOrEmpty(e.stringParameter) ? e.stringParameter
-                : e.floatParameter != 0f ? (object)e.floatParameter
                 : e.intParameter != 0 ? (object)e.intParameter : e;
             target.SendMessage(e.functionName, arg, e.messageOptions);
         }
@@ -268,9 +194,7 @@ namespace UnityEngine
 
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
         public AnimationCullingType cullingType { get; set; }
-        public Bounds localBounds { get; set; }
 
         public AnimationClip clip
         {
@@ -332,12 +256,6 @@ namespace UnityEngine
             states.Add(new AnimationState(this, clip, newName));
         }
 
-        public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) { AddClip(clip, newName); }
-
-        public void RemoveClip(string clipName) { states.RemoveAll(s => s.name == clipName); }
-
-        public void RemoveClip(AnimationClip clip) { states.RemoveAll(s => s.clip == clip); }
-
         public bool Play() { return Play(PlayMode.StopSameLayer); }
 
         public bool Play(PlayMode mode) { return clipValue != null && Play(clipValue.name, mode); }
@@ -364,15 +282,6 @@ namespace UnityEngine
         public void CrossFade(string animation) { Play(animation); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
         public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
-
-        public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f)
-        {
-            AnimationState s = this[animation];
-            if (s == null) return;
-            if (!s.enabled) s.time = 0f;
-            s.enabled = targetWeight > 0f;
-            s.weight = targetWeight;
-        }
 
         public AnimationState PlayQueued(string animation) { return PlayQueued(animation, QueueMode.CompleteOthers, PlayMode.StopSameLayer); }
 
@@ -415,17 +324,6 @@ namespace UnityEngine
             if (s != null) Stop(s);
         }
 
-        public void Rewind()
-        {
-            foreach (AnimationState s in states) s.time = 0f;
-        }
-
-        public void Rewind(string name)
-        {
-            AnimationState s = this[name];
-            if (s != null) s.time = 0f;
-        }
-
         /// <summary>There is no pose to sample.</summary>
         public void Sample() { }
 
@@ -451,39 +349,12 @@ namespace UnityEngine
         }
     }
 
-    public partial struct AnimatorStateInfo
+    /// <summary>Keeps the parameters it is given (by name hash); there is no state machine to run.</summary>
+    public partial class Animator : Behaviour
     {
-        internal string stateName;
+        readonly Dictionary<int, bool> bools = new Dictionary<int, bool>();
 
-        public int fullPathHash { get; internal set; }
-        public int shortNameHash { get; internal set; }
-        public int nameHash { get { return fullPathHash; } }
-        public float normalizedTime { get; internal set; }
-        public float length { get; internal set; }
-        public bool loop { get; internal set; }
-
-        public bool IsName(string name) { return name == stateName || Animator.StringToHash(name) == fullPathHash; }
-
-        public bool IsTag(string tag) { return false; }
-    }
-
-    public partial class RuntimeAnimatorController : Object { }
-
-    public enum AnimatorCullingMode { AlwaysAnimate, CullUpdateTransforms, CullCompletely }
-
-    public partial class Animator : Behaviour, EngineLoop.ITicked
-    {
-        readonly Dictionary<int, object> parameters = new Dictionary<int, object>();
-        readonly Dictionary<int, (string name, float start)> layerStates = new Dictionary<int, (string, float)>();
-
-        public Animator() { EngineLoop.Track(this); }
-
-        public float speed { get; set; } = 1f;
-        public bool applyRootMotion { get; set; }
-        public AnimatorCullingMode cullingMode { get; set; }
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public int layerCount { get { return 1; } }
-
+        /// <summary>A stable hash of the name (FNV-1a here; the engine's own hash is not needed by any caller).</summary>
         public static int StringToHash(string name)
         {
             unchecked
@@ -494,51 +365,10 @@ namespace UnityEngine
             }
         }
 
-        T Get<T>(int id) { return parameters.TryGetValue(id, out object v) && v is T t ? t : default(T); }
+        public void SetBool(string name, bool value) { bools[StringToHash(name)] = value; }
 
-        public void SetBool(string name, bool value) { parameters[StringToHash(name)] = value; }
-        public void SetBool(int id, bool value) { parameters[id] = value; }
-        public bool GetBool(string name) { return Get<bool>(StringToHash(name)); }
-        public bool GetBool(int id) { return Get<bool>(id); }
-        public void SetFloat(string name, float value) { parameters[StringToHash(name)] = value; }
-        public void SetFloat(int id, float value) { parameters[id] = value; }
-        public float GetFloat(string name) { return Get<float>(StringToHash(name)); }
-        public float GetFloat(int id) { return Get<float>(id); }
-        public void SetInteger(string name, int value) { parameters[StringToHash(name)] = value; }
-        public void SetInteger(int id, int value) { parameters[id] = value; }
-        public int GetInteger(string name) { return Get<int>(StringToHash(name)); }
-        public int GetInteger(int id) { return Get<int>(id); }
-        public void SetTrigger(string name) { parameters[StringToHash(name)] = true; }
-        public void SetTrigger(int id) { parameters[id] = true; }
-        public void ResetTrigger(string name) { parameters.Remove(StringToHash(name)); }
-        public void ResetTrigger(int id) { parameters.Remove(id); }
+        public bool GetBool(string name) { return bools.TryGetValue(StringToHash(name), out bool v) && v; }
 
-        float clock;
-
-        public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity)
-        {
-            layerStates[Math.Max(layer, 0)] = (stateName, clock - (float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime));
-        }
-
-        public void CrossFade(string stateName, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity)
-        {
-            Play(stateName, layer, normalizedTime);
-        }
-
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
-        {
-            if (!layerStates.TryGetValue(layerIndex, out (string name, float start) s)) return new AnimatorStateInfo { length = 1f };
-            int hash = StringToHash(s.name);
-            return new AnimatorStateInfo { stateName = s.name, fullPathHash = hash, shortNameHash = hash, normalizedTime = clock - s.start, length = 1f };
-        }
-
-        public void Rebind() { layerStates.Clear(); }
-
-        public void Update(float deltaTime) { clock += deltaTime * speed; }
-
-        void EngineLoop.ITicked.Tick(float deltaTime)
-        {
-            if (enabled) Update(deltaTime);
-        }
+        public void SetTrigger(int id) { bools[id] = true; }
     }
 }

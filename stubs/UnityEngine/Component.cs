@@ -56,11 +56,6 @@ namespace UnityEngine
             go.BroadcastMessage(methodName, parameter, options);
         }
 
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            go.SendMessageUpwards(methodName, value, options);
-        }
-
         // The component shortcuts of the older API.
         public Animation animation { get { return go.animation; } }
         public Renderer renderer { get { return go.renderer; } }
@@ -69,7 +64,6 @@ namespace UnityEngine
         public AudioSource audio { get { return go.audio; } }
         public ParticleSystem particleSystem { get { return go.particleSystem; } }
         public Rigidbody rigidbody { get { return go.rigidbody; } }
-        public Light light { get { return go.light; } }
         public GUITexture guiTexture { get { return go.guiTexture; } }
     }
 

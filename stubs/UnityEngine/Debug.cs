@@ -1,21 +1,17 @@
-// Engine stand-in: UnityEngine.Debug writes to the console and raises Application.logMessageReceived.
+// Engine stand-in: UnityEngine.Debug writes to the console.
 using System;
 
 namespace UnityEngine
 {
     public static partial class Debug
     {
-        public static void Log(object message) { Console.WriteLine(message); Application.RaiseLog(Convert.ToString(message), "", LogType.Log); }
+        public static void Log(object message) { Console.WriteLine(message); }
         public static void Log(object message, Object context) { Log(message); }
-        public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); Application.RaiseLog(Convert.ToString(message), "", LogType.Warning); }
+        public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
-        public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); Application.RaiseLog(Convert.ToString(message), "", LogType.Error); }
+        public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
         public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogException(Exception exception)
-        {
-            Console.Error.WriteLine("Exception: " + exception);
-            Application.RaiseLog(exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? "", LogType.Exception);
-        }
+        public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
         public static void Break() { }

@@ -180,12 +180,6 @@ namespace UnityEngine
 
         public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
 
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            for (Transform t = transformValue; t != null; t = t.parent)
-                t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-        }
-
         // The component shortcuts of the older API: the first component of that type, or null.
         public Animation animation { get { return GetComponent<Animation>(); } }
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
@@ -194,7 +188,6 @@ namespace UnityEngine
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public Light light { get { return GetComponent<Light>(); } }
         public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 
         /// <summary>Finds an active scene object by name, or by a path "a/b/c" from a root object.</summary>

@@ -3,8 +3,6 @@ using System;
 
 namespace UnityEngine
 {
-    public enum GradientMode { Blend, Fixed }
-
     public partial struct GradientColorKey
     {
         public Color color;
@@ -27,8 +25,6 @@ namespace UnityEngine
         GradientColorKey[] colors = { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
         GradientAlphaKey[] alphas = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
 
-        public GradientMode mode { get; set; }
-
         public GradientColorKey[] colorKeys
         {
             get { return (GradientColorKey[])colors.Clone(); }
@@ -48,12 +44,6 @@ namespace UnityEngine
             return copy;
         }
 
-        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
-        {
-            this.colorKeys = colorKeys;
-            this.alphaKeys = alphaKeys;
-        }
-
         public Color Evaluate(float time)
         {
             Color c = Blend(colors, time, k => k.time, k => k.color, Color.Lerp, Color.white);
@@ -61,14 +51,13 @@ namespace UnityEngine
             return c;
         }
 
-        T Blend<K, T>(K[] keys, float time, Func<K, float> at, Func<K, T> value, Func<T, T, float, T> lerp, T none)
+        static T Blend<K, T>(K[] keys, float time, Func<K, float> at, Func<K, T> value, Func<T, T, float, T> lerp, T none)
         {
             if (keys.Length == 0) return none;
             if (time <= at(keys[0])) return value(keys[0]);
             for (int i = 1; i < keys.Length; i++)
             {
                 if (time > at(keys[i])) continue;
-                if (mode == GradientMode.Fixed) return value(keys[i]);
                 float span = at(keys[i]) - at(keys[i - 1]);
                 return lerp(value(keys[i - 1]), value(keys[i]), span > 0f ? (time - at(keys[i - 1])) / span : 1f);
             }

@@ -1,13 +1,11 @@
-// Engine stand-in: namespaces of the engine that the scripts import without calling into them.
+// Engine stand-in: namespaces of the engine that the scripts import without calling into them; each class here only
+// makes its namespace exist.
 namespace UnityEngine.SocialPlatforms
 {
-    public enum TimeScope { Today, Week, AllTime }
-
-    public enum UserScope { Global, FriendsOnly }
+    internal static class NamespaceMarker { }
 }
 
 namespace UnityEngine.Xbox360
 {
-    // The scripts import this console namespace and call nothing in it; the class only makes the namespace exist.
     internal static class NamespaceMarker { }
 }

@@ -14,7 +14,7 @@
 //                               numbers, true/false, enum names, text, vectors/colours/rects as 1,2,3(,4), a GameObject
 //                               or component of this prefab as @path (null for none), arrays and Lists as a|b|c.
 //                               An art asset is a blank placeholder by name: name[:number[:WrapMode]] — a Material,
-//                               Texture (the number its width and height), Font, Shader, Mesh, Sprite, an AudioClip
+//                               Texture (the number its width and height), Font, Shader, Mesh, an AudioClip
 //                               (the number its length) or an AnimationClip (its length, and its wrap mode); in one
 //                               prefab one name is one asset. An Animation's clips: clips=idle:1:Loop|run:0.8 clip=idle
 // Example (Resources/Prefabs/Dialog.prefab, loaded by Resources.Load("Prefabs/Dialog")):
@@ -214,7 +214,6 @@ namespace UnityEngine
             else if (type.IsAssignableFrom(typeof(Shader))) return Shader.Find(name);
             else if (type.IsAssignableFrom(typeof(Font))) asset = new Font();
             else if (type.IsAssignableFrom(typeof(Mesh))) asset = new Mesh();
-            else if (type.IsAssignableFrom(typeof(Sprite))) asset = Sprite.Create(new Texture2D(2, 2), new Rect(0f, 0f, 2f, 2f), new Vector2(0.5f, 0.5f));
             else throw new FormatException("no placeholder " + type.Name + " for " + text + "; a reference is @path of an object above");
             asset.name = name;
             return placeholders[(type, name)] = asset;
@@ -270,6 +269,8 @@ namespace UnityEngine
         public byte[] bytes { get { return data; } }
 
         public string text { get { return Decode(data); } }
+
+        public override string ToString() { return text; }
 
         internal static string Decode(byte[] data)
         {

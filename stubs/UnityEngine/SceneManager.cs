@@ -1,15 +1,14 @@
-// Engine stand-in: UnityEngine.SceneManagement.SceneManager and Scene, and the older Application.LoadLevel calls.
+// Engine stand-in: UnityEngine.SceneManagement.SceneManager and Scene, and the older Application.LoadLevelAsync.
 // Scene files are not read: loading a scene loads nothing. A load asked for takes place at the start of the next
-// frame: a Single load destroys the root objects not kept by DontDestroyOnLoad, the loaded scene becomes the active
-// one (its name is what GetActiveScene().name and Application.loadedLevelName answer), then sceneUnloaded,
-// sceneLoaded and activeSceneChanged are raised and the AsyncOperation is done (with allowSceneActivation false it
-// waits at progress 0.9 until that is set). The start scene's name is EngineLoop.StartSceneName.
+// frame: the root objects not kept by DontDestroyOnLoad are destroyed, the loaded scene becomes the active one (its
+// name is what GetActiveScene().name and Application.loadedLevelName answer), then sceneUnloaded (for the old
+// scene), sceneLoaded and activeSceneChanged are raised and the AsyncOperation is done (with allowSceneActivation
+// false it waits at progress 0.9 until that is set). The start scene's name is EngineLoop.StartSceneName.
 using System.Collections.Generic;
 using UnityEngine.Events;
 
 namespace UnityEngine.Events
 {
-    public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
 }
@@ -23,80 +22,32 @@ namespace UnityEngine.SceneManagement
         internal int handleValue;
 
         public string name { get; internal set; }
-        public string path { get { return name == null ? null : "Assets/" + name + ".unity"; } }
-        public int buildIndex { get { return -1; } }
-        public bool isLoaded { get { int h = handleValue; return h != 0 && SceneManager.loaded.Exists(s => s.handleValue == h); } }
-        public int handle { get { return handleValue; } }
 
         public bool IsValid() { return handleValue != 0; }
-
-        /// <summary>Every root object of the loaded scenes belongs to the one active scene here.</summary>
-        public GameObject[] GetRootGameObjects()
-        {
-            List<GameObject> roots = new List<GameObject>();
-            if (handleValue == SceneManager.active.handleValue)
-                foreach (GameObject go in EngineLoop.sceneObjects)
-                    if (!go.destroyed && go.transform.parent == null) roots.Add(go);
-            return roots.ToArray();
-        }
-
-        public static bool operator ==(Scene a, Scene b) { return a.handleValue == b.handleValue; }
-        public static bool operator !=(Scene a, Scene b) { return a.handleValue != b.handleValue; }
-        public override bool Equals(object other) { return other is Scene s && s == this; }
-        public override int GetHashCode() { return handleValue; }
     }
 
     public static partial class SceneManager
     {
         static int lastHandle;
-        internal static readonly List<Scene> loaded = new List<Scene>();
-        static readonly List<(string name, LoadSceneMode mode, AsyncOperation op)> pending = new List<(string, LoadSceneMode, AsyncOperation)>();
-        internal static Scene active;
+        static readonly List<(string name, AsyncOperation op)> pending = new List<(string, AsyncOperation)>();
+        static Scene active;
 
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
         public static event UnityAction<Scene> sceneUnloaded;
         public static event UnityAction<Scene, Scene> activeSceneChanged;
 
-        static Scene NewScene(string name) { return new Scene { name = name, handleValue = ++lastHandle }; }
-
-        static void EnsureStart()
+        public static Scene GetActiveScene()
         {
-            if (active.handleValue != 0) return;
-            active = NewScene(EngineLoop.StartSceneName);
-            loaded.Add(active);
+            if (!active.IsValid()) active = new Scene { name = EngineLoop.StartSceneName, handleValue = ++lastHandle };
+            return active;
         }
 
-        public static int sceneCount { get { EnsureStart(); return loaded.Count; } }
+        public static void LoadScene(string sceneName) { LoadSceneAsync(sceneName); }
 
-        public static Scene GetActiveScene() { EnsureStart(); return active; }
-
-        public static Scene GetSceneAt(int index) { EnsureStart(); return loaded[index]; }
-
-        public static Scene GetSceneByName(string name)
-        {
-            EnsureStart();
-            return loaded.Find(s => s.name == name);
-        }
-
-        public static bool SetActiveScene(Scene scene)
-        {
-            if (!scene.isLoaded) return false;
-            Scene old = active;
-            active = scene;
-            activeSceneChanged?.Invoke(old, scene);
-            return true;
-        }
-
-        public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-
-        public static void LoadScene(string sceneName, LoadSceneMode mode) { LoadSceneAsync(sceneName, mode); }
-
-        public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
-
-        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
+        public static AsyncOperation LoadSceneAsync(string sceneName)
         {
             AsyncOperation op = new AsyncOperation();
-            pending.Add((sceneName, mode, op));
+            pending.Add((sceneName, op));
             return op;
         }
 
@@ -105,42 +56,27 @@ namespace UnityEngine.SceneManagement
         {
             while (pending.Count > 0)
             {
-                (string name, LoadSceneMode mode, AsyncOperation op) = pending[0];
+                (string name, AsyncOperation op) = pending[0];
                 if (!op.allowSceneActivation)
                 {
                     op.progressValue = 0.9f;
                     return;
                 }
                 pending.RemoveAt(0);
-                EnsureStart();
-                Scene scene = NewScene(name);
-                if (mode == LoadSceneMode.Single)
-                {
-                    foreach (GameObject go in EngineLoop.sceneObjects.ToArray())
-                        if (!go.destroyed && go.transform.parent == null && !go.dontDestroyOnLoad) EngineLoop.DestroyNow(go);
-                    Scene[] unloaded = loaded.ToArray();
-                    loaded.Clear();
-                    loaded.Add(scene);
-                    Scene old = active;
-                    active = scene;
-                    foreach (Scene s in unloaded) sceneUnloaded?.Invoke(s);
-                    op.isDone = true;
-                    sceneLoaded?.Invoke(scene, mode);
-                    activeSceneChanged?.Invoke(old, scene);
-                }
-                else
-                {
-                    loaded.Add(scene);
-                    op.isDone = true;
-                    sceneLoaded?.Invoke(scene, mode);
-                }
+                foreach (GameObject go in EngineLoop.sceneObjects.ToArray())
+                    if (!go.destroyed && go.transform.parent == null && !go.dontDestroyOnLoad) EngineLoop.DestroyNow(go);
+                Scene old = GetActiveScene();
+                active = new Scene { name = name, handleValue = ++lastHandle };
+                sceneUnloaded?.Invoke(old);
+                op.isDone = true;
+                sceneLoaded?.Invoke(active, LoadSceneMode.Single);
+                activeSceneChanged?.Invoke(old, active);
             }
         }
 
         internal static void Reset()
         {
             pending.Clear();
-            loaded.Clear();
             active = new Scene();
         }
     }
@@ -158,13 +94,6 @@ namespace UnityEngine
     {
         public static string loadedLevelName { get { return SceneManagement.SceneManager.GetActiveScene().name; } }
 
-        public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
-
         public static AsyncOperation LoadLevelAsync(string levelName) { return SceneManagement.SceneManager.LoadSceneAsync(levelName); }
-
-        public static AsyncOperation LoadLevelAdditiveAsync(string levelName)
-        {
-            return SceneManagement.SceneManager.LoadSceneAsync(levelName, SceneManagement.LoadSceneMode.Additive);
-        }
     }
 }
