@@ -76,7 +76,7 @@ namespace DorneLix
         /// args[1] picks the array ("attr" or "status") and the optional args[2] picks the player.
         /// An index that fails to parse becomes 0. Any other array name returns null.
         /// </summary>
-        [Dispatcher.CmdDesc("dump_oa [attr|status] [player_index]")]
+        [IFSpy.Dispatcher.CmdDesc("dump_oa [attr|status] [player_index]")]
         string DumpObscuredArray(string[] args)
         {
             if (args.Length > 1)
@@ -140,7 +140,7 @@ namespace DorneLix
                     }
 
                     // battle phase change event
-                    GameEvent.Fire(EventType.BattlePhaseChange, value);
+                    GameEvent.Fire(GameEvent.BattlePhaseChanged, value);
                 }
             }
         }
@@ -376,7 +376,7 @@ namespace DorneLix
                 battleUpdater.Init();
                 mBattleEvaluation.Init();
 
-                GameEvent.Fire(EventType.StartBattle);
+                GameEvent.Fire(GameEvent.BattleStart);
             }
         }
 

@@ -275,7 +275,7 @@ namespace DorneLix.Adam
 		{
 			// 伤害文字颜色
 			FloatingText.Flag flags = (lingerTime > 0f ? FloatingText.Flag.Periodic : FloatingText.Flag.Normal);
-			bool toPlayer = Relation.Is(camp, BattlefieldManager.Instance.player.mine.camp, Relation.Relative);
+			bool toPlayer = Relation.Is(camp, BattlefieldManager.Instance.player.mine.camp, Relation.Friendly);
 			if (flags == FloatingText.Flag.Debuff)
 			{
 				// do nothing
@@ -363,7 +363,7 @@ namespace DorneLix.Adam
 		{
 			if (null == mUiCamera)
 			{
-				mUiCamera = NGUITools.FindCameraForLayer((int)Layer.UI);
+				mUiCamera = NGUITools.FindCameraForLayer(Layers.NGUI);
 			}
 			// Returns zero when either camera is missing, which makes the attack direction zero.
 			if (null == Camera.main || null == mUiCamera)

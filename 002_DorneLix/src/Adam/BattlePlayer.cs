@@ -1144,7 +1144,7 @@ namespace DorneLix.Adam
             {
                 var hero = mHeros[i];
                 hero.events.Subscribe(CharacterEvents.Event.OnAttackHit,
-                                     (TargetObject t, int[] p) => { GameEvent.Fire(BattleRoutines.Events.CopilotHitHero, hero, p[1]); });
+                                     (TargetObject t, int[] p) => { GameEvent.Fire(GameEvent.HeroAttackHit, hero, p[1]); });
             }
         }
         
@@ -1171,7 +1171,7 @@ namespace DorneLix.Adam
             }
             else 
             {
-                if (Relation.Is(BattlefieldManager.Instance.player.mine.camp, camp, Relation.RelationType.Hostile))
+                if (Relation.Is(BattlefieldManager.Instance.player.mine.camp, camp, Relation.Hostile))
                 {
                     hero.indicator.barColor = StatusBarPanel.BarColor.Red;
                     hero.indicator.SetMiniMapIcon(MiniMap.Icon.HostileHero);
@@ -1224,7 +1224,7 @@ namespace DorneLix.Adam
                     this.SwitchHeroTo (indexFound);
                 }
             }
-            GameEvent.Fire(BattleRoutines.Events.PlayerHeroDead, this, index);
+            GameEvent.Fire(GameEvent.HeroDead, this, index);
         }
         
         /// <summary>
@@ -1390,7 +1390,7 @@ namespace DorneLix.Adam
                 }
                 if (localPlayer)
                 {
-                    GameEvent.Fire (BattleRoutines.Events.LocalPlayerSwitched, this, index);
+                    GameEvent.Fire (GameEvent.HeroSwitch, this, index);
                 }
             }
         }

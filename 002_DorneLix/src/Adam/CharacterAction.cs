@@ -15,7 +15,7 @@ namespace DorneLix.Adam
 		/// Packs the pair into one key that assumes fewer than 20 motion types. Example: type 3
 		/// with index 2 gives 2*20+3 = 43. A negative index counts as 0.
 		/// </summary>
-		public static long SubscribeIndex(MotionType motionType, int motionIndex)
+		public static long SubscribeIndex(MotionType motionType, int motionIndex = 0)
 		{
 			if (motionIndex < 0) motionIndex = 0;
 			return motionIndex * 20L + (int)motionType;  //20 motion types

@@ -874,9 +874,9 @@ namespace DorneLix.Adam
                     position, ccfg.sliderType);
 
                 int campIdx = BattlefieldManager.Instance.player.mine.camp;
-                // Red when RelationWith reports a relation to the local player's camp, green
+                // Red when this character is hostile to the local player's camp, green
                 // otherwise.
-                statusBar.barColor = character.targetObject.RelationWith(campIdx) ?
+                statusBar.barColor = character.targetObject.RelationWith(campIdx, Relation.Hostile) ?
                     StatusBarPanel.BarColor.Red : StatusBarPanel.BarColor.Green;
 
                 statusBar.nameTag = ccfg.topName;

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using PathologicalGames;
-using Prefabs;
+using static DorneLix.Prefabs;
 
 namespace DorneLix.Adam
 {
@@ -117,8 +117,8 @@ public class ConflictZone2 : Widget
       mTeams[i] = new List<Player>();
     }
     mCircleDic = new Dictionary<Transform, VfxPlayer>();
-    GameEvent.Subscribe((int)GE.BattleEvent.HeroReady, OnHeroReady);
-    GameEvent.Subscribe((int)GE.BattleEvent.SummonMonster, OnSummonMonster);
+    GameEvent.Subscribe(GameEvent.HeroReady, OnHeroReady);
+    GameEvent.Subscribe(GameEvent.SummonMonster, OnSummonMonster);
 
     RegisterSync<proto.MSG_CC_SyncConflictZone2>(ApplyFullSync, FullSyncOut);
     mSyncGainPts = RegisterSync<proto.MSG_CC_SyncConflictZone2GainPts>(ApplyGainPts);
@@ -219,8 +219,8 @@ public class ConflictZone2 : Widget
       DespawnVfx(ref player.gainPtsVfx);
     }
     // Pairs with the subscriptions in Initialize.
-    GameEvent.Unsubscribe((int)GE.BattleEvent.HeroReady, OnHeroReady);
-    GameEvent.Unsubscribe((int)GE.BattleEvent.SummonMonster, OnSummonMonster);
+    GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
+    GameEvent.Unsubscribe(GameEvent.SummonMonster, OnSummonMonster);
   }
 
   private void OnHeroReady(int e, object[] param)
@@ -285,7 +285,7 @@ public class ConflictZone2 : Widget
           killObject.serialKill = p.serialKill;
           SetKillInfo(p, ref killObject.killerCamp, ref killObject.killerName, ref killObject.killerQuality, ref killObject.killerIcon);
           SetKillInfo(value, ref killObject.targetCamp, ref killObject.targetName, ref killObject.targetQuality, ref killObject.targetIcon);
-          GameEvent.Fire((int)GE.BattleEvent.KillHero, killObject, involvedPlayer);
+          GameEvent.Fire(GameEvent.PvpKill, killObject, involvedPlayer);
           break;
         }
       }
@@ -313,7 +313,7 @@ public class ConflictZone2 : Widget
     {
       mFirstBlood = false;
       res.Add(KillEvent.FirstBlood);
-      mPlaySfxList.Enqueue((int)SS.BS3v3.FirstKill);
+      mPlaySfxList.Enqueue(BattleSfx.ComboKill3v3.FirstBlood);
     }
 
     if (p.comboKill >= 2)
@@ -477,7 +477,7 @@ public class ConflictZone2 : Widget
       }
       killObject.targetIcon = target.heroRecord.icon;
 
-      GameEvent.Fire((int)GE.BattleEvent.KillHero, killObject, true);
+      GameEvent.Fire(GameEvent.PvpKill, killObject, true);
     }
   }
 
@@ -619,7 +619,7 @@ public class ConflictZone2 : Widget
     mState = State.MatchPoint;
     // The sound index is kept so ToPlaying or ToEnd can stop the countdown. -1 means none is
     // playing.
-    mCountDownsfxIndex = SfxManager.Instance.Add((int)SS.BS3v3.CountDown);
+    mCountDownsfxIndex = SfxManager.Instance.Add(BattleSfx.CountingDown);
     mMatchPointTimer = matchPointCountdown;
   }
 

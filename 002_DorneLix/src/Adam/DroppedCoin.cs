@@ -223,7 +223,7 @@ namespace DorneLix.Adam
                 pos = camera.transform.parent.transform.InverseTransformPoint(pos);
                 pos.z = 1;
 
-                layers.SetLayer((int)Layer.Battle_Grid);
+                layers.SetLayer(Layers.NGUI);
                 // One above the panel's starting queue, so the coin draws over the battle panel.
                 // These are shared materials, so every user of them is affected.
                 trail.sharedMaterial.renderQueue = battlePanel.PanelObj.startingRenderQueue + 1;

@@ -224,7 +224,7 @@ namespace DorneLix.Adam
                 // Only objects tagged Player or Asst raise the accept event.
                 if (CompareTag("Player") || CompareTag("Asst"))
                 {
-                    GameEvent.Fire(GameEvent.Type.AcceptEffectEvent, this, e);
+                    GameEvent.Fire(GameEvent.TargetAcceptEffect, this, e);
                 }
             }
         }

@@ -240,8 +240,8 @@ namespace DorneLix.Adam
         /// </summary>
         private bool CheckLayer(int targetLayer)
         {
-            return (targetLayer == (int)GameLayer.Player && layer == (int)GameLayer.Monster) ||
-                    (layer == (int)GameLayer.Player && targetLayer == (int)GameLayer.Monster);
+            return (targetLayer == Layers.Player && layer == Layers.Monster) ||
+                    (layer == Layers.Player && targetLayer == Layers.Monster);
         }
 
         private int FindInList(List<Character> list, GameObject go, out Character target)

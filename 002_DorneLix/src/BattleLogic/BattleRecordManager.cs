@@ -30,9 +30,9 @@ namespace DorneLix.BattleLogic
             // subscriptions.
             battle_statistical_ = new BattleStatisticalData();
 
-            GameEvent.Subscribe(EventId.kHeroDead, OnHeroDead);
-            GameEvent.Subscribe(EventId.kHeroAcceptEffect, OnHeroAcceptEffect);
-            GameEvent.Subscribe(EventId.kHeroAttackHit, OnHeroAttackHit);
+            GameEvent.Subscribe(GameEvent.HeroDead, OnHeroDead);
+            GameEvent.Subscribe(GameEvent.TargetAcceptEffect, OnHeroAcceptEffect);
+            GameEvent.Subscribe(GameEvent.HeroAttackHit, OnHeroAttackHit);
             
             // Seeds the fresh record with the carried-over best, so the report holds it even when
             // no hit this battle beats it.
@@ -77,9 +77,9 @@ namespace DorneLix.BattleLogic
         
         public void Clear()
         {
-            GameEvent.Unsubscribe(EventId.kHeroDead, OnHeroDead);
-            GameEvent.Unsubscribe(EventId.kHeroAcceptEffect, OnHeroAcceptEffect);
-            GameEvent.Unsubscribe(EventId.kHeroAttackHit, OnHeroAttackHit);
+            GameEvent.Unsubscribe(GameEvent.HeroDead, OnHeroDead);
+            GameEvent.Unsubscribe(GameEvent.TargetAcceptEffect, OnHeroAcceptEffect);
+            GameEvent.Unsubscribe(GameEvent.HeroAttackHit, OnHeroAttackHit);
         }
 
         /// <summary>
@@ -249,10 +249,10 @@ namespace DorneLix.BattleLogic
                 if (UserManager.Instance.DynamicInfo.level >= 10)
                 {
                     if (rate < 100)
-                        GameEvent.Fire(EventId.FloatingText, Text.D_TopCompaire01);
+                        GameEvent.Fire(GameEvent.BattleTopDamage, Text.D_TopCompaire01);
                     else
-                        GameEvent.Fire(EventId.FloatingText, Text.D_TopCompaire02);
-                    GameEvent.Fire(EventId.FloatingText, string.Format( Text.D_TopCompaire03, rate.ToString("f1")));
+                        GameEvent.Fire(GameEvent.BattleTopDamage, Text.D_TopCompaire02);
+                    GameEvent.Fire(GameEvent.BattleTopDamage, string.Format( Text.D_TopCompaire03, rate.ToString("f1")));
                 }
             }
         }

@@ -486,7 +486,7 @@ namespace DorneLix.Adam
         /// <summary>
         /// 同步所有玩家进度信息，方式1：通过net
         /// </summary>
-        void SyncSetProgress(eGameEvent e, params object[] p)
+        void SyncSetProgress(int e, params object[] p)
         {
             if (this.multiplayer)
             {

@@ -13,7 +13,7 @@ namespace DorneLix.Adam
     public class LockedStepTester : MonoBehaviour
     {
         public bool activated;
-        public string serverHost = "192.168.1.131";
+        public string serverHost = "127.0.0.1";
         public int serverPort = 60000;
 
         public static LockedStepTester Instance;
@@ -63,6 +63,7 @@ namespace DorneLix.Adam
         void Awake()
         {
             Instance = this;
+            serverHost = PlayerPrefs.GetString("LockedStepServerHost", serverHost);
         }
         void Update()
         {

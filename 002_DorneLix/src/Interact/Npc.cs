@@ -125,7 +125,7 @@ namespace DorneLix.Interact
 				assetManager.DespawnModel(go.transform);
 				return;
 			}
-			go.layer = (int)DorneLix.Layer.Interact;
+			go.layer = DorneLix.Layers.Npc;
 			mBody.xform = go.transform;
 			mBody.xform.parent = transform;
 			// Heroes stand at y 0. Monsters are moved to -0.25 below.

@@ -61,8 +61,8 @@ namespace DorneLix.Interact
             }
             InitCamera();
 
-            GameEvent.Subscribe(GameEvent.START_ANIM_BACK_TO_CHANGE_ROOM, AnimFinished);
-            GameEvent.Subscribe(GameEvent.START_ANIM_CHANGE_ROOM, AnimStart);
+            GameEvent.Subscribe(GameEvent.SampleAnimFinished, AnimFinished);
+            GameEvent.Subscribe(GameEvent.SampleAnimStart, AnimStart);
         }
 
         /// <summary>
@@ -143,8 +143,8 @@ namespace DorneLix.Interact
             localPlayer = null;
             mPlayers.Clear();
 
-            GameEvent.Unsubscribe(GameEvent.START_ANIM_BACK_TO_CHANGE_ROOM, AnimFinished);
-            GameEvent.Unsubscribe(GameEvent.START_ANIM_CHANGE_ROOM, AnimStart);
+            GameEvent.Unsubscribe(GameEvent.SampleAnimFinished, AnimFinished);
+            GameEvent.Unsubscribe(GameEvent.SampleAnimStart, AnimStart);
         }
 
         /// <summary>

@@ -525,25 +525,25 @@ public class InterActScene : GameScene
         var R = manager.StartCoroutineEx(LoadLevel(true));
         yield return R.coroutine;
         R.CheckError();
-        Adam.GameEvent.Fire(Adam.GameEventTypes.PreLoadRes, "finish load level in InnerAct", 0.1f);
+        Adam.GameEvent.Fire(Adam.GameEvent.SetLoadingPercent, "finish load level in InnerAct", 0.1f);
 
         Interact.InterActSceneManager.Instance.CreatMinimap();
-        Adam.GameEvent.Fire(Adam.GameEventTypes.PreLoadRes, "load mini map in InnerAct", 0.3f);
+        Adam.GameEvent.Fire(Adam.GameEvent.SetLoadingPercent, "load mini map in InnerAct", 0.3f);
 
         R = manager.StartCoroutineEx(LoadSceneEnv());
         yield return R.coroutine;
         R.CheckError();
-        Adam.GameEvent.Fire(Adam.GameEventTypes.PreLoadRes, "finish load scene in InnerAct", 0.5f);
+        Adam.GameEvent.Fire(Adam.GameEvent.SetLoadingPercent, "finish load scene in InnerAct", 0.5f);
 
         R = manager.StartCoroutineEx(PreLoadPanels());
         yield return R.coroutine;
         R.CheckError();
-        Adam.GameEvent.Fire(Adam.GameEventTypes.PreLoadRes, "finish load level in InnerAct", 0.8f);
+        Adam.GameEvent.Fire(Adam.GameEvent.SetLoadingPercent, "finish load level in InnerAct", 0.8f);
 
         var cont = Interact.InterActSceneManager.Instance.OnLoading();
         yield return cont.coroutine;
         cont.CheckError();
-        Adam.GameEvent.Fire(Adam.GameEventTypes.PreLoadRes, "finish  interAct scene preparation", 0.8f);
+        Adam.GameEvent.Fire(Adam.GameEvent.SetLoadingPercent, "finish  interAct scene preparation", 0.8f);
     }
 
     public override void OnDestroy()

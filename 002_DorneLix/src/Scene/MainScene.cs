@@ -41,7 +41,7 @@ namespace DorneLix.Scene {
             // thrown.
             NetworkManager.Instance.CheckReceipt();
             R.CheckError();
-            DorneLix.Adam.GameEvent.Fire(GameEvent.EType.LoadProgress, "finish load level in mainscene", 0.5f);
+            DorneLix.Adam.GameEvent.Fire(GameEvent.SetLoadingPercent, "finish load level in mainscene", 0.5f);
 
             SetRenderSettings(Color.white);
             ReassignSkyboxShader();
@@ -49,7 +49,7 @@ namespace DorneLix.Scene {
             R = manager.StartCoroutineEx(LoadSceneEnv());
             yield return R.coroutine;
             R.CheckError();
-            DorneLix.Adam.GameEvent.Fire(GameEvent.EType.LoadProgress, "finish load scene enviroment", 0.7f);
+            DorneLix.Adam.GameEvent.Fire(GameEvent.SetLoadingPercent, "finish load scene enviroment", 0.7f);
 
             // Still sees the previous scene here, because SceneManager updates current only after
             // Loading returns.
@@ -62,7 +62,7 @@ namespace DorneLix.Scene {
             // tables.
             if(TableManager.Instance.threadLoadCoroutine != null) {
                 yield return TableManager.Instance.threadLoadCoroutine;
-                DorneLix.Adam.GameEvent.Fire(GameEvent.EType.LoadProgress, "talbe thread coroutine check", 0.9f);
+                DorneLix.Adam.GameEvent.Fire(GameEvent.SetLoadingPercent, "talbe thread coroutine check", 0.9f);
             }
 
             // Insert at 0 makes InitUIs run before any callback already queued, and Add makes

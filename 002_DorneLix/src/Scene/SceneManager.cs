@@ -120,7 +120,7 @@ namespace DorneLix.Scene {
                 // 加载界面
                 yield return UIManager.Instance.screenFader.Fade(ScreenFader.Flag.Clear_Black, 0f);
                 yield return UIManager.Instance.Loading.ShowLoading(true);
-                DorneLix.Adam.GameEvent.Fire(GameEvent.EType.LoadProgress, "begin loading", 0.1f);
+                DorneLix.Adam.GameEvent.Fire(GameEvent.SetLoadingPercent, "begin loading", 0.1f);
             }
             
             CoroutineEx R;
@@ -152,7 +152,7 @@ namespace DorneLix.Scene {
             // Reads skipLoading from the last dequeued request, while the loading screen was shown
             // based on the first.
             if(!mLoading.scene.skipLoading) {
-                DorneLix.Adam.GameEvent.Fire(GameEvent.EType.LoadProgress, "finish loading", 1f);
+                DorneLix.Adam.GameEvent.Fire(GameEvent.SetLoadingPercent, "finish loading", 1f);
                 yield return null;
 
                 // 关闭加载界面

@@ -53,13 +53,13 @@ namespace DorneLix.Scene {
             var R = manager.StartCoroutineEx(GetLoginBG());
             yield return R;
             R.CheckError();
-            DorneLix.Adam.GameEvent.Fire(GameEvent.EType.LoadProgress, "finish load dymamic login bg", 0.3f);
+            DorneLix.Adam.GameEvent.Fire(GameEvent.SetLoadingPercent, "finish load dymamic login bg", 0.3f);
 
 
             R = manager.StartCoroutineEx(LoadStartScene());
             yield return R.coroutine;
             R.CheckError();
-            DorneLix.Adam.GameEvent.Fire(GameEvent.EType.LoadProgress, "finish load in start scene", 0.8f);
+            DorneLix.Adam.GameEvent.Fire(GameEvent.SetLoadingPercent, "finish load in start scene", 0.8f);
 
             SetRenderSettings(new Color(0.5f ,0.5f, 0.5f));
             ReassignSkyboxShader();

@@ -70,6 +70,14 @@ namespace Lidgren.Network
             return value;
         }
 
+        public byte[] ReadBytes(int numberOfBytes)
+        {
+            byte[] value = new byte[numberOfBytes];
+            System.Array.Copy(mData, mRead, value, 0, numberOfBytes);
+            mRead += numberOfBytes;
+            return value;
+        }
+
         public string ReadString()
         {
             int length = ReadInt32();
@@ -93,6 +101,11 @@ namespace Lidgren.Network
         public void Write(ulong value)
         {
             mData.Write(System.BitConverter.GetBytes(value), 0, 8);
+        }
+
+        public void Write(byte[] source)
+        {
+            mData.Write(source, 0, source.Length);
         }
 
         public void Write(string value)

@@ -24,8 +24,11 @@ namespace DorneLix.Adam.Motion
         StrikeIntoAir,
         Dizzy,
         Die,
-        Start,
         Num,
+        /// <summary>
+        /// Idle as the touch translator's starting state.
+        /// </summary>
+        Start = Idle,
     }
 
     /// <summary>

@@ -27,7 +27,7 @@ namespace DorneLix.Adam.Rain {
       var battlePlayers = BattlefieldManager.Instance.player.battlePlayers;
       for (int i = 0; i < battlePlayers.Count; i++) {
         BattlePlayer player = battlePlayers[i];
-        if (Relation.Is(character.targetObject.camp, player.camp, (byte)Relation.RELATION.Hostility)) {
+        if (Relation.Is(character.targetObject.camp, player.camp, Relation.Hostile)) {
           for (int j = 0; j < player.heros.Count; j++) {
             Character hero = player.heros[j];
             // Heroes already in the aggro list are skipped, so each enters with aggro 1 only once.

@@ -348,7 +348,7 @@ namespace DorneLix.Adam.SceneDirectors
             BattleSceneManager.Instance.EndBattle();
 
             // 发送新手战斗结束事件
-            GameEvent.Fire(GameEvent.Event.DemoBattleFinished);
+            GameEvent.Fire(GameEvent.DemoBattleFinished);
         }
 
         /// <summary>

@@ -125,7 +125,7 @@ namespace DorneLix.Adam.SceneWidgets
             Resource newRes = null;
             {
                 UnityEngine.Transform newObj = SpawnPoolManager.Instance.vfxPool.Spawn(cfg.prefab, transform);
-                UnityEngine.GameobjectExt.Reset(newObj);
+                newObj.Reset();
 
                 newRes = new Resource();
                 newRes.id = (id < 0) ? mSpawnIndex++ : id;
@@ -265,9 +265,9 @@ namespace DorneLix.Adam.SceneWidgets
 
         void OnDespawned()
         {
-            GameEvent.Unsubscribe((int)EventID.BattleStart, OnBattleStart);
-            GameEvent.Unsubscribe((int)EventID.ClientNotifyHeroDead, OnHeroDead);
-            GameEvent.Unsubscribe((int)EventID.PvpGlobalEvent, OnPvpGlobalEvent);
+            GameEvent.Unsubscribe(GameEvent.BattleStart, OnBattleStart);
+            GameEvent.Unsubscribe(GameEvent.HeroDead, OnHeroDead);
+            GameEvent.Unsubscribe(GameEvent.PvpGlobalEvent, OnPvpGlobalEvent);
 
             for (int i = 0; i < mResources.Count; i++)
                  Despawn(mResources[i], true, false);
@@ -283,9 +283,9 @@ namespace DorneLix.Adam.SceneWidgets
 
             mSync = this.RegisterSync<proto.MSG_CC_SyncCollectableResourceManager>(ApplySync, FullSync);
 
-            GameEvent.Subscribe((int)EventID.BattleStart, OnBattleStart);
-            GameEvent.Subscribe((int)EventID.ClientNotifyHeroDead, OnHeroDead);
-            GameEvent.Subscribe((int)EventID.PvpGlobalEvent, OnPvpGlobalEvent);
+            GameEvent.Subscribe(GameEvent.BattleStart, OnBattleStart);
+            GameEvent.Subscribe(GameEvent.HeroDead, OnHeroDead);
+            GameEvent.Subscribe(GameEvent.PvpGlobalEvent, OnPvpGlobalEvent);
 
             // Keep this sum in step with resourceConfig; Spawn draws r from 0 to this total.
             mTotalRandomWeight = 0;

@@ -128,7 +128,7 @@ namespace DorneLix.Adam.SceneWidgets
         public override void Initialize()
         {
             base.Initialize();
-            GameEvent.Subscribe(GameEvent.Hero_Ready, OnHeroReady);
+            GameEvent.Subscribe(GameEvent.HeroReady, OnHeroReady);
 
             mSync = RegisterSync<MSG_CC_SyncConflictZone>(Apply, FullSyncOut);
         }
@@ -324,7 +324,7 @@ namespace DorneLix.Adam.SceneWidgets
         void OnDespawned()
         {
             // Pairs with the Subscribe in Initialize.
-            GameEvent.Unsubscribe(GameEvent.Hero_Ready, OnHeroReady);
+            GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
         }
         #endregion
         #region serialization

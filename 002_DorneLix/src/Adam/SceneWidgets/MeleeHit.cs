@@ -80,7 +80,7 @@ public class MeleeHit : Widget {
 			return ;
 		}
 		// Only targets that are enemies of camp are tracked.
-		if (!to.RelationWith((int)camp, EffectRelation.ENEMY)) {
+		if (!to.RelationWith((int)camp, Relation.Hostile)) {
 			return;
 		}
 		if (!Contains(to)) {

@@ -484,7 +484,7 @@ namespace DorneLix.Adam.SceneWidgets
 
             // All monsters of this spawner share mMonsters as their AI group.
             character.ai.SetAIGroup(mMonsters);
-            character.layer = (int)Layer.AbilityObjs;
+            character.layer = Layers.Monster;
 
             //add event bubble
             if (record.event_bubble >= 0)

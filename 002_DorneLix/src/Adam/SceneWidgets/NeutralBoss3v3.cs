@@ -97,7 +97,7 @@ namespace DorneLix.Adam.SceneWidgets
             }
             // The bar colour depends on the local player's camp: red if the monster is now hostile
             // to them, blue otherwise, including allied.
-            if (Relation.Is(BattlefieldManager.Instance.player.mine.camp, monster.targetObject.camp, Relation.Camp.Hostile))
+            if (Relation.Is(BattlefieldManager.Instance.player.mine.camp, monster.targetObject.camp, Relation.Hostile))
             {
                 monster.indicator.barColor = StatusBarPanel.BarColor.Red;
             }

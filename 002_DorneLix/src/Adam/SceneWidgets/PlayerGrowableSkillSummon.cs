@@ -387,7 +387,7 @@ namespace DorneLix.Adam.SceneWidgets {
 					mConflictZone.SetKillInfo(killer, ref killObject.killerCamp, ref killObject.killerName, ref killObject.killerQuality, ref killObject.killerIcon);
 					mConflictZone.SetKillInfo(target_, ref killObject.targetCamp, ref killObject.targetName, ref killObject.targetQuality, ref killObject.targetIcon);
 
-					GameEvent.Fire(GameEvent.ConflictZonePlayerKillTarget, killObject, isDirectEvent);
+					GameEvent.Fire(GameEvent.PvpKill, killObject, isDirectEvent);
 				}
 			}
 		}
@@ -427,7 +427,7 @@ namespace DorneLix.Adam.SceneWidgets {
 					character.ai.rig.AI.WorkingMemory.SetItem<BattlePlayer> (
 						GameAI.AIConst.PLAYER, player);
 				}
-				GameEvent.Fire(GameEvent.MonsterSpawnedForPlayer, player, character);
+				GameEvent.Fire(GameEvent.SummonMonster, player, character);
 			}
 		}
 		[EventMethodAttribute()]

@@ -166,11 +166,11 @@ namespace DorneLix.Adam.SceneWidgets {
 		public override void Initialize()
 		{
 			base.Initialize();
-			GameEvent.Subscribe(GameEvent.AfterEnterScene, OnEnterScene);
+			GameEvent.Subscribe(GameEvent.EnterScene, OnEnterScene);
 		}
 		void OnDespawned()
 		{
-			GameEvent.Unsubscribe(GameEvent.AfterEnterScene, OnEnterScene);
+			GameEvent.Unsubscribe(GameEvent.EnterScene, OnEnterScene);
 		}
 		protected override IExtensible SerializeData()
 		{

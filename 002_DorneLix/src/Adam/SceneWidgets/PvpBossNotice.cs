@@ -36,7 +36,7 @@ namespace DorneLix.Adam.SceneWidgets {
 			// below zero before the timer resets to -1.
 			if (mTimer > 0) {
 				mTimer -= TUpdater.deltaTime;
-				GameEvent.Fire(GameEvent.EmitVfxCast, mPlayerPoint.transform, mTimer);
+				GameEvent.Fire(GameEvent.PvpBossNotice, mPlayerPoint.transform, mTimer);
 				if (mTimer <= 0) {
 					mTimer = -1;
 				}

@@ -195,7 +195,7 @@ namespace DorneLix.Adam.SceneWidgets
             if((int)type < mTriggerFunc.Length)
                 mTriggerFunc[(int)type]();
 
-            GameEvent.Fire((int)GameEvent.GlobalStateChange, type);
+            GameEvent.Fire(GameEvent.PvpGlobalEvent, type);
             Debug.Log(string.Format("PvpGlobalEvents Trigger <{0}>", type));
         }
 

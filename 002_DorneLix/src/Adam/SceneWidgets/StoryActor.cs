@@ -32,7 +32,7 @@ namespace DorneLix.Adam.SceneWidgets
             base.Initialize();
             HeroCommonAnimations.Instance.Setup(theWidget);
             InitializeWeapon();
-            theWidget.layer = (int)PhysicsLayer.STORY;
+            theWidget.layer = Layers.Npc;
             mWidgetxform = theWidget.transform;
         }
 

@@ -22,7 +22,7 @@ namespace DorneLix.Adam.SkillEffect
         public delegate void FuncD(T e);
         public delegate bool OnUpdateD(T e);
         #endregion
-        public void Setup(FuncD onStart, OnUpdateD onUpdate, FuncD onEnd)
+        public void Setup(FuncD onStart, OnUpdateD onUpdate = null, FuncD onEnd = null)
         {
             this.onStart = onStart;
             this.onUpdate = onUpdate;

@@ -214,7 +214,7 @@ namespace DorneLix.Adam.SceneWidgets
                 BattlePlayer player2 = battlePlayers[i];
                 if (player2 != triggeredPlayer)
                 {
-                    bool flag = Relation.Is(player2.camp, triggeredPlayer.camp, Relation.Type.Friend);
+                    bool flag = Relation.Is(player2.camp, triggeredPlayer.camp, Relation.Friendly);
                     if (flag && ((this.type == Type.FadeToPoint) || (!player2.connected && this.aiFollow)))
                     {
                         list.Add(player2.hero);

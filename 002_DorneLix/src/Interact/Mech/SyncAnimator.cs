@@ -154,7 +154,7 @@ namespace DorneLix.Interact.Mech
                 // ClampForever stays enabled past the end, so this fires on every later update.
                 // Other non-looping modes fire once and then disable.
                 if (state.time >= state.length && state.wrapMode != WrapMode.Loop)
-                    GameEvent.Fire(EventId.Play_Animation_Finish, state);
+                    GameEvent.Fire(GameEvent.SampleAnimFinished, state);
 
                 if (state.time >= state.length && state.wrapMode != WrapMode.Loop && state.wrapMode != WrapMode.ClampForever)
                     enabled = false;
@@ -405,7 +405,7 @@ namespace DorneLix.Interact.Mech
             for (int i = 0; i < mStates.Count; ++i)
             {
                 if (mStates[i].state.enabled && mStates[i].begin)
-                    GameEvent.Fire(EventId.Play_Animation_Begin, mStates[i].state);
+                    GameEvent.Fire(GameEvent.SampleAnimStart, mStates[i].state);
                 mStates[i].state.enabled = false;
             }
         }
