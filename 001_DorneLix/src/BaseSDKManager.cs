@@ -199,6 +199,13 @@ public abstract partial class BaseSDKManager : MonoBehaviour
         return int.TryParse(channel_info.sub_pkg, out sub) ? sub : channel_info.channel_no;
     }
 
+    /// <summary>The region the package was built for (the config's "region", a RegionID name); the first region without one.</summary>
+    public virtual table.RegionID GetRegion()
+    {
+        table.RegionID region;
+        return Enum.TryParse(ConfigValue(() => ConfigManager.Instance.GetParam("region")), out region) ? region : default(table.RegionID);
+    }
+
     public string GetOSStr()
     {
         return Application.platform == RuntimePlatform.Android ? "android"

@@ -258,7 +258,7 @@ namespace DorneLix
         /// <summary>
         ///   调用所有数据管理类的清空函数
         /// </summary>
-        public void InitDataManagers(bool revert2login)
+        public void InitDataManagers(bool revert2login = true)
         {
             AchievementManager.Instance.CleanUp();
             ActivityTaskManager.Instance.CleanUp();

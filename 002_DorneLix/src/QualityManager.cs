@@ -24,6 +24,11 @@ namespace DorneLix
         public GameQuality quality = GameQuality.High;
 
         /// <summary>
+        /// Below the 1500 MB the start also treats as small, scenes drop the objects they switch off.
+        /// </summary>
+        public bool lowMemoryMachine { get { return SystemInfo.systemMemorySize < 1500; } }
+
+        /// <summary>
         /// Applies the saved effect setting; none saved yet (-1) keeps the highest, or the lowest on
         /// a device flagged as too small.
         /// </summary>
