@@ -653,6 +653,15 @@ namespace DorneLix
                     case proto.HomeOperType.EOT_WORSHIP:
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
+                    case global::proto.HomeOperType.HOME_OPER_FAME_REQUEST:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
+                        break;
+                    case global::proto.HomeOperType.HOME_OPER_PROFIT_REQUEST:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
+                        break;
+                    case global::proto.HomeOperType.HOME_OPER_ASSIT_REQUEST:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
+                        break;
                     // A HomeOperType value without a case here throws, so a new operation type has
                     // to be added before it can be sent.
                     default:

@@ -257,6 +257,51 @@ namespace DorneLix
                     case proto.HomeBuildingOperType.RandomHand:
                         ProtoWriter.WriteInt32(18, b);
                         break;
+                    case proto.HomeBuildingOperType.HBOT_adjust_homeguard:
+                        ProtoWriter.WriteInt32(19, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_adjust_studyroom:
+                        ProtoWriter.WriteInt32(20, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_adjust_workplaces:
+                        ProtoWriter.WriteInt32(21, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_expidition:
+                        ProtoWriter.WriteInt32(22, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_finish_workplaces:
+                        ProtoWriter.WriteInt32(23, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_interaction:
+                        ProtoWriter.WriteInt32(24, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_make:
+                        ProtoWriter.WriteInt32(25, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_quit_homeexpediton:
+                        ProtoWriter.WriteInt32(26, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_quit_homeexpidition:
+                        ProtoWriter.WriteInt32(27, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_quit_homeguard:
+                        ProtoWriter.WriteInt32(28, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_quit_workplaces:
+                        ProtoWriter.WriteInt32(29, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_stop_homeexpedition:
+                        ProtoWriter.WriteInt32(30, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_stop_workplaces:
+                        ProtoWriter.WriteInt32(31, b);
+                        break;
+                    case proto.HomeBuildingOperType.HBOT_update_workplaces:
+                        ProtoWriter.WriteInt32(32, b);
+                        break;
+                    case proto.HomeBuildingOperType.HomeBuildingOper_Use_Prop:
+                        ProtoWriter.WriteInt32(33, b);
+                        break;
                     // An enum value with no wire number throws instead of writing a guess, and the
                     // field header for 3 has already been written by then.
                     default:
@@ -385,7 +430,52 @@ namespace DorneLix
                                 case 18:
                                     homeBuildingOperType = proto.HomeBuildingOperType.RandomHand;
                                     break;
-                                // A wire number outside 0 to 18 throws, so a message with a newer
+                                case 19:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_adjust_homeguard;
+                                    break;
+                                case 20:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_adjust_studyroom;
+                                    break;
+                                case 21:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_adjust_workplaces;
+                                    break;
+                                case 22:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_expidition;
+                                    break;
+                                case 23:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_finish_workplaces;
+                                    break;
+                                case 24:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_interaction;
+                                    break;
+                                case 25:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_make;
+                                    break;
+                                case 26:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_quit_homeexpediton;
+                                    break;
+                                case 27:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_quit_homeexpidition;
+                                    break;
+                                case 28:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_quit_homeguard;
+                                    break;
+                                case 29:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_quit_workplaces;
+                                    break;
+                                case 30:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_stop_homeexpedition;
+                                    break;
+                                case 31:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_stop_workplaces;
+                                    break;
+                                case 32:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HBOT_update_workplaces;
+                                    break;
+                                case 33:
+                                    homeBuildingOperType = proto.HomeBuildingOperType.HomeBuildingOper_Use_Prop;
+                                    break;
+                                // A wire number outside 0 to 33 throws, so a message with a newer
                                 // operation type fails to read instead of being stored as an
                                 // unknown field.
                                 default:
@@ -596,7 +686,7 @@ namespace DorneLix
                 // The type goes out under field number 3; no field 2 is written or read for this
                 // message, so 2 falls through to the unknown-field path.
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                // The wire numbers 0 to 3 here must stay in step with the Read switch below.
+                // The wire numbers 0 to 6 here must stay in step with the Read switch below.
                 switch (type)
                 {
                     case proto.HomeOperType.Leave:
@@ -610,6 +700,15 @@ namespace DorneLix
                         break;
                     case proto.HomeOperType.RandList:
                         ProtoWriter.WriteInt32(3, b);
+                        break;
+                    case proto.HomeOperType.HOME_OPER_FAME_REQUEST:
+                        ProtoWriter.WriteInt32(4, b);
+                        break;
+                    case proto.HomeOperType.HOME_OPER_PROFIT_REQUEST:
+                        ProtoWriter.WriteInt32(5, b);
+                        break;
+                    case proto.HomeOperType.HOME_OPER_ASSIT_REQUEST:
+                        ProtoWriter.WriteInt32(6, b);
                         break;
                     default:
                         ProtoWriter.ThrowEnumException(b, type);
@@ -676,6 +775,15 @@ namespace DorneLix
                                     break;
                                 case 3:
                                     homeOperType = proto.HomeOperType.RandList;
+                                    break;
+                                case 4:
+                                    homeOperType = proto.HomeOperType.HOME_OPER_FAME_REQUEST;
+                                    break;
+                                case 5:
+                                    homeOperType = proto.HomeOperType.HOME_OPER_PROFIT_REQUEST;
+                                    break;
+                                case 6:
+                                    homeOperType = proto.HomeOperType.HOME_OPER_ASSIT_REQUEST;
                                     break;
                                 // Any wire number above 3 or below 0 throws rather than being kept
                                 // as an unknown field.

@@ -476,7 +476,7 @@ namespace DorneLix
 
 		/// <summary>
 		/// Writes a DynamicDataType as field 1. SEARCH_ACCOUNTINFO goes out as -1 and the others as
-		/// 0 to 28. Over the Int32 varint encoding, -1 takes ten bytes on the wire, because
+		/// 0 to 32. Over the Int32 varint encoding, -1 takes ten bytes on the wire, because
 		/// negative int32 values are sign-extended to 64 bits.
 		/// </summary>
 		private static void Write(proto.DynamicDataType instance, ProtoBuf.ProtoWriter dest)
@@ -574,6 +574,18 @@ namespace DorneLix
 			case proto.DynamicDataType.CHEERS_EVENT:
 				ProtoWriter.WriteInt32(28, dest);
 				break;
+			case proto.DynamicDataType.DD_SLAVEMARKET_INFO:
+				ProtoWriter.WriteInt32(29, dest);
+				break;
+			case proto.DynamicDataType.DD_SLAVEMARKET_TABLE:
+				ProtoWriter.WriteInt32(30, dest);
+				break;
+			case proto.DynamicDataType.DD_TEAM_LIST:
+				ProtoWriter.WriteInt32(31, dest);
+				break;
+			case proto.DynamicDataType.DD_TEAM_SINGLE:
+				ProtoWriter.WriteInt32(32, dest);
+				break;
 			// A value outside the mapped members throws. A new category has to be added here, in
 			// the matching Read, and inside both DynamicDataVersion methods.
 			default:
@@ -583,7 +595,7 @@ namespace DorneLix
 		}
 
 		/// <summary>
-		/// Inverse of the writer above: -1 maps to SEARCH_ACCOUNTINFO and 0 to 28 map to the other
+		/// Inverse of the writer above: -1 maps to SEARCH_ACCOUNTINFO and 0 to 32 map to the other
 		/// categories. Any other number throws.
 		/// </summary>
 		private static proto.DynamicDataType Read(proto.DynamicDataType instance, ProtoBuf.ProtoReader source)
@@ -681,6 +693,18 @@ namespace DorneLix
 				break;
 			case 28:
 				result = proto.DynamicDataType.CHEERS_EVENT;
+				break;
+			case 29:
+				result = proto.DynamicDataType.DD_SLAVEMARKET_INFO;
+				break;
+			case 30:
+				result = proto.DynamicDataType.DD_SLAVEMARKET_TABLE;
+				break;
+			case 31:
+				result = proto.DynamicDataType.DD_TEAM_LIST;
+				break;
+			case 32:
+				result = proto.DynamicDataType.DD_TEAM_SINGLE;
 				break;
 			default:
 				source.ThrowEnumException(typeof(proto.DynamicDataType), num);
@@ -796,6 +820,18 @@ namespace DorneLix
 				case proto.DynamicDataType.CHEERS_EVENT:
 					ProtoWriter.WriteInt32(28, dest);
 					break;
+				case proto.DynamicDataType.DD_SLAVEMARKET_INFO:
+					ProtoWriter.WriteInt32(29, dest);
+					break;
+				case proto.DynamicDataType.DD_SLAVEMARKET_TABLE:
+					ProtoWriter.WriteInt32(30, dest);
+					break;
+				case proto.DynamicDataType.DD_TEAM_LIST:
+					ProtoWriter.WriteInt32(31, dest);
+					break;
+				case proto.DynamicDataType.DD_TEAM_SINGLE:
+					ProtoWriter.WriteInt32(32, dest);
+					break;
 				default:
 					ProtoWriter.ThrowEnumException(dest, type);
 					break;
@@ -814,7 +850,7 @@ namespace DorneLix
 
 		/// <summary>
 		/// Reads a DynamicDataVersion. Field 2 sets version. Field 1 decodes the category inline
-		/// and throws on numbers outside -1 to 28. Any other field number falls through to
+		/// and throws on numbers outside -1 to 32. Any other field number falls through to
 		/// extension data.
 		/// </summary>
 		private static proto.DynamicDataVersion Read(proto.DynamicDataVersion instance, ProtoBuf.ProtoReader source)
@@ -948,6 +984,18 @@ namespace DorneLix
 						break;
 					case 28:
 						dynamicDataType = proto.DynamicDataType.CHEERS_EVENT;
+						break;
+					case 29:
+						dynamicDataType = proto.DynamicDataType.DD_SLAVEMARKET_INFO;
+						break;
+					case 30:
+						dynamicDataType = proto.DynamicDataType.DD_SLAVEMARKET_TABLE;
+						break;
+					case 31:
+						dynamicDataType = proto.DynamicDataType.DD_TEAM_LIST;
+						break;
+					case 32:
+						dynamicDataType = proto.DynamicDataType.DD_TEAM_SINGLE;
 						break;
 					default:
 						source.ThrowEnumException(typeof(proto.DynamicDataType), num3);

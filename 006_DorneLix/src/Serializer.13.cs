@@ -585,6 +585,15 @@ private static proto.EquipItemOperType Read(proto.EquipItemOperType value, Proto
         case 8:
             newValue = proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_8;
             break;
+        case 9:
+            newValue = proto.EquipItemOperType.EIOT_Melt;
+            break;
+        case 10:
+            newValue = proto.EquipItemOperType.EIOT_FEED;
+            break;
+        case 11:
+            newValue = proto.EquipItemOperType.EIOT_SKILL_UP;
+            break;
         default:
             reader.ThrowEnumException(typeof(proto.EquipItemOperType), readValue);
             break;

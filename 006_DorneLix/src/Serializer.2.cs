@@ -294,6 +294,34 @@ namespace DorneLix
         ProtoWriter.WriteInt32(44, writer);
       else if(obj == proto.AccountType.ACCOUNT_GOOGLE_ON_FENDARO)
         ProtoWriter.WriteInt32(45, writer);
+      else if(obj == proto.AccountType.AT_KUAIYOU)
+        ProtoWriter.WriteInt32(47, writer);
+      else if(obj == proto.AccountType.AT_Oversea)
+        ProtoWriter.WriteInt32(48, writer);
+      else if(obj == proto.AccountType.AT_U9)
+        ProtoWriter.WriteInt32(49, writer);
+      else if(obj == proto.AccountType.AT_User)
+        ProtoWriter.WriteInt32(50, writer);
+      else if(obj == proto.AccountType.AT_YYH)
+        ProtoWriter.WriteInt32(51, writer);
+      else if(obj == proto.AccountType.AccountType_9130)
+        ProtoWriter.WriteInt32(52, writer);
+      else if(obj == proto.AccountType.AccountType_Elmero_SDK)
+        ProtoWriter.WriteInt32(53, writer);
+      else if(obj == proto.AccountType.AccountType_FWL_SDK)
+        ProtoWriter.WriteInt32(54, writer);
+      else if(obj == proto.AccountType.AccountType_U8SDk)
+        ProtoWriter.WriteInt32(55, writer);
+      else if(obj == proto.AccountType.AccountType_Wan853Sdk)
+        ProtoWriter.WriteInt32(56, writer);
+      else if(obj == proto.AccountType.AccountType_Xiuxian)
+        ProtoWriter.WriteInt32(57, writer);
+      else if(obj == proto.AccountType.NO_SDK)
+        ProtoWriter.WriteInt32(58, writer);
+      else if(obj == proto.AccountType.OVERSEA_SERVERSIDE)
+        ProtoWriter.WriteInt32(59, writer);
+      else if(obj == proto.AccountType.WEB)
+        ProtoWriter.WriteInt32(60, writer);
       else
         ProtoWriter.ThrowEnumException(writer, (object) obj);
     }
@@ -443,6 +471,48 @@ namespace DorneLix
           break;
         case 45:
           ret = proto.AccountType.ACCOUNT_GOOGLE_ON_FENDARO;
+          break;
+        case 47:
+          ret = proto.AccountType.AT_KUAIYOU;
+          break;
+        case 48:
+          ret = proto.AccountType.AT_Oversea;
+          break;
+        case 49:
+          ret = proto.AccountType.AT_U9;
+          break;
+        case 50:
+          ret = proto.AccountType.AT_User;
+          break;
+        case 51:
+          ret = proto.AccountType.AT_YYH;
+          break;
+        case 52:
+          ret = proto.AccountType.AccountType_9130;
+          break;
+        case 53:
+          ret = proto.AccountType.AccountType_Elmero_SDK;
+          break;
+        case 54:
+          ret = proto.AccountType.AccountType_FWL_SDK;
+          break;
+        case 55:
+          ret = proto.AccountType.AccountType_U8SDk;
+          break;
+        case 56:
+          ret = proto.AccountType.AccountType_Wan853Sdk;
+          break;
+        case 57:
+          ret = proto.AccountType.AccountType_Xiuxian;
+          break;
+        case 58:
+          ret = proto.AccountType.NO_SDK;
+          break;
+        case 59:
+          ret = proto.AccountType.OVERSEA_SERVERSIDE;
+          break;
+        case 60:
+          ret = proto.AccountType.WEB;
           break;
         default:
           // Any code outside -1..45, and 39, is rejected here.

@@ -211,6 +211,48 @@ namespace DorneLix{
                             case 45:
                                 tag_account_type = proto.AccountType.ACCOUNT_VIVO;
                                 break;
+                            case 47:
+                                tag_account_type = proto.AccountType.AT_KUAIYOU;
+                                break;
+                            case 48:
+                                tag_account_type = proto.AccountType.AT_Oversea;
+                                break;
+                            case 49:
+                                tag_account_type = proto.AccountType.AT_U9;
+                                break;
+                            case 50:
+                                tag_account_type = proto.AccountType.AT_User;
+                                break;
+                            case 51:
+                                tag_account_type = proto.AccountType.AT_YYH;
+                                break;
+                            case 52:
+                                tag_account_type = proto.AccountType.AccountType_9130;
+                                break;
+                            case 53:
+                                tag_account_type = proto.AccountType.AccountType_Elmero_SDK;
+                                break;
+                            case 54:
+                                tag_account_type = proto.AccountType.AccountType_FWL_SDK;
+                                break;
+                            case 55:
+                                tag_account_type = proto.AccountType.AccountType_U8SDk;
+                                break;
+                            case 56:
+                                tag_account_type = proto.AccountType.AccountType_Wan853Sdk;
+                                break;
+                            case 57:
+                                tag_account_type = proto.AccountType.AccountType_Xiuxian;
+                                break;
+                            case 58:
+                                tag_account_type = proto.AccountType.NO_SDK;
+                                break;
+                            case 59:
+                                tag_account_type = proto.AccountType.OVERSEA_SERVERSIDE;
+                                break;
+                            case 60:
+                                tag_account_type = proto.AccountType.WEB;
+                                break;
                             default:
                                 source.ThrowEnumException(typeof(proto.AccountType), here_account_type);
                                 break;

@@ -240,6 +240,48 @@ namespace DorneLix
                     case global::proto.AccountType.ACCOUNT_TYPE_WESING10KSONGCHALLENGE:
                         ProtoWriter.WriteInt32(45, writer);
                         break;
+                    case global::proto.AccountType.AT_KUAIYOU:
+                        ProtoWriter.WriteInt32(47, writer);
+                        break;
+                    case global::proto.AccountType.AT_Oversea:
+                        ProtoWriter.WriteInt32(48, writer);
+                        break;
+                    case global::proto.AccountType.AT_U9:
+                        ProtoWriter.WriteInt32(49, writer);
+                        break;
+                    case global::proto.AccountType.AT_User:
+                        ProtoWriter.WriteInt32(50, writer);
+                        break;
+                    case global::proto.AccountType.AT_YYH:
+                        ProtoWriter.WriteInt32(51, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_9130:
+                        ProtoWriter.WriteInt32(52, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_Elmero_SDK:
+                        ProtoWriter.WriteInt32(53, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_FWL_SDK:
+                        ProtoWriter.WriteInt32(54, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_U8SDk:
+                        ProtoWriter.WriteInt32(55, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_Wan853Sdk:
+                        ProtoWriter.WriteInt32(56, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_Xiuxian:
+                        ProtoWriter.WriteInt32(57, writer);
+                        break;
+                    case global::proto.AccountType.NO_SDK:
+                        ProtoWriter.WriteInt32(58, writer);
+                        break;
+                    case global::proto.AccountType.OVERSEA_SERVERSIDE:
+                        ProtoWriter.WriteInt32(59, writer);
+                        break;
+                    case global::proto.AccountType.WEB:
+                        ProtoWriter.WriteInt32(60, writer);
+                        break;
                     default:
                         // Throws rather than writing an unmapped value, so only the listed members
                         // ever reach the wire.
@@ -424,6 +466,48 @@ namespace DorneLix
                                 break;
                             case 45:
                                 bindAt = global::proto.AccountType.ACCOUNT_TYPE_WESING10KSONGCHALLENGE;
+                                break;
+                            case 47:
+                                bindAt = global::proto.AccountType.AT_KUAIYOU;
+                                break;
+                            case 48:
+                                bindAt = global::proto.AccountType.AT_Oversea;
+                                break;
+                            case 49:
+                                bindAt = global::proto.AccountType.AT_U9;
+                                break;
+                            case 50:
+                                bindAt = global::proto.AccountType.AT_User;
+                                break;
+                            case 51:
+                                bindAt = global::proto.AccountType.AT_YYH;
+                                break;
+                            case 52:
+                                bindAt = global::proto.AccountType.AccountType_9130;
+                                break;
+                            case 53:
+                                bindAt = global::proto.AccountType.AccountType_Elmero_SDK;
+                                break;
+                            case 54:
+                                bindAt = global::proto.AccountType.AccountType_FWL_SDK;
+                                break;
+                            case 55:
+                                bindAt = global::proto.AccountType.AccountType_U8SDk;
+                                break;
+                            case 56:
+                                bindAt = global::proto.AccountType.AccountType_Wan853Sdk;
+                                break;
+                            case 57:
+                                bindAt = global::proto.AccountType.AccountType_Xiuxian;
+                                break;
+                            case 58:
+                                bindAt = global::proto.AccountType.NO_SDK;
+                                break;
+                            case 59:
+                                bindAt = global::proto.AccountType.OVERSEA_SERVERSIDE;
+                                break;
+                            case 60:
+                                bindAt = global::proto.AccountType.WEB;
                                 break;
                             default:
                                 // An unmapped number throws and fails the whole message. Unlike an

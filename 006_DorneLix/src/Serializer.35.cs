@@ -511,7 +511,7 @@ namespace DorneLix
         switch (instance.type)
         {
           case proto.EquipItemOperType.OPER_UNDEFINED:
-            // OPER_UNDEFINED travels as -1 and the remaining operations as 0 through 8. Reordering
+            // OPER_UNDEFINED travels as -1 and the remaining operations as 0 through 11. Reordering
             // or inserting a member here breaks compatibility with the other side unless Read is
             // changed in step.
             global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
@@ -542,6 +542,15 @@ namespace DorneLix
             break;
           case proto.EquipItemOperType.ONE_KEY_CRAFT:
             global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
+            break;
+          case global::proto.EquipItemOperType.EIOT_Melt:
+            global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
+            break;
+          case global::proto.EquipItemOperType.EIOT_FEED:
+            global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
+            break;
+          case global::proto.EquipItemOperType.EIOT_SKILL_UP:
+            global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
             break;
           default:
             global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object) instance.type);
@@ -626,6 +635,15 @@ namespace DorneLix
                 break;
               case 8:
                 instance.type = proto.EquipItemOperType.ONE_KEY_CRAFT;
+                break;
+              case 9:
+                instance.type = proto.EquipItemOperType.EIOT_Melt;
+                break;
+              case 10:
+                instance.type = proto.EquipItemOperType.EIOT_FEED;
+                break;
+              case 11:
+                instance.type = proto.EquipItemOperType.EIOT_SKILL_UP;
                 break;
               default:
                 source.ThrowEnumException(typeof (proto.EquipItemOperType), operType);

@@ -250,6 +250,16 @@ namespace DorneLix
                         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                     }
+                    case proto.MSG_CS_GuildBroadCastMsg.MsgType.MsgType_Mail:
+                    {
+                        ProtoBuf.ProtoWriter.WriteInt32(2, writer);
+                        break;
+                    }
+                    case proto.MSG_CS_GuildBroadCastMsg.MsgType.MsgType_Push:
+                    {
+                        ProtoBuf.ProtoWriter.WriteInt32(3, writer);
+                        break;
+                    }
                     default:
                     {
                         ProtoBuf.ProtoWriter.ThrowEnumException(writer, type);
@@ -273,7 +283,7 @@ namespace DorneLix
         }
         private static proto.MSG_CS_GuildBroadCastMsg Read(proto.MSG_CS_GuildBroadCastMsg message, ProtoBuf.ProtoReader reader)
         {
-            // This holds the decoded enum outside the loop. Only values 0 and 1 are accepted, and
+            // This holds the decoded enum outside the loop. Only values 0 to 3 are accepted, and
             // anything else throws rather than being kept as unknown data.
             proto.MSG_CS_GuildBroadCastMsg.MsgType type = default(proto.MSG_CS_GuildBroadCastMsg.MsgType);
             int num;
@@ -290,7 +300,7 @@ namespace DorneLix
                             message = obj;
                         }
                         int raw;
-                        // Wire values 0 and 1 must stay in step with Write. Any other value aborts
+                        // Wire values 0 to 3 must stay in step with Write. Any other value aborts
                         // the read through ThrowEnumException.
                         switch (raw = reader.ReadInt32())
                         {
@@ -302,6 +312,16 @@ namespace DorneLix
                             case 1:
                             {
                                 type = proto.MSG_CS_GuildBroadCastMsg.MsgType.ADD_SUPPLY;
+                                break;
+                            }
+                            case 2:
+                            {
+                                type = proto.MSG_CS_GuildBroadCastMsg.MsgType.MsgType_Mail;
+                                break;
+                            }
+                            case 3:
+                            {
+                                type = proto.MSG_CS_GuildBroadCastMsg.MsgType.MsgType_Push;
                                 break;
                             }
                             default:
@@ -373,6 +393,16 @@ namespace DorneLix
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
                 }
+                case proto.MSG_CS_GuildBroadCastMsg.MsgType.MsgType_Mail:
+                {
+                    ProtoBuf.ProtoWriter.WriteInt32(2, writer);
+                    break;
+                }
+                case proto.MSG_CS_GuildBroadCastMsg.MsgType.MsgType_Push:
+                {
+                    ProtoBuf.ProtoWriter.WriteInt32(3, writer);
+                    break;
+                }
                 default:
                 {
                     ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -398,6 +428,16 @@ namespace DorneLix
                 case 1:
                 {
                     result = proto.MSG_CS_GuildBroadCastMsg.MsgType.ADD_SUPPLY;
+                    break;
+                }
+                case 2:
+                {
+                    result = proto.MSG_CS_GuildBroadCastMsg.MsgType.MsgType_Mail;
+                    break;
+                }
+                case 3:
+                {
+                    result = proto.MSG_CS_GuildBroadCastMsg.MsgType.MsgType_Push;
                     break;
                 }
                 default:

@@ -138,6 +138,15 @@ private static void Write(proto.MSG_CS_MissionOper value, ProtoBuf.ProtoWriter d
         case proto.MissionOperType.MISSION_OPER_INITTASKLINE:
             ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
+        case proto.MissionOperType.MissionOperType_FINISH_GOTO_CONDITION:
+            ProtoBuf.ProtoWriter.WriteInt32(5, dest);
+            break;
+        case proto.MissionOperType.MOT_UPDATE_MISSION:
+            ProtoBuf.ProtoWriter.WriteInt32(6, dest);
+            break;
+        case proto.MissionOperType._REFRESH:
+            ProtoBuf.ProtoWriter.WriteInt32(7, dest);
+            break;
         default:
             ProtoBuf.ProtoWriter.ThrowEnumException(dest, oper_type);
             break;
@@ -218,6 +227,15 @@ private static proto.MSG_CS_MissionOper Read(proto.MSG_CS_MissionOper value, Pro
             case 4:
                 operType = proto.MissionOperType.MISSION_OPER_INITTASKLINE;
                 break;
+            case 5:
+                operType = proto.MissionOperType.MissionOperType_FINISH_GOTO_CONDITION;
+                break;
+            case 6:
+                operType = proto.MissionOperType.MOT_UPDATE_MISSION;
+                break;
+            case 7:
+                operType = proto.MissionOperType._REFRESH;
+                break;
             default:
                 source.ThrowEnumException(typeof(proto.MissionOperType), num2);
                 break;
@@ -234,7 +252,7 @@ private static proto.MSG_CS_MissionOper Read(proto.MSG_CS_MissionOper value, Pro
                 value = mSG_CS_MissionOper2;
             }
             // The mission type uses its own wire range, 0 to 3, independent of the operation range
-            // 0 to 4.
+            // 0 to 7.
             num2 = source.ReadInt32();
             switch (num2)
             {

@@ -139,6 +139,12 @@ namespace DorneLix
 				case proto.RankQueryType.RANGE:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
+				case proto.RankQueryType.QUERY_GUILD:
+					ProtoWriter.WriteInt32(4, writer);
+					break;
+				case proto.RankQueryType.RQT_THIS_WEEK:
+					ProtoWriter.WriteInt32(5, writer);
+					break;
 				default:
 					// A value outside the listed members throws rather than writing a raw number
 					// the receiver would reject.
@@ -188,6 +194,12 @@ namespace DorneLix
 						break;
 					case 1:
 						rankQueryType = proto.RankQueryType.RANGE;
+						break;
+					case 4:
+						rankQueryType = proto.RankQueryType.QUERY_GUILD;
+						break;
+					case 5:
+						rankQueryType = proto.RankQueryType.RQT_THIS_WEEK;
 						break;
 					default:
 						// This throws, so an unknown enum number fails the whole read instead of

@@ -696,6 +696,48 @@ namespace DorneLix
                     case proto.AccountType.AccountType_IOS_FB:
                         global::ProtoBuf.ProtoWriter.WriteInt32(45, writer);
                         break;
+                    case global::proto.AccountType.AT_KUAIYOU:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(47, writer);
+                        break;
+                    case global::proto.AccountType.AT_Oversea:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(48, writer);
+                        break;
+                    case global::proto.AccountType.AT_U9:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(49, writer);
+                        break;
+                    case global::proto.AccountType.AT_User:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(50, writer);
+                        break;
+                    case global::proto.AccountType.AT_YYH:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(51, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_9130:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(52, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_Elmero_SDK:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(53, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_FWL_SDK:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(54, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_U8SDk:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(55, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_Wan853Sdk:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(56, writer);
+                        break;
+                    case global::proto.AccountType.AccountType_Xiuxian:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(57, writer);
+                        break;
+                    case global::proto.AccountType.NO_SDK:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(58, writer);
+                        break;
+                    case global::proto.AccountType.OVERSEA_SERVERSIDE:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(59, writer);
+                        break;
+                    case global::proto.AccountType.WEB:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(60, writer);
+                        break;
                     default:
                         // An AccountType value with no entry above throws rather than being
                         // written.
@@ -889,6 +931,48 @@ namespace DorneLix
                                     break;
                                 case 45:
                                     bindAt = proto.AccountType.AccountType_IOS_FB;
+                                    break;
+                                case 47:
+                                    bindAt = proto.AccountType.AT_KUAIYOU;
+                                    break;
+                                case 48:
+                                    bindAt = proto.AccountType.AT_Oversea;
+                                    break;
+                                case 49:
+                                    bindAt = proto.AccountType.AT_U9;
+                                    break;
+                                case 50:
+                                    bindAt = proto.AccountType.AT_User;
+                                    break;
+                                case 51:
+                                    bindAt = proto.AccountType.AT_YYH;
+                                    break;
+                                case 52:
+                                    bindAt = proto.AccountType.AccountType_9130;
+                                    break;
+                                case 53:
+                                    bindAt = proto.AccountType.AccountType_Elmero_SDK;
+                                    break;
+                                case 54:
+                                    bindAt = proto.AccountType.AccountType_FWL_SDK;
+                                    break;
+                                case 55:
+                                    bindAt = proto.AccountType.AccountType_U8SDk;
+                                    break;
+                                case 56:
+                                    bindAt = proto.AccountType.AccountType_Wan853Sdk;
+                                    break;
+                                case 57:
+                                    bindAt = proto.AccountType.AccountType_Xiuxian;
+                                    break;
+                                case 58:
+                                    bindAt = proto.AccountType.NO_SDK;
+                                    break;
+                                case 59:
+                                    bindAt = proto.AccountType.OVERSEA_SERVERSIDE;
+                                    break;
+                                case 60:
+                                    bindAt = proto.AccountType.WEB;
                                     break;
                                 default:
                                     reader.ThrowEnumException(typeof(proto.AccountType), value);

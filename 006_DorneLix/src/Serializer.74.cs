@@ -413,6 +413,15 @@ namespace DorneLix
                     case global::proto.MissionOperType.gethead:
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         break;
+                    case global::proto.MissionOperType.MissionOperType_FINISH_GOTO_CONDITION:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
+                        break;
+                    case global::proto.MissionOperType.MOT_UPDATE_MISSION:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
+                        break;
+                    case global::proto.MissionOperType._REFRESH:
+                        global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
+                        break;
                     default:
                         // Any MissionOperType value not listed, including a value cast from an
                         // out-of-range integer, throws. No half-written field is left for the
@@ -555,6 +564,15 @@ namespace DorneLix
                             break;
                         case 4:
                             missionOperType = global::proto.MissionOperType.gethead;
+                            break;
+                        case 5:
+                            missionOperType = global::proto.MissionOperType.MissionOperType_FINISH_GOTO_CONDITION;
+                            break;
+                        case 6:
+                            missionOperType = global::proto.MissionOperType.MOT_UPDATE_MISSION;
+                            break;
+                        case 7:
+                            missionOperType = global::proto.MissionOperType._REFRESH;
                             break;
                         default:
                             // Wire values outside 0..4 throw. The writer above uses the same

@@ -132,6 +132,18 @@ public class ProtocolTests
         Assert.Throws<ProtoException>(() => Read<BasicUserInfo>(serializer, new byte[] { 0x38, 0x09 }));
     }
 
+    [Fact]
+    public void LoginDataVersions_CarryTheCategoriesTheClientNames()
+    {
+        var login = new MSG_CS_GSLogin { gs_login_info = new GSLoginInfo() };
+        login.gs_login_info.versions.Add(new DynamicDataVersion { type = DynamicDataType.DD_TEAM_LIST, version = 0 });
+        login.gs_login_info.versions.Add(new DynamicDataVersion { type = DynamicDataType.DD_COLOSSEUM, version = 3 });
+
+        var back = Read<MSG_CS_GSLogin>(new DorneLix.Serializer(), Write(new DorneLix.Serializer(), login));
+
+        Assert.Equal(new[] { DynamicDataType.DD_TEAM_LIST, DynamicDataType.DDT_PIT }, back.gs_login_info.versions.Select(v => v.type));
+    }
+
     class DerivedUser : BasicUserInfo { }
 
     [Fact]
