@@ -15,7 +15,7 @@ namespace DorneLix.UI
 		public int story_id; 
 	}
 	
-	internal sealed class StoryPanel : Panel
+	internal class StoryPanel : Panel
 	{
 		/// <summary>
 		/// Story records are split across data files by id; story 2345 loads file index 2345/1000 =
