@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Collections;
 using UnityEngine;
-using StopWatch;
+using static StopWatch;
 
 using DorneLix.Adam.BattleGameplayNS;
 
@@ -22,6 +22,7 @@ using DorneLix.Test;
 
 using XInput = DorneLix.Adam.XInput;
 using proto;
+using table;
 
 namespace DorneLix
 {

@@ -2,9 +2,9 @@ using proto;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.Locale;
-using DorneLix.Data;
 using DorneLix.Adam;
 using DorneLix.Table;
+using DorneLix.Scene;
 
 namespace DorneLix.Network
 {

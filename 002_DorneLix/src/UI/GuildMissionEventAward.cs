@@ -1,11 +1,10 @@
 using DorneLix.Locale;
 using proto;
 using DorneLix.Network;
-using DorneLix.Serializer;
+using static DorneLix.Serializer;
 using DorneLix.Table;
 using UnityEngine;
 using Table = table;
-using DorneLix.Game;
 
 namespace DorneLix.UI
 {
@@ -25,7 +24,7 @@ namespace DorneLix.UI
         public UIGrid gr_award_pos;
 
         private GameObject gridAwardTemplate;
-        private Table.GuildMissionRecord missionRecord;
+        private table.GuildMissionRecord missionRecord;
         private System.Collections.Generic.List<GridAward> awardItems = new System.Collections.Generic.List<GridAward>();
         private int event_index_ = -1;
 

@@ -3,8 +3,9 @@ using SLua;
 using DorneLix.Util;
 using System.Collections.Generic;
 using DorneLix.Adam.RW;
-using DorneLix.Adam.Skill;
+using static DorneLix.Adam.Skill;
 using table;
+using RangedWeapon = DorneLix.Adam.RW.RangedWeapon;
 
 namespace DorneLix.Adam.Motion {
 /// <summary>
