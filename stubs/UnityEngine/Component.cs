@@ -26,6 +26,8 @@ namespace UnityEngine
 
         public T[] GetComponents<T>() { return go.GetComponents<T>(); }
 
+        public void GetComponents<T>(List<T> results) { go.GetComponents(results); }
+
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(false); }
 
         public T GetComponentInChildren<T>(bool includeInactive) { return go.GetComponentInChildren<T>(includeInactive); }
@@ -54,11 +56,6 @@ namespace UnityEngine
             go.BroadcastMessage(methodName, parameter, options);
         }
 
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            go.SendMessageUpwards(methodName, value, options);
-        }
-
         // The component shortcuts of the older API.
         public Animation animation { get { return go.animation; } }
         public Renderer renderer { get { return go.renderer; } }
@@ -67,7 +64,6 @@ namespace UnityEngine
         public AudioSource audio { get { return go.audio; } }
         public ParticleSystem particleSystem { get { return go.particleSystem; } }
         public Rigidbody rigidbody { get { return go.rigidbody; } }
-        public Light light { get { return go.light; } }
         public GUITexture guiTexture { get { return go.guiTexture; } }
     }
 

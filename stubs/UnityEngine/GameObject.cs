@@ -80,6 +80,18 @@ namespace UnityEngine
             return c;
         }
 
+        /// <summary>The older call by class name (a Component type of that name in the loaded assemblies).</summary>
+        public Component AddComponent(string className)
+        {
+            Type type = Resources.FindType(className);
+            if (type == null)
+            {
+                Debug.LogError("AddComponent asking for invalid class name '" + className + "'");
+                return null;
+            }
+            return AddComponent(type);
+        }
+
         public Component GetComponent(Type type)
         {
             foreach (Component c in components)
@@ -92,6 +104,12 @@ namespace UnityEngine
         public Component[] GetComponents(Type type) { return components.FindAll(type.IsInstanceOfType).ToArray(); }
 
         public T[] GetComponents<T>() { return Array.ConvertAll(GetComponents(typeof(T)), c => (T)(object)c); }
+
+        public void GetComponents<T>(List<T> results)
+        {
+            results.Clear();
+            results.AddRange(GetComponents<T>());
+        }
 
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 
@@ -162,12 +180,6 @@ namespace UnityEngine
 
         public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
 
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            for (Transform t = transformValue; t != null; t = t.parent)
-                t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-        }
-
         // The component shortcuts of the older API: the first component of that type, or null.
         public Animation animation { get { return GetComponent<Animation>(); } }
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
@@ -176,7 +188,6 @@ namespace UnityEngine
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public Light light { get { return GetComponent<Light>(); } }
         public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 
         /// <summary>Finds an active scene object by name, or by a path "a/b/c" from a root object.</summary>
