@@ -138,7 +138,11 @@ namespace table
     EXPEDITIONEVENT_AWARD = 1,
             
     [global::ProtoBuf.ProtoEnum(Name = @"EXPEDITIONEVENT_HERO_DIE", Value = 2)]
-    EXPEDITIONEVENT_HERO_DIE = 2
+    EXPEDITIONEVENT_HERO_DIE = 2,
+    // The names the client (002) reads: each is set to the member it stands for
+    Share = EXPEDITIONEVENT_BLANK,
+    Reward = EXPEDITIONEVENT_AWARD,
+    Die = EXPEDITIONEVENT_HERO_DIE
   }
   
   /// <summary>
@@ -324,7 +328,21 @@ namespace table
     /// per hero. Adding a slot means raising it.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name = @"EQUIPITEMTYPE_MAX", Value = 6)]
-    EQUIPITEMTYPE_MAX = 6
+    EQUIPITEMTYPE_MAX = 6,
+    // The names the client (002) reads: each is set to the member it stands for
+    INVALID = EQUIPITEMTYPE_INVALID,
+    WEAPON = EQUIPITEMTYPE_WEAPON,
+    NECKLACE = EQUIPITEMTYPE_NECKLACE,
+    RING = EQUIPITEMTYPE_RING,
+    DIAMOND = EQUIPITEMTYPE_DIAMOND,
+    MANTLE = EQUIPITEMTYPE_MANTLE,
+    BELT = EQUIPITEMTYPE_BELT,
+    ET_WEAPON = EQUIPITEMTYPE_WEAPON,
+    EIT_WEAPON = EQUIPITEMTYPE_WEAPON,
+    WEP = EQUIPITEMTYPE_WEAPON,
+    EQUIP_TYPE_WEAPON = EQUIPITEMTYPE_WEAPON,
+    EquipWeapon = EQUIPITEMTYPE_WEAPON,
+    Count = EQUIPITEMTYPE_MAX
   }
   
   /// <summary>
@@ -345,7 +363,16 @@ namespace table
     GUILD_TITLE_ELDER = 2,
             
     [global::ProtoBuf.ProtoEnum(Name = @"GUILD_TITLE_PRESIDENT", Value = 3)]
-    GUILD_TITLE_PRESIDENT = 3
+    GUILD_TITLE_PRESIDENT = 3,
+    // The names the client (002) reads: each is set to the member it stands for
+    Chief = GUILD_TITLE_PRESIDENT,
+    GuildTitleType_Normal = GUILD_TITLE_NONE,
+    GuildTitle_Member = GUILD_TITLE_NONE,
+    GuildTitle_Deputy = GUILD_TITLE_ELDER,
+    GTT_MEMBER = GUILD_TITLE_NONE,
+    GTT_OFFICER = GUILD_TITLE_ELITE,
+    GTT_VICE_CHAIRMAN = GUILD_TITLE_ELDER,
+    GTT_CHAIRMAN = GUILD_TITLE_PRESIDENT
   }
   
   /// <summary>
@@ -393,7 +420,15 @@ namespace table
     /// A new permission takes the value 11, and GUILD_AUTH_NUM then has to move to 12.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AUTH_NUM", Value = 11)]
-    GUILD_AUTH_NUM = 11
+    GUILD_AUTH_NUM = 11,
+    // The names the client (002) reads: each is set to the member it stands for
+    ModifyTitle = GUILD_AUTH_MODITY_MEMBER_TITLE,
+    KickOut = GUILD_AUTH_KICKOUT_MEMBER,
+    KICK = GUILD_AUTH_KICKOUT_MEMBER,
+    GUILD_AUTH_DECLEAR = GUILD_AUTH_MODITY_BULLETIN,
+    GUILD_AUTH_CHECK = GUILD_AUTH_SETTING,
+    GUILD_AUTH_JOIN = GUILD_AUTH_APPLICANT_VIEW,
+    GUILD_AUTH_SEND = GUILD_AUTH_BROADCAST_MSG
   }
   
   /// <summary>

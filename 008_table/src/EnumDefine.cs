@@ -35,6 +35,13 @@ namespace table
         
         [global::ProtoBuf.ProtoEnum(Name = @"AWARDBOX_SYSTEM_3V3", Value = 1)]
         AWARDBOX_SYSTEM_3V3 = 1,
+        // The names the client (002) reads: each is set to the member it stands for
+        AwardBoxSystemType_Stage = AWARDBOX_SYSTEM_EXPLORE,
+        PVE_SYSTEM = AWARDBOX_SYSTEM_EXPLORE,
+        EXP_AWARD_BOX = AWARDBOX_SYSTEM_EXPLORE,
+        AwardBoxSystemType_GemTransform = AWARDBOX_SYSTEM_3V3,
+        VS_AWARD_BOX = AWARDBOX_SYSTEM_3V3,
+        Activit = AWARDBOX_SYSTEM_3V3
 	}
 
     /// <summary>
@@ -422,6 +429,10 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name = @"ACTIVITY_DISPLAY_TYPE_MAX", Value = 7)]
         ACTIVITY_DISPLAY_TYPE_MAX = 7,
+        // The names the client (002) reads: each is set to the member it stands for
+        FUNCTION = ACTIVITY_DISPLAY_TYPE_NORMAL,
+        GIFT = ACTIVITY_DISPLAY_TYPE_GIFT,
+        TASK = ACTIVITY_DISPLAY_TYPE_TASK
     }
 
     /// <summary>

@@ -12,7 +12,10 @@ namespace table
       HOME_PUB_ACTIVITY_NORMAL = 0,
             
       [global::ProtoBuf.ProtoEnum(Name=@"HOME_PUB_ACTIVITY_GRAND", Value=1)]
-      HOME_PUB_ACTIVITY_GRAND = 1
+      HOME_PUB_ACTIVITY_GRAND = 1,
+      // The names the client (002) reads: each is set to the member it stands for
+      HomePubActivityTypeCommon = HOME_PUB_ACTIVITY_NORMAL,
+      HomePubActivityTypeExcellent = HOME_PUB_ACTIVITY_GRAND
     }
   
 }

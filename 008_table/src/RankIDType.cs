@@ -74,7 +74,11 @@ namespace table
       /// touching it.
       /// </summary>
       [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_ARENA", Value=100)]
-      RANK_ID_ARENA = 100
+      RANK_ID_ARENA = 100,
+      // The names the client (002) reads: each is set to the member it stands for
+      Explore_Stage = RANK_ID_PIT,
+      GUILD = RANK_ID_GUILD_POINT,
+      GUILD_WAR_MEMBER = RANK_ID_GUILD_WAR_MEMBER_POINT
     }
   
 }
