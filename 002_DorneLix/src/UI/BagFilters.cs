@@ -112,40 +112,4 @@ namespace DorneLix
             }
         }
     }
-
-    /// <summary>
-    /// Home props: the resource props or the speed-up props.
-    /// </summary>
-    public class HomePropFilter
-    {
-        public enum HomePropFilterType
-        {
-            Resource = 0,
-            SpeedUp,
-            Resourse = Resource,
-        }
-
-        public HomePropFilterType FilterType { get; set; }
-
-        public bool IsFilterOut(PropItemAdapter adapter)
-        {
-            if (adapter == null || !adapter.Valid || adapter.Info.remove_flag)
-            {
-                return true;
-            }
-            if (adapter.Record.type != (int)table.PropItemType.PROPITEMTYPE_HOME)
-            {
-                return true;
-            }
-            switch (FilterType)
-            {
-                case HomePropFilterType.Resource:
-                    return adapter.Record.sub_type != (int)table.PropItemSubType.PIHT_RESOURCE;
-                case HomePropFilterType.SpeedUp:
-                    return adapter.Record.sub_type != (int)table.PropItemSubType.PIHT_SPEEDUP;
-                default:
-                    return true;
-            }
-        }
-    }
 }
