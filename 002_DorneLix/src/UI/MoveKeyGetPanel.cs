@@ -4,6 +4,7 @@ using divine;
 using proto;
 using DorneLix.Network;
 using table;
+using DorneLix.Table;
 
 #if UNITY_IOS || UNITY_ANDROID
 using SA.iOS.StoreKit;

@@ -4,6 +4,7 @@ using divine;
 using proto;
 using DorneLix.Network;
 using table;
+using DorneLix.Table;
 using System.Collections.Generic;
 
 #if UNITY_IOS || UNITY_ANDROID

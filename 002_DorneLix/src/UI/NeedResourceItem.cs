@@ -1,4 +1,5 @@
 using table;
+using DorneLix.Table;
 using UnityEngine;
 
 namespace DorneLix.UI

@@ -536,7 +536,7 @@ namespace DorneLix.UI
 				return;
 			}
 			
-			if(!DorneLix.UI.UserManager.Instance.IsFuncOpen(table.FunctionID.Prestige_War, true))
+			if(!DorneLix.UserManager.Instance.IsFuncOpen(table.FunctionID.Prestige_War, true))
 			{
 				return;
 			}

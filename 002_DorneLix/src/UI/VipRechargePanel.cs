@@ -3,7 +3,7 @@ using DorneLix.Model;
 using DorneLix.Table;
 using proto;
 using table;
-using static UICommon;
+using static DorneLix.UI.UICommon;
 using UnityEngine;
 using DorneLix.BaseModule.Sound;
 
