@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using DorneLix;
 using table;
 using proto;
+using DorneLix.UI;
+using Locale = DorneLix.Locale;
+using Table = DorneLix.Table;
 /// <summary>
 /// Ring of action buttons shown over a tapped home building. Dragging or tapping the background
 /// closes it.

@@ -723,7 +723,29 @@ namespace table
     FUNC_HOME_SHOP = 92,
             
     [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HOME_POP", Value = 93)]
-    FUNC_HOME_POP = 93
+    FUNC_HOME_POP = 93,
+    // The names the client (002) reads: each is set to the member it stands for
+    Daily_Activity = FUNC_DIALYMISSION,
+    ACHIEVEMENT = FUNC_ACHIEVEMENT,
+    SINGLE_BATTLE = FUNC_ACTIVIY_SOLO,
+    TEAM_BATTLE = FUNC_ACTIVIY_GROUP,
+    TRAINING_MANUAL = FUNC_TRAINNING_MANNAL,
+    PIT = FUNC_PIT,
+    VIP = FUNC_VIP,
+    CHARGE = FUNC_CHARGE,
+    EquipStrengthen = FUNC_EQUIP_SOLID,
+    EquipSlove = FUNC_EQUIP_SOLID,
+    SacredEquipStrengthen = FUNC_HOLY_SOLID,
+    SacredEquipRefine = FUNC_HOLY_REFINE,
+    EquipSoulTemple = FUNC_EQUIP_DECOMPOSE,
+    FORMATION = FUNC_LINEUP_BUTTON,
+    TRAINING = FUNC_BAG_BUTTON,
+    EXPLORE_Hard = FUNC_EXPLORE_HARD,
+    functionID_explore = FUNC_EXPLORE_COMMON,
+    functionID_arena = FUNC_ARENA,
+    FUN_HERO_TALENT = FUNC_HERO_TALENT,
+    FUN_HERO_WEAR = FUNC_HERO_WAKE,
+    FUNCTION_ID_DESERT_ISLAND = FUNC_ACTIVITY_DESERTISLAND
   }
   
 }

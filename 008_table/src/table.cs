@@ -71,7 +71,11 @@ namespace table
     /// Sits after the last real kind; a new kind needs a number that doesn't clash with 9.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name = @"ACTIVITY_CONFIG_MAX", Value = 9)]
-    ACTIVITY_CONFIG_MAX = 9
+    ACTIVITY_CONFIG_MAX = 9,
+    // The names the client (002) reads: each is set to the member it stands for
+    FlashSale = ACTIVITY_CONFIG_TIME_STORE,
+    SingleInfinate = ACTIVITY_CONFIG_INFINITE,
+    InfiniteChallenge = ACTIVITY_CONFIG_INFINITE
   }
   
   [global::ProtoBuf.ProtoContract(Name = @"ActivityCounterType")]
