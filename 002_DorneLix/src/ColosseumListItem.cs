@@ -1,6 +1,7 @@
 using UnityEngine;
 using DorneLix;
 using DorneLix.UI;
+using Locale = DorneLix.Locale;
 
 /// <summary>
 /// One row of the arena list, bound to a level index in ColosseumManager.LevelGateList. It shows

@@ -261,7 +261,7 @@ namespace DorneLix.UI
                 script.gameObject.SetActive(false);
             }
 
-            GameEvent.Subscribe((int)GameEvent.EventType.GAME_ARENA_CD_UPDATA, OnUpdateArenaCD);
+            GameEvent.Subscribe((int)GameEvent.UpdateArenaCD, OnUpdateArenaCD);
 
             // The same LineUpAdjust instance is later handed to DuelPreparePanel. It must be
             // attached here before any challenge is started.
@@ -279,7 +279,7 @@ namespace DorneLix.UI
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.EventType.GAME_ARENA_CD_UPDATA, OnUpdateArenaCD);
+            GameEvent.Unsubscribe((int)GameEvent.UpdateArenaCD, OnUpdateArenaCD);
             base.OnDestroy();
         }
 

@@ -16,15 +16,15 @@ namespace DorneLix.UI
 			// Cleared first so a previous load's value never shows.
 			fakeProgress.Reset();
 
-			GameEvent.Subscribe(GameEvent.DOWNLOAD_START,ProgressActive);
-			GameEvent.Subscribe(GameEvent.DOWNLOAD_HAS_FINISHED, ShowLoading);
+			GameEvent.Subscribe(GameEvent.ShowDownloadProgress,ProgressActive);
+			GameEvent.Subscribe(GameEvent.UpdateLoadingProgress, ShowLoading);
 			this.CEnable();
 		}
 		
 		private void OnDisable()
 		{
-			GameEvent.Unsubscribe(GameEvent.DOWNLOAD_START, ProgressActive);
-			GameEvent.Unsubscribe(GameEvent.DOWNLOAD_HAS_FINISHED, ShowLoading);
+			GameEvent.Unsubscribe(GameEvent.ShowDownloadProgress, ProgressActive);
+			GameEvent.Unsubscribe(GameEvent.UpdateLoadingProgress, ShowLoading);
 			this.CDisable();
 		}
 

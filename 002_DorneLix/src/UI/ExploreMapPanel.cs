@@ -114,20 +114,20 @@ namespace DorneLix.UI{
             #region 订阅
             // Each subscription here must be matched in OnDestroy, or the handlers outlive the
             // panel.
-            GameEvent.Subscribe((int)NotifyMsgID.UserBagNotify, UpdateCombatPower);
-            GameEvent.Subscribe((int)NotifyMsgID.UserHeroesNotify, UpdateCombatPower);
+            GameEvent.Subscribe((int)GameEvent.ItemChange, UpdateCombatPower);
+            GameEvent.Subscribe((int)GameEvent.UpdateLineUpPower, UpdateCombatPower);
             GameEvent.Subscribe((int)NotifyMsgID.UserHeroBindNotify, UpdateCombatPower);
             GameEvent.Subscribe((int)NotifyMsgID.UserHeroUpgradeStarNotify, UpdateCombatPower);
             GameEvent.Subscribe((int)NotifyMsgID.UserHeroUpgradeTransformNotify, UpdateCombatPower);
             GameEvent.Subscribe((int)NotifyMsgID.UserGemBinsNotify, UpdateCombatPower);
             GameEvent.Subscribe((int)NotifyMsgID.UserGemBinsNotify, RefreshBtns);
-            GameEvent.Subscribe((int)NotifyMsgID.ItemPackageNotify, RefreshBtns);
-            GameEvent.Subscribe((int)NotifyMsgID.UserHeroesNotify, RefreshBtns);
+            GameEvent.Subscribe((int)GameEvent.ItemChange, RefreshBtns);
+            GameEvent.Subscribe((int)GameEvent.UpdateLineUpPower, RefreshBtns);
             GameEvent.Subscribe((int)NotifyMsgID.SoulItemPackageNotify, RefreshBtns);
-            GameEvent.Subscribe((int)NotifyMsgID.AwardBoxVerifyNotify, RefreshPreciousBoxFuture);
-            GameEvent.Subscribe((int)NotifyMsgID.AwardBoxGenerateNotify, PlayGetBoxAnimation);
-            GameEvent.Subscribe((int)NotifyMsgID.AwardBoxRedpointNotify, RefrshPreciousBoxRed);
-            GameEvent.Subscribe((int)NotifyMsgID.ExploreMapUnlockNotify, RefreshUnlockSection);
+            GameEvent.Subscribe((int)GameEvent.PreciousBoxInfo, RefreshPreciousBoxFuture);
+            GameEvent.Subscribe((int)GameEvent.PreciousBoxGet, PlayGetBoxAnimation);
+            GameEvent.Subscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
+            GameEvent.Subscribe((int)GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
 
             #endregion
         }
@@ -135,20 +135,20 @@ namespace DorneLix.UI{
         protected override void OnDestroy() {
             #region 退订
             // Must mirror the list in OnEventSetup one for one.
-            GameEvent.Unsubscribe((int)NotifyMsgID.UserBagNotify, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)NotifyMsgID.UserHeroesNotify, UpdateCombatPower);
+            GameEvent.Unsubscribe((int)GameEvent.ItemChange, UpdateCombatPower);
+            GameEvent.Unsubscribe((int)GameEvent.UpdateLineUpPower, UpdateCombatPower);
             GameEvent.Unsubscribe((int)NotifyMsgID.UserHeroBindNotify, UpdateCombatPower);
             GameEvent.Unsubscribe((int)NotifyMsgID.UserHeroUpgradeStarNotify, UpdateCombatPower);
             GameEvent.Unsubscribe((int)NotifyMsgID.UserHeroUpgradeTransformNotify, UpdateCombatPower);
             GameEvent.Unsubscribe((int)NotifyMsgID.UserGemBinsNotify, UpdateCombatPower);
             GameEvent.Unsubscribe((int)NotifyMsgID.UserGemBinsNotify, RefreshBtns);
-            GameEvent.Unsubscribe((int)NotifyMsgID.ItemPackageNotify, RefreshBtns);
-            GameEvent.Unsubscribe((int)NotifyMsgID.UserHeroesNotify, RefreshBtns);
+            GameEvent.Unsubscribe((int)GameEvent.ItemChange, RefreshBtns);
+            GameEvent.Unsubscribe((int)GameEvent.UpdateLineUpPower, RefreshBtns);
             GameEvent.Unsubscribe((int)NotifyMsgID.SoulItemPackageNotify, RefreshBtns);
-            GameEvent.Unsubscribe((int)NotifyMsgID.AwardBoxVerifyNotify, RefreshPreciousBoxFuture);
-            GameEvent.Unsubscribe((int)NotifyMsgID.AwardBoxGenerateNotify, PlayGetBoxAnimation);
-            GameEvent.Unsubscribe((int)NotifyMsgID.AwardBoxRedpointNotify, RefrshPreciousBoxRed);
-            GameEvent.Unsubscribe((int)NotifyMsgID.ExploreMapUnlockNotify, RefreshUnlockSection);
+            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxInfo, RefreshPreciousBoxFuture);
+            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxGet, PlayGetBoxAnimation);
+            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
+            GameEvent.Unsubscribe((int)GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
 
             #endregion
         }

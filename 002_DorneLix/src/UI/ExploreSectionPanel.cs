@@ -44,12 +44,12 @@ namespace DorneLix.UI
             clockOpenEffect.gameObject.SetActive(false);
             // Paired with the Unsubscribe in OnDestroy, so the handler is not called after the
             // panel is destroyed.
-            GameEvent.Subscribe((int)EventId.MSG_SC_EXPLORE_SECTION_UNLOCK, RefreshUnlockSection);
+            GameEvent.Subscribe((int)GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)EventId.MSG_SC_EXPLORE_SECTION_UNLOCK, RefreshUnlockSection);
+            GameEvent.Unsubscribe((int)GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
         }
 
         void RefreshUnlockSection(int e, object[] p)

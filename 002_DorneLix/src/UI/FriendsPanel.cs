@@ -62,18 +62,18 @@ namespace DorneLix.UI
 
             // Each Subscribe here is paired with an Unsubscribe in OnDestroy so handlers do not
             // outlive the panel; add or remove them in pairs.
-            GameEvent.Subscribe((int)GameEventID.FriendRespect, RespectFriend);
-            GameEvent.Subscribe((int)GameEventID.FriendRedPackage, RedPackageFriend);
-            GameEvent.Subscribe((int)GameEventID.FriendApply, ApplyFriend);
-            GameEvent.Subscribe((int)GameEventID.FriendPraise, PraiseFriend);
+            GameEvent.Subscribe((int)GameEvent.FriendRespect, RespectFriend);
+            GameEvent.Subscribe((int)GameEvent.friendRedPackage, RedPackageFriend);
+            GameEvent.Subscribe((int)GameEvent.friendApply, ApplyFriend);
+            GameEvent.Subscribe((int)GameEvent.friendNews, PraiseFriend);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEventID.FriendRespect, RespectFriend);
-            GameEvent.Unsubscribe((int)GameEventID.FriendRedPackage, RedPackageFriend);
-            GameEvent.Unsubscribe((int)GameEventID.FriendApply, ApplyFriend);
-            GameEvent.Unsubscribe((int)GameEventID.FriendPraise, PraiseFriend);
+            GameEvent.Unsubscribe((int)GameEvent.FriendRespect, RespectFriend);
+            GameEvent.Unsubscribe((int)GameEvent.friendRedPackage, RedPackageFriend);
+            GameEvent.Unsubscribe((int)GameEvent.friendApply, ApplyFriend);
+            GameEvent.Unsubscribe((int)GameEvent.friendNews, PraiseFriend);
             base.OnDestroy();
         }
 

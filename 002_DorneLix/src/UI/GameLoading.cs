@@ -10,14 +10,14 @@ namespace DorneLix.UI
 
 		public override void CEnable()
 		{
-			GameEvent.Subscribe(GameEvent.SET_LOADING_PERCENT, OnSetLoadingPercent);
-			GameEvent.Subscribe(GameEvent.UPDATE_LOADING_PERCENT, OnUpdateLoadingPercent);
+			GameEvent.Subscribe(GameEvent.SetLoadingPercent, OnSetLoadingPercent);
+			GameEvent.Subscribe(GameEvent.UpdateLoadingPercent, OnUpdateLoadingPercent);
 		}
 		
 		public override void CDisable()
 		{
-			GameEvent.Unsubscribe(GameEvent.SET_LOADING_PERCENT, OnSetLoadingPercent);
-			GameEvent.Unsubscribe(GameEvent.UPDATE_LOADING_PERCENT, OnUpdateLoadingPercent);
+			GameEvent.Unsubscribe(GameEvent.SetLoadingPercent, OnSetLoadingPercent);
+			GameEvent.Unsubscribe(GameEvent.UpdateLoadingPercent, OnUpdateLoadingPercent);
 		}
 
 		/// <summary>

@@ -64,12 +64,12 @@ namespace DorneLix.UI
             InvokeRepeating("UpdateEndTime", 0.01f, 0.02f);
 
             // Unsubscribed in OnDestroy, so the event does not call into a destroyed panel.
-            GameEvent.Subscribe(EventId.GUILD_GATHER_MAIN_PANEL_OPEN, GuildGatherMainPanelOpen);          
+            GameEvent.Subscribe(GameEvent.CheckGuildGatherPanel, GuildGatherMainPanelOpen);          
         }
 
         protected override void OnDestroy()
         {
-			GameEvent.Unsubscribe(EventId.GUILD_GATHER_MAIN_PANEL_OPEN, GuildGatherMainPanelOpen);
+			GameEvent.Unsubscribe(GameEvent.CheckGuildGatherPanel, GuildGatherMainPanelOpen);
            
             base.OnDestroy();
         }

@@ -55,15 +55,15 @@ namespace DorneLix.UI
 
             // Each subscription is paired with an Unsubscribe in OnDestroy.
             GameEvent.Subscribe((int)Events.ExpeditionCancel, RefreshData);
-            GameEvent.Subscribe((int)Events.HomeExpeditionData, RefreshData);
-            GameEvent.Subscribe((int)Events.HomeExpeditionQuickEndSuccess, QuickEndSuccess);
+            GameEvent.Subscribe((int)GameEvent.UpdateHomeExpeditionRefresh, RefreshData);
+            GameEvent.Subscribe((int)GameEvent.UpdateHomeExpeditionQuickEndSuccess, QuickEndSuccess);
         }
 
         protected override void OnDestroy()
         {
             GameEvent.Unsubscribe((int)Events.ExpeditionCancel, RefreshData);
-            GameEvent.Unsubscribe((int)Events.HomeExpeditionData, RefreshData);
-            GameEvent.Unsubscribe((int)Events.HomeExpeditionQuickEndSuccess, QuickEndSuccess);
+            GameEvent.Unsubscribe((int)GameEvent.UpdateHomeExpeditionRefresh, RefreshData);
+            GameEvent.Unsubscribe((int)GameEvent.UpdateHomeExpeditionQuickEndSuccess, QuickEndSuccess);
         }
 
         void OnExpeditonClick(GameObject go)

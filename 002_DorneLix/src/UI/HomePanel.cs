@@ -98,30 +98,30 @@ namespace DorneLix.UI
             UIEventListener.Get(openBtn).onClick = ResourseOpenClick;
             UIEventListener.Get(closeBtn).onClick = ResourseCloseClick;
 
-            GameEvent.Subscribe(Defines.GAME_OP.HomeChatInfoUpdate, UpdateChatInfo);
-            GameEvent.Subscribe(Defines.GAME_OP.HomeChatSingleUpdate, UpdateChatSingleMsg);
+            GameEvent.Subscribe(GameEvent.UpdateChatInfo, UpdateChatInfo);
+            GameEvent.Subscribe(GameEvent.UpdateChatAddSingleMsg, UpdateChatSingleMsg);
 
-            GameEvent.Subscribe(Defines.GAME_OP.HomeResourceDataUpdate, RefreshResourceData);
-            GameEvent.Subscribe(Defines.GAME_OP.HomeBuildingDataUpdate, RefreshBuildingData);
-            GameEvent.Subscribe(Defines.GAME_OP.HomeOperDataUpdate, RefreshHomeOper);
+            GameEvent.Subscribe(GameEvent.UpdateHomeResourceMsg, RefreshResourceData);
+            GameEvent.Subscribe(GameEvent.UpdateHomeBuildingDataMsg, RefreshBuildingData);
+            GameEvent.Subscribe(GameEvent.UpdateHomeOperMsg, RefreshHomeOper);
 
-            GameEvent.Subscribe(Defines.GAME_OP.HomeTotemDataUpdate, UpdateTotems);
+            GameEvent.Subscribe(GameEvent.UpdateHomeTotemMsg, UpdateTotems);
             GameEvent.Subscribe(Defines.GAME_OP.HomeTotemActivateUpdate, UpdateTotems);
             GameEvent.Subscribe(Defines.GAME_OP.HomeCharactorData, UpdateTotems);
             GameEvent.Subscribe(Defines.GAME_OP.HomeTotemActivateInfoUpdate, UpdateTotems);
             GameEvent.Subscribe(Defines.GAME_OP.HomeOtherUserInfo, UpdateTotems);
-            GameEvent.Subscribe(Defines.GAME_OP.FreeSpeedUpUpdate, UpdateFreeSpeedUp);
-            GameEvent.Subscribe(Defines.GAME_OP.HomePlayerData, UpdateHomePlayerData);
+            GameEvent.Subscribe(GameEvent.UpdateHomeFreeSpeedUp, UpdateFreeSpeedUp);
+            GameEvent.Subscribe(GameEvent.UpdateHomePlayerData, UpdateHomePlayerData);
             GameEvent.Subscribe(Defines.GAME_OP.PubEffectUpdate, UpdatePubEffect);
-            GameEvent.Subscribe(Defines.GAME_OP.WareHouseEffectUpdate, UpdateWareHouseEffect);
-            GameEvent.Subscribe(Defines.GAME_OP.MainBuildingEffectUpdate, UpdateMainBuildingEffect);
-            GameEvent.Subscribe(Defines.GAME_OP.HomeExpeditionUpdate, UpdateExpedition);
-            GameEvent.Subscribe(Defines.GAME_OP.UpdatePubData, UpdatePub);
+            GameEvent.Subscribe(GameEvent.UpdateHomewareHouseMsg, UpdateWareHouseEffect);
+            GameEvent.Subscribe(GameEvent.UpdateMainBuildingMsg, UpdateMainBuildingEffect);
+            GameEvent.Subscribe(GameEvent.UpdateHomeExpeditionStart, UpdateExpedition);
+            GameEvent.Subscribe(GameEvent.UpdateHomePubDataChange, UpdatePub);
             GameEvent.Subscribe(Defines.GAME_OP.HomeUpdatePubBubbleTips, UpdatePub);
 
-            GameEvent.Subscribe(Defines.GAME_OP.HomeNotifyUpgrade, HomeNotify);
+            GameEvent.Subscribe(GameEvent.HomeNotify, HomeNotify);
 
-            GameEvent.Subscribe(Defines.GAME_OP.BaseUserData, UpdateDynamicUserInfo);
+            GameEvent.Subscribe(GameEvent.UpdateDynamicUserInfo, UpdateDynamicUserInfo);
 
             chatPart.Init(false);
 
@@ -137,26 +137,26 @@ namespace DorneLix.UI
         {
             // Each Unsubscribe must mirror a Subscribe in OnEventSetup with the same handler, or
             // the handler outlives the panel.
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeChatInfoUpdate, UpdateChatInfo);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeChatSingleUpdate, UpdateChatSingleMsg);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeResourceDataUpdate, RefreshResourceData);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeBuildingDataUpdate, RefreshBuildingData);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeOperDataUpdate, RefreshHomeOper);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeTotemDataUpdate, UpdateTotems);
+            GameEvent.Unsubscribe(GameEvent.UpdateChatInfo, UpdateChatInfo);
+            GameEvent.Unsubscribe(GameEvent.UpdateChatAddSingleMsg, UpdateChatSingleMsg);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeResourceMsg, RefreshResourceData);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeBuildingDataMsg, RefreshBuildingData);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeOperMsg, RefreshHomeOper);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeTotemMsg, UpdateTotems);
             GameEvent.Unsubscribe(Defines.GAME_OP.HomeTotemActivateUpdate, UpdateTotems);
             GameEvent.Unsubscribe(Defines.GAME_OP.HomeCharactorData, UpdateTotems);
             GameEvent.Unsubscribe(Defines.GAME_OP.HomeTotemActivateInfoUpdate, UpdateTotems);
             GameEvent.Unsubscribe(Defines.GAME_OP.HomeOtherUserInfo, UpdateTotems);
-            GameEvent.Unsubscribe(Defines.GAME_OP.FreeSpeedUpUpdate, UpdateFreeSpeedUp);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomePlayerData, UpdateHomePlayerData);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeFreeSpeedUp, UpdateFreeSpeedUp);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomePlayerData, UpdateHomePlayerData);
             GameEvent.Unsubscribe(Defines.GAME_OP.PubEffectUpdate, UpdatePubEffect);
-            GameEvent.Unsubscribe(Defines.GAME_OP.WareHouseEffectUpdate, UpdateWareHouseEffect);
-            GameEvent.Unsubscribe(Defines.GAME_OP.MainBuildingEffectUpdate, UpdateMainBuildingEffect);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeExpeditionUpdate, UpdateExpedition);
-            GameEvent.Unsubscribe(Defines.GAME_OP.UpdatePubData, UpdatePub);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomewareHouseMsg, UpdateWareHouseEffect);
+            GameEvent.Unsubscribe(GameEvent.UpdateMainBuildingMsg, UpdateMainBuildingEffect);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeExpeditionStart, UpdateExpedition);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomePubDataChange, UpdatePub);
             GameEvent.Unsubscribe(Defines.GAME_OP.HomeUpdatePubBubbleTips, UpdatePub);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeNotifyUpgrade, HomeNotify);
-            GameEvent.Unsubscribe(Defines.GAME_OP.BaseUserData, UpdateDynamicUserInfo);
+            GameEvent.Unsubscribe(GameEvent.HomeNotify, HomeNotify);
+            GameEvent.Unsubscribe(GameEvent.UpdateDynamicUserInfo, UpdateDynamicUserInfo);
 
             // Leaving the home is tied to the panel's destruction, together with removing every
             // subscription made in OnEventSetup.

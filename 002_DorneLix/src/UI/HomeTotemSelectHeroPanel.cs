@@ -56,17 +56,17 @@ namespace DorneLix.UI
 			UIEventListener.Get(okBtn).onClick = OkClick;
 
 			GameEvent.Subscribe((int)GameEvent.EventId.REFRESH_HERO_LIST, RefreshData);
-			GameEvent.Subscribe((int)GameEvent.EventId.LEVELUP_HERO, RefreshData);
+			GameEvent.Subscribe((int)GameEvent.HeroLevelUp, RefreshData);
 			GameEvent.Subscribe((int)GameEvent.EventId.HERO_STRENGTHEN, RefreshData);
-			GameEvent.Subscribe((int)GameEvent.EventId.HOME_BUILDING_INFO, RefreshMsgData);
+			GameEvent.Subscribe((int)GameEvent.UpdateHomeBuildingDataMsg, RefreshMsgData);
 		}
 
 		protected override void OnDestroy()
 		{
 			GameEvent.Unsubscribe((int)GameEvent.EventId.REFRESH_HERO_LIST, RefreshData);
-			GameEvent.Unsubscribe((int)GameEvent.EventId.LEVELUP_HERO, RefreshData);
+			GameEvent.Unsubscribe((int)GameEvent.HeroLevelUp, RefreshData);
 			GameEvent.Unsubscribe((int)GameEvent.EventId.HERO_STRENGTHEN, RefreshData);
-			GameEvent.Unsubscribe((int)GameEvent.EventId.HOME_BUILDING_INFO, RefreshMsgData);
+			GameEvent.Unsubscribe((int)GameEvent.UpdateHomeBuildingDataMsg, RefreshMsgData);
 		}
 
 		void OkClick(GameObject go)

@@ -19,12 +19,12 @@ namespace DorneLix.UI
 		protected override void OnEventSetup()
 		{
 			containerScrollView.Init(slotItem);
-			GameEvent.Subscribe((int)GameEvent.EventId.HOME_TOTEM_RANK, UpdateTotems);
+			GameEvent.Subscribe((int)GameEvent.UpdateHomeTotemMsg, UpdateTotems);
 		}
 
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe((int)GameEvent.EventId.HOME_TOTEM_RANK, UpdateTotems);
+			GameEvent.Unsubscribe((int)GameEvent.UpdateHomeTotemMsg, UpdateTotems);
 		}
 
 		

@@ -29,17 +29,17 @@ namespace DorneLix.UI
 			// Loaded through OnLoadRes below; the field is declared further down.
 			gridHeroSquare = GetLoadRes("Prefabs_UI/Common/new_grid_hero_square") as GameObject;
 			UIEventListener.Get(tips).onClick = go => OpenTips();
-			GameEvent.Subscribe((int)GameEvent.EventId.HOME_TOTEM_RANK, RefeshHero);
+			GameEvent.Subscribe((int)GameEvent.UpdateHomeTotemMsg, RefeshHero);
 			GameEvent.Subscribe((int)GameEvent.EventId.REFRESH_HERO_LIST, RefeshHero);
-			GameEvent.Subscribe((int)GameEvent.EventId.LEVELUP_HERO, RefeshHero);
+			GameEvent.Subscribe((int)GameEvent.HeroLevelUp, RefeshHero);
 			GameEvent.Subscribe((int)GameEvent.EventId.HERO_STRENGTHEN, RefeshHero);
 		}
 
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe((int)GameEvent.EventId.HOME_TOTEM_RANK, RefeshHero);
+			GameEvent.Unsubscribe((int)GameEvent.UpdateHomeTotemMsg, RefeshHero);
 			GameEvent.Unsubscribe((int)GameEvent.EventId.REFRESH_HERO_LIST, RefeshHero);
-			GameEvent.Unsubscribe((int)GameEvent.EventId.LEVELUP_HERO, RefeshHero);
+			GameEvent.Unsubscribe((int)GameEvent.HeroLevelUp, RefeshHero);
 			GameEvent.Unsubscribe((int)GameEvent.EventId.HERO_STRENGTHEN, RefeshHero);
 		}
 

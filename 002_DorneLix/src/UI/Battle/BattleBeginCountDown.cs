@@ -22,12 +22,12 @@ namespace DorneLix.UI.Battle {
 		private int mTimer = -1;
 		private int mLastTimer = -1;
 		void Awake () {
-			GameEvent.Subscribe((int)GameEventType.BATTLE_BEGIN_TIMER, TimeCountDown);
+			GameEvent.Subscribe((int)GameEvent.BattleBeginCountDown, TimeCountDown);
       this.Objthis.SetActive(false);
 		}
 
 		void OnDestroy() {
-			GameEvent.Unsubscribe((int)GameEventType.BATTLE_BEGIN_TIMER, TimeCountDown);
+			GameEvent.Unsubscribe((int)GameEvent.BattleBeginCountDown, TimeCountDown);
 		}
 
 		private void TimeCountDown(int e, object[] p){

@@ -35,20 +35,20 @@ namespace DorneLix.UI.Battle {
 
     void Awake() {
       mTips = GetComponent<BattleTips>();
-      GameEvent.Subscribe((int)GameEventType.HP, EventHandler);
-      GameEvent.Subscribe((int)GameEventType.RigHP, EventHandlerRigDestroyed);
-      GameEvent.Subscribe((int)GameEventType.MP, EventHandler); // 血条、蓝条
+      GameEvent.Subscribe((int)GameEvent.UpdateCounter, EventHandler);
+      GameEvent.Subscribe((int)GameEvent.UpdateRigDestroyed, EventHandlerRigDestroyed);
+      GameEvent.Subscribe((int)GameEvent.UpdateMonsterKilled, EventHandler); // 血条、蓝条
 
-      GameEvent.Subscribe((int)GameEventType.HERO_RESET, EventHandler);
-      GameEvent.Subscribe((int)GameEventType.BATTLE_PANE_LAYOUT_CHANGED, OnBattlePanelLayoutChanged);
+      GameEvent.Subscribe((int)GameEvent.UpdateTreasureChestsOpened, EventHandler);
+      GameEvent.Subscribe((int)GameEvent.BattlePanelLayoutChanged, OnBattlePanelLayoutChanged);
     }
 
     void OnDestroy() {
-      GameEvent.Unsubscribe((int)GameEventType.HP, EventHandler);
-      GameEvent.Unsubscribe((int)GameEventType.RigHP, EventHandlerRigDestroyed);
-      GameEvent.Unsubscribe((int)GameEventType.MP, EventHandler);
-      GameEvent.Unsubscribe((int)GameEventType.HERO_RESET, EventHandler);
-      GameEvent.Unsubscribe((int)GameEventType.BATTLE_PANE_LAYOUT_CHANGED, OnBattlePanelLayoutChanged);
+      GameEvent.Unsubscribe((int)GameEvent.UpdateCounter, EventHandler);
+      GameEvent.Unsubscribe((int)GameEvent.UpdateRigDestroyed, EventHandlerRigDestroyed);
+      GameEvent.Unsubscribe((int)GameEvent.UpdateMonsterKilled, EventHandler);
+      GameEvent.Unsubscribe((int)GameEvent.UpdateTreasureChestsOpened, EventHandler);
+      GameEvent.Unsubscribe((int)GameEvent.BattlePanelLayoutChanged, OnBattlePanelLayoutChanged);
     }
 
     void OnBattlePanelLayoutChanged(int e, object[] p) {

@@ -76,26 +76,26 @@ namespace DorneLix.UI.Battle
 			// pause
 			UIEventListener.Get(pause).onClick = OnPauseClicked;
 			UIEventListener.Get(kdsBoardBtn).onClick = OnKdsBoardToggled;
-			GameEvent.Subscribe(GameEvent.BATTLE_START, Init);
-			GameEvent.Subscribe(GameEvent.RECONNECTION_FINISH, Init);
+			GameEvent.Subscribe(GameEvent.BattleStart, Init);
+			GameEvent.Subscribe(GameEvent.PlayerRecvFullSync, Init);
 			GameEvent.Subscribe(GameEvent.GUIDE_BATTLE_FIRST_TASK_FIN, ShowPanel);
-			GameEvent.Subscribe(GameEvent.BATTLE_BATTLE_END_DELAY, OnBattleEnding);
-			GameEvent.Subscribe(GameEvent.BATTLE_CZ_GLOBAL_EVENT, OnPvpGlobalEvent);
-			GameEvent.Subscribe(GameEvent.BATTLE_BOSS_NOTICE_FRESH, OnBossNoticeFresh);
-			GameEvent.Subscribe(GameEvent.SET_OPEN, OnFightSetOpen);
-			GameEvent.Subscribe(GameEvent.BATTLE_PANEL_LAYOUT_CHANGED, OnBattlePanelLayoutChanged);
+			GameEvent.Subscribe(GameEvent.BattleEnding, OnBattleEnding);
+			GameEvent.Subscribe(GameEvent.PvpGlobalEvent, OnPvpGlobalEvent);
+			GameEvent.Subscribe(GameEvent.PvpBossNotice, OnBossNoticeFresh);
+			GameEvent.Subscribe(GameEvent.FightSetOpen, OnFightSetOpen);
+			GameEvent.Subscribe(GameEvent.BattlePanelLayoutChanged, OnBattlePanelLayoutChanged);
 		}
 
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe(GameEvent.BATTLE_START, Init);
-			GameEvent.Unsubscribe(GameEvent.RECONNECTION_FINISH, Init);
+			GameEvent.Unsubscribe(GameEvent.BattleStart, Init);
+			GameEvent.Unsubscribe(GameEvent.PlayerRecvFullSync, Init);
 			GameEvent.Unsubscribe(GameEvent.GUIDE_BATTLE_FIRST_TASK_FIN, ShowPanel);
-			GameEvent.Unsubscribe(GameEvent.BATTLE_BATTLE_END_DELAY, OnBattleEnding);
-			GameEvent.Unsubscribe(GameEvent.BATTLE_CZ_GLOBAL_EVENT, OnPvpGlobalEvent);
-			GameEvent.Unsubscribe(GameEvent.SET_OPEN, OnFightSetOpen);
-			GameEvent.Unsubscribe(GameEvent.BATTLE_BOSS_NOTICE_FRESH, OnBossNoticeFresh);
-			GameEvent.Unsubscribe(GameEvent.BATTLE_PANEL_LAYOUT_CHANGED, OnBattlePanelLayoutChanged);
+			GameEvent.Unsubscribe(GameEvent.BattleEnding, OnBattleEnding);
+			GameEvent.Unsubscribe(GameEvent.PvpGlobalEvent, OnPvpGlobalEvent);
+			GameEvent.Unsubscribe(GameEvent.FightSetOpen, OnFightSetOpen);
+			GameEvent.Unsubscribe(GameEvent.PvpBossNotice, OnBossNoticeFresh);
+			GameEvent.Unsubscribe(GameEvent.BattlePanelLayoutChanged, OnBattlePanelLayoutChanged);
 
 			base.OnDestroy();
 		}

@@ -76,16 +76,16 @@ namespace DorneLix.UI.Battle
 			
 			grid.onCustomSort = Sort;
 			
-			GameEvent.Subscribe(GameEvent.BATTLE_START, this.Init);
-			GameEvent.Subscribe(GameEvent.BATTLE_CZ_KILL, OnPvpKill);
-			GameEvent.Subscribe(GameEvent.BATTLE_BATTLE_END_DELAY, Clear);
+			GameEvent.Subscribe(GameEvent.BattleStart, this.Init);
+			GameEvent.Subscribe(GameEvent.PvpKill, OnPvpKill);
+			GameEvent.Subscribe(GameEvent.BattleEnding, Clear);
 		}
 
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe(GameEvent.BATTLE_START, this.Init);
-			GameEvent.Unsubscribe(GameEvent.BATTLE_CZ_KILL, OnPvpKill);
-			GameEvent.Unsubscribe(GameEvent.BATTLE_BATTLE_END_DELAY, Clear);
+			GameEvent.Unsubscribe(GameEvent.BattleStart, this.Init);
+			GameEvent.Unsubscribe(GameEvent.PvpKill, OnPvpKill);
+			GameEvent.Unsubscribe(GameEvent.BattleEnding, Clear);
 			
 			base.OnDestroy();
 		}

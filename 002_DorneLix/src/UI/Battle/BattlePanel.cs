@@ -94,12 +94,12 @@ namespace DorneLix.UI.Battle
             // Both start and skip-restart run Init. The hero frame lists are filled only once;
             // later calls reuse them.
             GameEvent.Subscribe((int)EventId.BattleSkipRestart, this.Init);
-            GameEvent.Subscribe((int)EventId.BattleStart, this.Init);
-            GameEvent.Subscribe((int)EventId.BattleEnd, this.ShowPanel);
+            GameEvent.Subscribe((int)GameEvent.BattleStart, this.Init);
+            GameEvent.Subscribe((int)GameEvent.BattleEnd, this.ShowPanel);
 
-            GameEvent.Subscribe((int)EventId.MainHeroSwitch, this.OnHeroSwitch);
+            GameEvent.Subscribe((int)GameEvent.HeroSwitch, this.OnHeroSwitch);
 
-            GameEvent.Subscribe((int)EventId.BattleTargetChanged, this.OnTargetChanged);
+            GameEvent.Subscribe((int)GameEvent.NextTargetChanged, this.OnTargetChanged);
 
             lowBlood = TableManager.Instance.global_.GetRecord("G_LOWHP_WARNING").r_int[0];
         }
@@ -110,12 +110,12 @@ namespace DorneLix.UI.Battle
         protected override void OnDestroy()
         {
             GameEvent.Unsubscribe((int)EventId.BattleSkipRestart, this.Init);
-            GameEvent.Unsubscribe((int)EventId.BattleStart, this.Init);
-            GameEvent.Unsubscribe((int)EventId.BattleEnd, this.ShowPanel);
+            GameEvent.Unsubscribe((int)GameEvent.BattleStart, this.Init);
+            GameEvent.Unsubscribe((int)GameEvent.BattleEnd, this.ShowPanel);
 
-            GameEvent.Unsubscribe((int)EventId.MainHeroSwitch, this.OnHeroSwitch);
+            GameEvent.Unsubscribe((int)GameEvent.HeroSwitch, this.OnHeroSwitch);
 
-            GameEvent.Unsubscribe((int)EventId.BattleTargetChanged, this.OnTargetChanged);
+            GameEvent.Unsubscribe((int)GameEvent.NextTargetChanged, this.OnTargetChanged);
 
             base.OnDestroy();
         }

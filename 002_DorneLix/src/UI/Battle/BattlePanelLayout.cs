@@ -92,7 +92,7 @@ namespace DorneLix.UI.Battle
                 }
 
                 // Fired only on an actual change of habit.
-                GameEvent.Fire((int)EventId.BattlePanelLayoutChanged, habit, part);
+                GameEvent.Fire((int)GameEvent.BattlePanelLayoutChanged, habit, part);
             }
         }
 

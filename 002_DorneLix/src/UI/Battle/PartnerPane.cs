@@ -228,12 +228,12 @@ namespace DorneLix.UI.Battle
         }
 
         void Awake() {
-            GameEvent.Subscribe(GEI.BATTLE_HERO_SWITCH, OnHeroSwitch);
+            GameEvent.Subscribe(GameEvent.HeroSwitch, OnHeroSwitch);
             GameEvent.Subscribe((int)eGameEvent.eGE_BATTLE_PANEL_LAYOUT_CHANGED, OnBattlePanelLayoutChanged);
             UpdateGridPosition();
         }
         void OnDestroy() {
-            GameEvent.Unsubscribe(GEI.BATTLE_HERO_SWITCH, OnHeroSwitch);
+            GameEvent.Unsubscribe(GameEvent.HeroSwitch, OnHeroSwitch);
             GameEvent.Unsubscribe((int)eGameEvent.eGE_BATTLE_PANEL_LAYOUT_CHANGED, OnBattlePanelLayoutChanged);
         }
         void Update() {

@@ -162,10 +162,10 @@ namespace DorneLix.UI.Battle
 
         void Awake() {
             mGreyableWidgets    = anchor.GetComponent<GreyableWidgets>();
-            GameEvent.Subscribe(GEI.BATTLE_HERO_SWITCH, OnHeroSwitch);
+            GameEvent.Subscribe(GameEvent.HeroSwitch, OnHeroSwitch);
         }
         void OnDestroy() {
-            GameEvent.Unsubscribe(GEI.BATTLE_HERO_SWITCH, OnHeroSwitch);
+            GameEvent.Unsubscribe(GameEvent.HeroSwitch, OnHeroSwitch);
         }
         void Update() {
             if (mInitialized) {
