@@ -691,7 +691,7 @@ namespace DorneLix
             NetworkManager.Instance.SendMessage ( req );
         }
         
-        public static void Send_MSG_CS_EquipItemOper(EquipItemOperType type, List<UInt32> grid_ids, bool auto_solid)
+        public static void Send_MSG_CS_EquipItemOper(EquipItemOperType type, List<UInt32> grid_ids, bool auto_solid = false)
         {
             MSG_CS_EquipItemOper req = new MSG_CS_EquipItemOper ();
             req.type = type;

@@ -234,7 +234,7 @@ namespace DorneLix.UI
         }
 
         [ContextMenu("playani")]
-        public void FlipCard(GameObject go)
+        public void FlipCard(GameObject go = null)
         {
 
             // isBack is cleared first so taps during the flip are ignored.

@@ -382,7 +382,7 @@ namespace DorneLix.UI
                             {
                                 des = DorneLix.Table.StringTable.getUiValue("D_UI_COMMON_67");
                             }
-                            fragmentAward.BindData(new GridAward.AwardInfo((int)ExchangeAwardType.EAT_PROP, commonAward.id));
+                            fragmentAward.BindData(new GridAward.AwardInfo((int)table.AwardType.AWARD_TYPE_PROP_ITEM, commonAward.id));
                         }
                     }
                 }

@@ -8,7 +8,7 @@ namespace DorneLix.UI
     /// <summary>
     /// Holds the table rows for one item at a given solid and refine level.
     /// </summary>
-    class EquipPropCalculate
+    public class EquipRefinePropertyCalculate
     {
         EquipItemRecord _record;
         EquipSolidRecord _solid;

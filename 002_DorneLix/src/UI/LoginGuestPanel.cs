@@ -92,7 +92,7 @@ namespace DorneLix.UI
             }
             else
             {
-                SceneManager.Instance.Load<StartScene>(autoLogin: true);
+                LoginManager.Instance.autoLogin = true; SceneManager.Instance.Load<StartScene>();
             }
             Show = false;
         }
@@ -105,7 +105,7 @@ namespace DorneLix.UI
             {
                 //输入账号
                 LoginManager.Instance.overseaAccount = accountInput.value;
-                SceneManager.Instance.Load<StartScene>(autoLogin: false);
+                LoginManager.Instance.autoLogin = false; SceneManager.Instance.Load<StartScene>();
                 Show = false;
             }
         }

@@ -33,7 +33,7 @@ namespace DorneLix.UI
 
         void UpdateLoginInfo()
         {
-            ShareGlobal disk = ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal disk = ShareGlobal.disk_share_global_;
             if (pop_list)
             {
                 // Cleared before refilling, so reopening does not add the history twice.
@@ -106,7 +106,7 @@ namespace DorneLix.UI
                 LoginManager.Instance.CurrentAccount = inputAccount.value;
                 LoginManager.Instance.CurrentPwd = inputPwd.value;
                 Show = false;
-                SceneManager.Instance.Load<StartScene>(autoLogin: true);
+                LoginManager.Instance.autoLogin = true; SceneManager.Instance.Load<StartScene>();
             }
         }
 
@@ -158,7 +158,7 @@ namespace DorneLix.UI
         /// </summary>
         public void SelectFromList()
         {
-            ShareGlobal disk = ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal disk = ShareGlobal.disk_share_global_;
             if (null != inputAccount)
             {
                 if (pop_list)

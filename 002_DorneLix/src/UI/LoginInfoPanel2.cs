@@ -69,7 +69,7 @@ namespace DorneLix.UI
                         }
                         else
                         {
-                            SceneManager.Instance.Load<StartScene>(autoLogin: true);
+                            LoginManager.Instance.autoLogin = true; SceneManager.Instance.Load<StartScene>();
                         }
                         // Closes after any success branch. On failure the panel stays open and
                         // LoginStatus handles the code.
