@@ -16,6 +16,29 @@ namespace DorneLix
 	/// </summary>
 	public class ActivityAdapter : IActivityHandler
 	{
+		/// <summary> Activity ids the pit screens name. </summary>
+		public enum ActivityType
+		{
+			kPit = table.ActivityIDDefine.ACTIVITY_ID_COLOSSEUM,
+		}
+
+		/// <summary> The command that joins (starts) an activity's challenge. </summary>
+		public enum MessageCode
+		{
+			kActivityJoin = proto.ActivityCommandDefine.PitPveCmd_StartChallange,
+		}
+
+		/// <summary>
+		/// The pit sweep: its command id, and the counters holding the sweeps used in main and in
+		/// VIP mode.
+		/// </summary>
+		public enum PitSweepType
+		{
+			kNetMessageId = proto.ActivityCommandDefine.PitPveCmd_Patrol,
+			kMainSweepType = 3,
+			kVipSweepType = 4,
+		}
+
 		private proto.ActivityInfo _info;
 		private table.ActivityRecord _record;
 		private table.ActivityBattleConfigRecord _battle_config_record;

@@ -53,7 +53,7 @@ namespace DorneLix
         {
             bool redpoint_on = false;
 
-            switch (Record.id)
+            switch ((uint)Record.id)
             {
                 case 11:
                     redpoint_on = Info.open && Info.display && 

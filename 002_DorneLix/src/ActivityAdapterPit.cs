@@ -21,7 +21,7 @@ namespace DorneLix
 			if (ret != ErrorCode.SUCCESS)
 				return 0;
 
-			switch(cmd.cmd_id)
+			switch((uint)cmd.cmd_id)
 			{
 				case (uint)ActivityCmdList.FIGHT:
 					if(UIManager.Instance.IsPanelVisible<ColosseumPanel>())

@@ -938,7 +938,7 @@ namespace DorneLix.UI
         private void OnWorshipBtnClick()
         {
             GlobalRecord record = TableManager.Instance.global_.GetRecord("G_HOME_CONST_PARAMS");
-            int cost_num = record.r_int[(int)HomeParamIndex.HOME_INDEX_PARAM_WORSHIP_TOMATO];
+            int cost_num = record.r_int[(int)HomeConstType.HOME_CONST_WORSHIP_COST_COUNT];
             List<PopupWindowPanel.BtnSetup> btns = new List<PopupWindowPanel.BtnSetup>();
             btns.Add(new PopupWindowPanel.BtnSetup(Locale.Text.s_Cancel, delegate(GameObject go_) { }));
             btns.Add(new PopupWindowPanel.BtnSetup(Locale.Text.s_OK, delegate(GameObject obj)
@@ -1048,8 +1048,8 @@ namespace DorneLix.UI
             {
 
                 GlobalRecord record = TableManager.Instance.global_.GetRecord("G_HOME_CONST_PARAMS");
-                int cost_num = record.r_int[(int)HomeParamIndex.HOME_INDEX_PARAM_WORSHIP_TOMATO];
-                int cure_pop = record.r_int[(int)HomeParamIndex.HOME_INDEX_PARAM_WORSHIP_HOMEPOP];
+                int cost_num = record.r_int[(int)HomeConstType.HOME_CONST_WORSHIP_COST_COUNT];
+                int cure_pop = record.r_int[(int)HomeConstType.HOME_CONST_WORSHIP_VALUE];
                 var popInfo = HomeManager.Instance.GetHomeInfo();
 
                 List<PopupWindowPanel.BtnSetup> btns = new List<PopupWindowPanel.BtnSetup>();
