@@ -7,6 +7,7 @@ using proto;
 using table;
 using DorneLix.Util;
 using DorneLix.TableMetaInfo;
+using DorneLix.Table;
 
 namespace DorneLix.UI
 {

@@ -5,6 +5,7 @@ using proto;
 using table;
 using DorneLix.Util;
 using DorneLix.Locale;
+using DorneLix.Table;
 
 namespace DorneLix.UI
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DorneLix.Table;
+using DorneLix.Locale;
 using UnityEngine;
 
 namespace DorneLix.UI

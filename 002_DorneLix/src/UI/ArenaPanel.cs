@@ -6,6 +6,7 @@ using DorneLix.Table;
 using DorneLix.Locale;
 using table;
 using DorneLix.UI.DuelPrepare;
+using LineUpType = proto.LineUpType;
 
 namespace DorneLix.UI
 {

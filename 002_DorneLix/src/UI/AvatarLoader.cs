@@ -194,7 +194,7 @@ namespace DorneLix.UI
             // skips inactive objects by default. It is deactivated again at the end.
             mGO.SetActive( true );
 
-            DorneLix.Evteno.HeroCommonAnimations.Instance.Setup( mGO );
+            DorneLix.Adam.HeroCommonAnimations.Instance.Setup( mGO );
 
             mGO.transform.parent = renderer.FindAnchor( animRecord.prefab );
             mGO.transform.localPosition = Vector3.zero;
@@ -210,7 +210,7 @@ namespace DorneLix.UI
 
             if (!mShowShadow)
             {
-                var initializer = mGO.GetComponent<DorneLix.Evteno.FakeShadowInitializer>();
+                var initializer = mGO.GetComponent<DorneLix.Adam.FakeShadowInitializer>();
                 var shadow = null == initializer ? null : initializer.fakeShadow;
 
                 if (shadow != null) {
@@ -251,7 +251,7 @@ namespace DorneLix.UI
         /// </summary>
         static IEnumerator SetWeapon( Transform transform, string ap, string prefab )
         {
-            var attachpoints = transform.GetComponent<DorneLix.Evteno.Attachpoints>();
+            var attachpoints = transform.GetComponent<DorneLix.Adam.Attachpoints>();
             if (null == attachpoints)
             {
                 Debug.LogError( transform.name + " hasn't got <Attachpoints> component" );

@@ -1,5 +1,6 @@
 using UnityEngine;
 using DorneLix.Table;
+using DorneLix.Locale;
 
 namespace DorneLix.UI {
     /// <summary>

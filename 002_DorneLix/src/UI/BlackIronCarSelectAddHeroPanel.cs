@@ -9,6 +9,7 @@ using DorneLix.Table;
 using static DorneLix.Serializer;
 using DorneLix.Network;
 using DorneLix.UI;
+using EquipDisplayPosKind = DorneLix.UI.DesertIslandEquipPanel.EquipDisplayPosKind;
 
 namespace DorneLix.UI
 {

@@ -20,7 +20,7 @@ namespace DorneLix
             return new Color(r / 255f, g / 255f, b / 255f, a / 255f);
         }
 
-        public static string ToHex(Color color, bool includeAlpha)
+        public static string ToHex(this Color color, bool includeAlpha = false)
         {
             string hex = Byte(color.r).ToString("x2") + Byte(color.g).ToString("x2") + Byte(color.b).ToString("x2");
             return includeAlpha ? hex + Byte(color.a).ToString("x2") : hex;

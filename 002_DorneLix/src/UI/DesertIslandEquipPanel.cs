@@ -40,7 +40,7 @@ namespace DorneLix.UI
         /// Order of the slots in a hero's grid. Max is the slot count, and every per-position array
         /// is sized by it.
         /// </summary>
-        enum EquipDisplayPosKind
+        internal enum EquipDisplayPosKind
         {
             Invalid = -1,
             Weapon = 0,//武器

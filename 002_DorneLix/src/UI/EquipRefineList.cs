@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using DorneLix.Locale;
 using table;
 using DorneLix.Table;
-using proto = com.proto_demo;
 
 namespace DorneLix.UI
 {

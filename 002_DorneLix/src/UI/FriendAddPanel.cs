@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DorneLix.Locale;
 using proto;
 using UnityEngine;
+using DorneLix.Table;
 
 namespace DorneLix.UI
 {

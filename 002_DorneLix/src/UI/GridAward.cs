@@ -26,6 +26,11 @@ namespace DorneLix.UI
                 this.score = score;
             }
 
+            public AwardInfo(int type, uint id, int count = 1)
+                : this(type, (int)id, count)
+            {
+            }
+
             public AwardInfo(AwardType type, int id, int count = 1)
                 : this((int)type, id, count)
             {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using table;
 using System.Collections.Generic;
+using DorneLix.Table;
 
 namespace DorneLix.UI
 {

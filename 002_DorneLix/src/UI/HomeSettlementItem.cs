@@ -3,6 +3,7 @@ using proto;
 using System;
 using table;
 using UnityEngine;
+using DorneLix.Table;
 
 namespace DorneLix.UI
 {

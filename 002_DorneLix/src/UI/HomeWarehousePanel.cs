@@ -1,6 +1,6 @@
 using System;
 using DorneLix.Table;
-using DorneLix.Evteno;
+using DorneLix.Adam;
 using proto;
 using System.Text;
 namespace DorneLix.UI

@@ -5,6 +5,7 @@ using DorneLix.Adam.SceneWidgets;
 using DorneLix.Table;
 using UnityEngine;
 using proto;
+using BattlePlayer = DorneLix.Adam.BattlePlayer;
 
 namespace DorneLix.UI.Battle {
 	public class BattleCzPanel : Panel {

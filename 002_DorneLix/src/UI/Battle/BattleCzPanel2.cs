@@ -6,7 +6,6 @@ using DorneLix;
 using DorneLix.Adam;
 using DorneLix.Adam.SceneWidgets;
 using DorneLix.Adam.SceneDirectors;
-using BNS = Atlas.BattleNtfStruct;
 using static DorneLix.Atlas;
 using DorneLix.Network;
 

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Adam;
 using proto;
+using BattlePlayer = DorneLix.Adam.BattlePlayer;
 
 namespace DorneLix.UI.Battle
 {

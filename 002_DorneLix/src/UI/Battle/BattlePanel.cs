@@ -5,6 +5,7 @@ using UnityEngine;
 using DorneLix;
 using DorneLix.Adam;
 using proto;
+using BattlePlayer = DorneLix.Adam.BattlePlayer;
 
 namespace DorneLix.UI.Battle
 {

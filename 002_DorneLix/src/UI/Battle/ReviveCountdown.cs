@@ -5,7 +5,7 @@ using static DorneLix.Adam.CameraSystem;
 using System.Collections.Generic;
 using static DorneLix.Atlas;
 
-using Sprite = Atlas.Sprite;
+using Sprite = DorneLix.Atlas.Sprite;
 
 namespace DorneLix.UI.Battle
 {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using proto;
+using BattlePlayer = DorneLix.Adam.BattlePlayer;
 
 using DorneLix.Adam;
 
