@@ -176,6 +176,18 @@ namespace DorneLix.UI
             }
         }
 
+        public override bool BindData(object data)
+        {
+            GridData = data;
+            proto.GoblinStoreItemInfo info = data as proto.GoblinStoreItemInfo;
+            if (info == null)
+            {
+                return false;
+            }
+            RefreshGoodsItem(info);
+            return true;
+        }
+
         /// <summary>
         /// Buy button and sold-out mark follow can_buy before the record lookup, so they update
         /// even when the slot is then hidden.
