@@ -303,7 +303,7 @@ namespace DorneLix
 		/// </summary>
 		public void LogSpawnPoolUsage()
 		{
-			if (this.Get(Switch.logSpawnPoolUsage) && BattlefieldManager.Instance.battlePhase != BattleEnums.BattlePhase.BP_LOADING)
+			if (this.Get(Switch.logSpawnPoolUsage) && BattlefieldManager.Instance.battlePhase != BattlefieldManager.BattlePhase.Loading)
 			{
 				var content = new StringBuilder();
 

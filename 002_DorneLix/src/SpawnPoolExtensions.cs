@@ -17,6 +17,11 @@ namespace DorneLix {
 			return pool.Spawn(record.prefab, parent);
 		}
 
+		/// <summary>Spawns the vfx_res record's prefab at the pool's own place.</summary>
+		public static Transform SpawnVfx(this SpawnPool pool, int id) {
+			return pool.SpawnVfx(id, null);
+		}
+
 		public static Transform SpawnVfx(this SpawnPool pool, int id, Vector3 position, Quaternion rotation) {
 			Transform t = pool.SpawnVfx(id, null);
 			if(null != t) {
@@ -44,6 +49,10 @@ namespace DorneLix {
 		public static void DespawnToPool(this SpawnPool pool, Transform instance) {
 			instance.parent = pool.transform;
 			pool.Despawn(instance);
+		}
+
+		public static void DespawnToPool(this Transform instance, SpawnPool pool) {
+			pool.DespawnToPool(instance);
 		}
 
 		/// <summary>

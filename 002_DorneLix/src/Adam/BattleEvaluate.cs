@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using proto;
 using PBBattleStatistical = proto.BattleStatisticalData;
-using PBVector3 = proto.Vector3;
 
 namespace DorneLix.Adam
 {

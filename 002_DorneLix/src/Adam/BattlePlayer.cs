@@ -96,7 +96,7 @@ namespace DorneLix.Adam
                     heroIn.SetActive(true);
                     heroIn.indicator.ShowStatusBar();
                     heroIn.action.React(MotionType.SwitchIn);
-                    heroIn.effects.Add(EffectType.InvincibleBuff,1.0f);
+                    heroIn.effects.Add((int)VFX.InvincibleBuff,1.0f);
                     heroIn.events.Fire(CharacterEvents.Event.OnSwitchIn, heroIn.targetObject);
                 }
             }
@@ -397,7 +397,7 @@ namespace DorneLix.Adam
                     // format.
                     msg.revive_state = (int)mReviveState;
                     msg.battlefield_id = BattlefieldManager.Instance.battlefieldId;
-                    DorneLix.Network.NetworkManager.Instance.SendMessage(msg, sync:false);
+                    DorneLix.Network.NetworkManager.Instance.SendMessage(msg, wait_replay:false);
                 }
             }
         }
@@ -548,7 +548,7 @@ namespace DorneLix.Adam
             var agree = new MSG_CS_BattleRevive();
             agree.revive_times = reviveCount;
             agree.hero_pos_index = index;
-            DorneLix.Network.NetworkManager.Instance.SendMessage(agree, sync:true);
+            DorneLix.Network.NetworkManager.Instance.SendMessage(agree, wait_replay:true);
         }
 
         public void UpdateReviveState(int rs)
@@ -903,7 +903,7 @@ namespace DorneLix.Adam
             {
                 cfg.baseScale.Add(AOAttr.EleDef(i), shero.ele_def[i]);
             }
-            for (int i = 0; i < (int)ClassBonus.Count; ++i)
+            for (int i = 0; i < AOAttr.ClassCount; ++i)
             {
                 cfg.baseScale.Add(AOAttr.ClassBonus(i), shero.class_atk_resist[i]);
             }

@@ -152,7 +152,7 @@ namespace DorneLix.Adam
 			aoAttr.SetBaseAttr(attr, value);
 		}
 
-		public void AddModifier(object obj, Attr attr, int val, float scale)
+		public void AddModifier(object obj, Attr attr, int val, float scale = 0f)
 		{
 			aoAttr.AddModifier(obj, attr, val, scale);
 		}

@@ -407,7 +407,7 @@ namespace DorneLix.Adam
             {
                 // A true Relation.Is against the local player's camp selects the enemy variant. A
                 // character without a targetObject gets RelationType.None.
-                relationType = (Relation.Is(BattlefieldManager.Instance.player.mine.camp, character.targetObject.camp)
+                relationType = (Relation.Is(BattlefieldManager.Instance.player.mine.camp, character.targetObject.camp, Relation.Hostile)
                                    ? VfxSelector.RelationType.Enemy
                                    : VfxSelector.RelationType.Mine);
             }
@@ -586,7 +586,7 @@ namespace DorneLix.Adam
             mEvents.Clear();
         }
 
-        public void Fire(Event e, TargetObject targetObject, params int[] p)
+        public void Fire(Event e, TargetObject targetObject = null, params int[] p)
         {
             // BeginList is paired with EndList below. Only a non-null list needs closing.
             var calls = mEvents.BeginList((int)e);

@@ -1,24 +1,25 @@
 namespace DorneLix.Adam
 {
+	using System.Collections;
 	using System.Collections.Generic;
 	using UnityEngine;
 
 	/// <summary>
-	/// Fades a character's materials (their colour's alpha) to an alpha over a time, for stealth;
-	/// FadeIn brings them back to opaque and Clear puts them back at once.
+	/// Fades a model's materials (their colour's alpha) toward an alpha at a speed in alpha per
+	/// second; a speed of 0 or less sets it at once. Used for stealth and for objects switched on
+	/// and off. Clear puts the model back to opaque.
 	/// </summary>
 	public class HiddenEffect : MonoBehaviour
 	{
 		private List<Material> mMats;
 		private float mAlpha = 1f;
-		private float mFrom = 1f;
 		private float mTo = 1f;
-		private float mTime;
-		private float mElapsed;
+		private float mSpeed;
 
 		public float alpha
 		{
 			get { return mAlpha; }
+			set { mTo = value; Apply(value); }
 		}
 
 		public void Init(List<Material> mats)
@@ -26,38 +27,42 @@ namespace DorneLix.Adam
 			mMats = mats;
 		}
 
-		/// <summary>
-		/// A time of 0 or less sets the alpha at once.
-		/// </summary>
-		public void Fade(float alpha, float time)
+		public void Fade(float alpha, float speed)
 		{
-			mFrom = mAlpha;
 			mTo = alpha;
-			mTime = time;
-			mElapsed = 0f;
-			if (time <= 0f)
+			mSpeed = speed;
+			if (speed <= 0f)
 				Apply(alpha);
 		}
 
-		public void FadeIn(float time)
+		public void FadeIn(float speed)
 		{
-			Fade(1f, time);
+			Fade(1f, speed);
+		}
+
+		/// <summary>
+		/// Fades out step by step with the battle's fixed frames; ends when the model is clear.
+		/// </summary>
+		public IEnumerator FadingOut(float speed)
+		{
+			Fade(0f, speed);
+			while (mAlpha > 0f)
+			{
+				Apply(Mathf.MoveTowards(mAlpha, 0f, speed * TUpdater.deltaTime));
+				yield return null;
+			}
 		}
 
 		public void Clear()
 		{
 			mTo = 1f;
-			mTime = 0f;
 			Apply(1f);
 		}
 
 		void Update()
 		{
-			if (mAlpha != mTo && mTime > 0f)
-			{
-				mElapsed += Time.deltaTime;
-				Apply(Mathf.Lerp(mFrom, mTo, mElapsed / mTime));
-			}
+			if (mAlpha != mTo && mSpeed > 0f)
+				Apply(Mathf.MoveTowards(mAlpha, mTo, mSpeed * Time.deltaTime));
 		}
 
 		void Apply(float alpha)

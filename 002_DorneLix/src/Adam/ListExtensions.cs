@@ -28,5 +28,20 @@ namespace DorneLix
                 list[j + 1] = item;
             }
         }
+
+        /// <summary>
+        /// Puts the items in a random order drawn from the battle's seeded random (SRand), so every
+        /// client of a battle gets the same order.
+        /// </summary>
+        public static void Shuffle<T>(this List<T> list)
+        {
+            for (int i = list.Count - 1; i > 0; --i)
+            {
+                int j = DorneLix.Adam.SRand.Range(0, i + 1);
+                T item = list[i];
+                list[i] = list[j];
+                list[j] = item;
+            }
+        }
     }
 }

@@ -197,7 +197,7 @@ namespace DorneLix.Adam
             if (ActivateTest(force))
             {
                 var parameters = Motion.Parameter.Alloc();
-                parameters.Add((byte)ControllerInput.Field.Direction, character.controller.inputFrame.direction);
+                parameters.Add(Motion.ParameterName.inputDirection, character.controller.inputFrame.direction);
 
                 // Force only affects the activation test above. The motion itself is always
                 // requested through the normal transition.

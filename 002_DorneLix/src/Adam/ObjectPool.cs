@@ -14,6 +14,8 @@ namespace DorneLix
     public abstract class ObjectPool
     {
         public abstract void Clear();
+        public abstract object Alloc();
+        public abstract void Dealloc(object obj);
     }
 
     /// <summary>
@@ -54,6 +56,16 @@ namespace DorneLix
         {
             mFree.Clear();
         }
+
+        public override object Alloc()
+        {
+            return AllocT();
+        }
+
+        public override void Dealloc(object obj)
+        {
+            Dealloc((T)obj);
+        }
     }
 
     /// <summary>
@@ -77,6 +89,47 @@ namespace DorneLix
                 mPools.Add(typeof(T), pool);
             }
             return (ObjectPool<T>)pool;
+        }
+
+        public T Alloc<T>() where T : class, IPooling, new()
+        {
+            return AddPool<T>(0).AllocT();
+        }
+
+        /// <summary>
+        /// An instance of the pooled type of that (short) name; null when no such type is pooled.
+        /// </summary>
+        public object Alloc(string typeName)
+        {
+            foreach (var entry in mPools)
+            {
+                if (entry.Key.Name == typeName)
+                {
+                    return entry.Value.Alloc();
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Gives the object back to the pool of its type; an object of a type not pooled is only
+        /// disposed.
+        /// </summary>
+        public void Dealloc(object obj)
+        {
+            ObjectPool pool;
+            if (null == obj)
+            {
+                return;
+            }
+            if (mPools.TryGetValue(obj.GetType(), out pool))
+            {
+                pool.Dealloc(obj);
+            }
+            else if (obj is IDisposable)
+            {
+                ((IDisposable)obj).Dispose();
+            }
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace DorneLix.Adam
             Character monster = (Character)p[0];
             Vector3 position = monster.position;
 
-            if (SceneWidgetManager.Instance.battleResult != BattleResult.None)
+            if (SceneWidgetManager.Instance.battleResult != BattleEvents.BattleResult.None)
             {
                 // Once a battle result exists, this death drops everything left. Totals go to
                 // zero, so later deaths drop nothing.

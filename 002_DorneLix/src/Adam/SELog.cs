@@ -98,7 +98,7 @@ namespace DorneLix.Adam {
 		[Conditional("UNITY_EDITOR")]
 		public static void Log(int id, string format, params object[] args) {
 			if (LogSwitch.switches[(int)LogSwitch.Switch.EffectRunner]) {
-				Debug.Log(string.Format("<b>[{0}.{1}:<color=green>{2}</color>]-></b>", Time.time, Time.frameCount, id) + string.Format(format, args));
+				UnityEngine.Debug.Log(string.Format("<b>[{0}.{1}:<color=green>{2}</color>]-></b>", Time.time, Time.frameCount, id) + string.Format(format, args));
 			}
 		}
 	}

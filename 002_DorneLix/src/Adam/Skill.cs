@@ -245,7 +245,7 @@ namespace DorneLix.Adam
                     // if the caller gave none.
                     if (nodeParameters == null)
                         nodeParameters = DorneLix.Adam.Motion.Parameter.Alloc();
-                    nodeParameters.Add((byte)MotionParam.Force, true);
+                    nodeParameters.Add(DorneLix.Adam.Motion.ParameterName.noSpConsume, true);
 
                     character.motion.DirectTransit(mMotionIndex, speedFactor, false, nodeParameters);
                 }

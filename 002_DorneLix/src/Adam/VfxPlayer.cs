@@ -30,7 +30,7 @@ namespace DorneLix.Adam
 			get { return duration <= 0f ? 0f : Mathf.Max(0f, duration - mTime) / Mathf.Max(mSpeed, 0.0001f); }
 		}
 
-		public void Play(float scale, float speed, bool ignoreTimeScale, VfxSelector.RelationType relation)
+		public void Play(float scale = 1f, float speed = 1f, bool ignoreTimeScale = false, VfxSelector.RelationType relation = VfxSelector.RelationType.None)
 		{
 			VfxSelector.Select(transform, scale, relation);
 			mSpeed = speed;

@@ -112,7 +112,7 @@ namespace DorneLix.BattleLogic
                         return StageEvaluteResult.kEmpty;
                     }
 
-                    uint battle_time = BattleTimeManager.Instance.battleTime;
+                    uint battle_time = (uint)BattleTimeManager.Instance.battleTime;
                     // param[0] is scaled by 60, so a param of 3 allows a battleTime of up to 180.
                     if (battle_time > stage_evalute.param[0] * 60)
                     {
@@ -193,12 +193,12 @@ namespace DorneLix.BattleLogic
         {
             // The payload is the target first, then the effect.
             TargetObject       target = (TargetObject) p[0];
-            SkillEffect.EffectBase effect_data = (SkillEffect.EffectBase) p[1]; 
+            Adam.SkillEffect.EffectBase effect_data = (Adam.SkillEffect.EffectBase) p[1]; 
 
             // A debuff is a negative effect with lingerTime > 0 on a Player-tagged target. Once
             // set, it stays true for the battle.
             if( !battle_statistical_.is_hit_debuff && target.CompareTag("Player") &&
-                effect_data.aspect == SkillEffect.EffectBase.Aspect.Negative &&
+                effect_data.aspect == Adam.SkillEffect.EffectBase.Aspect.Negative &&
                 effect_data.lingerTime > 0)
             {
                 battle_statistical_.is_hit_debuff = true;
@@ -208,7 +208,7 @@ namespace DorneLix.BattleLogic
             // so instant hits count.
             if ( battle_statistical_.is_avoid_all_trap && target.CompareTag("Player") &&
                 effect_data.ctx.CompareTag("AtkRig") &&  //技能位置不体现在effectdata    
-                effect_data.aspect == SkillEffect.EffectBase.Aspect.Negative)
+                effect_data.aspect == Adam.SkillEffect.EffectBase.Aspect.Negative)
             {
                 battle_statistical_.is_avoid_all_trap = false;
             }

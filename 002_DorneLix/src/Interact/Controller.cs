@@ -254,7 +254,7 @@ namespace DorneLix.Interact
 			return found;
 		}
 
-		public InputFrame Update(proto.MSG_CSC_SyncPlayer message)
+		public InputFrame Update(proto.MSG_CSC_SyncPlayer message = null)
 		{
 			// The same InputFrame is cleared and returned on every call, so callers must copy it
 			// before the next Update.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using DorneLix.Serializer;
 using DorneLix.Interact.Utilities;
 
 namespace DorneLix.Interact

@@ -367,7 +367,7 @@ public abstract class GameScene {
 	public abstract eSceneState type {get;}
 	public abstract bool autoFadeIn {get;}
 
-	protected void SetRenderSettings(Color ambientLight, bool fog) {
+	protected void SetRenderSettings(Color ambientLight, bool fog = false) {
 		RenderSettings.ambientLight = ambientLight;
 		RenderSettings.fog = fog;
 	}
@@ -396,7 +396,7 @@ public abstract class GameScene {
 		}
 	}
 
-	protected IEnumerator LoadStartScene(bool reload) {
+	protected IEnumerator LoadStartScene(bool reload = false) {
         using (new PerfCounter("LoadStartScene", type)) {
 			// Skips when the scene is already loaded unless reload is set. With ExtractResources
 			// on, nothing is loaded here.
@@ -412,7 +412,7 @@ public abstract class GameScene {
 	}
 }
 
-protected IEnumerator LoadLevel(bool reload) {
+protected IEnumerator LoadLevel(bool reload = false) {
 		using (new PerfCounter("LoadLevel", type)) {
 			if(!reload && Application.loadedLevelName == sceneName) {
 				yield break;

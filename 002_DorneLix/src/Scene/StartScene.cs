@@ -39,9 +39,9 @@ namespace DorneLix.Scene {
                 UIManager.Instance.CloseAllPanels();
 
                 NetworkManager.Instance.ResetState();
-                MainRoot.Instance.InitDataManagers();
+                MainRoot.Instance.InitDataManagers(true);
                 Connection.CacheMessageClear();
-                MSG_SC_KickHandler.ClearCache();
+                MSG_SC_KickHandler.ClearCache(false);
 
                 // Added to the finish callbacks so the login panel opens only after this scene has
                 // finished loading.

@@ -10,8 +10,30 @@ namespace DorneLix.Util
     {
         public string assemblyName = string.Empty;
 
+        /// <summary>
+        /// The namespace put before every type name given, when set.
+        /// </summary>
+        public string ns = string.Empty;
+
         public T Create<T>(string type_name) where T : class
         {
+            Type type = GetType(type_name);
+            if (type == null)
+            {
+                return null;
+            }
+            return System.Activator.CreateInstance(type) as T;
+        }
+
+        /// <summary>
+        /// The type of that name (in ns when ns is set); null when no assembly has it.
+        /// </summary>
+        public Type GetType(string type_name)
+        {
+            if (!string.IsNullOrEmpty(ns))
+            {
+                type_name = ns + "." + type_name;
+            }
             Type type = Type.GetType(type_name + ", " + assemblyName, false);
             if (type == null)
             {
@@ -24,11 +46,7 @@ namespace DorneLix.Util
                     }
                 }
             }
-            if (type == null)
-            {
-                return null;
-            }
-            return System.Activator.CreateInstance(type) as T;
+            return type;
         }
     }
 }

@@ -55,7 +55,7 @@ namespace DorneLix.Adam.BattleEvents
 
                         if (updateUI)
                         {
-                            msp.SetTopMark(TopMark.Type.MustKill);
+                            msp.SetTopMark(DorneLix.UI.TopMark.Type.MustKill);
                         }
 
                         msp.rig.InternalSubscribe(Rig.Event.OnMonsterDead, OnMonsterDying);

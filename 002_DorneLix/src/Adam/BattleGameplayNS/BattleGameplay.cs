@@ -17,12 +17,12 @@ namespace DorneLix.Adam.BattleGameplayNS
         /// Setting objects are created from their type names in this namespace; their data types
         /// come from "bs" in DorneLix.Data.
         /// </summary>
-        public static Activator activator = new Activator()
+        public static DorneLix.Util.Activator activator = new DorneLix.Util.Activator()
         {
             ns = "DorneLix.Adam.BattleGameplayNS"
         };
 
-        public static Activator protoActivator = new Activator()
+        public static DorneLix.Util.Activator protoActivator = new DorneLix.Util.Activator()
         {
             ns = "bs",
             assemblyName = "DorneLix.Data"

@@ -10,7 +10,7 @@ namespace DorneLix.Adam.Motion
 		public override void Start() {
 			mTimer = 0;
 			mEventFired = false;
-			TargetObject target = Parameter<TargetObject>(ParamType.Target);
+			TargetObject target = Parameter<TargetObject>(ParameterName.attacker);
 			character.events.Fire(CharacterEvents.Event.OnDying, target);
 		}
 
@@ -30,7 +30,7 @@ namespace DorneLix.Adam.Motion
 			// A dead character may leave this motion only for SwitchOut or Die.
 			if (null != next && MotionType.SwitchOut != next.motionType &&
 			    MotionType.Die != next.motionType && !character.status.alive) {
-				Debug.LogError(string.Format("Dead State Breached, {0} Die -> {1}", character.name, next.motionType));
+				UnityEngine.Debug.LogError(string.Format("Dead State Breached, {0} Die -> {1}", character.name, next.motionType));
 			}
 
 			// Ensures OnDead still fires when the motion ends before the timer runs out.

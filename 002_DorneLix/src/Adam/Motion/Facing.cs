@@ -140,7 +140,7 @@ public sealed class Facing : MotionCheckpoint {
 		mRunningIndex = index;
 		switch (d.facingType) {
 		case Facing.eType.Roll:
-			Vector3 rollDirection = Parameter<Vector3> (ParamType.RollDirection);
+			Vector3 rollDirection = Parameter<Vector3> (ParameterName.inputDirection);
 			// Roll snaps the rotation immediately and leaves no direction for UpdateFacing.
 			character.movement.instantRotation = Quaternion.LookRotation(rollDirection);
 			break;
@@ -153,7 +153,7 @@ public sealed class Facing : MotionCheckpoint {
 			}
 			break;
 		case Facing.eType.Strike:
-			mInitDirection = Parameter<Vector3> (ParamType.Direction);
+			mInitDirection = Parameter<Vector3> (ParameterName.strikeDirection);
 			break;
 		case Facing.eType.InitialInputDirection:
 			mInitDirection = controller.inputFrame.direction;

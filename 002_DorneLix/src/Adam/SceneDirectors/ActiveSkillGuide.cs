@@ -7,6 +7,7 @@ using DorneLix.UI;
 using DorneLix.Adam;
 using DorneLix.Adam.XInput;
 using DorneLix.Adam.SceneWidgets;
+using static DorneLix.Adam.SceneDirectors.SceneDirector;
 
 namespace DorneLix.Adam.SceneDirectors
 {

@@ -61,7 +61,7 @@ namespace DorneLix.Adam.SceneDirectors
                 }
 
                 GuideNoticeDialogue.Close(false);
-                Destroy(mFocusAnim);
+                UnityEngine.Object.Destroy(mFocusAnim);
             }
 
             // Hero switching and partners are enabled here whether or not the focus animation

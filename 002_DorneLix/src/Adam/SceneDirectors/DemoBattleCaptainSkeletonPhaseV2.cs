@@ -189,7 +189,7 @@ namespace DorneLix.Adam.SceneDirectors
 			var motionType = walk ? MotionType.Walk : MotionType.Run;
 			var node = character.motion.GetMotionNode(motionType);
 			if (null != node) {
-				var displace = node.GetNodeComponent<Displace>();
+				var displace = node.GetNodeComponent<DorneLix.Adam.Motion.Displace>();
 				if (null != displace && displace.data.Count > 0) {
 					var speed = displace.data[0].speed;
 					var dir = targetPosition - character.cachedTransform.position;
@@ -287,7 +287,7 @@ namespace DorneLix.Adam.SceneDirectors
 		{
 			var captainWave = GetCaptainWave();
 			for (int i = 0; i < captainWave.Count; ++i) {
-				captainWave[i].indicator.floatingText.Add(FloatingText.TextFlag.TakenAback, null);
+				captainWave[i].indicator.floatingText.Add(DorneLix.UI.FloatingText.TextFlag.TakenAback, null);
 			}
 
 			yield return WaitForSeconds(1f, () => !DemoSkipArrow.skip);
@@ -383,7 +383,7 @@ namespace DorneLix.Adam.SceneDirectors
 			if (DemoSkipArrow.skip) {
 				for (int i = 0; i < mEruptFx.Length; ++i) {
 					if (null != mEruptFx[i]) {
-						Destroy(mEruptFx[i]);
+						UnityEngine.Object.Destroy(mEruptFx[i]);
 						mEruptFx[i] = null;
 					}
 				}

@@ -189,7 +189,7 @@ public class DemoBattleStart : DemoBattleCommon {
 
   static IEnumerator AutoReviving(Character hero) {
     // The revive effect is added first, and full recovery follows 0.5 s later.
-    hero.effects.Add(Effect.Type.Revive, 1);
+    hero.effects.Add((int)VFX.Revive, 1);
     yield return new WaitForSeconds(0.5f);
     FullyRecover(hero);
   }
@@ -230,7 +230,7 @@ public class DemoBattleStart : DemoBattleCommon {
     yield return StartCoroutine(PreloadStoryUIs(null, new string[] { config.animation2 }));
     yield return StartCoroutine(mOpening.Play(mStoryUIs[config.animation2].animation, config.cvs));
     // The opening object is destroyed after a single play.
-    Destroy(mOpening.gameObject);
+    UnityEngine.Object.Destroy(mOpening.gameObject);
 
     DestroyAllStoryUI();
     

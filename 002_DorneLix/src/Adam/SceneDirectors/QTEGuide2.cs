@@ -3,7 +3,7 @@ using DorneLix.Adam.Motion;
 using DorneLix.UI;
 using System.Collections;
 using System.Collections.Generic;
-using SceneDirector;
+using static DorneLix.Adam.SceneDirectors.SceneDirector;
 using UnityEngine;
 
 namespace DorneLix.Adam.SceneDirectors
@@ -68,7 +68,7 @@ namespace DorneLix.Adam.SceneDirectors
 			disablePauseBtn = true;
 			enableFreeGuide = false;
 			disableQTE = false;
-			InputSystem.enabled = false;
+			XInput.InputSystem.enabled = false;
 
 			battlefield.Peace(true);
 			yield return StartCoroutine(PreloadStoryUIs("GroupGuideTouch", 

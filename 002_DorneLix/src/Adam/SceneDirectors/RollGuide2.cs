@@ -6,6 +6,7 @@ using UnityEngine;
 using DorneLix.UI;
 using DorneLix.Adam;
 using DorneLix.BattleLogic;
+using static DorneLix.Adam.SceneDirectors.SceneDirector;
 
 namespace DorneLix.Adam.SceneDirectors
 {

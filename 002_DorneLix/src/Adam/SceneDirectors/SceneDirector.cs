@@ -193,6 +193,10 @@ namespace DorneLix.Adam.SceneDirectors {
 			get { return true; }
 		}
 
+		public override System.Collections.IEnumerator Play() {
+			yield break;
+		}
+
 
 
 		Config config {
@@ -218,11 +222,11 @@ namespace DorneLix.Adam.SceneDirectors {
 
 			// 发战战将相关的引导的同时，关闭与战战将相关的引导框
 
-			GuideNoticeFrame.Close();
+			UI.GuideNoticeFrame.Close();
 
-			GuideNoticeDialogue.Close(false);
+			UI.GuideNoticeDialogue.Close(false);
 
-			GuideTinyDescription.Close();
+			UI.GuideTinyDescription.Close();
 
 		}
 

@@ -6,7 +6,7 @@ using DorneLix.Adam.XInput;
 using DorneLix.Adam.Motion;
 using System.Collections.Generic;
 using DorneLix.Adam.SceneWidgets;
-using SceneDirector;
+using static DorneLix.Adam.SceneDirectors.SceneDirector;
 using table;
 using ifg;
 using sg.battle.belle;

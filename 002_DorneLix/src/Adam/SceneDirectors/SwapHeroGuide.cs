@@ -4,7 +4,7 @@ using DorneLix.UI;
 using DorneLix.Adam.SceneWidgets;
 using System.Collections.Generic;
 using System;
-using SceneDirector;
+using static DorneLix.Adam.SceneDirectors.SceneDirector;
 using ifg;
 using DorneLix.UI.Battle;
 

@@ -34,7 +34,7 @@ namespace DorneLix.Adam.SceneWidgets {
                 }
                 DorneLix.UI.BattleBubble.Create(id, stay, transform, offset);
             } else if (type == Type.Actor) {
-                global::Character character = BattlefieldManager.Instance.player.mine.hero;
+                Character character = BattlefieldManager.Instance.player.mine.hero;
                 character.indicator.AddBubble(id);
             }
         }

@@ -68,7 +68,7 @@ namespace DorneLix.Adam.SceneWidgets
                 // Zero elemental attack for every element below table.ElementType.none.
                 for (int i = 0; i < (int)table.ElementType.none; ++i)
                 {
-                    baseAttr[(int)AOAttr.EleAtk((proto.ElementType)i)] = 0;
+                    baseAttr[(int)AOAttr.EleAtk(i)] = 0;
                 }
             }
             attr.Init(baseAttr, null, rec != null ? rec.level : 0, table.HeroClass.none, proto.ElementType.Mix);

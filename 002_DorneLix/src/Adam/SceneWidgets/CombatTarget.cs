@@ -8,7 +8,6 @@ using DorneLix.Adam;
 using DorneLix.Adam.Assets;
 using DorneLix.Adam.SkillEffect;
 using DorneLix.Adam.Sync;
-using DorneLix.Serializer;
 using PB = telrelor;
 
 namespace DorneLix.Adam.SceneWidgets

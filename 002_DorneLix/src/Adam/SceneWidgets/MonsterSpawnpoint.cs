@@ -749,7 +749,7 @@ namespace DorneLix.Adam.SceneWidgets
 
         protected override IExtensible SerializeData()
         {
-            var wd = new DorneLix.telrelor.WidgetMonsterSpawnpoint();
+            var wd = new telrelor.WidgetMonsterSpawnpoint();
             wd.group_id = groupId;
             wd.play_sound = playSound;
             wd.play_effect = playEffect;
@@ -762,8 +762,8 @@ namespace DorneLix.Adam.SceneWidgets
             }
             for (int i = 0; i < points.Count; ++i)
             {
-                var p = new DorneLix.telrelor.WidgetMonsterSpawnpoint.Point();
-                p.position = new DorneLix.telrelor.V3() {
+                var p = new telrelor.WidgetMonsterSpawnpoint.Point();
+                p.position = new telrelor.V3() {
                     x = points[i].position.x,
                     y = points[i].position.y,
                     z = points[i].position.z,
@@ -776,7 +776,7 @@ namespace DorneLix.Adam.SceneWidgets
         }
         protected override void DeserializeData(IExtensible d)
         {
-            var wd = (DorneLix.telrelor.WidgetMonsterSpawnpoint)d;
+            var wd = (telrelor.WidgetMonsterSpawnpoint)d;
             groupId = wd.group_id;
             playSound = wd.play_sound;
             playEffect = wd.play_effect;

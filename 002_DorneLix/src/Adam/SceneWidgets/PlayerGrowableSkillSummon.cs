@@ -425,7 +425,7 @@ namespace DorneLix.Adam.SceneWidgets {
 				character.events.Subscribe(CharacterEvents.Event.OnKill, delegate(TargetObject t, int [] tp) { this.OnMonsterKill(character, t, player); });
 				if (null != character.ai.rig) {
 					character.ai.rig.AI.WorkingMemory.SetItem<BattlePlayer> (
-						GameAI.AIConst.PLAYER, player);
+						"__player", player);
 				}
 				GameEvent.Fire(GameEvent.SummonMonster, player, character);
 			}

@@ -172,6 +172,10 @@ namespace DorneLix.Adam.SceneWidgets
         public int id = -1;
         public string prefab;
         public List<Widget> widgets = new List<Widget>();
+        /// <summary>
+        /// Layers the monsters this rig spawns see through.
+        /// </summary>
+        public int sightMask;
 
         public Root root;
         public CallbackDict callbackDict { get { return this.m_events; } }

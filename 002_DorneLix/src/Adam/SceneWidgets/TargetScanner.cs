@@ -56,7 +56,7 @@ namespace DorneLix.Adam.SceneWidgets
 			/// <summary>
 			/// Selects enemies of camp; IsTarget accepts every candidate.
 			/// </summary>
-			public int targetRelation { get { return (int)Ifs.ETargetRelation.Enemy; } }
+			public int targetRelation { get { return Relation.Hostile; } }
 
 			public bool IsTarget(TargetObject targetObject)
 			{

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace DorneLix.Adam.SkillEffect
 {
-    public class Immune : EffectBase
+    public class Immune : EffectBase, AcceptFilter.IFilter
     {
         [EffectSerializer.Serializable]
         public class Data : ICustomData
@@ -27,6 +27,12 @@ namespace DorneLix.Adam.SkillEffect
         {
             get { return mBlockCount >= 0 ? mBlockCount : (mBlockCount = data.blocks); }
             set { mBlockCount = value; }
+        }
+
+        /// <summary>While the immunity is on its target, the target accepts no negative effect.</summary>
+        public bool Test(EffectBase e)
+        {
+            return !e.isNegative;
         }
 
         public override void Dispose()

@@ -8,7 +8,6 @@ using DorneLix.UI.Battle;
 
 using Random = UnityEngine.Random;
 
-using sm = DorneLix.StringManager;
 
 namespace DorneLix.Adam.SceneDirectors {
 

@@ -1,7 +1,6 @@
 using System.Collections;
 
 using UI = DorneLix.UI;
-using sm = DorneLix.StringManager;
 using BM = DorneLix.SkillGuideBinding;
 
 namespace DorneLix.Adam.SceneDirectors {

@@ -3,6 +3,7 @@ namespace DorneLix.Adam.SceneWidgets
     using DorneLix.Adam.SceneDirectors;
     using ProtoBuf;
     using telrelor;
+    using Formation = DorneLix.Adam.Formation;
     using System;
     using System.Collections.Generic;
     using UnityEngine;
