@@ -35,6 +35,17 @@ namespace UnityEngine
 
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); }
 
+        public delegate void LogCallback(string condition, string stackTrace, LogType type);
+        /// <summary>Raised by every Debug.Log, LogWarning, LogError and LogException.</summary>
+        public static event LogCallback logMessageReceived;
+
+        internal static void Raise(object message, LogType type)
+        {
+            var callback = logMessageReceived;
+            if (callback != null)
+                callback(message == null ? "Null" : message.ToString(), string.Empty, type);
+        }
+
         public static void Quit() { Debug.Log("Application.Quit"); }
     }
 }
