@@ -108,6 +108,11 @@ public abstract partial class BaseSDKManager : MonoBehaviour
     protected List<string> paySkuList = new List<string>();
 
     public ChannelInfo channel_info = new ChannelInfo();
+    /// <summary>The player facts (UserInfoCache keys) each SendUserData report carries.</summary>
+    public List<string> enterGameList = new List<string> { "role_id", "role_name", "role_level", "role_vip", "role_diamond", "role_server_id", "role_server_name", "guild_id" };
+    public List<string> createCharList = new List<string> { "role_id", "role_name", "role_server_id", "role_server_name", "role_creat_time" };
+    public List<string> levelUpList = new List<string> { "role_id", "role_name", "role_level", "role_server_id" };
+    public List<string> changeNameList = new List<string> { "role_id", "role_name", "role_server_id" };
     public LoginRes loginRes = new LoginRes();
     public Dictionary<string, BuyStoreReceipt> ordercpid_receipt_map = new Dictionary<string, BuyStoreReceipt>();
     public OnLoginNotifyDel m_onLonginNotifyDelegate;
@@ -204,6 +209,12 @@ public abstract partial class BaseSDKManager : MonoBehaviour
     {
         table.RegionID region;
         return Enum.TryParse(ConfigValue(() => ConfigManager.Instance.GetParam("region")), out region) ? region : default(table.RegionID);
+    }
+
+    /// <summary>Every player but iOS's is counted as Android, as the resources are.</summary>
+    public proto.OsType GetOSType()
+    {
+        return Application.platform == RuntimePlatform.IPhonePlayer ? proto.OsType.OT_IOS : proto.OsType.OT_ANDROID;
     }
 
     public string GetOSStr()
@@ -310,6 +321,17 @@ public abstract partial class BaseSDKManager : MonoBehaviour
     public virtual void SendAvidlyData(int code, AvidlyPoint key, string datainfo)
     {
         Debug.Log("SDK data " + code + " " + key + " " + datainfo);
+    }
+
+    /// <summary>The player's facts for the channel SDK (entering the game, a new character, a level, a new name); only logged without one.</summary>
+    public virtual void SendUserData(int type, Dictionary<string, string> data)
+    {
+        var sb = new System.Text.StringBuilder("SDK user data " + type);
+        foreach (var pair in data)
+        {
+            sb.Append(' ').Append(pair.Key).Append('=').Append(pair.Value);
+        }
+        Debug.Log(sb.ToString());
     }
 
     /// <summary>A BI event (ElmeroBiConfig's motion id) with its parameters; only logged without a channel SDK.</summary>

@@ -15,6 +15,15 @@ namespace DorneLix
             High,
         }
 
+        /// <summary>
+        /// What a battle scene shows at a quality: its particles, or its low-detail models instead of the full ones.
+        /// </summary>
+        public class QualitySetup
+        {
+            public bool enableBattleSceneParticle;
+            public bool enableBattleSceneLowQualityModel;
+        }
+
         static QualityManager s_instance = new QualityManager();
         public static QualityManager Instance { get { return s_instance; } }
 
@@ -27,6 +36,19 @@ namespace DorneLix
         /// Below the 1500 MB the start also treats as small, scenes drop the objects they switch off.
         /// </summary>
         public bool lowMemoryMachine { get { return SystemInfo.systemMemorySize < 1500; } }
+
+        /// <summary>
+        /// The camera shakes at a hit unless the quality is the lowest.
+        /// </summary>
+        public bool cameraShakeInBattle { get { return quality != GameQuality.Low; } }
+
+        public QualitySetup GetQualitySetup()
+        {
+            QualitySetup setup = new QualitySetup();
+            setup.enableBattleSceneParticle = quality != GameQuality.Low;
+            setup.enableBattleSceneLowQualityModel = quality == GameQuality.Low;
+            return setup;
+        }
 
         /// <summary>
         /// Applies the saved effect setting; none saved yet (-1) keeps the highest, or the lowest on
