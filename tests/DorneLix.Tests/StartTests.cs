@@ -20,7 +20,8 @@ using Xunit;
 public class StartTests : IDisposable
 {
     static readonly string Root = FindRoot();
-    readonly string run_ = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+    // One folder for the process: the game keeps the persistent and cache paths it first read (ResOper, BundleManager).
+    static readonly string run_ = Path.Combine(Path.GetTempPath(), "start-tests-" + Environment.ProcessId);
     readonly List<string> steps_ = new List<string>();
     readonly List<float> progress_ = new List<float>();
     readonly List<string> logs_ = new List<string>();
@@ -39,6 +40,7 @@ public class StartTests : IDisposable
         EngineLoop.StreamingAssetsPath = Path.Combine(Root, "game", "StreamingAssets");
         EngineLoop.PersistentDataPath = Path.Combine(run_, "persistent");
         EngineLoop.TemporaryCachePath = Path.Combine(run_, "cache");
+        if (Directory.Exists(run_)) Directory.Delete(run_, true);
         Directory.CreateDirectory(EngineLoop.PersistentDataPath);
         Directory.CreateDirectory(EngineLoop.TemporaryCachePath);
         foreach (string line in File.ReadAllLines(Path.Combine(Root, "host", "start.settings")))
