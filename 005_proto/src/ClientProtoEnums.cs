@@ -196,6 +196,35 @@ namespace proto
         FT_RESPECT = 94
     }
 
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MSG_SC_ActivityKinglyOrder")]
+    public partial class MSG_SC_ActivityKinglyOrder : global::ProtoBuf.IExtensible
+    {
+        public MSG_SC_ActivityKinglyOrder() {}
+
+        /// <summary>
+        /// Indexes into the king order award activity's counters; the ten award slots follow
+        /// COUNTER_KINGLY_AWARD_AWARDS_BEGIN.
+        /// </summary>
+        [global::ProtoBuf.ProtoContract(Name=@"OrderCounterType")]
+        public enum OrderCounterType
+        {
+            [global::ProtoBuf.ProtoEnum(Name=@"COUNTER_KINGLY_AWARD_LEVEL", Value=0)]
+            COUNTER_KINGLY_AWARD_LEVEL = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"COUNTER_KINGLY_AWARD_FINISH", Value=1)]
+            COUNTER_KINGLY_AWARD_FINISH = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"COUNTER_KINGLY_AWARD_FLAG", Value=2)]
+            COUNTER_KINGLY_AWARD_FLAG = 2,
+            [global::ProtoBuf.ProtoEnum(Name=@"COUNTER_KINGLY_AWARD_CANGETFLAG", Value=3)]
+            COUNTER_KINGLY_AWARD_CANGETFLAG = 3,
+            [global::ProtoBuf.ProtoEnum(Name=@"COUNTER_KINGLY_AWARD_AWARDS_BEGIN", Value=4)]
+            COUNTER_KINGLY_AWARD_AWARDS_BEGIN = 4
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"WalletWrap")]
     public partial class WalletWrap : global::ProtoBuf.IExtensible
     {

@@ -655,6 +655,8 @@ namespace proto
         kSTPVE = 28,
         [global::ProtoBuf.ProtoEnum(Name=@"kSTPlayer5v5", Value=29)]
         kSTPlayer5v5 = 29,
+        [global::ProtoBuf.ProtoEnum(Name=@"BOSS_4", Value=30)]
+        BOSS_4 = 30,
         INFINITY = STAGE_TYPE_INFINITE,
         InfiniteBattle = STAGE_TYPE_INFINITE,
         StageTypeInfinite = STAGE_TYPE_INFINITE,

@@ -68,7 +68,7 @@ namespace DorneLix.Adam.SceneWidgets {
 
         public override void Initialize() {
             base.Initialize();
-            RegisterSync<DorneLix.proto.MSG_CC_SyncBuffSpotManager>(ApplySync, FullSync);
+            RegisterSync<proto.MSG_CC_SyncBuffSpotManager>(ApplySync, FullSync);
             List<EventDelegate> list = eventDelegates;
             for (int i = 0; i < list.Count; ++i) {
                 Rig r = list[i].rig;
@@ -127,7 +127,7 @@ namespace DorneLix.Adam.SceneWidgets {
         }
 
         void ApplySync(ProtoBuf.IExtensible sd) {
-            var sync = sd as DorneLix.proto.MSG_CC_SyncBuffSpotManager;
+            var sync = sd as proto.MSG_CC_SyncBuffSpotManager;
             for (int i = 0; i < sync.buffs.Count; ++i) {
                 var buff = sync.buffs[i];
                 if (i >= mPlayerBuffs.Count) {
@@ -154,7 +154,7 @@ namespace DorneLix.Adam.SceneWidgets {
         }
 
         IExtensible FullSync() {
-            return Sync(new DorneLix.proto.MSG_CC_SyncBuffSpotManager());
+            return Sync(new proto.MSG_CC_SyncBuffSpotManager());
         }
 
         [EventMethod]

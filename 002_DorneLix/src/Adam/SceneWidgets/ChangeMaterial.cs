@@ -34,12 +34,12 @@ namespace DorneLix.Adam.SceneWidgets {
 
         public override void Initialize() {
             base.Initialize();
-            RegisterSync<DorneLix.proto.MSG_CC_SyncChangeMaterial>(ApplySync, FullSync);
+            RegisterSync<proto.MSG_CC_SyncChangeMaterial>(ApplySync, FullSync);
         }
 
         ProtoBuf.IExtensible FullSync() {
             if (mIndex >= 0) {
-                return new DorneLix.proto.MSG_CC_SyncChangeMaterial {
+                return new proto.MSG_CC_SyncChangeMaterial {
                     index = mIndex,
                 };
             } else {
@@ -48,7 +48,7 @@ namespace DorneLix.Adam.SceneWidgets {
         }
 
         void ApplySync(ProtoBuf.IExtensible d) {
-            var sync = d as DorneLix.proto.MSG_CC_SyncChangeMaterial;
+            var sync = d as proto.MSG_CC_SyncChangeMaterial;
             if (sync.indexSpecified && sync.index >= 0 && sync.index < evMats.Count) {
                 mIndex = sync.index;
                 theRenderer.material = evMats[sync.index].mat;
