@@ -242,9 +242,9 @@ namespace DorneLix
             // starting play.
             this.cachedEndBattleMessage = message;
 
-            // Relies on BattlePhase ordering: any phase after Start means the battle is being
+            // Relies on BattlePhase ordering: any phase after Loading means the battle is being
             // shown.
-            if (BattlefieldManager.Instance.battlePhase > BattlefieldManager.BattlePhase.Start)
+            if (BattlefieldManager.Instance.battlePhase > BattlefieldManager.BattlePhase.Loading)
             {
                 BattlefieldManager.Instance.battlePhase = BattlefieldManager.BattlePhase.End;
 				BattlefieldManager.Instance.connectivity.Pause(false);

@@ -23,7 +23,7 @@ public class ParticleBinder : MonoBehaviour
 		
 		if(null == ani || ani.GetClipCount() == 0)
 		{
-			UtilLog.LogError (" bind eff bind to a gameobj have no animation!! gameobject = " + gameObject.name + " root = " + gameObject.transform.root.gameObject.name);
+			Debug.LogError (" bind eff bind to a gameobj have no animation!! gameobject = " + gameObject.name + " root = " + gameObject.transform.root.gameObject.name);
 			return;
 		}	
 

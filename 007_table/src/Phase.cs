@@ -127,11 +127,11 @@ namespace table
             private bool ShouldSerializelength() { return lengthSpecified; }
             private void Resetlength() { lengthSpecified = false; }
 
-            private int? _phase;
-            [ProtoMember(2, IsRequired = false, Name = @"phase", DataFormat = DataFormat.TwosComplement)]
-            public int phase
+            private string _phase;
+            [ProtoMember(2, IsRequired = false, Name = @"phase", DataFormat = DataFormat.Default)]
+            public string phase
             {
-                get { return _phase ?? default(int); }
+                get { return _phase ?? ""; }
                 set { _phase = value; }
             }
             [XmlIgnore]
@@ -139,7 +139,7 @@ namespace table
             public bool phaseSpecified
             {
                 get { return _phase != null; }
-                set { if (value == (_phase == null)) _phase = value ? this.phase : (int?)null; }
+                set { if (value == (_phase == null)) _phase = value ? this.phase : null; }
             }
             private bool ShouldSerializephase() { return phaseSpecified; }
             private void Resetphase() { phaseSpecified = false; }

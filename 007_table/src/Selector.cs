@@ -109,6 +109,115 @@ namespace table
         private bool ShouldSerializeid() { return idSpecified; }
         private void Resetid() { idSpecified = false; }
 
+        private int? _shape;
+        [ProtoMember(3, IsRequired = false, Name = @"shape", DataFormat = DataFormat.TwosComplement)]
+        public int shape
+        {
+            get { return _shape ?? default(int); }
+            set { _shape = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool shapeSpecified
+        {
+            get { return _shape != null; }
+            set { if (value == (_shape == null)) _shape = value ? this.shape : (int?)null; }
+        }
+        private bool ShouldSerializeshape() { return shapeSpecified; }
+        private void Resetshape() { shapeSpecified = false; }
+
+        private float? _radius;
+        [ProtoMember(4, IsRequired = false, Name = @"radius", DataFormat = DataFormat.FixedSize)]
+        public float radius
+        {
+            get { return _radius ?? default(float); }
+            set { _radius = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool radiusSpecified
+        {
+            get { return _radius != null; }
+            set { if (value == (_radius == null)) _radius = value ? this.radius : (float?)null; }
+        }
+        private bool ShouldSerializeradius() { return radiusSpecified; }
+        private void Resetradius() { radiusSpecified = false; }
+
+        private float? _angle;
+        [ProtoMember(5, IsRequired = false, Name = @"angle", DataFormat = DataFormat.FixedSize)]
+        public float angle
+        {
+            get { return _angle ?? default(float); }
+            set { _angle = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool angleSpecified
+        {
+            get { return _angle != null; }
+            set { if (value == (_angle == null)) _angle = value ? this.angle : (float?)null; }
+        }
+        private bool ShouldSerializeangle() { return angleSpecified; }
+        private void Resetangle() { angleSpecified = false; }
+
+        private float? _width;
+        [ProtoMember(6, IsRequired = false, Name = @"width", DataFormat = DataFormat.FixedSize)]
+        public float width
+        {
+            get { return _width ?? default(float); }
+            set { _width = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool widthSpecified
+        {
+            get { return _width != null; }
+            set { if (value == (_width == null)) _width = value ? this.width : (float?)null; }
+        }
+        private bool ShouldSerializewidth() { return widthSpecified; }
+        private void Resetwidth() { widthSpecified = false; }
+
+        private readonly List<float> _center = new List<float>();
+        [ProtoMember(7, Name = @"center", DataFormat = DataFormat.FixedSize)]
+        public List<float> center
+        {
+            get { return _center; }
+        }
+
+        private float? _duration;
+        [ProtoMember(8, IsRequired = false, Name = @"duration", DataFormat = DataFormat.FixedSize)]
+        public float duration
+        {
+            get { return _duration ?? default(float); }
+            set { _duration = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool durationSpecified
+        {
+            get { return _duration != null; }
+            set { if (value == (_duration == null)) _duration = value ? this.duration : (float?)null; }
+        }
+        private bool ShouldSerializeduration() { return durationSpecified; }
+        private void Resetduration() { durationSpecified = false; }
+
+        private float? _detect_relax;
+        [ProtoMember(9, IsRequired = false, Name = @"detect_relax", DataFormat = DataFormat.FixedSize)]
+        public float detect_relax
+        {
+            get { return _detect_relax ?? -1f; }
+            set { _detect_relax = value; }
+        }
+        [XmlIgnore]
+        [Browsable(false)]
+        public bool detect_relaxSpecified
+        {
+            get { return _detect_relax != null; }
+            set { if (value == (_detect_relax == null)) _detect_relax = value ? this.detect_relax : (float?)null; }
+        }
+        private bool ShouldSerializedetect_relax() { return detect_relaxSpecified; }
+        private void Resetdetect_relax() { detect_relaxSpecified = false; }
+
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -129,9 +129,7 @@ namespace DorneLix.Adam
 				return;
 			if (time < 0f)
 				time = simulateTimer;
-			Gizmos.matrix = reference.localToWorldMatrix;
-			Gizmos.DrawWireSphere(shape.center.Evaluate(time), shape.radius);
-			Gizmos.matrix = Matrix4x4.identity;
+			Gizmos.DrawSphere(reference.TransformPoint(shape.center.Evaluate(time)), shape.radius);
 		}
 	}
 }

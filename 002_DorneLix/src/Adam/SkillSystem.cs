@@ -476,7 +476,7 @@ namespace DorneLix.Adam
 
         void ComboBonusModifyAttr(ComboBonus e, ref int val, ref float scale)
         {
-            if (processingSkill != null && processingSkill.type == Skill.Type.Attack)
+            if (processingSkill != null && processingSkill.type == Skill.Type.Combo)
             {
                 // Applies only while an Attack skill is being processed; otherwise v and s pass
                 // through unchanged. Example: base 1.0, levelScale 0.1, level 3 gives 1.2.
@@ -1056,8 +1056,8 @@ namespace DorneLix.Adam
                 }
 
                 Parameter param = Parameter.Alloc();
-                param.Add((int)StrikeIntoAir.ParameterIndex.Direction, dir)
-                     .Add((int)StrikeIntoAir.ParameterIndex.Distance, e.distance);
+                param.Add(ParameterName.strikeDirection, dir)
+                     .Add(ParameterName.strikeDistance, e.distance);
                 character.action.React(MotionType.StrikeIntoAir, param);
             }
         }

@@ -199,7 +199,7 @@ namespace DorneLix.Interact
 			{
 				if ( mState == State.Master )
 				{
-					mController.mode = ( value ? Controller.Mode.Auto : Controller.Mode.Touch );
+					mController.mode = ( value ? Controller.Mode.AimlessWander : Controller.Mode.Touch );
 				}
 			}
 		}

@@ -40,6 +40,7 @@ namespace RAIN.Action
             RUNNING,
             SUCCESS,
             FAILURE,
+            NONE = NOT_INITIALIZED,
         }
 
         public virtual void Start(AI ai)

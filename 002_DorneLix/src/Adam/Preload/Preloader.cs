@@ -59,7 +59,7 @@ namespace DorneLix.Adam.Preload
             // string. Effect types not listed add only their own vfx.
             seTypeScanners = new Dictionary<string, Action<table.SkillEffectRecord, EffectBase.ICustomData>>
             {
-                {typeof(Explode).Name,                  ScanSEExplode},
+                {typeof(SkillEffect.Explode).Name,      ScanSEExplode},
                 {typeof(DispatchOnEvent).Name,          ScanSEDispatchOnEvent},
                 {typeof(Accumulate).Name,               ScanAccumulate},
                 {typeof(DispatchOnSelection).Name,      ScanDispatchOnSelection},
@@ -187,7 +187,7 @@ namespace DorneLix.Adam.Preload
                     PreloadLeaderSkill(cfg.config.leaderSkill);
                     PreloadAsstSkill(cfg.config.asstSkill);
 
-                    DorneLix.Data.HeroCommonAnimations.AnalyzePrefabClass(cfg.prefab, false);
+                    DorneLix.Adam.HeroCommonAnimations.AnalyzePrefabClass(cfg.prefab, false);
                 }
                 catch (Exception e)
                 {
@@ -383,7 +383,7 @@ namespace DorneLix.Adam.Preload
                     // loop. Any entries after a gap are never scanned.
                     for(;;)
                     {
-                        int key = TableMetaInfo.HeroCvMeta.map_key(cvId, id);
+                        int key = TableMetaInfo.HeroCvMeta.get_map_key(cvId, id);
                         var rec = TableManager.Instance.hero_cv_.GetRecord(key);
                         if (rec == null)
                         {
@@ -713,7 +713,7 @@ namespace DorneLix.Adam.Preload
 
         private void ScanSEExplode(table.SkillEffectRecord record, EffectBase.ICustomData customData)
         {
-            int rw = ((Explode.Data)customData).id;
+            int rw = ((SkillEffect.Explode.Data)customData).id;
             try
             {
                 ScanRangedWeapon(rw);
@@ -787,7 +787,7 @@ namespace DorneLix.Adam.Preload
         #region scan skills
         private void ScanSkill(int id, int level = 1)
         {
-            int key = DorneLix.TableMetaInfo.BattleSkillGrowthMeta.map_key(id, level);
+            int key = DorneLix.TableMetaInfo.BattleSkillGrowthMeta.get_map_key(id, level);
             var record = TableManager.Instance.battle_skill_growth_.GetRecord(key);
             if (record == null)
             {
@@ -804,7 +804,7 @@ namespace DorneLix.Adam.Preload
             {
                 // The level 1 battle_skill record must exist whatever level is being scanned. Its
                 // type also decides below whether higher levels are followed.
-                var skill = TableManager.Instance.battle_skill_.GetRecord(TableMetaInfo.BattleSkillMeta.map_key(record.id, 1));
+                var skill = TableManager.Instance.battle_skill_.GetRecord(TableMetaInfo.BattleSkillMeta.get_map_key(record.id, 1));
                 if (skill == null)
                 {
                     throw new ScanException("battle_skill[{0}.1] doesn't exist, original requested level was {1}", record.id, 1);
@@ -837,9 +837,9 @@ namespace DorneLix.Adam.Preload
                 Skill.Type type = EnumCvt<Skill.Type>.Get(skill.type, false);
                 // For Normal and ChargeAttack skills every following growth level is scanned too,
                 // until the first missing level. A gap in levels ends the chain there.
-                if (type == Skill.Type.Normal || type == Skill.Type.ChargeAttack)
+                if (type == Skill.Type.Combo || type == Skill.Type.ChargeAttack)
                 {
-                    int key = TableMetaInfo.BattleSkillGrowthMeta.map_key(record.id, record.level + 1);
+                    int key = TableMetaInfo.BattleSkillGrowthMeta.get_map_key(record.id, record.level + 1);
                     var newrecord = TableManager.Instance.battle_skill_growth_.GetRecord(key);
                     if (newrecord != null)
                     {
@@ -860,7 +860,7 @@ namespace DorneLix.Adam.Preload
 
         private void ScanPassiveSkill(int id, int level = 1)
         {
-            int key = TableMetaInfo.BattlePassiveSkillMeta.map_key(id, level);
+            int key = TableMetaInfo.BattlePassiveSkillMeta.get_map_key(id, level);
             var record = TableManager.Instance.battle_passive_skill_.GetRecord(key);
             if (record == null)
             {
@@ -1321,7 +1321,7 @@ namespace DorneLix.Adam.Preload
                     this.ScanPassiveSkill(skills[i], 1);
                 }
 
-                DorneLix.Data.HeroCommonAnimations.AnalyzePrefabClass(arec.prefab, true);
+                DorneLix.Adam.HeroCommonAnimations.AnalyzePrefabClass(arec.prefab, true);
             }
             catch (Exception e)
             {
@@ -1389,7 +1389,7 @@ namespace DorneLix.Adam.Preload
         {
             for (int i = 0; i < skills.Count; i++)
             {
-                int key = TableMetaInfo.BattleSkillGrowthMeta.map_key(skills[i], 1);
+                int key = TableMetaInfo.BattleSkillGrowthMeta.get_map_key(skills[i], 1);
                 var record = TableManager.Instance.battle_skill_growth_.GetRecord(key);
                 if (record == null)
                 {
@@ -1517,7 +1517,7 @@ namespace DorneLix.Adam.Preload
 
             // The same model_id field is looked up in motion_anim for Animation and in vfx_res for
             // Vfx. The asset type for the pool is then taken from the prefab path.
-            if (staticType == Static.Type.Animation)
+            if (staticType == Static.Type.Character)
             {
                 var animRecord = TableManager.Instance.motion_anim_.GetRecord(modelId);
                 if(animRecord == null)
@@ -1673,9 +1673,9 @@ namespace DorneLix.Adam.Preload
                 }
 
                 context = "topmark";
-                for(int i=0; i< TopMark.prefabs.Length; ++i)
+                for(int i=0; i< DorneLix.UI.TopMark.prefabs.Length; ++i)
                 {
-                    UifxResPrefab(TopMark.prefabs[i]);
+                    UifxResPrefab(DorneLix.UI.TopMark.prefabs[i]);
                 }
 
                 context = "uieffect";

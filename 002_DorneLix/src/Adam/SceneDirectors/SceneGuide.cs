@@ -244,7 +244,7 @@ namespace DorneLix.Adam.SceneDirectors {
 		protected void Roll(Character character, Vector3 dir) {
 			var rollMotion = character.motion.GetMotionNode(MotionType.Swipe);
 			var parameter = Parameter.Alloc();
-			parameter.Add((int)MotionNode.Parameter.SwipeDir, dir);
+			parameter.Add(ParameterName.inputDirection, dir);
 			character.motion.DirectTransit(rollMotion.index, 1.0f, false, parameter);
 		}
 

@@ -79,7 +79,7 @@ namespace DorneLix.Adam.SceneDirectors
                 player.callPartner.enabled = false;
             }
 
-            if (mType == Transport.Type.StepAside)
+            if (mType == Transport.Type.FadeToPoint)
             {
                 yield return StartCoroutine(FadeTo());
             }

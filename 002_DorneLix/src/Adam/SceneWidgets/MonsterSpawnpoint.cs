@@ -303,7 +303,7 @@ namespace DorneLix.Adam.SceneWidgets
 
             Character.Configuration cfg = new Character.Configuration();
             cfg.tableId = monsterId;
-            cfg.sliderType = record.is_boss == 0 ? Character.SliderType.Normal : Character.SliderType.Boss;
+            cfg.sliderType = record.is_boss == 0 ? (int)UI.StatusBarPanel.SliderType.NormalMonster : (int)UI.StatusBarPanel.SliderType.Boss;
             // calc attrs
             int[] attrs = new int[AOAttr.AttrCount];
             float hp = reference.hp * mAttrFactor.hp;

@@ -342,7 +342,7 @@ namespace DorneLix.Adam.SceneWidgets {
 							// spawn index when the spawn events reach them.
 							if (multiplayer) { SyncFull (mSync.Build ()); }
 							mNeedSync = false;
-							msp.Spawn (Rig.Call.Immediate);
+							msp.Spawn (0);
 						}
 					}
 

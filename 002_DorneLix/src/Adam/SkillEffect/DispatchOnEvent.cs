@@ -20,7 +20,7 @@ namespace DorneLix.Adam.SkillEffect
                 public List<int> eids = new List<int>();
             }
 
-            public List<Group> groups = new List<Group>();
+            public List<Group> grp = new List<Group>();
             /// <summary>The trigger text, as TriggerParser reads it.</summary>
             public string trigger;
 
@@ -37,7 +37,7 @@ namespace DorneLix.Adam.SkillEffect
 
         public Data data { get { return (Data)customData; } }
 
-        public List<Data.Group> effectGroups { get { return data.groups; } }
+        public List<Data.Group> effectGroups { get { return data.grp; } }
 
         public TriggerParser trigger { get { return data.parsedTrigger; } }
     }

@@ -12,7 +12,7 @@ namespace DorneLix.Adam.SkillEffect
         [EffectSerializer.Serializable]
         public class Data : ICustomData
         {
-            public int rw;
+            public int id;
             public List<int> eids = new List<int>();
             public void PostDeserialize() { }
         }
@@ -22,7 +22,7 @@ namespace DorneLix.Adam.SkillEffect
         public Data data { get { return (Data)customData; } }
 
         /// <summary>The ranged weapon record created at the acceptor's position.</summary>
-        public int explosionId { get { return data.rw; } }
+        public int explosionId { get { return data.id; } }
 
         public IList<int> skillEffects { get { return data.eids; } }
     }

@@ -19,11 +19,11 @@ namespace DorneLix.Adam.SkillEffect
         }
 
         /// <summary>
-        /// A Data whose type is never set holds 0, which is Direct.
+        /// A Data whose type is never set holds 0, which is Orient.
         /// </summary>
         public enum Type
         {
-            Direct = 0,
+            Orient = 0,
             AlongZAxis = 1,
         }
 
