@@ -6,34 +6,59 @@ namespace DorneLix.Adam.SceneWidgets
 {
 	/// <summary>
 	/// The camps' scores from conflict zone captures (OnCZCaptured carries the zone's sequence,
-	/// the points and the capturing camp). Each capture fires OnScoreChange (camp, score); the first
-	/// camp to reach targetScore fires OnCZTargetScoreReached (camp), once.
+	/// the points and the capturing camp); there is a score for each camp of the battle's players.
+	/// Each capture fires OnScoreChange (camp, score); the first camp to reach targetScore fires
+	/// OnCZTargetScoreReached (camp), once.
 	/// </summary>
 	[AddComponentMenu("Scene Widgets/SW ConflictZoneScore")]
 	public class ConflictZoneScore : Widget
 	{
+		public class FactionScore
+		{
+			public int camp;
+			public int score;
+		}
+
 		public int targetScore;
 
-		private Dictionary<int, int> mScores = new Dictionary<int, int>();
+		private List<FactionScore> mFactionScores = new List<FactionScore>();
 		private bool mReached;
 
 		private static Rig.Event[] s_emitEvents = new Rig.Event[] { Rig.Event.OnScoreChange, Rig.Event.OnCZTargetScoreReached };
 
 		public override Rig.Event[] emitEvents { get { return s_emitEvents; } }
 
-		public int Score(int camp)
+		public List<FactionScore> factionScores
 		{
-			int score;
-			return mScores.TryGetValue(camp, out score) ? score : 0;
+			get { return mFactionScores; }
+		}
+
+		public override void Initialize()
+		{
+			base.Initialize();
+			var players = battlefield.player.battlePlayers;
+			for (int i = 0; i < players.Count; ++i)
+				Faction(players[i].camp);
+		}
+
+		FactionScore Faction(int camp)
+		{
+			var faction = mFactionScores.Find(f => f.camp == camp);
+			if (null == faction)
+			{
+				faction = new FactionScore { camp = camp };
+				mFactionScores.Add(faction);
+			}
+			return faction;
 		}
 
 		[Widget.EventMethod]
 		public void AddScore(Rig sourceRig, Rig.Event e, params object[] p)
 		{
-			int points = (int)p[1];
 			int camp = (int)p[2];
-			int score = Score(camp) + points;
-			mScores[camp] = score;
+			var faction = Faction(camp);
+			faction.score += (int)p[1];
+			int score = faction.score;
 			rig.Fire(Rig.Event.OnScoreChange, camp, score);
 			if (!mReached && targetScore > 0 && score >= targetScore)
 			{
