@@ -6,17 +6,22 @@ namespace DorneLix.Adam.SceneWidgets
 {
 	/// <summary>
 	/// The camps' scores from conflict zone captures (OnCZCaptured carries the zone's sequence,
-	/// the points and the capturing camp); there is a score for each camp of the battle's players.
+	/// the points and the capturing camp, who then holds the zone); there is a score for each camp
+	/// of the battle's players.
 	/// Each capture fires OnScoreChange (camp, score); the first camp to reach targetScore fires
 	/// OnCZTargetScoreReached (camp), once.
 	/// </summary>
 	[AddComponentMenu("Scene Widgets/SW ConflictZoneScore")]
 	public class ConflictZoneScore : Widget
 	{
+		/// <summary>
+		/// A camp's score and the zones (by sequence) it holds now.
+		/// </summary>
 		public class FactionScore
 		{
 			public int camp;
 			public int score;
+			public List<int> czSeqs = new List<int>();
 		}
 
 		public int targetScore;
@@ -55,8 +60,12 @@ namespace DorneLix.Adam.SceneWidgets
 		[Widget.EventMethod]
 		public void AddScore(Rig sourceRig, Rig.Event e, params object[] p)
 		{
+			int czSeq = (int)p[0];
 			int camp = (int)p[2];
 			var faction = Faction(camp);
+			for (int i = 0; i < mFactionScores.Count; ++i)
+				mFactionScores[i].czSeqs.Remove(czSeq);
+			faction.czSeqs.Add(czSeq);
 			faction.score += (int)p[1];
 			int score = faction.score;
 			rig.Fire(Rig.Event.OnScoreChange, camp, score);
