@@ -10,7 +10,7 @@ namespace DorneLix
     /// </summary>
     public static class ColorExt
     {
-        public static Color FromHex(string hex)
+        public static Color FromHex(this string hex)
         {
             hex = hex.TrimStart('#');
             byte r = byte.Parse(hex.Substring(0, 2), NumberStyles.HexNumber);

@@ -631,7 +631,7 @@ namespace DorneLix.UI
             if (stage != null)
             {
                 ExploreCacheParam exploreParam = ExploreManager.Instance.BattleCache;
-                ExploreManager.Instance.Send_MSG_CS_ExploreChallenge(exploreParam.section_index, (int)exploreParam.map_type, exploreParam.stage_index);
+                ExploreManager.Instance.Send_MSG_CS_ExploreChallenge(exploreParam.section_index, (int)exploreParam.map_type, exploreParam.stage_index, 0);
             }
             /// 剧情伊始的战斗、无限试验的战斗，直接返回主场景
             else

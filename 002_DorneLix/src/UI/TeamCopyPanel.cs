@@ -257,7 +257,7 @@ namespace DorneLix.UI
                     slot = script_team_scroll_view.NewElement<SlotTeamSelect>(i.ToString());
                     slot.EnterBtnClick = OnEnterTeamClick;
                 }
-                slot.BindData((int)i);
+                slot.BindData(TeamManager.Instance.TeamList[(int)i]);
             }
             script_team_scroll_view.Reposition();
         }
