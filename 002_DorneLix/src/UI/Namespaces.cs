@@ -15,6 +15,7 @@ namespace DorneLix.BaseModule.Sound { }
 namespace DorneLix.ClientServerCommon { }
 namespace DorneLix.Collections { }
 namespace DorneLix.Config { }
+namespace DorneLix.Db.Tables2 { }
 namespace DorneLix.Const { }
 namespace DorneLix.CustomEffects { }
 namespace DorneLix.Error { }

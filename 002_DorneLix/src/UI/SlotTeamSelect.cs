@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using DorneLix.Table;
 using table;
-using proto = Proto.Common;
 using DorneLix.GameData;
 
 namespace DorneLix.UI

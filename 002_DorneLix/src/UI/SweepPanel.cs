@@ -75,7 +75,7 @@ namespace DorneLix.UI
                 slotOk.gameObject.SetActive(false);
                 ExploreManager.Instance.Send_MSG_CS_ExploreChallenge(
                     explore_stage_.SectionIndex, 
-                    (MapType)explore_stage_.MapType, 
+                    explore_stage_.MapType, 
                     explore_stage_.StageIndex, 
                     1);
             }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using DorneLix.UI;
 using DorneLix.Table;
+using DorneLix.Util;
 using table;
 
 

@@ -918,7 +918,7 @@ namespace DorneLix.UI
 			bool result = false;
 			foreach (KeyValuePair<Type, PanelCacheInfo> current in this.m_panelCache)
 			{
-				if (null != current.Value.Panel && current.Value.Panel.Show && current.Value.module == DorneLix.Module.Guild)
+				if (null != current.Value.Panel && current.Value.Panel.Show && current.Value.module == Module.Guild)
 				{
 					current.Value.Panel.Show = false;
 					result = true;

@@ -1,0 +1,10 @@
+namespace DorneLix.UI
+{
+    /// <summary>
+    /// What a red packet is given for.
+    /// </summary>
+    public enum eRedPackageType
+    {
+        vip = 0,
+    }
+}
