@@ -85,13 +85,13 @@ namespace DorneLix
                 if (!soul.IsActive)
                 {
                     name_.text = UICommon.GetHeroSoulName(DorneLix.Table.StringTable.getValue(hero.name));
-                    UICommon.SetHeroNameAddColor(name_, hero);
+                    UICommon.SetHeroNameAddColor(name_, hero, soul.RawInfo.talent_level);
                     soul_num.text = soul.SoulCnt.ToString() + "/" + hero.summon_soul_num;
                 }
                 else
                 {
                     name_.text = UICommon.GetHeroSoulName(soul.Name);
-                    UICommon.SetHeroNameAddColor(name_, hero);
+                    UICommon.SetHeroNameAddColor(name_, hero, soul.RawInfo.talent_level);
                     soul_num.text = soul.SoulCnt.ToString();
                 }
 

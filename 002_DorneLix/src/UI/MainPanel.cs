@@ -903,7 +903,7 @@ internal sealed class MainPanel : Panel {
 		bool _red = (UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.Equipment) ||
 			(UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.Constellation) && UserManager.Instance.DynamicInfo.vip_level >= _equip_cast_vip_limit )||
 			UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.Junhui))
-            || ItemManager.Instance.IsRedPointOnExchangeEquipPage();	
+            || ItemManager.Instance.IsRedPointOnExchangeEquipPage(-1, -1);	
 		if(dic_buildings_reds.ContainsKey(msObjects.blacksmith.gameObject)) {
 			SetBuildRed(dic_buildings_reds[msObjects.blacksmith.gameObject], _red? 0 : -1);
 		}

@@ -148,7 +148,7 @@ namespace DorneLix.UI
                 list.Add(num);
             }
 
-            containerScrollView.SetDataList<object>(list);
+            containerScrollView.SetDataList(list);
         }
 
         public void InfiniteElementNewCallbackEquip(ContainerElementTypeBase element)

@@ -5,8 +5,8 @@ namespace DorneLix
     public static class ParticleSystemExtensions
     {
         /// <summary>
-        /// Seconds the effect under this transform plays: the longest start delay, duration and
-        /// particle lifetime among its particle systems (inactive ones too); 0 with none.
+        /// Seconds the effect under this transform plays: the longest duration among its particle
+        /// systems (inactive ones too); 0 with none.
         /// </summary>
         public static float ParticleSystemLength(this Transform transform)
         {
@@ -15,7 +15,7 @@ namespace DorneLix
             for (int i = 0; i < systems.Length; i++)
             {
                 ParticleSystem ps = systems[i];
-                length = Mathf.Max(length, ps.startDelay + ps.duration + ps.startLifetime);
+                length = Mathf.Max(length, ps.duration);
             }
             return length;
         }

@@ -394,7 +394,7 @@ namespace DorneLix.UI
                 UIManager.Instance.GetPanel<MainPanel>().RefreshPrestigeRedDot();
             }
 
-            GuideManager.Instance.GuideResumeCheck(GetType().Name);
+            GuideManager.Instance.GuideResumeCheck(GetType().Name, new List<int>());
 			
 			InitActiveState(false);
 		}

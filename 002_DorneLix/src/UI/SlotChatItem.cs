@@ -37,9 +37,9 @@ namespace DorneLix.UI
 			if(null != talks)
 			{
 				string t_talk_text = talks.label_text;
-				label_title.text = Locale.Text.chat_types[talks.chat_type];
-				sprite_title_bg.spriteName = Atlas.Sprite.chat_title_bgs[talks.chat_type];
-				label_title.effectColor = ColorConst.chat_type_title_effect_colors[talks.chat_type];
+				label_title.text = Locale.Text.chat_types[(int)talks.chat_type];
+				sprite_title_bg.spriteName = Atlas.Sprite.chat_title_bgs[(int)talks.chat_type];
+				label_title.effectColor = ColorConst.chat_type_title_effect_colors[(int)talks.chat_type];
 				label_text.text = t_talk_text;
                 // Re-anchors the background after the text is set so it follows the new label
                 // size.

@@ -198,7 +198,7 @@ namespace DorneLix.UI
                     }
                     else
                     {
-                        UIManager.Instance.StartCoroutine(ExploreManager.Instance.BackToMap(true));
+                        UIManager.Instance.StartCoroutine(ExploreManager.Instance.BackToMap(new object[] { true }));
                     }
                 }
             }

@@ -73,7 +73,7 @@ namespace DorneLix.UI
 				UIManager.Instance.PopupWindow(null, string.Format(
 	                    Table.StringTable.getValue("D_TEAM_INVITE"),
 	                    invite_user_name,
-	                    acitivtyName), btn_arr, closeBtn : false);
+	                    acitivtyName), btn_arr, display_close : false);
 			}
 			else
 			{
@@ -82,7 +82,7 @@ namespace DorneLix.UI
 	                    Locale.Text.team_matching_invite, 
 	                    invite_user_name,
 	                    diffCut + 1, 
-	                    acitivtyName), btn_arr, closeBtn : false);
+	                    acitivtyName), btn_arr, display_close : false);
 			}
 		}
 

@@ -347,12 +347,12 @@ namespace DorneLix.UI
 
             // Activities 19 and 18 use a user-defined lineup and all others a two-hero lineup.
             // ChangeLineUpPanel passes this value on.
-            this.lineUpType = ((this.localAdater.Record.id == 19uL || this.localAdater.Record.id == 18uL) ? LineUpType.LINEUP_USER_DEFINE : LineUpType.LINEUP_TWO);
+            this.lineUpType = ((this.localAdater.Record.id == 19 || this.localAdater.Record.id == 18) ? LineUpType.LINEUP_USER_DEFINE : LineUpType.LINEUP_TWO);
 
             activityItem.showTimeDetail = false;
             this.activityItem.BindData(localAdater); // 绑定活动
             // 奖励提示文字
-            this.award_tips.text = ((localAdater.Record.id == 18uL) ? StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_55") : StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_45"));
+            this.award_tips.text = ((localAdater.Record.id == 18) ? StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_55") : StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_45"));
 
             if (lineUpType == LineUpType.LINEUP_USER_DEFINE)
             {

@@ -103,7 +103,7 @@ namespace DorneLix.UI
             Show = true;
             script_list_radio_filters[0].SelectBtn(0);
             OnItemUpdate();
-            if (!GuideManager.Instance.GuideResumeCheck(this.GetType().Name))
+            if (!GuideManager.Instance.GuideResumeCheck(this.GetType().Name, new List<int>()))
             {
                 if (!UIManager.Instance.IsPanelVisible<GuidePanel>() && is_prop_open)
                 {

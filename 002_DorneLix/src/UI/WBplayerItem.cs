@@ -6,7 +6,7 @@ namespace DorneLix.UI
 	/// <summary>
 	/// Declares only fields and overrides no member of ContainerElementTypeBase.
 	/// </summary>
-	public class WBplayerItem : ContainerElementTypeBase{
+	public abstract class WBplayerItem : ContainerElementTypeBase{
 		public Transform icon;
 		public UILabel lbLevel;
 		public UILabel lbPlayerName;
