@@ -188,7 +188,7 @@ namespace DorneLix.UI
             PropItemOperType synthetic_oper_type = PropItemOperType.kComposeProp;
             List<uint> item_ids = new List<uint>();
             item_ids.Add((uint)itemId);
-            ItemManager.Send_MSG_CS_PropItemOperByID(synthetic_oper_type, item_ids, 1);
+            ItemManager.Send_MSG_CS_PropItemOperByID(synthetic_oper_type, item_ids, 1, null);
         }
 
         public void OnClickSyntheticAll(GameObject go)
@@ -197,7 +197,7 @@ namespace DorneLix.UI
             List<uint> item_ids = new List<uint>();
             item_ids.Add((uint)itemId);
             // Sends the chosen count, while syntheticOne always sends 1.
-            ItemManager.Send_MSG_CS_PropItemOperByID(synthetic_oper_type, item_ids, (uint)syntheticTimes);
+            ItemManager.Send_MSG_CS_PropItemOperByID(synthetic_oper_type, item_ids, (uint)syntheticTimes, null);
         }
 
         private void OnAddBtnClick(GameObject go)

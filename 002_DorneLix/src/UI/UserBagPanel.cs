@@ -403,7 +403,7 @@ namespace DorneLix.UI
             BatchOperConfirmData bocData = (BatchOperConfirmData)data;
             List<uint> list = new List<uint>();
             list.Add((uint)(bocData.oper_id));
-            ItemManager.Send_MSG_CS_PropItemOperByID(proto.PropItemOperType.PROP_OPER_N_USE, list, (uint)select_num);//客户端加载模块 收到返回消息再去开启模块
+            ItemManager.Send_MSG_CS_PropItemOperByID(proto.PropItemOperType.PROP_OPER_N_USE, list, (uint)select_num, null);//客户端加载模块 收到返回消息再去开启模块
         }
         //操作按钮
         public void OnItemOperButtonClick(GameObject go)
@@ -496,7 +496,7 @@ namespace DorneLix.UI
                 {
                     List<uint> list = new List<uint>();
                     list.Add(adapter.Info.grid_index);
-                    ItemManager.Send_MSG_CS_PropItemOper(proto.PropItemOperType.PROP_OPER_N_USE, list, 1);//客户端加载模块 收到返回消息再去开启模块
+                    ItemManager.Send_MSG_CS_PropItemOper(proto.PropItemOperType.PROP_OPER_N_USE, list, 1, null);//客户端加载模块 收到返回消息再去开启模块
                 }
             }
             return false;
