@@ -96,7 +96,7 @@ namespace DorneLix.Adam
                     heroIn.SetActive(true);
                     heroIn.indicator.ShowStatusBar();
                     heroIn.action.React(MotionType.SwitchIn);
-                    heroIn.effects.Add(EffectType.InvincibleBuff,1.0f);
+                    heroIn.effects.Add((int)VFX.InvincibleBuff,1.0f);
                     heroIn.events.Fire(CharacterEvents.Event.OnSwitchIn, heroIn.targetObject);
                 }
             }
@@ -397,7 +397,7 @@ namespace DorneLix.Adam
                     // format.
                     msg.revive_state = (int)mReviveState;
                     msg.battlefield_id = BattlefieldManager.Instance.battlefieldId;
-                    DorneLix.Network.NetworkManager.Instance.SendMessage(msg, sync:false);
+                    DorneLix.Network.NetworkManager.Instance.SendMessage(msg, wait_replay:false);
                 }
             }
         }
@@ -548,7 +548,7 @@ namespace DorneLix.Adam
             var agree = new MSG_CS_BattleRevive();
             agree.revive_times = reviveCount;
             agree.hero_pos_index = index;
-            DorneLix.Network.NetworkManager.Instance.SendMessage(agree, sync:true);
+            DorneLix.Network.NetworkManager.Instance.SendMessage(agree, wait_replay:true);
         }
 
         public void UpdateReviveState(int rs)
@@ -903,7 +903,7 @@ namespace DorneLix.Adam
             {
                 cfg.baseScale.Add(AOAttr.EleDef(i), shero.ele_def[i]);
             }
-            for (int i = 0; i < (int)ClassBonus.Count; ++i)
+            for (int i = 0; i < AOAttr.ClassCount; ++i)
             {
                 cfg.baseScale.Add(AOAttr.ClassBonus(i), shero.class_atk_resist[i]);
             }
@@ -1144,7 +1144,7 @@ namespace DorneLix.Adam
             {
                 var hero = mHeros[i];
                 hero.events.Subscribe(CharacterEvents.Event.OnAttackHit,
-                                     (TargetObject t, int[] p) => { GameEvent.Fire(BattleRoutines.Events.CopilotHitHero, hero, p[1]); });
+                                     (TargetObject t, int[] p) => { GameEvent.Fire(GameEvent.HeroAttackHit, hero, p[1]); });
             }
         }
         
@@ -1171,7 +1171,7 @@ namespace DorneLix.Adam
             }
             else 
             {
-                if (Relation.Is(BattlefieldManager.Instance.player.mine.camp, camp, Relation.RelationType.Hostile))
+                if (Relation.Is(BattlefieldManager.Instance.player.mine.camp, camp, Relation.Hostile))
                 {
                     hero.indicator.barColor = StatusBarPanel.BarColor.Red;
                     hero.indicator.SetMiniMapIcon(MiniMap.Icon.HostileHero);
@@ -1224,7 +1224,7 @@ namespace DorneLix.Adam
                     this.SwitchHeroTo (indexFound);
                 }
             }
-            GameEvent.Fire(BattleRoutines.Events.PlayerHeroDead, this, index);
+            GameEvent.Fire(GameEvent.HeroDead, this, index);
         }
         
         /// <summary>
@@ -1390,7 +1390,7 @@ namespace DorneLix.Adam
                 }
                 if (localPlayer)
                 {
-                    GameEvent.Fire (BattleRoutines.Events.LocalPlayerSwitched, this, index);
+                    GameEvent.Fire (GameEvent.HeroSwitch, this, index);
                 }
             }
         }

@@ -30,9 +30,9 @@ namespace DorneLix.BattleLogic
             // subscriptions.
             battle_statistical_ = new BattleStatisticalData();
 
-            GameEvent.Subscribe(EventId.kHeroDead, OnHeroDead);
-            GameEvent.Subscribe(EventId.kHeroAcceptEffect, OnHeroAcceptEffect);
-            GameEvent.Subscribe(EventId.kHeroAttackHit, OnHeroAttackHit);
+            GameEvent.Subscribe(GameEvent.HeroDead, OnHeroDead);
+            GameEvent.Subscribe(GameEvent.TargetAcceptEffect, OnHeroAcceptEffect);
+            GameEvent.Subscribe(GameEvent.HeroAttackHit, OnHeroAttackHit);
             
             // Seeds the fresh record with the carried-over best, so the report holds it even when
             // no hit this battle beats it.
@@ -77,9 +77,9 @@ namespace DorneLix.BattleLogic
         
         public void Clear()
         {
-            GameEvent.Unsubscribe(EventId.kHeroDead, OnHeroDead);
-            GameEvent.Unsubscribe(EventId.kHeroAcceptEffect, OnHeroAcceptEffect);
-            GameEvent.Unsubscribe(EventId.kHeroAttackHit, OnHeroAttackHit);
+            GameEvent.Unsubscribe(GameEvent.HeroDead, OnHeroDead);
+            GameEvent.Unsubscribe(GameEvent.TargetAcceptEffect, OnHeroAcceptEffect);
+            GameEvent.Unsubscribe(GameEvent.HeroAttackHit, OnHeroAttackHit);
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace DorneLix.BattleLogic
                         return StageEvaluteResult.kEmpty;
                     }
 
-                    uint battle_time = BattleTimeManager.Instance.battleTime;
+                    uint battle_time = (uint)BattleTimeManager.Instance.battleTime;
                     // param[0] is scaled by 60, so a param of 3 allows a battleTime of up to 180.
                     if (battle_time > stage_evalute.param[0] * 60)
                     {
@@ -193,12 +193,12 @@ namespace DorneLix.BattleLogic
         {
             // The payload is the target first, then the effect.
             TargetObject       target = (TargetObject) p[0];
-            SkillEffect.EffectBase effect_data = (SkillEffect.EffectBase) p[1]; 
+            Adam.SkillEffect.EffectBase effect_data = (Adam.SkillEffect.EffectBase) p[1]; 
 
             // A debuff is a negative effect with lingerTime > 0 on a Player-tagged target. Once
             // set, it stays true for the battle.
             if( !battle_statistical_.is_hit_debuff && target.CompareTag("Player") &&
-                effect_data.aspect == SkillEffect.EffectBase.Aspect.Negative &&
+                effect_data.aspect == Adam.SkillEffect.EffectBase.Aspect.Negative &&
                 effect_data.lingerTime > 0)
             {
                 battle_statistical_.is_hit_debuff = true;
@@ -208,7 +208,7 @@ namespace DorneLix.BattleLogic
             // so instant hits count.
             if ( battle_statistical_.is_avoid_all_trap && target.CompareTag("Player") &&
                 effect_data.ctx.CompareTag("AtkRig") &&  //技能位置不体现在effectdata    
-                effect_data.aspect == SkillEffect.EffectBase.Aspect.Negative)
+                effect_data.aspect == Adam.SkillEffect.EffectBase.Aspect.Negative)
             {
                 battle_statistical_.is_avoid_all_trap = false;
             }
@@ -249,10 +249,10 @@ namespace DorneLix.BattleLogic
                 if (UserManager.Instance.DynamicInfo.level >= 10)
                 {
                     if (rate < 100)
-                        GameEvent.Fire(EventId.FloatingText, Text.D_TopCompaire01);
+                        GameEvent.Fire(GameEvent.BattleTopDamage, Text.D_TopCompaire01);
                     else
-                        GameEvent.Fire(EventId.FloatingText, Text.D_TopCompaire02);
-                    GameEvent.Fire(EventId.FloatingText, string.Format( Text.D_TopCompaire03, rate.ToString("f1")));
+                        GameEvent.Fire(GameEvent.BattleTopDamage, Text.D_TopCompaire02);
+                    GameEvent.Fire(GameEvent.BattleTopDamage, string.Format( Text.D_TopCompaire03, rate.ToString("f1")));
                 }
             }
         }

@@ -367,7 +367,7 @@ public abstract class GameScene {
 	public abstract eSceneState type {get;}
 	public abstract bool autoFadeIn {get;}
 
-	protected void SetRenderSettings(Color ambientLight, bool fog) {
+	protected void SetRenderSettings(Color ambientLight, bool fog = false) {
 		RenderSettings.ambientLight = ambientLight;
 		RenderSettings.fog = fog;
 	}
@@ -396,7 +396,7 @@ public abstract class GameScene {
 		}
 	}
 
-	protected IEnumerator LoadStartScene(bool reload) {
+	protected IEnumerator LoadStartScene(bool reload = false) {
         using (new PerfCounter("LoadStartScene", type)) {
 			// Skips when the scene is already loaded unless reload is set. With ExtractResources
 			// on, nothing is loaded here.
@@ -412,7 +412,7 @@ public abstract class GameScene {
 	}
 }
 
-protected IEnumerator LoadLevel(bool reload) {
+protected IEnumerator LoadLevel(bool reload = false) {
 		using (new PerfCounter("LoadLevel", type)) {
 			if(!reload && Application.loadedLevelName == sceneName) {
 				yield break;
@@ -525,25 +525,25 @@ public class InterActScene : GameScene
         var R = manager.StartCoroutineEx(LoadLevel(true));
         yield return R.coroutine;
         R.CheckError();
-        Adam.GameEvent.Fire(Adam.GameEventTypes.PreLoadRes, "finish load level in InnerAct", 0.1f);
+        Adam.GameEvent.Fire(Adam.GameEvent.SetLoadingPercent, "finish load level in InnerAct", 0.1f);
 
         Interact.InterActSceneManager.Instance.CreatMinimap();
-        Adam.GameEvent.Fire(Adam.GameEventTypes.PreLoadRes, "load mini map in InnerAct", 0.3f);
+        Adam.GameEvent.Fire(Adam.GameEvent.SetLoadingPercent, "load mini map in InnerAct", 0.3f);
 
         R = manager.StartCoroutineEx(LoadSceneEnv());
         yield return R.coroutine;
         R.CheckError();
-        Adam.GameEvent.Fire(Adam.GameEventTypes.PreLoadRes, "finish load scene in InnerAct", 0.5f);
+        Adam.GameEvent.Fire(Adam.GameEvent.SetLoadingPercent, "finish load scene in InnerAct", 0.5f);
 
         R = manager.StartCoroutineEx(PreLoadPanels());
         yield return R.coroutine;
         R.CheckError();
-        Adam.GameEvent.Fire(Adam.GameEventTypes.PreLoadRes, "finish load level in InnerAct", 0.8f);
+        Adam.GameEvent.Fire(Adam.GameEvent.SetLoadingPercent, "finish load level in InnerAct", 0.8f);
 
         var cont = Interact.InterActSceneManager.Instance.OnLoading();
         yield return cont.coroutine;
         cont.CheckError();
-        Adam.GameEvent.Fire(Adam.GameEventTypes.PreLoadRes, "finish  interAct scene preparation", 0.8f);
+        Adam.GameEvent.Fire(Adam.GameEvent.SetLoadingPercent, "finish  interAct scene preparation", 0.8f);
     }
 
     public override void OnDestroy()

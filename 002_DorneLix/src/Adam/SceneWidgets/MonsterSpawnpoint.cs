@@ -303,7 +303,7 @@ namespace DorneLix.Adam.SceneWidgets
 
             Character.Configuration cfg = new Character.Configuration();
             cfg.tableId = monsterId;
-            cfg.sliderType = record.is_boss == 0 ? Character.SliderType.Normal : Character.SliderType.Boss;
+            cfg.sliderType = record.is_boss == 0 ? (int)UI.StatusBarPanel.SliderType.NormalMonster : (int)UI.StatusBarPanel.SliderType.Boss;
             // calc attrs
             int[] attrs = new int[AOAttr.AttrCount];
             float hp = reference.hp * mAttrFactor.hp;
@@ -484,7 +484,7 @@ namespace DorneLix.Adam.SceneWidgets
 
             // All monsters of this spawner share mMonsters as their AI group.
             character.ai.SetAIGroup(mMonsters);
-            character.layer = (int)Layer.AbilityObjs;
+            character.layer = Layers.Monster;
 
             //add event bubble
             if (record.event_bubble >= 0)
@@ -749,7 +749,7 @@ namespace DorneLix.Adam.SceneWidgets
 
         protected override IExtensible SerializeData()
         {
-            var wd = new DorneLix.telrelor.WidgetMonsterSpawnpoint();
+            var wd = new telrelor.WidgetMonsterSpawnpoint();
             wd.group_id = groupId;
             wd.play_sound = playSound;
             wd.play_effect = playEffect;
@@ -762,8 +762,8 @@ namespace DorneLix.Adam.SceneWidgets
             }
             for (int i = 0; i < points.Count; ++i)
             {
-                var p = new DorneLix.telrelor.WidgetMonsterSpawnpoint.Point();
-                p.position = new DorneLix.telrelor.V3() {
+                var p = new telrelor.WidgetMonsterSpawnpoint.Point();
+                p.position = new telrelor.V3() {
                     x = points[i].position.x,
                     y = points[i].position.y,
                     z = points[i].position.z,
@@ -776,7 +776,7 @@ namespace DorneLix.Adam.SceneWidgets
         }
         protected override void DeserializeData(IExtensible d)
         {
-            var wd = (DorneLix.telrelor.WidgetMonsterSpawnpoint)d;
+            var wd = (telrelor.WidgetMonsterSpawnpoint)d;
             groupId = wd.group_id;
             playSound = wd.play_sound;
             playEffect = wd.play_effect;

@@ -342,7 +342,7 @@ namespace DorneLix.Adam.SceneWidgets {
 							// spawn index when the spawn events reach them.
 							if (multiplayer) { SyncFull (mSync.Build ()); }
 							mNeedSync = false;
-							msp.Spawn (Rig.Call.Immediate);
+							msp.Spawn (0);
 						}
 					}
 
@@ -387,7 +387,7 @@ namespace DorneLix.Adam.SceneWidgets {
 					mConflictZone.SetKillInfo(killer, ref killObject.killerCamp, ref killObject.killerName, ref killObject.killerQuality, ref killObject.killerIcon);
 					mConflictZone.SetKillInfo(target_, ref killObject.targetCamp, ref killObject.targetName, ref killObject.targetQuality, ref killObject.targetIcon);
 
-					GameEvent.Fire(GameEvent.ConflictZonePlayerKillTarget, killObject, isDirectEvent);
+					GameEvent.Fire(GameEvent.PvpKill, killObject, isDirectEvent);
 				}
 			}
 		}
@@ -425,9 +425,9 @@ namespace DorneLix.Adam.SceneWidgets {
 				character.events.Subscribe(CharacterEvents.Event.OnKill, delegate(TargetObject t, int [] tp) { this.OnMonsterKill(character, t, player); });
 				if (null != character.ai.rig) {
 					character.ai.rig.AI.WorkingMemory.SetItem<BattlePlayer> (
-						GameAI.AIConst.PLAYER, player);
+						"__player", player);
 				}
-				GameEvent.Fire(GameEvent.MonsterSpawnedForPlayer, player, character);
+				GameEvent.Fire(GameEvent.SummonMonster, player, character);
 			}
 		}
 		[EventMethodAttribute()]

@@ -3,6 +3,7 @@ namespace DorneLix.Adam.SceneWidgets
     using DorneLix.Adam.SceneDirectors;
     using ProtoBuf;
     using telrelor;
+    using Formation = DorneLix.Adam.Formation;
     using System;
     using System.Collections.Generic;
     using UnityEngine;
@@ -214,7 +215,7 @@ namespace DorneLix.Adam.SceneWidgets
                 BattlePlayer player2 = battlePlayers[i];
                 if (player2 != triggeredPlayer)
                 {
-                    bool flag = Relation.Is(player2.camp, triggeredPlayer.camp, Relation.Type.Friend);
+                    bool flag = Relation.Is(player2.camp, triggeredPlayer.camp, Relation.Friendly);
                     if (flag && ((this.type == Type.FadeToPoint) || (!player2.connected && this.aiFollow)))
                     {
                         list.Add(player2.hero);
