@@ -95,7 +95,7 @@ namespace DorneLix.UI
             var guildPage = GetComponentInParent<MyGuildPanel>();
             if ( guildPage != null )
             {
-                if ( guildPage.AuthToDo( GuildAuthType.MODFIY_DECLARATION , true ) )
+                if ( guildPage.AuthToDo( table.GuildAuthType.MODFIY_DECLARATION , true ) )
                 {
                     // The panel loads asynchronously and opens in declaration mode once it is
                     // available.
