@@ -4,13 +4,6 @@ using DorneLix.Network;
 
 namespace DorneLix.UI
 {
-    /// <summary> Where a red package to give comes from. </summary>
-    public enum eRedPackageType
-    {
-        achievement,
-        vip,
-    }
-
     /// <summary>
     /// Gives away a red package: the package's name, a toggle per channel it can go to (the
     /// toggle's index is the red_packet_type sent), and the give button, which claims the reward
@@ -23,7 +16,7 @@ namespace DorneLix.UI
         public UIToggle[] type_toggles;
         public GameObject btn_give;
 
-        private eRedPackageType type_;
+        private bool is_vip_;
         private int package_id_;
         private int module_id_;
         private int point_num_;
@@ -37,7 +30,7 @@ namespace DorneLix.UI
         /// <summary> The package of an achievement module's tier point_num. </summary>
         public void Open(int package_id, int module_id, int point_num)
         {
-            type_ = eRedPackageType.achievement;
+            is_vip_ = false;
             module_id_ = module_id;
             point_num_ = point_num;
             ShowPackage(package_id);
@@ -46,7 +39,7 @@ namespace DorneLix.UI
         /// <summary> The package of a VIP level. </summary>
         public void Open(int package_id, int vip_level, eRedPackageType type)
         {
-            type_ = type;
+            is_vip_ = type == eRedPackageType.vip;
             vip_level_ = vip_level;
             ShowPackage(package_id);
         }
@@ -78,7 +71,7 @@ namespace DorneLix.UI
         void OnGiveClick(GameObject go)
         {
             int red_packet_type = SelectedType();
-            if (type_ == eRedPackageType.vip)
+            if (is_vip_)
             {
                 proto.MSG_CS_GetVipRedPacket message = new proto.MSG_CS_GetVipRedPacket();
                 message.vip_level = vip_level_;

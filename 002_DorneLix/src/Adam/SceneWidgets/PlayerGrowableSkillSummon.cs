@@ -342,7 +342,7 @@ namespace DorneLix.Adam.SceneWidgets {
 							// spawn index when the spawn events reach them.
 							if (multiplayer) { SyncFull (mSync.Build ()); }
 							mNeedSync = false;
-							msp.Spawn (Rig.Call.Immediate);
+							msp.Spawn (0);
 						}
 					}
 
@@ -425,7 +425,7 @@ namespace DorneLix.Adam.SceneWidgets {
 				character.events.Subscribe(CharacterEvents.Event.OnKill, delegate(TargetObject t, int [] tp) { this.OnMonsterKill(character, t, player); });
 				if (null != character.ai.rig) {
 					character.ai.rig.AI.WorkingMemory.SetItem<BattlePlayer> (
-						GameAI.AIConst.PLAYER, player);
+						"__player", player);
 				}
 				GameEvent.Fire(GameEvent.SummonMonster, player, character);
 			}
