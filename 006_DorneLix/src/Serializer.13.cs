@@ -290,6 +290,12 @@ private static void Write(proto.EquipItemInfo obj, ProtoWriter writer)
         ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
         ProtoWriter.WriteInt32(value, writer);
     }
+    if (obj.refine_valueSpecified)
+    {
+        int value = obj.refine_value;
+        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteInt32(value, writer);
+    }
 
     {
         // A null holy_extra writes nothing, and the reader then keeps whatever value the target
@@ -361,6 +367,11 @@ private static proto.EquipItemInfo Read(proto.EquipItemInfo obj, ProtoReader rea
                 if(obj == null) ProtoReader.NoteObject(obj = new proto.EquipItemInfo(), reader);
                 obj.star = reader.ReadInt32();
                 obj.starSpecified = true;
+                break;
+            case 9:
+                if(obj == null) ProtoReader.NoteObject(obj = new proto.EquipItemInfo(), reader);
+                obj.refine_value = reader.ReadInt32();
+                obj.refine_valueSpecified = true;
                 break;
             case 20:
                 if(obj == null) ProtoReader.NoteObject(obj = new proto.EquipItemInfo(), reader);
@@ -573,6 +584,15 @@ private static proto.EquipItemOperType Read(proto.EquipItemOperType value, Proto
             break;
         case 8:
             newValue = proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_8;
+            break;
+        case 9:
+            newValue = proto.EquipItemOperType.EIOT_Melt;
+            break;
+        case 10:
+            newValue = proto.EquipItemOperType.EIOT_FEED;
+            break;
+        case 11:
+            newValue = proto.EquipItemOperType.EIOT_SKILL_UP;
             break;
         default:
             reader.ThrowEnumException(typeof(proto.EquipItemOperType), readValue);
