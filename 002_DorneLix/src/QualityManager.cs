@@ -75,31 +75,5 @@ namespace DorneLix
             this.quality = quality;
             GlobalVars.Instance.EnableBattleParticles = quality != GameQuality.Low;
         }
-
-        /// <summary>
-        /// What the battle scenes show at a quality: scene particles from Medium up, the low
-        /// quality scene models at Low.
-        /// </summary>
-        public class QualitySetup
-        {
-            public bool enableBattleSceneParticle;
-            public bool enableBattleSceneLowQualityModel;
-        }
-
-        /// <summary>
-        /// A device short of memory destroys scene parts it hides instead of keeping them.
-        /// </summary>
-        public bool lowMemoryMachine;
-
-        public bool cameraShakeInBattle = true;
-
-        public QualitySetup GetQualitySetup()
-        {
-            return new QualitySetup
-            {
-                enableBattleSceneParticle = quality != GameQuality.Low,
-                enableBattleSceneLowQualityModel = quality == GameQuality.Low,
-            };
-        }
     }
 }

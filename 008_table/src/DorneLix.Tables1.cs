@@ -88,7 +88,15 @@ namespace table
     /// one slot larger than ones sized by HERO_CLASS_NUM, so don't swap the two.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name = @"CLASS_NUM", Value = 7)]
-    CLASS_NUM = 7
+    CLASS_NUM = 7,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name = @"HeroClassType_Land", Value = 8)]
+    HeroClassType_Land = 8,
+    [global::ProtoBuf.ProtoEnum(Name = @"Hero", Value = 9)]
+    Hero = 9,
+    none = PRO_INVALID,
+    HeroClass_Mage = PRO_MAGE,
+    HeroClass_RangedAttack = PRO_HUNTER
   }
   
   /// <summary>
@@ -160,7 +168,13 @@ namespace table
     HERO_ATTR_TARGET_OCCUPATION = 1,
             
     [global::ProtoBuf.ProtoEnum(Name = @"HERO_ATTR_TARGET_ELEMENT", Value = 2)]
-    HERO_ATTR_TARGET_ELEMENT = 2
+    HERO_ATTR_TARGET_ELEMENT = 2,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    ALL_HERO = HERO_ATTR_TARGET_ALL,
+    OCCUPATION_HERO = HERO_ATTR_TARGET_OCCUPATION,
+    ELEMENT_HERO = HERO_ATTR_TARGET_ELEMENT,
+    Occupation = HERO_ATTR_TARGET_OCCUPATION,
+    Element = HERO_ATTR_TARGET_ELEMENT
   }
   
   /// <summary>
@@ -291,7 +305,10 @@ namespace table
     /// goes in before it, and the count goes up by one.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name = @"HERO_RACE_NUM", Value = 5)]
-    HERO_RACE_NUM = 5
+    HERO_RACE_NUM = 5,
+    // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+    [global::ProtoBuf.ProtoEnum(Name = @"RaceUNKNOW", Value = 6)]
+    RaceUNKNOW = 6
   }
   
   [global::ProtoBuf.ProtoContract(Name = @"EquipItemType")]
@@ -342,7 +359,30 @@ namespace table
     WEP = EQUIPITEMTYPE_WEAPON,
     EQUIP_TYPE_WEAPON = EQUIPITEMTYPE_WEAPON,
     EquipWeapon = EQUIPITEMTYPE_WEAPON,
-    Count = EQUIPITEMTYPE_MAX
+    Count = EQUIPITEMTYPE_MAX,
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP", Value = 7)]
+    EQUIP = 7,
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_ARMOR", Value = 8)]
+    EQUIP_TYPE_ARMOR = 8,
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_CAP", Value = 9)]
+    EQUIP_TYPE_CAP = 9,
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_BOOT", Value = 10)]
+    EQUIP_TYPE_BOOT = 10,
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_HORSE", Value = 11)]
+    EQUIP_TYPE_HORSE = 11,
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_MEDAL", Value = 12)]
+    EQUIP_TYPE_MEDAL = 12,
+    [global::ProtoBuf.ProtoEnum(Name = @"EquipFist", Value = 13)]
+    EquipFist = 13,
+    [global::ProtoBuf.ProtoEnum(Name = @"EquipHelmet", Value = 14)]
+    EquipHelmet = 14,
+    [global::ProtoBuf.ProtoEnum(Name = @"EquipArmour", Value = 15)]
+    EquipArmour = 15,
+    [global::ProtoBuf.ProtoEnum(Name = @"EquipShoe", Value = 16)]
+    EquipShoe = 16,
+    [global::ProtoBuf.ProtoEnum(Name = @"EquipDanyao", Value = 17)]
+    EquipDanyao = 17,
+    HOLY = EQUIPITEMTYPE_MANTLE
   }
   
   /// <summary>
@@ -372,7 +412,9 @@ namespace table
     GTT_MEMBER = GUILD_TITLE_NONE,
     GTT_OFFICER = GUILD_TITLE_ELITE,
     GTT_VICE_CHAIRMAN = GUILD_TITLE_ELDER,
-    GTT_CHAIRMAN = GUILD_TITLE_PRESIDENT
+    GTT_CHAIRMAN = GUILD_TITLE_PRESIDENT,
+    [global::ProtoBuf.ProtoEnum(Name = @"NULL", Value = 4)]
+    NULL = 4
   }
   
   /// <summary>
@@ -745,7 +787,248 @@ namespace table
     functionID_arena = FUNC_ARENA,
     FUN_HERO_TALENT = FUNC_HERO_TALENT,
     FUN_HERO_WEAR = FUNC_HERO_WAKE,
-    FUNCTION_ID_DESERT_ISLAND = FUNC_ACTIVITY_DESERTISLAND
+    FUNCTION_ID_DESERT_ISLAND = FUNC_ACTIVITY_DESERTISLAND,
+    [global::ProtoBuf.ProtoEnum(Name = @"Login_Activity", Value = 94)]
+    Login_Activity = 94,
+    [global::ProtoBuf.ProtoEnum(Name = @"RECHARGE_RETURN", Value = 95)]
+    RECHARGE_RETURN = 95,
+    [global::ProtoBuf.ProtoEnum(Name = @"NewMission", Value = 96)]
+    NewMission = 96,
+    [global::ProtoBuf.ProtoEnum(Name = @"TIER", Value = 97)]
+    TIER = 97,
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_HERO_STAR", Value = 98)]
+    FUNC_HERO_STAR = 98,
+    [global::ProtoBuf.ProtoEnum(Name = @"HISTORY_DUP", Value = 99)]
+    HISTORY_DUP = 99,
+    [global::ProtoBuf.ProtoEnum(Name = @"CANG_BAO_TU", Value = 100)]
+    CANG_BAO_TU = 100,
+    [global::ProtoBuf.ProtoEnum(Name = @"ANEW_CANG_BAO_TU", Value = 101)]
+    ANEW_CANG_BAO_TU = 101,
+    [global::ProtoBuf.ProtoEnum(Name = @"CANGBAOTU_LASTPATH", Value = 102)]
+    CANGBAOTU_LASTPATH = 102,
+    [global::ProtoBuf.ProtoEnum(Name = @"MY_GUILD", Value = 103)]
+    MY_GUILD = 103,
+    [global::ProtoBuf.ProtoEnum(Name = @"GUILD_AREAN", Value = 104)]
+    GUILD_AREAN = 104,
+    [global::ProtoBuf.ProtoEnum(Name = @"LEVEL_FUND", Value = 105)]
+    LEVEL_FUND = 105,
+    [global::ProtoBuf.ProtoEnum(Name = @"BEAD_ZHULING", Value = 106)]
+    BEAD_ZHULING = 106,
+    [global::ProtoBuf.ProtoEnum(Name = @"CHANGE_NAME", Value = 107)]
+    CHANGE_NAME = 107,
+    [global::ProtoBuf.ProtoEnum(Name = @"ACTIVITY_CALLTHREEHERO", Value = 108)]
+    ACTIVITY_CALLTHREEHERO = 108,
+    [global::ProtoBuf.ProtoEnum(Name = @"ACTIVITY_PVPONE", Value = 109)]
+    ACTIVITY_PVPONE = 109,
+    [global::ProtoBuf.ProtoEnum(Name = @"TRANSPORT", Value = 110)]
+    TRANSPORT = 110,
+    [global::ProtoBuf.ProtoEnum(Name = @"ACTIVITY_ROB", Value = 111)]
+    ACTIVITY_ROB = 111,
+    [global::ProtoBuf.ProtoEnum(Name = @"SELL_ITEM", Value = 112)]
+    SELL_ITEM = 112,
+    [global::ProtoBuf.ProtoEnum(Name = @"ACTIVITY_FRIEND", Value = 113)]
+    ACTIVITY_FRIEND = 113,
+    [global::ProtoBuf.ProtoEnum(Name = @"ACTIVITY3V3", Value = 114)]
+    ACTIVITY3V3 = 114,
+    [global::ProtoBuf.ProtoEnum(Name = @"PRECIOUS_BOX_OPEN", Value = 115)]
+    PRECIOUS_BOX_OPEN = 115,
+    [global::ProtoBuf.ProtoEnum(Name = @"TREASUREBAY", Value = 116)]
+    TREASUREBAY = 116,
+    [global::ProtoBuf.ProtoEnum(Name = @"TASK_ACTIVITY", Value = 117)]
+    TASK_ACTIVITY = 117,
+    [global::ProtoBuf.ProtoEnum(Name = @"CHAOHUASHIJI_PVP", Value = 118)]
+    CHAOHUASHIJI_PVP = 118,
+    [global::ProtoBuf.ProtoEnum(Name = @"SIDE_TASK", Value = 119)]
+    SIDE_TASK = 119,
+    [global::ProtoBuf.ProtoEnum(Name = @"CAMPAIGN_RUNNING", Value = 120)]
+    CAMPAIGN_RUNNING = 120,
+    [global::ProtoBuf.ProtoEnum(Name = @"HOME_WAREHOUSE_ORE", Value = 121)]
+    HOME_WAREHOUSE_ORE = 121,
+    [global::ProtoBuf.ProtoEnum(Name = @"HOME_WAREHOUSE_CRYSTAL", Value = 122)]
+    HOME_WAREHOUSE_CRYSTAL = 122,
+    [global::ProtoBuf.ProtoEnum(Name = @"HOME_GET_USE_RESOURCE", Value = 123)]
+    HOME_GET_USE_RESOURCE = 123,
+    [global::ProtoBuf.ProtoEnum(Name = @"HOME_GET_USE_SKIN", Value = 124)]
+    HOME_GET_USE_SKIN = 124,
+    [global::ProtoBuf.ProtoEnum(Name = @"HOME_RAND_LIST", Value = 125)]
+    HOME_RAND_LIST = 125,
+    [global::ProtoBuf.ProtoEnum(Name = @"DAILY_REFUSAL", Value = 126)]
+    DAILY_REFUSAL = 126,
+    [global::ProtoBuf.ProtoEnum(Name = @"BEAD_COMPOSE", Value = 127)]
+    BEAD_COMPOSE = 127,
+    [global::ProtoBuf.ProtoEnum(Name = @"MROE_MEMORY_WORKSHOP", Value = 128)]
+    MROE_MEMORY_WORKSHOP = 128,
+    [global::ProtoBuf.ProtoEnum(Name = @"SKILL_REFINE", Value = 129)]
+    SKILL_REFINE = 129,
+    [global::ProtoBuf.ProtoEnum(Name = @"NEWUI_USERBAG", Value = 130)]
+    NEWUI_USERBAG = 130,
+    [global::ProtoBuf.ProtoEnum(Name = @"NEWUI_MAINHERO", Value = 131)]
+    NEWUI_MAINHERO = 131,
+    [global::ProtoBuf.ProtoEnum(Name = @"NEWUI_SENDHERO", Value = 132)]
+    NEWUI_SENDHERO = 132,
+    [global::ProtoBuf.ProtoEnum(Name = @"NORMALMAP_TEAM", Value = 133)]
+    NORMALMAP_TEAM = 133,
+    [global::ProtoBuf.ProtoEnum(Name = @"SHENYU_TEAM", Value = 134)]
+    SHENYU_TEAM = 134,
+    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TEAM", Value = 135)]
+    EQUIP_TEAM = 135,
+    [global::ProtoBuf.ProtoEnum(Name = @"EXPLORE_TEAM", Value = 136)]
+    EXPLORE_TEAM = 136,
+    [global::ProtoBuf.ProtoEnum(Name = @"KILLING_TEAM", Value = 137)]
+    KILLING_TEAM = 137,
+    [global::ProtoBuf.ProtoEnum(Name = @"DUEL_TEAM", Value = 138)]
+    DUEL_TEAM = 138,
+    [global::ProtoBuf.ProtoEnum(Name = @"EXPEDITION_TEAM", Value = 139)]
+    EXPEDITION_TEAM = 139,
+    [global::ProtoBuf.ProtoEnum(Name = @"HISTORY_DUPITEM", Value = 140)]
+    HISTORY_DUPITEM = 140,
+    [global::ProtoBuf.ProtoEnum(Name = @"TEAM_DUNGEON", Value = 141)]
+    TEAM_DUNGEON = 141,
+    [global::ProtoBuf.ProtoEnum(Name = @"CHAOHUASHIJI", Value = 142)]
+    CHAOHUASHIJI = 142,
+    [global::ProtoBuf.ProtoEnum(Name = @"SOUL_EXTRACT", Value = 143)]
+    SOUL_EXTRACT = 143,
+    [global::ProtoBuf.ProtoEnum(Name = @"ARTIFACT_DRAW", Value = 144)]
+    ARTIFACT_DRAW = 144,
+    [global::ProtoBuf.ProtoEnum(Name = @"DUEL", Value = 145)]
+    DUEL = 145,
+    [global::ProtoBuf.ProtoEnum(Name = @"PRESTIGE_MAP", Value = 146)]
+    PRESTIGE_MAP = 146,
+    [global::ProtoBuf.ProtoEnum(Name = @"PRESTIGE_MAP_1", Value = 147)]
+    PRESTIGE_MAP_1 = 147,
+    [global::ProtoBuf.ProtoEnum(Name = @"CALLHERO", Value = 148)]
+    CALLHERO = 148,
+    [global::ProtoBuf.ProtoEnum(Name = @"TREASURE_MELT", Value = 149)]
+    TREASURE_MELT = 149,
+    [global::ProtoBuf.ProtoEnum(Name = @"SELL_BUTTON", Value = 150)]
+    SELL_BUTTON = 150,
+    [global::ProtoBuf.ProtoEnum(Name = @"Equip_Artifact", Value = 151)]
+    Equip_Artifact = 151,
+    [global::ProtoBuf.ProtoEnum(Name = @"EquipMelt", Value = 152)]
+    EquipMelt = 152,
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNCTION_SYS_HOLY_COMPOUND", Value = 153)]
+    FUNCTION_SYS_HOLY_COMPOUND = 153,
+    [global::ProtoBuf.ProtoEnum(Name = @"worship", Value = 154)]
+    worship = 154,
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNCTION_ID_ACTIVITY", Value = 155)]
+    FUNCTION_ID_ACTIVITY = 155,
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNCTION_ID_APPRENTICE_TASK", Value = 156)]
+    FUNCTION_ID_APPRENTICE_TASK = 156,
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNCTION_ID_DASABOTE", Value = 157)]
+    FUNCTION_ID_DASABOTE = 157,
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNCTION_ID_ENCOUNTER", Value = 158)]
+    FUNCTION_ID_ENCOUNTER = 158,
+    [global::ProtoBuf.ProtoEnum(Name = @"FUN_HERO_REBIRTH", Value = 159)]
+    FUN_HERO_REBIRTH = 159,
+    [global::ProtoBuf.ProtoEnum(Name = @"TWO_STAGE_ROCKET", Value = 160)]
+    TWO_STAGE_ROCKET = 160,
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_STATUS", Value = 161)]
+    HERO_STATUS = 161,
+    [global::ProtoBuf.ProtoEnum(Name = @"SKILL", Value = 162)]
+    SKILL = 162,
+    [global::ProtoBuf.ProtoEnum(Name = @"GOBLIN_MERCHANT", Value = 163)]
+    GOBLIN_MERCHANT = 163,
+    [global::ProtoBuf.ProtoEnum(Name = @"Royal", Value = 164)]
+    Royal = 164,
+    [global::ProtoBuf.ProtoEnum(Name = @"FT_ROYAL_STORE", Value = 165)]
+    FT_ROYAL_STORE = 165,
+    [global::ProtoBuf.ProtoEnum(Name = @"Adventure", Value = 166)]
+    Adventure = 166,
+    [global::ProtoBuf.ProtoEnum(Name = @"CrazyArena", Value = 167)]
+    CrazyArena = 167,
+    [global::ProtoBuf.ProtoEnum(Name = @"Blacksmith", Value = 168)]
+    Blacksmith = 168,
+    [global::ProtoBuf.ProtoEnum(Name = @"BlackMarket", Value = 169)]
+    BlackMarket = 169,
+    [global::ProtoBuf.ProtoEnum(Name = @"Service", Value = 170)]
+    Service = 170,
+    [global::ProtoBuf.ProtoEnum(Name = @"Board", Value = 171)]
+    Board = 171,
+    [global::ProtoBuf.ProtoEnum(Name = @"PackageAct", Value = 172)]
+    PackageAct = 172,
+    [global::ProtoBuf.ProtoEnum(Name = @"Explore", Value = 173)]
+    Explore = 173,
+    [global::ProtoBuf.ProtoEnum(Name = @"BarrelPopularity", Value = 174)]
+    BarrelPopularity = 174,
+    [global::ProtoBuf.ProtoEnum(Name = @"BarrelKingdom", Value = 175)]
+    BarrelKingdom = 175,
+    [global::ProtoBuf.ProtoEnum(Name = @"BarrelRank", Value = 176)]
+    BarrelRank = 176,
+    [global::ProtoBuf.ProtoEnum(Name = @"Equipment", Value = 177)]
+    Equipment = 177,
+    [global::ProtoBuf.ProtoEnum(Name = @"Constellation", Value = 178)]
+    Constellation = 178,
+    [global::ProtoBuf.ProtoEnum(Name = @"Junhui", Value = 179)]
+    Junhui = 179,
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNC_PAOMADENG", Value = 180)]
+    FUNC_PAOMADENG = 180,
+    [global::ProtoBuf.ProtoEnum(Name = @"SOID_BOSS", Value = 181)]
+    SOID_BOSS = 181,
+    [global::ProtoBuf.ProtoEnum(Name = @"ArtifactCompound", Value = 182)]
+    ArtifactCompound = 182,
+    [global::ProtoBuf.ProtoEnum(Name = @"ArtifactCast", Value = 183)]
+    ArtifactCast = 183,
+    [global::ProtoBuf.ProtoEnum(Name = @"SHILIUZHONG017", Value = 184)]
+    SHILIUZHONG017 = 184,
+    [global::ProtoBuf.ProtoEnum(Name = @"friend_family", Value = 185)]
+    friend_family = 185,
+    [global::ProtoBuf.ProtoEnum(Name = @"FunctionIDSilk", Value = 186)]
+    FunctionIDSilk = 186,
+    [global::ProtoBuf.ProtoEnum(Name = @"FunctionIDGeneral", Value = 187)]
+    FunctionIDGeneral = 187,
+    [global::ProtoBuf.ProtoEnum(Name = @"HERO_UPGRADE", Value = 188)]
+    HERO_UPGRADE = 188,
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNCTION_FULL_OPEN_SPEED", Value = 189)]
+    FUNCTION_FULL_OPEN_SPEED = 189,
+    [global::ProtoBuf.ProtoEnum(Name = @"FUNCTION_VIP_LIBAO", Value = 190)]
+    FUNCTION_VIP_LIBAO = 190,
+    Goblin = GOBLIN_MERCHANT,
+    Activity = FUNCTION_ID_ACTIVITY,
+    Transport = TRANSPORT,
+    Black = Blacksmith,
+    TRAINNING_MANNAL = FUNC_TRAINNING_MANNAL,
+    FUNC_EQUIP_AWAKEN = FUNC_EQUIP_WAKE,
+    RECRUIT_HERO = FUNC_DRAW_HERO,
+    GUILD = FUNC_GONGHUI_BASE,
+    ARENA_JJC = FUNC_ARENA,
+    LEVEL_GIFT = FUNC_GIFT_LEVELUP,
+    ACTIVITY_OPENSRV = FUNC_GIFT_KAIFU,
+    EQUIP_DECOMPOSE = FUNC_EQUIP_DECOMPOSE,
+    MATERIAL_SYNTHESIS = FUNC_PROP_COMPOSE,
+    HOME_ENTER = FUNC_HOME,
+    FRIEND_ASKPOWER = FUNC_REQUEST_POWER,
+    NEWUI_ITEMBAG = FUNC_BAG_BUTTON,
+    NEWUI_HEROBAG = FUNC_HERO_BUTTON,
+    PVE_SINGLE = FUNC_ACTIVIY_SOLO,
+    PVE_ONLINE = FUNC_ACTIVIY_GROUP,
+    RANKING = FUNC_RANK,
+    TALENT_TREE = FUNC_HERO_TALENT,
+    EQUIP_CHANGING = FUNC_EQUIP_CHANGE,
+    HERO_SKILL = FUNC_SKILL_LEVELUP,
+    AP_HOME = FUNC_HOME,
+    Pit = FUNC_PIT,
+    BAG = FUNC_BAG_BUTTON,
+    HERO_RECRUIT = FUNC_DRAW_HERO,
+    Ranking = FUNC_RANK,
+    Draw = FUNC_DRAW_HERO,
+    Arena = FUNC_ARENA,
+    Guild = FUNC_GONGHUI_BASE,
+    Pvp = FUNC_PVP,
+    FID_PVP = FUNC_PVP,
+    Island = FUNC_ACTIVITY_DESERTISLAND,
+    Task = FUNC_DIALYMISSION,
+    ARENA = FUNC_ARENA,
+    Prestige_War = FUNC_PRESTIGE_FORCE_WAR,
+    FUNCTION_ID_IAP = FUNC_CHARGE,
+    Band = FUNC_WORLD_BOSS,
+    FunctionIDIntensify = FUNC_EQUIP_SOLID,
+    FunctionIDRefine = FUNC_EQUIP_REFINE,
+    FunctionIDTalent = FUNC_HERO_TALENT,
+    FunctionIDLineUpNormall = FUNC_LINEUP_BUTTON,
+    FunctionIDHeroWake = FUNC_HERO_WAKE,
+    FunctionIDSkill = FUNC_SKILL_LEVELUP,
+    FunctionIDVIPAddNum = FUNC_VIP,
+    FunctionIDSignIn = FUNC_SIGN
   }
   
 }

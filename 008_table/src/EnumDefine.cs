@@ -191,7 +191,65 @@ namespace table
         IF_AWARD_TYPE_ARENA_GOLD = AWARD_TYPE_PVP_COIN,
         AT_FRIEND_VALUE = AWARD_TYPE_FRIENDVALUE,
         AT_HOME_RESOURCE = AWARD_TYPE_HOME_RESOURCE,
-        AWARD_TYPE_HOME_COIN = AWARD_TYPE_HOME_RESOURCE
+        AWARD_TYPE_HOME_COIN = AWARD_TYPE_HOME_RESOURCE,
+        [global::ProtoBuf.ProtoEnum(Name = @"used_for_store_item", Value = 25)]
+        used_for_store_item = 25,
+        [global::ProtoBuf.ProtoEnum(Name = @"PropNew", Value = 26)]
+        PropNew = 26,
+        [global::ProtoBuf.ProtoEnum(Name = @"AT_PIT_COIN", Value = 27)]
+        AT_PIT_COIN = 27,
+        AWARD_TYPE_NEW_KINGDOM_COIN = AWARD_TYPE_DESERTISLAND_COIN,
+        AWARD_TYPE_HOME_STEEL = AWARD_TYPE_HOME_RESOURCE,
+        HNUT_HOME_RES = AWARD_TYPE_HOME_RESOURCE,
+        HNUT_GOLD = AWARD_TYPE_GOLD,
+        HNUT_DIAMOND = AWARD_TYPE_DIAMOND,
+        HNUT_FIREND = AWARD_TYPE_FRIENDVALUE,
+        AT_None = AWARD_TYPE_INVALID,
+        kAwardHero = AWARD_TYPE_HERO,
+        kProperty = AWARD_TYPE_PROP_ITEM,
+        kEquip = AWARD_TYPE_EQUIP_ITEM,
+        kHeroSoul = AWARD_TYPE_SOUL,
+        INVALID = AWARD_TYPE_INVALID,
+        E_DIAMOND = AWARD_TYPE_DIAMOND,
+        E_EQUIP = AWARD_TYPE_EQUIP_ITEM,
+        E_PROP = AWARD_TYPE_PROP_ITEM,
+        E_HERO_SOUL = AWARD_TYPE_SOUL,
+        AWARD_TYPE_HOME_RESOURCE_DEFINE = AWARD_TYPE_HOME_RESOURCE,
+        AWARD_TYPE_ARENA_COIN = AWARD_TYPE_PVP_COIN,
+        AWARD_TYPE_FRIENDLINESS = AWARD_TYPE_FRIENDVALUE,
+        AWARD_TYPE_DEBRIS = AWARD_TYPE_SOUL,
+        prop_item = AWARD_TYPE_PROP_ITEM,
+        AWARD_TYPE_PROP = AWARD_TYPE_PROP_ITEM,
+        AWARD_EQUIP = AWARD_TYPE_EQUIP_ITEM,
+        AT_HERO_DEBRIS = AWARD_TYPE_SOUL,
+        kItem = AWARD_TYPE_PROP_ITEM,
+        AT_IMPACT_SOUL = AWARD_TYPE_SOUL,
+        AT_BASE = AWARD_TYPE_PROP_ITEM,
+        AT_GEM = AWARD_TYPE_DIAMOND,
+        AT_GOLD = AWARD_TYPE_GOLD,
+        AT_INVALID = AWARD_TYPE_INVALID,
+        AT_PROP = AWARD_TYPE_PROP_ITEM,
+        AwardTypeMoney = AWARD_TYPE_DIAMOND,
+        AwardTypeGold = AWARD_TYPE_ENERGY,
+        AwardTypeMergeShards = AWARD_TYPE_GOLD,
+        AwardTypeSpecialCurrency = AWARD_TYPE_WORLD_PRESTIGE,
+        AwardTypeCompetitiveCoin = AWARD_TYPE_FORCE_PRESTIGE,
+        AwardTypePaymentCurrency = AWARD_TYPE_GUILD_COIN,
+        AwardTypeCriticalHit = AWARD_TYPE_PVE_COIN,
+        AwardTypeRefineStone = AWARD_TYPE_DESERTISLAND_COIN,
+        AwardTypeCourage = AWARD_TYPE_PVP_COIN,
+        AwardTypeEmpty = AWARD_TYPE_EXP,
+        AwardTypeExp = AWARD_TYPE_HERO_EXP,
+        AwardTypePrestige = AWARD_TYPE_FRIENDVALUE,
+        AwardTypeFoce = AWARD_TYPE_SOUL_MONEY,
+        AwardTypeStrength = AWARD_TYPE_3V3_COIN,
+        AwardTypeCoin = AWARD_TYPE_HOME_RESOURCE,
+        AwardTypeEquip = AWARD_TYPE_EQUIP_ITEM,
+        AwardTypeHero = AWARD_TYPE_SOUL,
+        AwardTypeHeroChange = AWARD_TYPE_HERO,
+        AwardTypeChip = AWARD_TYPE_PROP_ITEM,
+        AwardTypeMainHeroChange = AWARD_TYPE_MAIN_SOUL,
+        AwardTypePackage = AWARD_TYPE_BOX
 	}
 
     /// <summary>
@@ -421,6 +479,31 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name = @"ACTIVITY_ID_OCCUPATION_MUSHI", Value = 47)]
         ACTIVITY_ID_OCCUPATION_MUSHI = 47,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name = @"GLOBAL_GIFT_TURNTABLE", Value = 48)]
+        GLOBAL_GIFT_TURNTABLE = 48,
+        [global::ProtoBuf.ProtoEnum(Name = @"TEAM_REVIVACTIVITY", Value = 49)]
+        TEAM_REVIVACTIVITY = 49,
+        [global::ProtoBuf.ProtoEnum(Name = @"TEAM_NORMALLACTIVITY", Value = 50)]
+        TEAM_NORMALLACTIVITY = 50,
+        [global::ProtoBuf.ProtoEnum(Name = @"OPEN_SERVICE_PACKAGE_ACTIVITY", Value = 51)]
+        OPEN_SERVICE_PACKAGE_ACTIVITY = 51,
+        [global::ProtoBuf.ProtoEnum(Name = @"BARREL_POPULARITY", Value = 52)]
+        BARREL_POPULARITY = 52,
+        [global::ProtoBuf.ProtoEnum(Name = @"BARREL_KINGDOM", Value = 53)]
+        BARREL_KINGDOM = 53,
+        AID_KINGLY_ORDER = ACTIVITY_ID_KING_ORDER,
+        AID_LEVEL_RANK = ACTIVITY_ID_LEVEL_RANK,
+        AID_COMBAT_POWER_RANK = ACTIVITY_ID_COMBAT_POWER_RANK,
+        AID_HERO_RANK = ACTIVITY_ID_HERO_RANK,
+        AID_WORLD_BOSS = ACTIVITY_ID_WORLDBOSS,
+        KING_ORDER = ACTIVITY_ID_KING_ORDER,
+        AchievementPlayer = ACTIVITY_ID_ACHIEVEMENT,
+        WORLD_BOSS_ACTIVITY = ACTIVITY_ID_WORLDBOSS,
+        ROYAL_STORE = ACTIVITY_ID_ROYAL_STORE,
+        TASK_GUILD_WAR = ACTIVITY_ID_GUILD_WAR,
+        TEAM_RUINSACTIVITY = ACTIVITY_ID_FEIXU,
+        FIRST_RECHARGE_ACTIVITY = ACTIVITY_ID_FIRST_CHARGE
     }
 
     /// <summary>
@@ -459,7 +542,19 @@ namespace table
         // The names the client (002) reads: each is set to the member it stands for
         FUNCTION = ACTIVITY_DISPLAY_TYPE_NORMAL,
         GIFT = ACTIVITY_DISPLAY_TYPE_GIFT,
-        TASK = ACTIVITY_DISPLAY_TYPE_TASK
+        TASK = ACTIVITY_DISPLAY_TYPE_TASK,
+        [global::ProtoBuf.ProtoEnum(Name = @"ActivityGetAward", Value = 8)]
+        ActivityGetAward = 8,
+        [global::ProtoBuf.ProtoEnum(Name = @"CrazyArenaTab", Value = 9)]
+        CrazyArenaTab = 9,
+        [global::ProtoBuf.ProtoEnum(Name = @"ActivityTab", Value = 10)]
+        ActivityTab = 10,
+        [global::ProtoBuf.ProtoEnum(Name = @"LevelFund", Value = 11)]
+        LevelFund = 11,
+        DrawCallTab = ACTIVITY_DISPLAY_TYPE_DRAW,
+        ActivityTaskTab = ACTIVITY_DISPLAY_TYPE_TASK,
+        RegularActivityTab = ACTIVITY_DISPLAY_TYPE_NORMAL,
+        L_DAILY_TASK = ACTIVITY_DISPLAY_TYPE_TASK
     }
 
     /// <summary>
@@ -575,6 +670,12 @@ namespace table
         
         [global::ProtoBuf.ProtoEnum(Name = @"ACTIVITY_PUSH_LIMIT_STORE", Value = 3)]
         ACTIVITY_PUSH_LIMIT_STORE = 3,
+        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+        [global::ProtoBuf.ProtoEnum(Name = @"APT_SUPER_FIRST_RECHARGE", Value = 4)]
+        APT_SUPER_FIRST_RECHARGE = 4,
+        APT_FIRST_RECHARGE = ACTIVITY_PUSH_FIRST_RECHARGE,
+        APT_NEW_MISSION = ACTIVITY_PUSH_BEGIN_TASK,
+        APT_LIMIT_GIFTBAG = ACTIVITY_PUSH_LIMIT_STORE
     }
 
     /// <summary>

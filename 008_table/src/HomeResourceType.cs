@@ -38,7 +38,14 @@ namespace table
       /// MAX is one past EARTH, the last real resource, and suits array sizes and loop bounds.
       /// </summary>
       [global::ProtoBuf.ProtoEnum(Name=@"HOME_RESOURCE_TYPE_MAX", Value=6)]
-      HOME_RESOURCE_TYPE_MAX = 6
+      HOME_RESOURCE_TYPE_MAX = 6,
+      // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+      [global::ProtoBuf.ProtoEnum(Name=@"HRT_NONE", Value=7)]
+      HRT_NONE = 7,
+      [global::ProtoBuf.ProtoEnum(Name=@"ORE", Value=8)]
+      ORE = 8,
+      [global::ProtoBuf.ProtoEnum(Name=@"CRYSTAL", Value=9)]
+      CRYSTAL = 9
     }
   
 }

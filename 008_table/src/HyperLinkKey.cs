@@ -44,7 +44,18 @@ namespace table
       HL_KEY_GUIDE = 10,
             
       [global::ProtoBuf.ProtoEnum(Name=@"HL_KEY_FRIEND_APPLY", Value=11)]
-      HL_KEY_FRIEND_APPLY = 11
+      HL_KEY_FRIEND_APPLY = 11,
+      // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+      FUCTION_LINK = HL_KEY_JUMP_FUNCTION,
+      GOOD_LINK = HL_KEY_JUMP_ITEM,
+      USER_LINK = HL_KEY_JUMP_USER_INFO,
+      TEAM_LINK = HL_KEY_JUMP_TEAM,
+      STORY_LINK = HL_KEY_JUMP_STORY,
+      GUILD_LINK = HL_KEY_GUILD,
+      TBAY_LINK = HL_KEY_TREASURE_BAY,
+      RED_PACKAGE_LINK = HL_KEY_REDPACKET,
+      PRAISE_LINK = HL_KEY_PRAISE,
+      FRIEND_APPLY_LINK = HL_KEY_FRIEND_APPLY
     }
   
 }

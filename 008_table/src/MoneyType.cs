@@ -43,7 +43,12 @@ namespace table
       /// moves up.
       /// </summary>
       [global::ProtoBuf.ProtoEnum(Name=@"MT_NUM", Value=10)]
-      MT_NUM = 10
+      MT_NUM = 10,
+      // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+      [global::ProtoBuf.ProtoEnum(Name=@"MT_HISTORY", Value=11)]
+      MT_HISTORY = 11,
+      DIAMOND = MT_DIAMOND,
+      MT_TOKEN = MT_3V3
     }
   
 }

@@ -15,7 +15,14 @@ namespace table
       REGION_JP = 1,
             
       [global::ProtoBuf.ProtoEnum(Name=@"REGION_TW", Value=2)]
-      REGION_TW = 2
+      REGION_TW = 2,
+      // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+      [global::ProtoBuf.ProtoEnum(Name=@"REGION_GLOBAL", Value=3)]
+      REGION_GLOBAL = 3,
+      [global::ProtoBuf.ProtoEnum(Name=@"VIETNAM", Value=4)]
+      VIETNAM = 4,
+      TW = REGION_TW,
+      CHINESE = REGION_CN
     }
   
 }

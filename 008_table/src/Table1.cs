@@ -70,7 +70,11 @@ namespace table
 			[global::ProtoBuf.ProtoEnum(Name = @"MALE", Value = 1)]
 		MALE = 1,
 			[global::ProtoBuf.ProtoEnum(Name = @"FEMALE", Value = 2)]
-		FEMALE = 2
+		FEMALE = 2,
+		// The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+		SEX_NONE = SEXNONE,
+		SEX_MALE = MALE,
+		SEX_FEMALE = FEMALE
 	}
 	
 	/// <summary>
@@ -136,7 +140,34 @@ namespace table
 			[global::ProtoBuf.ProtoEnum(Name = @"STAGE_EVALUTE_HERO_HP_LIMIT", Value = 10)]
 		STAGE_EVALUTE_HERO_HP_LIMIT = 10,
 			[global::ProtoBuf.ProtoEnum(Name = @"STAGE_EVALUTE_DESTORY_ALL_TRAP", Value = 11)]
-		STAGE_EVALUTE_DESTORY_ALL_TRAP = 11
+		STAGE_EVALUTE_DESTORY_ALL_TRAP = 11,
+		// The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+			[global::ProtoBuf.ProtoEnum(Name = @"STAGE_EVALUTE_MAX_COMBO", Value = 12)]
+		STAGE_EVALUTE_MAX_COMBO = 12,
+			[global::ProtoBuf.ProtoEnum(Name = @"STAGE_EVALUTE_N_COMBOS", Value = 13)]
+		STAGE_EVALUTE_N_COMBOS = 13,
+		NO_HERO_KILLED = STAGE_EVALUTE_HERO_UNDEAD,
+		KILL_ALL_MONSTERS = STAGE_EVALUTE_KILL_ALL_MONSTER,
+		TIME_LIMIT = STAGE_EVALUTE_TIME_LIMIT,
+		OPEN_ALL_TREASURE_CHEST = STAGE_EVALUTE_OPEN_ALL_TREASUREBOX,
+		HERO_NUM_LIMIT = STAGE_EVALUTE_HERO_NUM_LIMIT,
+		NO_NEGATIVE_CONDITION = STAGE_EVALUTE_NOT_HIT_DEBUFF,
+		AVOID_ALL_TRAPS = STAGE_EVALUTE_AVOID_ALL_TRAP,
+		HERO_CLASS_CONSTRAINT = STAGE_EVALUTE_HERO_OCCUPATION_LIMIT,
+		FINISH_STAGE = STAGE_EVALUTE_FINISH,
+		TEAMKILL_COUNT = STAGE_EVALUTE_TEAM_KILL_COUNT,
+		HERO_HP_CONSTRAINT = STAGE_EVALUTE_HERO_HP_LIMIT,
+		DESTROY_ALL_ATTACKABLE_RIG = STAGE_EVALUTE_DESTORY_ALL_TRAP,
+		kVictory = STAGE_EVALUTE_HERO_UNDEAD,
+		kHeroDeadNum = STAGE_EVALUTE_KILL_ALL_MONSTER,
+		kTime = STAGE_EVALUTE_TIME_LIMIT,
+		kOpenTreasureChest = STAGE_EVALUTE_OPEN_ALL_TREASUREBOX,
+		kHeroSurviveNum = STAGE_EVALUTE_HERO_NUM_LIMIT,
+		HitDebuff = STAGE_EVALUTE_NOT_HIT_DEBUFF,
+		kAvoidAllTrap = STAGE_EVALUTE_AVOID_ALL_TRAP,
+		kOneJobHeros = STAGE_EVALUTE_HERO_OCCUPATION_LIMIT,
+		kDestroyAllCombatTarget = STAGE_EVALUTE_DESTORY_ALL_TRAP,
+		kSimulationPrepareHP = STAGE_EVALUTE_HERO_HP_LIMIT
 	}
 	
 	/// <summary>
@@ -194,7 +225,10 @@ namespace table
 			[global::ProtoBuf.ProtoEnum(Name = @"Kill", Value = 0)]
 		Kill = 0,
 			[global::ProtoBuf.ProtoEnum(Name = @"BeKilled", Value = 1)]
-		BeKilled = 1
+		BeKilled = 1,
+		// The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+		KILL = Kill,
+		SURVIVE = BeKilled
 	}
 	
 	/// <summary>
@@ -215,7 +249,9 @@ namespace table
 			/// raised.
 			/// </summary>
 			[global::ProtoBuf.ProtoEnum(Name = @"TEAM_LOGIC_MAX", Value = 2)]
-		TEAM_LOGIC_MAX = 2
+		TEAM_LOGIC_MAX = 2,
+		// The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+		CommonPve = TEAM_LOGIC_ACTIVITY_PVE
 	}
 	
 	/// <summary>
@@ -328,7 +364,16 @@ namespace table
 		TreasureBay = VIP_ID_TREASURE_BAY_OPEN_TIMES,
 		TRANSPORT_ROB_ADD_TIME = VIP_ID_FREIGHT_TIMES,
 		PITGATESUPERCAPTAIN = VIP_ID_ACTICITY_PITXUNSHI,
-		kPitSweep = VIP_ID_ACTICITY_PITXUNSHI
+		kPitSweep = VIP_ID_ACTICITY_PITXUNSHI,
+		AdditiveBzReviveMaxNums = VIP_RELIVE_TIMES,
+		VIPIDTypeTrialReviveNum = VIP_RELIVE_TIMES,
+		TBayAddOpenTime = VIP_ID_TREASURE_BAY_OPEN_TIMES,
+		TransportCarryTimes = VIP_ID_FREIGHT_TIMES,
+		BASE_SOUL_CLONE_TIMES = VIP_RELIVE_SOLE_COPY,
+		EVERY_DAY_AWARD = VIP_ID_VIP_DAILY_AWARD_ID,
+		VIP_DAILY_AWARD_RATIO = VIP_ID_VIP_DAILY_AWARD_ID,
+		VIP_GIVE_RED_PACKAGE = VIP_ID_REDBAG,
+		VITT_BARREL = VIP_ID_BARREL_TIME_LIMIT
 	}
 	
 	/// <summary>

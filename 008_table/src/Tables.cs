@@ -256,7 +256,10 @@ namespace table
 			/// by one.
 			/// </summary>
 			[global::ProtoBuf.ProtoEnum(Name=@"MAX_CONDITION_TYPE", Value=14)]
-			MAX_CONDITION_TYPE = 14
+			MAX_CONDITION_TYPE = 14,
+			// The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
+			FINISH_STORY = CONDDITION_STORY,
+			MC_BEGINNER_RANK = CONDITION_RANK
 				
 		}
 
