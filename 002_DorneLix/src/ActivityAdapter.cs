@@ -16,6 +16,33 @@ namespace DorneLix
 	/// </summary>
 	public class ActivityAdapter : IActivityHandler
 	{
+		/// <summary>
+		/// Activity ids the colosseum pages address by name.
+		/// </summary>
+		public enum ActivityType
+		{
+			kPit = table.ActivityIDDefine.ACTIVITY_ID_COLOSSEUM,
+		}
+
+		/// <summary>
+		/// Colosseum commands: joining a gate starts its challenge.
+		/// </summary>
+		public enum MessageCode
+		{
+			kActivityJoin = proto.ActivityCommandDefine.PitPveCmd_StartChallange,
+		}
+
+		/// <summary>
+		/// Counter indexes of the sweeps used on the main and the VIP gate, and the sweep (patrol)
+		/// command.
+		/// </summary>
+		public enum PitSweepType
+		{
+			kMainSweepType = 0,
+			kVipSweepType = 1,
+			kNetMessageId = proto.ActivityCommandDefine.PitPveCmd_Patrol,
+		}
+
 		private proto.ActivityInfo _info;
 		private table.ActivityRecord _record;
 		private table.ActivityBattleConfigRecord _battle_config_record;
@@ -645,6 +672,15 @@ namespace DorneLix
     }
     public class ActivityAdapterDailyCheck : ActivityAdapterNormal
     {
+        // counters[FLAG_GOT] is the claimed bit set, counters[SIGN_TIMES] the days signed.
+        public const int FLAG_GOT = 0;
+        public const int SIGN_TIMES = 1;
+
+        public enum OperationType
+        {
+            GETAWARD = proto.ActivityCommandDefine.DailySignCmd_GetAward,
+        }
+
         public ActivityAdapterDailyCheck(uint activity_id) : base(activity_id)
         {
 

@@ -59,14 +59,14 @@ namespace DorneLix
                     redpoint_on = Info.open && Info.display && 
                         Info.state == ActivityStateFlag.Opening;
                     break;
-                case (uint)ActivityIDGlobalDefine.VIPGift:
+                case (int)ActivityIDGlobalDefine.VIPGift:
                     redpoint_on = VipManager.Instance.VipGetAwardEveryHasRed()||VipManager.Instance.VipPackagehasRed();
                     break;
-                case (uint)ActivityIDGlobalDefine.Achievement:
+                case (int)ActivityIDGlobalDefine.Achievement:
                     redpoint_on = AchievementManager.Instance.AchievementHasRewardCanGet()
                         && UserManager.Instance.IsFuncOpen(FunctionID.ACHIEVEMENT, false);
                     break;
-                case (uint)ActivityIDGlobalDefine.MonthCard:
+                case (int)ActivityIDGlobalDefine.MonthCard:
                     redpoint_on = false;
                     // With no month card bought, the dot shows only on first login and only until
                     // the card page has been looked at. With a card bought, it shows while any
@@ -123,7 +123,7 @@ namespace DorneLix
 						}
                     }
                     break;
-                case (uint)ActivityIDGlobalDefine.GoldMineNormal:
+                case (int)ActivityIDGlobalDefine.GoldMineNormal:
                     ActivityAdapter goldMine = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.GoldMineNormal] as ActivityAdapter;
                     if (null != goldMine)
                     {
@@ -153,7 +153,7 @@ namespace DorneLix
                         }
                     }
                     break;
-                case (uint)ActivityIDGlobalDefine.ChargeRmb:
+                case (int)ActivityIDGlobalDefine.ChargeRmb:
                 {
                     ActivityAdapter adapter = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.ChargeRmb];
                     if (adapter.Info.open && adapter.ActivityState() == ActivityStateFlag.Opening && adapter.Info.display)
@@ -192,7 +192,7 @@ namespace DorneLix
                     }
                 }
                     break;
-                case (uint)ActivityIDGlobalDefine.ChargeRmbTotal:
+                case (int)ActivityIDGlobalDefine.ChargeRmbTotal:
                 {
                     ActivityAdapter adapter = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.ChargeRmbTotal];
                     if (adapter.Info.open && adapter.ActivityState() == ActivityStateFlag.Opening && adapter.Info.display)
@@ -226,7 +226,7 @@ namespace DorneLix
                     }
                 }
                     break;
-                case (uint)ActivityIDGlobalDefine.PayRmb:
+                case (int)ActivityIDGlobalDefine.PayRmb:
                 {
                     ActivityAdapter adapter = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.PayRmb];
                     if (adapter.Info.open && adapter.ActivityState() == ActivityStateFlag.Opening && adapter.Info.display)
@@ -263,7 +263,7 @@ namespace DorneLix
                     }
                 }
                     break;
-                case (uint)ActivityIDGlobalDefine.PayRmbTotal:
+                case (int)ActivityIDGlobalDefine.PayRmbTotal:
                 {
                     ActivityAdapter adapter = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.PayRmbTotal];
                     if (adapter.Info.open && adapter.ActivityState() == ActivityStateFlag.Opening && adapter.Info.display)

@@ -23,7 +23,7 @@ namespace DorneLix
 
 			switch(cmd.cmd_id)
 			{
-				case (uint)ActivityCmdList.FIGHT:
+				case (int)ActivityCmdList.FIGHT:
 					if(UIManager.Instance.IsPanelVisible<ColosseumPanel>())
 					{
 						var panel		= UIManager.Instance.GetPanel<ColosseumPanel>();
@@ -54,7 +54,7 @@ namespace DorneLix
 						panel.FreshRedDot();
 					}
 					break;
-				case (uint)ActivityCmdList.RESET:
+				case (int)ActivityCmdList.RESET:
 					if(UIManager.Instance.IsPanelVisible<ColosseumPanel>())
 					{
 						var panel		= UIManager.Instance.GetPanel<ColosseumPanel>();

@@ -29,6 +29,40 @@ namespace DorneLix
             public const int kLevelRank = (int)table.ActivityIDDefine.ACTIVITY_ID_LEVEL_RANK;
         }
 
+        /// <summary>
+        /// The goods (charge) activities FirstRechargePanel reads its tiers for.
+        /// </summary>
+        public enum GOODS_ACTIVITY_ID
+        {
+            FIRST_RECHARGE = table.ActivityIDDefine.ACTIVITY_ID_FIRST_CHARGE,
+        }
+
+        public const uint eKingOrderAward = (uint)table.ActivityIDDefine.ACTIVITY_ID_KING_ORDER;
+
+        /// <summary>
+        /// Sort order of the level rank awards: claimable first, claimed last.
+        /// </summary>
+        public enum ELevelRankAwardState
+        {
+            kUnAwarded = 1,
+            kBeNotValid = 2,
+            kFinished = 3,
+            kAward = 4,
+        }
+
+        /// <summary>
+        /// The feedback (like) gift: kAddScore raises counter kReward by its value.
+        /// </summary>
+        public enum EFeedBackStatusType
+        {
+            kAddScore = proto.ActivityCommandDefine.GiftPkgGmd_IncCounter,
+        }
+
+        public enum EFeedBackCommomType
+        {
+            kReward = 1,
+        }
+
         public int ActivityCacheID { get; set; }
 
         private Dictionary<uint, ActivityAdapter> _activities;

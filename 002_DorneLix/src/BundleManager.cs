@@ -132,12 +132,12 @@ namespace DorneLix
             WWW wwwCommon = new WWW(loadPath);
             yield return wwwCommon;
             AssetBundle ab = wwwCommon.assetBundle;
-            GameEvent.Fire(EventID.LOADING_PERCENT, "load scene common data", 0.03f, 0.5f);
+            GameEvent.Fire(GameEvent.UpdateLoadingPercent, "load scene common data", 0.03f, 0.5f);
 
             loadPath = GetBundleLoadUrl(PathScenePrefab + "/" + relativePath, modelName + "_prefab.data");
             WWW www = new WWW(loadPath);
             yield return www;
-            GameEvent.Fire(EventID.LOADING_PERCENT, "load scene model", 0.03f, 0.5f);
+            GameEvent.Fire(GameEvent.UpdateLoadingPercent, "load scene model", 0.03f, 0.5f);
 
             GameObject sceneObj = null;
             // On failure sceneObj stays null, and the callback still runs with null.
@@ -150,7 +150,7 @@ namespace DorneLix
             ab.Unload(false);
             wwwCommon.Dispose();
             wwwCommon = null;
-            GameEvent.Fire(EventID.LOADING_PERCENT, "finish load secene", 0.03f, 0.5f);
+            GameEvent.Fire(GameEvent.UpdateLoadingPercent, "finish load secene", 0.03f, 0.5f);
         }
 
         public static IEnumerator LoadSceneOther(string resName, BundleManager.GetResourceObjectFinish cbOnLoadFinish, bool cache = false)

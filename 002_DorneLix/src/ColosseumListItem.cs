@@ -213,7 +213,7 @@ public class ColosseumListItem : SlotTypeBase
     {
         if (gate_level_ < 0 || gate_level_ >= ColosseumManager.Instance.LevelGateList.Count)
             return;
-        DorneLix.ActivityAdapter activity = ActivityManager.Instance.GetActivity((uint)table.ActivityType.Pit_ID);
+        DorneLix.ActivityAdapter activity = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.Pit_ID);
         if (null == activity)
             return;
 

@@ -15,6 +15,14 @@ namespace DorneLix
     class ColosseumManager
     {
         /// <summary>
+        /// The colosseum's activity, which its award claims are sent to.
+        /// </summary>
+        public enum OP
+        {
+            RECEIVE_AWARD = ActivityIDDefine.ACTIVITY_ID_COLOSSEUM,
+        }
+
+        /// <summary>
         /// Per-gate summary built in UpdateInfo. finish_door starts true and is cleared once any
         /// phase with a table record still has stages left.
         /// </summary>

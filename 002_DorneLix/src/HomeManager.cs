@@ -268,7 +268,7 @@ namespace DorneLix
             }
             // Fired after both lock maps and totem keys are updated, so listeners read the new
             // state.
-            GameEvent.Fire(EventId.SelfHomeDataRecved);//进入家园数据通知
+            GameEvent.Fire(GameEvent.UpdateHomeInfo);//进入家园数据通知
         }
 
         /// <summary>
@@ -385,7 +385,7 @@ namespace DorneLix
                 // total came in.
                 if (home_detail.popularitySpecified || home_detail.total_workersSpecified)
                 {
-                    GameEvent.Fire(EventId.UpdateHeat);//家园数据改变：HomeNotify  
+                    GameEvent.Fire(GameEvent.HomeNotify);//家园数据改变：HomeNotify  
                 }
             }
                              
@@ -406,7 +406,7 @@ namespace DorneLix
             }
             if (message.resources.Count > 0)
             {
-                GameEvent.Fire(EventId.HomeResourceNotify);//家园数据改变：资源变化  
+                GameEvent.Fire(GameEvent.UpdateHomeResourceMsg);//家园数据改变：资源变化  
             }
             List<HomeBuildingData> build_data_list = message.buildings;
             List<HomeWareHouseData> house_data_list = message.ware_houses;
@@ -592,7 +592,7 @@ namespace DorneLix
                 {
                     this.home_building_dic[message.pub_data.pos_index].Init();
                 }
-                GameEvent.Fire(EventId.HomeTavernNotify);
+                GameEvent.Fire(GameEvent.UpdateHomePubDataChange);
             }
 
             if (message.expedition_data != null) 
@@ -615,7 +615,7 @@ namespace DorneLix
                 // HomeExpedition event fires. Within this class only ClearUp resets the flag.
                 if (!expeditionQuickEnd)
                 {
-                    GameEvent.Fire(EventId.HomeExpedition);
+                    GameEvent.Fire(GameEvent.UpdateHomeExpeditionRefresh);
                 }
             }
 
@@ -684,7 +684,7 @@ namespace DorneLix
                     {
                         GameEvent.Fire(EventId.BuildingStateChange, message.buildings[i].pos_index);
                     }
-                    GameEvent.Fire(EventId.HomeBuildingNotify);
+                    GameEvent.Fire(GameEvent.UpdateHomeBuildingDataMsg);
                 }
                 else if (message.workers.Count > 0)
                 {
@@ -695,7 +695,7 @@ namespace DorneLix
                 }
                 else if (message.pub_data != null) 
                 {
-                    GameEvent.Fire(EventId.HomeTavernNotify);
+                    GameEvent.Fire(GameEvent.UpdateHomePubDataChange);
                 }
             }
         }
@@ -1336,7 +1336,7 @@ namespace DorneLix
             {
                 for (int i = 0; i < homeTotemLimitRecord.limit.Count; i++)
                 {
-                    if (homeTotemLimitRecord.limit[i].type == (int)HomeTotemLimitType.HTLT_BUILDING)
+                    if (homeTotemLimitRecord.limit[i].type == (int)HomeTotemHeroLimitType.HTLT_BUILDING)
                     {
                         sb.Append(StringTable.getValue(homeTotemLimitRecord.limit[i].desc));
                     }

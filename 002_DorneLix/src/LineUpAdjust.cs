@@ -176,7 +176,7 @@ namespace DorneLix
 
             // Recalculate before firing the event, so listeners read the updated lineup values.
             lineup_proxy_.RecalcAll();
-            GameEvent.Fire(EventID.LINEUP_CHANGED_NOT_WRITE_SERVER);
+            GameEvent.Fire(GameEvent.LineUpChanged);
             return LineUpAdjustRet.OK;
         }
         // 判断某个槽是否可以装备
@@ -400,7 +400,7 @@ namespace DorneLix
                 }
             }
             lineup_proxy_.RecalcAll();
-            GameEvent.Fire(EventID.LINEUP_CHANGED_NOT_WRITE_SERVER);
+            GameEvent.Fire(GameEvent.LineUpChanged);
             return LineUpAdjustRet.OK;
         }
         // 英雄位交换
@@ -428,7 +428,7 @@ namespace DorneLix
             hero_pos_b.Hero = tmp_hero;
             // 计算一下
             lineup_proxy_.RecalcAll();
-            GameEvent.Fire(EventID.LINEUP_CHANGED_NOT_WRITE_SERVER);
+            GameEvent.Fire(GameEvent.LineUpChanged);
             return LineUpAdjustRet.OK;
         }
 
@@ -570,7 +570,7 @@ namespace DorneLix
                 hero_pos.SetEmpty();
             }
             lineup_proxy_.RecalcAll();
-            GameEvent.Fire(EventID.LINEUP_CHANGED_NOT_WRITE_SERVER);
+            GameEvent.Fire(GameEvent.LineUpChanged);
             return LineUpAdjustRet.OK;
         }
 

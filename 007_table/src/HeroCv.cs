@@ -73,7 +73,7 @@ namespace table
     }
 
     [Serializable, ProtoContract(Name = @"HeroCvRecord")]
-    public class HeroCvRecord : IExtensible
+    public partial class HeroCvRecord : IExtensible
     {
         private int? _record_key;
         [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]

@@ -73,7 +73,7 @@ namespace table
     }
 
     [Serializable, ProtoContract(Name = @"HeroFateRecord")]
-    public class HeroFateRecord : IExtensible
+    public partial class HeroFateRecord : IExtensible
     {
         private int? _record_key;
         [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]

@@ -40,7 +40,9 @@ namespace table
       ELEMENT = HTHERO_LIMIT_ELEMENT,
       LEVEL = HTHERO_LIMIT_LEVEL,
       EVOLUTION_LEVEL = HTHERO_LIMIT_STAR,
-      TALENT = HTHERO_LIMIT_TELENT
+      TALENT = HTHERO_LIMIT_TELENT,
+      [global::ProtoBuf.ProtoEnum(Name=@"HTLT_BUILDING", Value=6)]
+      HTLT_BUILDING = 6
     }
   
 }

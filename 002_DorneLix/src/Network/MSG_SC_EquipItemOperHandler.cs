@@ -48,14 +48,14 @@ namespace DorneLix.Network
 				{
 				   if(message.type==EquipItemOperType.EIOT_SOLID)
 				   {
-				    GameEvent.Fire(EGameEvent.kCrouthulu_UpdateTaskProgress,message.success_item_indexs[0]);
+				    GameEvent.Fire(GameEvent.EquipSolidLevelUp,message.success_item_indexs[0]);
 				   }
 
 				}
 				// An empty success list skips the refine event, the detail refresh and the sound.
 				if(message.type == EquipItemOperType.EIOT_REFINE && message.success_item_indexs.Count > 0)
 				{
-					GameEvent.Fire(EGameEvent.kCrouthulu_UpdateRefineProgress,message.success_item_indexs[0]);					
+					GameEvent.Fire(GameEvent.EquipRefineLevelUp,message.success_item_indexs[0]);					
 					if(UIManager.Instance.IsPanelVisible<NewEquipDetailPanel>())
 					{						
 						UIManager.Instance.GetPanel<NewEquipDetailPanel>(null).FreshRefineLevelUp();

@@ -12,7 +12,7 @@ namespace DorneLix.Network
 			{
 				// The current challenge map is updated before the unlock event fires.
 				ExploreManager.Instance.UpdateCurrChallengeMap();
-				GameEvent.Fire(EGameEvent.kExploreUnlock,message);
+				GameEvent.Fire(GameEvent.ExploreSectionOpenLock,message);
 			}
 			return 0;
 		}

@@ -14,7 +14,7 @@ namespace DorneLix.Network
 	{
 		public static int Execute(MSG_SC_HeroTalentLevelUP message)
 		{
-			GameEvent.Fire(GameEventID.kHeroLevelUpGotoAttTab, message.hero_index);
+			GameEvent.Fire(GameEvent.HeroTalentLevelUp, message.hero_index);
 		    
 		    return Errors.RE_SUCC;
 		}

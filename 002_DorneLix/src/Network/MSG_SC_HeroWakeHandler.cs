@@ -14,7 +14,7 @@ namespace DorneLix.Network
             // dropped, not queued.
             if (GlobalVars.Instance.sceneState == eSceneState.kMain)
             {
-                GameEvent.Fire(GameEventID.kHeroWake, message.index);
+                GameEvent.Fire(GameEvent.HeroWakeLevelUp, message.index);
             }
 
             return Errors.RE_SUCC;

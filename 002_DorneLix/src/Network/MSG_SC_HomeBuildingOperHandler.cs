@@ -29,7 +29,7 @@ namespace DorneLix.Network
                         break;
 
                     case HomeBuildingOperType.HBOT_adjust_homeexpidition:
-                        GameEvent.Fire(GameEventID.kHomeShowExpedition, message.building_index);
+                        GameEvent.Fire(GameEvent.UpdateHomeExpeditionStart, message.building_index);
                         break;
 
                     case HomeBuildingOperType.HBOT_quit_homeguard:
@@ -45,7 +45,7 @@ namespace DorneLix.Network
                     case HomeBuildingOperType.HBOT_quit_homeexpidition:
                         // Same event as the adjust_homeexpidition case, but without a building
                         // index.
-                        GameEvent.Fire(GameEventID.kHomeShowExpedition);
+                        GameEvent.Fire(GameEvent.UpdateHomeExpeditionStart);
                         break;
 
                     case HomeBuildingOperType.HBOT_adjust_workplaces:
@@ -96,7 +96,7 @@ namespace DorneLix.Network
                         break;
 
                     case HomeBuildingOperType.HBOT_stop_workplaces:
-                        GameEvent.Fire(GameEventID.kHomePubStopBuild);
+                        GameEvent.Fire(GameEvent.HandleHomePubOffHero);
                         break;
 
                     case HomeBuildingOperType.HBOT_update_workplaces:
@@ -112,11 +112,11 @@ namespace DorneLix.Network
                         // must already be set when this reply arrives to pick the quick-end event.
                         if (HomeManager.Instance.expeditionQuickEnd)
                         {
-                            GameEvent.Fire(GameEventID.kHomeExpeditionQuickEnd);
+                            GameEvent.Fire(GameEvent.UpdateHomeExpeditionQuickEndSuccess);
                         }
                         else
                         {
-                            GameEvent.Fire(GameEventID.kHomeExpeditionEnd);
+                            GameEvent.Fire(GameEvent.UpdateHomeExpeditionGetAward);
                         }
                         break;
                 }

@@ -15,7 +15,7 @@ namespace DorneLix.Network
             {
                 // Only successful operations raise the attribute-change event, passing the
                 // operation type along.
-                GameEvent.Fire(GameEventID.kHomeAttrChange, message.type);
+                GameEvent.Fire(GameEvent.UpdateHomeOperMsg, message.type);
             }
 
 		    return Errors.RE_SUCC;

@@ -53,7 +53,7 @@ namespace DorneLix.Network
             }
 
             // Fires on every lineup update, whichever panels are open.
-            GameEvent.Fire(GameEventID.kHeroDetailPanelReturn);
+            GameEvent.Fire(GameEvent.LineUpInfo);
 
             // The local proxy is refreshed before the change-hero data, the same order as in the
             // lineup set reply.

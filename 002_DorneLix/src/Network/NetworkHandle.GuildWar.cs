@@ -41,7 +41,7 @@ namespace DorneLix.Network
             else if (GuildManager.Instance.IfGuildWarMemberOpen)
             { 
                 GuildManager.Instance.IfGuildWarMemberOpen = false;
-                DorneLix.Adam.GameEvent.Fire(EventID.RECV_GUILDWAR_UPDATE, message);
+                DorneLix.Adam.GameEvent.Fire(DorneLix.Adam.GameEvent.UpdateGuildWarInfo, message);
             }
             else if (GuildManager.Instance.IFGuildWarBackUp)
             {
