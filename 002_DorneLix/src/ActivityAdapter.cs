@@ -16,31 +16,27 @@ namespace DorneLix
 	/// </summary>
 	public class ActivityAdapter : IActivityHandler
 	{
-		/// <summary>
-		/// Activity ids the colosseum pages address by name.
-		/// </summary>
+		/// <summary> Activity ids the pit screens name. </summary>
 		public enum ActivityType
 		{
 			kPit = table.ActivityIDDefine.ACTIVITY_ID_COLOSSEUM,
 		}
 
-		/// <summary>
-		/// Colosseum commands: joining a gate starts its challenge.
-		/// </summary>
+		/// <summary> The command that joins (starts) an activity's challenge. </summary>
 		public enum MessageCode
 		{
 			kActivityJoin = proto.ActivityCommandDefine.PitPveCmd_StartChallange,
 		}
 
 		/// <summary>
-		/// Counter indexes of the sweeps used on the main and the VIP gate, and the sweep (patrol)
-		/// command.
+		/// The pit sweep: its command id, and the counters holding the sweeps used in main and in
+		/// VIP mode.
 		/// </summary>
 		public enum PitSweepType
 		{
-			kMainSweepType = 0,
-			kVipSweepType = 1,
 			kNetMessageId = proto.ActivityCommandDefine.PitPveCmd_Patrol,
+			kMainSweepType = 3,
+			kVipSweepType = 4,
 		}
 
 		private proto.ActivityInfo _info;

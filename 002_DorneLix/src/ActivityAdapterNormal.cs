@@ -53,20 +53,20 @@ namespace DorneLix
         {
             bool redpoint_on = false;
 
-            switch (Record.id)
+            switch ((uint)Record.id)
             {
                 case 11:
                     redpoint_on = Info.open && Info.display && 
                         Info.state == ActivityStateFlag.Opening;
                     break;
-                case (int)ActivityIDGlobalDefine.VIPGift:
+                case (uint)ActivityIDGlobalDefine.VIPGift:
                     redpoint_on = VipManager.Instance.VipGetAwardEveryHasRed()||VipManager.Instance.VipPackagehasRed();
                     break;
-                case (int)ActivityIDGlobalDefine.Achievement:
+                case (uint)ActivityIDGlobalDefine.Achievement:
                     redpoint_on = AchievementManager.Instance.AchievementHasRewardCanGet()
                         && UserManager.Instance.IsFuncOpen(FunctionID.ACHIEVEMENT, false);
                     break;
-                case (int)ActivityIDGlobalDefine.MonthCard:
+                case (uint)ActivityIDGlobalDefine.MonthCard:
                     redpoint_on = false;
                     // With no month card bought, the dot shows only on first login and only until
                     // the card page has been looked at. With a card bought, it shows while any
@@ -123,7 +123,7 @@ namespace DorneLix
 						}
                     }
                     break;
-                case (int)ActivityIDGlobalDefine.GoldMineNormal:
+                case (uint)ActivityIDGlobalDefine.GoldMineNormal:
                     ActivityAdapter goldMine = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.GoldMineNormal] as ActivityAdapter;
                     if (null != goldMine)
                     {
@@ -153,7 +153,7 @@ namespace DorneLix
                         }
                     }
                     break;
-                case (int)ActivityIDGlobalDefine.ChargeRmb:
+                case (uint)ActivityIDGlobalDefine.ChargeRmb:
                 {
                     ActivityAdapter adapter = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.ChargeRmb];
                     if (adapter.Info.open && adapter.ActivityState() == ActivityStateFlag.Opening && adapter.Info.display)
@@ -192,7 +192,7 @@ namespace DorneLix
                     }
                 }
                     break;
-                case (int)ActivityIDGlobalDefine.ChargeRmbTotal:
+                case (uint)ActivityIDGlobalDefine.ChargeRmbTotal:
                 {
                     ActivityAdapter adapter = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.ChargeRmbTotal];
                     if (adapter.Info.open && adapter.ActivityState() == ActivityStateFlag.Opening && adapter.Info.display)
@@ -226,7 +226,7 @@ namespace DorneLix
                     }
                 }
                     break;
-                case (int)ActivityIDGlobalDefine.PayRmb:
+                case (uint)ActivityIDGlobalDefine.PayRmb:
                 {
                     ActivityAdapter adapter = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.PayRmb];
                     if (adapter.Info.open && adapter.ActivityState() == ActivityStateFlag.Opening && adapter.Info.display)
@@ -263,7 +263,7 @@ namespace DorneLix
                     }
                 }
                     break;
-                case (int)ActivityIDGlobalDefine.PayRmbTotal:
+                case (uint)ActivityIDGlobalDefine.PayRmbTotal:
                 {
                     ActivityAdapter adapter = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.PayRmbTotal];
                     if (adapter.Info.open && adapter.ActivityState() == ActivityStateFlag.Opening && adapter.Info.display)

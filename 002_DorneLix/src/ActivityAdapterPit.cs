@@ -21,9 +21,9 @@ namespace DorneLix
 			if (ret != ErrorCode.SUCCESS)
 				return 0;
 
-			switch(cmd.cmd_id)
+			switch((uint)cmd.cmd_id)
 			{
-				case (int)ActivityCmdList.FIGHT:
+				case (uint)ActivityCmdList.FIGHT:
 					if(UIManager.Instance.IsPanelVisible<ColosseumPanel>())
 					{
 						var panel		= UIManager.Instance.GetPanel<ColosseumPanel>();
@@ -54,7 +54,7 @@ namespace DorneLix
 						panel.FreshRedDot();
 					}
 					break;
-				case (int)ActivityCmdList.RESET:
+				case (uint)ActivityCmdList.RESET:
 					if(UIManager.Instance.IsPanelVisible<ColosseumPanel>())
 					{
 						var panel		= UIManager.Instance.GetPanel<ColosseumPanel>();

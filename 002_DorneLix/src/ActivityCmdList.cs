@@ -1,13 +1,14 @@
 namespace DorneLix
 {
     /// <summary>
-    /// Activity command ids the adapters' replies carry: a colosseum fight or sweep (patrol), and
-    /// the PVE challenge start that refreshes the difficulty list.
+    /// The activity command ids the battle activities' replies are told apart by (proto's
+    /// ActivityCommandDefine): a challenge start (the pve refresh carries the difficulty and a
+    /// flag), and the pit sweep.
     /// </summary>
     public enum ActivityCmdList
     {
         FIGHT = proto.ActivityCommandDefine.PitPveCmd_StartChallange,
-        RESET = proto.ActivityCommandDefine.PitPveCmd_Patrol,
         REFRESH = proto.ActivityCommandDefine.SinglePveCmd_StartChallange,
+        RESET = proto.ActivityCommandDefine.PitPveCmd_Patrol,
     }
 }
