@@ -668,6 +668,15 @@ namespace DorneLix
     }
     public class ActivityAdapterDailyCheck : ActivityAdapterNormal
     {
+        // counters[FLAG_GOT] is the claimed bit set, counters[SIGN_TIMES] the days signed.
+        public const int FLAG_GOT = 0;
+        public const int SIGN_TIMES = 1;
+
+        public enum OperationType
+        {
+            GETAWARD = proto.ActivityCommandDefine.DailySignCmd_GetAward,
+        }
+
         public ActivityAdapterDailyCheck(uint activity_id) : base(activity_id)
         {
 
