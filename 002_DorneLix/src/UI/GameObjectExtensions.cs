@@ -14,5 +14,14 @@ namespace DorneLix
                 go.SetActive(active);
             }
         }
+
+        /// <summary>
+        /// The object's component of type T, added first when it has none.
+        /// </summary>
+        public static T RequireComponent<T>(this GameObject go) where T : Component
+        {
+            T component = go.GetComponent<T>();
+            return component != null ? component : go.AddComponent<T>();
+        }
     }
 }
