@@ -98,7 +98,7 @@ namespace DorneLix.UI
                 data.record_ = rank_config_list[index];
                 rank_list.Add(data);
             }
-            container_scroll_view_reward.SetDataList<object>(rank_list);
+            container_scroll_view_reward.SetDataList(rank_list);
         }
 
         void InfiniteElementNewCallbackAward(ContainerElementTypeBase element)

@@ -157,7 +157,7 @@ sealed class ActivityNormalPage_Energy : ActivityNormalCSharp
             {
                 bool state_check = false;
                 // 0 means now is inside the slot, below 0 before it, above 0 after it.
-                int state = activity.CompareNow2TimeSpan(present_times[i].sh, present_times[i].sm, 0, present_times[i].eh, present_times[i].em);
+                int state = activity.CompareNow2TimeSpan(present_times[i].sh, present_times[i].sm, 0, present_times[i].eh, present_times[i].em, 0);
                 if (state == 0)
                 {
                     in_timespan = true;

@@ -166,7 +166,7 @@ namespace DorneLix.UI {
             if (adapter.Record.use_target == 0 && adapter.Record.type != 3) {
                 List<uint> indexs = new List<uint>();
                 indexs.Add(adapter.Info.grid_index);
-                ItemManager.Send_MSG_CS_PropItemOper(proto.PropItemOperType.Pioper_Use, indexs, 1);
+                ItemManager.Send_MSG_CS_PropItemOper(proto.PropItemOperType.Pioper_Use, indexs, 1, null);
             }
 
             return false;

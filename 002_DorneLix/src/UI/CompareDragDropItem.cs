@@ -124,7 +124,7 @@ namespace DorneLix.UI
                         // only on acceptance.
                         if (compare_island_panel.OnHeroChangeDelegate(exchange_index, this_item_id))
                         {
-                            compare_island_panel.FreshData();
+                            compare_island_panel.FreshData(false);
                             exchange = true;
                         }                           
                         break;

@@ -114,7 +114,7 @@ namespace DorneLix.UI
                     }
                 }
 
-                GuideManager.Instance.SpecialGuideTriggerCheck(GetType().Name);
+                GuideManager.Instance.SpecialGuideTriggerCheck(GetType().Name, new System.Collections.Generic.List<int>());
             }
 
             obj_attach_part.SetActive(equipAdapter != null && selectedQuailty > 0);

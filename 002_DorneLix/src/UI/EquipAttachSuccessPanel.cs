@@ -43,7 +43,7 @@ namespace DorneLix.UI
             // The guide check only runs for players who are in a guild.
             if (GuildManager.Instance.IsHaveGuild())
             {
-                GuideManager.Instance.SpecialGuideTriggerCheck(GetType().Name);
+                GuideManager.Instance.SpecialGuideTriggerCheck(GetType().Name, new System.Collections.Generic.List<int>());
             }
             
           }

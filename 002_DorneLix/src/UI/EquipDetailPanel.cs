@@ -299,7 +299,7 @@ namespace DorneLix.UI
                 }
                 var listSize = suit_records.Count;
                 for (var m = 0; m < listSize;m++) {
-                    equip_attr.ShowSuitAttr(suit_records[m],m);
+                    equip_attr.ShowSuitAttr(suit_records[m],m,false);
                 }
             }
             else

@@ -80,7 +80,7 @@ namespace DorneLix.UI
             else
             {
                 btn_close.gameObject.SetActive(true);
-                GuideManager.Instance.GuideResumeCheck(GetType().Name);
+                GuideManager.Instance.GuideResumeCheck(GetType().Name, new System.Collections.Generic.List<int>());
             }
         }
 
@@ -100,7 +100,7 @@ namespace DorneLix.UI
             btn_avatar.gameObject.SetActive(true);
 
             has_played = true;
-            GuideManager.Instance.GuideResumeCheck(GetType().Name);
+            GuideManager.Instance.GuideResumeCheck(GetType().Name, new System.Collections.Generic.List<int>());
 
 
         }

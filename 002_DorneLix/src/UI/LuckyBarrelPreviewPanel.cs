@@ -51,7 +51,7 @@ namespace DorneLix.UI
         public void InfinitElementAward(ContainerElementTypeBase element)
         {
             BarrelPreviewItem it = (element as BarrelPreviewItem);
-            it.InstanciatePrefab(grid_slot_item);
+            it.InstanciatePrefab(grid_slot_item, 1f);
         }
 
         private void FreshData()
