@@ -4,5 +4,7 @@
 public enum AnnouncementType
 {
 	Game,
-	System
+	System,
+	// The name the announcement panel opens on by default
+	Activity = Game
 }

@@ -49,7 +49,7 @@ namespace DorneLix.UI
             UIEventListener listener = UIEventListener.Get(gameObject);
             // Only fills an empty slot, so handlers set elsewhere are kept. GetNeedTriggerType
             // overwrites both slots instead.
-            if (tipsHyperlink == TipsPanel.eHyperlink.click && listener.onClick == null)
+            if (tipsHyperlink == TipsPanel.eHyperlink.hyperlink && listener.onClick == null)
             {
                 listener.onClick = OnTipsClick;
             }
@@ -71,7 +71,7 @@ namespace DorneLix.UI
         // 获取当前需要将什么事件注册到回调中
         public void GetNeedTriggerType(TipsPanel.eHyperlink triggerType)
         {
-            if (triggerType == TipsPanel.eHyperlink.click)
+            if (triggerType == TipsPanel.eHyperlink.hyperlink)
             {
                 UIEventListener.Get(gameObject).onClick = OnTipsClick;
                 UIEventListener.Get(gameObject).onPress = null;

@@ -74,7 +74,7 @@ namespace DorneLix.UI{
 				bt_check_des.gameObject.SetActive(true);
 				// The pivot follows the position in rows of four: times 5 gives Left, 8 gives
 				// Right, and 6 gives Top.
-				bt_check_des.tipsPivot = award_record_.times % 4 == 1 ? TipsPanel.ePivot.Left : award_record_.times % 4 == 0 ? TipsPanel.ePivot.Right : TipsPanel.ePivot.Top;
+				bt_check_des.tipsPivot = award_record_.times % 4 == 1 ? TipsPanel.ePivot.left : award_record_.times % 4 == 0 ? TipsPanel.ePivot.right : TipsPanel.ePivot.up;
 				string strTip = string.Format(Locale.Text.check_award_tips, award_record_.times, UICommon.GetAwardName(award_record_.award_type, award_record_.award_id), 
 				                              award_record_.award_cnt);
 				if(award_record_.award_type == (int)table.AwardType.AT_COMMON_PROP)

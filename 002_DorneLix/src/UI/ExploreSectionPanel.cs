@@ -171,7 +171,7 @@ namespace DorneLix.UI
                     }
                     
                 }
-                else if(cell.MapInfo.mapState == ExploreMap.MapState.MapNotOpen)
+                else if(cell.MapInfo.mapState == ExploreMap.MapState.MapClose)
                 {
                     // The notice is filled with the previous section's index: section 5 shows 4.
                     UIManager.Instance.Notice(string.Format(StringTable.getValue("D_EXPLORE_SECTION_NOT_OPEN_TIPS"),(cell.MapInfo.SectionIndex - 1)), null);

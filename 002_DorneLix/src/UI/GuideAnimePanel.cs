@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using static HyperlinkSystem;
 using DorneLix.Adam;
 using DorneLix.Adam.Motion;
+using ChargeTimer = DorneLix.Adam.ChargeTimer;
 using DorneLix.Collections;
 using DorneLix;
 

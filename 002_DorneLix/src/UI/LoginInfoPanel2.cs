@@ -160,7 +160,7 @@ namespace DorneLix.UI
         /// </summary>
         void UpdateInfo()
         {
-            disk_data.ShareGlobal disk = disk_data.ShareGlobal.disk_share_global_;
+            disk_data.ShareGlobal disk = ShareGlobal.disk_share_global_;
             inputAccount.value = disk.account;
             inputPwd.value = string.Empty;
             for (int i = 0; i < disk.account_history_list.Count; ++i)

@@ -51,6 +51,8 @@ namespace DorneLix.UI.Battle
             MIDDLE,
             DOWN,
             NONE,
+            // The name the partner pane reads for the upper hand
+            Good = UP,
         }
 
         // 绑定状态

@@ -20,6 +20,9 @@ namespace DorneLix.UI.Battle
         {
             Up = 0,
             Down,
+            // The names the fight settings read: the map is in the upper group, the team in the lower
+            Map = Up,
+            Team = Down,
         }
 
         [System.Serializable]
