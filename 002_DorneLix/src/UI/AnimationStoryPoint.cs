@@ -23,7 +23,7 @@ namespace DorneLix.UI
         {
             StartCoroutine(ResourceManager.LoadAsset(animation_story_name, ResourceManager.AssetType.UI, delegate(string path, Object retObj)
             {
-                DorneLix.UICommon.InstantiatePrefabToHolder(retObj as GameObject, transform, 1.0f, 0, 0);
+                DorneLix.UI.UICommon.InstantiatePrefabToHolder(retObj as GameObject, transform, 1.0f, 0, 0);
             }, "Story"));
         }
     }

@@ -110,7 +110,7 @@ namespace DorneLix.UI
                 // The red point is shown as soon as one occupied slot reports PROCSUCCESS for this
                 // call.
                 if (lineUpHeroList[i].IsValid() && 
-                    lineupAdjust.HeroEquipAll(i,false,true) == BagProcess.PROCSUCCESS)
+                    lineupAdjust.HeroEquipAll(i,false,true) == LineUpAdjustRet.OK)
                 {
                     return true;
                 }
@@ -131,7 +131,7 @@ namespace DorneLix.UI
                     canOn = true;
                     // The call with a true third argument must succeed before the call with false
                     // runs for that slot.
-                    if (lineupAdjust.HeroEquipAll(i, true, true) == BagProcess.PROCSUCCESS)
+                    if (lineupAdjust.HeroEquipAll(i, true, true) == LineUpAdjustRet.OK)
                     {
                         resultSuccess = true;
                         lineupAdjust.HeroEquipAll(i, true, false);

@@ -973,7 +973,7 @@ namespace DorneLix.UI
                     continue;
                 // Fragments above purple quality are kept out of a non-holy target's automatic
                 // fill.
-                if (prop_item.Record.quality > (int)ItemQualityType.ITEM_PURPLE_QUALITY && prop_item.IsItemFrag && !_adapter.IsHoly)
+                if (prop_item.Record.quality > (int)EquipQuality.EQUIP_QUALITY_PURPLE && prop_item.IsItemFrag && !_adapter.IsHoly)
                 {
                     continue;
                 }
@@ -1018,7 +1018,7 @@ namespace DorneLix.UI
                     continue;
                 if (equip_item.Info.grid_index == _grid_id)
                     continue;
-                if (equip_item.Record.quality > (int)ItemQualityType.ITEM_PURPLE_QUALITY)
+                if (equip_item.Record.quality > (int)EquipQuality.EQUIP_QUALITY_PURPLE)
                 {
                     continue;
                 }
@@ -1066,7 +1066,7 @@ namespace DorneLix.UI
                 }
                 if (!frag_item.IsRefineFrag)
                     continue;
-                if (frag_item.Record.quality > (int)ItemQualityType.ITEM_PURPLE_QUALITY)
+                if (frag_item.Record.quality > (int)EquipQuality.EQUIP_QUALITY_PURPLE)
                 {
                     continue;
                 }

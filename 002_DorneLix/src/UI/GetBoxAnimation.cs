@@ -36,7 +36,7 @@ namespace DorneLix.UI
             bgRoot.gameObject.SetActive(true);
             reallyBoxICon.gameObject.SetActive(false);
 
-            AwardBoxFullData awardBoxFullData = DorneLix.PreciousBoxManager.Instance.awardBoxInfo.systems[(int)awardBoxSystemType];
+            proto.AwardBoxFullData awardBoxFullData = DorneLix.PreciousBoxManager.Instance.awardBoxInfo.systems[(int)awardBoxSystemType];
             if (awardBoxFullData == null)
                 yield break;
 
