@@ -66,7 +66,7 @@ public abstract partial class BaseSDKManager : MonoBehaviour
         public string andr_adid = string.Empty;
         public string sdk_user_id = string.Empty;
         public string sdk_app_user_id = string.Empty;
-        public string sdk_params = string.Empty;
+        public List<string> sdk_params = new List<string>();
         public string role_Name = string.Empty;
         public string role_Level = string.Empty;
         public string role_Diamond = string.Empty;

@@ -497,7 +497,7 @@ namespace DorneLix
                 dynamic_info_.war_info = info.war_info;
                 // The event fires on every sync that carries war info, even when the war state is
                 // unchanged.
-                GameEvent.Fire((int)CbEvent.GuildWarIfStart);
+                GameEvent.Fire(GameEvent.UpdateGuildWarInfo);
             }
 
             if (!IsHaveGuild())

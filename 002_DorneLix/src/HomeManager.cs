@@ -125,7 +125,7 @@ namespace DorneLix
             }
         }
 
-        public UInt64 RobbedTimes
+        public uint RobbedTimes
         {
             get
             {

@@ -31,7 +31,7 @@ namespace DorneLix
 
 			if(!HomeManager.Instance.isMyHome) return;
 
-			if(item.BuildState == BuildingState.EMPTY)
+			if(item.BuildState == BuildingState.NULL)
 			{
 				UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<SpaceAreaBuildingPanel>(delegate(Panel p)
 				                                                                                           {

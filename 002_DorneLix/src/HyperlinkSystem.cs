@@ -1480,9 +1480,8 @@ public class HyperlinkSystem
                 UIManager.Instance.Notice(Text.team_invite_in_battle_tips);
             }
             else {
-                // Matching starts only from the join callback. Inside a battlefield the request is
-                // not sent and a notice is shown instead.
-                TeamManager.Instance.Send_MSG_CS_TeamJoin(team_id, team_guid, team_password, true, () => { TeamManager.Instance.StartMatching(); });
+                // Inside a battlefield the request is not sent and a notice is shown instead.
+                TeamManager.Instance.Send_MSG_CS_TeamJoin(team_id, team_guid, team_password, true);
             }
         }
 
@@ -1490,7 +1489,7 @@ public class HyperlinkSystem
         {
             // The flag is reset before the invite list request is sent.
             TeamManager.Instance.ChangeOrOfflineInvited = false; //组队邀请默认状态false
-            TeamManager.Instance.Send_MSG_CS_TeamGetInviteList(real_time: real_time);
+            TeamManager.Instance.Send_MSG_CS_TeamGetInviteList(real_time: real_time, refresh: false);
         }
     }
     public class UserJump

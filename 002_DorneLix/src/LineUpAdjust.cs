@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using DorneLix.Table;
 using table;
 using DorneLix.UI;
-using DorneLix.Child;
 using DorneLix.Adam;
 
 namespace DorneLix

@@ -197,7 +197,7 @@ namespace DorneLix {
                         // Only Ok counts as a pending equipment change here. Every other result
                         // falls through to false.
                         LineUpAdjustRet ret = adjust.HeroEquipAll(lineup_pos_index, false, true, true);
-                        if (ret == LineUpAdjustRet.Ok)
+                        if (ret == LineUpAdjustRet.OK)
                         {
                             return true;
                         }

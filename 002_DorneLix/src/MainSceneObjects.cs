@@ -1,6 +1,3 @@
-using ASpeedGame.Data.MainSceneBuildingChange;
-using Game;
-using DorneLix.Data;
 using DorneLix.Locale;
 using System;
 using table;
@@ -101,7 +98,7 @@ namespace DorneLix{
             // r_int holds minute-of-day thresholds in ascending order. Before the first one it is
             // day, and each threshold passed flips the state. With no record or an empty list it
             // stays night.
-            table.GlobalRecord record = global::TableManager.Instance.global_.GetRecord("G_MAIN_SCENE_DAY_CHANGE");
+            table.GlobalRecord record = TableManager.Instance.global_.GetRecord("G_MAIN_SCENE_DAY_CHANGE");
             MainRoot.Instance.isNight = true;
             if (record != null && record.r_int.Count > 0)
             {

@@ -88,7 +88,7 @@ namespace DorneLix
             Dictionary<string, long> optionalResFiles = new Dictionary<string, long>();
             foreach (var pairInfo in m_dicManifestInfo)
             {
-                if (pairInfo.Value.type == FileInfoType.Optional)
+                if (pairInfo.Value.type == FileInfoType.optional)
                 {
                     string localPath1 = Application.persistentDataPath + "/" + pairInfo.Key;
                     if (File.Exists(localPath1))
@@ -123,7 +123,7 @@ namespace DorneLix
                     }
                     continue;
                 }
-                if (fileinfo.type == FileInfoType.Core)
+                if (fileinfo.type == FileInfoType.require)
                     continue;
 
 				string local_path = Application.persistentDataPath + "/" + filename;

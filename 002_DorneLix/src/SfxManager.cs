@@ -158,6 +158,12 @@ namespace DorneLix
 
     public class UISound : MonoBehaviour
     {
+        // sound_res ids the equipment screens play: an upgrade as the hero level-up sound, a wake
+        // as the wake success sound, a holy upgrade as the holy grade-up sound.
+        public const int EQUIP_UPGRADE = 10053;
+        public const int EQUIP_WAKEUP = 10051;
+        public const int HOLY_UPGRADE = 10044;
+
         /// <summary>
         /// A key mapped to null marks a load in progress and blocks a second load of the same
         /// prefab.

@@ -319,6 +319,8 @@ namespace DorneLix
         public enum SmallTipsType
         {
             kGuideForce,
+            kGuide,
+            kSmallTips,
             kTypeNum
         }
         /// <summary>

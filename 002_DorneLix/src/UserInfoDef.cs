@@ -9,6 +9,7 @@ namespace DorneLix
         {
             public const int EnterGame = 1;
             public const int CreateChar = 3;
+            public const int UserLevel = 4;
         }
     }
 }

@@ -19,6 +19,14 @@ namespace DorneLix
 	/// </summary>
 	class UserManager
 	{
+		/// <summary>
+		/// New-function ids of the screens, as FunctionID.
+		/// </summary>
+		public enum NewFunctionId
+		{
+			ArenaPanel = FunctionID.FUNC_ARENA,
+		}
+
 		public uint NextSeed{get;set;}
 		private static UserManager s_instance = new UserManager();
 		public bool has_looked_month_card =false;
@@ -237,7 +245,7 @@ namespace DorneLix
 							// end of this method shows it when in the main scene.
 							IsNeedShowLevelUp = true;
 						}
-						SDKManager.Instance.SendUserData((int)SdkManager.UserLevel, UserInfoCache.Get(SDKManager.Instance.levelUpList));
+						SDKManager.Instance.SendUserData((int)UserInfoDef.ServerType.UserLevel, UserInfoCache.Get(SDKManager.Instance.levelUpList));
 						 
 						com.adjust.sdk.Adjust.SetLevelUpEvent(message.level);
 						

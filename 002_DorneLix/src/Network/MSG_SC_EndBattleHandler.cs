@@ -16,9 +16,9 @@ namespace DorneLix.Network
                 // 直接忽略掉战报
                 return 0;
 
-            // With no battle running (BATTLE_NULL) the report is ignored silently. The ack is sent
+            // With no battle running (phase None) the report is ignored silently. The ack is sent
             // only when the sequence matches, and a mismatch is logged without an ack.
-            if (BattlefieldManager.Instance.battlePhase != BattleFieldPhase.BATTLE_NULL)
+            if (BattlefieldManager.Instance.battlePhase != BattlefieldManager.BattlePhase.None)
             {
                 var sequence = BattlefieldManager.Instance.sequence;
                 if (sequence == message.sequence)

@@ -62,7 +62,7 @@ namespace DorneLix.Network
                     if (panel != null)
                     { 
                         autochose = panel.changeEquipType;
-                        if (autochose == ChangeEquipType.up)
+                        if (autochose == ChangeEquipType.add)
                         {
                             panel.Show = false;
                         }

@@ -30,7 +30,7 @@ namespace DorneLix.Network
             }
             // While the battlefield is still being built, the message is cached and overwrites any
             // earlier one. No sequence update and no ack happen here.
-            if (BattlefieldManager.Instance.inBattle && BattlefieldManager.Instance.battlePhase < BattleConfig.BattlePhase.ReadyToStart)
+            if (BattlefieldManager.Instance.inBattle && BattlefieldManager.Instance.battlePhase < BattlefieldManager.BattlePhase.Battle)
             {
                 // in building battlefield            
                 BattlefieldManager.Instance.cachedStartBattleMessage = message;

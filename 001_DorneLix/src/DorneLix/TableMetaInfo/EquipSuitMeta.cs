@@ -2,6 +2,9 @@ namespace DorneLix.TableMetaInfo
 {
 	public class EquipSuitMeta
 	{
+		/// <summary>A suit's first bonus is for two pieces worn.</summary>
+		public const int EQUIP_SUIT_START_COUNT = 2;
+
 		public static int get_map_key(int id,int condition)
 		{
 			int tmp_map_key = 0;
