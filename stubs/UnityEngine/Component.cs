@@ -121,5 +121,6 @@ namespace UnityEngine
         public void CancelInvoke(string methodName) { EngineLoop.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
 
         public bool IsInvoking(string methodName) { return EngineLoop.invokes.Exists(i => i.owner == this && i.method == methodName); }
+        public bool IsInvoking() { return EngineLoop.invokes.Exists(i => i.owner == this); }
     }
 }
