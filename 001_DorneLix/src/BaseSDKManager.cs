@@ -29,6 +29,7 @@ public abstract partial class BaseSDKManager : MonoBehaviour
         ENTER_PAGE,
         INVALID_BROWSE,
         DEFINED,
+        DEFINED03,
     }
 
     /// <summary>Analytics codes SendAvidlyData groups its points under (the shop's own are 3 and 6).</summary>
