@@ -1,6 +1,6 @@
 // Stand-in for the publisher's account service that the SDK calls (account and guest login, registration,
-// verify codes, account transfer codes): there is no account service here, so sign-ins are answered at once
-// with the account as typed, and a transfer code is issued for the signed-in user but never verified.
+// verify codes, account transfer codes): there is no account service here, so every sign-in and registration is
+// answered with the device's guest account, and a transfer code is issued for the signed-in user but never verified.
 using System;
 
 public abstract partial class BaseSDKManager
@@ -13,30 +13,30 @@ public abstract partial class BaseSDKManager
         public string time;
     }
 
-    static MyJson.JsonNode_Object AccountReply(string account, string password, bool guest)
+    static MyJson.JsonNode_Object GuestReply(string account)
     {
         var reply = new MyJson.JsonNode_Object();
         reply["status"] = new MyJson.JsonNode_ValueNumber(0);
         reply["uin"] = new MyJson.JsonNode_ValueString(account);
         reply["account"] = new MyJson.JsonNode_ValueString(account);
-        reply["password"] = new MyJson.JsonNode_ValueString(password);
-        reply["guestflag"] = new MyJson.JsonNode_ValueNumber(guest ? 1 : 0);
+        reply["password"] = new MyJson.JsonNode_ValueString(string.Empty);
+        reply["guestflag"] = new MyJson.JsonNode_ValueNumber(1);
         return reply;
     }
 
     public void DorneLixLogin(Action<MyJson.JsonNode_Object> onReply, string account, string password)
     {
-        onReply(AccountReply(account, password, false));
+        DorneLixGuestLogin(onReply);
     }
 
     public void DorneLixGuestLogin(Action<MyJson.JsonNode_Object> onReply)
     {
-        onReply(AccountReply("guest_" + DeviceInfoManager.Instance.GetIMEI(), string.Empty, true));
+        onReply(GuestReply("guest_" + DeviceInfoManager.Instance.GetIMEI()));
     }
 
     public void DorneLixRegister(Action<MyJson.JsonNode_Object> onReply, string account, string password, string verifyCode)
     {
-        onReply(AccountReply(account, password, false));
+        DorneLixGuestLogin(onReply);
     }
 
     public void DorneLixVerifyCode(string account, Action<MyJson.JsonNode_Object> onReply)
