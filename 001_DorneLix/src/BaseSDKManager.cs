@@ -32,11 +32,14 @@ public abstract partial class BaseSDKManager : MonoBehaviour
         DEFINED03,
     }
 
-    /// <summary>Analytics codes SendAvidlyData groups its points under (the shop's own are 3 and 6).</summary>
+    /// <summary>Analytics codes SendAvidlyData groups its points under (the shop's own are 3 and 6; the
+    /// exchange shop and the guide's own points take numbers after them).</summary>
     public enum AvidlyFunc
     {
         UPDATE = 1,
         LOADING_ERROR = 2,
+        BLACK_SHOP = 7,
+        SELF_DEFINE_POINT = 8,
     }
 
     public class ChannelInfo
@@ -81,13 +84,15 @@ public abstract partial class BaseSDKManager : MonoBehaviour
         public string pay_custominfo = string.Empty;
         public float order_price;
 
-        /// <summary>A test account: a guest with no password, so the server makes one.</summary>
-        public void InitTestAccout()
+        /// <summary>A test account: the account and password the login screen holds (a new guest's
+        /// are made up there).</summary>
+        public void InitTestAccout(string account, string pwd, string account_ex)
         {
             success = true;
-            is_guest = true;
             isChannel = false;
-            user_pwd = string.Empty;
+            this.account = account;
+            user_pwd = pwd;
+            this.account_ex = account_ex;
         }
     }
 

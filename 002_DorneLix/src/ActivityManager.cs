@@ -60,7 +60,7 @@ namespace DorneLix
 
         public enum EFeedBackCommomType
         {
-            kReward = 1,
+            kReward = (int)table.ActivityGiftCondition.ACTIVITY_GIFT_FACEBOOK_LIKE,
         }
 
         public int ActivityCacheID { get; set; }

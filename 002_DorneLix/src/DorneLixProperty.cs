@@ -18,7 +18,7 @@ namespace DorneLix
         /// MAX is one past HOME; new types go before it and MAX increases.
         /// </summary>
         MAX = 11,            //最大
-        ADD_HERO = 12,       // a prop that gives a hero
+        ADD_HERO = FRAGMENT, // a prop that gives a hero: a hero fragment
     }
 
     // 卡牌装备碎片的稀有度

@@ -262,7 +262,7 @@ namespace DorneLix
             // Fired only after every section is applied, so listeners see the complete new state.
             if (full_friend_status_had_changed == true)
             {
-                GameEvent.Fire((int)DorneLix.UI.GameEventID.GAME_ACTIVE_SERVER_MESSAGE_FRIEND_STATUS_CHANGE);
+                GameEvent.Fire((int)GameEvent.FriendStatusChange);
             }
 
             // UI refresh happens only while the social panel is open. Filter 1 reloads the friend
@@ -278,7 +278,7 @@ namespace DorneLix
                     {
                         if (selected_tab_btn.FilterId == 1)
                         {
-                            friend_panel.friendPage.RefreshData();
+                            friend_panel.friendPage.FreshData();
                         }
                         else if (selected_tab_btn.FilterId == 2)
                         {

@@ -682,7 +682,7 @@ namespace DorneLix
                 {
                     for (int i = 0; i < message.buildings.Count; i++)
                     {
-                        GameEvent.Fire(EventId.BuildingStateChange, message.buildings[i].pos_index);
+                        GameEvent.Fire(GameEvent.HomeBuildingStateChange, message.buildings[i].pos_index);
                     }
                     GameEvent.Fire(GameEvent.UpdateHomeBuildingDataMsg);
                 }
@@ -690,7 +690,7 @@ namespace DorneLix
                 {
                     for (int i = 0; i < message.workers.Count; i++)
                     {
-                        GameEvent.Fire(EventId.BuildingStateChange, message.workers[i].pos_index);
+                        GameEvent.Fire(GameEvent.HomeBuildingStateChange, message.workers[i].pos_index);
                     }
                 }
                 else if (message.pub_data != null) 

@@ -163,6 +163,31 @@ namespace DorneLix
         public const int EQUIP_UPGRADE = 10053;
         public const int EQUIP_WAKEUP = 10051;
         public const int HOLY_UPGRADE = 10044;
+        // the rest of the sounds the screens play by name: a reward shown as the stage reward sound,
+        // a strengthen success as the upgrade sound; the others take ids of their own after the
+        // highest one played by number
+        public const int Success = 10078;
+        public const int Use02 = 10079;
+
+        public static class Type
+        {
+            public const int System_Prompt = 10075;
+            public const int PubMix = 10076;
+        }
+
+        public static class SoundType
+        {
+            public const int DecorationRight = 10073;
+            public const int DecorationWrong = 10074;
+        }
+
+        public static class UISoundType
+        {
+            public const int PVE_REWARD = 10006;
+            public const int STRENGTH_SUCCESS_2 = EQUIP_UPGRADE;
+            public const int PIT_PHASE_UP = 10077;
+            public const int se_card_deal = 10080;
+        }
 
         /// <summary>
         /// A key mapped to null marks a load in progress and blocks a second load of the same

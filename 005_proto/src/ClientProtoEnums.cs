@@ -140,7 +140,20 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"NEXT_FREE_TIME_S", Value=0)]
         NEXT_FREE_TIME_S = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"POINT", Value=1)]
-        POINT = 1
+        POINT = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"DRAW_10_COUNT", Value=3)]
+        DRAW_10_COUNT = 3
+    }
+
+    /// <summary>
+    /// The equipment quality of the silver temper: blue, the tier below purple (3), which the holy
+    /// refine list warns about on its own.
+    /// </summary>
+    [global::ProtoBuf.ProtoContract(Name=@"TemperState")]
+    public enum TemperState
+    {
+        [global::ProtoBuf.ProtoEnum(Name=@"TEMPER_SILVER", Value=2)]
+        TEMPER_SILVER = 2
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"DrawCounterBitFlagId")]

@@ -223,7 +223,14 @@ namespace telrelor
       [global::ProtoBuf.ProtoEnum(Name=@"Hexagon", Value=2)]
       Hexagon = 2,
       [global::ProtoBuf.ProtoEnum(Name=@"Trapezoid", Value=3)]
-      Trapezoid = 3
+      Trapezoid = 3,
+      // the names the scene's Formation component reads: a single point is the unset shape, free
+      // points take the remaining wire number
+      POINT = Invalid,
+      LINE = Line,
+      RECTANGLE = Rectangle,
+      FREE_POINT = Hexagon,
+      TRAPEZOID = Trapezoid
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -75,6 +75,17 @@ namespace table
     [Serializable, ProtoContract(Name = @"GuideRecord")]
     public class GuideRecord : IExtensible
     {
+        /// <summary>
+        /// close_guide: 0 keeps the guide panel open for the next step; any other value closes it,
+        /// and MASK also puts the collider mask over the screen.
+        /// </summary>
+        public enum eCloseGuide
+        {
+            NONE = 0,
+            CLOSE = 1,
+            MASK = 2,
+        }
+
         private int? _record_key;
         [ProtoMember(1, IsRequired = false, Name = @"record_key", DataFormat = DataFormat.TwosComplement)]
         public int record_key

@@ -492,6 +492,10 @@ namespace table
         BARREL_POPULARITY = 52,
         [global::ProtoBuf.ProtoEnum(Name = @"BARREL_KINGDOM", Value = 53)]
         BARREL_KINGDOM = 53,
+        [global::ProtoBuf.ProtoEnum(Name = @"SHARE_WORLD", Value = 54)]
+        SHARE_WORLD = 54,
+        [global::ProtoBuf.ProtoEnum(Name = @"SHARE_FRIEND", Value = 55)]
+        SHARE_FRIEND = 55,
         AID_KINGLY_ORDER = ACTIVITY_ID_KING_ORDER,
         AID_LEVEL_RANK = ACTIVITY_ID_LEVEL_RANK,
         AID_COMBAT_POWER_RANK = ACTIVITY_ID_COMBAT_POWER_RANK,

@@ -69,11 +69,17 @@ namespace DorneLix
     }
 
     /// <summary>
-    /// Holds one pool per pooled type.
+    /// Holds one pool per pooled type. InitGame adds it among the managers; Instance is set when it
+    /// wakes and is null before that.
     /// </summary>
-    public class ObjectPoolManager
+    public class ObjectPoolManager : UnityEngine.MonoBehaviour
     {
-        public static readonly ObjectPoolManager Instance = new ObjectPoolManager();
+        public static ObjectPoolManager Instance { get; private set; }
+
+        void Awake()
+        {
+            Instance = this;
+        }
 
         private Dictionary<Type, ObjectPool> mPools = new Dictionary<Type, ObjectPool>();
 

@@ -55,6 +55,8 @@ namespace DorneLix.Adam
 		public const int BattleBeginCountDown = 1219; // 跳帧倒计时
 		public const int SummonMonster = 1220; // 召唤怪物
 		public const int NextTargetChanged = 1221;
+		public const int GuideBattleFirstTaskFin = 1222; // 引导战斗第一个任务完成
+		public const int BattleSkipRestart = 1223; // 跳过后重新开始
 		public const int OnPanelShow = 1999;
 		public const int HeroTalentLevelUp = 2000;
 		public const int HeroWakeLevelUp = 2001;
@@ -99,6 +101,17 @@ namespace DorneLix.Adam
         public const int HandleRankListAward = 2041;
         public const int HandleRankListMsg = 2042;
         public const int TeamOneChatMsg = 2043;
+        public const int GameClassClose = 2044;
+        public const int PackCombatPowerChanged = 2045;
+        public const int HeroListChanged = 2046;
+        public const int OldWarriorPackChanged = 2047;
+        public const int GemListChanged = 2048;
+        public const int TransportCarryStateChanged = 2049;
+        public const int HeroBind = 2050;
+        public const int HeroTransform = 2051;
+        public const int SoulItemChange = 2052;
+        public const int PveFightResult = 2053;
+        public const int FriendStatusChange = 2054;
 
         public const int SampleAnimFinished = 3000;//动画播放完成
         public const int SampleAnimStart = 3001;//动画播放
@@ -125,6 +138,14 @@ namespace DorneLix.Adam
         public const int UpdateHomeExpeditionQuickEndSuccess = 4017; // 快速完成远征成功
         public const int UpdateHomeExpeditionGetAward = 4018; // 领取远征奖励
         public const int HandleHomePubEnterHero = 4019; // 英雄入驻
+        public const int HomeHideExpedition = 4020; // 远征取消
+        public const int HomeBuildingStateChange = 4021; // int pos_index
+        public const int HomeTotemActivateUpdate = 4022;
+        public const int HomeCharactorData = 4023;
+        public const int HomeTotemActivateInfoUpdate = 4024;
+        public const int HomeOtherUserInfo = 4025;
+        public const int HomePubEffectUpdate = 4026;
+        public const int HomeUpdatePubBubbleTips = 4027;
 
 
         // {final}

@@ -560,7 +560,7 @@ namespace DorneLix.Interact
 			// offset of 1.2; a scale of 5 gives 3.5.
 			Vector3 offset = new Vector3( 0f , Mathf.Min( mBody.xform.lossyScale.x, 3.5f ) , 0f );
             mInfoPanel = UI.InfomationBarPanel.Create(mBody.xform, fakeName, level, guildName, string.Empty, offset,
-                state == State.Master ? UI.InfomationBarPanel.InfoType.HERO : UI.InfomationBarPanel.InfoType.PLAYER);
+                state == State.Master ? UI.InfomationBarPanel.InfoType.LOCAL : UI.InfomationBarPanel.InfoType.OTHER);
             if (state == State.Master)
             {
                 SetMiniMapIcon(MiniMap.Icon.Hero);

@@ -246,7 +246,7 @@ namespace DorneLix.Interact
     public override IEnumerator JumpFunction(object[] p)
     {
       proto.MSG_CS_ActivityOpen msg = new proto.MSG_CS_ActivityOpen();
-      msg.activity_id = (uint)proto.ActivityId.ACTIVITY_WORLD_BOSS;
+      msg.activity_id = (int)proto.ActivityId.ACTIVITY_WORLD_BOSS;
       Network.NetworkManager.Instance.SendMessage(msg);
       yield return null;
     }
@@ -275,7 +275,7 @@ namespace DorneLix.Interact
       proto.ActivityCommand command = new proto.ActivityCommand();
       command.cmd_id = 0;
       command.cmd_params.Add(0);
-      ActivityManager.Instance.Send_MSG_CS_ActivityCommand((uint)proto.ActivityId.ACTIVITY_WORLD_BOSS, command);
+      ActivityManager.Instance.Send_MSG_CS_ActivityCommand((int)proto.ActivityId.ACTIVITY_WORLD_BOSS, command);
     }
 
     private bool GetDoorState(bool showClip = true)

@@ -18,7 +18,7 @@ namespace DorneLix.Network
                 SocialContactPanel panel = UIManager.Instance.GetPanel<SocialContactPanel>() as SocialContactPanel;
                 if (panel != null)
                 {
-                    panel.friendPage.RefreshData();
+                    panel.friendPage.FreshData();
                     FriendManager.Instance.just_for_open_friends_panel = false;
                 }
 			}
@@ -33,7 +33,7 @@ namespace DorneLix.Network
 				}, false, false));
 			}
 			// Fires on every reply, whether or not either flag was set.
-			GameEvent.Fire(EGameEvent.kFriendInfo, message);
+			GameEvent.Fire(GameEvent.UpdateChatInfo, message);
 			if(UIManager.Instance.IsPanelVisible<OtherInformationPanel>())
 			{
 				OtherInformationPanel panel = UIManager.Instance.GetPanel<OtherInformationPanel>() as OtherInformationPanel;

@@ -91,7 +91,7 @@ namespace DorneLix.Network
                             }
                         }
 
-                        GameEvent.Fire(GameEventID.kHomeHideExpedition);
+                        GameEvent.Fire(GameEvent.HomeHideExpedition);
 
                         break;
 

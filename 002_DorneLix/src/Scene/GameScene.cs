@@ -298,7 +298,7 @@ public class BattleScene: GameScene {
 				{
 					downloadState = dfg.downloadingStatus;
 				}, true));
-				mResState = downloadState == DownloadManager.DownloadFileState.Done ? eOptionalResState.OK : eOptionalResState.Error;
+				mResState = downloadState == DownloadManager.DownloadFileState.Finish ? eOptionalResState.OK : eOptionalResState.Error;
 				if (mResState != eOptionalResState.OK)
 				{
 					yield return manager.StartCoroutine(DownloadFailedSolution(downloadState));

@@ -5,6 +5,7 @@ using DorneLix.Util;
 using proto;
 using table;
 using DorneLix.Table;
+using DorneLix.TableMetaInfo;
 
 namespace DorneLix.UI
 {

@@ -328,7 +328,7 @@ namespace DorneLix.UI
             temp_items_pos_cache = select_items_pos.ConvertAll(m => m.transform.localPosition);
 
             MSG_CS_ActivityOpen msg = new MSG_CS_ActivityOpen();
-            msg.activity_id = (uint)ActivityType.KING_ORDER;
+            msg.activity_id = (int)ActivityType.KING_ORDER;
             
                         NetworkManager.Instance.SendMessage(new MSG_CS_ActivityOpen(), true);
         }
@@ -351,8 +351,8 @@ namespace DorneLix.UI
             // pick.
             orderState = State.Normal;
             ActivityCommand sendMsg = new ActivityCommand();
-            sendMsg.cmd_id = (int)ActivityKingOrder.INIT;
-            ActivityManager.Instance.Send_MSG_CS_ActivityCommand((uint)ActivityType.KING_ORDER, sendMsg);
+            sendMsg.cmd_id = (int)ActivityCommandDefine.KinglyOrderCmd_BeginHelp;
+            ActivityManager.Instance.Send_MSG_CS_ActivityCommand((int)ActivityType.KING_ORDER, sendMsg);
         }
 
         /// <summary>
@@ -381,8 +381,8 @@ namespace DorneLix.UI
             if (ItemInvalid())
             {
                 ActivityCommand sendMsg = new ActivityCommand();
-                sendMsg.cmd_id = (int)ActivityKingOrder.INIT;
-                ActivityManager.Instance.Send_MSG_CS_ActivityCommand((uint)ActivityType.KING_ORDER, sendMsg);
+                sendMsg.cmd_id = (int)ActivityCommandDefine.KinglyOrderCmd_BeginHelp;
+                ActivityManager.Instance.Send_MSG_CS_ActivityCommand((int)ActivityType.KING_ORDER, sendMsg);
             }
             else
             {
@@ -721,13 +721,13 @@ namespace DorneLix.UI
             // MATERIAL, and any unknown type maps to TYPE_INVALID.
             switch(type)
             {
-                case (int)AwardType.AWARD_TYPE_INVALID:
+                case (int)table.AwardType.AWARD_TYPE_INVALID:
                     return table.AwardType.TYPE_INVALID;
-                case (int)AwardType.AWARD_TYPE_EQUIP:
+                case (int)table.AwardType.AWARD_TYPE_EQUIP:
                     return table.AwardType.EQUIP;
-                case (int)AwardType.AWARD_TYPE_ITEM:
+                case (int)table.AwardType.AWARD_TYPE_ITEM:
                     return table.AwardType.MATERIAL;
-                case (int)AwardType.AWARD_TYPE_HERO:
+                case (int)table.AwardType.AWARD_TYPE_HERO:
                     return table.AwardType.HERO;
                 default:
                     return table.AwardType.TYPE_INVALID;
@@ -756,9 +756,9 @@ namespace DorneLix.UI
             // state arrives.
             wrongPosition = pos;
             ActivityCommand msg = new ActivityCommand();
-            msg.cmd_id = (int)ActivityKingOrder.SEND_REWARD;
+            msg.cmd_id = (int)ActivityCommandDefine.KinglyOrderCmd_Choose;
             msg.cmd_params.Add((long)pos);
-            ActivityManager.Instance.Send_MSG_CS_ActivityCommand((uint)ActivityType.KING_ORDER, msg);
+            ActivityManager.Instance.Send_MSG_CS_ActivityCommand((int)ActivityType.KING_ORDER, msg);
         }
 
         /// <summary>
@@ -773,8 +773,8 @@ namespace DorneLix.UI
             // choices.
             need_play_out = true;
             ActivityCommand msg = new ActivityCommand();
-            msg.cmd_id = (int)ActivityKingOrder.REFRESH;
-            ActivityManager.Instance.Send_MSG_CS_ActivityCommand((uint)ActivityType.KING_ORDER, msg);
+            msg.cmd_id = (int)ActivityCommandDefine.KinglyOrderCmd_ChangeItem;
+            ActivityManager.Instance.Send_MSG_CS_ActivityCommand((int)ActivityType.KING_ORDER, msg);
         }
         /// <summary>
         /// 切换界面后再播放动画

@@ -114,7 +114,7 @@ public class ActivityNormalPageLike : ActivityNormalCSharp
         {
             cmd.cmd_params.Add(activityGiftAwardRecord.sub_id);
         }
-        ActivityManager.Instance.Send_MSG_CS_ActivityCommand((ActivityManager.EActivityID)activity_id, cmd);
+        ActivityManager.Instance.Send_MSG_CS_ActivityCommand(activity_id, cmd);
     }
 
     private void OnLikeClick(GameObject go)
@@ -123,13 +123,13 @@ public class ActivityNormalPageLike : ActivityNormalCSharp
 
         ActivityCommand cmd = new ActivityCommand();
         // kAddScore carries kReward and 1, but only once the gift record is loaded.
-        cmd.cmd_id = (uint)ActivityManager.EFeedBackStatusType.kAddScore;
+        cmd.cmd_id = (int)ActivityManager.EFeedBackStatusType.kAddScore;
         if (activityGiftAwardRecord != null)
         {
             cmd.cmd_params.Add((long)ActivityManager.EFeedBackCommomType.kReward);
             cmd.cmd_params.Add(1);
         }
-        ActivityManager.Instance.Send_MSG_CS_ActivityCommand((ActivityManager.EActivityID)activity_id, cmd);
+        ActivityManager.Instance.Send_MSG_CS_ActivityCommand(activity_id, cmd);
     }
 
     private List<GridAward.AwardInfo> GetChargeConfigRecord()

@@ -139,7 +139,7 @@ namespace DorneLix.UI
             cmd.cmd_id = 0;
             cmd.cmd_params.Add(Record.id);
             cmd.cmd_params.Add(this.Index);
-            ActivityManager.Instance.Send_MSG_CS_ActivityCommand((uint)ACTIVITY_TYPE.ROYAL_STORE, cmd);
+            ActivityManager.Instance.Send_MSG_CS_ActivityCommand((int)table.ActivityIDDefine.ROYAL_STORE, cmd);
 
         }
     }
@@ -256,7 +256,7 @@ namespace DorneLix.UI
 
         public void FreshData(bool reset_index = false)
         { 
-            ActivityAdapter activity = ActivityManager.Instance.GetActivity((uint)ACTIVITY_TYPE.ROYAL_STORE);
+            ActivityAdapter activity = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ROYAL_STORE);
             if (activity == null)
                 return;
 

@@ -65,7 +65,7 @@ namespace DorneLix.UI
                 }
                 activity_id = panel_.GetSelectActivityId();
                 //分享可万活动下还领奖后消失，重新刷新一下
-                if (activity_id == (int)ACTIVITY_TYPE.SHARE_WORLD || activity_id == (int)ACTIVITY_TYPE.SHARE_FRIEND)
+                if (activity_id == (int)table.ActivityIDDefine.SHARE_WORLD || activity_id == (int)table.ActivityIDDefine.SHARE_FRIEND)
                 {
                     panel_.RefreshTab(false);
                 }

@@ -28,8 +28,8 @@ namespace DorneLix.UI
 		
 		protected override void OnEventSetup()
 		{
-			GameEvent.Subscribe( (int)GameEvent.EventType.GAME_CLASS_CLOSE, Close );		
-			GameEvent.Subscribe( (int)GameEvent.EventType.WEBVIEW_CLOSE, WebviewClose);		
+			GameEvent.Subscribe( (int)GameEvent.GameClassClose, Close );		
+			GameEvent.Subscribe( (int)GameEvent.WebLoadFinished, WebviewClose);		
 			
 			UIEventListener.Get(closeBtn).onClick = OnCloseBtnClick;  
 			UIEventListener.Get(exitBtn).onClick = OnCloseBtnClick;  
@@ -38,8 +38,8 @@ namespace DorneLix.UI
 		
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe( (int)GameEvent.EventType.GAME_CLASS_CLOSE, Close );		
-			GameEvent.Unsubscribe( (int)GameEvent.EventType.WEBVIEW_CLOSE, WebviewClose);		
+			GameEvent.Unsubscribe( (int)GameEvent.GameClassClose, Close );		
+			GameEvent.Unsubscribe( (int)GameEvent.WebLoadFinished, WebviewClose);		
 
 			base.OnDestroy();
 		}

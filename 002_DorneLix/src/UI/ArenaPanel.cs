@@ -436,7 +436,7 @@ namespace DorneLix.UI
 
         void OnRankListClick(GameObject go)
         {
-            StartCoroutine(UIManager.Instance.AsyncGetPanel<RankingPanel>((Panel p) => { ((RankingPanel)p).Open(RankingPanel.RankListModel.Arena); }, false, false));
+            StartCoroutine(UIManager.Instance.AsyncGetPanel<RankingPanel>((Panel p) => { ((RankingPanel)p).Open((int)table.RankIDType.RANK_ID_ARENA); }, false, false));
         }
 
         void OnRuleButClick(GameObject go)

@@ -47,7 +47,7 @@ namespace DorneLix.UI
             // Prefabs under the monster folder root load as Monster assets; every other prefab
             // loads as Player.
             ResourceManager.AssetType type = ResourceManager.AssetType.Player;
-            if (prefab.Contains(ResourceManager.assetConfig[(int)ResourceManager.FolderEnum.Monster].pathRoot))
+            if (prefab.Contains(ResourceManager.assetConfig[(int)ResourceManager.AssetType.Monster].pathRoot))
                 type = ResourceManager.AssetType.Monster;
             Object load_obj = null;
             IEnumerator createRoutine = ResourceManager.LoadAsset(prefab, type,

@@ -558,13 +558,13 @@ namespace DorneLix.UI
                 GridAward.AwardInfo info;
                 if (ShipInfo == null || other_panel)
                 {
-                    info = new GridAward.AwardInfo(CurrencyType.CURRENCY_TYPE_GOLD, -1, good_award_gold);
+                    info = new GridAward.AwardInfo((int)table.AwardType.AWARD_TYPE_GOLD, -1, good_award_gold);
                 }
                 else
                 {
                     // For the selected ship while it is carrying, gold is shown minus what was
                     // robbed. For example, award_gold 1000 with money_robbed_num 150 shows 850.
-                    info = new GridAward.AwardInfo(CurrencyType.CURRENCY_TYPE_GOLD, -1, good_award_gold - ShipInfo.money_robbed_num);
+                    info = new GridAward.AwardInfo((int)table.AwardType.AWARD_TYPE_GOLD, -1, good_award_gold - ShipInfo.money_robbed_num);
                 }
                 grid.BindData(info);
                 if (name != null)
@@ -592,13 +592,13 @@ namespace DorneLix.UI
                 GridAward.AwardInfo info;
                 if (ShipInfo == null || other_panel)
                 {
-                    info = new GridAward.AwardInfo(CurrencyType.CURRENCY_TYPE_ITEM, good_award_items[i].id, good_award_items[i].num);
+                    info = new GridAward.AwardInfo((int)table.AwardType.AWARD_TYPE_PROP_ITEM, good_award_items[i].id, good_award_items[i].num);
                 }
                 else
                 {
                     // goods_item_robbed_num is indexed by the item's position in award_item, not
                     // by slot. An item skipped for a missing prop record still uses up its index.
-                    info = new GridAward.AwardInfo(CurrencyType.CURRENCY_TYPE_ITEM, good_award_items[i].id, good_award_items[i].num - ShipInfo.goods_item_robbed_num[i]);
+                    info = new GridAward.AwardInfo((int)table.AwardType.AWARD_TYPE_PROP_ITEM, good_award_items[i].id, good_award_items[i].num - ShipInfo.goods_item_robbed_num[i]);
                 }
 
                 grid.BindData(info);

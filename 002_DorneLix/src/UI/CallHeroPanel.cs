@@ -571,8 +571,8 @@ namespace DorneLix.UI
 
         public void RefreshScores()
         {
-            int total_count = activityAdapter.GetCount((uint)CounterType.DRAW_COST_DIAMOND);
-            bool is_appear_10 = activityAdapter.GetCount((uint)CounterType.DRAW_10_COUNT) > 0;
+            int total_count = activityAdapter.GetCount((int)DrawCounterID.POINT);
+            bool is_appear_10 = activityAdapter.GetCount((int)DrawCounterID.DRAW_10_COUNT) > 0;
             // The points section appears only after at least one ten-draw has been counted and the
             // config has a point table (point_id >= 0).
             if (is_appear_10 && activityAdapter.DrawConfigRecord.point_id >= 0)
@@ -600,7 +600,7 @@ namespace DorneLix.UI
                 }
                 // A reward is claimable only when the highest tier reached has no bit set in the
                 // DRAW_POINT bit flags. Lower tiers are not checked here.
-                bool tempHasCanGet = can_get_max_sub_id >= 0 && !activityAdapter.IsCounterBitFlagMark((uint)CounterType.DRAW_POINT, (uint)can_get_max_sub_id);
+                bool tempHasCanGet = can_get_max_sub_id >= 0 && !activityAdapter.IsCounterBitFlagMark((uint)DrawCounterBitFlagId.DRAW_POINT_AWARD_FLAG_BITMAP, (uint)can_get_max_sub_id);
                 call_score_red.gameObject.SetActive(tempHasCanGet);
                 // Detail is hidden only when every tier is reached and the last one has already
                 // been claimed.
@@ -674,7 +674,7 @@ namespace DorneLix.UI
                 table.EquipItemStruct.Weapon_ui_transform wut = equip_record.weapon_ui_transform[i];
                 var coroutine = AvatarModel.CreateWeaponWait(weaponAnchor, PanelObj, prefab,
                         new Vector3(wut.px, wut.py, wut.pz), new Vector3(wut.rx, wut.ry, wut.rz),
-                        equip_record.weapon_ui_scale, (int)Hero.Display.Priority.Before_Model);
+                        equip_record.weapon_ui_scale);
                 yield return StartCoroutine(coroutine);
             }
 

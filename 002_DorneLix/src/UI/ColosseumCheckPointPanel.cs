@@ -52,7 +52,7 @@ namespace DorneLix.UI
 			// The same gate index is used for DoorList and PitInfo.infos, so the two lists must
 			// line up.
 			_current_phrase = ColosseumManager.Instance.DoorList[_current_gate_index].battle_phase;
-			table.PitPhasesRecord record_phases = TableManager.Instance.GetTable<PitPhasesTable>().GetRecord(PitPhasesMeta.get_map_key(ColosseumManager.Instance.PitInfo.infos[_current_gate_index].gate_id, _current_phrase));
+			table.PitPhasesRecord record_phases = TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(ColosseumManager.Instance.PitInfo.infos[_current_gate_index].gate_id, _current_phrase));
 			if (record_phases == null)
 			{
 				return;
@@ -77,7 +77,7 @@ namespace DorneLix.UI
 					mark = 2; // 完成
 				}
 				bool has_award = false;
-                table.PitAwardRecord record_award = TableManager.Instance.GetTable<PitAwardTable>().GetRecord(record_phases.stages[(int)i].award_id);
+                table.PitAwardRecord record_award = TableManager.Instance.pit_award_.GetRecord(record_phases.stages[(int)i].award_id);
 				if (record_award != null)
 				{
 					// An award is shown only when award_id resolves to a record.

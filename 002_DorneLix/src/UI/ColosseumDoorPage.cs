@@ -189,7 +189,7 @@ namespace DorneLix.UI
             //刷新模式按钮
             FreshModeBtn();
 
-            UserManager.Instance.IsNewFunctionHadOpen((int)NewFunctionID.kPit);
+            UserManager.Instance.IsNewFunctionHadOpen((uint)table.FunctionID.Pit);
 
             if (obj_door_info.activeSelf)
             {
@@ -235,7 +235,7 @@ namespace DorneLix.UI
                     nextPhaseAnime.gameObject.SetActive(true);
                     while (nextPhaseAnime.isPlaying)
                         yield return 0;
-                    UISound.Play(UISoundType.PIT_PHASE_UP);
+                    UISound.Play(UISound.UISoundType.PIT_PHASE_UP);
                     nextPhaseAnime.gameObject.SetActive(false);
                     obj_battle_choose_btn.SetActive(true);
                 }
@@ -654,7 +654,7 @@ namespace DorneLix.UI
                        int phase_index = ColosseumManager.Instance.DoorList[currentGateIndex].battle_phase;
                        param.Add(phase_index);
                        param.Add(0);
-                       ActivityManager.Instance.ActivityCacheID = (uint)ActivityAdapter.ActivityType.kPit;
+                       ActivityManager.Instance.ActivityCacheID = (int)ActivityAdapter.ActivityType.kPit;
                        ColosseumManager.Instance.CacheParam.Init(ColosseumManager.Instance.PitInfo.infos[currentGateIndex].gate_id, phase_index, 0);
                        ActivityManager.Instance.Send_MSG_CS_ActivityCommand((int)ActivityAdapter.ActivityType.kPit, (int)ActivityAdapter.MessageCode.kActivityJoin, param);
                    }, LineUpType.kChallenge);

@@ -72,11 +72,11 @@ namespace DorneLix.UI
             base.OnVisible();
             // The shop red dot stays on from first entry until the shop is clicked, which clears
             // this flag.
-            if (UserManager.Instance.IsNewFunctionOpen((uint)INEWFUNCTIONOPEN.INEWFUNCTIONOPEN_PIT))
+            if (UserManager.Instance.IsNewFunctionOpen((uint)table.FunctionID.Pit))
             {
                 is_first_times_join_colosseun = true;
             }
-            UserManager.Instance.IsNewFunctionHadOpen((uint)INEWFUNCTIONOPEN.INEWFUNCTIONOPEN_PIT);
+            UserManager.Instance.IsNewFunctionHadOpen((uint)table.FunctionID.Pit);
 
             UIManager.Instance.screenFader.Fade(ScreenFader.Flag.Black_Clear, 0);
 
@@ -156,7 +156,7 @@ namespace DorneLix.UI
         private void OnClickRedPacket(GameObject go)
         {
             // The store fields are filled before the query is sent.
-            RedPackageManager.Instance.redPackageInfoStore.red_packet_type = (int)RedPackageType.REDPACKAGE_PIT;
+            RedPackageManager.Instance.redPackageInfoStore.red_packet_type = (int)eRedPackageType.REDPACKAGE_PIT;
             RedPackageManager.Instance.redPackageInfoStore.red_packet_guid = RedPackageManager.Instance.redPackageInfo.pit_guid;
             RedPackageManager.Instance.redPackageInfoStore.red_packet_id = (int)table.RedPacketIDType.WeekRedPacketProtect;
             RedPackageManager.Instance.Send_MSG_CS_RedPacketInfoQuery(RedPackageManager.Instance.redPackageInfo.pit_guid, RedPackageManager.Instance.redPackageInfo.pit_sender_guid);

@@ -57,7 +57,7 @@ namespace DorneLix.UI
                         return;
                     }
                     proto.ActivityCommand cmd = new proto.ActivityCommand();
-                    cmd.cmd_id = (uint)proto.DrawEntry.GET_POINT_AWARD;
+                    cmd.cmd_id = (int)proto.DrawEntry.GET_POINT_AWARD;
                     if (adapter.draw_point_award_record != null)
                     {
                         // Without a record the command goes out with no sub_id.
@@ -107,7 +107,7 @@ namespace DorneLix.UI
         /// </summary>
         table.DrawPointAwardRecord GetDrawPointAwardRecord(int sub_id)
         {
-            return TableManager.Instance.GetTable<DrawPointAwardTable>().GetRecord(DrawPointAwardMeta.get_map_key(activityAdapter.DrawConfigRecord.point_id, sub_id));
+            return TableManager.Instance.draw_point_award_.GetRecord(DrawPointAwardMeta.get_map_key(activityAdapter.DrawConfigRecord.point_id, sub_id));
         }
 
         /// <summary>

@@ -333,12 +333,12 @@ namespace DorneLix.UI
                     }
                 }
 
-                UserHero tempUserHero = HeroManager.Instance.GetUserHeroByID((uint)tmpHeroRecord.id);
+                UserHero tempUserHero = HeroManager.Instance.GetUserHeroByID((int)tmpHeroRecord.id);
                 // A hero the player does not own is built from its id so the fate attributes can
                 // still be shown.
                 if(tempUserHero == null)
                 {
-                    tempUserHero = new UserHero((uint)tmpHeroRecord.id, true);
+                    tempUserHero = new UserHero((int)tmpHeroRecord.id, true);
                 }
                 equip_attr.ShowFateAttr(hero_fate_record, tempUserHero);
                

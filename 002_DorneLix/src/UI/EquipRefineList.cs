@@ -214,12 +214,12 @@ namespace DorneLix.UI
 						continue;
 					}
 					
-					if (is_holy && equip.Record.type != (int)proto.EquipType.EQUIP_HOLY)
+					if (is_holy && equip.Record.type != (int)table.EquipType.EQUIP_TYPE_HOLY)
 					{
 						continue;
 					}
 					
-					if (!is_holy && equip.Record.type == (int)proto.EquipType.EQUIP_HOLY)
+					if (!is_holy && equip.Record.type == (int)table.EquipType.EQUIP_TYPE_HOLY)
 					{
 						continue;
 					}
@@ -230,7 +230,7 @@ namespace DorneLix.UI
 						continue;
 					}
 					
-					if (LineUpManager.Instance.getHeroIndexByEquipIndex(proto.LineUpType.LINE_UP_TYPE_HERO, equip.Info.grid_index) >= 0)
+					if (LineUpManager.Instance.getHeroIndexByEquipIndex(proto.LineUpType.LINUPTYPE_MAIN, equip.Info.grid_index) >= 0)
 					{
 						continue;
 					}
@@ -260,10 +260,10 @@ namespace DorneLix.UI
 						// Holy mode keeps only equip fragments with sub_type 0 whose generated
 						// equip is holy or has no table record. Normal mode drops those whose
 						// record is holy. Both branches read use_gen_param[0].
-						if(prop.Record.type == (int)proto.PropType.EQUIP && prop.Record.sub_type == 0)
+						if(prop.Record.type == (int)table.PropItemType.PROPITEMTYPE_FRAGMENT && prop.Record.sub_type == 0)
 						{
 							EquipItemRecord record = TableManager.Instance.equip_item_.GetRecord(prop.Record.use_gen_param[0].id);
-							if(record != null && record.type != (int)proto.EquipType.EQUIP_HOLY)
+							if(record != null && record.type != (int)table.EquipType.EQUIP_TYPE_HOLY)
 							{
 								continue;
 							}
@@ -276,10 +276,10 @@ namespace DorneLix.UI
 					}
 					else
 					{
-						if(prop.Record.type == (int)proto.PropType.EQUIP && prop.Record.sub_type == 0)
+						if(prop.Record.type == (int)table.PropItemType.PROPITEMTYPE_FRAGMENT && prop.Record.sub_type == 0)
 						{
 							EquipItemRecord record = TableManager.Instance.equip_item_.GetRecord(prop.Record.use_gen_param[0].id);
-							if(record != null&& record.type == (int)proto.EquipType.EQUIP_HOLY)
+							if(record != null&& record.type == (int)table.EquipType.EQUIP_TYPE_HOLY)
 							{
 								continue;
 							}

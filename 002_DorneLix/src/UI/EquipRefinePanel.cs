@@ -145,7 +145,7 @@ namespace DorneLix.UI
                 // tab is active.
                 if (now_tab_index == 0 || now_tab_index == 1)  //道具 跳活动;
                 {
-                    HyperlinkSystem.Instance.Publish(HyperlinkSystem.FuncJump.FormatActivityUrl((int)TimeLimitActType.TIME_LIMIT_ACT_HOLY_REFINE_STUUFF));
+                    HyperlinkSystem.Instance.Publish(HyperlinkSystem.FuncJump.FormatActivityUrl((int)table.ActivityIDDefine.ACTIVITY_ID_HOLY));
                 } 
                 else  //碎片  跳神器合成
                 {
@@ -1085,7 +1085,7 @@ namespace DorneLix.UI
                         {
                             // use_gen_param must have at least one entry for these fragments.
                             table.EquipItemRecord record = TableManager.Instance.equip_item_.GetRecord(frag_item.Record.use_gen_param[0].id);
-                            if (record != null && record.type != (int)EquipType.Holy)
+                            if (record != null && record.type != (int)table.EquipType.Holy)
                                 continue;
                         }
                         else
@@ -1099,7 +1099,7 @@ namespace DorneLix.UI
                             frag_item.Record.sub_type == 0)
                         {
                             table.EquipItemRecord record = TableManager.Instance.equip_item_.GetRecord(frag_item.Record.use_gen_param[0].id);
-                            if (record != null && record.type == (int)EquipType.Holy)
+                            if (record != null && record.type == (int)table.EquipType.Holy)
                                 continue;
                         }
                     }

@@ -68,10 +68,10 @@ namespace DorneLix.UI
             container_scroll_view.InfiniteElementNewCallbackEvent = EquipElementCallBack;
 			container_scroll_view.SetInfiniteMode();
             // Four rarity tabs. FreshTab hides those with no records.
-            tab_show_list_priview.AddTab(new TabGroup.Tab(tabs_prop[0].gameObject, OnTabClick, (int)GlobalConfigItemData.EquipWarm));
-            tab_show_list_priview.AddTab(new TabGroup.Tab(tabs_prop[1].gameObject, OnTabClick, (int)GlobalConfigItemData.EquipFine));
-            tab_show_list_priview.AddTab(new TabGroup.Tab(tabs_prop[2].gameObject, OnTabClick, (int)GlobalConfigItemData.EquipBrilliance));
-            tab_show_list_priview.AddTab(new TabGroup.Tab(tabs_prop[3].gameObject, OnTabClick, (int)GlobalConfigItemData.EquipUnusual));
+            tab_show_list_priview.AddTab(new TabGroup.Tab(tabs_prop[0].gameObject, OnTabClick, (int)eRatity.N));
+            tab_show_list_priview.AddTab(new TabGroup.Tab(tabs_prop[1].gameObject, OnTabClick, (int)eRatity.R));
+            tab_show_list_priview.AddTab(new TabGroup.Tab(tabs_prop[2].gameObject, OnTabClick, (int)eRatity.SR));
+            tab_show_list_priview.AddTab(new TabGroup.Tab(tabs_prop[3].gameObject, OnTabClick, (int)eRatity.SSR));
             ShowPopupList();
         }
         private void ShowPopupList()

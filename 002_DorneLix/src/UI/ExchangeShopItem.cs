@@ -674,7 +674,7 @@ namespace DorneLix.UI
             builder.Append("|I|");
             builder.Append(id);
 
-            SDKManager.Instance.SendAvidlyData(AvidlyEventID.BLACK_SHOP, BaseSDKManager.AvidlyPoint.Begin, builder.ToString());
+            SDKManager.Instance.SendAvidlyData((int)BaseSDKManager.AvidlyFunc.BLACK_SHOP, BaseSDKManager.AvidlyPoint.Begin, builder.ToString());
         }
     }
 }

@@ -116,14 +116,14 @@ namespace DorneLix.UI{
             // panel.
             GameEvent.Subscribe((int)GameEvent.ItemChange, UpdateCombatPower);
             GameEvent.Subscribe((int)GameEvent.UpdateLineUpPower, UpdateCombatPower);
-            GameEvent.Subscribe((int)NotifyMsgID.UserHeroBindNotify, UpdateCombatPower);
-            GameEvent.Subscribe((int)NotifyMsgID.UserHeroUpgradeStarNotify, UpdateCombatPower);
-            GameEvent.Subscribe((int)NotifyMsgID.UserHeroUpgradeTransformNotify, UpdateCombatPower);
-            GameEvent.Subscribe((int)NotifyMsgID.UserGemBinsNotify, UpdateCombatPower);
-            GameEvent.Subscribe((int)NotifyMsgID.UserGemBinsNotify, RefreshBtns);
+            GameEvent.Subscribe((int)GameEvent.HeroBind, UpdateCombatPower);
+            GameEvent.Subscribe((int)GameEvent.HeroWakeLevelUp, UpdateCombatPower);
+            GameEvent.Subscribe((int)GameEvent.HeroTransform, UpdateCombatPower);
+            GameEvent.Subscribe((int)GameEvent.GemListChanged, UpdateCombatPower);
+            GameEvent.Subscribe((int)GameEvent.GemListChanged, RefreshBtns);
             GameEvent.Subscribe((int)GameEvent.ItemChange, RefreshBtns);
             GameEvent.Subscribe((int)GameEvent.UpdateLineUpPower, RefreshBtns);
-            GameEvent.Subscribe((int)NotifyMsgID.SoulItemPackageNotify, RefreshBtns);
+            GameEvent.Subscribe((int)GameEvent.SoulItemChange, RefreshBtns);
             GameEvent.Subscribe((int)GameEvent.PreciousBoxInfo, RefreshPreciousBoxFuture);
             GameEvent.Subscribe((int)GameEvent.PreciousBoxGet, PlayGetBoxAnimation);
             GameEvent.Subscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
@@ -137,14 +137,14 @@ namespace DorneLix.UI{
             // Must mirror the list in OnEventSetup one for one.
             GameEvent.Unsubscribe((int)GameEvent.ItemChange, UpdateCombatPower);
             GameEvent.Unsubscribe((int)GameEvent.UpdateLineUpPower, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)NotifyMsgID.UserHeroBindNotify, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)NotifyMsgID.UserHeroUpgradeStarNotify, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)NotifyMsgID.UserHeroUpgradeTransformNotify, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)NotifyMsgID.UserGemBinsNotify, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)NotifyMsgID.UserGemBinsNotify, RefreshBtns);
+            GameEvent.Unsubscribe((int)GameEvent.HeroBind, UpdateCombatPower);
+            GameEvent.Unsubscribe((int)GameEvent.HeroWakeLevelUp, UpdateCombatPower);
+            GameEvent.Unsubscribe((int)GameEvent.HeroTransform, UpdateCombatPower);
+            GameEvent.Unsubscribe((int)GameEvent.GemListChanged, UpdateCombatPower);
+            GameEvent.Unsubscribe((int)GameEvent.GemListChanged, RefreshBtns);
             GameEvent.Unsubscribe((int)GameEvent.ItemChange, RefreshBtns);
             GameEvent.Unsubscribe((int)GameEvent.UpdateLineUpPower, RefreshBtns);
-            GameEvent.Unsubscribe((int)NotifyMsgID.SoulItemPackageNotify, RefreshBtns);
+            GameEvent.Unsubscribe((int)GameEvent.SoulItemChange, RefreshBtns);
             GameEvent.Unsubscribe((int)GameEvent.PreciousBoxInfo, RefreshPreciousBoxFuture);
             GameEvent.Unsubscribe((int)GameEvent.PreciousBoxGet, PlayGetBoxAnimation);
             GameEvent.Unsubscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);

@@ -115,7 +115,7 @@ namespace DorneLix.UI
             else if (is_exchange == 0)
             {
                 proto.ActivityCommand cmd = new proto.ActivityCommand();
-                cmd.cmd_id = (int)ActivityAdapterFirstExchangeAward.OperationType.EXCHANGE;
+                cmd.cmd_id = (int)proto.ActivityCommandDefine.FirstChargeCmd_GetAward;
                 cmd.cmd_params.Add(0);
                 ActivityManager.Instance.Send_MSG_CS_ActivityCommand(activity_adapter.Record.id, cmd, true);
             }
@@ -136,7 +136,7 @@ namespace DorneLix.UI
 
                 // Builds an equipment link as "type:node,id,-1,-1". Example: item id 1001 gives
                 // "...,1001,-1,-1".
-                string link = string.Format("{0}:{1},{2},{3},{4}", (int)ChatLinkType.EQUIPMENT, (int)ChatNode.TYPE_EQUIPMENT_SHOW, equip_record_.id, -1, -1);
+                string link = string.Format("{0}:{1},{2},{3},{4}", (int)table.HyperLinkKey.GOOD_LINK, 2, equip_record_.id, -1, -1);
                 HyperlinkSystem.Instance.Publish(link);
             }
         }

@@ -31,7 +31,12 @@ namespace DorneLix.UI
             EleWind = 1 << 10, // 元素伤害 - 风
             EleEarth = 1 << 11, // 元素伤害 - 地
 
-            Score = 1 << 12 // 分数
+            Score = 1 << 12, // 分数
+            None = 0,
+            Periodic = 1 << 13, // 持续伤害
+            Pvp0 = 1 << 14, // PVP 同阵营得分
+            Pvp1 = 1 << 15, // PVP 不同阵营得分
+            Add = 1 << 16 // 加分
         }
 
         [System.FlagsAttribute]

@@ -54,7 +54,7 @@ namespace DorneLix.UI
             int key = 0;
             if (awardBoxSystemType == table.AwardBoxSystemType.PVE_SYSTEM)
             {
-                key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(groupIndex, ExploreManager.Instance.CurrChallengeMapIndex(ExploreMapType.EMT_DEFAULT));
+                key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(groupIndex, ExploreManager.Instance.CurrChallengeMapIndex(proto.ExploreMapType.EMT_DEFAULT));
             }
             else
             {

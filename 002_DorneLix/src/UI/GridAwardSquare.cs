@@ -748,7 +748,7 @@ namespace DorneLix.UI
         /// <summary> 判断是否是碎片 </summary>
         private bool IsitemFragment()
         {
-            // A fragment is a prop item whose prop type is EIPT_EQUIP_NEW. A missing record counts
+            // A fragment is a prop item whose prop type is FRAGMENT. A missing record counts
             // as not a fragment.
             if (AwardData.type == (int)eFrightType.EFT_ITEM_PROP)
             {
@@ -757,7 +757,7 @@ namespace DorneLix.UI
                 {
                     return false;
                 }
-                if (propitem.type == (int)eItemPropType.EIPT_EQUIP_NEW)
+                if (propitem.type == (int)DorneLix.PropItemType.FRAGMENT)
                 {
                     return true;
                 }

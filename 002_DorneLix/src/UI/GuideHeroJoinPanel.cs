@@ -134,7 +134,6 @@ namespace DorneLix.UI
 				yield return mAvatarRenderer.Load(new AvatarLoader(heroid,
 				                                                  hero.ExclusiveWeapon)
 				                                  {
-												    Detailed = true
 												  });
 			}
 		}

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using static HyperlinkSystem;
 using System;
 using DorneLix.Adam;
+using XInput = DorneLix.Adam.XInput;
 using DorneLix.TableMetaInfo;
 
 namespace DorneLix.UI
@@ -554,7 +555,7 @@ namespace DorneLix.UI
             CoroutineEx guideRoutine = this.StartCoroutineEx(InternalStartGuide(ifPanelOpen, fingerFade, dialogueFade, coverFade, dialogueTitleFade));
             yield return guideRoutine.coroutine;
 
-            SDKManager.Instance.SendAvidlyData((int)Consts.SELF_DEFINE_POINT, BaseSDKManager.AvidlyPoint.DEFINED03, GuideManager.Instance.GuideID.ToString());
+            SDKManager.Instance.SendAvidlyData((int)BaseSDKManager.AvidlyFunc.SELF_DEFINE_POINT, BaseSDKManager.AvidlyPoint.DEFINED03, GuideManager.Instance.GuideID.ToString());
 
             try
             {

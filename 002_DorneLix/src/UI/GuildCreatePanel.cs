@@ -2,6 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using proto;
 using DorneLix.Table;
+using DorneLix.Network;
+using TableGuildConfig = DorneLix.Table.ProtoBufArray<table.GuildConfig, table.GuildConfigRecord>;
 namespace DorneLix.UI
 {
     /// <summary>

@@ -94,7 +94,7 @@ namespace DorneLix.UI
                 lb_special_name.text = Text.prestige_force[heroRecord.race];
 
                 this.sp_occupation.spriteName = heroRecord.occupation_icon;
-                this.sp_quality.spriteName = UICommon.GetAwardRing((int)Constants.CUSTOM_AWARD_TYPE.CAT_HERO, heroData.RawInfo.id, heroData.RawInfo.star);
+                this.sp_quality.spriteName = UICommon.GetAwardRing((int)table.AwardType.AWARD_TYPE_HERO, heroData.RawInfo.id, heroData.RawInfo.star);
                 table.HeroRecord hero_record = TableManager.Instance.hero_.GetRecord(heroData.RawInfo.id);
                 if (hero_record != null)
                 {
@@ -127,7 +127,7 @@ namespace DorneLix.UI
                     int conditionValue = -1;
                     // OCCUPATION compares the hero's occupation. Every other condition type
                     // compares race.
-                    if (conditionRecord.condition_type == (int)Constants.LADDER_RECORD_TYPE.OCCUPATION)
+                    if (conditionRecord.condition_type == (int)table.GuildMissionSpecialConditionType.GUILD_MISSION_SPEC_OCCUPATION)
                     {
                         conditionValue = heroData.heroRecord.occupation;
                     }

@@ -100,7 +100,7 @@ namespace DorneLix.UI
             for (int i = 0; i < message_.awards.Count; i++)
             {
                 // Awards with any source other than these two are skipped.
-                if (message_.awards[i].source == (int)record_source.guild_task_thing)
+                if (message_.awards[i].source == (int)proto.AwardSourceType.AWARD_SOURCE_GUILD_MISSION_EVENT)
                 {
                     GridAward award = UICommon.InstantiatePrefabToHolder(award_item, award_hoders_things[index_thing]).GetComponent<GridAward>();
                     award.BindData(new GridAward.AwardInfo(message_.awards[i].type, message_.awards[i].id, message_.awards[i].num));
@@ -108,7 +108,7 @@ namespace DorneLix.UI
                     award_names_things[index_thing].text = UICommon.GetAwardName(message_.awards[i].type, message_.awards[i].id);
                     index_thing++;
                 }
-                else if (message_.awards[i].source == (int)record_source.guild_task_group)
+                else if (message_.awards[i].source == (int)proto.AwardSourceType.AWARD_SOURCE_GUILD_MISSION_SPECIAL)
                 {
                     GridAward award = UICommon.InstantiatePrefabToHolder(award_item, award_hoders_added[index_add]).GetComponent<GridAward>();
                     award.BindData(new GridAward.AwardInfo(message_.awards[i].type, message_.awards[i].id, message_.awards[i].num));

@@ -92,7 +92,7 @@ namespace DorneLix.UI
         {
             has_played = false;
 
-            UISound.Play(UISoundEffect.ID.se_card_deal);
+            UISound.Play(UISound.UISoundType.se_card_deal);
             yield return new WaitForSeconds(0.5f);
 
             btn_hero_list.gameObject.SetActive(true);

@@ -30,7 +30,7 @@ namespace DorneLix.UI
             UserHero userHero = HeroManager.Instance.GetUserHero((uint)grid_index);
             if (userHero != null)
             {
-                AvatarModel.Create(tr_avatarAnchor, this.PanelObj, userHero.heroRecord.id, -1, onLoadFinish: null, lodLevel: 4, is_rotat: true);
+                AvatarModel.Create(tr_avatarAnchor, this.PanelObj, userHero.heroRecord.id, -1);
                     
                 for (int i = 0; i < ep_hero_bg.Count; i++)
                 {

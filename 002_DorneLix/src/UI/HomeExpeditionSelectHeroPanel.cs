@@ -53,14 +53,14 @@ namespace DorneLix.UI
             containerScrollView.SetInfiniteMode();
             // Each subscription is paired with an Unsubscribe in OnDestroy. ExpeditionCancel hides
             // this panel.
-            GameEvent.Subscribe((int)Events.SelectHero, RefreshMsgData);
-            GameEvent.Subscribe((int)Events.ExpeditionCancel, ClosePanel);
+            GameEvent.Subscribe((int)GameEvent.UpdateHomeTotemOffHeroMsg, RefreshMsgData);
+            GameEvent.Subscribe((int)GameEvent.HomeHideExpedition, ClosePanel);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)Events.SelectHero, RefreshMsgData);
-            GameEvent.Unsubscribe((int)Events.ExpeditionCancel, ClosePanel);
+            GameEvent.Unsubscribe((int)GameEvent.UpdateHomeTotemOffHeroMsg, RefreshMsgData);
+            GameEvent.Unsubscribe((int)GameEvent.HomeHideExpedition, ClosePanel);
         }
 
         void RefreshMsgData(int e,object[] p)

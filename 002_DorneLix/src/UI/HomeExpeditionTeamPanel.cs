@@ -54,14 +54,14 @@ namespace DorneLix.UI
             UIEventListener.Get(expeditionFinishBtn).onClick = OnExpeditonMoneyEndClick;
 
             // Each subscription is paired with an Unsubscribe in OnDestroy.
-            GameEvent.Subscribe((int)Events.ExpeditionCancel, RefreshData);
+            GameEvent.Subscribe((int)GameEvent.HomeHideExpedition, RefreshData);
             GameEvent.Subscribe((int)GameEvent.UpdateHomeExpeditionRefresh, RefreshData);
             GameEvent.Subscribe((int)GameEvent.UpdateHomeExpeditionQuickEndSuccess, QuickEndSuccess);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)Events.ExpeditionCancel, RefreshData);
+            GameEvent.Unsubscribe((int)GameEvent.HomeHideExpedition, RefreshData);
             GameEvent.Unsubscribe((int)GameEvent.UpdateHomeExpeditionRefresh, RefreshData);
             GameEvent.Unsubscribe((int)GameEvent.UpdateHomeExpeditionQuickEndSuccess, QuickEndSuccess);
         }

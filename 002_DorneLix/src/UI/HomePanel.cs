@@ -106,18 +106,18 @@ namespace DorneLix.UI
             GameEvent.Subscribe(GameEvent.UpdateHomeOperMsg, RefreshHomeOper);
 
             GameEvent.Subscribe(GameEvent.UpdateHomeTotemMsg, UpdateTotems);
-            GameEvent.Subscribe(Defines.GAME_OP.HomeTotemActivateUpdate, UpdateTotems);
-            GameEvent.Subscribe(Defines.GAME_OP.HomeCharactorData, UpdateTotems);
-            GameEvent.Subscribe(Defines.GAME_OP.HomeTotemActivateInfoUpdate, UpdateTotems);
-            GameEvent.Subscribe(Defines.GAME_OP.HomeOtherUserInfo, UpdateTotems);
+            GameEvent.Subscribe(GameEvent.HomeTotemActivateUpdate, UpdateTotems);
+            GameEvent.Subscribe(GameEvent.HomeCharactorData, UpdateTotems);
+            GameEvent.Subscribe(GameEvent.HomeTotemActivateInfoUpdate, UpdateTotems);
+            GameEvent.Subscribe(GameEvent.HomeOtherUserInfo, UpdateTotems);
             GameEvent.Subscribe(GameEvent.UpdateHomeFreeSpeedUp, UpdateFreeSpeedUp);
             GameEvent.Subscribe(GameEvent.UpdateHomePlayerData, UpdateHomePlayerData);
-            GameEvent.Subscribe(Defines.GAME_OP.PubEffectUpdate, UpdatePubEffect);
+            GameEvent.Subscribe(GameEvent.HomePubEffectUpdate, UpdatePubEffect);
             GameEvent.Subscribe(GameEvent.UpdateHomewareHouseMsg, UpdateWareHouseEffect);
             GameEvent.Subscribe(GameEvent.UpdateMainBuildingMsg, UpdateMainBuildingEffect);
             GameEvent.Subscribe(GameEvent.UpdateHomeExpeditionStart, UpdateExpedition);
             GameEvent.Subscribe(GameEvent.UpdateHomePubDataChange, UpdatePub);
-            GameEvent.Subscribe(Defines.GAME_OP.HomeUpdatePubBubbleTips, UpdatePub);
+            GameEvent.Subscribe(GameEvent.HomeUpdatePubBubbleTips, UpdatePub);
 
             GameEvent.Subscribe(GameEvent.HomeNotify, HomeNotify);
 
@@ -143,18 +143,18 @@ namespace DorneLix.UI
             GameEvent.Unsubscribe(GameEvent.UpdateHomeBuildingDataMsg, RefreshBuildingData);
             GameEvent.Unsubscribe(GameEvent.UpdateHomeOperMsg, RefreshHomeOper);
             GameEvent.Unsubscribe(GameEvent.UpdateHomeTotemMsg, UpdateTotems);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeTotemActivateUpdate, UpdateTotems);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeCharactorData, UpdateTotems);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeTotemActivateInfoUpdate, UpdateTotems);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeOtherUserInfo, UpdateTotems);
+            GameEvent.Unsubscribe(GameEvent.HomeTotemActivateUpdate, UpdateTotems);
+            GameEvent.Unsubscribe(GameEvent.HomeCharactorData, UpdateTotems);
+            GameEvent.Unsubscribe(GameEvent.HomeTotemActivateInfoUpdate, UpdateTotems);
+            GameEvent.Unsubscribe(GameEvent.HomeOtherUserInfo, UpdateTotems);
             GameEvent.Unsubscribe(GameEvent.UpdateHomeFreeSpeedUp, UpdateFreeSpeedUp);
             GameEvent.Unsubscribe(GameEvent.UpdateHomePlayerData, UpdateHomePlayerData);
-            GameEvent.Unsubscribe(Defines.GAME_OP.PubEffectUpdate, UpdatePubEffect);
+            GameEvent.Unsubscribe(GameEvent.HomePubEffectUpdate, UpdatePubEffect);
             GameEvent.Unsubscribe(GameEvent.UpdateHomewareHouseMsg, UpdateWareHouseEffect);
             GameEvent.Unsubscribe(GameEvent.UpdateMainBuildingMsg, UpdateMainBuildingEffect);
             GameEvent.Unsubscribe(GameEvent.UpdateHomeExpeditionStart, UpdateExpedition);
             GameEvent.Unsubscribe(GameEvent.UpdateHomePubDataChange, UpdatePub);
-            GameEvent.Unsubscribe(Defines.GAME_OP.HomeUpdatePubBubbleTips, UpdatePub);
+            GameEvent.Unsubscribe(GameEvent.HomeUpdatePubBubbleTips, UpdatePub);
             GameEvent.Unsubscribe(GameEvent.HomeNotify, HomeNotify);
             GameEvent.Unsubscribe(GameEvent.UpdateDynamicUserInfo, UpdateDynamicUserInfo);
 

@@ -55,17 +55,17 @@ namespace DorneLix.UI
 
 			UIEventListener.Get(okBtn).onClick = OkClick;
 
-			GameEvent.Subscribe((int)GameEvent.EventId.REFRESH_HERO_LIST, RefreshData);
+			GameEvent.Subscribe((int)GameEvent.HeroListChanged, RefreshData);
 			GameEvent.Subscribe((int)GameEvent.HeroLevelUp, RefreshData);
-			GameEvent.Subscribe((int)GameEvent.EventId.HERO_STRENGTHEN, RefreshData);
+			GameEvent.Subscribe((int)GameEvent.HeroWakeLevelUp, RefreshData);
 			GameEvent.Subscribe((int)GameEvent.UpdateHomeBuildingDataMsg, RefreshMsgData);
 		}
 
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe((int)GameEvent.EventId.REFRESH_HERO_LIST, RefreshData);
+			GameEvent.Unsubscribe((int)GameEvent.HeroListChanged, RefreshData);
 			GameEvent.Unsubscribe((int)GameEvent.HeroLevelUp, RefreshData);
-			GameEvent.Unsubscribe((int)GameEvent.EventId.HERO_STRENGTHEN, RefreshData);
+			GameEvent.Unsubscribe((int)GameEvent.HeroWakeLevelUp, RefreshData);
 			GameEvent.Unsubscribe((int)GameEvent.UpdateHomeBuildingDataMsg, RefreshMsgData);
 		}
 

@@ -30,17 +30,17 @@ namespace DorneLix.UI
 			gridHeroSquare = GetLoadRes("Prefabs_UI/Common/new_grid_hero_square") as GameObject;
 			UIEventListener.Get(tips).onClick = go => OpenTips();
 			GameEvent.Subscribe((int)GameEvent.UpdateHomeTotemMsg, RefeshHero);
-			GameEvent.Subscribe((int)GameEvent.EventId.REFRESH_HERO_LIST, RefeshHero);
+			GameEvent.Subscribe((int)GameEvent.HeroListChanged, RefeshHero);
 			GameEvent.Subscribe((int)GameEvent.HeroLevelUp, RefeshHero);
-			GameEvent.Subscribe((int)GameEvent.EventId.HERO_STRENGTHEN, RefeshHero);
+			GameEvent.Subscribe((int)GameEvent.HeroWakeLevelUp, RefeshHero);
 		}
 
 		protected override void OnDestroy()
 		{
 			GameEvent.Unsubscribe((int)GameEvent.UpdateHomeTotemMsg, RefeshHero);
-			GameEvent.Unsubscribe((int)GameEvent.EventId.REFRESH_HERO_LIST, RefeshHero);
+			GameEvent.Unsubscribe((int)GameEvent.HeroListChanged, RefeshHero);
 			GameEvent.Unsubscribe((int)GameEvent.HeroLevelUp, RefeshHero);
-			GameEvent.Unsubscribe((int)GameEvent.EventId.HERO_STRENGTHEN, RefeshHero);
+			GameEvent.Unsubscribe((int)GameEvent.HeroWakeLevelUp, RefeshHero);
 		}
 
 		void RefeshHero(int e, object[] p)

@@ -65,7 +65,7 @@ namespace DorneLix.UI
             index = 0;
             // Only score mode builds the popup lists, so UpdateScore is valid only after a
             // score-mode Init.
-            if (stageType == InfiniteStageController.StageType.Infinte)
+            if (stageType == InfiniteStageController.StageType.Score)
             {
                 bestScore = BattleSceneManager.Instance.battleConfig.infiniteCache.top_history_score;
                 lb_adds = new List<UILabel>();

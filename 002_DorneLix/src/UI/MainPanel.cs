@@ -156,46 +156,46 @@ internal sealed class MainPanel : Panel {
 
 		// Every subscription here has a matching Unsubscribe in OnDestroy; keep the two lists in
 		// step so no handler outlives the panel.
-		GameEvent.Subscribe(EventTypes.LineUpCombatPowerChanged, UpdateCombatPower);
-		GameEvent.Subscribe(EventTypes.PackCombatPowerChanged, UpdateCombatPower);
-		GameEvent.Subscribe(EventTypes.LineUpHeroChanged, UpdateCombatPower);
-		GameEvent.Subscribe(EventTypes.PackHeroChanged, UpdateCombatPower);
-		GameEvent.Subscribe(EventTypes.PackHeroLvUp, UpdateCombatPower);
-		GameEvent.Subscribe(EventTypes.PackHeroStarUp, UpdateCombatPower);
-		GameEvent.Subscribe(EventTypes.PackCombatPowerChanged, UpdateLineUpRed);
-		GameEvent.Subscribe(EventTypes.PackHeroChanged, UpdateLineUpRed);
-		GameEvent.Subscribe(EventTypes.PackHeroLvUp, UpdateLineUpRed);
-		GameEvent.Subscribe(EventTypes.PackHeroStarUp, UpdateLineUpRed);
-		GameEvent.Subscribe(EventTypes.OldWarriorPackChanged, UpdateLineUpRed);
-		GameEvent.Subscribe(EventTypes.GemListChanged, UpdateLineUpRed);
+		GameEvent.Subscribe(GameEvent.UpdateLineUpPower, UpdateCombatPower);
+		GameEvent.Subscribe(GameEvent.PackCombatPowerChanged, UpdateCombatPower);
+		GameEvent.Subscribe(GameEvent.LineUpChanged, UpdateCombatPower);
+		GameEvent.Subscribe(GameEvent.HeroListChanged, UpdateCombatPower);
+		GameEvent.Subscribe(GameEvent.HeroLevelUp, UpdateCombatPower);
+		GameEvent.Subscribe(GameEvent.HeroWakeLevelUp, UpdateCombatPower);
+		GameEvent.Subscribe(GameEvent.PackCombatPowerChanged, UpdateLineUpRed);
+		GameEvent.Subscribe(GameEvent.HeroListChanged, UpdateLineUpRed);
+		GameEvent.Subscribe(GameEvent.HeroLevelUp, UpdateLineUpRed);
+		GameEvent.Subscribe(GameEvent.HeroWakeLevelUp, UpdateLineUpRed);
+		GameEvent.Subscribe(GameEvent.OldWarriorPackChanged, UpdateLineUpRed);
+		GameEvent.Subscribe(GameEvent.GemListChanged, UpdateLineUpRed);
 
-		GameEvent.Subscribe(EventTypes.PanelShown, OnPanelShow);
-		GameEvent.Subscribe(EventTypes.PreciousBoxChange, RefrshPreciousBoxRed);
-		GameEvent.Subscribe(EventTypes.ChatInfoChanged, UpdateChatInfo);
-		GameEvent.Subscribe(EventTypes.ChatSingleMsgChanged, UpdateChatSingleMsg);
-		GameEvent.Subscribe(EventTypes.TransportCarryStateChanged, FreshHomeRed);
+		GameEvent.Subscribe(GameEvent.OnPanelShow, OnPanelShow);
+		GameEvent.Subscribe(GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
+		GameEvent.Subscribe(GameEvent.UpdateChatInfo, UpdateChatInfo);
+		GameEvent.Subscribe(GameEvent.UpdateChatAddSingleMsg, UpdateChatSingleMsg);
+		GameEvent.Subscribe(GameEvent.TransportCarryStateChanged, FreshHomeRed);
 
 	}
 
 	protected override void OnDestroy() {
-		GameEvent.Unsubscribe(EventTypes.LineUpCombatPowerChanged, UpdateCombatPower);
-		GameEvent.Unsubscribe(EventTypes.PackCombatPowerChanged, UpdateCombatPower);
-		GameEvent.Unsubscribe(EventTypes.LineUpHeroChanged, UpdateCombatPower);
-		GameEvent.Unsubscribe(EventTypes.PackHeroChanged, UpdateCombatPower);
-		GameEvent.Unsubscribe(EventTypes.PackHeroLvUp, UpdateCombatPower);
-		GameEvent.Unsubscribe(EventTypes.PackHeroStarUp, UpdateCombatPower);
-		GameEvent.Unsubscribe(EventTypes.PackCombatPowerChanged, UpdateLineUpRed);
-		GameEvent.Unsubscribe(EventTypes.PackHeroChanged, UpdateLineUpRed);
-		GameEvent.Unsubscribe(EventTypes.PackHeroLvUp, UpdateLineUpRed);
-		GameEvent.Unsubscribe(EventTypes.PackHeroStarUp, UpdateLineUpRed);
-		GameEvent.Unsubscribe(EventTypes.OldWarriorPackChanged, UpdateLineUpRed);
-		GameEvent.Unsubscribe(EventTypes.GemListChanged, UpdateLineUpRed);
+		GameEvent.Unsubscribe(GameEvent.UpdateLineUpPower, UpdateCombatPower);
+		GameEvent.Unsubscribe(GameEvent.PackCombatPowerChanged, UpdateCombatPower);
+		GameEvent.Unsubscribe(GameEvent.LineUpChanged, UpdateCombatPower);
+		GameEvent.Unsubscribe(GameEvent.HeroListChanged, UpdateCombatPower);
+		GameEvent.Unsubscribe(GameEvent.HeroLevelUp, UpdateCombatPower);
+		GameEvent.Unsubscribe(GameEvent.HeroWakeLevelUp, UpdateCombatPower);
+		GameEvent.Unsubscribe(GameEvent.PackCombatPowerChanged, UpdateLineUpRed);
+		GameEvent.Unsubscribe(GameEvent.HeroListChanged, UpdateLineUpRed);
+		GameEvent.Unsubscribe(GameEvent.HeroLevelUp, UpdateLineUpRed);
+		GameEvent.Unsubscribe(GameEvent.HeroWakeLevelUp, UpdateLineUpRed);
+		GameEvent.Unsubscribe(GameEvent.OldWarriorPackChanged, UpdateLineUpRed);
+		GameEvent.Unsubscribe(GameEvent.GemListChanged, UpdateLineUpRed);
 
-		GameEvent.Unsubscribe(EventTypes.PanelShown, OnPanelShow);
-		GameEvent.Unsubscribe(EventTypes.PreciousBoxChange, RefrshPreciousBoxRed);
-		GameEvent.Unsubscribe(EventTypes.ChatInfoChanged, UpdateChatInfo);
-		GameEvent.Unsubscribe(EventTypes.ChatSingleMsgChanged, UpdateChatSingleMsg);
-		GameEvent.Unsubscribe(EventTypes.TransportCarryStateChanged, FreshHomeRed);
+		GameEvent.Unsubscribe(GameEvent.OnPanelShow, OnPanelShow);
+		GameEvent.Unsubscribe(GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
+		GameEvent.Unsubscribe(GameEvent.UpdateChatInfo, UpdateChatInfo);
+		GameEvent.Unsubscribe(GameEvent.UpdateChatAddSingleMsg, UpdateChatSingleMsg);
+		GameEvent.Unsubscribe(GameEvent.TransportCarryStateChanged, FreshHomeRed);
 		base.OnDestroy();
 	}
 

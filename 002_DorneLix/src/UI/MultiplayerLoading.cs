@@ -13,15 +13,15 @@ namespace DorneLix.UI
 			// Teammate frames are set up before the percent events are subscribed, and cleared
 			// when disabled.
 			this.manager.Init();
-			GameEvent.Subscribe(GameEvent.SET_LOADING_PERCENT, OnSetPercent);
-			GameEvent.Subscribe(GameEvent.UPDATE_LOADING_PERCENT, OnUpdatePercent);
+			GameEvent.Subscribe(GameEvent.SetLoadingPercent, OnSetPercent);
+			GameEvent.Subscribe(GameEvent.UpdateLoadingPercent, OnUpdatePercent);
 		}
 		
 		public override void CDisable()
 		{
 			this.manager.Clear();
-			GameEvent.Unsubscribe(GameEvent.SET_LOADING_PERCENT, OnSetPercent);
-			GameEvent.Unsubscribe(GameEvent.UPDATE_LOADING_PERCENT, OnUpdatePercent);
+			GameEvent.Unsubscribe(GameEvent.SetLoadingPercent, OnSetPercent);
+			GameEvent.Unsubscribe(GameEvent.UpdateLoadingPercent, OnUpdatePercent);
 		}
 		
 		private void OnSetPercent(int evt, object[]  param)

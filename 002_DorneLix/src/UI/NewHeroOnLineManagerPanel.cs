@@ -64,14 +64,14 @@ namespace DorneLix.UI
          
             // Both events share one handler. Keep these in step with the Unsubscribe calls in
             // OnDestroy.
-            GameEvent.Subscribe((int)EventID.HERO_DATA_CHANGED, RefreshInfoEvent);
-            GameEvent.Subscribe((int)EventID.ITEM_REFRESH, RefreshInfoEvent);
+            GameEvent.Subscribe((int)GameEvent.HeroListChanged, RefreshInfoEvent);
+            GameEvent.Subscribe((int)GameEvent.ItemChange, RefreshInfoEvent);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)EventID.HERO_DATA_CHANGED, RefreshInfoEvent);
-            GameEvent.Unsubscribe((int)EventID.ITEM_REFRESH, RefreshInfoEvent);
+            GameEvent.Unsubscribe((int)GameEvent.HeroListChanged, RefreshInfoEvent);
+            GameEvent.Unsubscribe((int)GameEvent.ItemChange, RefreshInfoEvent);
         }
 
 

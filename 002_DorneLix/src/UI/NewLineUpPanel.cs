@@ -72,15 +72,15 @@ namespace DorneLix.UI
 			guideCollider.SetActive (false);
 			models.Clear ();
 
-			GameEvent.Subscribe (EventID.PVE_HandleFightResult, RefreshUpRed);
-			GameEvent.Subscribe (EventID.UP_HERO_CHANGE, RefreshUpRed);
+			GameEvent.Subscribe (GameEvent.PveFightResult, RefreshUpRed);
+			GameEvent.Subscribe (GameEvent.LineUpChanged, RefreshUpRed);
 		}
 
 		protected override void OnDestroy ()
 		{
 			// Removes the handlers added in OnEventSetup.
-			GameEvent.Unsubscribe (EventID.PVE_HandleFightResult, RefreshUpRed);
-			GameEvent.Unsubscribe (EventID.UP_HERO_CHANGE, RefreshUpRed);
+			GameEvent.Unsubscribe (GameEvent.PveFightResult, RefreshUpRed);
+			GameEvent.Unsubscribe (GameEvent.LineUpChanged, RefreshUpRed);
 		}
 
 		private void RefreshUpRed(int e, params object[] p){
@@ -221,14 +221,14 @@ namespace DorneLix.UI
 
 		protected override void OnVisible ()
 		{
-			GameEvent.Subscribe (EventID.CheckIfCanOpenTopPanel, CheckTopPanel);
+			GameEvent.Subscribe (GameEvent.CheckTopPanel, CheckTopPanel);
 		}
 
 		protected override void OnInvisible ()
 		{
 			base.OnInvisible ();
 
-            GameEvent.Unsubscribe (EventID.CheckIfCanOpenTopPanel, CheckTopPanel);
+            GameEvent.Unsubscribe (GameEvent.CheckTopPanel, CheckTopPanel);
 			// The default lineup type for the selected team is sent every time the panel hides.
 			LineUpManager.Instance.Send_MSG_CS_SetDefaultLineUp (selectedTeamIndex, defaultLineUpType);
 			scene.gameObject.SetActive (false);

@@ -147,7 +147,7 @@ namespace DorneLix.UI
 
 		void OnAnnounceClick(GameObject go)
 		{
-			FunctionConfigRecord record = TableManager.Instance.function_config_.GetRecord((int)FunctionOption.SYSTEM);
+			FunctionConfigRecord record = TableManager.Instance.function_config_.GetRecord((int)table.FunctionID.FUNC_ANNOUNCEMENT);
 			int openLevel = record.open_level;
 			if (UserManager.Instance.DynamicInfo.level < openLevel)
 			{

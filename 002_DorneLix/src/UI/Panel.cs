@@ -337,7 +337,7 @@ namespace DorneLix.UI
                     
 
 	                if (value){
-                        GameEvent.Fire(EVENT_ID.ON_OPEN_PANEL, this, value);
+                        GameEvent.Fire(GameEvent.ClosePanelWhenOtherPanelOpen, this, value);
 						OnVisible();
 					}else{
                         OnInvisible();
@@ -363,7 +363,7 @@ namespace DorneLix.UI
 
                     MainRoot.Instance.updateStateFlag.MarkFlagByIndex(0u);
                     // Fired on both show and hide. The value tells which one.
-                    GameEvent.Fire(EVENT_ID.ON_PANEL_CLOSE, this, value);
+                    GameEvent.Fire(GameEvent.OnPanelShow, this, value);
                 }
                 // 让UILevel能够接到状态为Visible时面板更新的信息。
                 else if (value && oldLevel != null)

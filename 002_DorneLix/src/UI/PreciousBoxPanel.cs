@@ -38,14 +38,14 @@ namespace DorneLix.UI
             pvpLevelIcon = GetLoadRes("Prefabs_UI/Team/pvp_level_icon_big") as GameObject;
             preciousBoxFuture = GetLoadRes("Prefabs_UI/PreciousBox/future_box") as GameObject;
             // Each subscription here is removed again in OnDestroy.
-            GameEvent.Subscribe(EventType.AWARD_BOX_INFO, RefreshData);
-            GameEvent.Subscribe(EventType.AWARD_BOX_GENERATE, PlayGetBoxAnimation);
+            GameEvent.Subscribe(GameEvent.PreciousBoxInfo, RefreshData);
+            GameEvent.Subscribe(GameEvent.PreciousBoxGet, PlayGetBoxAnimation);
         }
        
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe(EventType.AWARD_BOX_INFO, RefreshData);
-            GameEvent.Unsubscribe(EventType.AWARD_BOX_GENERATE, PlayGetBoxAnimation);
+            GameEvent.Unsubscribe(GameEvent.PreciousBoxInfo, RefreshData);
+            GameEvent.Unsubscribe(GameEvent.PreciousBoxGet, PlayGetBoxAnimation);
             base.OnDestroy();
         }
 

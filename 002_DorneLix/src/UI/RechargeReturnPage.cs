@@ -59,7 +59,7 @@ namespace DorneLix.UI
 
         void FreshData()
         {
-            ActivityAdapter activity = ActivityManager.Instance.GetActivity((uint)ActivitiesBaseMeta.DORNELIX_BACK_CHARGE);
+            ActivityAdapter activity = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_CHARGE_RETURN);
             if (activity == null)
             {
                 return;
@@ -197,7 +197,7 @@ namespace DorneLix.UI
             var id = go.GetComponentInParent<SlotRechargeReturnItem>();
             if (id != null)
             {
-                var activity = ActivityManager.Instance.GetActivity((uint)ActivitiesBaseMeta.DORNELIX_BACK_CHARGE);
+                var activity = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_CHARGE_RETURN);
                 var already_get_count = activity.Info.counters[SPECIAL_ACTIVTIY_COUNTER_IX.FIRST_RECHARGE_STATUS];
                 var can_get = activity.Info.counters[SPECIAL_ACTIVTIY_COUNTER_IX.FIRST_RECHARGE];
                 if (ActivityManager.Instance.GetFlag(id.return_item_adapter.day_num, can_get))
@@ -221,7 +221,7 @@ namespace DorneLix.UI
 
         void RechargeOrGetAward(bool is_return)
         {
-            var activity = ActivityManager.Instance.GetActivity((uint)ActivitiesBaseMeta.DORNELIX_BACK_CHARGE);
+            var activity = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_CHARGE_RETURN);
             var already_get_count = activity.Info.counters[SPECIAL_ACTIVTIY_COUNTER_IX.FIRST_RECHARGE_STATUS];
             var can_get = activity.Info.counters[SPECIAL_ACTIVTIY_COUNTER_IX.FIRST_RECHARGE];
             if (is_return)

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using DorneLix.Adam;
+using XInput = DorneLix.Adam.XInput;
 using DorneLix.Adam.SceneWidgets;
 using DorneLix.Locale;
 using DorneLix.Table;
@@ -137,9 +138,9 @@ namespace DorneLix.UI
                     delegate(GameObject go)
                     {
                         Show = false;
-                        // Giving up with every hero dead records NoQuit, otherwise None, before
+                        // Giving up with every hero dead records Refused, otherwise None, before
                         // the battle quits.
-                        player_.reviveState = (player_.allHeroDead ? BattlePlayer.ReviveState.NoQuit : BattlePlayer.ReviveState.None);
+                        player_.reviveState = (player_.allHeroDead ? BattlePlayer.ReviveState.Refused : BattlePlayer.ReviveState.None);
                         BattlefieldManager.Instance.Quit();
                     }
 				)

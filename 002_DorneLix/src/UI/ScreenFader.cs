@@ -22,6 +22,12 @@ namespace DorneLix.UI
             /// None.
             /// </summary>
             None = Num,
+            /// <summary>
+            /// The loading panel's default fades: it appears under black that clears, and goes
+            /// after the screen has turned black.
+            /// </summary>
+            LoadingShow = Black_Clear,
+            LoadingHide = Clear_Black,
         }
 
         public UITexture texture;

@@ -2,6 +2,7 @@ using UnityEngine;
 using proto;
 using DorneLix.Network;
 using DorneLix.Adam;
+using XInput = DorneLix.Adam.XInput;
 using table;
 using DorneLix.Locale;
 

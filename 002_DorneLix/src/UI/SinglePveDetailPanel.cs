@@ -49,12 +49,12 @@ namespace DorneLix.UI
 
 			// Unsubscribed in OnDestroy. This handler refreshes only the team item, not the
 			// difficulty list.
-			GameEvent.Subscribe(GameEventId.HeroGmCmdGiveitemResult,UpdateInfo);
+			GameEvent.Subscribe(GameEvent.TeamInfoChange,UpdateInfo);
 		}
 			
 		protected override void OnDestroy ()
 		{
-			GameEvent.Unsubscribe(GameEventId.HeroGmCmdGiveitemResult, UpdateInfo);
+			GameEvent.Unsubscribe(GameEvent.TeamInfoChange, UpdateInfo);
 			base.OnDestroy ();
 		}
 

@@ -36,7 +36,7 @@ namespace DorneLix.UI
         {
             // Previous level of the same force. It is null at the lowest level, and then every
             // item is shown.
-            table.PrestigeForceLevelRecord before_record = TableManager.GetPrestigeForceLevelByID(DorneLix.TableMetaInfo.PrestigeForceLevelMeta.get_map_key(FLRecord.force, FLRecord.level - 1));
+            table.PrestigeForceLevelRecord before_record = TableManager.Instance.prestige_force_level_.GetRecord(DorneLix.TableMetaInfo.PrestigeForceLevelMeta.get_map_key(FLRecord.force, FLRecord.level - 1));
             List<table.PrestigeForceLevelStruct.Exchange> exchange = FLRecord.exchange;
 
             // Existing cells are hidden and then reused in order. New cells are instantiated only
@@ -49,7 +49,7 @@ namespace DorneLix.UI
             int index_item = 0;
             for (int index = 0; index < exchange.Count; ++index)
             {
-                table.PrestigeExchangeItemRecord exchange_item_recrod = TableManager.GetPrestigeExchangeItemByID(exchange[index].item, 0);
+                table.PrestigeExchangeItemRecord exchange_item_recrod = TableManager.Instance.prestige_exchange_item_.GetRecord(exchange[index].item);
                 if (exchange_item_recrod == null)
                 {
                     continue;
@@ -94,7 +94,7 @@ namespace DorneLix.UI
             }
             // If the level record is missing, the need label keeps its old text and the grid is
             // not repositioned.
-            table.PrestigeLevelRecord prestige_level_record = TableManager.GetPrestigeLevelByID(FLRecord.level, 0);
+            table.PrestigeLevelRecord prestige_level_record = TableManager.Instance.prestige_level_.GetRecord(FLRecord.level);
             if (prestige_level_record == null)
             {
                 return;

@@ -137,7 +137,7 @@ namespace DorneLix.UI
                         cmd.cmd_id = 1;
                         if (data.activity_gift_award_config_record != null)
                         {
-                            cmd.cmd_params.Add((long)play_gift_condition.RECHARGE_VALUE_ADD);
+                            cmd.cmd_params.Add((long)table.ActivityGiftCondition.ACTIVITY_GIFT_SHARE);
                             cmd.cmd_params.Add(1);
 
                         }

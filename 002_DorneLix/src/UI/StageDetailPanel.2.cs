@@ -93,7 +93,7 @@ namespace DorneLix.UI
 
             // Refreshes the team shown whenever team unit data changes. OnDestroy removes this
             // same handler.
-            GameEvent.Subscribe((int)GameEvent.Type.SYS_TEAM_UNIT_DATA_UPDATE, RefreshTeamMainHero);
+            GameEvent.Subscribe((int)GameEvent.LineUpChanged, RefreshTeamMainHero);
         }
 
         protected override void OnVisible()
@@ -128,7 +128,7 @@ namespace DorneLix.UI
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.Type.SYS_TEAM_UNIT_DATA_UPDATE, RefreshTeamMainHero);
+            GameEvent.Unsubscribe((int)GameEvent.LineUpChanged, RefreshTeamMainHero);
 
             base.OnDestroy();
         }

@@ -22,7 +22,7 @@ namespace DorneLix.UI
 			System.Collections.Generic.List<StatisticManager.Info> infos = StatisticManager.Instance.cacheInfo;
 			for (int i = 0; i < infos.Count; i++)
 			{
-				string color = Util.ColorHelper.FormatHexColor(infos[i].color);
+				string color = infos[i].color.ToHex();
 				for (int k = 0; k < infos[i].texts.Count; k++)
 					s.AppendFormat("[{0}]{1}[-]\n", color, infos[i].texts[k]);
 			}

@@ -300,7 +300,7 @@ namespace DorneLix.UI
                 // Every award is shown as an item; only id and num are copied.
                 UserAwardInfo info = new UserAwardInfo();
 
-                info.type = (uint)table.AwardType.kItem;
+                info.type = (int)table.AwardType.kItem;
                 info.id = award_infos[i].id;
                 info.num = award_infos[i].num;
 

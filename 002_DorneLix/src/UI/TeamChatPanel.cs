@@ -79,12 +79,12 @@ namespace DorneLix.UI
 		{
 			// Pairs with the Subscribe in OnVisible, so updates arrive only while the panel is
 			// shown.
-			DorneLix.Adam.GameEvent.Unsubscribe((int)(Game.GameEvent.EVT_UPDATE_CHAT_INFO), this.UpdateChatInfo);
+			DorneLix.Adam.GameEvent.Unsubscribe((int)(DorneLix.Adam.GameEvent.UpdateChatInfo), this.UpdateChatInfo);
 		}
 
 		protected override void OnVisible()
 		{
-			DorneLix.Adam.GameEvent.Subscribe((int)(Game.GameEvent.EVT_UPDATE_CHAT_INFO), this.UpdateChatInfo);
+			DorneLix.Adam.GameEvent.Subscribe((int)(DorneLix.Adam.GameEvent.UpdateChatInfo), this.UpdateChatInfo);
 		}
 
 		void UpdateChatInfo(int e, object[] p)

@@ -174,10 +174,10 @@ namespace DorneLix.UI
          
             // Each Subscribe here has a matching Unsubscribe in OnDestroy. Keep the two lists in
             // step when adding events.
-            GameEvent.Subscribe((int)GAME_EVENT_ID.ACTIVTY_TEAM_HERO_CHAT_RESP, this.RefreshHeroChat);
+            GameEvent.Subscribe((int)GameEvent.TeamOneChatMsg, this.RefreshHeroChat);
             UIEventListener.Get(sendMsgBtn).onClick += OnSendMsgBtnOnClick;
-            GameEvent.Subscribe((int)GAME_EVENT_ID.BOX_GENERATE_TEAM_NEXT_BOX_PLAY, this.PlayGetBoxAnimation);
-            GameEvent.Subscribe((int)GAME_EVENT_ID.AWARD_BOX_RED_REFRESH, RefrshPreciousBoxRed);
+            GameEvent.Subscribe((int)GameEvent.PreciousBoxGet, this.PlayGetBoxAnimation);
+            GameEvent.Subscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
             ChatInit();
             // Every sticker sprite shares one handler, which sends that sprite's name. Adding a
             // sticker needs only a new entry in images.
@@ -187,9 +187,9 @@ namespace DorneLix.UI
         }
 
         protected override void OnDestroy() {
-            GameEvent.Unsubscribe((int)GAME_EVENT_ID.ACTIVTY_TEAM_HERO_CHAT_RESP, this.RefreshHeroChat);
-            GameEvent.Unsubscribe((int)GAME_EVENT_ID.BOX_GENERATE_TEAM_NEXT_BOX_PLAY, this.PlayGetBoxAnimation);
-            GameEvent.Unsubscribe((int)GAME_EVENT_ID.AWARD_BOX_RED_REFRESH, RefrshPreciousBoxRed);
+            GameEvent.Unsubscribe((int)GameEvent.TeamOneChatMsg, this.RefreshHeroChat);
+            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxGet, this.PlayGetBoxAnimation);
+            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace DorneLix.UI
         /// </summary>
         private void PlayGetBoxAnimation(int e, object[] p)
         {
-            if (localAdater.Record.id != (uint)EActivityIDDefine.ArrogantAlliance)
+            if (localAdater.Record.id != (uint)table.ActivityIDDefine.ACTIVITY_ID_3V3)
             {
                 return;
             }
@@ -389,7 +389,7 @@ namespace DorneLix.UI
         {
             // The cost icon comes from the first stage of the first difficulty. The count checks
             // keep an activity with no difficulties or stages from indexing an empty list.
-            if (localAdater != null && localAdater.Record.id == (uint)EActivityIDDefine.ArrogantAlliance &&
+            if (localAdater != null && localAdater.Record.id == (uint)table.ActivityIDDefine.ACTIVITY_ID_3V3 &&
                 localAdater.BattleConfigRecord.diffs.Count > 0 && localAdater.BattleConfigRecord.diffs[0].stages.Count > 0)
             {
                 var stageRecord = TableManager.Instance.stage_.GetRecord(localAdater.BattleConfigRecord.diffs[0].stages[0]);
@@ -650,11 +650,11 @@ namespace DorneLix.UI
 
             // Level, rules, shop and both box widgets exist only for the ArrogantAlliance
             // activity.
-            btn_level.gameObject.SetActive(act_id == (uint)EActivityIDDefine.ArrogantAlliance); // 3v3按钮
-            btn_award_.gameObject.SetActive(act_id == (uint)EActivityIDDefine.ArrogantAlliance); // 规则
-            btn_shop.gameObject.SetActive(act_id == (uint)EActivityIDDefine.ArrogantAlliance); // 商店
-            preciousBoxFuture.gameObject.SetActive(act_id == (uint)EActivityIDDefine.ArrogantAlliance); // 左边宝物小箱子
-            precious_box_btn.gameObject.SetActive(act_id == (uint)EActivityIDDefine.ArrogantAlliance); // 右边宝物弹出来大箱子
+            btn_level.gameObject.SetActive(act_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_3V3); // 3v3按钮
+            btn_award_.gameObject.SetActive(act_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_3V3); // 规则
+            btn_shop.gameObject.SetActive(act_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_3V3); // 商店
+            preciousBoxFuture.gameObject.SetActive(act_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_3V3); // 左边宝物小箱子
+            precious_box_btn.gameObject.SetActive(act_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_3V3); // 右边宝物弹出来大箱子
 
             // The box icon is grayed in every match state except CLOSE, matching
             // OnPreciousBoxClick, which refuses to open boxes then.
@@ -676,7 +676,7 @@ namespace DorneLix.UI
             // Non-leaders can exit while the match has not started. Once it has started, every
             // member, including the leader, sees exit.
             btn_exit.gameObject.SetActive((!TeamManager.Instance.isLeader() && TeamManager.Instance.TeamInfo.match_state != AutoMatchState.AUTO_MATCH_STATE_STARTED) || TeamManager.Instance.TeamInfo.match_state == AutoMatchState.AUTO_MATCH_STATE_STARTED);
-            if (act_id != (uint)EActivityIDDefine.ArrogantAlliance)
+            if (act_id != (uint)table.ActivityIDDefine.ACTIVITY_ID_3V3)
             {
                 this.btn_close_.gameObject.SetActive(true);
             }

@@ -335,7 +335,7 @@ namespace DorneLix.UI
                         // started and displayed, and the player meets a positive level.
                         has_open = missionData.info != null &&
                             activity.Info.open &&
-                            activity.ActivityState() >= ActivityState.Start &&
+                            activity.ActivityState() >= ActivityStateFlag.AS_START &&
                             activity.Info.display &&
                             open_need_level > 0 &&
                             UserManager.Instance.DynamicInfo.level >= open_need_level;

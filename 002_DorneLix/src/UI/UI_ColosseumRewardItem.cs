@@ -5,6 +5,7 @@ using DorneLix.Table;
 using table;
 using DorneLix.Locale;
 using DorneLix;
+using DorneLix.TableMetaInfo;
 using proto;
 
 namespace DorneLix.UI

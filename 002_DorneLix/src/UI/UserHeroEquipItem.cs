@@ -217,7 +217,7 @@ namespace DorneLix.UI {
             equipSolidBtn.isEnabled = false;
             for (int i = 0; i < equipItems.Count; i++)
             {
-                equipItems[i].ShowData(null, (int)EquipItemType.EquipDanyao, null);
+                equipItems[i].ShowData(null, (int)EquipItemType.EquipDanyao, null, null);
                 equipItems[i].ShowNullData();
             }
         }

@@ -273,7 +273,7 @@ namespace DorneLix.UI
             if (!UserManager.Instance.IsFuncOpen(FunctionID.FT_ROYAL_STORE))
                 return;
 
-            ActivityAdapter act = ActivityManager.Instance.GetActivity((uint)global::ActivityModeType.ROYAL_STORE);
+            ActivityAdapter act = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ROYAL_STORE);
             if ( act != null && !act.Info.display)
                 return;
 

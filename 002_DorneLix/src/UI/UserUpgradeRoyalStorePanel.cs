@@ -38,13 +38,13 @@ namespace DorneLix.UI
             if (UIManager.Instance.IsPanelVisible<ActivityNormalPanel>())
             {
                 ActivityNormalPanel panel = UIManager.Instance.GetPanel<ActivityNormalPanel>();
-                panel.FreshPanel((int)ActivityModeType.ROYAL_STORE);
+                panel.FreshPanel((int)table.ActivityIDDefine.ROYAL_STORE);
             }
             else
             {
                 UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<ActivityNormalPanel>(p =>
                 {
-                    (p as ActivityNormalPanel).Open((int)ActivityModeType.ROYAL_STORE);
+                    (p as ActivityNormalPanel).Open((int)table.ActivityIDDefine.ROYAL_STORE);
                 }));
             }
 

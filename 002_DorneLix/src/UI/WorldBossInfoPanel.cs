@@ -51,7 +51,7 @@ namespace DorneLix.UI
 			};
 			
 			// Paired with the Unsubscribe in OnDestroy so a destroyed panel is not called back.
-			GameEvent.Subscribe((int)GameEvent.Locale.INTERACT_WORLD_BOSS_WAIT_UPDATE,UpdateInfo);
+			GameEvent.Subscribe((int)GameEvent.WorldBossFresh,UpdateInfo);
 			
 			mLineUpProxy = InterActSceneManager.Instance.lineUpProxy;
 			mPosInfo = mLineUpProxy.ListUpHeroList();
@@ -59,7 +59,7 @@ namespace DorneLix.UI
 		
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe((int)GameEvent.Locale.INTERACT_WORLD_BOSS_WAIT_UPDATE,UpdateInfo);
+			GameEvent.Unsubscribe((int)GameEvent.WorldBossFresh,UpdateInfo);
 			base.OnDestroy();
 		}
 		
@@ -156,7 +156,7 @@ namespace DorneLix.UI
 		
 		public void UpdateInfo()
 		{
-			ActivityAdapterWorldBoss worldBoss = ActivityManager.Instance.GetActivity ((uint)DorneLix.ActivityId.World_Boss) as ActivityAdapterWorldBoss;
+			ActivityAdapterWorldBoss worldBoss = ActivityManager.Instance.GetActivity ((uint)table.ActivityIDDefine.WORLD_BOSS_ACTIVITY) as ActivityAdapterWorldBoss;
 			
 			if(worldBoss == null)
 			{

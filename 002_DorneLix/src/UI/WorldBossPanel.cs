@@ -77,9 +77,9 @@ namespace DorneLix.UI
 		
 		protected override void OnDestroy ()
 		{
-			GameEvent.Unsubscribe ((int)GameEvent.Locale.WORLD_BOSS_FRESH_AWARD,FreshAward);
-			GameEvent.Unsubscribe ((int)GameEvent.Locale.WORLD_BOSS_RANK_LIST,OpenRankList);
-			GameEvent.Unsubscribe ((int)GameEvent.Locale.INTERACT_WORLD_BOSS_WAIT_UPDATE,UpdateInfo);
+			GameEvent.Unsubscribe ((int)GameEvent.HandleRankListAward,FreshAward);
+			GameEvent.Unsubscribe ((int)GameEvent.HandleRankListMsg,OpenRankList);
+			GameEvent.Unsubscribe ((int)GameEvent.WorldBossFresh,UpdateInfo);
 			base.OnDestroy ();
 		}
 		
@@ -96,7 +96,7 @@ namespace DorneLix.UI
 		{	
 			UIManager.Instance.activityNotifyer.Register(this, UpdateInfo);
 			
-			mAdater = ActivityManager.Instance.GetActivity ((uint)DorneLix.ActivityId.World_Boss) as ActivityAdapterWorldBoss;
+			mAdater = ActivityManager.Instance.GetActivity ((uint)table.ActivityIDDefine.WORLD_BOSS_ACTIVITY) as ActivityAdapterWorldBoss;
 			// Cached at setup. Open checks it, and UpdateInfo refreshes it from the adapter.
 			openMsg = mAdater.openMsg;
 			mCurrentTime = GameClock.now;
@@ -108,9 +108,9 @@ namespace DorneLix.UI
 			UIEventListener.Get(objGetAward).onClick = GetAward; 
 			UIEventListener.Get(objScanRank).onClick = ScanRank;
 			// These subscriptions are removed in OnDestroy, so keep the two lists in step.
-			GameEvent.Subscribe ((int)GameEvent.Locale.WORLD_BOSS_FRESH_AWARD,FreshAward);
-			GameEvent.Subscribe ((int)GameEvent.Locale.WORLD_BOSS_RANK_LIST,OpenRankList);
-			GameEvent.Subscribe ((int)GameEvent.Locale.INTERACT_WORLD_BOSS_WAIT_UPDATE,UpdateInfo);
+			GameEvent.Subscribe ((int)GameEvent.HandleRankListAward,FreshAward);
+			GameEvent.Subscribe ((int)GameEvent.HandleRankListMsg,OpenRankList);
+			GameEvent.Subscribe ((int)GameEvent.WorldBossFresh,UpdateInfo);
 			bloodAnimator.SetActive(false);
 		}
 
@@ -154,7 +154,7 @@ namespace DorneLix.UI
 		
 		public void UpdateInfo()
 		{			
-			mAdater = ActivityManager.Instance.GetActivity ((uint)DorneLix.ActivityId.World_Boss) as ActivityAdapterWorldBoss;
+			mAdater = ActivityManager.Instance.GetActivity ((uint)table.ActivityIDDefine.WORLD_BOSS_ACTIVITY) as ActivityAdapterWorldBoss;
 			ulong damage = mAdater.Info.world_boss_info.total_damage;
 			openMsg = mAdater.openMsg;
 			// display selects the in-progress view. Otherwise the waiting view is shown.

@@ -6,5 +6,6 @@ namespace DorneLix.UI
     public enum eRedPackageType
     {
         vip = 0,
+        REDPACKAGE_PIT = 1,
     }
 }

@@ -19,6 +19,8 @@ namespace proto
         // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
         AST_EXPLORE_FIRST_PASS = 10,
         AST_EXPLORE_FIRST_TWO_STARS = 11,
-        AST_EXPLORE_FIRST_THREE_STARS = 12
+        AST_EXPLORE_FIRST_THREE_STARS = 12,
+        AWARD_SOURCE_GUILD_MISSION_EVENT = AWARD_SOURCE_TYPE_WONDERLAND,
+        AWARD_SOURCE_GUILD_MISSION_SPECIAL = AWARD_SOURCE_TYPE_MARS_MISSION
     }
 }

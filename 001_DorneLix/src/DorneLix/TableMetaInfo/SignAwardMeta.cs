@@ -6,6 +6,9 @@ namespace DorneLix.TableMetaInfo
 {
     public class SignAwardMeta
     {
+        // the most sign-in awards a month holds: one a day
+        public const int MAX_COUNT = 31;
+
         /// <summary>
         /// The key is month + times * 256, so month 3 and times 7 give 1795. month must stay within
         /// 0..255.

@@ -65,8 +65,8 @@ namespace DorneLix.Adam.SceneWidgets
                 baseAttr[(int)DorneLix.Attr.DEF] = rec.def;
                 dungeonAttr.Add(Attr.BasicCrt, rec.critical);
                 dungeonAttr.Add(Attr.BasicTou, rec.toughness);
-                // Zero elemental attack for every element below table.ElementType.none.
-                for (int i = 0; i < (int)table.ElementType.none; ++i)
+                // Zero elemental attack for every element below proto.ElementType.ET_NUM.
+                for (int i = 0; i < (int)proto.ElementType.ET_NUM; ++i)
                 {
                     baseAttr[(int)AOAttr.EleAtk(i)] = 0;
                 }

@@ -184,8 +184,8 @@ namespace DorneLix.Adam.SceneWidgets
             if (mTotalHP > 1) {
                 var pos = new Vector3(0, targetObject.bodyHeight, 0);
 
-                mStatusBar = UI.StatusBarPanel.Create(cachedTransform, combatBase.status, combatBase.attr, pos, UI.StatusBarPanel.DisplayFlags.Sp | UI.StatusBarPanel.DisplayFlags.Hp);
-                mStatusBar.barColor = targetObject.RelationWith(BattleCamp.BC_NEUTRAL, BattleCamp.BC_HOSTILE)
+                mStatusBar = UI.StatusBarPanel.Create(cachedTransform, combatBase.status, combatBase.attr, pos, (int)UI.StatusBarPanel.SliderType.Trap);
+                mStatusBar.barColor = targetObject.RelationWith(BattlefieldManager.Instance.player.mine.camp, Relation.Hostile)
                     ? UI.StatusBarPanel.BarColor.Red : UI.StatusBarPanel.BarColor.Blue;
                 mStatusBar.width = statusBarWidth;
 

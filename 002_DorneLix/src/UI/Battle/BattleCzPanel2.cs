@@ -77,7 +77,7 @@ namespace DorneLix.UI.Battle
 			UIEventListener.Get(kdsBoardBtn).onClick = OnKdsBoardToggled;
 			GameEvent.Subscribe(GameEvent.BattleStart, Init);
 			GameEvent.Subscribe(GameEvent.PlayerRecvFullSync, Init);
-			GameEvent.Subscribe(GameEvent.GUIDE_BATTLE_FIRST_TASK_FIN, ShowPanel);
+			GameEvent.Subscribe(GameEvent.GuideBattleFirstTaskFin, ShowPanel);
 			GameEvent.Subscribe(GameEvent.BattleEnding, OnBattleEnding);
 			GameEvent.Subscribe(GameEvent.PvpGlobalEvent, OnPvpGlobalEvent);
 			GameEvent.Subscribe(GameEvent.PvpBossNotice, OnBossNoticeFresh);
@@ -89,7 +89,7 @@ namespace DorneLix.UI.Battle
 		{
 			GameEvent.Unsubscribe(GameEvent.BattleStart, Init);
 			GameEvent.Unsubscribe(GameEvent.PlayerRecvFullSync, Init);
-			GameEvent.Unsubscribe(GameEvent.GUIDE_BATTLE_FIRST_TASK_FIN, ShowPanel);
+			GameEvent.Unsubscribe(GameEvent.GuideBattleFirstTaskFin, ShowPanel);
 			GameEvent.Unsubscribe(GameEvent.BattleEnding, OnBattleEnding);
 			GameEvent.Unsubscribe(GameEvent.PvpGlobalEvent, OnPvpGlobalEvent);
 			GameEvent.Unsubscribe(GameEvent.FightSetOpen, OnFightSetOpen);

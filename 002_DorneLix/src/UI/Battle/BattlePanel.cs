@@ -94,7 +94,7 @@ namespace DorneLix.UI.Battle
 
             // Both start and skip-restart run Init. The hero frame lists are filled only once;
             // later calls reuse them.
-            GameEvent.Subscribe((int)EventId.BattleSkipRestart, this.Init);
+            GameEvent.Subscribe((int)GameEvent.BattleSkipRestart, this.Init);
             GameEvent.Subscribe((int)GameEvent.BattleStart, this.Init);
             GameEvent.Subscribe((int)GameEvent.BattleEnd, this.ShowPanel);
 
@@ -110,7 +110,7 @@ namespace DorneLix.UI.Battle
         /// </summary>
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)EventId.BattleSkipRestart, this.Init);
+            GameEvent.Unsubscribe((int)GameEvent.BattleSkipRestart, this.Init);
             GameEvent.Unsubscribe((int)GameEvent.BattleStart, this.Init);
             GameEvent.Unsubscribe((int)GameEvent.BattleEnd, this.ShowPanel);
 

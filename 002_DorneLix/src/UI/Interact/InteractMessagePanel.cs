@@ -104,12 +104,12 @@ namespace DorneLix.UI.Interact
 
         void Fresh(int e, object[] p)
         {
-            // Event payload: p[0] is a boxed int type. For BossAnnounce, p[1] must be a boxed
+            // Event payload: p[0] is a boxed int type. For WORLDBOSS, p[1] must be a boxed
             // ulong and p[2] a boxed int; unboxing any other type throws InvalidCastException.
             InteractUtility.MessageType type = (InteractUtility.MessageType)(int)p[0];
             switch(type)
             {
-                case InteractUtility.MessageType.BossAnnounce:
+                case InteractUtility.MessageType.WORLDBOSS:
                 {
                     ulong hp = (ulong)p[1];
                     int count = (int)p[2];

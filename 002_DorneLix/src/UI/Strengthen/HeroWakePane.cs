@@ -7,6 +7,7 @@ using table;
 using DorneLix.Locale;
 using DorneLix.UIPath;
 using DorneLix.Table;
+using DorneLix.TableMetaInfo;
 using DorneLix.Adam;
 using DorneLix.UI.GuideSystem;
 
