@@ -41,9 +41,15 @@ namespace UnityEngine
 
         internal static void Raise(object message, LogType type)
         {
+            Raise(message == null ? "Null" : message.ToString(), string.Empty, type);
+        }
+
+        /// <summary>As Unity: an exception's condition is "TypeName: Message", its stack trace apart.</summary>
+        internal static void Raise(string condition, string stackTrace, LogType type)
+        {
             var callback = logMessageReceived;
             if (callback != null)
-                callback(message == null ? "Null" : message.ToString(), string.Empty, type);
+                callback(condition, stackTrace ?? string.Empty, type);
         }
 
         public static void Quit() { Debug.Log("Application.Quit"); }

@@ -11,7 +11,7 @@ namespace UnityEngine
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); Application.Raise(message, LogType.Error); }
         public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); Application.Raise(exception, LogType.Exception); }
+        public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); Application.Raise(exception.GetType().Name + ": " + exception.Message, exception.StackTrace, LogType.Exception); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
         public static void Break() { }

@@ -215,7 +215,8 @@ public class NetworkTests : IDisposable
         int consumed;
         ushort seq;
         Header header;
-        Assert.Throws<UnknownCommandException>(() => codec_.Decode(unknown, 0, unknown.Length, out consumed, out seq, out header, null));
+        var error = Assert.ThrowsAny<System.ApplicationException>(() => codec_.Decode(unknown, 0, unknown.Length, out consumed, out seq, out header, null));
+        Assert.Equal("UnknownCommandException", error.GetType().Name);
 
         ServerSend(unknown);
         Thread.Sleep(200);

@@ -1,7 +1,8 @@
 // Stand-in for the Java side of the game's Android layer, which the game reaches through AndroidJavaClass:
 // com.dornelix.demo.ConfigManager answers the channel config (the text of cfg.txt in StreamingAssets, null without
 // it), and the activity (<bundle>.U3DActivity) answers as a device with no sign-in, billing or sharing service:
-// a login, a purchase or a share is answered "success": false, as the SDK's reply through UnitySendMessage.
+// a login, a purchase or a share is answered "success": false, as the SDK's reply through UnitySendMessage; an
+// analytics point is only logged.
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -34,6 +35,9 @@ namespace AndroidPlatform
         }
 
         public static void Share(string title, string content) { UnitySendMessage("SDKManager", "OnshareNotify", Failed); }
+
+        /// <summary>An analytics point: with no analytics service it is only logged.</summary>
+        public static void CustomData(int code, string key, string data) { Debug.Log("SDK data " + code + " " + key + " " + data); }
 
         /// <summary>As the Java side's UnitySendMessage: the named method, with one string, on the named object.</summary>
         static void UnitySendMessage(string objectName, string methodName, string message)
