@@ -99,4 +99,26 @@ public class CoreTests
         Assert.Equal(body, File.ReadAllBytes(Path.Combine(dir, "res", "a.bin")));
         Assert.Equal(DownloadBase.eDownloadState.download_fail, Fetch("missing.bin"));
     }
+
+    [Fact]
+    public void ConfigManager_ReadsTheChannelConfigFileOfStreamingAssets()
+    {
+        EngineLoop.Reset();
+        EngineLoop.StreamingAssetsPath = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(EngineLoop.StreamingAssetsPath, "cfg.txt"),
+            "{\"channel\": \"pc\", \"sdk\": \"none\", \"bundle\": \"demo\", \"uaid\": \"7\"}");
+
+        ConfigManager.Instance.Init();
+
+        Assert.Equal("pc", ConfigManager.Instance.GetChannelName());
+        Assert.Equal("none", ConfigManager.Instance.GetSDK());
+        Assert.Equal("7", ConfigManager.Instance.GetParam("uaid"));
+    }
+
+    [Fact]
+    public void MessageMapping_MapsAnUnknownIdOrTypeToNothing()
+    {
+        Assert.Null(DorneLix.MessageMapping.Query(5u));
+        Assert.Equal(uint.MaxValue, DorneLix.MessageMapping.Query(typeof(string)));
+    }
 }
