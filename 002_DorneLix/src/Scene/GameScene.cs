@@ -113,7 +113,10 @@ public class BattleScene: GameScene {
 			cont.CheckError();
 		}
 
-		yield break;
+		var init = manager.StartCoroutineEx(InitBattle());
+		yield return init.coroutine;
+		init.CheckError();
+		yield return manager.StartCoroutine(BattleSceneManager.Instance.FinishLoading());
 	}
 
 	public override
