@@ -2,11 +2,13 @@
 // Localization and a temporary camera), points Application's folders where its settings say, serves the update
 // server's folder over HTTP on the address the build config names, and runs frames through the engine stand-in until
 // InitGame's sequence has ended (or the frame limit), printing the loading status and progress InitGame reports.
+// Then, as the player would, it taps the login panel's enter button once the panel shows the zone the login server
+// offered, and runs on until the client is in the game (GameState) or --after frames have run.
 //
 //   dotnet run --project host -- [--settings host/start.settings] [--data DIR] [--resources DIR] [--streaming DIR]
 //                                 [--persistent DIR] [--cache DIR] [--update-server DIR] [--frames N] [--after N]
-// Paths are taken relative to the working directory. --after runs that many frames more once the sequence has ended,
-// so the login panel's automatic login can reach the server named by the server list.
+// Paths are taken relative to the working directory. The login server is the one the update server's server list
+// names (start the game server stand-in there first).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,6 +16,8 @@ using System.Net;
 using System.Threading;
 using DorneLix.Adam;
 using DorneLix.Init;
+using DorneLix.Network;
+using DorneLix.UI;
 using DorneLix.Util;
 using UnityEngine;
 
@@ -34,16 +38,15 @@ public static class Program
         EngineLoop.TemporaryCachePath = Full(settings["cache"]);
         Directory.CreateDirectory(EngineLoop.PersistentDataPath);
         Directory.CreateDirectory(EngineLoop.TemporaryCachePath);
-        AndroidSide.config = settings.ContainsKey("channel") ? settings["channel"] : null;
 
         HttpListener updateServer = ServeUpdateServer(Full(settings["update-server"]));
 
-        bool finished = false;
+        string finished = null;
         Application.logMessageReceived += (condition, stack, type) =>
         {
             if (condition.StartsWith("Finished, Has Error:"))
             {
-                finished = true;
+                finished = condition;
             }
         };
         GameEvent.Subscribe(GameEvent.InitStatus, (e, p) =>
@@ -58,21 +61,49 @@ public static class Program
         BuildStartScene();
 
         int frames = int.Parse(settings["frames"]);
-        bool ended = EngineLoop.RunUntil(() => finished, 1f / 30f, frames);
-        if (ended)
-        {
-            EngineLoop.RunUntil(() => false, 1f / 30f, int.Parse(settings["after"]));
-        }
-        else
+        bool inGame = false;
+        if (!EngineLoop.RunUntil(() => finished != null, 1f / 30f, frames))
         {
             Console.WriteLine("the start sequence did not end within " + frames + " frames");
+        }
+        else if (finished.EndsWith("False"))
+        {
+            bool tapped = false;
+            inGame = EngineLoop.RunUntil(() => (tapped = tapped || TapEnterGame()) && InGame(), 1f / 30f, int.Parse(settings["after"]));
+            Console.WriteLine(inGame ? "in the game (GameState)" : "the login did not reach the game within " + settings["after"] + " frames");
         }
 
         if (updateServer != null)
         {
             updateServer.Stop();
         }
-        return ended ? 0 : 1;
+        return inGame ? 0 : 1;
+    }
+
+    /// <summary>
+    /// The player's tap on the login panel's enter button, once the panel shows the zone the login server offered:
+    /// delivered as NGUI's camera delivers a tap. False while there is nothing to tap.
+    /// </summary>
+    public static bool TapEnterGame()
+    {
+        if (NetworkManager.Instance == null || NetworkManager.Instance.NetStatus != NetworkManager.Status.SELECT_PART)
+        {
+            return false;
+        }
+        LoginPanel panel = UIManager.Instance.GetPanel<LoginPanel>();
+        if (panel == null || !panel.btn_enter_game.activeInHierarchy)
+        {
+            return false;
+        }
+        UICamera.Notify(panel.btn_enter_game, "OnClick", null);
+        return true;
+    }
+
+    /// <summary>True once the client's connection is in its game state (logged in to the game server).</summary>
+    public static bool InGame()
+    {
+        return NetworkManager.Instance != null && NetworkManager.Instance.netState != null
+            && NetworkManager.Instance.netState.GetType().Name == "GameState";
     }
 
     /// <summary>
@@ -91,6 +122,8 @@ public static class Program
         var init = start.AddComponent<InitGame>();
         init.localization = localization.AddComponent<DorneLix.Locale.Localization>();
         init.tmpCam = camera.GetComponent<Camera>();
+        // The login channel the scene is built for: a guest account, which needs no sign-in service.
+        init.accountType = proto.AccountType.GUEST;
         start.SetActive(true);
     }
 
@@ -198,24 +231,4 @@ public static class Program
     {
         return Path.GetFullPath(path);
     }
-}
-
-namespace com.dornelix.demo
-{
-    /// <summary>
-    /// The device's side of ConfigManager (a Java class on the phone, reached through AndroidJavaClass): the channel
-    /// config the package was built with, here the settings' "channel" line.
-    /// </summary>
-    public static class ConfigManager
-    {
-        public static string GetConfig()
-        {
-            return AndroidSide.config;
-        }
-    }
-}
-
-public static class AndroidSide
-{
-    public static string config;
 }

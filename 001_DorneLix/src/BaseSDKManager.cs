@@ -143,7 +143,7 @@ public abstract partial class BaseSDKManager : MonoBehaviour
         }
     }
 
-    /// <summary>SDK_Inited is set by the channel SDK's answer; with none it stays false.</summary>
+    /// <summary>The channel SDK's own start; SDK_Inited is set once its parameters are read (GetSDKParams).</summary>
     public virtual void Init()
     {
     }
@@ -185,6 +185,7 @@ public abstract partial class BaseSDKManager : MonoBehaviour
     {
         LANTAVEX_UAID = ConfigValue(() => ConfigManager.Instance.GetUAID());
         LANTAVEX_UWID = ConfigValue(() => ConfigManager.Instance.GetUWID());
+        SDK_Inited = channel_info.inited;
     }
 
     public void SetCurrentAcType(proto.AccountType accountType)

@@ -103,7 +103,7 @@ namespace DorneLix.Locale
         /// </summary>
         void RequestCharactersInTexture()
         {
-            if (Localization.Instance.locale == table.LangID.LANG_CHINESE)
+            if (Localization.Instance.locale == table.LangID.LANG_ZH_CN)
             {
                 TextAsset chineseToCache = (TextAsset)Resources.Load("Prefabs_System/chinese");
                 String testC = chineseToCache.ToString();

@@ -89,7 +89,7 @@ namespace DorneLix.Locale
 
         private void InitializeText()
         {
-            // The enum name forms the resource name, e.g. "localization.LOCALE_EN".
+            // The enum name forms the resource name, e.g. "localization.LANG_EN".
             string path = "Prefabs_System/Locale/localization" + "." + mLocale.ToString();
             TextAsset ta = Resources.Load<TextAsset>(path);
             Debug.Log(string.Format("Open {0}, {1} bytes", path, ta.text.Length));
@@ -119,7 +119,7 @@ namespace DorneLix.Locale
                     {
                         // Target is null, so only static fields can be set. A missing key or a
                         // type mismatch is logged and skipped, and the rest still load.
-                        type.InvokeMember(it.Key, BindingFlags.Public | BindingFlags.SetField, null, null, new object[] { obj });
+                        type.InvokeMember(it.Key, BindingFlags.Public | BindingFlags.Static | BindingFlags.SetField, null, null, new object[] { obj });
                     }
                     catch (System.Exception)
                     {
@@ -138,31 +138,31 @@ namespace DorneLix.Locale
             switch (regionId)
             {
                 case RegionID.REGION_CN:
-                    forceLocale = (int)LangID.LOCALE_CHS;
+                    forceLocale = (int)LangID.LANG_ZH_CN;
                     break;
                 case RegionID.REGION_JP:
-                    forceLocale = (int)LangID.LOCALE_JP;
+                    forceLocale = (int)LangID.LANG_JA;
                     break;
                 case RegionID.REGION_GLOBAL:
 
                     SystemLanguage systemLanguage = Application.systemLanguage;
                     if (systemLanguage != SystemLanguage.Chinese)
                     {
-                        forceLocale = (int)LangID.LOCALE_EN;
+                        forceLocale = (int)LangID.LANG_EN;
                     }
                     else if (DeviceInfoManager.Instance.isSimpleCN())
                     {
-                        forceLocale = (int)LangID.LOCALE_CHS;
+                        forceLocale = (int)LangID.LANG_ZH_CN;
                     }
                     else
                     {
-                        forceLocale = (int)LangID.LOCALE_CHT;
+                        forceLocale = (int)LangID.LANG_ZH_TW;
                     }
                     DiskDataManager.Instance.Save(DiskDataManager.DiskDataType.SystemSetting);
                     break;
 
                 default:
-                    forceLocale = (int)LangID.LOCALE_CHS;
+                    forceLocale = (int)LangID.LANG_ZH_CN;
                     break;
             }
         }
@@ -175,7 +175,7 @@ namespace DorneLix.Locale
                 // so a forced choice survives only there.
                 mRegionID = SDKManager.Instance.GetRegion();
                 // SDK 언어 강제일 때엔 리전에 따라서 덮어쓴다.
-                if (forceLocale <= -1 || forceLocale == (int)LangID.LOCALE_JP || mRegionID != RegionID.REGION_GLOBAL)
+                if (forceLocale <= -1 || forceLocale == (int)LangID.LANG_JA || mRegionID != RegionID.REGION_GLOBAL)
                     ChoiceLocal(mRegionID);
             }
 
@@ -193,18 +193,18 @@ namespace DorneLix.Locale
             else switch (Application.systemLanguage)
                 {
                     case SystemLanguage.Japanese:
-                        mLocale = LangID.LOCALE_JP;
+                        mLocale = LangID.LANG_JA;
                         break;
                     case SystemLanguage.Chinese:
-                        mLocale = (mRegionID == RegionID.REGION_CN ? LangID.LOCALE_CHS : LangID.LOCALE_CHT);
+                        mLocale = (mRegionID == RegionID.REGION_CN ? LangID.LANG_ZH_CN : LangID.LANG_ZH_TW);
                         break;
                     default:
-                        mLocale = LangID.LOCALE_EN;
+                        mLocale = LangID.LANG_EN;
                         mLocalePostFix = "@en";
                         break;
                 }
 
-            // E.g. LOCALE_CHS gives "@locale_chs".
+            // E.g. LANG_ZH_CN gives "@lang_zh_cn".
             mLocalePostFix = GetPostFix(mLocale);
             Debug.Log(string.Format("systemLanguage:{0}, locale:{1}", Application.systemLanguage, mLocale));
         }

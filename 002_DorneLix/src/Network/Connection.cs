@@ -455,7 +455,7 @@ namespace DorneLix.Network
                 {
                     NetLog.LogWarning("peer has closed the connection, we're disconnected");
 
-                    if (socket_session_ == state.socketSession)
+                    if (socket_session_ == state.socketSession && !state.socketSession.closed)
                     {
                         Close();
 

@@ -124,7 +124,7 @@ namespace DorneLix.Table
                         // max_index and records are read by name through reflection. TPB must
                         // expose public properties with exactly these names, as uint and
                         // List<TRecord>. Otherwise the call throws and the catch below logs it.
-                        max_id_ = (uint)pbType.InvokeMember("max_index", BindingFlags.GetProperty | BindingFlags.Public, null, pb_, null);
+                        max_id_ = (uint)pbType.InvokeMember("max_index", BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance, null, pb_, null);
                         records_ = (List<TRecord>)pbType.GetProperty("records").GetValue(pb_, BindingFlags.GetProperty | BindingFlags.Public, null, null, null);
                     }
                     if (TableManager.Instance.load_level >= 12)
@@ -143,7 +143,7 @@ namespace DorneLix.Table
                         Type recordType = typeof(TRecord);
                         for (int ii = 0; ii < array_size_; ii++)
                         {
-                            int key = (int)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public, null, records_[ii], null);
+                            int key = (int)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance, null, records_[ii], null);
                             // Keys that are out of range, or already taken, are logged and
                             // skipped, so the first record with a key wins. Skipped records stay
                             // in records_ and are still counted by Size().
@@ -215,7 +215,7 @@ namespace DorneLix.Table
                 {
                     if (TableManager.Instance.load_level >= 11)
                     {
-                        max_id_ = (uint)pbType.InvokeMember("max_index", BindingFlags.GetProperty | BindingFlags.Public, null, pb_, null);
+                        max_id_ = (uint)pbType.InvokeMember("max_index", BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance, null, pb_, null);
                         records_ = (List<TRecord>)pbType.GetProperty("records").GetValue(pb_, BindingFlags.GetProperty | BindingFlags.Public, null, null, null);
                     }
                     if (TableManager.Instance.load_level >= 12)
@@ -231,7 +231,7 @@ namespace DorneLix.Table
                         Type recordType = typeof(TRecord);
                         for (int i = 0; i < array_size_; i++)
                         {
-                            int key = (int)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public, null, records_[i], null);
+                            int key = (int)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance, null, records_[i], null);
                             if (key < 0 || key > max_id_ || array_[key] != null)
                             {
                                 UnityEngine.Debug.LogError("invalid key|line=" + i + ",key=" + key);
@@ -322,7 +322,7 @@ namespace DorneLix.Table
                 Type pbType = typeof(TPB);
                 pb_ = (TPB)TableManager.Instance.serializerHelper.Deserialize(stream, null, pbType);
 
-                max_id_ = (uint)pbType.InvokeMember("max_index", BindingFlags.GetProperty | BindingFlags.Public, null, pb_, null);
+                max_id_ = (uint)pbType.InvokeMember("max_index", BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance, null, pb_, null);
                 records_ = (List<TRecord>)pbType.GetProperty("records").GetValue(pb_, BindingFlags.GetProperty | BindingFlags.Public, null, null, null);
                 array_size_ = records_.Count;
 
@@ -335,7 +335,7 @@ namespace DorneLix.Table
                 Type recordType = typeof(TRecord);
                 for (int i = 0; i < array_size_; i++)
                 {
-                    int key = (int)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public, null, records_[i], null);
+                    int key = (int)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance, null, records_[i], null);
                     if (key < 0 || key > max_id_ || array_[key] != null)
                     {
                         UnityEngine.Debug.LogError("invalid key|line=" + i + ",key=" + key);

@@ -95,7 +95,7 @@ namespace DorneLix.Table
                     // The boxed record_key is unboxed straight to TKey. Its runtime type must
                     // match TKey exactly, for example int and not long, or an InvalidCastException
                     // is thrown.
-                    TKey key = (TKey)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public, null, records_[i], null);
+                    TKey key = (TKey)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance, null, records_[i], null);
                     // With duplicate keys the last record wins, without any log.
                     map_[key] = records_[i];
                 }
@@ -152,7 +152,7 @@ namespace DorneLix.Table
                         Type recordType = typeof(TRecord);
                         for (int i = 0; i < recordCount; i++)
                         {
-                            TKey key = (TKey)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public, null, records_[i], null);
+                            TKey key = (TKey)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance, null, records_[i], null);
                             // Duplicate keys overwrite each other, so Size() can be smaller than
                             // RecordList.Count.
                             map_[key] = records_[i];
@@ -227,7 +227,7 @@ namespace DorneLix.Table
                         Type recordType = typeof(TRecord);
                         for (int i = 0; i < recordCount; i++)
                         {
-                            TKey key = (TKey)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public, null, records_[i], null);
+                            TKey key = (TKey)recordType.InvokeMember("record_key", BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance, null, records_[i], null);
                             map_[key] = records_[i];
                         }
                     }

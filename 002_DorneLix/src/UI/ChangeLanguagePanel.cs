@@ -26,15 +26,15 @@ namespace DorneLix.UI
 		{
 			switch ((LangID)Localization.Instance.forceLocale)
 			{
-				case LangID.en_US:
+				case LangID.LANG_EN:
 					tabGroup.SelectBtn(2);
 					break;
-				case LangID.undifined:
+				case (LangID)(-1):
 					break;
-				case LangID.zh_CN:
+				case LangID.LANG_ZH_CN:
 					tabGroup.SelectBtn(1);
 					break;
-				case LangID.zh_TW:
+				case LangID.LANG_ZH_TW:
 					tabGroup.SelectBtn(0);
 					break;
 			}
@@ -50,13 +50,13 @@ namespace DorneLix.UI
 				switch(button.FilterId)
 				{
 					case 0:
-						lang_id = (int)LangID.zh_TW;
+						lang_id = (int)LangID.LANG_ZH_TW;
 						break;
 					case 1:
-						lang_id = (int)LangID.zh_CN;
+						lang_id = (int)LangID.LANG_ZH_CN;
 						break;
 					case 2:
-						lang_id = (int)LangID.en_US;
+						lang_id = (int)LangID.LANG_EN;
 						break;
 				}
 			}	

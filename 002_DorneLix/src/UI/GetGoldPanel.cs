@@ -59,7 +59,7 @@ namespace DorneLix.UI
                 #region 翻译
                 if (function_id == FunctionID.FUNCTION_ID_DASABOTE)
                 {
-                    if (Localization.Instance.locale == LangID.LangID_JP)
+                    if (Localization.Instance.locale == LangID.LANG_JA)
                     {
                         // Japanese names get a line break after the third character; string.Insert
                         // throws if the text is shorter than that.
@@ -86,7 +86,7 @@ namespace DorneLix.UI
                 }
                 else if (function_id == FunctionID.FUNCTION_ID_ENCOUNTER)
                 {
-                    if (Localization.Instance.locale == LangID.LangID_JP)
+                    if (Localization.Instance.locale == LangID.LANG_JA)
                     {
                         string transCoding = function_name.text.Insert(4, "\n");
                         function_name.text = transCoding;
