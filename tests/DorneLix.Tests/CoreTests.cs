@@ -107,6 +107,8 @@ public class CoreTests
         EngineLoop.StreamingAssetsPath = Directory.CreateTempSubdirectory().FullName;
         File.WriteAllText(Path.Combine(EngineLoop.StreamingAssetsPath, "cfg.txt"),
             "{\"channel\": \"pc\", \"sdk\": \"none\", \"bundle\": \"demo\", \"uaid\": \"7\"}");
+        // As in a new process: the config is read once.
+        typeof(ConfigManager).GetField("_initialized", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
 
         ConfigManager.Instance.Init();
 

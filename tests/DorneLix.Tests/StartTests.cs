@@ -33,8 +33,11 @@ public class StartTests : IDisposable
     public StartTests()
     {
         EngineLoop.Reset();
-        // A new process starts InitGame's sequence once; each test here is such a start.
+        // A new process starts InitGame's sequence once, with its disk data not yet registered and the channel config
+        // not yet read; each test here is such a start.
         typeof(InitGame).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        typeof(ConfigManager).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        typeof(DiskDataManager).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DiskDataManager());
         EngineLoop.DataPath = Path.Combine(Root, "game");
         EngineLoop.ResourcesPath = Path.Combine(Root, "game", "Resources");
         EngineLoop.StreamingAssetsPath = Path.Combine(Root, "game", "StreamingAssets");
@@ -43,10 +46,6 @@ public class StartTests : IDisposable
         if (Directory.Exists(run_)) Directory.Delete(run_, true);
         Directory.CreateDirectory(EngineLoop.PersistentDataPath);
         Directory.CreateDirectory(EngineLoop.TemporaryCachePath);
-        foreach (string line in File.ReadAllLines(Path.Combine(Root, "host", "start.settings")))
-        {
-            if (line.StartsWith("channel=")) AndroidSide.config = line.Substring("channel=".Length);
-        }
         onStatus_ = (e, p) => { if (p.Length > 1 && p[1] is string s) steps_.Add(s); };
         onProgress_ = (e, p) => progress_.Add((float)p[0]);
         GameEvent.Subscribe(GameEvent.InitStatus, onStatus_);
@@ -95,10 +94,9 @@ public class StartTests : IDisposable
             Assert.Equal(1f, progress_[progress_.Count - 1]);
             Assert.True(File.Exists(Path.Combine(EngineLoop.PersistentDataPath, "Tables", "global.bytes")));
 
-            // The login panel logs in by itself; the player enters the zone the server offered.
-            Assert.True(EngineLoop.RunUntil(() => NetworkManager.Instance.NetStatus == NetworkManager.Status.SELECT_PART, 1f / 30f, 600));
-            UIManager.Instance.GetPanel<LoginPanel>().OnZoneClick();
-            Assert.True(EngineLoop.RunUntil(() => NetworkManager.Instance.netState.GetType().Name == "GameState", 1f / 30f, 600));
+            // The login panel logs in by itself; the player taps enter once it shows the zone the server offered.
+            bool tapped = false;
+            Assert.True(EngineLoop.RunUntil(() => (tapped = tapped || Program.TapEnterGame()) && Program.InGame(), 1f / 30f, 600));
         }
         finally
         {
