@@ -84,6 +84,7 @@ public class BattleTests : IDisposable
         AddManager<BattleSceneManager>(managers);
         BattlefieldManager.Init(managers);
         SpawnPoolManager.Init(managers);
+        AdamProfiler.Instance.Set(AdamProfiler.Switch.disableIndicators); // EXPLORE ONLY
         var scenes = new table.BattlesceneRes();
         scenes.records.Add(new table.BattlesceneResRecord { record_key = 16, id = 16, res_name = "battle_test" });
         WriteTable(scenes);
@@ -95,7 +96,7 @@ public class BattleTests : IDisposable
         // The effects and sounds every battle preloads (Preloader.PreloadUIs, PreloadVfxAndSfx); their art is not shipped.
         var uifx = new table.UifxRes();
         foreach (int id in Ids(0, 1, 2, 300, DorneLix.UI.TopMark.prefabs, UIEffect.fx))
-            uifx.records.Add(new table.UifxResRecord { record_key = id, id = id, prefab = "Prefabs_UI/fx" });
+            uifx.records.Add(new table.UifxResRecord { record_key = id, id = id, prefab = id == 0 ? "Prefabs_UI/Battle/floating_text" : "Prefabs_UI/fx" });
         var vfx = new table.VfxRes();
         foreach (int id in Ids(61, 62, 63, 64, 65, 66, 67, 58, 17, 18, 19, 20, 21, 22, 23, 7, 70, 72, 97, 76, DroppedCoin.prefabs))
             vfx.records.Add(new table.VfxResRecord { record_key = id, id = id, prefab = "Prefabs_Effect/fx" });

@@ -18,8 +18,9 @@ namespace DorneLix.Adam
 		{
 			mTransports.Clear();
 			var root = SceneWidgetManager.Instance.root;
-			if (null != root)
-				mTransports.AddRange(root.FindWidgets<Transport>());
+			var transports = null != root ? root.FindWidgets<Transport>() : null;
+			if (null != transports)
+				mTransports.AddRange(transports);
 		}
 
 		public void Clear()
