@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using DorneLix;
+using DorneLix.Init;
 using DorneLix.TableMetaInfo;
+using DorneLix.Util;
 using Xunit;
 
 public class TableTests
@@ -125,5 +127,31 @@ public class TableTests
 
         Assert.True(serializer.IsDefined(typeof(table.HeroLevel)));
         Assert.Equal(940, Assert.Single(pb.records, r => r.record_key == HeroLevelMeta.get_map_key(4, 9)).max_exp);
+    }
+
+    // The shipped Tables.pak unpacked as ExtractRes unpacks it, read by TableManager's tables on first lookup.
+    [Fact]
+    public void ShippedTables_DemoBattleHeroAndItsSkill_FoundByMetaKey()
+    {
+        string dir = Directory.CreateTempSubdirectory().FullName;
+        string root = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(root, "DorneLix.sln"))) root = Path.GetDirectoryName(root);
+        FileSystem.DecompressDir(Path.Combine(root, "game", "StreamingAssets", "Tables.pak"), Path.Combine(dir, "Tables"));
+        ResourceHelper.embedPath = ResourceHelper.writeReadPath = dir;
+        TableManager.ReleaseAll();
+        TableManager tables = TableManager.Instance;
+
+        var shero = tables.static_heros.GetRecord(StaticHerosMeta.get_map_key(InitGame.demoBattleHeros[0]));
+        var hero = tables.hero_.GetRecord(shero.hero_id);
+        int skill = tables.hero_base_skill_.GetRecord(hero.base_skill_conf_id).base_skills[0];
+        Assert.Equal(skill, tables.battle_skill_growth_.GetRecord(BattleSkillGrowthMeta.get_map_key(skill, 1)).id);
+        Assert.NotNull(tables.battlescene_res_.GetRecord(InitGame.demoBattleScene));
+
+        // A missing id, a key past an array table's max_index or below 0, and a table shipped empty find nothing.
+        Assert.Null(tables.static_heros.GetRecord(StaticHerosMeta.get_map_key(54)));
+        Assert.Null(tables.hero_.GetRecord(shero.hero_id + 1));
+        Assert.Null(tables.hero_.GetRecord(-1));
+        Assert.Null(tables.hero_wake_.GetRecord(0));
+        Assert.Equal(0, tables.hero_wake_.Size());
     }
 }

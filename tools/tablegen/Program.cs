@@ -1,0 +1,286 @@
+// Writes the records the start and the demo battle look up into game/StreamingAssets/Tables.pak (one file per table,
+// as TableManager reads it, written by the table serializer), keeps the pak's other tables as they are, and renews the
+// md5 and size of each table in VersionData/embed.info and of the pak in VersionData/update.info.
+//   dotnet run --project tools/tablegen            (from the worktree root)
+// The values are plain invented test values: one warrior (hero 1) fighting with skill 100, the demo battle's static
+// heroes 55-58 and scene 16, and monster 600 of npc group 1 with the same skill.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
+using DorneLix;
+using DorneLix.TableMetaInfo;
+using ICSharpCode.SharpZipLib.Zip;
+using table;
+
+public static class Program
+{
+    static readonly SortedDictionary<string, byte[]> tables = new SortedDictionary<string, byte[]>();
+
+    public static int Main(string[] args)
+    {
+        string streaming = args.Length > 0 ? args[0] : "game/StreamingAssets";
+        string pak = Path.Combine(streaming, "Tables.pak");
+        var order = new List<string>();
+        var files = new Dictionary<string, byte[]>();
+        using (var zip = new ZipFile(pak))
+        {
+            foreach (ZipEntry entry in zip)
+            {
+                using (var s = zip.GetInputStream(entry))
+                using (var m = new MemoryStream())
+                {
+                    s.CopyTo(m);
+                    order.Add(entry.Name);
+                    files[entry.Name] = m.ToArray();
+                }
+            }
+        }
+
+        Records();
+        foreach (var t in tables)
+        {
+            if (!files.ContainsKey(t.Key + ".bytes"))
+            {
+                Console.WriteLine("not a table the start loads: " + t.Key);
+                return 1;
+            }
+            files[t.Key + ".bytes"] = t.Value;
+        }
+
+        using (var zip = new ZipOutputStream(File.Create(pak)))
+        {
+            foreach (string name in order)
+            {
+                zip.PutNextEntry(new ZipEntry(name) { DateTime = new DateTime(2020, 1, 1), Size = files[name].Length });
+                zip.Write(files[name], 0, files[name].Length);
+            }
+        }
+
+        string embed = Path.Combine(streaming, "VersionData", "embed.info");
+        string list = Unpack(embed);
+        foreach (string name in order)
+        {
+            list = Regex.Replace(list, "<path>Tables/" + Regex.Escape(name) + "</path><md5>[0-9A-F]*</md5><size>[0-9]*</size>",
+                "<path>Tables/" + name + "</path><md5>" + Md5(files[name]) + "</md5><size>" + files[name].Length + "</size>");
+        }
+        Pack(embed, list);
+        string update = Path.Combine(streaming, "VersionData", "update.info");
+        byte[] pakBytes = File.ReadAllBytes(pak);
+        Pack(update, Regex.Replace(Unpack(update), "<path>Tables.pak</path><md5>[0-9A-F]*</md5><size>[0-9]*</size>",
+            "<path>Tables.pak</path><md5>" + Md5(pakBytes) + "</md5><size>" + pakBytes.Length + "</size>"));
+        Console.WriteLine(tables.Count + " tables written into " + pak);
+        return 0;
+    }
+
+    static void Records()
+    {
+        // The start: combat power factors (per mille) and the friend list limits.
+        var global = new Global();
+        global.records.Add(new GlobalRecord { record_key = "G_COMBAT_POWER_FACTOR", id = "G_COMBAT_POWER_FACTOR", r_int = { 1000, 1000, 1000, 1000, 1000, 1000, 1000, 1000, 1000, 1000 } });
+        global.records.Add(new GlobalRecord { record_key = "G_FRIEND_MAX_NUM", id = "G_FRIEND_MAX_NUM", r_int = { 50 } });
+        global.records.Add(new GlobalRecord { record_key = "G_FRIEND_BLACK_LIST_MAX_NUM", id = "G_FRIEND_BLACK_LIST_MAX_NUM", r_int = { 20 } });
+        Add(global);
+
+        // The demo battle (InitGame.DemoBattle): scene 16 and the static heroes 55-58, each a warrior of hero 1.
+        var scenes = new BattlesceneRes();
+        scenes.records.Add(new BattlesceneResRecord { record_key = 16, id = 16, res_name = "battle_test", minimap_name = "", aim = "" });
+        Add(scenes);
+        var heros = new StaticHeros();
+        for (int i = 0; i < 4; i++)
+        {
+            heros.records.Add(new StaticHerosRecord { record_key = 55 + i, id = 55 + i, hero_id = 1, hp = 1000 + 100 * i, atk = 100, def = 10, level = 1, ai = 1,
+                ele_atk = { 0, 0, 0, 0 }, ele_def = { 1, 1, 1, 1 }, class_atk_resist = { 1, 1, 1, 1, 1, 1, 1 }, name = "hero_" + (55 + i) });
+        }
+        Add(heros);
+        var hero = new Hero();
+        hero.records.Add(new HeroRecord { record_key = 1, id = 1, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1 });
+        Add(hero);
+        var anim = new Anim();
+        anim.records.Add(new AnimRecord { record_key = 1, id = 1, prefab = "Prefabs_Player/player_warrior_01", anim_prefix = "warrior",
+            body_scale = 1, body_height = 1, body_radius = 0.4f, perception = 1, strike_factor = 1, bubble_offset = new AnimStruct.Bubble_offset() });
+        Add(anim);
+        var baseSkill = new HeroBaseSkill();
+        baseSkill.records.Add(new HeroBaseSkillRecord { record_key = 1, id = 1, behaviour = 1, base_skills = { 100 } });
+        Add(baseSkill);
+        var skills = new table.HeroSkills();
+        skills.records.Add(new HeroSkillsRecord { record_key = 1, id = 1, active_skill = -1, other_skill = -1, asst_skill = 1 });
+        Add(skills);
+        var asst = new BattleAsstSkill();
+        asst.records.Add(new BattleAsstSkillRecord { record_key = BattleAsstSkillMeta.get_map_key(1, 1), id = 1, level = 1, skill = -1 });
+        Add(asst);
+        var resist = new DebuffResist();
+        resist.records.Add(new DebuffResistRecord { record_key = DebuffResistMeta.get_map_key(1, 1), id = 1, level = 1 });
+        Add(resist);
+        var heroAi = new HeroAiGroups();
+        heroAi.records.Add(new HeroAiGroupsRecord { record_key = 1, id = 1, ai = { 1 } });
+        Add(heroAi);
+        var ai = new BattleAi();
+        ai.records.Add(new BattleAiRecord { record_key = 1, id = 1, prefab = "Prefabs_Monster/AI/ai_fighter", default_params = -1, override_params = "" });
+        Add(ai);
+
+        // Monster 600 (npc group 1, level 1): the same warrior body and skill, on the monsters' camp (4).
+        var monsters = new Monsters();
+        monsters.records.Add(new MonstersRecord { record_key = 600, name = "monster_600", icon = "warrior", reference = 600 });
+        Add(monsters);
+        var reference = new MonstersReference();
+        reference.records.Add(new MonstersReferenceRecord { record_key = 600, id = 600, anim_id = 1, hp = 500, atk = 50, def = 5, debuff_resist = 1, camp = 4, behaviour = 1,
+            weapon = -1, base_skills = { 100 }, ele_atk = { 0, 0, 0, 0 }, ele_def = { 1, 1, 1, 1 }, class_atk_resist = { 1, 1, 1, 1, 1, 1, 1 }, gain_sp_scale = 1 });
+        Add(reference);
+        var monsterAi = new MonsterAiGroups();
+        monsterAi.records.Add(new MonsterAiGroupsRecord { record_key = 600, ai = { 1 } });
+        Add(monsterAi);
+        var group = new BattlesceneNpcgroup();
+        group.records.Add(new BattlesceneNpcgroupRecord { record_key = 1, id = 1, level = 1, hp_factor = 1, atk_factor = 1, def_factor = 1, crt_factor = 1, tou_factor = 1, npc = { 600 } });
+        Add(group);
+
+        // Skill 100: a melee strike (motion 10) whose contact at 0.5 s selects by selector 1 and deals damage effect 1.
+        var behaviour = new SkillBehaviour();
+        var b = new SkillBehaviourRecord { record_key = 1, id = 1, start_at = 1 };
+        b.behaviours.Add(new SkillBehaviourStruct.Behaviours { motion_type = "Idle", motion_id = { 1 } });
+        b.behaviours.Add(new SkillBehaviourStruct.Behaviours { motion_type = "Run", motion_id = { 2 } });
+        b.reactions.Add(new SkillBehaviourStruct.Reactions { motion_type = "Die", motion_id = { 3 } });
+        behaviour.records.Add(b);
+        Add(behaviour);
+        var motions = new Motions();
+        motions.records.Add(new MotionsRecord { record_key = 1, clip = "idle", wrap_mode = "Loop", phase = 1 });
+        motions.records.Add(new MotionsRecord { record_key = 2, clip = "run", wrap_mode = "Loop", phase = 1 });
+        motions.records.Add(new MotionsRecord { record_key = 3, clip = "die", wrap_mode = "Once", phase = 1 });
+        var strike = new MotionsRecord { record_key = 10, clip = "attack", wrap_mode = "Once", phase = 1 };
+        strike.component.Add(new MotionsStruct.Component { type = "MeleeContact", res_id = 1 });
+        motions.records.Add(strike);
+        Add(motions);
+        var phase = new Phase();
+        phase.records.Add(new PhaseRecord { record_key = 1, timepoint = { new PhaseStruct.Timepoint { phase = "Act", length = 1 } } });
+        Add(phase);
+        var contact = new MeleeContact();
+        contact.records.Add(new MeleeContactRecord { record_key = 1, data = { new MeleeContactStruct.Data { time = 0.5f, selector_id = 1, hit_sound = -1 } } });
+        Add(contact);
+        // Selector 1: a circle of radius 1.5 one metre ahead (the strike); 2: a circle of radius 10 (sight, perception 1).
+        var selector = new Selector();
+        selector.records.Add(new SelectorRecord { record_key = 1, id = 1, shape = 0, radius = 1.5f, center = { 0, 0, 1 }, detect_relax = -1 });
+        selector.records.Add(new SelectorRecord { record_key = 2, id = 2, shape = 0, radius = 10, center = { 0, 0, 0 }, detect_relax = -1 });
+        Add(selector);
+        var perception = new Perception();
+        perception.records.Add(new PerceptionRecord { record_key = 1, selector = { new PerceptionStruct.Selector { id = 2 } } });
+        Add(perception);
+        var battleSkill = new BattleSkill();
+        battleSkill.records.Add(new BattleSkillRecord { record_key = BattleSkillMeta.get_map_key(100, 1), id = 100, level = 1, type = "ActiveSkill", name = "skill_100" });
+        Add(battleSkill);
+        var growth = new BattleSkillGrowth();
+        growth.records.Add(new BattleSkillGrowthRecord { record_key = BattleSkillGrowthMeta.get_map_key(100, 1), id = 100, level = 1,
+            damage_revise_rate = 1, motion_id = { 10 }, skill_effects = { "N|1" } });
+        Add(growth);
+        var effects = new SkillEffect();
+        effects.records.Add(new SkillEffectRecord { record_key = 1, id = 1, type = "Damage", custom_data = "", target_relation = 4, aspect = 1, vfx = -1 });
+        Add(effects);
+
+        // The effects and sounds every battle preloads (Preloader.PreloadUIs, PreloadVfxAndSfx); their art is not shipped.
+        var uifx = new UifxRes();
+        foreach (int id in Ids(0, 1, 2, 300, DorneLix.UI.TopMark.prefabs, DorneLix.Adam.UIEffect.fx))
+        {
+            uifx.records.Add(new UifxResRecord { record_key = id, id = id, prefab = "Prefabs_UI/fx" });
+        }
+        Add(uifx);
+        var vfx = new VfxRes();
+        foreach (int id in Ids(7, 17, 18, 19, 20, 21, 22, 23, 58, 61, 62, 63, 64, 65, 66, 67, 70, 72, 76, 97, DorneLix.Adam.DroppedCoin.prefabs))
+        {
+            vfx.records.Add(new VfxResRecord { record_key = id, id = id, prefab = "Prefabs_Effect/fx" });
+        }
+        Add(vfx);
+        var sounds = new SoundRes();
+        foreach (int id in Ids(5005, 5015, 5016, 5017, 5025, 5040, 5041, 10025, DorneLix.Prefabs.BattleSfx.droppedCoins, DorneLix.Prefabs.BattleSfx.callAsst))
+        {
+            sounds.records.Add(new SoundResRecord { record_key = id, id = id, prefab = "Prefabs_Sound/sound" });
+        }
+        Add(sounds);
+
+        // Every element against every other counts once; camps 0-3 are the players' (friends), 4-5 the monsters'.
+        var elements = new ElementVsChart();
+        for (int i = 0; i < 10; i++)
+        {
+            elements.records.Add(new ElementVsChartRecord { record_key = i, id = i, ele = { 1, 1, 1, 1, 1, 1 } });
+        }
+        Add(elements);
+        var camps = new BattleCamps();
+        for (int i = 0; i <= 5; i++)
+        {
+            int own = 1, other = 4;
+            camps.records.Add(new BattleCampsRecord { record_key = i, id = i, relation = { i < 4 ? own : other, i < 4 ? own : other, i < 4 ? own : other, i < 4 ? own : other, i < 4 ? other : own, i < 4 ? other : own } });
+        }
+        Add(camps);
+    }
+
+    // The file TableManager reads for the table type ("battle_asst_skill" for BattleAsstSkill); the tables it reads as
+    // arrays (ProtoBufArray) index their records by key up to max_index.
+    static void Add(object data)
+    {
+        bool array = false;
+        foreach (var field in typeof(TableManager).GetFields())
+        {
+            array |= field.FieldType.Name.StartsWith("ProtoBufArray") && field.FieldType.GetGenericArguments()[0] == data.GetType();
+        }
+        var max = data.GetType().GetProperty("max_index");
+        if (array)
+        {
+            uint top = 0;
+            foreach (object record in (System.Collections.IEnumerable)data.GetType().GetProperty("records").GetValue(data))
+            {
+                top = Math.Max(top, (uint)(int)record.GetType().GetProperty("record_key").GetValue(record));
+            }
+            max.SetValue(data, top);
+        }
+        string name = Regex.Replace(data.GetType().Name, "([^_])([A-Z])", "$1_$2").ToLower();
+        var serializer = new TableSerializer0();
+        using (var m = new MemoryStream())
+        {
+            if (serializer.IsDefined(data.GetType())) serializer.Serialize(m, data);
+            else ProtoBuf.Serializer.NonGeneric.Serialize(m, data);
+            tables[name] = m.ToArray();
+        }
+    }
+
+    static IEnumerable<int> Ids(params object[] sources)
+    {
+        var ids = new SortedSet<int>();
+        foreach (object source in sources)
+        {
+            if (source is int id) ids.Add(id);
+            else foreach (int i in (System.Collections.IEnumerable)source) ids.Add(i);
+        }
+        ids.RemoveWhere(i => i < 0);
+        return ids;
+    }
+
+    static string Md5(byte[] data)
+    {
+        return Convert.ToHexString(MD5.HashData(data));
+    }
+
+    // The lists are LZMA files as FileSystem.DecompressZipFile reads them: 5 property bytes, the 8-byte length, the stream.
+    static string Unpack(string path)
+    {
+        Stream s;
+        DorneLix.Util.FileSystem.DecompressZipFile(path, out s);
+        return Encoding.UTF8.GetString(((MemoryStream)s).ToArray());
+    }
+
+    static void Pack(string path, string text)
+    {
+        byte[] data = Encoding.UTF8.GetBytes(text);
+        var body = new MemoryStream();
+        var lzma = new SharpCompress.Compressors.LZMA.LzmaStream(new SharpCompress.Compressors.LZMA.LzmaEncoderProperties(false, 1 << 20), false, body);
+        byte[] properties = lzma.Properties;
+        lzma.Write(data, 0, data.Length);
+        lzma.Close();
+        using (var file = File.Create(path))
+        {
+            file.Write(properties, 0, 5);
+            file.Write(BitConverter.GetBytes((long)data.Length), 0, 8);
+            byte[] packed = body.ToArray();
+            file.Write(packed, 0, packed.Length);
+        }
+    }
+}
