@@ -13,6 +13,8 @@
 //                               name. Only the fields (or settable properties, any visibility) the code reads are given:
 //                               numbers, true/false, enum names, text, vectors/colours/rects as 1,2,3(,4), a GameObject
 //                               or component of this prefab as @path (null for none), arrays and Lists as a|b|c.
+//                               A field of a [Serializable] class holds an instance, as Unity's serializer gives it;
+//                               field.member=value sets a member of it.
 //                               An art asset is a blank placeholder by name: name[:number[:WrapMode]] — a Material,
 //                               Texture (the number its width and height), Font, Shader, Mesh, an AudioClip
 //                               (the number its length) or an AnimationClip (its length, and its wrap mode); in one
@@ -111,6 +113,7 @@ namespace UnityEngine
                 {
                     Type type = FindType(items[1]) ?? throw new FormatException(file + ":" + n + ": no component type " + items[1]);
                     target = type == typeof(Transform) ? current.transform : current.AddComponent(type);
+                    CreateSerializedClasses(target, 0);
                 }
                 else throw new FormatException(file + ":" + n + ": a line is 'go <path> ...' or '+ <Type> ...'");
                 for (int i = 2; i < items.Count; i++) settings.Add((target, items[i], n));
@@ -147,8 +150,40 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>
+        /// As Unity's serializer gives them: each serialized field (public or [SerializeField]) whose type is a
+        /// [Serializable] class, not an engine object, holds an instance, and so do its own such fields.
+        /// </summary>
+        static void CreateSerializedClasses(object target, int depth)
+        {
+            if (depth > 7) return;
+            for (Type t = target.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    Type ft = f.FieldType;
+                    if ((f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsNotSerialized && ft.IsClass && ft.IsSerializable
+                        && !ft.IsArray && !ft.IsGenericType && ft != typeof(string) && !typeof(Object).IsAssignableFrom(ft) && !typeof(Delegate).IsAssignableFrom(ft)
+                        && ft.GetConstructor(Type.EmptyTypes) != null && f.GetValue(target) == null)
+                    {
+                        object made = Activator.CreateInstance(ft);
+                        f.SetValue(target, made);
+                        CreateSerializedClasses(made, depth + 1);
+                    }
+                }
+            }
+        }
+
         static void SetMember(object target, string name, string value, Dictionary<string, GameObject> objects)
         {
+            int dot = name.IndexOf('.');
+            if (dot > 0)
+            {
+                // field.member=value: a member of a serialized class the component holds.
+                object holder = GetMember(target, name.Substring(0, dot)) ?? throw new FormatException(name.Substring(0, dot) + " holds nothing");
+                SetMember(holder, name.Substring(dot + 1), value, objects);
+                return;
+            }
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
             for (Type t = target.GetType(); t != null; t = t.BaseType)
             {
@@ -156,6 +191,17 @@ namespace UnityEngine
                 if (f != null) { f.SetValue(target, Parse(value, f.FieldType, objects)); return; }
                 PropertyInfo p = t.GetProperty(name, flags);
                 if (p != null && p.CanWrite) { p.SetValue(target, Parse(value, p.PropertyType, objects)); return; }
+            }
+            throw new MissingMemberException(target.GetType().Name, name);
+        }
+
+        static object GetMember(object target, string name)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, flags);
+                if (f != null) return f.GetValue(target);
             }
             throw new MissingMemberException(target.GetType().Name, name);
         }
