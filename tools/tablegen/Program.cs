@@ -91,8 +91,8 @@ public static class Program
         var heros = new StaticHeros();
         for (int i = 0; i < 4; i++)
         {
-            heros.records.Add(new StaticHerosRecord { record_key = 55 + i, id = 55 + i, hero_id = 1, hp = 1000 + 100 * i, atk = 100, def = 10, level = 1, ai = 1,
-                ele_atk = { 0, 0, 0, 0 }, ele_def = { 1, 1, 1, 1 }, class_atk_resist = { 1, 1, 1, 1, 1, 1, 1 }, name = "hero_" + (55 + i) });
+            heros.records.Add(new StaticHerosRecord { record_key = 55 + i, id = 55 + i, hero_id = 1, hp = 1000, atk = 100, def = 10, level = 1, ai = 1,
+                ele_atk = { 0, 0, 0, 0 }, ele_def = { 1, 1, 1, 1 }, class_atk_resist = { 1, 1, 1, 1, 1, 1, 1 }, name = "warrior" });
         }
         Add(heros);
         var hero = new Hero();
@@ -167,7 +167,7 @@ public static class Program
         perception.records.Add(new PerceptionRecord { record_key = 1, selector = { new PerceptionStruct.Selector { id = 2 } } });
         Add(perception);
         var battleSkill = new BattleSkill();
-        battleSkill.records.Add(new BattleSkillRecord { record_key = BattleSkillMeta.get_map_key(100, 1), id = 100, level = 1, type = "ActiveSkill", name = "skill_100" });
+        battleSkill.records.Add(new BattleSkillRecord { record_key = BattleSkillMeta.get_map_key(100, 1), id = 100, level = 1, type = "ActiveSkill", name = "strike" });
         Add(battleSkill);
         var growth = new BattleSkillGrowth();
         growth.records.Add(new BattleSkillGrowthRecord { record_key = BattleSkillGrowthMeta.get_map_key(100, 1), id = 100, level = 1,
