@@ -18,7 +18,7 @@ public class NetworkTests : IDisposable
     /// <summary>
     /// A state that lets every message through, as GameState does.
     /// </summary>
-    class OpenState : NetState
+    internal class OpenState : NetState
     {
         public override bool FilterMessage(int msg_id) { return false; }
         public override NetState Update(float delta_time) { return this; }
