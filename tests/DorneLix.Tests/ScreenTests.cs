@@ -145,8 +145,8 @@ public class ScreenTests : IDisposable
         reply.mail.mail_id = 31;
         ServerSend(reply);
 
-        Assert.True(EngineLoop.RunUntil(() => UIManager.Instance.IsPanelExist(inbox_), 0.02f, 2000), string.Join("\n", errors_));
-        EngineLoop.Frame(0.02f);
+        // The inbox loads under the circle spinner, which goes once the handler's callback has run.
+        Assert.True(EngineLoop.RunUntil(() => UIManager.Instance.IsPanelExist(inbox_) && !UIManager.Instance.circlePanel.Show, 0.02f, 2000));
         Assert.False(UIManager.Instance.IsPanelVisible(inbox_));
         Assert.Equal(string.Empty, UIManager.Instance.GetPanel(inbox_).Widget<UILabel>("send_player").text);
         Assert.Empty(errors_);
