@@ -31,6 +31,8 @@ public class ScreenTests : IDisposable
         EngineLoop.Reset();
         EngineLoop.ResourcesPath = Path.Combine(FindRoot(), "game", "Resources");
         LoginManager.Instance.CleanUp();
+        // A fresh process holds no player action back (a start stopped mid GS login leaves it set).
+        Connection.CleanUp();
         MailManger.Instance.CleanUp();
         GlobalVars.Instance = null;
         // As InitGame does: MainRoot, the UI root, the managers under MainRoot, then UIManager's own start.
