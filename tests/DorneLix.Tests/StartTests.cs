@@ -20,8 +20,16 @@ using Xunit;
 public class StartTests : IDisposable
 {
     static readonly string Root = FindRoot();
-    // One folder for the process: the game keeps the persistent and cache paths it first read (ResOper, BundleManager).
     static readonly string run_ = Path.Combine(Path.GetTempPath(), "start-tests-" + Environment.ProcessId);
+
+    // One folder for the process, set before any test runs: the game keeps the persistent and cache paths it first
+    // reads (ResOper, BundleManager, DiskDataManager), whichever test reads them first.
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void UseOneFolderForTheProcess()
+    {
+        EngineLoop.PersistentDataPath = Path.Combine(run_, "persistent");
+        EngineLoop.TemporaryCachePath = Path.Combine(run_, "cache");
+    }
     readonly List<string> steps_ = new List<string>();
     readonly List<float> progress_ = new List<float>();
     readonly List<string> logs_ = new List<string>();
@@ -41,8 +49,7 @@ public class StartTests : IDisposable
         EngineLoop.DataPath = Path.Combine(Root, "game");
         EngineLoop.ResourcesPath = Path.Combine(Root, "game", "Resources");
         EngineLoop.StreamingAssetsPath = Path.Combine(Root, "game", "StreamingAssets");
-        EngineLoop.PersistentDataPath = Path.Combine(run_, "persistent");
-        EngineLoop.TemporaryCachePath = Path.Combine(run_, "cache");
+        UseOneFolderForTheProcess();
         if (Directory.Exists(run_)) Directory.Delete(run_, true);
         Directory.CreateDirectory(EngineLoop.PersistentDataPath);
         Directory.CreateDirectory(EngineLoop.TemporaryCachePath);
