@@ -15,8 +15,6 @@ using Xunit;
 public class BattleTests : IDisposable
 {
     static readonly string Root = FindRoot();
-    // The start's folder of the process (as StartTests): the game keeps the persistent path it first read.
-    static readonly string run_ = Path.Combine(Path.GetTempPath(), "start-tests-" + Environment.ProcessId);
     readonly System.Net.HttpListener updateServer_;
 
     public BattleTests()
@@ -28,9 +26,9 @@ public class BattleTests : IDisposable
         EngineLoop.DataPath = Path.Combine(Root, "game");
         EngineLoop.ResourcesPath = Path.Combine(Root, "game", "Resources");
         EngineLoop.StreamingAssetsPath = Path.Combine(Root, "game", "StreamingAssets");
-        EngineLoop.PersistentDataPath = Path.Combine(run_, "persistent");
-        EngineLoop.TemporaryCachePath = Path.Combine(run_, "cache");
-        if (Directory.Exists(run_)) Directory.Delete(run_, true);
+        // The process's one folder (StartTests' module initializer), emptied: a fresh start.
+        if (Directory.Exists(EngineLoop.PersistentDataPath)) Directory.Delete(EngineLoop.PersistentDataPath, true);
+        if (Directory.Exists(EngineLoop.TemporaryCachePath)) Directory.Delete(EngineLoop.TemporaryCachePath, true);
         Directory.CreateDirectory(EngineLoop.PersistentDataPath);
         Directory.CreateDirectory(EngineLoop.TemporaryCachePath);
         updateServer_ = Program.ServeUpdateServer(Path.Combine(Root, "game", "StreamingAssets", "UpdateServer"));
@@ -40,7 +38,8 @@ public class BattleTests : IDisposable
     {
         updateServer_.Stop();
         EngineLoop.Reset();
-        Directory.Delete(run_, true);
+        Directory.Delete(EngineLoop.PersistentDataPath, true);
+        Directory.Delete(EngineLoop.TemporaryCachePath, true);
     }
 
     // The start, told to play the demo battle, until the battle has begun.
@@ -49,54 +48,17 @@ public class BattleTests : IDisposable
         Program.BuildStartScene();
         Assert.True(EngineLoop.RunUntil(() => MainRoot.Instance != null, 1f / 30f, 600));
         GlobalVars.Instance.AlwaysPlayDemoBattle = true;
-        WriteDemoScene();
         Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance != null && BattlefieldManager.Instance.battleHasStarted, 1f / 30f, 3000));
     }
 
-    // Blocked until each battle character's indicators can spawn: uifx_res 0 and 1 must name the floating text and
-    // status bar prefabs (requests/tables.md), and the status bar's faders need the engine's prefab loader to fill
-    // [Serializable] fields (requests/engine.md). Until then the start stops in CharacterIndicator.CStart.
-    [Fact(Skip = "blocked: uifx_res 0/1 prefabs (tables3) and serializable prefab fields (engine)")]
+    // The demo's director (DemoBattleStart) lifts the battle's peace once its opening has played; it works on the battle
+    // panel and the guide panels, not yet shipped.
+    [Fact(Skip = "blocked: the demo battle's opening needs the battle panel and guide panel prefabs")]
     public void DemoBattle_FromTheStart_HeroesStrikeTheMonsterUntilASkillDealsDamage()
     {
         StartDemoBattle();
         var spawnpoint = DorneLix.Adam.SceneWidgets.SceneWidgetManager.Instance.root.FindWidgets<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>()[0];
         Assert.True(EngineLoop.RunUntil(() => spawnpoint.monsters.Exists(m => m.status.hp < m.attr.GetAttr(Attr.Health)), 1f / 30f, 900));
-    }
-
-    // Scene 16's widgets where the battle reads them (SceneWidgets/16.bytes under the write-read path): the players'
-    // spawnpoint at the origin, and 3 m ahead the spawnpoint of npc group 1, which spawns as the scene becomes active.
-    static void WriteDemoScene()
-    {
-        var root = new telrelor.Root { scene_id = 16 };
-        root.rigs.Add(Rig(1, "Prefabs_Scene/SceneWidgets/player_spawnpoint", 0,
-            Widget<DorneLix.Adam.SceneWidgets.PlayerSpawnpoint>(new telrelor.WidgetPlayerSpawnpoint { battle_type = 0, index = 0, formation = new telrelor.Formation() })));
-        var monsters = new telrelor.WidgetMonsterSpawnpoint { group_id = 1, minimap_icon = (int)MiniMap.Icon.Num };
-        monsters.points.Add(new telrelor.WidgetMonsterSpawnpoint.Point { position = new telrelor.V3(), facing = 180 });
-        root.rigs.Add(Rig(2, "Prefabs_Scene/SceneWidgets/monster_spawnpoint", 3, Widget<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>(monsters,
-            new telrelor.EventDelegate { rig_id = 2, ev = (int)DorneLix.Adam.SceneWidgets.Rig.Event.OnSceneActive, method_name = "OnSpawnMonsters", trigger_count = 1 })));
-        string dir = Directory.CreateDirectory(Path.Combine(EngineLoop.PersistentDataPath, "SceneWidgets")).FullName;
-        using (var file = File.Create(Path.Combine(dir, "16.bytes")))
-        {
-            new DataSerializer().Serialize(file, root);
-        }
-    }
-
-    static telrelor.Rig Rig(int id, string prefab, float z, telrelor.Widget widget)
-    {
-        var t = new telrelor.T { position = new telrelor.V3 { z = z }, rotation = new telrelor.V3(), scale = new telrelor.V3 { x = 1, y = 1, z = 1 } };
-        var rig = new telrelor.Rig { id = id, transform = t, active = true, prefab = prefab };
-        rig.widgets.Add(widget);
-        return rig;
-    }
-
-    static telrelor.Widget Widget<T>(ProtoBuf.IExtensible data, params telrelor.EventDelegate[] delegates)
-    {
-        var stream = new MemoryStream();
-        new DataSerializer().Serialize(stream, data);
-        var widget = new telrelor.Widget { id = 1, type = DorneLix.Adam.SceneWidgets.WidgetType.FindIndex(typeof(T)), data = stream.ToArray(), enabled = true };
-        widget.event_delegates.AddRange(delegates);
-        return widget;
     }
 
     static string FindRoot()

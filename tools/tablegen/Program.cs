@@ -1,6 +1,7 @@
 // Writes the records the start and the demo battle look up into game/StreamingAssets/Tables.pak (one file per table,
-// as TableManager reads it, written by the table serializer), keeps the pak's other tables as they are, and renews the
-// md5 and size of each table in VersionData/embed.info and of the pak in VersionData/update.info.
+// as TableManager reads it, written by the table serializer), keeps the pak's other tables as they are, writes the demo
+// battle's SceneWidgets.pak and BattleGameplay.pak (by the data serializer), and renews the md5 and size of each file
+// in VersionData/embed.info and of each pak in VersionData/update.info.
 //   dotnet run --project tools/tablegen            (from the worktree root)
 // The values are plain invented test values: one warrior (hero 1) fighting with skill 100, the demo battle's static
 // heroes 55-58 and scene 16, and monster 600 of npc group 1 with the same skill.
@@ -63,16 +64,87 @@ public static class Program
         string list = Unpack(embed);
         foreach (string name in order)
         {
-            list = Regex.Replace(list, "<path>Tables/" + Regex.Escape(name) + "</path><md5>[0-9A-F]*</md5><size>[0-9]*</size>",
-                "<path>Tables/" + name + "</path><md5>" + Md5(files[name]) + "</md5><size>" + files[name].Length + "</size>");
+            list = Entry(list, "Tables/" + name, files[name]);
+        }
+        string update = Path.Combine(streaming, "VersionData", "update.info");
+        string updateList = Entry(Unpack(update), "Tables.pak", File.ReadAllBytes(pak));
+
+        // The demo battle's scene widgets and gameplay, extracted as the tables are (ExtractRes unpacks each listed pak
+        // into the folder of its name, where IO.sw and IO.bs read them).
+        foreach (var folder in Folders())
+        {
+            string folderPak = Path.Combine(streaming, folder.Key + ".pak");
+            using (var zip = new ZipOutputStream(File.Create(folderPak)))
+            {
+                foreach (var file in folder.Value)
+                {
+                    zip.PutNextEntry(new ZipEntry(file.Key) { DateTime = new DateTime(2020, 1, 1), Size = file.Value.Length });
+                    zip.Write(file.Value, 0, file.Value.Length);
+                    list = Entry(list, folder.Key + "/" + file.Key, file.Value);
+                }
+            }
+            updateList = Entry(updateList, folder.Key + ".pak", File.ReadAllBytes(folderPak));
         }
         Pack(embed, list);
-        string update = Path.Combine(streaming, "VersionData", "update.info");
-        byte[] pakBytes = File.ReadAllBytes(pak);
-        Pack(update, Regex.Replace(Unpack(update), "<path>Tables.pak</path><md5>[0-9A-F]*</md5><size>[0-9]*</size>",
-            "<path>Tables.pak</path><md5>" + Md5(pakBytes) + "</md5><size>" + pakBytes.Length + "</size>"));
+        Pack(update, updateList);
         Console.WriteLine(tables.Count + " tables written into " + pak);
         return 0;
+    }
+
+    // The list with the file's md5 and size renewed, or its entry added before the list's end.
+    static string Entry(string list, string path, byte[] data)
+    {
+        string entry = "<path>" + path + "</path><md5>" + Md5(data) + "</md5><size>" + data.Length + "</size>";
+        string pattern = "<path>" + Regex.Escape(path) + "</path><md5>[0-9A-F]*</md5><size>[0-9]*</size>";
+        if (Regex.IsMatch(list, pattern)) return Regex.Replace(list, pattern, entry);
+        return list.Replace("</FileList>", "  <File>" + entry + "<type>0</type></File>\n</FileList>");
+    }
+
+    // Scene 16's widgets (SceneWidgets/16.bytes): the players' spawnpoint at the origin, and 3 m ahead the spawnpoint of
+    // npc group 1, which spawns as the scene becomes active. The demo's gameplay (BattleGameplay/pve.bytes): the battle
+    // panel loaded with the scene.
+    static Dictionary<string, Dictionary<string, byte[]>> Folders()
+    {
+        var root = new telrelor.Root { scene_id = 16 };
+        root.rigs.Add(Rig(1, "Prefabs_Scene/SceneWidgets/player_spawnpoint", 0,
+            Widget<DorneLix.Adam.SceneWidgets.PlayerSpawnpoint>(new telrelor.WidgetPlayerSpawnpoint { battle_type = 0, index = 0, formation = new telrelor.Formation() })));
+        var monsters = new telrelor.WidgetMonsterSpawnpoint { group_id = 1, minimap_icon = (int)DorneLix.Adam.MiniMap.Icon.Num };
+        monsters.points.Add(new telrelor.WidgetMonsterSpawnpoint.Point { position = new telrelor.V3(), facing = 180 });
+        root.rigs.Add(Rig(2, "Prefabs_Scene/SceneWidgets/monster_spawnpoint", 3, Widget<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>(monsters,
+            new telrelor.EventDelegate { rig_id = 2, ev = (int)DorneLix.Adam.SceneWidgets.Rig.Event.OnSceneActive, method_name = "OnSpawnMonsters", trigger_count = 1 })));
+
+        var panels = new bs.PreloadPanels();
+        panels.panels.Add(typeof(DorneLix.UI.Battle.BattlePanel).FullName);
+        var pve = new bs.BattleGamePlay();
+        pve.gameplays.Add(new bs.GamePlay { type = "PreloadPanels", data = Data(panels) });
+
+        return new Dictionary<string, Dictionary<string, byte[]>>
+        {
+            { "SceneWidgets", new Dictionary<string, byte[]> { { "16.bytes", Data(root) } } },
+            { "BattleGameplay", new Dictionary<string, byte[]> { { "pve.bytes", Data(pve) } } },
+        };
+    }
+
+    static telrelor.Rig Rig(int id, string prefab, float z, telrelor.Widget widget)
+    {
+        var t = new telrelor.T { position = new telrelor.V3 { z = z }, rotation = new telrelor.V3(), scale = new telrelor.V3 { x = 1, y = 1, z = 1 } };
+        var rig = new telrelor.Rig { id = id, transform = t, active = true, prefab = prefab };
+        rig.widgets.Add(widget);
+        return rig;
+    }
+
+    static telrelor.Widget Widget<T>(ProtoBuf.IExtensible data, params telrelor.EventDelegate[] delegates)
+    {
+        var widget = new telrelor.Widget { id = 1, type = DorneLix.Adam.SceneWidgets.WidgetType.FindIndex(typeof(T)), data = Data(data), enabled = true };
+        widget.event_delegates.AddRange(delegates);
+        return widget;
+    }
+
+    static byte[] Data(object data)
+    {
+        var m = new MemoryStream();
+        new DataSerializer().Serialize(m, data);
+        return m.ToArray();
     }
 
     static void Records()
@@ -177,11 +249,14 @@ public static class Program
         effects.records.Add(new SkillEffectRecord { record_key = 1, id = 1, type = "Damage", custom_data = "", target_relation = 4, aspect = 1, vfx = -1 });
         Add(effects);
 
-        // The effects and sounds every battle preloads (Preloader.PreloadUIs, PreloadVfxAndSfx); their art is not shipped.
+        // The effects and sounds every battle preloads (Preloader.PreloadUIs, PreloadVfxAndSfx); their art is not shipped,
+        // except each character's indicators.
         var uifx = new UifxRes();
         foreach (int id in Ids(0, 1, 2, 300, DorneLix.UI.TopMark.prefabs, DorneLix.Adam.UIEffect.fx))
         {
-            uifx.records.Add(new UifxResRecord { record_key = id, id = id, prefab = "Prefabs_UI/fx" });
+            // 0 the floating damage numbers (FloatingTextID.DamageText), 1 the status bar (UIPoolPrefabType.THEBAR).
+            string prefab = id == 0 ? "Prefabs_UI/Battle/floating_text" : id == 1 ? "Prefabs_UI/Battle/status_bar" : "Prefabs_UI/fx";
+            uifx.records.Add(new UifxResRecord { record_key = id, id = id, prefab = prefab });
         }
         Add(uifx);
         var vfx = new VfxRes();
