@@ -14,7 +14,8 @@
 //                               numbers, true/false, enum names, text, vectors/colours/rects as 1,2,3(,4), a GameObject
 //                               or component of this prefab as @path (null for none), arrays and Lists as a|b|c.
 //                               A field of a [Serializable] class holds an instance, as Unity's serializer gives it;
-//                               field.member=value sets a member of it.
+//                               field.member=value sets a member of it, field.N.member=value one of item N of an
+//                               array or List of them (the items up to N made).
 //                               An art asset is a blank placeholder by name: name[:number[:WrapMode]] — a Material,
 //                               Texture (the number its width and height), Font, Shader, Mesh, an AudioClip
 //                               (the number its length) or an AnimationClip (its length, and its wrap mode); in one
@@ -179,9 +180,18 @@ namespace UnityEngine
             int dot = name.IndexOf('.');
             if (dot > 0)
             {
-                // field.member=value: a member of a serialized class the component holds.
-                object holder = GetMember(target, name.Substring(0, dot)) ?? throw new FormatException(name.Substring(0, dot) + " holds nothing");
-                SetMember(holder, name.Substring(dot + 1), value, objects);
+                // field.member=value: a member of a serialized class the component holds; field.N.member=value: of
+                // its item N (an array or List of such classes), the items up to N made as Unity's serializer makes them.
+                string field = name.Substring(0, dot), rest = name.Substring(dot + 1);
+                int next = rest.IndexOf('.');
+                object holder;
+                if (next > 0 && int.TryParse(rest.Substring(0, next), out int index))
+                {
+                    holder = GetItem(target, field, index);
+                    rest = rest.Substring(next + 1);
+                }
+                else holder = GetMember(target, field);
+                SetMember(holder ?? throw new FormatException(field + " holds nothing"), rest, value, objects);
                 return;
             }
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
@@ -195,15 +205,42 @@ namespace UnityEngine
             throw new MissingMemberException(target.GetType().Name, name);
         }
 
-        static object GetMember(object target, string name)
+        /// <summary>Item index of the array or List field name, the items up to it made (and their serialized classes).</summary>
+        static object GetItem(object target, string name, int index)
+        {
+            FieldInfo f = FindField(target, name);
+            Type item = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.GetGenericArguments()[0];
+            IList list = (IList)f.GetValue(target);
+            if (f.FieldType.IsArray && (list == null || list.Count <= index))
+            {
+                Array grown = Array.CreateInstance(item, index + 1);
+                if (list != null) ((Array)list).CopyTo(grown, 0);
+                f.SetValue(target, list = grown);
+            }
+            else if (list == null) f.SetValue(target, list = (IList)Activator.CreateInstance(f.FieldType));
+            while (!f.FieldType.IsArray && list.Count <= index) list.Add(null);
+            if (list[index] == null)
+            {
+                list[index] = Activator.CreateInstance(item);
+                CreateSerializedClasses(list[index], 1);
+            }
+            return list[index];
+        }
+
+        static FieldInfo FindField(object target, string name)
         {
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
             for (Type t = target.GetType(); t != null; t = t.BaseType)
             {
                 FieldInfo f = t.GetField(name, flags);
-                if (f != null) return f.GetValue(target);
+                if (f != null) return f;
             }
             throw new MissingMemberException(target.GetType().Name, name);
+        }
+
+        static object GetMember(object target, string name)
+        {
+            return FindField(target, name).GetValue(target);
         }
 
         static object Parse(string text, Type type, Dictionary<string, GameObject> objects)
