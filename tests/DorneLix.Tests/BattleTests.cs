@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using DorneLix;
 using DorneLix.Adam;
+using DorneLix.Adam.SceneDirectors;
 using DorneLix.Init;
 using UnityEngine;
 using Xunit;
@@ -17,15 +18,32 @@ public class BattleTests : IDisposable
     static readonly string Root = FindRoot();
     readonly System.Net.HttpListener updateServer_;
 
+    // The shipped data's folders for the whole process, set before any test runs: the game keeps the streaming assets
+    // path it first reads (BundleManager.AppOutputPath), whichever test reads it first.
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void UseTheShippedDataForTheProcess()
+    {
+        EngineLoop.DataPath = Path.Combine(Root, "game");
+        EngineLoop.ResourcesPath = Path.Combine(Root, "game", "Resources");
+        EngineLoop.StreamingAssetsPath = Path.Combine(Root, "game", "StreamingAssets");
+    }
+
     public BattleTests()
     {
         EngineLoop.Reset();
         typeof(InitGame).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         typeof(ConfigManager).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         typeof(DiskDataManager).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DiskDataManager());
-        EngineLoop.DataPath = Path.Combine(Root, "game");
-        EngineLoop.ResourcesPath = Path.Combine(Root, "game", "Resources");
-        EngineLoop.StreamingAssetsPath = Path.Combine(Root, "game", "StreamingAssets");
+        // A fresh process has not flagged its hardware, has not yet loaded its start scene nor any table (a start or table
+        // test run earlier leaves these behind).
+        QualityManager.Instance.hardwareNotSupported = false;
+        typeof(DorneLix.Scene.StartScene).GetField("onAppStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+        TableManager.ReleaseAll();
+        UseTheShippedDataForTheProcess();
+        // The paths the game keeps from its first read, as a fresh process reads them (a test that ran earlier may have
+        // pointed the engine at other folders).
+        BundleManager.AppOutputPath = Application.streamingAssetsPath;
+        DorneLix.Util.ResOper.AppVersionPath = Application.streamingAssetsPath + DorneLix.Util.ResOper.VersionDataPath;
         // The process's one folder (StartTests' module initializer), emptied: a fresh start.
         if (Directory.Exists(EngineLoop.PersistentDataPath)) Directory.Delete(EngineLoop.PersistentDataPath, true);
         if (Directory.Exists(EngineLoop.TemporaryCachePath)) Directory.Delete(EngineLoop.TemporaryCachePath, true);
@@ -49,16 +67,23 @@ public class BattleTests : IDisposable
         Assert.True(EngineLoop.RunUntil(() => MainRoot.Instance != null, 1f / 30f, 600));
         GlobalVars.Instance.AlwaysPlayDemoBattle = true;
         Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance != null && BattlefieldManager.Instance.battleHasStarted, 1f / 30f, 3000));
+        // The demo's opening shows its skip arrow; the player taps it as NGUI's camera delivers a tap.
+        Assert.True(EngineLoop.RunUntil(() => DemoSkipArrow.instance != null, 1f / 30f, 300));
+        UICamera.Notify(DemoSkipArrow.instance.gameObject, "OnClick", null);
     }
 
-    // The demo's director (DemoBattleStart) lifts the battle's peace once its opening has played; it works on the battle
-    // panel and the guide panels, not yet shipped.
-    [Fact(Skip = "blocked: the demo battle's opening needs the battle panel and guide panel prefabs")]
-    public void DemoBattle_FromTheStart_HeroesStrikeTheMonsterUntilASkillDealsDamage()
+    // The demo's opening played and skipped, its director lifts the battle's peace; the monster of npc group 1, spawned 2 m
+    // ahead of the player's hero, strikes it with skill 100 (melee contact through selector 1, damage effect 1). The
+    // damage is the game's formula: 0.5 * atk * atk / (atk + 3 * def) = 0.5 * 50 * 50 / (50 + 3 * 10) = 15.6, times the
+    // monster's element and class revises added (1 + 1): 31 a strike.
+    [Fact(Skip = "blocked: the demo's player joins in state READY, which the connectivity (BattleConnectivity.mineLostConnection) takes for a lost connection and pauses the battle; READY stands for nothing on the wire in 005_proto (BattlePlayerConnectState.State READY = 6), the demo needs it to be Connected")]
+    public void DemoBattle_FromTheStart_TheMonsterStrikesTheHeroWithItsSkill()
     {
         StartDemoBattle();
-        var spawnpoint = DorneLix.Adam.SceneWidgets.SceneWidgetManager.Instance.root.FindWidgets<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>()[0];
-        Assert.True(EngineLoop.RunUntil(() => spawnpoint.monsters.Exists(m => m.status.hp < m.attr.GetAttr(Attr.Health)), 1f / 30f, 900));
+        Character hero = BattlefieldManager.Instance.player.mine.hero;
+        int health = hero.attr.GetAttr(Attr.Health);
+        Assert.True(EngineLoop.RunUntil(() => hero.status.hp < health, 1f / 30f, 900));
+        Assert.Equal(health - 31, hero.status.hp);
     }
 
     static string FindRoot()

@@ -100,7 +100,7 @@ public static class Program
         return list.Replace("</FileList>", "  <File>" + entry + "<type>0</type></File>\n</FileList>");
     }
 
-    // Scene 16's widgets (SceneWidgets/16.bytes): the players' spawnpoint at the origin, and 3 m ahead the spawnpoint of
+    // Scene 16's widgets (SceneWidgets/16.bytes): the players' spawnpoint at the origin, and 2 m ahead (within a strike) the spawnpoint of
     // npc group 1, which spawns as the scene becomes active. The demo's gameplay (BattleGameplay/pve.bytes): the battle
     // panel loaded with the scene.
     static Dictionary<string, Dictionary<string, byte[]>> Folders()
@@ -110,7 +110,7 @@ public static class Program
             Widget<DorneLix.Adam.SceneWidgets.PlayerSpawnpoint>(new telrelor.WidgetPlayerSpawnpoint { battle_type = 0, index = 0, formation = new telrelor.Formation() })));
         var monsters = new telrelor.WidgetMonsterSpawnpoint { group_id = 1, minimap_icon = (int)DorneLix.Adam.MiniMap.Icon.Num };
         monsters.points.Add(new telrelor.WidgetMonsterSpawnpoint.Point { position = new telrelor.V3(), facing = 180 });
-        root.rigs.Add(Rig(2, "Prefabs_Scene/SceneWidgets/monster_spawnpoint", 3, Widget<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>(monsters,
+        root.rigs.Add(Rig(2, "Prefabs_Scene/SceneWidgets/monster_spawnpoint", 2, Widget<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>(monsters,
             new telrelor.EventDelegate { rig_id = 2, ev = (int)DorneLix.Adam.SceneWidgets.Rig.Event.OnSceneActive, method_name = "OnSpawnMonsters", trigger_count = 1 })));
 
         var panels = new bs.PreloadPanels();
@@ -154,6 +154,8 @@ public static class Program
         global.records.Add(new GlobalRecord { record_key = "G_COMBAT_POWER_FACTOR", id = "G_COMBAT_POWER_FACTOR", r_int = { 1000, 1000, 1000, 1000, 1000, 1000, 1000, 1000, 1000, 1000 } });
         global.records.Add(new GlobalRecord { record_key = "G_FRIEND_MAX_NUM", id = "G_FRIEND_MAX_NUM", r_int = { 50 } });
         global.records.Add(new GlobalRecord { record_key = "G_FRIEND_BLACK_LIST_MAX_NUM", id = "G_FRIEND_BLACK_LIST_MAX_NUM", r_int = { 20 } });
+        // The battle HUD: the low hp warning shows at or below 30 % hp.
+        global.records.Add(new GlobalRecord { record_key = "G_LOWHP_WARNING", id = "G_LOWHP_WARNING", r_int = { 30 } });
         Add(global);
 
         // The demo battle (InitGame.DemoBattle): scene 16 and the static heroes 55-58, each a warrior of hero 1.
@@ -227,6 +229,28 @@ public static class Program
         var phase = new Phase();
         phase.records.Add(new PhaseRecord { record_key = 1, timepoint = { new PhaseStruct.Timepoint { phase = "Act", length = 1 } } });
         Add(phase);
+        // Motion transitions (row motion * 5 + phase, a column per target motion; 1 allowed, 0 not): a motion may be left for
+        // any other except in the act of a one-off motion, which only a hit, a fall or death cuts short; the dead stay dead.
+        var transition = new Transition();
+        int motionCount = (int)DorneLix.Adam.Motion.MotionType.Num, phaseCount = (int)DorneLix.Adam.Motion.MotionPhase.Num;
+        for (int m = 0; m < motionCount; m++)
+        {
+            for (int ph = 0; ph < phaseCount; ph++)
+            {
+                var row = new TransitionRecord { record_key = m * phaseCount + ph, motion_phase_key = m * phaseCount + ph };
+                var motion = (DorneLix.Adam.Motion.MotionType)m;
+                bool looping = motion == DorneLix.Adam.Motion.MotionType.Idle || motion == DorneLix.Adam.Motion.MotionType.Walk || motion == DorneLix.Adam.Motion.MotionType.Run;
+                for (int t = 0; t < motionCount; t++)
+                {
+                    var target = (DorneLix.Adam.Motion.MotionType)t;
+                    bool reaction = target >= DorneLix.Adam.Motion.MotionType.TakeHit;
+                    bool allowed = motion != DorneLix.Adam.Motion.MotionType.Die && (looping || ph != (int)DorneLix.Adam.Motion.MotionPhase.Act || reaction);
+                    row.motion_type.Add(allowed ? 1 : 0);
+                }
+                transition.records.Add(row);
+            }
+        }
+        Add(transition);
         var contact = new MeleeContact();
         contact.records.Add(new MeleeContactRecord { record_key = 1, data = { new MeleeContactStruct.Data { time = 0.5f, selector_id = 1, hit_sound = -1 } } });
         Add(contact);
@@ -246,16 +270,18 @@ public static class Program
             damage_revise_rate = 1, motion_id = { 10 }, skill_effects = { "N|1" } });
         Add(growth);
         var effects = new SkillEffect();
-        effects.records.Add(new SkillEffectRecord { record_key = 1, id = 1, type = "Damage", custom_data = "", target_relation = 4, aspect = 1, vfx = -1 });
+        effects.records.Add(new SkillEffectRecord { record_key = 1, id = 1, type = "Damage", custom_data = "{}", target_relation = 4, aspect = 1, vfx = -1 });
         Add(effects);
 
-        // The effects and sounds every battle preloads (Preloader.PreloadUIs, PreloadVfxAndSfx); their art is not shipped,
+        // The effects and sounds every battle preloads (Preloader.PreloadUIs, PreloadVfxAndSfx) and the demo battle's sounds
+        // (DemoBattleStart.LoadSfx); their art is not shipped,
         // except each character's indicators.
         var uifx = new UifxRes();
-        foreach (int id in Ids(0, 1, 2, 300, DorneLix.UI.TopMark.prefabs, DorneLix.Adam.UIEffect.fx))
+        foreach (int id in Ids(0, 1, 2, 3, 300, DorneLix.UI.TopMark.prefabs, DorneLix.Adam.UIEffect.fx))
         {
-            // 0 the floating damage numbers (FloatingTextID.DamageText), 1 the status bar (UIPoolPrefabType.THEBAR).
-            string prefab = id == 0 ? "Prefabs_UI/Battle/floating_text" : id == 1 ? "Prefabs_UI/Battle/status_bar" : "Prefabs_UI/fx";
+            // 0 the floating damage numbers (FloatingTextID.DamageText), 1 the status bar (UIPoolPrefabType.THEBAR), 3 the
+            // floating texts' label.
+            string prefab = id == 0 ? "Prefabs_UI/Battle/floating_text" : id == 1 ? "Prefabs_UI/Battle/status_bar" : id == 3 ? "Prefabs_UI/Battle/floating_label" : "Prefabs_UI/fx";
             uifx.records.Add(new UifxResRecord { record_key = id, id = id, prefab = prefab });
         }
         Add(uifx);
@@ -266,11 +292,21 @@ public static class Program
         }
         Add(vfx);
         var sounds = new SoundRes();
-        foreach (int id in Ids(5005, 5015, 5016, 5017, 5025, 5040, 5041, 10025, DorneLix.Prefabs.BattleSfx.droppedCoins, DorneLix.Prefabs.BattleSfx.callAsst))
+        foreach (int id in Ids(5005, 5015, 5016, 5017, 5025, 5040, 5041, 10025, DorneLix.Prefabs.BattleSfx.droppedCoins, DorneLix.Prefabs.BattleSfx.callAsst,
+            DorneLix.Prefabs.BattleSfx.DemoBattle.Each()))
         {
             sounds.records.Add(new SoundResRecord { record_key = id, id = id, prefab = "Prefabs_Sound/sound" });
         }
         Add(sounds);
+
+        // The texts over a character besides its numbers (FloatingText.TextFlag bits 0-7: critical, backstab, taken aback,
+        // ...): each the label of uifx_res 3, shown one second.
+        var texts = new table.FloatingText();
+        for (int i = 0; i < 8; i++)
+        {
+            texts.records.Add(new FloatingTextRecord { record_key = i, id = i, prefab = 3, life_time = 1 });
+        }
+        Add(texts);
 
         // Every element against every other counts once; camps 0-3 are the players' (friends), 4-5 the monsters'.
         var elements = new ElementVsChart();

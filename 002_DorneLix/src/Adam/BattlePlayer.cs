@@ -784,6 +784,7 @@ namespace DorneLix.Adam
                 var config = CreateConfiguration (playerData.heros [i], 0 == i, this.syncObject.id + i + 1);
                 mHeroCfgs.Add (config);
             }
+            this.callPartner.Init (this);
         }
         
         /// <summary>
