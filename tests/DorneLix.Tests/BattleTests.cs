@@ -34,11 +34,7 @@ public class BattleTests : IDisposable
         typeof(InitGame).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         typeof(ConfigManager).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         typeof(DiskDataManager).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DiskDataManager());
-        // A fresh process has not flagged its hardware, has not yet loaded its start scene nor any table (a start or table
-        // test run earlier leaves these behind).
-        QualityManager.Instance.hardwareNotSupported = false;
-        typeof(DorneLix.Scene.StartScene).GetField("onAppStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
-        TableManager.ReleaseAll();
+        AsAFreshProcess();
         UseTheShippedDataForTheProcess();
         // The paths the game keeps from its first read, as a fresh process reads them (a test that ran earlier may have
         // pointed the engine at other folders).
@@ -56,8 +52,18 @@ public class BattleTests : IDisposable
     {
         updateServer_.Stop();
         EngineLoop.Reset();
+        AsAFreshProcess();
         Directory.Delete(EngineLoop.PersistentDataPath, true);
         Directory.Delete(EngineLoop.TemporaryCachePath, true);
+    }
+
+    // A fresh process has not flagged its hardware, has not yet loaded its start scene nor any table (a start or table test
+    // leaves these behind).
+    static void AsAFreshProcess()
+    {
+        QualityManager.Instance.hardwareNotSupported = false;
+        typeof(DorneLix.Scene.StartScene).GetField("onAppStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+        TableManager.ReleaseAll();
     }
 
     // The start, told to play the demo battle, until the battle has begun.
@@ -72,18 +78,23 @@ public class BattleTests : IDisposable
         UICamera.Notify(DemoSkipArrow.instance.gameObject, "OnClick", null);
     }
 
-    // The demo's opening played and skipped, its director lifts the battle's peace; the monster of npc group 1, spawned 2 m
-    // ahead of the player's hero, strikes it with skill 100 (melee contact through selector 1, damage effect 1). The
-    // damage is the game's formula: 0.5 * atk * atk / (atk + 3 * def) = 0.5 * 50 * 50 / (50 + 3 * 10) = 15.6, times the
-    // monster's element and class revises added (1 + 1): 31 a strike.
+    // The demo's opening played and skipped, its director lifts the battle's peace; the two monsters of npc group 1, spawned
+    // side by side 2 m ahead of the player's hero, strike it with skill 100 (melee contact through selector 1, damage effect
+    // 1 on the hostile). Each strike is the game's formula: 0.5 * atk * atk / (atk + 3 * def) = 0.5 * 50 * 50 / (50 + 3 *
+    // 10) = 15.6, times the monster's element and class revises added (1 + 1): 31. Each monster stands within the other's
+    // strike: its friend is selected by the circle but not hit.
     [Fact(Skip = "blocked: the demo's player joins in state READY, which the connectivity (BattleConnectivity.mineLostConnection) takes for a lost connection and pauses the battle; READY stands for nothing on the wire in 005_proto (BattlePlayerConnectState.State READY = 6), the demo needs it to be Connected")]
-    public void DemoBattle_FromTheStart_TheMonsterStrikesTheHeroWithItsSkill()
+    public void DemoBattle_FromTheStart_TheMonstersStrikeTheHeroNotEachOther()
     {
         StartDemoBattle();
         Character hero = BattlefieldManager.Instance.player.mine.hero;
+        var monsters = DorneLix.Adam.SceneWidgets.SceneWidgetManager.Instance.root.FindWidgets<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>()[0].monsters;
         int health = hero.attr.GetAttr(Attr.Health);
-        Assert.True(EngineLoop.RunUntil(() => hero.status.hp < health, 1f / 30f, 900));
-        Assert.Equal(health - 31, hero.status.hp);
+        Assert.True(EngineLoop.RunUntil(() => health - hero.status.hp >= 2 * 31, 1f / 30f, 900));
+
+        Assert.Equal(0, (health - hero.status.hp) % 31);
+        Assert.Equal(2, monsters.Count);
+        Assert.All(monsters, m => Assert.Equal(m.attr.GetAttr(Attr.Health), m.status.hp));
     }
 
     static string FindRoot()

@@ -101,7 +101,8 @@ public static class Program
     }
 
     // Scene 16's widgets (SceneWidgets/16.bytes): the players' spawnpoint at the origin, and 2 m ahead (within a strike) the spawnpoint of
-    // npc group 1, which spawns as the scene becomes active. The demo's gameplay (BattleGameplay/pve.bytes): the battle
+    // npc group 1, which spawns its two monsters side by side, 1 m apart (each within the other's strike), as the scene
+    // becomes active. The demo's gameplay (BattleGameplay/pve.bytes): the battle
     // panel loaded with the scene.
     static Dictionary<string, Dictionary<string, byte[]>> Folders()
     {
@@ -110,6 +111,7 @@ public static class Program
             Widget<DorneLix.Adam.SceneWidgets.PlayerSpawnpoint>(new telrelor.WidgetPlayerSpawnpoint { battle_type = 0, index = 0, formation = new telrelor.Formation() })));
         var monsters = new telrelor.WidgetMonsterSpawnpoint { group_id = 1, minimap_icon = (int)DorneLix.Adam.MiniMap.Icon.Num };
         monsters.points.Add(new telrelor.WidgetMonsterSpawnpoint.Point { position = new telrelor.V3(), facing = 180 });
+        monsters.points.Add(new telrelor.WidgetMonsterSpawnpoint.Point { position = new telrelor.V3 { x = 1 }, facing = 180 });
         root.rigs.Add(Rig(2, "Prefabs_Scene/SceneWidgets/monster_spawnpoint", 2, Widget<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>(monsters,
             new telrelor.EventDelegate { rig_id = 2, ev = (int)DorneLix.Adam.SceneWidgets.Rig.Event.OnSceneActive, method_name = "OnSpawnMonsters", trigger_count = 1 })));
 
@@ -195,7 +197,7 @@ public static class Program
         ai.records.Add(new BattleAiRecord { record_key = 1, id = 1, prefab = "Prefabs_Monster/AI/ai_fighter", default_params = -1, override_params = "" });
         Add(ai);
 
-        // Monster 600 (npc group 1, level 1): the same warrior body and skill, on the monsters' camp (4).
+        // Monster 600 (twice in npc group 1, level 1): the same warrior body and skill, on the monsters' camp (4).
         var monsters = new Monsters();
         monsters.records.Add(new MonstersRecord { record_key = 600, name = "monster_600", icon = "warrior", reference = 600 });
         Add(monsters);
@@ -207,7 +209,7 @@ public static class Program
         monsterAi.records.Add(new MonsterAiGroupsRecord { record_key = 600, ai = { 1 } });
         Add(monsterAi);
         var group = new BattlesceneNpcgroup();
-        group.records.Add(new BattlesceneNpcgroupRecord { record_key = 1, id = 1, level = 1, hp_factor = 1, atk_factor = 1, def_factor = 1, crt_factor = 1, tou_factor = 1, npc = { 600 } });
+        group.records.Add(new BattlesceneNpcgroupRecord { record_key = 1, id = 1, level = 1, hp_factor = 1, atk_factor = 1, def_factor = 1, crt_factor = 1, tou_factor = 1, npc = { 600, 600 } });
         Add(group);
 
         // Skill 100: a melee strike (motion 10) whose contact at 0.5 s selects by selector 1 and deals damage effect 1.
