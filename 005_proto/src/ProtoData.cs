@@ -1486,11 +1486,10 @@ namespace proto
       DISCONNECT = 4,
       [global::ProtoBuf.ProtoEnum(Name=@"FULLSYNC", Value=5)]
       FULLSYNC = 5,
-      [global::ProtoBuf.ProtoEnum(Name=@"READY", Value=6)]
-      READY = 6,
       [global::ProtoBuf.ProtoEnum(Name=@"UNCONNECT", Value=7)]
       UNCONNECT = 7,
       CONNECT = Connected,
+      READY = Connected,
       CONNECTED = Connected,
       Fine = Connected,
       DROP = LeaveTimeout

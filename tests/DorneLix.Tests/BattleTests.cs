@@ -83,7 +83,7 @@ public class BattleTests : IDisposable
     // 1 on the hostile). Each strike is the game's formula: 0.5 * atk * atk / (atk + 3 * def) = 0.5 * 50 * 50 / (50 + 3 *
     // 10) = 15.6, times the monster's element and class revises added (1 + 1): 31. Each monster stands within the other's
     // strike: its friend is selected by the circle but not hit.
-    [Fact(Skip = "blocked: the demo's player joins in state READY, which the connectivity (BattleConnectivity.mineLostConnection) takes for a lost connection and pauses the battle; READY stands for nothing on the wire in 005_proto (BattlePlayerConnectState.State READY = 6), the demo needs it to be Connected")]
+    [Fact]
     public void DemoBattle_FromTheStart_TheMonstersStrikeTheHeroNotEachOther()
     {
         StartDemoBattle();
