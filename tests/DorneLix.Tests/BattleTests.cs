@@ -58,12 +58,16 @@ public class BattleTests : IDisposable
     }
 
     // A fresh process has not flagged its hardware, has not yet loaded its start scene nor any table (a start or table test
-    // leaves these behind).
+    // leaves these behind), nor preloaded a battle's resources (a battle test does).
     static void AsAFreshProcess()
     {
         QualityManager.Instance.hardwareNotSupported = false;
         typeof(DorneLix.Scene.StartScene).GetField("onAppStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
         TableManager.ReleaseAll();
+        DorneLix.Adam.BattleEvents.EventNode.s_tableData = null;
+        DorneLix.Adam.BattleGameplayNS.BattleGameplay.Instance = new DorneLix.Adam.BattleGameplayNS.BattleGameplay();
+        typeof(SceneGuide).GetField("sBattlePanel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        DorneLix.Adam.Preload.Preloader.Instance = (DorneLix.Adam.Preload.Preloader)Activator.CreateInstance(typeof(DorneLix.Adam.Preload.Preloader), true);
     }
 
     // The start, told to play the demo battle, until the battle has begun.
@@ -73,6 +77,13 @@ public class BattleTests : IDisposable
         Assert.True(EngineLoop.RunUntil(() => MainRoot.Instance != null, 1f / 30f, 600));
         GlobalVars.Instance.AlwaysPlayDemoBattle = true;
         Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance != null && BattlefieldManager.Instance.battleHasStarted, 1f / 30f, 3000));
+        // The effects' pools, which EffectBase's static constructor registers with the process's first ObjectPoolManager
+        // only: this start's manager gets them as a fresh process's does.
+        foreach (Type effect in typeof(DorneLix.Adam.SkillEffect.EffectBase).Assembly.GetTypes())
+        {
+            if (effect.IsSubclassOf(typeof(DorneLix.Adam.SkillEffect.EffectBase)) && !effect.IsAbstract)
+                typeof(ObjectPoolManager).GetMethod("AddPool").MakeGenericMethod(effect).Invoke(ObjectPoolManager.Instance, new object[] { 10 });
+        }
         // The demo's opening shows its skip arrow; the player taps it as NGUI's camera delivers a tap.
         Assert.True(EngineLoop.RunUntil(() => DemoSkipArrow.instance != null, 1f / 30f, 300));
         UICamera.Notify(DemoSkipArrow.instance.gameObject, "OnClick", null);
@@ -95,6 +106,50 @@ public class BattleTests : IDisposable
         Assert.Equal(0, (health - hero.status.hp) % 31);
         Assert.Equal(2, monsters.Count);
         Assert.All(monsters, m => Assert.Equal(m.attr.GetAttr(Attr.Health), m.status.hp));
+    }
+
+    // Scene 16's events (battle_events 1: a set won on any child; 2: every monster killed, expecting victory): the hero's
+    // strike (damage effect 1, sent as a skill's contact sends it) felling both monsters wins the battle for the player,
+    // and the battlefield moves to its end.
+    [Fact]
+    public void DemoBattle_AllMonstersKilled_EndsTheBattleInVictory()
+    {
+        StartDemoBattle();
+        Character hero = BattlefieldManager.Instance.player.mine.hero;
+        var monsters = DorneLix.Adam.SceneWidgets.SceneWidgetManager.Instance.root.FindWidgets<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>()[0].monsters;
+        Assert.True(EngineLoop.RunUntil(() => monsters.Count == 2, 1f / 30f, 300));
+        Assert.Equal(DorneLix.Adam.BattleEvents.BattleResult.None, BattlefieldManager.Instance.player.mine.battleResult);
+
+        foreach (Character monster in monsters.ToArray())
+        {
+            while (monster.status.alive)
+            {
+                var strike = DorneLix.Adam.SkillEffect.EffectBase.CreateEffect(1);
+                strike.ctx.Capture(hero);
+                monster.targetObject.Accept(strike);
+            }
+        }
+        Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.End, 1f / 30f, 300));
+
+        Assert.Equal(DorneLix.Adam.BattleEvents.BattleResult.Victory, BattlefieldManager.Instance.player.mine.battleResult);
+    }
+
+    // Effect 3 (ModifyAttr, +50 attack, lingering 1 s) accepted by the hero raises its attack while it lasts and gives it
+    // back when its time is up.
+    [Fact]
+    public void ModifyAttrEffect_RaisesTheAttributeUntilItsTimeIsUp()
+    {
+        StartDemoBattle();
+        Character hero = BattlefieldManager.Instance.player.mine.hero;
+        int attack = hero.attr.GetAttr(Attr.Attack);
+        var buff = DorneLix.Adam.SkillEffect.EffectBase.CreateEffect(3);
+        buff.ctx.Capture(hero);
+
+        Assert.True(hero.targetObject.Accept(buff));
+        Assert.Equal(attack + 50, hero.attr.GetAttr(Attr.Attack));
+        EngineLoop.RunFrames(15, 1f / 30f);
+        Assert.Equal(attack + 50, hero.attr.GetAttr(Attr.Attack));
+        Assert.True(EngineLoop.RunUntil(() => hero.attr.GetAttr(Attr.Attack) == attack, 1f / 30f, 30));
     }
 
     static string FindRoot()

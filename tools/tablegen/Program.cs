@@ -162,8 +162,13 @@ public static class Program
 
         // The demo battle (InitGame.DemoBattle): scene 16 and the static heroes 55-58, each a warrior of hero 1.
         var scenes = new BattlesceneRes();
-        scenes.records.Add(new BattlesceneResRecord { record_key = 16, id = 16, res_name = "battle_test", minimap_name = "", aim = "" });
+        scenes.records.Add(new BattlesceneResRecord { record_key = 16, id = 16, res_name = "battle_test", minimap_name = "", aim = "", battle_events = 1 });
         Add(scenes);
+        // Scene 16's events: a set (victory on any, failure on any) of one node, won when every monster is killed.
+        var events = new BattleEvents();
+        events.records.Add(new BattleEventsRecord { record_key = 1, id = 1, type = "EventSet", expected_result = "None", failed_reason_dict = "", int_params = { 0, 0, 2 } });
+        events.records.Add(new BattleEventsRecord { record_key = 2, id = 2, type = "MonstersKilled", expected_result = "Victory", failed_reason_dict = "", int_params = { 0, -1 } });
+        Add(events);
         var heros = new StaticHeros();
         for (int i = 0; i < 4; i++)
         {
@@ -223,7 +228,9 @@ public static class Program
         var motions = new Motions();
         motions.records.Add(new MotionsRecord { record_key = 1, clip = "idle", wrap_mode = "Loop", phase = 1 });
         motions.records.Add(new MotionsRecord { record_key = 2, clip = "run", wrap_mode = "Loop", phase = 1 });
-        motions.records.Add(new MotionsRecord { record_key = 3, clip = "die", wrap_mode = "Once", phase = 1 });
+        var die = new MotionsRecord { record_key = 3, clip = "die", wrap_mode = "Once", phase = 1 };
+        die.component.Add(new MotionsStruct.Component { type = "Dying", res_id = -1 });
+        motions.records.Add(die);
         var strike = new MotionsRecord { record_key = 10, clip = "attack", wrap_mode = "Once", phase = 1 };
         strike.component.Add(new MotionsStruct.Component { type = "MeleeContact", res_id = 1 });
         motions.records.Add(strike);
@@ -273,6 +280,9 @@ public static class Program
         Add(growth);
         var effects = new SkillEffect();
         effects.records.Add(new SkillEffectRecord { record_key = 1, id = 1, type = "Damage", custom_data = "{}", target_relation = 4, aspect = 1, vfx = -1 });
+        // Effect 3: a buff raising the acceptor's attack by 50 for 1 s.
+        effects.records.Add(new SkillEffectRecord { record_key = 3, id = 3, type = "ModifyAttr", custom_data = "{\"groups\":[{\"attr\":\"Attack\",\"v\":50}]}",
+            target_relation = 1, aspect = 0, vfx = -1, linger_time = 1, stack = 1 });
         Add(effects);
 
         // The effects and sounds every battle preloads (Preloader.PreloadUIs, PreloadVfxAndSfx) and the demo battle's sounds
@@ -281,9 +291,10 @@ public static class Program
         var uifx = new UifxRes();
         foreach (int id in Ids(0, 1, 2, 3, 300, DorneLix.UI.TopMark.prefabs, DorneLix.Adam.UIEffect.fx))
         {
-            // 0 the floating damage numbers (FloatingTextID.DamageText), 1 the status bar (UIPoolPrefabType.THEBAR), 3 the
-            // floating texts' label.
-            string prefab = id == 0 ? "Prefabs_UI/Battle/floating_text" : id == 1 ? "Prefabs_UI/Battle/status_bar" : id == 3 ? "Prefabs_UI/Battle/floating_label" : "Prefabs_UI/fx";
+            // 0 the floating damage numbers (FloatingTextID.DamageText), 1 the status bar (UIPoolPrefabType.THEBAR), 2 the
+            // speech bubble, 3 the floating texts' label.
+            string prefab = id == 0 ? "Prefabs_UI/Battle/floating_text" : id == 1 ? "Prefabs_UI/Battle/status_bar" : id == 2 ? "Prefabs_UI/Battle/bubble"
+                : id == 3 ? "Prefabs_UI/Battle/floating_label" : "Prefabs_UI/fx";
             uifx.records.Add(new UifxResRecord { record_key = id, id = id, prefab = prefab });
         }
         Add(uifx);
@@ -309,6 +320,11 @@ public static class Program
             texts.records.Add(new FloatingTextRecord { record_key = i, id = i, prefab = 3, life_time = 1 });
         }
         Add(texts);
+
+        // The demo's bubble over the hero as the last monster falls (DemoBattleStart.bubbleID): no text, no sound.
+        var bubbles = new Bubbles();
+        bubbles.records.Add(new BubblesRecord { record_key = 190, id = 190, text = "", sfx = -1 });
+        Add(bubbles);
 
         // Every element against every other counts once; camps 0-3 are the players' (friends), 4-5 the monsters'.
         var elements = new ElementVsChart();
