@@ -65,6 +65,8 @@ public class BattleTests : IDisposable
         typeof(DorneLix.Scene.StartScene).GetField("onAppStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
         TableManager.ReleaseAll();
         DorneLix.Adam.BattleEvents.EventNode.s_tableData = null;
+        DorneLix.Network.Connection.CacheMessage = null;
+        DorneLix.Network.Connection.CacheMessageWaitReplay = false;
         DorneLix.Adam.BattleGameplayNS.BattleGameplay.Instance = new DorneLix.Adam.BattleGameplayNS.BattleGameplay();
         typeof(SceneGuide).GetField("sBattlePanel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         DorneLix.Adam.Preload.Preloader.Instance = (DorneLix.Adam.Preload.Preloader)Activator.CreateInstance(typeof(DorneLix.Adam.Preload.Preloader), true);
@@ -109,8 +111,8 @@ public class BattleTests : IDisposable
     }
 
     // Scene 16's events (battle_events 1: a set won on any child; 2: every monster killed, expecting victory): the hero's
-    // strike (damage effect 1, sent as a skill's contact sends it) felling both monsters wins the battle for the player,
-    // and the battlefield moves to its end.
+    // strike (damage effect 1, sent as a skill's contact sends it) felling both monsters wins the battle for the player:
+    // the battlefield moves to its end and reports the victory (the end message it sends, awaiting the server's reply).
     [Fact]
     public void DemoBattle_AllMonstersKilled_EndsTheBattleInVictory()
     {
@@ -132,6 +134,8 @@ public class BattleTests : IDisposable
         Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.End, 1f / 30f, 300));
 
         Assert.Equal(DorneLix.Adam.BattleEvents.BattleResult.Victory, BattlefieldManager.Instance.player.mine.battleResult);
+        var report = Assert.IsType<proto.MSG_CS_EndBattle>(DorneLix.Network.Connection.CacheMessage);
+        Assert.Equal(proto.BattleResultType.VICTORY, Assert.Single(report.player_statistics).result);
     }
 
     // Effect 3 (ModifyAttr, +50 attack, lingering 1 s) accepted by the hero raises its attack while it lasts and gives it
