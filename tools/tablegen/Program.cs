@@ -51,14 +51,7 @@ public static class Program
             files[t.Key + ".bytes"] = t.Value;
         }
 
-        using (var zip = new ZipOutputStream(File.Create(pak)))
-        {
-            foreach (string name in order)
-            {
-                zip.PutNextEntry(new ZipEntry(name) { DateTime = new DateTime(2020, 1, 1), Size = files[name].Length });
-                zip.Write(files[name], 0, files[name].Length);
-            }
-        }
+        WriteZip(pak, order.ConvertAll(name => new KeyValuePair<string, byte[]>(name, files[name])));
 
         string embed = Path.Combine(streaming, "VersionData", "embed.info");
         string list = Unpack(embed);
@@ -74,14 +67,10 @@ public static class Program
         foreach (var folder in Folders())
         {
             string folderPak = Path.Combine(streaming, folder.Key + ".pak");
-            using (var zip = new ZipOutputStream(File.Create(folderPak)))
+            WriteZip(folderPak, folder.Value);
+            foreach (var file in folder.Value)
             {
-                foreach (var file in folder.Value)
-                {
-                    zip.PutNextEntry(new ZipEntry(file.Key) { DateTime = new DateTime(2020, 1, 1), Size = file.Value.Length });
-                    zip.Write(file.Value, 0, file.Value.Length);
-                    list = Entry(list, folder.Key + "/" + file.Key, file.Value);
-                }
+                list = Entry(list, folder.Key + "/" + file.Key, file.Value);
             }
             updateList = Entry(updateList, folder.Key + ".pak", File.ReadAllBytes(folderPak));
         }
@@ -89,6 +78,19 @@ public static class Program
         Pack(update, updateList);
         Console.WriteLine(tables.Count + " tables written into " + pak);
         return 0;
+    }
+
+    // The files in this order, each dated alike so that the same files give the same pak.
+    static void WriteZip(string path, IEnumerable<KeyValuePair<string, byte[]>> files)
+    {
+        using (var zip = new ZipOutputStream(File.Create(path)))
+        {
+            foreach (var file in files)
+            {
+                zip.PutNextEntry(new ZipEntry(file.Key) { DateTime = new DateTime(2020, 1, 1), Size = file.Value.Length });
+                zip.Write(file.Value, 0, file.Value.Length);
+            }
+        }
     }
 
     // The list with the file's md5 and size renewed, or its entry added before the list's end.
@@ -336,8 +338,12 @@ public static class Program
         var camps = new BattleCamps();
         for (int i = 0; i <= 5; i++)
         {
-            int own = 1, other = 4;
-            camps.records.Add(new BattleCampsRecord { record_key = i, id = i, relation = { i < 4 ? own : other, i < 4 ? own : other, i < 4 ? own : other, i < 4 ? own : other, i < 4 ? other : own, i < 4 ? other : own } });
+            var camp = new BattleCampsRecord { record_key = i, id = i };
+            for (int j = 0; j <= 5; j++)
+            {
+                camp.relation.Add((i < 4) == (j < 4) ? 1 : 4);
+            }
+            camps.records.Add(camp);
         }
         Add(camps);
     }
