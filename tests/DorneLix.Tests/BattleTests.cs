@@ -15,37 +15,17 @@ using Xunit;
 /// </summary>
 public class BattleTests : IDisposable
 {
-    static readonly string Root = FindRoot();
     readonly System.Net.HttpListener updateServer_;
-
-    // The shipped data's folders for the whole process, set before any test runs: the game keeps the streaming assets
-    // path it first reads (BundleManager.AppOutputPath), whichever test reads it first.
-    [System.Runtime.CompilerServices.ModuleInitializer]
-    internal static void UseTheShippedDataForTheProcess()
-    {
-        EngineLoop.DataPath = Path.Combine(Root, "game");
-        EngineLoop.ResourcesPath = Path.Combine(Root, "game", "Resources");
-        EngineLoop.StreamingAssetsPath = Path.Combine(Root, "game", "StreamingAssets");
-    }
 
     public BattleTests()
     {
-        EngineLoop.Reset();
-        typeof(InitGame).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        typeof(ConfigManager).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        typeof(DiskDataManager).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DiskDataManager());
+        TestProcess.StartAfresh();
         AsAFreshProcess();
-        UseTheShippedDataForTheProcess();
         // The paths the game keeps from its first read, as a fresh process reads them (a test that ran earlier may have
         // pointed the engine at other folders).
         BundleManager.AppOutputPath = Application.streamingAssetsPath;
         DorneLix.Util.ResOper.AppVersionPath = Application.streamingAssetsPath + DorneLix.Util.ResOper.VersionDataPath;
-        // The process's one folder (StartTests' module initializer), emptied: a fresh start.
-        if (Directory.Exists(EngineLoop.PersistentDataPath)) Directory.Delete(EngineLoop.PersistentDataPath, true);
-        if (Directory.Exists(EngineLoop.TemporaryCachePath)) Directory.Delete(EngineLoop.TemporaryCachePath, true);
-        Directory.CreateDirectory(EngineLoop.PersistentDataPath);
-        Directory.CreateDirectory(EngineLoop.TemporaryCachePath);
-        updateServer_ = Program.ServeUpdateServer(Path.Combine(Root, "game", "StreamingAssets", "UpdateServer"));
+        updateServer_ = Program.ServeUpdateServer(Path.Combine(TestProcess.Root, "game", "StreamingAssets", "UpdateServer"));
     }
 
     public void Dispose()
@@ -53,8 +33,7 @@ public class BattleTests : IDisposable
         updateServer_.Stop();
         EngineLoop.Reset();
         AsAFreshProcess();
-        Directory.Delete(EngineLoop.PersistentDataPath, true);
-        Directory.Delete(EngineLoop.TemporaryCachePath, true);
+        TestProcess.DeleteFolder();
     }
 
     // A fresh process has not flagged its hardware, has not yet loaded its start scene nor any table (a start or table test
@@ -154,12 +133,5 @@ public class BattleTests : IDisposable
         EngineLoop.RunFrames(15, 1f / 30f);
         Assert.Equal(attack + 50, hero.attr.GetAttr(Attr.Attack));
         Assert.True(EngineLoop.RunUntil(() => hero.attr.GetAttr(Attr.Attack) == attack, 1f / 30f, 30));
-    }
-
-    static string FindRoot()
-    {
-        string dir = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(dir, "DorneLix.sln"))) dir = Path.GetDirectoryName(dir);
-        return dir;
     }
 }

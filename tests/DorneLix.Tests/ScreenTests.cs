@@ -29,7 +29,7 @@ public class ScreenTests : IDisposable
     public ScreenTests()
     {
         EngineLoop.Reset();
-        EngineLoop.ResourcesPath = Path.Combine(FindRoot(), "game", "Resources");
+        EngineLoop.ResourcesPath = Path.Combine(TestProcess.Root, "game", "Resources");
         LoginManager.Instance.CleanUp();
         // A fresh process holds no player action back (a start stopped mid GS login leaves it set).
         Connection.CleanUp();
@@ -71,13 +71,6 @@ public class ScreenTests : IDisposable
         var go = new GameObject(typeof(T).Name);
         go.transform.parent = MainRoot.Instance.managers.transform;
         return go.AddComponent<T>();
-    }
-
-    static string FindRoot()
-    {
-        string dir = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(dir, "DorneLix.sln"))) dir = Path.GetDirectoryName(dir);
-        return dir;
     }
 
     void ServerSend(IExtensible message)

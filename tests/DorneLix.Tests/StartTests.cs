@@ -19,17 +19,7 @@ using Xunit;
 /// </summary>
 public class StartTests : IDisposable
 {
-    static readonly string Root = FindRoot();
-    static readonly string run_ = Path.Combine(Path.GetTempPath(), "start-tests-" + Environment.ProcessId);
-
-    // One folder for the process, set before any test runs: the game keeps the persistent and cache paths it first
-    // reads (ResOper, BundleManager, DiskDataManager), whichever test reads them first.
-    [System.Runtime.CompilerServices.ModuleInitializer]
-    internal static void UseOneFolderForTheProcess()
-    {
-        EngineLoop.PersistentDataPath = Path.Combine(run_, "persistent");
-        EngineLoop.TemporaryCachePath = Path.Combine(run_, "cache");
-    }
+    static readonly string Root = TestProcess.Root;
     readonly List<string> steps_ = new List<string>();
     readonly List<float> progress_ = new List<float>();
     readonly List<string> logs_ = new List<string>();
@@ -40,19 +30,8 @@ public class StartTests : IDisposable
 
     public StartTests()
     {
-        EngineLoop.Reset();
-        // A new process starts InitGame's sequence once, with its disk data not yet registered and the channel config
-        // not yet read; each test here is such a start.
-        typeof(InitGame).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        typeof(ConfigManager).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        typeof(DiskDataManager).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DiskDataManager());
-        EngineLoop.DataPath = Path.Combine(Root, "game");
-        EngineLoop.ResourcesPath = Path.Combine(Root, "game", "Resources");
-        EngineLoop.StreamingAssetsPath = Path.Combine(Root, "game", "StreamingAssets");
-        UseOneFolderForTheProcess();
-        if (Directory.Exists(run_)) Directory.Delete(run_, true);
-        Directory.CreateDirectory(EngineLoop.PersistentDataPath);
-        Directory.CreateDirectory(EngineLoop.TemporaryCachePath);
+        // A new process starts InitGame's sequence once; each test here is such a start.
+        TestProcess.StartAfresh();
         onStatus_ = (e, p) => { if (p.Length > 1 && p[1] is string s) steps_.Add(s); };
         onProgress_ = (e, p) => progress_.Add((float)p[0]);
         GameEvent.Subscribe(GameEvent.InitStatus, onStatus_);
@@ -67,7 +46,7 @@ public class StartTests : IDisposable
         GameEvent.Unsubscribe(GameEvent.InitProgress, onProgress_);
         EngineLoop.Reset();
         SystemInfo.systemMemorySize = 4096;
-        Directory.Delete(run_, true);
+        TestProcess.DeleteFolder();
     }
 
     void OnLog(string condition, string stack, LogType type)
@@ -125,12 +104,5 @@ public class StartTests : IDisposable
         // Its id (1) is at most 1000, so the failure goes to the SDK too.
         Assert.Contains(logs_, l => l.StartsWith("InitException"));
         Assert.Contains(logs_, l => l.EndsWith("|E|1"));
-    }
-
-    static string FindRoot()
-    {
-        string dir = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(dir, "DorneLix.sln"))) dir = Path.GetDirectoryName(dir);
-        return dir;
     }
 }
