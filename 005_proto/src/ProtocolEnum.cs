@@ -94,7 +94,7 @@ namespace proto
 		LUT_MAINUI_UNUSE = 26,
 		LUT_ONLINE = 27,
 		LUT_PVP_DEFENSE = 28,
-		NEW_HERO = 29,
+		NEW_HERO = LINUPTYPE_MAIN,
 		PVE = 30,
 		SlotStageFail = 31,
 		Soid = 32,

@@ -1,12 +1,13 @@
 namespace DorneLix.UI
 {
     /// <summary>
-    /// Where the item detail panel was opened from: the bag, a drop (reward) preview, or equipment.
+    /// Where the item detail panel was opened from: a drop (reward) preview, or an item the player holds, by its bag
+    /// grid index (the bag opens it as Bag, which is the same).
     /// </summary>
     public enum ItemDetailPanelType
     {
-        Bag,
         Drop,
         Equip,
+        Bag = Equip,
     }
 }
