@@ -3,7 +3,9 @@
 // server's folder over HTTP on the address the build config names, and runs frames through the engine stand-in until
 // InitGame's sequence has ended (or the frame limit), printing the loading status and progress InitGame reports.
 // Then, as the player would, it taps the login panel's enter button once the panel shows the zone the login server
-// offered, and runs on until the client is in the game (GameState) or --after frames have run.
+// offered, and runs on until the main scene is current and its main screen (MainPanel) shows, then until the game
+// server has answered the first heartbeat, each within --after frames. Frames run at the pace Unity would run them
+// (FrameTime each, on the wall clock), so that what the servers send a moment later comes in as it would.
 //
 //   dotnet run --project host -- [--settings host/start.settings] [--data DIR] [--resources DIR] [--streaming DIR]
 //                                 [--persistent DIR] [--cache DIR] [--update-server DIR] [--frames N] [--after N]
@@ -11,18 +13,23 @@
 // names (start the game server stand-in there first).
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Threading;
+using DorneLix;
 using DorneLix.Adam;
 using DorneLix.Init;
 using DorneLix.Network;
+using DorneLix.Scene;
 using DorneLix.UI;
 using DorneLix.Util;
 using UnityEngine;
 
 public static class Program
 {
+    public const float FrameTime = 1f / 30f;
+
     public static int Main(string[] args)
     {
         Dictionary<string, string> settings = Settings(args);
@@ -61,23 +68,59 @@ public static class Program
         BuildStartScene();
 
         int frames = int.Parse(settings["frames"]);
-        bool inGame = false;
-        if (!EngineLoop.RunUntil(() => finished != null, 1f / 30f, frames))
+        bool shown = false;
+        if (!RunUntil(() => finished != null, frames))
         {
             Console.WriteLine("the start sequence did not end within " + frames + " frames");
         }
         else if (finished.EndsWith("False"))
         {
-            bool tapped = false;
-            inGame = EngineLoop.RunUntil(() => (tapped = tapped || TapEnterGame()) && InGame(), 1f / 30f, int.Parse(settings["after"]));
-            Console.WriteLine(inGame ? "in the game (GameState)" : "the login did not reach the game within " + settings["after"] + " frames");
+            int after = int.Parse(settings["after"]);
+            shown = EnterGame(after);
+            Console.WriteLine(shown ? "main screen shown" : !InGame() ? "the login did not reach the game within " + after + " frames"
+                : "in the game (GameState), but the main screen did not show within " + after + " frames");
+            if (shown)
+            {
+                shown = RunUntil(HeartbeatAnswered, after);
+                Console.WriteLine(shown ? "heartbeat answered" : "no heartbeat answered within " + after + " frames");
+            }
         }
 
         if (updateServer != null)
         {
             updateServer.Stop();
         }
-        return inGame ? 0 : 1;
+        return shown ? 0 : 1;
+    }
+
+    /// <summary>
+    /// Runs frames of FrameTime until the condition holds (checked before each frame), each frame no sooner than its time
+    /// on the wall clock; false if maxFrames ran first.
+    /// </summary>
+    public static bool RunUntil(Func<bool> condition, int maxFrames)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        for (int i = 0; i < maxFrames; i++)
+        {
+            if (condition())
+            {
+                return true;
+            }
+            EngineLoop.Frame(FrameTime);
+            int ahead = (int)((i + 1) * FrameTime * 1000 - clock.ElapsedMilliseconds);
+            Thread.Sleep(Math.Max(ahead, 1));
+        }
+        return condition();
+    }
+
+    /// <summary>
+    /// After the start: the player taps enter once the login panel shows the zone, and the game goes on until the main
+    /// screen shows (MainScreenShown); false if maxFrames ran first.
+    /// </summary>
+    public static bool EnterGame(int maxFrames)
+    {
+        bool tapped = false;
+        return RunUntil(() => (tapped = tapped || TapEnterGame()) && MainScreenShown(), maxFrames);
     }
 
     /// <summary>
@@ -104,6 +147,22 @@ public static class Program
     {
         return NetworkManager.Instance != null && NetworkManager.Instance.netState != null
             && NetworkManager.Instance.netState.GetType().Name == "GameState";
+    }
+
+    /// <summary>
+    /// True once the main scene is current, the game's scene state says so, its loading has ended and the main screen
+    /// (MainPanel, which the game keeps internal) shows.
+    /// </summary>
+    public static bool MainScreenShown()
+    {
+        return SceneManager.current == eSceneState.kMain && GlobalVars.Instance.sceneState == eSceneState.kMain && SceneManager.isLoadFinish
+            && UIManager.Instance.IsPanelVisible(typeof(Panel).Assembly.GetType("DorneLix.UI.MainPanel"));
+    }
+
+    /// <summary>True once the game server has answered a heartbeat (its reply carries the server's time).</summary>
+    public static bool HeartbeatAnswered()
+    {
+        return NetworkManager.Instance != null && NetworkManager.Instance.heartBeatServerTime != 0;
     }
 
     /// <summary>
@@ -194,7 +253,7 @@ public static class Program
             { "cache", "run/cache" },
             { "update-server", "game/StreamingAssets/UpdateServer" },
             { "frames", "3000" },
-            { "after", "300" },
+            { "after", "900" },
         };
         string file = "host/start.settings";
         for (int i = 0; i + 1 < args.Length; i += 2)

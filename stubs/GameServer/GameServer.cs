@@ -5,7 +5,8 @@
 //   MSG_CS_PublicY  -> MSG_SC_PublicY   the share key is agreed from the client's public y; a session key and one zone
 //   MSG_CS_Dispatch -> MSG_SC_Dispatch  the game server for that zone: this program again, at the address it was reached on
 //   MSG_CS_GSLogin  -> MSG_SC_GSLogin   (the session key must be one this program gave out; its share key goes on),
-//                      then MSG_SC_EnterGameFinish
+//                      then, once the player is loaded (a moment later, when the client has turned to its game state),
+//                      the player's data (MSG_SC_UserInfo) and MSG_SC_EnterGameFinish
 //   MSG_CSC_HeartBeat -> MSG_CSC_HeartBeat  the client's send time echoed with the server time
 // Anything else is logged and left unanswered. Usage: GameServer <port>
 using System;
@@ -15,6 +16,7 @@ using System.Net.Sockets;
 using System.Numerics;
 using System.Security.Cryptography;
 using System.Threading;
+using System.Threading.Tasks;
 using DorneLix.Network;
 using ProtoBuf;
 using proto;
@@ -26,6 +28,46 @@ public static class GameServer
     static readonly BigInteger G = 3;
     // What the login connection agreed, by the session key it gave out: the game server connection goes on with it.
     static readonly Dictionary<string, KeyValuePair<string, byte[]>> sessions = new Dictionary<string, KeyValuePair<string, byte[]>>();
+    // What the server keeps of each account while it runs, by account.
+    static readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
+    // How long loading a player takes before its data goes out.
+    const int LoadMilliseconds = 500;
+
+    /// <summary>An account's player, made at its first game server login.</summary>
+    public sealed class Player
+    {
+        public string name;
+        public int level = 1;
+        // Hero 1, the one hero of the shipped tables.
+        public int main_hero = 1;
+        public uint create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+
+        /// <summary>The player's data as the client keeps it (UserManager.DynamicInfo).</summary>
+        public MSG_SC_UserInfo UserInfo()
+        {
+            var info = new MSG_SC_UserInfo();
+            info.name = name;
+            info.level = level;
+            info.main_hero_index = main_hero;
+            info.show_hero_index = main_hero;
+            info.role_create_time = create_time;
+            return info;
+        }
+    }
+
+    static Player PlayerOf(string account)
+    {
+        lock (players)
+        {
+            Player player;
+            if (!players.TryGetValue(account, out player))
+            {
+                player = new Player { name = account };
+                players[account] = player;
+            }
+            return player;
+        }
+    }
 
     public static int Main(string[] args)
     {
@@ -134,7 +176,12 @@ public static class GameServer
                 {
                     var finish = new MSG_SC_EnterGameFinish();
                     finish.reconnect = login.gs_login_info != null && login.gs_login_info.reconnect;
-                    Send(finish, 0);
+                    Player player = PlayerOf(account_);
+                    Task.Delay(LoadMilliseconds).ContinueWith(_ =>
+                    {
+                        Send(player.UserInfo(), 0);
+                        Send(finish, 0);
+                    });
                 }
             }
             else if (message is MSG_CSC_HeartBeat)
@@ -234,9 +281,12 @@ public static class GameServer
 
         void Send(IExtensible message, ushort seq)
         {
-            byte[] packet = codec_.Encode(message, seq, EncryptType.Fixed, null);
-            stream_.Write(packet, 0, packet.Length);
-            Console.WriteLine("sent " + message.GetType().Name);
+            lock (stream_)
+            {
+                byte[] packet = codec_.Encode(message, seq, EncryptType.Fixed, null);
+                stream_.Write(packet, 0, packet.Length);
+                Console.WriteLine("sent " + message.GetType().Name);
+            }
         }
 
         /// <summary>The shared secret as the client keys with it: big-endian, at least one AES key long.</summary>

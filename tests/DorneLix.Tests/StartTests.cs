@@ -23,6 +23,8 @@ public class StartTests : IDisposable
     readonly List<string> steps_ = new List<string>();
     readonly List<float> progress_ = new List<float>();
     readonly List<string> logs_ = new List<string>();
+    // The places in logs_ of the exceptions logged.
+    readonly List<int> exceptions_ = new List<int>();
     readonly GameEvent.EventHandler onStatus_;
     readonly GameEvent.EventHandler onProgress_;
     bool finished_;
@@ -45,12 +47,15 @@ public class StartTests : IDisposable
         GameEvent.Unsubscribe(GameEvent.InitStatus, onStatus_);
         GameEvent.Unsubscribe(GameEvent.InitProgress, onProgress_);
         EngineLoop.Reset();
+        // As a new process with enough memory has them (the failing start flags the device in QualityManager).
         SystemInfo.systemMemorySize = 4096;
+        QualityManager.Instance.hardwareNotSupported = false;
         TestProcess.DeleteFolder();
     }
 
     void OnLog(string condition, string stack, LogType type)
     {
+        if (type == LogType.Exception) exceptions_.Add(logs_.Count);
         logs_.Add(condition);
         if (condition.StartsWith("Finished, Has Error:"))
         {
@@ -63,7 +68,7 @@ public class StartTests : IDisposable
         "InitUI", "InitMainRoot", "ExtractResources", "UpdateResources", "InitManagers", "InitStartScene", "InitDemoBattle" };
 
     [Fact]
-    public void Start_RunsEveryStepInOrder_ThenTheLoginReachesGameState()
+    public void Start_RunsEveryStepInOrder_ThenTheLoginReachesTheMainScreen()
     {
         var listener = new TcpListener(IPAddress.Loopback, 9000);
         listener.Start();
@@ -72,7 +77,7 @@ public class StartTests : IDisposable
         try
         {
             Program.BuildStartScene();
-            Assert.True(EngineLoop.RunUntil(() => finished_, 1f / 30f, 3000));
+            Assert.True(Program.RunUntil(() => finished_, 3000));
 
             Assert.Equal("Finished, Has Error:False", finishLine_);
             Assert.Equal(Steps, steps_.FindAll(s => Array.IndexOf(Steps, s) >= 0).ToArray());
@@ -80,9 +85,19 @@ public class StartTests : IDisposable
             Assert.Equal(1f, progress_[progress_.Count - 1]);
             Assert.True(File.Exists(Path.Combine(EngineLoop.PersistentDataPath, "Tables", "global.bytes")));
 
-            // The login panel logs in by itself; the player taps enter once it shows the zone the server offered.
-            bool tapped = false;
-            Assert.True(EngineLoop.RunUntil(() => (tapped = tapped || Program.TapEnterGame()) && Program.InGame(), 1f / 30f, 600));
+            // The login panel logs in by itself; the player taps enter once it shows the zone the server offered; the
+            // server sends the player's data and the main screen shows it.
+            int login = logs_.Count;
+            Assert.True(Program.EnterGame(900));
+            UserHeroData hero = UnityEngine.Object.FindObjectOfType<UserHeroData>();
+            Assert.Equal(SDKManager.Instance.loginRes.account, hero.userName.text);
+            Assert.Equal("Lv.1", hero.userLevel.text);
+
+            // The heartbeat goes out in the game state and its answer is handled.
+            NetworkManager.Instance.heartBeatPacketInterval = 0.5f;
+            Assert.True(Program.RunUntil(Program.HeartbeatAnswered, 90));
+            Assert.DoesNotContain(exceptions_, e => e >= login);
+            Assert.DoesNotContain(logs_.GetRange(login, logs_.Count - login), l => l.StartsWith("message handler failed"));
         }
         finally
         {

@@ -160,7 +160,14 @@ public static class Program
         global.records.Add(new GlobalRecord { record_key = "G_FRIEND_BLACK_LIST_MAX_NUM", id = "G_FRIEND_BLACK_LIST_MAX_NUM", r_int = { 20 } });
         // The battle HUD: the low hp warning shows at or below 30 % hp.
         global.records.Add(new GlobalRecord { record_key = "G_LOWHP_WARNING", id = "G_LOWHP_WARNING", r_int = { 30 } });
+        // The main screen: the explore guide shows below level 10.
+        global.records.Add(new GlobalRecord { record_key = "G_IDLE_GUIDE_LEVEL", id = "G_IDLE_GUIDE_LEVEL", r_int = { 10 } });
         Add(global);
+
+        // The main scene's environment (main_zhujiemian) is in the scene folder "main".
+        var sceneMaps = new SceneMaps();
+        sceneMaps.records.Add(new SceneMapsRecord { record_key = 1, dir = "main", prefix = "main_zhujiemian" });
+        Add(sceneMaps);
 
         // The demo battle (InitGame.DemoBattle): scene 16 and the static heroes 55-58, each a warrior of hero 1.
         var scenes = new BattlesceneRes();
@@ -179,8 +186,16 @@ public static class Program
         }
         Add(heros);
         var hero = new Hero();
-        hero.records.Add(new HeroRecord { record_key = 1, id = 1, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1 });
+        hero.records.Add(new HeroRecord { record_key = 1, id = 1, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1,
+            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1 });
         Add(hero);
+        // Hero 1 at one star: its attributes (slots 0 hp, 2 attack, 3 defence) and no growth or skill upgrade with its level.
+        var heroAttr = new HeroBattleAttr();
+        heroAttr.records.Add(new HeroBattleAttrRecord { record_key = HeroBattleAttrMeta.get_map_key(1, 1), id = 1, star = 1, battle_attr = { 1000, 0, 100, 10 } });
+        Add(heroAttr);
+        var wake = new HeroWakeNew();
+        wake.records.Add(new HeroWakeNewRecord { record_key = HeroWakeNewMeta.get_map_key(1, 1), id = 1, level = 1 });
+        Add(wake);
         var anim = new Anim();
         anim.records.Add(new AnimRecord { record_key = 1, id = 1, prefab = "Prefabs_Player/player_warrior_01", anim_prefix = "warrior",
             body_scale = 1, body_height = 1, body_radius = 0.4f, perception = 1, strike_factor = 1, bubble_offset = new AnimStruct.Bubble_offset() });
@@ -189,7 +204,7 @@ public static class Program
         baseSkill.records.Add(new HeroBaseSkillRecord { record_key = 1, id = 1, behaviour = 1, base_skills = { 100 } });
         Add(baseSkill);
         var skills = new table.HeroSkills();
-        skills.records.Add(new HeroSkillsRecord { record_key = 1, id = 1, active_skill = -1, other_skill = -1, asst_skill = 1 });
+        skills.records.Add(new HeroSkillsRecord { record_key = 1, id = 1, leader_skill = -1, active_skill = -1, other_skill = -1, asst_skill = 1 });
         Add(skills);
         var asst = new BattleAsstSkill();
         asst.records.Add(new BattleAsstSkillRecord { record_key = BattleAsstSkillMeta.get_map_key(1, 1), id = 1, level = 1, skill = -1 });

@@ -65,9 +65,9 @@ public sealed class ConnectState : NetState {
             
             case NetworkManager.Status.INIT_TCP_DEVICE: {
                 connection.HideWaitCircle(false);
-                connection.Open(NetworkManager.Instance.ConnectConfig, OnConnectReport);
                 net_status = NetworkManager.Status.CONNECTING; 
                 connectting_left_time_ = 3.0f;
+                connection.Open(NetworkManager.Instance.ConnectConfig, OnConnectReport);
                 break;
             }
             
