@@ -14,8 +14,8 @@
 //                               numbers, true/false, enum names, text, vectors/colours/rects as 1,2,3(,4), a GameObject
 //                               or component of this prefab as @path (null for none), arrays and Lists as a|b|c.
 //                               A field of a [Serializable] class holds an instance, as Unity's serializer gives it;
-//                               field.member=value sets a member of it, field.N.member=value one of item N of an
-//                               array or List of them (the items up to N made).
+//                               field.member=value sets a member of it (or of a struct field), field.N.member=value
+//                               one of item N of an array or List of them (the items up to N made).
 //                               An art asset is a blank placeholder by name: name[:number[:WrapMode]] — a Material,
 //                               Texture (the number its width and height), Font, Shader, Mesh, an AudioClip
 //                               (the number its length) or an AnimationClip (its length, and its wrap mode); in one
@@ -180,8 +180,8 @@ namespace UnityEngine
             int dot = name.IndexOf('.');
             if (dot > 0)
             {
-                // field.member=value: a member of a serialized class the component holds; field.N.member=value: of
-                // its item N (an array or List of such classes), the items up to N made as Unity's serializer makes them.
+                // field.member=value: a member of a serialized class or struct the component holds; field.N.member=value:
+                // of its item N (an array or List of such classes), the items up to N made as Unity's serializer makes them.
                 string field = name.Substring(0, dot), rest = name.Substring(dot + 1);
                 int next = rest.IndexOf('.');
                 object holder;
@@ -190,7 +190,13 @@ namespace UnityEngine
                     holder = GetItem(target, field, index);
                     rest = rest.Substring(next + 1);
                 }
-                else holder = GetMember(target, field);
+                else if ((holder = GetMember(target, field)) is ValueType)
+                {
+                    // A struct comes boxed: its member is set on the copy, which goes back into the field.
+                    SetMember(holder, rest, value, objects);
+                    FindField(target, field).SetValue(target, holder);
+                    return;
+                }
                 SetMember(holder ?? throw new FormatException(field + " holds nothing"), rest, value, objects);
                 return;
             }

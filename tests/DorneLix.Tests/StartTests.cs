@@ -9,6 +9,7 @@ using DorneLix;
 using DorneLix.Adam;
 using DorneLix.Init;
 using DorneLix.Network;
+using DorneLix.Scene;
 using DorneLix.UI;
 using UnityEngine;
 using Xunit;
@@ -70,9 +71,7 @@ public class StartTests : IDisposable
     [Fact]
     public void Start_RunsEveryStepInOrder_ThenTheLoginReachesTheMainScreen()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 9000);
-        listener.Start();
-        new Thread(() => { try { while (true) { var c = listener.AcceptTcpClient(); new Thread(() => GameServer.Serve(c)) { IsBackground = true }.Start(); } } catch (SocketException) { } }) { IsBackground = true }.Start();
+        TcpListener listener = StartGameServer();
         HttpListener updateServer = Program.ServeUpdateServer(Path.Combine(Root, "game", "StreamingAssets", "UpdateServer"));
         try
         {
@@ -107,6 +106,32 @@ public class StartTests : IDisposable
     }
 
     [Fact]
+    public void SceneThatFailsToLoad_OffersTheWayBackToTheLogin()
+    {
+        TcpListener listener = StartGameServer();
+        HttpListener updateServer = Program.ServeUpdateServer(Path.Combine(Root, "game", "StreamingAssets", "UpdateServer"));
+        try
+        {
+            Program.BuildStartScene();
+            Assert.True(EngineLoop.RunUntil(() => finished_ && UIManager.Instance.IsPanelVisible<LoginPanel>(), 1f / 30f, 3000));
+
+            // A main scene whose level is not there: the message box says so and offers the login or the exit.
+            SceneManager.Instance.Load<MainScene>("no_such_scene");
+            Assert.True(EngineLoop.RunUntil(() => UIManager.Instance.ReconnectWindowPopuped(), 1f / 30f, 300));
+            ReconnectWindowPanel box = UnityEngine.Object.FindObjectOfType<ReconnectWindowPanel>();
+            Assert.Equal(new[] { "Back to login", "Exit game" }, Array.ConvertAll(box.btns_1, b => b.script_name.text));
+
+            UICamera.Notify(box.btns_1[0].gameObject, "OnClick", null);
+            Assert.True(EngineLoop.RunUntil(() => SceneManager.current == eSceneState.kStart && UIManager.Instance.IsPanelVisible<LoginPanel>(), 1f / 30f, 300));
+        }
+        finally
+        {
+            updateServer.Stop();
+            listener.Stop();
+        }
+    }
+
+    [Fact]
     public void Start_StepThatThrows_StopsTheSequenceWithItsStatus()
     {
         // Too little memory: InitBaseSettings throws, the steps after it never start.
@@ -119,5 +144,14 @@ public class StartTests : IDisposable
         // Its id (1) is at most 1000, so the failure goes to the SDK too.
         Assert.Contains(logs_, l => l.StartsWith("InitException"));
         Assert.Contains(logs_, l => l.EndsWith("|E|1"));
+    }
+
+    /// <summary>The game server stand-in on the port the server list names, each connection served as the program does.</summary>
+    static TcpListener StartGameServer()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 9000);
+        listener.Start();
+        new Thread(() => { try { while (true) { var c = listener.AcceptTcpClient(); new Thread(() => GameServer.Serve(c)) { IsBackground = true }.Start(); } } catch (SocketException) { } }) { IsBackground = true }.Start();
+        return listener;
     }
 }

@@ -26,13 +26,14 @@ static class TestProcess
     }
 
     /// <summary>
-    /// As a new process starts the game: no objects, InitGame's sequence not yet run, its disk data not yet registered,
-    /// the channel config not yet read, the paths above and their folders empty.
+    /// As a new process starts the game: no objects, InitGame's sequence not yet run, the start scene not yet loaded, its
+    /// disk data not yet registered, the channel config not yet read, the paths above and their folders empty.
     /// </summary>
     public static void StartAfresh()
     {
         EngineLoop.Reset();
         typeof(InitGame).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        typeof(DorneLix.Scene.StartScene).GetField("onAppStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
         typeof(ConfigManager).GetField("_initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         typeof(DiskDataManager).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DiskDataManager());
         UseTheShippedDataAndOneFolder();
