@@ -9,6 +9,7 @@ using DorneLix;
 using DorneLix.Adam;
 using DorneLix.Init;
 using DorneLix.Network;
+using DorneLix.Scene;
 using DorneLix.UI;
 using UnityEngine;
 using Xunit;
@@ -23,6 +24,8 @@ public class StartTests : IDisposable
     readonly List<string> steps_ = new List<string>();
     readonly List<float> progress_ = new List<float>();
     readonly List<string> logs_ = new List<string>();
+    // The places in logs_ of the exceptions logged.
+    readonly List<int> exceptions_ = new List<int>();
     readonly GameEvent.EventHandler onStatus_;
     readonly GameEvent.EventHandler onProgress_;
     bool finished_;
@@ -45,12 +48,15 @@ public class StartTests : IDisposable
         GameEvent.Unsubscribe(GameEvent.InitStatus, onStatus_);
         GameEvent.Unsubscribe(GameEvent.InitProgress, onProgress_);
         EngineLoop.Reset();
+        // As a new process with enough memory has them (the failing start flags the device in QualityManager).
         SystemInfo.systemMemorySize = 4096;
+        QualityManager.Instance.hardwareNotSupported = false;
         TestProcess.DeleteFolder();
     }
 
     void OnLog(string condition, string stack, LogType type)
     {
+        if (type == LogType.Exception) exceptions_.Add(logs_.Count);
         logs_.Add(condition);
         if (condition.StartsWith("Finished, Has Error:"))
         {
@@ -63,16 +69,14 @@ public class StartTests : IDisposable
         "InitUI", "InitMainRoot", "ExtractResources", "UpdateResources", "InitManagers", "InitStartScene", "InitDemoBattle" };
 
     [Fact]
-    public void Start_RunsEveryStepInOrder_ThenTheLoginReachesGameState()
+    public void Start_RunsEveryStepInOrder_ThenTheLoginReachesTheMainScreen()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 9000);
-        listener.Start();
-        new Thread(() => { try { while (true) { var c = listener.AcceptTcpClient(); new Thread(() => GameServer.Serve(c)) { IsBackground = true }.Start(); } } catch (SocketException) { } }) { IsBackground = true }.Start();
+        TcpListener listener = StartGameServer();
         HttpListener updateServer = Program.ServeUpdateServer(Path.Combine(Root, "game", "StreamingAssets", "UpdateServer"));
         try
         {
             Program.BuildStartScene();
-            Assert.True(EngineLoop.RunUntil(() => finished_, 1f / 30f, 3000));
+            Assert.True(Program.RunUntil(() => finished_, 3000));
 
             Assert.Equal("Finished, Has Error:False", finishLine_);
             Assert.Equal(Steps, steps_.FindAll(s => Array.IndexOf(Steps, s) >= 0).ToArray());
@@ -80,9 +84,45 @@ public class StartTests : IDisposable
             Assert.Equal(1f, progress_[progress_.Count - 1]);
             Assert.True(File.Exists(Path.Combine(EngineLoop.PersistentDataPath, "Tables", "global.bytes")));
 
-            // The login panel logs in by itself; the player taps enter once it shows the zone the server offered.
-            bool tapped = false;
-            Assert.True(EngineLoop.RunUntil(() => (tapped = tapped || Program.TapEnterGame()) && Program.InGame(), 1f / 30f, 600));
+            // The login panel logs in by itself; the player taps enter once it shows the zone the server offered; the
+            // server sends the player's data and the main screen shows it.
+            int login = logs_.Count;
+            Assert.True(Program.EnterGame(900));
+            UserHeroData hero = UnityEngine.Object.FindObjectOfType<UserHeroData>();
+            Assert.Equal(SDKManager.Instance.loginRes.account, hero.userName.text);
+            Assert.Equal("Lv.1", hero.userLevel.text);
+
+            // The heartbeat goes out in the game state and its answer is handled.
+            NetworkManager.Instance.heartBeatPacketInterval = 0.5f;
+            Assert.True(Program.RunUntil(Program.HeartbeatAnswered, 90));
+            Assert.DoesNotContain(exceptions_, e => e >= login);
+            Assert.DoesNotContain(logs_.GetRange(login, logs_.Count - login), l => l.StartsWith("message handler failed"));
+        }
+        finally
+        {
+            updateServer.Stop();
+            listener.Stop();
+        }
+    }
+
+    [Fact]
+    public void SceneThatFailsToLoad_OffersTheWayBackToTheLogin()
+    {
+        TcpListener listener = StartGameServer();
+        HttpListener updateServer = Program.ServeUpdateServer(Path.Combine(Root, "game", "StreamingAssets", "UpdateServer"));
+        try
+        {
+            Program.BuildStartScene();
+            Assert.True(EngineLoop.RunUntil(() => finished_ && UIManager.Instance.IsPanelVisible<LoginPanel>(), 1f / 30f, 3000));
+
+            // A main scene whose level is not there: the message box says so and offers the login or the exit.
+            SceneManager.Instance.Load<MainScene>("no_such_scene");
+            Assert.True(EngineLoop.RunUntil(() => UIManager.Instance.ReconnectWindowPopuped(), 1f / 30f, 300));
+            ReconnectWindowPanel box = UnityEngine.Object.FindObjectOfType<ReconnectWindowPanel>();
+            Assert.Equal(new[] { "Back to login", "Exit game" }, Array.ConvertAll(box.btns_1, b => b.script_name.text));
+
+            UICamera.Notify(box.btns_1[0].gameObject, "OnClick", null);
+            Assert.True(EngineLoop.RunUntil(() => SceneManager.current == eSceneState.kStart && UIManager.Instance.IsPanelVisible<LoginPanel>(), 1f / 30f, 300));
         }
         finally
         {
@@ -104,5 +144,14 @@ public class StartTests : IDisposable
         // Its id (1) is at most 1000, so the failure goes to the SDK too.
         Assert.Contains(logs_, l => l.StartsWith("InitException"));
         Assert.Contains(logs_, l => l.EndsWith("|E|1"));
+    }
+
+    /// <summary>The game server stand-in on the port the server list names, each connection served as the program does.</summary>
+    static TcpListener StartGameServer()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 9000);
+        listener.Start();
+        new Thread(() => { try { while (true) { var c = listener.AcceptTcpClient(); new Thread(() => GameServer.Serve(c)) { IsBackground = true }.Start(); } } catch (SocketException) { } }) { IsBackground = true }.Start();
+        return listener;
     }
 }
