@@ -162,6 +162,8 @@ public static class Program
         global.records.Add(new GlobalRecord { record_key = "G_LOWHP_WARNING", id = "G_LOWHP_WARNING", r_int = { 30 } });
         // The main screen: the explore guide shows below level 10.
         global.records.Add(new GlobalRecord { record_key = "G_IDLE_GUIDE_LEVEL", id = "G_IDLE_GUIDE_LEVEL", r_int = { 10 } });
+        // The mail list: at most 100 mails in each of its tabs.
+        global.records.Add(new GlobalRecord { record_key = "G_MAIL_MAX_SIZE", id = "G_MAIL_MAX_SIZE", r_int = { 100, 100, 100 } });
         Add(global);
 
         // The main scene's environment (main_zhujiemian) is in the scene folder "main".
@@ -187,7 +189,7 @@ public static class Program
         Add(heros);
         var hero = new Hero();
         hero.records.Add(new HeroRecord { record_key = 1, id = 1, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1,
-            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1 });
+            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_1", can_output = 1 });
         Add(hero);
         // Hero 1 at one star: its attributes (slots 0 hp, 2 attack, 3 defence) and no growth or skill upgrade with its level.
         var heroAttr = new HeroBattleAttr();
@@ -361,6 +363,48 @@ public static class Program
             camps.records.Add(camp);
         }
         Add(camps);
+        MenuRecords();
+    }
+
+    // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items
+    // the server stand-in gives a new player (a potion usable from level 20 and a material), the settings' push row (the
+    // notice when the energy is full again) and the texts these name.
+    static void MenuRecords()
+    {
+        var functions = new FunctionConfig();
+        foreach (FunctionID id in new[] { FunctionID.FUNC_LINEUP_BUTTON, FunctionID.FUNC_BAG_BUTTON })
+        {
+            functions.records.Add(new FunctionConfigRecord { record_key = (int)id, id = (int)id, open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        }
+        Add(functions);
+
+        var props = new PropItem();
+        props.records.Add(new PropItemRecord { record_key = 1001, id = 1001, type = (int)table.PropItemType.PROPITEMTYPE_CONSUME, name = "D_ITEM_1001", desc = "D_ITEM_1001_DESC",
+            icon = "potion", quality = 1, sort_id = 1, can_use = 1, use_level = 20, use_type = "D_ITEM_USE", use_target = -1, use_gen_type = -1, can_sold = 1, sale_price = 10 });
+        props.records.Add(new PropItemRecord { record_key = 1002, id = 1002, type = (int)table.PropItemType.PROPITEMTYPE_MATERIAL, name = "D_ITEM_1002", desc = "D_ITEM_1002_DESC",
+            icon = "ore", quality = 2, sort_id = 2, can_use = 0, use_target = -1, use_gen_type = -1 });
+        Add(props);
+
+        var pushes = new XgNoticeRecv();
+        pushes.records.Add(new XgNoticeRecvRecord { record_key = 0, id = 0, type = 1, name = "D_PUSH_ENERGY" });
+        Add(pushes);
+
+        var dictionary = new Utf8Dictionary();
+        foreach (var text in new Dictionary<string, string>
+        {
+            { "D_HERO_1", "Warrior" },
+            { "D_FUNC_UNOPEN", "Opens at level {0}" },
+            { "D_BAG_TIPS011", "Usable from level {0}" },
+            { "D_ITEM_1001", "Healing potion" }, { "D_ITEM_1001_DESC", "Restores health" },
+            { "D_ITEM_1002", "Iron ore" }, { "D_ITEM_1002_DESC", "A crafting material" },
+            { "D_ITEM_USE", "Use" },
+            { "D_MAIL_SENDER_SYSTEM", "The Council" }, { "D_MAIL_WELCOME", "Welcome, {0}! Take these potions for the road." },
+            { "D_PUSH_ENERGY", "Energy refilled" },
+        })
+        {
+            dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
+        }
+        Add(dictionary);
     }
 
     // The file TableManager reads for the table type ("battle_asst_skill" for BattleAsstSkill); the tables it reads as
