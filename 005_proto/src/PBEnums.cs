@@ -905,7 +905,7 @@ namespace proto
         TEAM_STATE_COOLING_FOR_MATCH = 5,
         TEAM_WAITING = kTeamWaiting,
         TEAM_STATE_NORMAL = kTeamWaiting,
-        Teaming = kTeamWaiting,
+        Teaming = kTeamConfirming,
         TEAM_STATE_FIGHT = kTeamPlayering,
         TEAM_STATE_ING = kTeamPlayering
     }

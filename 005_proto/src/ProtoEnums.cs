@@ -762,8 +762,6 @@ namespace proto {
     // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
     [global::ProtoBuf.ProtoEnum(Name=@"ExploreMapType_Invalid", Value=3)]
     ExploreMapType_Invalid = 3,
-    [global::ProtoBuf.ProtoEnum(Name=@"EMT_PROLOGUE", Value=4)]
-    EMT_PROLOGUE = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"HISTORY", Value=5)]
     HISTORY = 5,
     [global::ProtoBuf.ProtoEnum(Name=@"emt_maintown", Value=6)]
@@ -775,6 +773,7 @@ namespace proto {
     NORMAL = EXPLORE_MAP_NORMAL,
     Normal = EXPLORE_MAP_NORMAL,
     ExploreMapType_Normal = EXPLORE_MAP_NORMAL,
+    EMT_PROLOGUE = EXPLORE_MAP_NORMAL,
     EMT_COMMON = EXPLORE_MAP_NORMAL,
     EMT_DEFAULT = EXPLORE_MAP_NORMAL,
     kMapMain = EXPLORE_MAP_NORMAL,

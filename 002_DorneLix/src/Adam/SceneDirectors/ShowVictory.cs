@@ -72,11 +72,11 @@ namespace DorneLix.Adam.SceneDirectors
 
             // Results other than win or lose skip both effect sequences but still get the
             // settlement music below.
-            if (mEndMessage.result == BattleResultType.BATTLE_RESULT_WIN)
+            if (mEndMessage.result == BattleResultType.BATTLE_RESULT_VICTORY)
             {
                 yield return StartCoroutine(PlayVictory());
             }
-            else if (mEndMessage.result == BattleResultType.BATTLE_RESULT_LOSE)
+            else if (mEndMessage.result == BattleResultType.BATTLE_RESULT_FAIL)
             {
                 yield return StartCoroutine(PlayFailure());
             }
@@ -87,7 +87,7 @@ namespace DorneLix.Adam.SceneDirectors
             // && binds tighter than ||, so the null stage_result_data check only applies to wins.
             // OpenEndBattlePanel reads stage_result_data without a null check.
             if (mEndMessage.result == BattleResultType.BATTLE_RESULT_OTHER_ERROR || mEndMessage.result == BattleResultType.BATTLE_RESULT_LEAVE ||
-                 mEndMessage.result == BattleResultType.BATTLE_RESULT_WIN && mEndMessage.stage_result_data == null)
+                 mEndMessage.result == BattleResultType.BATTLE_RESULT_VICTORY && mEndMessage.stage_result_data == null)
             {
                 BattleSceneManager.Instance.EndBattle();
                 SceneManager.Instance.Load<MainScene>();
@@ -202,7 +202,7 @@ namespace DorneLix.Adam.SceneDirectors
                 }
             }
 
-            if (mEndMessage.result == BattleResultType.BATTLE_RESULT_WIN)
+            if (mEndMessage.result == BattleResultType.BATTLE_RESULT_VICTORY)
             {
                 if (mEndMessage.stage_result_data.stage_battle_param.world_boss != null)
                 {
@@ -226,7 +226,7 @@ namespace DorneLix.Adam.SceneDirectors
                     (p as StageVictoryPanel).Open(mEndMessage, mBattleType == BattleType.BT_NORMAL && mEndMessage.player_statistics.Count > 1);
                 }));
             }
-            else if (mEndMessage.result == BattleResultType.BATTLE_RESULT_LOSE)
+            else if (mEndMessage.result == BattleResultType.BATTLE_RESULT_FAIL)
             {
                 if (mEndMessage.stage_result_data.stage_battle_param.world_boss != null)
                 {
