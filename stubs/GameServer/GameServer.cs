@@ -6,11 +6,21 @@
 //   MSG_CS_Dispatch -> MSG_SC_Dispatch  the game server for that zone: this program again, at the address it was reached on
 //   MSG_CS_GSLogin  -> MSG_SC_GSLogin   (the session key must be one this program gave out; its share key goes on),
 //                      then, once the player is loaded (a moment later, when the client has turned to its game state),
-//                      the player's data (MSG_SC_UserInfo) and MSG_SC_EnterGameFinish
+//                      the player's data (MSG_SC_UserInfo), its team (none: MSG_SC_TeamInfo), its explore progress
+//                      (MSG_SC_ExploreInfo) and MSG_SC_EnterGameFinish
 //   MSG_CSC_HeartBeat -> MSG_CSC_HeartBeat  the client's send time echoed with the server time
+//   MSG_CS_ExploreChallenge -> MSG_SC_StartBattle  an open stage of the explore map fought by the player's line-up, in
+//                      the scenes of the stage's battle scene group (the client's tables give a stage no scene group of
+//                      its own: the group with the stage's id is the stage's)
+//   MSG_CS_EndBattle -> on the victory the client reports for that battle, the stage finished with the stars its
+//                      evaluations give the reported statistics (MSG_SC_ExploreSyn), then MSG_SC_EndBattle with them and
+//                      the stage's award; on a loss or a quit MSG_SC_EndBattle with nothing won
+// The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
+// (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Numerics;
@@ -18,8 +28,10 @@ using System.Security.Cryptography;
 using System.Threading;
 using System.Threading.Tasks;
 using DorneLix.Network;
+using ICSharpCode.SharpZipLib.Zip;
 using ProtoBuf;
 using proto;
+using table;
 
 public static class GameServer
 {
@@ -41,6 +53,12 @@ public static class GameServer
         // Hero 1, the one hero of the shipped tables.
         public int main_hero = 1;
         public uint create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        public int exp;
+        public int gold;
+        // Explore progress of the normal and the hard map: a byte a stage, 20 a section (bit 0 finished, bits 1-3 the
+        // stars got); and the battle the player was last sent into.
+        public readonly byte[][] stage_status = { new byte[0], new byte[0] };
+        public MSG_SC_StartBattle battle;
 
         /// <summary>The player's data as the client keeps it (UserManager.DynamicInfo).</summary>
         public MSG_SC_UserInfo UserInfo()
@@ -51,7 +69,127 @@ public static class GameServer
             info.main_hero_index = main_hero;
             info.show_hero_index = main_hero;
             info.role_create_time = create_time;
+            info.exp = exp;
+            info.gold = gold;
             return info;
+        }
+
+        /// <summary>The player is in no team.</summary>
+        public MSG_SC_TeamInfo TeamInfo()
+        {
+            var team = new MSG_SC_TeamInfo();
+            team.info = new proto.TeamInfo();
+            team.info.id = -1;
+            return team;
+        }
+
+        /// <summary>The explore progress, each map with a byte for every stage of the sections the tables hold.</summary>
+        public MSG_SC_ExploreInfo ExploreInfo()
+        {
+            var info = new MSG_SC_ExploreInfo();
+            for (int type = 0; type < stage_status.Length; type++)
+            {
+                info.stage_status.Add(StageStatus(type));
+                info.map_award_flag.Add(new byte[1]);
+                info.section_unlock_flag.Add(SectionUnlockFlags(type));
+            }
+            return info;
+        }
+
+        public byte[] StageStatus(int type)
+        {
+            int size = Tables.Records<ExploreSectionRecord>().Count * 20;
+            if (stage_status[type].Length < size)
+            {
+                Array.Resize(ref stage_status[type], size);
+            }
+            return stage_status[type];
+        }
+
+        /// <summary>A section is open from the start, or once every stage of the one before it is finished.</summary>
+        public byte[] SectionUnlockFlags(int type)
+        {
+            int sections = Tables.Records<ExploreSectionRecord>().Count;
+            var flags = new byte[(sections + 7) / 8 + 1];
+            for (int section = 0; section < sections; section++)
+            {
+                bool open = section == 0;
+                if (!open)
+                {
+                    List<ExploreMapStruct.Stage> before = Tables.Stages(type, section - 1);
+                    open = before != null && before.TrueForAll(s => (StageStatus(type)[(section - 1) * 20 + before.IndexOf(s)] & 1) != 0);
+                }
+                if (open)
+                {
+                    flags[section / 8] |= (byte)(1 << (section % 8));
+                }
+            }
+            return flags;
+        }
+    }
+
+    /// <summary>The player's id, as the login server hands it to the client.</summary>
+    static ulong GuidOf(string account)
+    {
+        return (ulong)(uint)account.GetHashCode() + 1;
+    }
+
+    /// <summary>The client's tables as the client reads them from Tables.pak: each table read once.</summary>
+    public static class Tables
+    {
+        static readonly Dictionary<Type, object> tables = new Dictionary<Type, object>();
+        static readonly DorneLix.SerializerHelper serializer = new DorneLix.SerializerHelper("DorneLix.TableSerializer");
+
+        /// <summary>The records of the table whose records are of type T ("ExploreMapRecord" in explore_map.bytes).</summary>
+        public static List<T> Records<T>()
+        {
+            lock (tables)
+            {
+                object records;
+                if (!tables.TryGetValue(typeof(T), out records))
+                {
+                    string table = typeof(T).Name.Substring(0, typeof(T).Name.Length - "Record".Length);
+                    Type type = typeof(T).Assembly.GetType("table." + table);
+                    string file = System.Text.RegularExpressions.Regex.Replace(table, "([^_])([A-Z])", "$1_$2").ToLower() + ".bytes";
+                    using (var zip = new ZipFile(Pak()))
+                    using (Stream stream = zip.GetInputStream(zip.GetEntry(file)))
+                    {
+                        var data = new MemoryStream();
+                        stream.CopyTo(data);
+                        data.Position = 0;
+                        object read = serializer.Deserialize(data, null, type);
+                        records = read == null ? new List<T>() : type.GetProperty("records").GetValue(read);
+                    }
+                    tables[typeof(T)] = records;
+                }
+                return (List<T>)records;
+            }
+        }
+
+        /// <summary>The stages of a section's map (normal or hard), or null where the tables have none.</summary>
+        public static List<ExploreMapStruct.Stage> Stages(int type, int section)
+        {
+            ExploreSectionRecord record = Records<ExploreSectionRecord>().Find(r => r.record_key == section);
+            if (record == null || type < 0 || type > 1)
+            {
+                return null;
+            }
+            int map = type == 0 ? record.normal_map_conf_id : record.hard_map_conf_id;
+            ExploreMapRecord found = Records<ExploreMapRecord>().Find(r => r.id == map);
+            return found == null ? null : found.stage;
+        }
+
+        static string Pak()
+        {
+            for (string dir = AppContext.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir))
+            {
+                string pak = Path.Combine(dir, "game", "StreamingAssets", "Tables.pak");
+                if (File.Exists(pak))
+                {
+                    return pak;
+                }
+            }
+            throw new FileNotFoundException("no game/StreamingAssets/Tables.pak above " + AppContext.BaseDirectory);
         }
     }
 
@@ -180,6 +318,8 @@ public static class GameServer
                     Task.Delay(LoadMilliseconds).ContinueWith(_ =>
                     {
                         Send(player.UserInfo(), 0);
+                        Send(player.TeamInfo(), 0);
+                        Send(player.ExploreInfo(), 0);
                         Send(finish, 0);
                     });
                 }
@@ -191,10 +331,144 @@ public static class GameServer
                 beat.server_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 Send(beat, seq);
             }
+            else if (message is MSG_CS_ExploreChallenge && Challenge((MSG_CS_ExploreChallenge)message) != null)
+            {
+                Send(PlayerOf(account_).battle, seq);
+            }
+            else if (message is MSG_CS_EndBattle && PlayerOf(account_).battle != null
+                && ((MSG_CS_EndBattle)message).sequence == PlayerOf(account_).battle.sequence)
+            {
+                EndBattle((MSG_CS_EndBattle)message, seq);
+            }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
             }
+        }
+
+        /// <summary>
+        /// The battle of an open stage (its section open, the stage before it finished) for the player's line-up (its
+        /// main hero, at the hero's first star); null for a stage the tables or the player's progress do not offer.
+        /// </summary>
+        MSG_SC_StartBattle Challenge(MSG_CS_ExploreChallenge message)
+        {
+            Player player = PlayerOf(account_);
+            List<ExploreMapStruct.Stage> stages = Tables.Stages(message.map_type, message.section_index);
+            if (stages == null || message.stage_index < 0 || message.stage_index >= stages.Count
+                || (player.SectionUnlockFlags(message.map_type)[message.section_index / 8] & (1 << (message.section_index % 8))) == 0)
+            {
+                return null;
+            }
+            ExploreMapStruct.Stage stage = stages[message.stage_index];
+            byte[] status = player.StageStatus(message.map_type);
+            BattleSceneGroupRecord group = Tables.Records<BattleSceneGroupRecord>().Find(g => g.id == stage.id);
+            if (group == null || (stage.prev >= 0 && (status[message.section_index * 20 + stage.prev] & 1) == 0))
+            {
+                return null;
+            }
+            byte stageStatus = status[message.section_index * 20 + message.stage_index];
+
+            var battle = new MSG_SC_StartBattle();
+            battle.sequence = player.battle == null ? 1 : player.battle.sequence + 1;
+            battle.stage_type = StageType.kStageExplore;
+            battle.battle_type = BattleType.PVE;
+            battle.randseed = RandomNumberGenerator.GetInt32(int.MaxValue);
+            battle.init_dat = new BattleInitData();
+            battle.init_dat.scene_group_id = group.id;
+            foreach (int scene in group.scene_list_id)
+            {
+                battle.init_dat.scenes.Add(new BattleSceneData { id = scene });
+            }
+            battle.stage_battle_param = new StageBattleParam();
+            battle.stage_battle_param.stage_type = StageType.kStageExplore;
+            battle.stage_battle_param.stage_id = stage.id;
+            battle.stage_battle_param.star_flag = (uint)((stageStatus >> 1) & 7);
+            battle.stage_battle_param.is_first_finish = (stageStatus & 1) == 0;
+            battle.stage_battle_param.explore = new StageBattleParam.ExploreCache
+            {
+                section_index = message.section_index, map_type = message.map_type, stage_index = message.stage_index
+            };
+            var data = new BattlePlayerData();
+            data.guid = GuidOf(account_);
+            data.is_host = true;
+            data.conn_state = BattlePlayerConnectState.State.Connected;
+            data.player_name = player.name;
+            data.player_level = player.level;
+            data.camp = BattleCamp.PLAYER0;
+            HeroRecord hero = Tables.Records<HeroRecord>().Find(h => h.id == player.main_hero);
+            data.heros.Add(new BattleHeroInfo { hero = new HeroInfo { id = player.main_hero, grid_index = (uint)player.main_hero, level = 1,
+                star = hero != null ? hero.star_initial : 1 } });
+            battle.player_data.Add(data);
+            player.battle = battle;
+            return battle;
+        }
+
+        /// <summary>
+        /// The end of the player's battle as the client reports it. A victory finishes the stage with a star for each of its
+        /// evaluations the reported statistics meet (1 won, 2 no hero down, 3 every monster killed), kept with the stars
+        /// got before, and gives the stage's award (its exp and gold).
+        /// </summary>
+        void EndBattle(MSG_CS_EndBattle message, ushort seq)
+        {
+            Player player = PlayerOf(account_);
+            MSG_SC_StartBattle battle = player.battle;
+            player.battle = null;
+            PlayStatistic mine = message.player_statistics.Find(p => p.guid == GuidOf(account_));
+            bool won = !message.quit && mine != null && mine.result == BattleResultType.VICTORY;
+
+            var answer = new MSG_SC_EndBattle();
+            answer.sequence = message.sequence;
+            answer.result = won ? BattleResultType.BATTLE_RESULT_VICTORY : BattleResultType.BATTLE_RESULT_FAIL;
+            answer.quit = message.quit;
+            answer.is_timeout = message.is_timeout;
+            BattleStatisticalData statistics = message.statistical_data ?? new BattleStatisticalData();
+            answer.finish_time = statistics.battle_time;
+            answer.stage_result_data = new StageResultData();
+            answer.stage_result_data.stage_battle_param = battle.stage_battle_param;
+            answer.stage_result_data.user_before_level = (uint)player.level;
+            answer.stage_result_data.user_after_level = (uint)player.level;
+            answer.stage_result_data.user_before_exp = (uint)player.exp;
+            if (won)
+            {
+                StageBattleParam.ExploreCache explore = battle.stage_battle_param.explore;
+                StageRecord stage = Tables.Records<StageRecord>().Find(r => r.id == battle.stage_battle_param.stage_id);
+                int stars = 0;
+                for (int i = 0; stage != null && i < stage.evalute_id.Count && i < 3; i++)
+                {
+                    StageEvaluteRecord evaluation = Tables.Records<StageEvaluteRecord>().Find(r => r.record_key == stage.evalute_id[i]);
+                    StageEvaluteType type = evaluation != null ? (StageEvaluteType)evaluation.type : (StageEvaluteType)(-1);
+                    if (type == StageEvaluteType.FINISH_STAGE || type == StageEvaluteType.NO_HERO_KILLED && statistics.hero_dead_num == 0
+                        || type == StageEvaluteType.KILL_ALL_MONSTERS && statistics.is_kill_all_monster)
+                    {
+                        stars |= 1 << i;
+                    }
+                }
+                byte[] status = player.StageStatus(explore.map_type);
+                int index = explore.section_index * 20 + explore.stage_index;
+                status[index] = (byte)(1 | (((status[index] >> 1) | stars) & 7) << 1);
+                answer.final_star_flag = stars;
+
+                StageAwardRecord award = stage == null ? null : Tables.Records<StageAwardRecord>().Find(r => r.id == stage.award_id);
+                if (award != null)
+                {
+                    answer.stage_result_data.awards.Add(new StageResultAward { type = (int)AwardType.AWARD_TYPE_EXP, num = award.exp });
+                    answer.stage_result_data.awards.Add(new StageResultAward { type = (int)AwardType.AWARD_TYPE_GOLD, num = award.gold });
+                    player.exp += award.exp;
+                    player.gold += award.gold;
+                }
+
+                var syn = new MSG_SC_ExploreSyn();
+                syn.stages.Add(new ExploreStageSynInfo { map_type = explore.map_type, section_index = explore.section_index,
+                    stage_index = explore.stage_index, is_finish = true, star_flag = (uint)((status[index] >> 1) & 7) });
+                for (int type = 0; type < player.stage_status.Length; type++)
+                {
+                    syn.section_unlock_flag.Add(player.SectionUnlockFlags(type));
+                }
+                Send(syn, 0);
+            }
+            answer.stage_result_data.user_after_exp = (uint)player.exp;
+            answer.stage_result_data.top_finish_time = answer.finish_time;
+            Send(answer, seq);
         }
 
         MSG_SC_Login Login(MSG_CS_Login message)
