@@ -4,7 +4,8 @@
 // in VersionData/embed.info and of each pak in VersionData/update.info.
 //   dotnet run --project tools/tablegen            (from the worktree root)
 // The values are plain invented test values: one warrior (hero 1) fighting with skill 100, the demo battle's static
-// heroes 55-58 and scene 16, and monster 600 of npc group 1 with the same skill.
+// heroes 55-58 and scene 16, and monster 600 of npc group 1 with the same skill; the explore map's prologue, whose two
+// stages are fought in scene 16.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -179,6 +180,11 @@ public static class Program
         var events = new BattleEvents();
         events.records.Add(new BattleEventsRecord { record_key = 1, id = 1, type = "EventSet", expected_result = "None", failed_reason_dict = "", int_params = { 0, 0, 2 } });
         events.records.Add(new BattleEventsRecord { record_key = 2, id = 2, type = "MonstersKilled", expected_result = "Victory", failed_reason_dict = "", int_params = { 0, -1 } });
+        // The explore stages' scene group events: a set (victory on any, failure on any) lost when every hero of the player
+        // is down (HerosKilled: no hero index, friends' camps) or when 180 s are up; scene 16's set is added to it.
+        events.records.Add(new BattleEventsRecord { record_key = 3, id = 3, type = "EventSet", expected_result = "None", failed_reason_dict = "", int_params = { 0, 0, 4, 5 } });
+        events.records.Add(new BattleEventsRecord { record_key = 4, id = 4, type = "HerosKilled", expected_result = "Failure", failed_reason_dict = "", int_params = { -1, 1 } });
+        events.records.Add(new BattleEventsRecord { record_key = 5, id = 5, type = "Timeout", expected_result = "Failure", failed_reason_dict = "", int_params = { 180 } });
         Add(events);
         var heros = new StaticHeros();
         for (int i = 0; i < 4; i++)
@@ -194,9 +200,13 @@ public static class Program
         // Hero 1 at one star: its attributes (slots 0 hp, 2 attack, 3 defence) and no growth or skill upgrade with its level.
         var heroAttr = new HeroBattleAttr();
         heroAttr.records.Add(new HeroBattleAttrRecord { record_key = HeroBattleAttrMeta.get_map_key(1, 1), id = 1, star = 1, battle_attr = { 1000, 0, 100, 10 } });
+        // The same at star 0, as the client's list of every hero (HeroManager.AllUserHero, the explore map's hero button)
+        // makes each hero.
+        heroAttr.records.Add(new HeroBattleAttrRecord { record_key = HeroBattleAttrMeta.get_map_key(1, 0), id = 1, star = 0, battle_attr = { 1000, 0, 100, 10 } });
         Add(heroAttr);
         var wake = new HeroWakeNew();
         wake.records.Add(new HeroWakeNewRecord { record_key = HeroWakeNewMeta.get_map_key(1, 1), id = 1, level = 1 });
+        wake.records.Add(new HeroWakeNewRecord { record_key = HeroWakeNewMeta.get_map_key(1, 0), id = 1, level = 0 });
         Add(wake);
         var anim = new Anim();
         anim.records.Add(new AnimRecord { record_key = 1, id = 1, prefab = "Prefabs_Player/player_warrior_01", anim_prefix = "warrior",
@@ -247,7 +257,7 @@ public static class Program
         var motions = new Motions();
         motions.records.Add(new MotionsRecord { record_key = 1, clip = "idle", wrap_mode = "Loop", phase = 1 });
         motions.records.Add(new MotionsRecord { record_key = 2, clip = "run", wrap_mode = "Loop", phase = 1 });
-        var die = new MotionsRecord { record_key = 3, clip = "die", wrap_mode = "Once", phase = 1 };
+        var die = new MotionsRecord { record_key = 3, clip = "die", wrap_mode = "ClampForever", phase = 1 };
         die.component.Add(new MotionsStruct.Component { type = "Dying", res_id = -1 });
         motions.records.Add(die);
         var strike = new MotionsRecord { record_key = 10, clip = "attack", wrap_mode = "Once", phase = 1 };
@@ -325,7 +335,9 @@ public static class Program
         Add(vfx);
         var sounds = new SoundRes();
         foreach (int id in Ids(5005, 5015, 5016, 5017, 5025, 5040, 5041, 10025, DorneLix.Prefabs.BattleSfx.droppedCoins, DorneLix.Prefabs.BattleSfx.callAsst,
-            DorneLix.Prefabs.BattleSfx.DemoBattle.Each()))
+            DorneLix.Prefabs.BattleSfx.DemoBattle.Each(),
+            // A stage battle's music (the explore map, battle, victory, failure and result) and the result screen's sounds.
+            20006, DorneLix.Prefabs.BGM.battleCommon, 20003, 20002, 20005, 10003, 10006))
         {
             sounds.records.Add(new SoundResRecord { record_key = id, id = id, prefab = "Prefabs_Sound/sound" });
         }
@@ -363,6 +375,37 @@ public static class Program
             camps.records.Add(camp);
         }
         Add(camps);
+        // The prologue (explore section 0, normal map 1): two stages, each fought in scene 16 (battle scene group of the
+        // stage's id), 1002 opened by 1001; both of the form a tap challenges at once (encounter stages).
+        var sections = new ExploreSection();
+        sections.records.Add(new ExploreSectionRecord { record_key = 0, id = 0, name = "D_EXPLORE_SECTION_0", normal_map_conf_id = 1, hard_map_conf_id = -1 });
+        Add(sections);
+        var maps = new table.ExploreMap();
+        var prologue = new ExploreMapRecord { record_key = 1, id = 1, map_res = "explore_map_prologue", story_id = -1, section_bg = "", section_icon = "" };
+        prologue.stage.Add(new ExploreMapStruct.Stage { id = 1001, type = (int)proto.ExploreStageType.EXPLORE_STAGE_MAIN, form = (int)proto.ExploreStageForm.ExploreEncounterStage, prev = -1 });
+        prologue.stage.Add(new ExploreMapStruct.Stage { id = 1002, type = (int)proto.ExploreStageType.EXPLORE_STAGE_MAIN, form = (int)proto.ExploreStageForm.ExploreEncounterStage, prev = 0 });
+        maps.records.Add(prologue);
+        Add(maps);
+        // A star for each of the stage's evaluations: 1 the stage won, 2 no hero down, 3 every monster killed.
+        var evaluations = new StageEvalute();
+        evaluations.records.Add(new StageEvaluteRecord { record_key = 1, type = (int)StageEvaluteType.FINISH_STAGE, desc = "" });
+        evaluations.records.Add(new StageEvaluteRecord { record_key = 2, type = (int)StageEvaluteType.NO_HERO_KILLED, desc = "" });
+        evaluations.records.Add(new StageEvaluteRecord { record_key = 3, type = (int)StageEvaluteType.KILL_ALL_MONSTERS, desc = "" });
+        Add(evaluations);
+        var stages = new Stage();
+        var awards = new StageAward();
+        var groups = new BattleSceneGroup();
+        for (int i = 0; i < 2; i++)
+        {
+            int id = 1001 + i;
+            stages.records.Add(new StageRecord { record_key = StageMeta.get_map_key(id), id = id, award_id = id, res = "stage_point", name = "", desc_aim = "",
+                evalute_id = { 1, 2, 3 }, pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 });
+            awards.records.Add(new StageAwardRecord { record_key = id, id = id, exp = 10 * (i + 1), gold = 100 * (i + 1), random_package_award_id = -1 });
+            groups.records.Add(new BattleSceneGroupRecord { record_key = id, id = id, scene_list_id = { 16 }, spawn_index = 0, revive_enable = 0, battle_events = 3, battle_gameplay = "pve" });
+        }
+        Add(stages);
+        Add(awards);
+        Add(groups);
         MenuRecords();
     }
 
