@@ -7,7 +7,14 @@
 //   MSG_CS_GSLogin  -> MSG_SC_GSLogin   (the session key must be one this program gave out; its share key goes on),
 //                      then, once the player is loaded (a moment later, when the client has turned to its game state),
 //                      the player's data (MSG_SC_UserInfo), its team (none: MSG_SC_TeamInfo), its explore progress
-//                      (MSG_SC_ExploreInfo) and MSG_SC_EnterGameFinish
+//                      (MSG_SC_ExploreInfo), its heroes (MSG_SC_HeroInfo), line-ups (MSG_SC_LineUpInfo) and items
+//                      (MSG_SC_ItemInfo), and MSG_SC_EnterGameFinish; the first time, the player gets a welcome mail
+//   MSG_CS_MailFullList -> MSG_SC_MailFullList  the player's mail
+//   MSG_CS_MailRead -> MSG_SC_MailRead  the mail marked read
+//   MSG_CS_MailGetAttachment -> the mail's award added to the items (MSG_SC_ItemInfo with the grids it changed) unless
+//                      claimed before, then MSG_SC_MailGetAttachment with the mail's head, nothing left to claim
+//   MSG_CS_SetDefaultLineUp -> MSG_SC_SetDefaultLineUp  the line-up kept as the default of its type
+//   MSG_CS_SetPushFlag -> (no answer, the client awaits none) the push notices the player wants kept
 //   MSG_CSC_HeartBeat -> MSG_CSC_HeartBeat  the client's send time echoed with the server time
 //   MSG_CS_ExploreChallenge -> MSG_SC_StartBattle  an open stage of the explore map fought by the player's line-up, in
 //                      the scenes of the stage's battle scene group (the client's tables give a stage no scene group of
@@ -59,6 +66,19 @@ public static class GameServer
         // stars got); and the battle the player was last sent into.
         public readonly byte[][] stage_status = { new byte[0], new byte[0] };
         public MSG_SC_StartBattle battle;
+        // What the player holds from the start: items 1001 x5 and 1002 x2 (bag grids 0 and 1), the main hero placed first in
+        // line-up 0 with three places left empty, that line-up the default of every line-up type; its mail; the push
+        // notices it wants (a bit each).
+        public readonly List<PropItemInfo> items = new List<PropItemInfo>
+        {
+            new PropItemInfo { grid_index = 0, prop_item_id = 1001, overlap = 5 },
+            new PropItemInfo { grid_index = 1, prop_item_id = 1002, overlap = 2 },
+        };
+        public uint item_version = 1;
+        public LineUpInfo lineup;
+        public readonly int[] default_lineups = new int[(int)LineUpType.LINUPTYPE_WORLD_BOSS + 1];
+        public readonly List<MailInfo> mail = new List<MailInfo>();
+        public byte[] push_flags = new byte[1];
 
         /// <summary>The player's data as the client keeps it (UserManager.DynamicInfo).</summary>
         public MSG_SC_UserInfo UserInfo()
@@ -71,7 +91,77 @@ public static class GameServer
             info.role_create_time = create_time;
             info.exp = exp;
             info.gold = gold;
+            info.xg_push_flags = push_flags;
             return info;
+        }
+
+        /// <summary>On entering; the first time, the welcome mail: from the system, with three of item 1001.</summary>
+        public void Enter()
+        {
+            if (lineup == null)
+            {
+                lineup = new LineUpInfo { lineup_index = 0 };
+                for (int i = 0; i < 4; i++)
+                {
+                    lineup.heros.Add(new LineUpPosInfo { hero_index = i == 0 ? main_hero : -1 });
+                }
+                var welcome = new MailInfo { sender_name = "#D_MAIL_SENDER_SYSTEM", content = "#D_MAIL_WELCOME@" + name, send_time = create_time };
+                welcome.head_info = new MailHeadInfo { mail_id = 1, type = MailType.MAIL_TYPE_SYSTEM, status = MailStatus.MAIL_STATE_UNREAD, unget_attachement_num = 1 };
+                welcome.attachemnt_list.Add(new MailAttachmentInfo { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1001, num = 3 });
+                mail.Add(welcome);
+            }
+        }
+
+        /// <summary>The player's one hero, its main hero, at its first star.</summary>
+        public MSG_SC_HeroInfo HeroInfo()
+        {
+            HeroRecord hero = Tables.Records<HeroRecord>().Find(h => h.id == main_hero);
+            var info = new MSG_SC_HeroInfo();
+            info.is_full = true;
+            info.heros.Add(new HeroInfo { id = main_hero, grid_index = (uint)main_hero, level = 1, star = hero != null ? hero.star_initial : 1 });
+            return info;
+        }
+
+        public MSG_SC_LineUpInfo LineUpInfo()
+        {
+            var info = new MSG_SC_LineUpInfo();
+            info.lineup_infos.Add(lineup);
+            info.default_linup_indexs.AddRange(default_lineups);
+            return info;
+        }
+
+        /// <summary>The bag's items given, at the bag's version.</summary>
+        public MSG_SC_ItemInfo ItemInfo(IEnumerable<PropItemInfo> changed)
+        {
+            var info = new MSG_SC_ItemInfo();
+            info.prop_version = item_version;
+            info.prop_grid_cnt = (uint)items.Count;
+            info.prop_items.AddRange(changed);
+            return info;
+        }
+
+        /// <summary>A mail's award added to the items (to the grid holding the item, or a new one); the grids changed.</summary>
+        public List<PropItemInfo> Claim(MailInfo claimed)
+        {
+            var changed = new List<PropItemInfo>();
+            foreach (MailAttachmentInfo award in claimed.attachemnt_list)
+            {
+                if (award.type != (int)AwardType.AWARD_TYPE_PROP_ITEM)
+                {
+                    continue;
+                }
+                PropItemInfo item = items.Find(i => i.prop_item_id == award.id);
+                if (item == null)
+                {
+                    item = new PropItemInfo { grid_index = (uint)items.Count, prop_item_id = award.id };
+                    items.Add(item);
+                }
+                item.overlap += award.num;
+                changed.Add(item);
+            }
+            claimed.head_info.unget_attachement_num = 0;
+            item_version++;
+            return changed;
         }
 
         /// <summary>The player is in no team.</summary>
@@ -317,10 +407,17 @@ public static class GameServer
                     Player player = PlayerOf(account_);
                     Task.Delay(LoadMilliseconds).ContinueWith(_ =>
                     {
-                        Send(player.UserInfo(), 0);
-                        Send(player.TeamInfo(), 0);
-                        Send(player.ExploreInfo(), 0);
-                        Send(finish, 0);
+                        lock (player)
+                        {
+                            player.Enter();
+                            Send(player.UserInfo(), 0);
+                            Send(player.TeamInfo(), 0);
+                            Send(player.ExploreInfo(), 0);
+                            Send(player.HeroInfo(), 0);
+                            Send(player.LineUpInfo(), 0);
+                            Send(player.ItemInfo(player.items), 0);
+                            Send(finish, 0);
+                        }
                     });
                 }
             }
@@ -340,9 +437,74 @@ public static class GameServer
             {
                 EndBattle((MSG_CS_EndBattle)message, seq);
             }
+            else if (message is MSG_CS_MailFullList || message is MSG_CS_MailRead || message is MSG_CS_MailGetAttachment
+                || message is MSG_CS_SetDefaultLineUp || message is MSG_CS_SetPushFlag)
+            {
+                Player player = PlayerOf(account_);
+                lock (player)
+                {
+                    AnswerMenu(player, message, seq);
+                }
+            }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
+            }
+        }
+
+        /// <summary>The main menu's screens: the player's mail, its default line-ups and its push notices.</summary>
+        void AnswerMenu(Player player, IExtensible message, ushort seq)
+        {
+            if (message is MSG_CS_MailFullList)
+            {
+                var list = new MSG_SC_MailFullList();
+                list.mail_list.AddRange(player.mail);
+                Send(list, seq);
+            }
+            else if (message is MSG_CS_MailRead)
+            {
+                var read = (MSG_CS_MailRead)message;
+                MailInfo found = player.mail.Find(m => m.head_info.mail_id == read.mail_id);
+                if (found != null)
+                {
+                    found.head_info.status = MailStatus.MAIL_STATE_READ;
+                }
+                Send(new MSG_SC_MailRead { mail_id = read.mail_id }, seq);
+            }
+            else if (message is MSG_CS_MailGetAttachment)
+            {
+                ulong id = ((MSG_CS_MailGetAttachment)message).mail_id;
+                MailInfo found = player.mail.Find(m => m.head_info.mail_id == id);
+                var answer = new MSG_SC_MailGetAttachment();
+                answer.mail = found != null ? found.head_info : new MailHeadInfo { mail_id = id };
+                if (found != null && found.head_info.unget_attachement_num > 0)
+                {
+                    Send(player.ItemInfo(player.Claim(found)), 0);
+                }
+                Send(answer, seq);
+            }
+            else if (message is MSG_CS_SetDefaultLineUp)
+            {
+                var set = (MSG_CS_SetDefaultLineUp)message;
+                if ((int)set.type >= 0 && (int)set.type < player.default_lineups.Length && set.lineup_index == player.lineup.lineup_index)
+                {
+                    player.default_lineups[(int)set.type] = set.lineup_index;
+                }
+                Send(new MSG_SC_SetDefaultLineUp { ret = ErrorCode.ERR_SUCCESS }, seq);
+            }
+            else
+            {
+                foreach (XgPushInfo push in ((MSG_CS_SetPushFlag)message).infos)
+                {
+                    if (push.id >= 0 && push.id < 64)
+                    {
+                        if (push.id / 8 >= player.push_flags.Length)
+                        {
+                            Array.Resize(ref player.push_flags, push.id / 8 + 1);
+                        }
+                        player.push_flags[push.id / 8] = (byte)(push.flag ? player.push_flags[push.id / 8] | 1 << push.id % 8 : player.push_flags[push.id / 8] & ~(1 << push.id % 8));
+                    }
+                }
             }
         }
 
