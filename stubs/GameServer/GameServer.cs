@@ -428,14 +428,13 @@ public static class GameServer
                 beat.server_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 Send(beat, seq);
             }
-            else if (message is MSG_CS_ExploreChallenge && Challenge((MSG_CS_ExploreChallenge)message) != null)
+            else if (message is MSG_CS_ExploreChallenge || message is MSG_CS_EndBattle)
             {
-                Send(PlayerOf(account_).battle, seq);
-            }
-            else if (message is MSG_CS_EndBattle && PlayerOf(account_).battle != null
-                && ((MSG_CS_EndBattle)message).sequence == PlayerOf(account_).battle.sequence)
-            {
-                EndBattle((MSG_CS_EndBattle)message, seq);
+                Player player = PlayerOf(account_);
+                lock (player)
+                {
+                    AnswerBattle(player, message, seq);
+                }
             }
             else if (message is MSG_CS_MailFullList || message is MSG_CS_MailRead || message is MSG_CS_MailGetAttachment
                 || message is MSG_CS_SetDefaultLineUp || message is MSG_CS_SetPushFlag)
@@ -508,13 +507,30 @@ public static class GameServer
             }
         }
 
-        /// <summary>
-        /// The battle of an open stage (its section open, the stage before it finished) for the player's line-up (its
-        /// main hero, at the hero's first star); null for a stage the tables or the player's progress do not offer.
-        /// </summary>
-        MSG_SC_StartBattle Challenge(MSG_CS_ExploreChallenge message)
+        /// <summary>A stage's battle started, or the end of the player's battle; anything else is left unanswered.</summary>
+        void AnswerBattle(Player player, IExtensible message, ushort seq)
         {
-            Player player = PlayerOf(account_);
+            MSG_CS_EndBattle end = message as MSG_CS_EndBattle;
+            if (end == null && Challenge(player, (MSG_CS_ExploreChallenge)message) != null)
+            {
+                Send(player.battle, seq);
+            }
+            else if (end != null && player.battle != null && end.sequence == player.battle.sequence)
+            {
+                EndBattle(player, end, seq);
+            }
+            else
+            {
+                Console.WriteLine("not answered: " + message.GetType().Name);
+            }
+        }
+
+        /// <summary>
+        /// The battle of an open stage (its section open, the stage before it finished) for the player's line-up (the
+        /// heroes in its places); null for a stage the tables or the player's progress do not offer.
+        /// </summary>
+        MSG_SC_StartBattle Challenge(Player player, MSG_CS_ExploreChallenge message)
+        {
             List<ExploreMapStruct.Stage> stages = Tables.Stages(message.map_type, message.section_index);
             if (stages == null || message.stage_index < 0 || message.stage_index >= stages.Count
                 || (player.SectionUnlockFlags(message.map_type)[message.section_index / 8] & (1 << (message.section_index % 8))) == 0)
@@ -557,9 +573,15 @@ public static class GameServer
             data.player_name = player.name;
             data.player_level = player.level;
             data.camp = BattleCamp.PLAYER0;
-            HeroRecord hero = Tables.Records<HeroRecord>().Find(h => h.id == player.main_hero);
-            data.heros.Add(new BattleHeroInfo { hero = new HeroInfo { id = player.main_hero, grid_index = (uint)player.main_hero, level = 1,
-                star = hero != null ? hero.star_initial : 1 } });
+            List<HeroInfo> heroes = player.HeroInfo().heros;
+            foreach (LineUpPosInfo place in player.lineup.heros)
+            {
+                HeroInfo hero = heroes.Find(h => h.grid_index == (uint)place.hero_index);
+                if (hero != null)
+                {
+                    data.heros.Add(new BattleHeroInfo { hero = hero });
+                }
+            }
             battle.player_data.Add(data);
             player.battle = battle;
             return battle;
@@ -570,9 +592,8 @@ public static class GameServer
         /// evaluations the reported statistics meet (1 won, 2 no hero down, 3 every monster killed), kept with the stars
         /// got before, and gives the stage's award (its exp and gold).
         /// </summary>
-        void EndBattle(MSG_CS_EndBattle message, ushort seq)
+        void EndBattle(Player player, MSG_CS_EndBattle message, ushort seq)
         {
-            Player player = PlayerOf(account_);
             MSG_SC_StartBattle battle = player.battle;
             player.battle = null;
             PlayStatistic mine = message.player_statistics.Find(p => p.guid == GuidOf(account_));

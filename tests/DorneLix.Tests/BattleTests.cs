@@ -38,7 +38,7 @@ public class BattleTests : IDisposable
 
     // A fresh process has not flagged its hardware, has not yet loaded its start scene nor any table (a start or table test
     // leaves these behind), nor preloaded a battle's resources (a battle test does).
-    static void AsAFreshProcess()
+    internal static void AsAFreshProcess()
     {
         QualityManager.Instance.hardwareNotSupported = false;
         typeof(DorneLix.Scene.StartScene).GetField("onAppStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
@@ -58,16 +58,21 @@ public class BattleTests : IDisposable
         Assert.True(EngineLoop.RunUntil(() => MainRoot.Instance != null, 1f / 30f, 600));
         GlobalVars.Instance.AlwaysPlayDemoBattle = true;
         Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance != null && BattlefieldManager.Instance.battleHasStarted, 1f / 30f, 3000));
-        // The effects' pools, which EffectBase's static constructor registers with the process's first ObjectPoolManager
-        // only: this start's manager gets them as a fresh process's does.
+        AddEffectPools();
+        // The demo's opening shows its skip arrow; the player taps it as NGUI's camera delivers a tap.
+        Assert.True(EngineLoop.RunUntil(() => DemoSkipArrow.instance != null, 1f / 30f, 300));
+        UICamera.Notify(DemoSkipArrow.instance.gameObject, "OnClick", null);
+    }
+
+    // The effects' pools, which EffectBase's static constructor registers with the process's first ObjectPoolManager
+    // only: this start's manager gets them as a fresh process's does.
+    internal static void AddEffectPools()
+    {
         foreach (Type effect in typeof(DorneLix.Adam.SkillEffect.EffectBase).Assembly.GetTypes())
         {
             if (effect.IsSubclassOf(typeof(DorneLix.Adam.SkillEffect.EffectBase)) && !effect.IsAbstract)
                 typeof(ObjectPoolManager).GetMethod("AddPool").MakeGenericMethod(effect).Invoke(ObjectPoolManager.Instance, new object[] { 10 });
         }
-        // The demo's opening shows its skip arrow; the player taps it as NGUI's camera delivers a tap.
-        Assert.True(EngineLoop.RunUntil(() => DemoSkipArrow.instance != null, 1f / 30f, 300));
-        UICamera.Notify(DemoSkipArrow.instance.gameObject, "OnClick", null);
     }
 
     // The demo's opening played and skipped, its director lifts the battle's peace; the two monsters of npc group 1, spawned
