@@ -1,5 +1,6 @@
 // Stand-in for the device bridge (the native plug-in that answers the phone's identity, keyboard and photo album):
-// no device here, so it answers fixed plain values and does nothing.
+// no device here, so it answers fixed plain values and does nothing, but for the push token, which is made once per
+// install and kept in its PlayerPrefs.
 using System;
 using UnityEngine;
 
@@ -14,7 +15,19 @@ public partial class DeviceInfoManager
 
     public void Init() { }
     public string GetIMEI() { return "0"; }
-    public string GetDeviceToken() { return "0"; }
+
+    /// <summary>The push token this install was given: made on its first use and kept with the install's settings.</summary>
+    public string GetDeviceToken()
+    {
+        string token = PlayerPrefs.GetString("DeviceToken");
+        if (token.Length == 0)
+        {
+            token = Guid.NewGuid().ToString("N");
+            PlayerPrefs.SetString("DeviceToken", token);
+        }
+        return token;
+    }
+
     public string GetMacAddress() { return "00:00:00:00:00:00"; }
     public string GetNetworkName() { return "wifi"; }
     public string GetOSVersion() { return Environment.OSVersion.VersionString; }
