@@ -5,7 +5,7 @@
 //   dotnet run --project tools/tablegen            (from the worktree root)
 // The values are plain invented test values: one warrior (hero 1) fighting with skill 100, the demo battle's static
 // heroes 55-58 and scene 16, and monster 600 of npc group 1 with the same skill; the explore map's prologue, whose two
-// stages are fought in scene 16.
+// stages are fought in scene 16; the creation screen's random names and the swordman's default hero.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -341,7 +341,24 @@ public static class Program
         {
             sounds.records.Add(new SoundResRecord { record_key = id, id = id, prefab = "Prefabs_Sound/sound" });
         }
+        // The creation screen's voice (CharacterPreview.Show), which ships as a silent placeholder.
+        sounds.records.Add(new SoundResRecord { record_key = 30552, id = 30552, prefab = "Prefabs_Sound/select_character_voice" });
         Add(sounds);
+
+        // The creation screen's random names (SelectCharacterPanel.RandName: a last name, then a first name of the
+        // gender, each drawn from the rows before the last that has one) and the default hero of the vocation and gender
+        // it offers, the swordman, male: hero 1.
+        var names = new UserName();
+        string[] last = { "Ash", "Brook", "Crane", "Dale" }, male = { "ton", "ric", "wen", "mar" }, female = { "lyn", "ra", "wen", "sa" };
+        for (int i = 0; i < last.Length; i++)
+        {
+            names.records.Add(new UserNameRecord { record_key = i, last_name = last[i], male_first_name = male[i], female_first_name = female[i] });
+        }
+        Add(names);
+        var heroDefault = new HeroDefault();
+        heroDefault.records.Add(new HeroDefaultRecord { record_key = HeroDefaultMeta.get_map_key((int)proto.RoleVocation.SWORDMAN, (int)proto.RoleGender.MALE),
+            occupation = (int)proto.RoleVocation.SWORDMAN, gender = (int)proto.RoleGender.MALE, hero_id = 1, desc = "" });
+        Add(heroDefault);
 
         // The texts over a character besides its numbers (FloatingText.TextFlag bits 0-7: critical, backstab, taken aback,
         // ...): each the label of uifx_res 3, shown one second.
