@@ -458,7 +458,7 @@ public static class Program
             { "D_ITEM_1001", "Healing potion" }, { "D_ITEM_1001_DESC", "Restores health" },
             { "D_ITEM_1002", "Iron ore" }, { "D_ITEM_1002_DESC", "A crafting material" },
             { "D_ITEM_USE", "Use" },
-            { "D_MAIL_SENDER_SYSTEM", "The Council" }, { "D_MAIL_WELCOME", "Welcome, {0}! Take these potions for the road." },
+            { "D_MAIL_SENDER_SYSTEM", "The Council" }, { "D_MAIL_WELCOME", "Welcome! Take these potions for the road." },
             { "D_PUSH_ENERGY", "Energy refilled" },
         })
         {
