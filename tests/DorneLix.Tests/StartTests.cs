@@ -147,7 +147,7 @@ public class StartTests : IDisposable
     }
 
     /// <summary>The game server stand-in on the port the server list names, each connection served as the program does.</summary>
-    static TcpListener StartGameServer()
+    internal static TcpListener StartGameServer()
     {
         var listener = new TcpListener(IPAddress.Loopback, 9000);
         listener.Start();
