@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using DorneLix;
 using DorneLix.Adam;
 using DorneLix.Init;
@@ -30,9 +29,7 @@ public class StageBattleTests : IDisposable
         BundleManager.AppOutputPath = Application.streamingAssetsPath;
         DorneLix.Util.ResOper.AppVersionPath = Application.streamingAssetsPath + DorneLix.Util.ResOper.VersionDataPath;
         updateServer_ = Program.ServeUpdateServer(Path.Combine(TestProcess.Root, "game", "StreamingAssets", "UpdateServer"));
-        gameServer_ = new TcpListener(IPAddress.Loopback, 9000);
-        gameServer_.Start();
-        new Thread(() => { try { while (true) { var c = gameServer_.AcceptTcpClient(); new Thread(() => GameServer.Serve(c)) { IsBackground = true }.Start(); } } catch (SocketException) { } }) { IsBackground = true }.Start();
+        gameServer_ = StartTests.StartGameServer();
         Application.logMessageReceived += OnLog;
     }
 
