@@ -105,7 +105,7 @@ public static class GameServer
                 {
                     lineup.heros.Add(new LineUpPosInfo { hero_index = i == 0 ? main_hero : -1 });
                 }
-                var welcome = new MailInfo { sender_name = "#D_MAIL_SENDER_SYSTEM", content = "#D_MAIL_WELCOME@" + name, send_time = create_time };
+                var welcome = new MailInfo { sender_name = "#D_MAIL_SENDER_SYSTEM", content = "#D_MAIL_WELCOME", send_time = create_time };
                 welcome.head_info = new MailHeadInfo { mail_id = 1, type = MailType.MAIL_TYPE_SYSTEM, status = MailStatus.MAIL_STATE_UNREAD, unget_attachement_num = 1 };
                 welcome.attachemnt_list.Add(new MailAttachmentInfo { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1001, num = 3 });
                 mail.Add(welcome);
