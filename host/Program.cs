@@ -3,9 +3,10 @@
 // server's folder over HTTP on the address the build config names, and runs frames through the engine stand-in until
 // InitGame's sequence has ended (or the frame limit), printing the loading status and progress InitGame reports.
 // Then, as the player would, it taps the login panel's enter button once the panel shows the zone the login server
-// offered, and runs on until the main scene is current and its main screen (MainPanel) shows, then until the game
-// server has answered the first heartbeat, each within --after frames. Frames run at the pace Unity would run them
-// (FrameTime each, on the wall clock), so that what the servers send a moment later comes in as it would.
+// offered, creates the character if the creation screen shows (a new account: it taps the random-name button, types a
+// name and taps create), and runs on until the main scene is current and its main screen (MainPanel) shows, then until
+// the game server has answered the first heartbeat, each within --after frames. Frames run at the pace Unity would run
+// them (FrameTime each, on the wall clock), so that what the servers send a moment later comes in as it would.
 //
 //   dotnet run --project host -- [--settings host/start.settings] [--data DIR] [--resources DIR] [--streaming DIR]
 //                                 [--persistent DIR] [--cache DIR] [--update-server DIR] [--frames N] [--after N]
@@ -114,13 +115,48 @@ public static class Program
     }
 
     /// <summary>
-    /// After the start: the player taps enter once the login panel shows the zone, and the game goes on until the main
-    /// screen shows (MainScreenShown); false if maxFrames ran first.
+    /// After the start: the player taps enter once the login panel shows the zone, creates the character if the creation
+    /// screen shows (a new account), and the game goes on until the main screen shows (MainScreenShown); false if
+    /// maxFrames ran first.
     /// </summary>
     public static bool EnterGame(int maxFrames)
     {
-        bool tapped = false;
-        return RunUntil(() => (tapped = tapped || TapEnterGame()) && MainScreenShown(), maxFrames);
+        bool tapped = false, created = false;
+        return RunUntil(() =>
+        {
+            tapped = tapped || TapEnterGame();
+            created = created || CreateCharacter();
+            return tapped && MainScreenShown();
+        }, maxFrames);
+    }
+
+    /// <summary>The name CreateCharacter typed last (null before any).</summary>
+    public static string CharacterName { get; private set; }
+
+    /// <summary>
+    /// The player's part on the character creation screen (SelectCharacterPanel, which the game keeps internal), once it
+    /// shows: a tap on its random-name button, then a name of one's own typed into the name field (one no other player
+    /// holds: "Hero" and the clock's milliseconds) and a tap on create. False while the screen is not shown.
+    /// </summary>
+    public static bool CreateCharacter()
+    {
+        Type type = PanelCollection.Instance.PanelType("SelectCharacterPanel");
+        if (NetworkManager.Instance == null || NetworkManager.Instance.NetStatus != NetworkManager.Status.CREATE_CHAR
+            || !UIManager.Instance.IsPanelVisible(type))
+        {
+            return false;
+        }
+        Panel panel = UIManager.Instance.GetPanel(type);
+        UIInput name = panel.Widget<UIInput>("name_input");
+        UICamera.Notify(panel.WidgetObject("rand_name"), "OnClick", null);
+        Console.WriteLine("random name: " + name.value);
+        CharacterName = "Hero" + (DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond % 100000000).ToString("D8");
+        UICamera.Notify(name.gameObject, "OnSelect", true);
+        name.value = CharacterName;
+        UICamera.Notify(name.gameObject, "OnSelect", false);
+        UICamera.Notify(panel.WidgetObject("create"), "OnClick", null);
+        Console.WriteLine("name typed, create tapped: " + CharacterName);
+        return true;
     }
 
     /// <summary>

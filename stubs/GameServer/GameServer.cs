@@ -1,14 +1,19 @@
 // Stand-in for the game's login and game servers (no such program ships with the client): one console program on
 // 127.0.0.1 that answers the client's login flow. Frames are read and written with the client's own Codec (header,
 // AES body, DorneLix.Serializer), and every answer is built from what the client sent:
-//   MSG_CS_Login    -> MSG_SC_Login     the account echoed, a Diffie-Hellman offer (p, g, public x), server_encrypt
+//   MSG_CS_Login    -> MSG_SC_Login     the account echoed (for a guest login, its device's guest account, by the
+//                                       login's device token), a Diffie-Hellman offer (p, g, public x), server_encrypt
 //   MSG_CS_PublicY  -> MSG_SC_PublicY   the share key is agreed from the client's public y; a session key and one zone
 //   MSG_CS_Dispatch -> MSG_SC_Dispatch  the game server for that zone: this program again, at the address it was reached on
 //   MSG_CS_GSLogin  -> MSG_SC_GSLogin   (the session key must be one this program gave out; its share key goes on),
-//                      then, once the player is loaded (a moment later, when the client has turned to its game state),
-//                      the player's data (MSG_SC_UserInfo), its team (none: MSG_SC_TeamInfo), its explore progress
+//                      has_char if the account has created its character; if it has, once the player is loaded (a
+//                      moment later, when the client has turned to its game state), the player's data (MSG_SC_UserInfo),
+//                      its team (none: MSG_SC_TeamInfo), its explore progress
 //                      (MSG_SC_ExploreInfo), its heroes (MSG_SC_HeroInfo), line-ups (MSG_SC_LineUpInfo) and items
 //                      (MSG_SC_ItemInfo), and MSG_SC_EnterGameFinish; the first time, the player gets a welcome mail
+//   MSG_CS_CreateChar -> MSG_SC_CreateChar  refused for an empty name (Err_char_name_length) or one another account
+//                      holds (Err_char_name_repeat); else the character (name, gender, vocation: its main hero is the
+//                      default hero of the vocation and gender) is kept for the account, and its data follows as above
 //   MSG_CS_MailFullList -> MSG_SC_MailFullList  the player's mail
 //   MSG_CS_MailRead -> MSG_SC_MailRead  the mail marked read
 //   MSG_CS_MailGetAttachment -> the mail's award added to the items (MSG_SC_ItemInfo with the grids it changed) unless
@@ -47,15 +52,18 @@ public static class GameServer
     static readonly BigInteger G = 3;
     // What the login connection agreed, by the session key it gave out: the game server connection goes on with it.
     static readonly Dictionary<string, KeyValuePair<string, byte[]>> sessions = new Dictionary<string, KeyValuePair<string, byte[]>>();
-    // What the server keeps of each account while it runs, by account.
+    // What the server keeps of each account that has created its character while it runs, by account.
     static readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
     // How long loading a player takes before its data goes out.
     const int LoadMilliseconds = 500;
 
-    /// <summary>An account's player, made at its first game server login.</summary>
+    /// <summary>An account's player, made when it creates its character.</summary>
     public sealed class Player
     {
         public string name;
+        // The character as created; its main hero is the default hero of its vocation and gender.
+        public RoleGender gender;
+        public RoleVocation vocation;
         public int level = 1;
         // Hero 1, the one hero of the shipped tables.
         public int main_hero = 1;
@@ -85,6 +93,7 @@ public static class GameServer
         {
             var info = new MSG_SC_UserInfo();
             info.name = name;
+            info.gender = (int)gender;
             info.level = level;
             info.main_hero_index = main_hero;
             info.show_hero_index = main_hero;
@@ -283,17 +292,41 @@ public static class GameServer
         }
     }
 
+    /// <summary>The account's player, or null while it has created no character.</summary>
     static Player PlayerOf(string account)
     {
         lock (players)
         {
             Player player;
-            if (!players.TryGetValue(account, out player))
-            {
-                player = new Player { name = account };
-                players[account] = player;
-            }
+            players.TryGetValue(account, out player);
             return player;
+        }
+    }
+
+    /// <summary>The account's character as asked for, unless its name is empty or another account's.</summary>
+    static ErrorCode Create(string account, MSG_CS_CreateChar message)
+    {
+        lock (players)
+        {
+            if (message.name.Length == 0)
+            {
+                return ErrorCode.Err_char_name_length;
+            }
+            foreach (KeyValuePair<string, Player> other in players)
+            {
+                if (other.Key != account && other.Value.name == message.name)
+                {
+                    return ErrorCode.Err_char_name_repeat;
+                }
+            }
+            var player = new Player { name = message.name, gender = message.gender, vocation = message.vocation };
+            HeroDefaultRecord hero = Tables.Records<HeroDefaultRecord>().Find(r => r.occupation == (int)player.vocation && r.gender == (int)player.gender);
+            if (hero != null)
+            {
+                player.main_hero = hero.hero_id;
+            }
+            players[account] = player;
+            return ErrorCode.ERR_SUCCESS;
         }
     }
 
@@ -400,25 +433,23 @@ public static class GameServer
                 var login = (MSG_CS_GSLogin)message;
                 MSG_SC_GSLogin answer = GSLogin(login);
                 Send(answer, seq);
+                if (answer.has_char)
+                {
+                    Enter(login.gs_login_info != null && login.gs_login_info.reconnect);
+                }
+            }
+            else if (message is MSG_CS_CreateChar)
+            {
+                var answer = new MSG_SC_CreateChar();
+                answer.ret = Create(account_, (MSG_CS_CreateChar)message);
                 if (answer.ret == ErrorCode.ERR_SUCCESS)
                 {
-                    var finish = new MSG_SC_EnterGameFinish();
-                    finish.reconnect = login.gs_login_info != null && login.gs_login_info.reconnect;
-                    Player player = PlayerOf(account_);
-                    Task.Delay(LoadMilliseconds).ContinueWith(_ =>
-                    {
-                        lock (player)
-                        {
-                            player.Enter();
-                            Send(player.UserInfo(), 0);
-                            Send(player.TeamInfo(), 0);
-                            Send(player.ExploreInfo(), 0);
-                            Send(player.HeroInfo(), 0);
-                            Send(player.LineUpInfo(), 0);
-                            Send(player.ItemInfo(player.items), 0);
-                            Send(finish, 0);
-                        }
-                    });
+                    answer.create_time = (int)PlayerOf(account_).create_time;
+                }
+                Send(answer, seq);
+                if (answer.ret == ErrorCode.ERR_SUCCESS)
+                {
+                    Enter(false);
                 }
             }
             else if (message is MSG_CSC_HeartBeat)
@@ -654,9 +685,39 @@ public static class GameServer
             Send(answer, seq);
         }
 
+        /// <summary>
+        /// Once the account's player is loaded, a moment on (the client in its game state): its data, then the end of
+        /// entering the game.
+        /// </summary>
+        void Enter(bool reconnect)
+        {
+            var finish = new MSG_SC_EnterGameFinish();
+            finish.reconnect = reconnect;
+            Player player = PlayerOf(account_);
+            Task.Delay(LoadMilliseconds).ContinueWith(_ =>
+            {
+                lock (player)
+                {
+                    player.Enter();
+                    Send(player.UserInfo(), 0);
+                    Send(player.TeamInfo(), 0);
+                    Send(player.ExploreInfo(), 0);
+                    Send(player.HeroInfo(), 0);
+                    Send(player.LineUpInfo(), 0);
+                    Send(player.ItemInfo(player.items), 0);
+                    Send(finish, 0);
+                }
+            });
+        }
+
         MSG_SC_Login Login(MSG_CS_Login message)
         {
             account_ = message.login_info != null && !string.IsNullOrEmpty(message.login_info.account) ? message.login_info.account : "guest";
+            // The test channel's guest makes up a new account at every start and keeps none: its device keeps the guest.
+            if (message.login_info != null && message.login_info.account_type == AccountType.GUEST)
+            {
+                account_ = "guest_" + message.login_info.device_token;
+            }
             byte[] random = new byte[16];
             RandomNumberGenerator.Fill(random);
             secret_ = new BigInteger(random, true, true) % P;
@@ -730,7 +791,7 @@ public static class GameServer
             account_ = agreed.Key;
             share_key_ = agreed.Value;
             answer.ret = ErrorCode.ERR_SUCCESS;
-            answer.has_char = true;
+            answer.has_char = PlayerOf(account_) != null;
             answer.kick_timeout = 600;
             answer.timezone = 0;
             return answer;

@@ -84,12 +84,12 @@ public class StartTests : IDisposable
             Assert.Equal(1f, progress_[progress_.Count - 1]);
             Assert.True(File.Exists(Path.Combine(EngineLoop.PersistentDataPath, "Tables", "global.bytes")));
 
-            // The login panel logs in by itself; the player taps enter once it shows the zone the server offered; the
-            // server sends the player's data and the main screen shows it.
+            // The login panel logs in by itself; the player taps enter once it shows the zone the server offered and, the
+            // account being new, creates the character; the server sends the player's data and the main screen shows it.
             int login = logs_.Count;
             Assert.True(Program.EnterGame(900));
             UserHeroData hero = UnityEngine.Object.FindObjectOfType<UserHeroData>();
-            Assert.Equal(SDKManager.Instance.loginRes.account, hero.userName.text);
+            Assert.Equal(Program.CharacterName, hero.userName.text);
             Assert.Equal("Lv.1", hero.userLevel.text);
 
             // The heartbeat goes out in the game state and its answer is handled.
