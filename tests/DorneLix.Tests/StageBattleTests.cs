@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using DorneLix;
 using DorneLix.Adam;
-using DorneLix.Init;
 using DorneLix.UI;
 using DorneLix.UI.Explore;
 using UnityEngine;
@@ -66,7 +65,7 @@ public class StageBattleTests : IDisposable
         Assert.True(Program.EnterGame(3900));
         ExploreStagePoint first = OpenTheMap(0);
         Assert.True(first.GetComponent<BoxCollider>().enabled);
-        Assert.False(((ExploreMapView)UnityEngine.Object.FindObjectOfType<ExploreMapView>()).GetStagePoint(1).GetComponent<BoxCollider>().enabled);
+        Assert.False(UnityEngine.Object.FindObjectOfType<ExploreMapView>().GetStagePoint(1).GetComponent<BoxCollider>().enabled);
 
         UICamera.Notify(first.gameObject, "OnClick", null);
         Assert.True(Program.RunUntil(() => BattlefieldManager.Instance.battleHasStarted, 600));
@@ -107,7 +106,7 @@ public class StageBattleTests : IDisposable
         ExploreStagePoint second = OpenTheMap(1);
         Assert.True(second.GetComponent<BoxCollider>().enabled);
         Assert.True(second.StageData.IsOpen);
-        Assert.True(((ExploreMapView)UnityEngine.Object.FindObjectOfType<ExploreMapView>()).GetStagePoint(0).StageData.Finish);
+        Assert.True(UnityEngine.Object.FindObjectOfType<ExploreMapView>().GetStagePoint(0).StageData.Finish);
         Assert.Empty(exceptions_);
     }
 
@@ -133,9 +132,9 @@ public class StageBattleTests : IDisposable
 
         UICamera.Notify(UIManager.Instance.GetPanel<StageFailPanel>().btn_back, "OnClick", null);
         Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
-        ExploreStagePoint second = OpenTheMap(0);
-        Assert.False(second.StageData.Finish);
-        Assert.False(((ExploreMapView)UnityEngine.Object.FindObjectOfType<ExploreMapView>()).GetStagePoint(1).GetComponent<BoxCollider>().enabled);
+        ExploreStagePoint first = OpenTheMap(0);
+        Assert.False(first.StageData.Finish);
+        Assert.False(UnityEngine.Object.FindObjectOfType<ExploreMapView>().GetStagePoint(1).GetComponent<BoxCollider>().enabled);
         Assert.Empty(exceptions_);
     }
 }
