@@ -66,6 +66,23 @@ public class BattleTests : IDisposable
 
     // The effects' pools, which EffectBase's static constructor registers with the process's first ObjectPoolManager
     // only: this start's manager gets them as a fresh process's does.
+    /// <summary>The monsters of the scene's (npc group 1's) spawnpoint.</summary>
+    internal static List<Character> Monsters()
+    {
+        return DorneLix.Adam.SceneWidgets.SceneWidgetManager.Instance.root.FindWidgets<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>()[0].monsters;
+    }
+
+    /// <summary>The hero's strike (damage effect 1, as a skill's contact sends it) dealt by one character to another until it falls.</summary>
+    internal static void StrikeUntilDown(Character striker, Character target)
+    {
+        while (target.status.alive)
+        {
+            var strike = DorneLix.Adam.SkillEffect.EffectBase.CreateEffect(1);
+            strike.ctx.Capture(striker);
+            target.targetObject.Accept(strike);
+        }
+    }
+
     internal static void AddEffectPools()
     {
         foreach (Type effect in typeof(DorneLix.Adam.SkillEffect.EffectBase).Assembly.GetTypes())
@@ -85,7 +102,7 @@ public class BattleTests : IDisposable
     {
         StartDemoBattle();
         Character hero = BattlefieldManager.Instance.player.mine.hero;
-        var monsters = DorneLix.Adam.SceneWidgets.SceneWidgetManager.Instance.root.FindWidgets<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>()[0].monsters;
+        var monsters = Monsters();
         int health = hero.attr.GetAttr(Attr.Health);
         Assert.True(EngineLoop.RunUntil(() => health - hero.status.hp >= 2 * 31, 1f / 30f, 900));
 
@@ -102,18 +119,13 @@ public class BattleTests : IDisposable
     {
         StartDemoBattle();
         Character hero = BattlefieldManager.Instance.player.mine.hero;
-        var monsters = DorneLix.Adam.SceneWidgets.SceneWidgetManager.Instance.root.FindWidgets<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>()[0].monsters;
+        var monsters = Monsters();
         Assert.True(EngineLoop.RunUntil(() => monsters.Count == 2, 1f / 30f, 300));
         Assert.Equal(DorneLix.Adam.BattleEvents.BattleResult.None, BattlefieldManager.Instance.player.mine.battleResult);
 
         foreach (Character monster in monsters.ToArray())
         {
-            while (monster.status.alive)
-            {
-                var strike = DorneLix.Adam.SkillEffect.EffectBase.CreateEffect(1);
-                strike.ctx.Capture(hero);
-                monster.targetObject.Accept(strike);
-            }
+            StrikeUntilDown(hero, monster);
         }
         Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.End, 1f / 30f, 300));
 

@@ -83,16 +83,11 @@ public class StageBattleTests : IDisposable
     {
         FightTheFirstStage();
         Character hero = BattlefieldManager.Instance.player.mine.hero;
-        var monsters = DorneLix.Adam.SceneWidgets.SceneWidgetManager.Instance.root.FindWidgets<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>()[0].monsters;
+        var monsters = BattleTests.Monsters();
         Assert.True(EngineLoop.RunUntil(() => monsters.Count == 2, 1f / 30f, 300));
         foreach (Character monster in monsters.ToArray())
         {
-            while (monster.status.alive)
-            {
-                var strike = DorneLix.Adam.SkillEffect.EffectBase.CreateEffect(1);
-                strike.ctx.Capture(hero);
-                monster.targetObject.Accept(strike);
-            }
+            BattleTests.StrikeUntilDown(hero, monster);
         }
 
         Assert.True(Program.RunUntil(() => UIManager.Instance.IsPanelVisible<StageVictoryPanel>(), 600));
@@ -117,14 +112,9 @@ public class StageBattleTests : IDisposable
     {
         FightTheFirstStage();
         Character hero = BattlefieldManager.Instance.player.mine.hero;
-        var monsters = DorneLix.Adam.SceneWidgets.SceneWidgetManager.Instance.root.FindWidgets<DorneLix.Adam.SceneWidgets.MonsterSpawnpoint>()[0].monsters;
+        var monsters = BattleTests.Monsters();
         Assert.True(EngineLoop.RunUntil(() => monsters.Count == 2, 1f / 30f, 300));
-        while (hero.status.alive)
-        {
-            var blow = DorneLix.Adam.SkillEffect.EffectBase.CreateEffect(1);
-            blow.ctx.Capture(monsters[0]);
-            hero.targetObject.Accept(blow);
-        }
+        BattleTests.StrikeUntilDown(monsters[0], hero);
 
         Assert.True(Program.RunUntil(() => UIManager.Instance.IsPanelVisible<StageFailPanel>(), 600));
         Assert.IsType<DorneLix.Adam.BattleEvents.HerosKilled>(BattlefieldManager.Instance.lastEndingEvent);
