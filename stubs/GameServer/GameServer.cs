@@ -768,7 +768,7 @@ public static class GameServer
             info.port = (uint)local.Port;
             answer.ret = ErrorCode.ERR_SUCCESS;
             answer.gid = message.part_id;
-            answer.guid = (ulong)(uint)account_.GetHashCode() + 1;
+            answer.guid = GuidOf(account_);
             answer.connect_infos.Add(info);
             return answer;
         }
