@@ -25,7 +25,7 @@ public class BattleTests : IDisposable
         // pointed the engine at other folders).
         BundleManager.AppOutputPath = Application.streamingAssetsPath;
         DorneLix.Util.ResOper.AppVersionPath = Application.streamingAssetsPath + DorneLix.Util.ResOper.VersionDataPath;
-        updateServer_ = Program.ServeUpdateServer(Path.Combine(TestProcess.Root, "game", "StreamingAssets", "UpdateServer"));
+        updateServer_ = TestProcess.ServeUpdateServer();
     }
 
     public void Dispose()

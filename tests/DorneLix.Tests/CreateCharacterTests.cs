@@ -28,7 +28,7 @@ public class CreateCharacterTests : IDisposable
         TestProcess.StartAfresh();
         Application.logMessageReceived += OnLog;
         gameServer_ = StartTests.StartGameServer();
-        updateServer_ = Program.ServeUpdateServer(Path.Combine(TestProcess.Root, "game", "StreamingAssets", "UpdateServer"));
+        updateServer_ = TestProcess.ServeUpdateServer();
     }
 
     public void Dispose()

@@ -20,7 +20,7 @@ public sealed class MainScreen : IDisposable
     public MainScreen()
     {
         TestProcess.StartAfresh();
-        updateServer_ = Program.ServeUpdateServer(Path.Combine(TestProcess.Root, "game", "StreamingAssets", "UpdateServer"));
+        updateServer_ = TestProcess.ServeUpdateServer();
         bool finished = false;
         Application.LogCallback onLog = (condition, stack, type) => finished |= condition.StartsWith("Finished, Has Error:False");
         Application.logMessageReceived += onLog;

@@ -27,7 +27,7 @@ public class StageBattleTests : IDisposable
         BattleTests.AsAFreshProcess();
         BundleManager.AppOutputPath = Application.streamingAssetsPath;
         DorneLix.Util.ResOper.AppVersionPath = Application.streamingAssetsPath + DorneLix.Util.ResOper.VersionDataPath;
-        updateServer_ = Program.ServeUpdateServer(Path.Combine(TestProcess.Root, "game", "StreamingAssets", "UpdateServer"));
+        updateServer_ = TestProcess.ServeUpdateServer();
         gameServer_ = StartTests.StartGameServer();
         Application.logMessageReceived += OnLog;
     }

@@ -72,7 +72,7 @@ public class StartTests : IDisposable
     public void Start_RunsEveryStepInOrder_ThenTheLoginReachesTheMainScreen()
     {
         TcpListener listener = StartGameServer();
-        HttpListener updateServer = Program.ServeUpdateServer(Path.Combine(Root, "game", "StreamingAssets", "UpdateServer"));
+        HttpListener updateServer = TestProcess.ServeUpdateServer();
         try
         {
             Program.BuildStartScene();
@@ -109,7 +109,7 @@ public class StartTests : IDisposable
     public void SceneThatFailsToLoad_OffersTheWayBackToTheLogin()
     {
         TcpListener listener = StartGameServer();
-        HttpListener updateServer = Program.ServeUpdateServer(Path.Combine(Root, "game", "StreamingAssets", "UpdateServer"));
+        HttpListener updateServer = TestProcess.ServeUpdateServer();
         try
         {
             Program.BuildStartScene();

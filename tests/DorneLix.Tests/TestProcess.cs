@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using DorneLix;
 using DorneLix.Init;
@@ -40,6 +41,12 @@ static class TestProcess
         DeleteFolder();
         Directory.CreateDirectory(EngineLoop.PersistentDataPath);
         Directory.CreateDirectory(EngineLoop.TemporaryCachePath);
+    }
+
+    /// <summary>The update server as the host serves it: the shipped UpdateServer folder.</summary>
+    public static HttpListener ServeUpdateServer()
+    {
+        return Program.ServeUpdateServer(Path.Combine(Root, "game", "StreamingAssets", "UpdateServer"));
     }
 
     public static void DeleteFolder()
