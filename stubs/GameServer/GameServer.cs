@@ -45,7 +45,7 @@ using ProtoBuf;
 using proto;
 using table;
 
-public static class GameServer
+public static partial class GameServer
 {
     // 2^127 - 1, a prime; the group the key agreement works in.
     static readonly BigInteger P = BigInteger.Pow(2, 127) - 1;
@@ -366,7 +366,7 @@ public static class GameServer
         client.Close();
     }
 
-    sealed class Session
+    sealed partial class Session
     {
         readonly TcpClient client_;
         readonly NetworkStream stream_;

@@ -9,85 +9,12 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One start for the menu's screens, as the host runs it: the shipped data, the update server and the game server
-/// stand-in, the login and the main screen with the player's data the stand-in sends.
-/// </summary>
-public sealed class MainScreen : IDisposable
-{
-    readonly TcpListener server_ = StartTests.StartGameServer();
-    readonly HttpListener updateServer_;
-
-    public MainScreen()
-    {
-        TestProcess.StartAfresh();
-        updateServer_ = TestProcess.ServeUpdateServer();
-        bool finished = false;
-        Application.LogCallback onLog = (condition, stack, type) => finished |= condition.StartsWith("Finished, Has Error:False");
-        Application.logMessageReceived += onLog;
-        Program.BuildStartScene();
-        bool shown = Program.RunUntil(() => finished, 3000) && Program.EnterGame(900);
-        Application.logMessageReceived -= onLog;
-        Assert.True(shown, "the main screen did not show");
-    }
-
-    public void Dispose()
-    {
-        updateServer_.Stop();
-        server_.Stop();
-        EngineLoop.Reset();
-        TestProcess.DeleteFolder();
-    }
-}
-
-/// <summary>
 /// The main menu's screens, each from its menu button tapped on the main screen, back to the main screen at the end.
 /// </summary>
-public class MenuTests : IClassFixture<MainScreen>, IDisposable
+public class MenuTests : MainScreenTests
 {
-    readonly List<string> exceptions_ = new List<string>();
-    // The ids of the messages the client sent, as it logs them.
-    readonly List<int> sent_ = new List<int>();
-
-    public MenuTests(MainScreen start)
+    public MenuTests(MainScreen start) : base(start)
     {
-        Application.logMessageReceived += OnLog;
-    }
-
-    public void Dispose()
-    {
-        Application.logMessageReceived -= OnLog;
-    }
-
-    void OnLog(string condition, string stack, LogType type)
-    {
-        if (type == LogType.Exception) exceptions_.Add(condition + "\n" + stack);
-        if (condition.StartsWith("send message: ")) sent_.Add(int.Parse(condition.Substring("send message: ".Length)));
-    }
-
-    static Type TypeOf(string panel) { return PanelCollection.Instance.PanelType(panel); }
-
-    static Panel PanelOf(string panel) { return UIManager.Instance.GetPanel(TypeOf(panel)); }
-
-    static bool Visible(string panel) { return UIManager.Instance.IsPanelVisible(TypeOf(panel)); }
-
-    /// <summary>A tap as NGUI's camera delivers it, then the frames until the condition holds.</summary>
-    static void Tap(Panel panel, string widget, Func<bool> then)
-    {
-        UICamera.Notify(panel.WidgetObject(widget), "OnClick", null);
-        Assert.True(Program.RunUntil(then, 150), "after tapping " + widget);
-    }
-
-    /// <summary>The main screen as it is now (the game unloads it while the line-up shows, and loads it again).</summary>
-    static Panel Main { get { return PanelOf("MainPanel"); } }
-
-    static string Text(Panel panel, string label) { return panel.Widget<UILabel>(label).text; }
-
-    /// <summary>The panel closed by a tap beside it, and the main screen showing again.</summary>
-    void CloseToTheMainScreen(Panel panel)
-    {
-        string name = panel.GetType().Name;
-        Tap(panel, "hit_close", () => !Visible(name) && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
     }
 
     [Fact]

@@ -17,9 +17,10 @@ using DorneLix.TableMetaInfo;
 using ICSharpCode.SharpZipLib.Zip;
 using table;
 
-public static class Program
+public static partial class Program
 {
     static readonly SortedDictionary<string, byte[]> tables = new SortedDictionary<string, byte[]>();
+    static readonly Dictionary<string, object> added = new Dictionary<string, object>();
 
     public static int Main(string[] args)
     {
@@ -468,9 +469,18 @@ public static class Program
     }
 
     // The file TableManager reads for the table type ("battle_asst_skill" for BattleAsstSkill); the tables it reads as
-    // arrays (ProtoBufArray) index their records by key up to max_index.
+    // arrays (ProtoBufArray) index their records by key up to max_index. A table added again gets the new records too.
     static void Add(object data)
     {
+        string name = Regex.Replace(data.GetType().Name, "([^_])([A-Z])", "$1_$2").ToLower();
+        object first;
+        if (added.TryGetValue(name, out first))
+        {
+            var records = (System.Collections.IList)first.GetType().GetProperty("records").GetValue(first);
+            foreach (object record in (System.Collections.IEnumerable)data.GetType().GetProperty("records").GetValue(data)) records.Add(record);
+            data = first;
+        }
+        added[name] = data;
         bool array = false;
         foreach (var field in typeof(TableManager).GetFields())
         {
@@ -486,7 +496,6 @@ public static class Program
             }
             max.SetValue(data, top);
         }
-        string name = Regex.Replace(data.GetType().Name, "([^_])([A-Z])", "$1_$2").ToLower();
         var serializer = new TableSerializer0();
         using (var m = new MemoryStream())
         {
