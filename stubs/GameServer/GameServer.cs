@@ -27,6 +27,7 @@
 //   MSG_CS_EndBattle -> on the victory the client reports for that battle, the stage finished with the stars its
 //                      evaluations give the reported statistics (MSG_SC_ExploreSyn), then MSG_SC_EndBattle with them and
 //                      the stage's award; on a loss or a quit MSG_SC_EndBattle with nothing won
+// The friends and the chat: see Social.cs.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -475,6 +476,10 @@ public static partial class GameServer
                 {
                     AnswerMenu(player, message, seq);
                 }
+            }
+            else if (IsSocial(message))
+            {
+                AnswerSocial(message, seq);
             }
             else
             {

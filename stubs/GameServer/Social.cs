@@ -1,0 +1,229 @@
+// Stand-in for the game server's friends and chat (part of the game server stand-in, GameServer.cs): what each player
+// keeps of its friends while the program runs, and the world chat channel every player on it hears.
+//   MSG_CS_FriendInfo -> MSG_SC_FriendInfo  the player's friend, apply, news and black lists in full (all of them for
+//                      the friend list's own request, type -1; else the list asked for), then MSG_SC_FriendInfoRet
+//   MSG_CS_FriendSearch -> MSG_SC_FriendSearch  the player another account holds by that name (a friend already, or a
+//                      stranger), or none
+//   MSG_CS_FriendRecommend -> MSG_SC_FriendRecommend  the other players, friends and those asked already left out
+//   MSG_CS_FriendOper (add) -> MSG_SC_FriendOper  an apply put on each target's apply list; refused (not_found) for a
+//                      guid no other player holds
+//   MSG_CS_ChatCacheList -> MSG_SC_ChatCacheList  the world channel's lines past the sequence the client has; the
+//                      player is on the channel from then on
+//   MSG_CS_Chat         -> MSG_SC_Chat to every player on the world channel (to the sender as the answer): the line with
+//                      its sequence, time and the sender's name and hero
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+using proto;
+
+public static partial class GameServer
+{
+    /// <summary>A player's friends: its friends and the applies others sent it.</summary>
+    sealed class Friends
+    {
+        public readonly List<FriendInfo> friends = new List<FriendInfo>();
+        public readonly List<FriendApplyInfo> applies = new List<FriendApplyInfo>();
+        public uint version = 1;
+    }
+
+    // Each account's friends, made as its player first asks for them.
+    static readonly Dictionary<string, Friends> friends = new Dictionary<string, Friends>();
+    // The world channel: its lines (the sequence counts them) and the players on it.
+    static readonly List<ChatMsg> world = new List<ChatMsg>();
+    static readonly List<Session> on_world = new List<Session>();
+
+    static Friends FriendsOf(string account)
+    {
+        Friends found;
+        if (!friends.TryGetValue(account, out found))
+        {
+            found = new Friends();
+            friends[account] = found;
+        }
+        return found;
+    }
+
+    /// <summary>The account of another player by its name or its id, or null.</summary>
+    static string AccountOf(Func<string, Player, bool> match)
+    {
+        lock (players)
+        {
+            foreach (KeyValuePair<string, Player> other in players)
+            {
+                if (match(other.Key, other.Value))
+                {
+                    return other.Key;
+                }
+            }
+        }
+        return null;
+    }
+
+    static BasicUserInfo BasicUser(string account)
+    {
+        Player player = PlayerOf(account);
+        var info = new BasicUserInfo();
+        info.guid = GuidOf(account);
+        info.name = player.name;
+        info.gender = player.gender;
+        info.show_hero = new BasicUserShowHeroInfo { id = player.main_hero, star = 1 };
+        info.level = player.level;
+        info.guild_name = string.Empty;
+        return info;
+    }
+
+    /// <summary>The messages answered here: the friend list, a search, the recommended players, an add; the chat.</summary>
+    static bool IsSocial(IExtensible message)
+    {
+        return message is MSG_CS_FriendInfo || message is MSG_CS_FriendSearch || message is MSG_CS_FriendRecommend
+            || message is MSG_CS_FriendOper && ((MSG_CS_FriendOper)message).type == FriendOperType.FOT_ADD
+            || message is MSG_CS_ChatCacheList || message is MSG_CS_Chat;
+    }
+
+    sealed partial class Session
+    {
+        /// <summary>The friends and the chat.</summary>
+        void AnswerSocial(IExtensible message, ushort seq)
+        {
+            if (message is MSG_CS_ChatCacheList || message is MSG_CS_Chat)
+            {
+                AnswerChat(message, seq);
+                return;
+            }
+            lock (friends)
+            {
+                Friends mine = FriendsOf(account_);
+                if (message is MSG_CS_FriendInfo)
+                {
+                    FriendInfoType type = ((MSG_CS_FriendInfo)message).type;
+                    var info = new MSG_SC_FriendInfo();
+                    info.version = mine.version;
+                    if (type == FriendInfoType.FRIEND_INFO_INVALID || type == FriendInfoType.FRIEND_INFO_LIST)
+                    {
+                        info.full_friend = true;
+                        info.friends_list.AddRange(mine.friends);
+                    }
+                    if (type == FriendInfoType.FRIEND_INFO_INVALID || type == FriendInfoType.FRIEND_INFO_APPLY_LIST)
+                    {
+                        info.full_friend_apply = true;
+                        info.friend_apply_list.AddRange(mine.applies);
+                    }
+                    if (type == FriendInfoType.FRIEND_INFO_INVALID || type == FriendInfoType.FRIEND_INFO_NEWS_LIST)
+                    {
+                        info.full_friend_news = true;
+                    }
+                    if (type == FriendInfoType.FRIEND_INFO_INVALID || type == FriendInfoType.FRIEND_INFO_BLACK_LIST || type == FriendInfoType.FIT_BLACK_INFOVIEW)
+                    {
+                        info.full_black = true;
+                    }
+                    Send(info, 0);
+                    Send(new MSG_SC_FriendInfoRet { ret = ErrorCode.ERR_SUCCESS, type = type }, seq);
+                }
+                else if (message is MSG_CS_FriendSearch)
+                {
+                    string name = ((MSG_CS_FriendSearch)message).user_name;
+                    string found = AccountOf((account, player) => account != account_ && player.name == name);
+                    var answer = new MSG_SC_FriendSearch();
+                    answer.type = FriendSearchRetType.FRIEND_SEARCH_NOEXIST;
+                    if (found != null)
+                    {
+                        answer.info = BasicUser(found);
+                        answer.type = mine.friends.Exists(f => f.guid == GuidOf(found)) ? FriendSearchRetType.FRIEND_SEARCH_FRIEND : FriendSearchRetType.FRIEND_SEARCH_SUCCESS;
+                    }
+                    Send(answer, seq);
+                }
+                else if (message is MSG_CS_FriendRecommend)
+                {
+                    var answer = new MSG_SC_FriendRecommend();
+                    lock (players)
+                    {
+                        foreach (string other in players.Keys)
+                        {
+                            ulong guid = GuidOf(other);
+                            if (other != account_ && !mine.friends.Exists(f => f.guid == guid) && !FriendsOf(other).applies.Exists(a => a.guid == GuidOf(account_)))
+                            {
+                                answer.recommends.Add(new RecommendFriendInfo { bu = BasicUser(other) });
+                            }
+                        }
+                    }
+                    Send(answer, seq);
+                }
+                else
+                {
+                    var oper = (MSG_CS_FriendOper)message;
+                    var answer = new MSG_SC_FriendOper { ret = ErrorCode.ERR_SUCCESS, type = oper.type };
+                    foreach (ulong target in oper.targets)
+                    {
+                        string found = AccountOf((account, player) => account != account_ && GuidOf(account) == target);
+                        if (found == null)
+                        {
+                            answer.ret = ErrorCode.not_found;
+                            continue;
+                        }
+                        Friends theirs = FriendsOf(found);
+                        if (!theirs.applies.Exists(a => a.guid == GuidOf(account_)))
+                        {
+                            theirs.applies.Add(new FriendApplyInfo { grid_id = (uint)theirs.applies.Count + 1, guid = GuidOf(account_),
+                                create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), new_flag = true });
+                            theirs.version++;
+                        }
+                        answer.target.Add(target);
+                    }
+                    Send(answer, seq);
+                }
+            }
+        }
+
+        /// <summary>The world channel's lines past the client's sequence, and a line said on it.</summary>
+        void AnswerChat(IExtensible message, ushort seq)
+        {
+            lock (world)
+            {
+                if (!on_world.Contains(this))
+                {
+                    on_world.Add(this);
+                }
+                if (message is MSG_CS_ChatCacheList)
+                {
+                    var answer = new MSG_SC_ChatCacheList();
+                    foreach (ChatSeq asked in ((MSG_CS_ChatCacheList)message).seqlist)
+                    {
+                        if (asked.type == ChatType.CHAT_WORLD)
+                        {
+                            answer.msglist.AddRange(world.FindAll(m => m.sequence > asked.sequence));
+                        }
+                    }
+                    Send(answer, seq);
+                    return;
+                }
+                ChatMsg said = ((MSG_CS_Chat)message).msg;
+                if (said == null || said.type != ChatType.CHAT_WORLD)
+                {
+                    Console.WriteLine("not answered: " + message.GetType().Name);
+                    return;
+                }
+                Player player = PlayerOf(account_);
+                var line = new ChatMsg();
+                line.type = ChatType.CHAT_WORLD;
+                line.sequence = (uint)world.Count + 1;
+                line.content = said.content;
+                line.src = new ChatUser { guid = GuidOf(account_), name = player.name, show_hero_id = player.main_hero };
+                line.dest = new ChatUser { guid = said.dest != null ? said.dest.guid : 0 };
+                line.chat_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                world.Add(line);
+                foreach (Session listener in on_world.ToArray())
+                {
+                    try
+                    {
+                        listener.Send(new MSG_SC_Chat { msg = line }, listener == this ? seq : (ushort)0);
+                    }
+                    catch (Exception e)
+                    {
+                        Console.WriteLine("left the world channel: " + e.Message);
+                        on_world.Remove(listener);
+                    }
+                }
+            }
+        }
+    }
+}
