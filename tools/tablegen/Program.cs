@@ -425,6 +425,7 @@ public static partial class Program
         Add(awards);
         Add(groups);
         MenuRecords();
+        BuildingsRecords();
     }
 
     // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items

@@ -247,6 +247,8 @@ internal sealed class MainPanel : Panel {
 		dic_buildings.Add(msObjects.congress.gameObject, -1);//默认暂时没开启
 		dic_buildings.Add(msObjects.worldboss.gameObject, (int)FunctionID.Band);
 		dic_buildings_count.Add(msObjects.worldboss.gameObject, (int)ElmeroBiConfig.MainPanelClickMotion.BAND);
+		foreach (UnityEngine.GameObject _building in dic_buildings.Keys)
+			UIEventListener.Get(_building).onClick += OnClickBuilding;
 
 		//添加所有按钮红点组件对象
 		 MainSceneBuildingReds _summons = msObjects.summons.gameObject.GetComponent<MainSceneBuildingReds>();
