@@ -5,8 +5,9 @@ namespace DorneLix.UI
 {
     /// <summary>
     /// The chat strip at the bottom of the main screens: the world channel's last two messages
-    /// (older first), a click on it opens the chat panel, and the social contact red dot. Init's
-    /// flag says whether this screen shows the social contact entry.
+    /// (older first), a click on it opens the chat panel, and the social contact entry (opening the
+    /// social contact panel) with its red dot. Init's flag says whether this screen shows the
+    /// social contact entry.
     /// </summary>
     public class MainChatPart : MonoBehaviour
     {
@@ -24,6 +25,7 @@ namespace DorneLix.UI
             if (obj_social_contact != null)
             {
                 obj_social_contact.SetActive(show_social_contact);
+                UIEventListener.Get(obj_social_contact).onClick = OnSocialContactClick;
             }
             UIEventListener.Get(obj_chat_btn).onClick = OnChatClick;
             RefreshChat();
@@ -49,6 +51,14 @@ namespace DorneLix.UI
             UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<ChatPanel>((p) =>
             {
                 (p as ChatPanel).Open(0);
+            }));
+        }
+
+        void OnSocialContactClick(GameObject go)
+        {
+            UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<SocialContactPanel>((p) =>
+            {
+                (p as SocialContactPanel).Open();
             }));
         }
     }

@@ -458,6 +458,8 @@ namespace DorneLix.UI
             // The flag is set before the request goes out.
             FriendManager.Instance.just_for_open_friends_panel = true;
             FriendManager.Instance.Send_MSG_CS_FriendInfo((FriendInfoType)(-1));      //打开时候的协议 显示好友面板(无参)
+            // The friend list shows on the social contact panel, which the reply refreshes.
+            UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<SocialContactPanel>(p => (p as SocialContactPanel).Open(ESocialContactType.Friends)));
         }
         private void OnMailButtonClick(GameObject go)
         {
