@@ -2,7 +2,7 @@
 // com.dornelix.demo.ConfigManager answers the channel config (the text of cfg.txt in StreamingAssets, null without
 // it), and the activity (<bundle>.U3DActivity) answers as a device with no sign-in, billing or sharing service:
 // a login, a purchase or a share is answered "success": false, as the SDK's reply through UnitySendMessage; an
-// analytics point is only logged.
+// analytics point and a page to open in the device's browser (there is none) are only logged.
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -35,6 +35,9 @@ namespace AndroidPlatform
         }
 
         public static void Share(string title, string content) { UnitySendMessage("SDKManager", "OnshareNotify", Failed); }
+
+        /// <summary>The page the activity opens in the device's browser: with no browser it is only logged.</summary>
+        public static void JumpToUrl() { Debug.Log("SDK open page: no browser"); }
 
         /// <summary>An analytics point: with no analytics service it is only logged.</summary>
         public static void CustomData(int code, string key, string data) { Debug.Log("SDK data " + code + " " + key + " " + data); }
