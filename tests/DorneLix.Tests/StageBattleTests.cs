@@ -75,9 +75,24 @@ public class StageBattleTests : IDisposable
         Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.Battle, 1f / 30f, 600));
     }
 
-    // Scene 16's monsters killed by the hero's strikes (as BattleTests does): the server takes the reported victory, the
-    // result screen shows it with the three stars of the stage's evaluations and the stage's gold from the tables; its
-    // button leads back to the main scene, where the map shows the first stage finished and the second one open.
+    // The battle screen's skill button (SkillBtn) tapped as NGUI delivers a tap, three times a second, for at most the
+    // given frames or until the condition holds; the hero casts its active skill 100 whenever it may.
+    static bool TapTheSkillButton(int frames, Func<bool> until)
+    {
+        GameObject button = UnityEngine.Object.FindObjectOfType<DorneLix.UI.Battle.SkillBtn>().anchor.gameObject;
+        int frame = 0;
+        return EngineLoop.RunUntil(() =>
+        {
+            if (frame++ % 10 == 0) UICamera.Notify(button, "OnClick", null);
+            return until();
+        }, 1f / 30f, frames);
+    }
+
+    // The player taps the skill button until the victory: the hero's strikes of skill 100 (the game's formula: 0.5 * 100 *
+    // 100 / (100 + 3 * 5) = 43.5, times its skill damage factor 1 and increase rate 1, times its element and class revises
+    // added, 1 + 1: 87) fell both monsters of scene 16 (500 hp each) before theirs (31) fell the hero (1000 hp). The server takes the reported
+    // victory, the result screen shows it with the three stars of the stage's evaluations and the stage's gold from the
+    // tables; its button leads back to the main scene, where the map shows the first stage finished and the second open.
     [Fact]
     public void FirstStage_Won_ShowsTheResultThenTheNextStageIsOpen()
     {
@@ -85,10 +100,8 @@ public class StageBattleTests : IDisposable
         Character hero = BattlefieldManager.Instance.player.mine.hero;
         var monsters = BattleTests.Monsters();
         Assert.True(EngineLoop.RunUntil(() => monsters.Count == 2, 1f / 30f, 300));
-        foreach (Character monster in monsters.ToArray())
-        {
-            BattleTests.StrikeUntilDown(hero, monster);
-        }
+        Assert.True(TapTheSkillButton(30 * 60, () => monsters.TrueForAll(m => !m.status.alive)));
+        Assert.True(hero.status.alive);
 
         Assert.True(Program.RunUntil(() => UIManager.Instance.IsPanelVisible<StageVictoryPanel>(), 600));
         StageVictoryPanel result = UIManager.Instance.GetPanel<StageVictoryPanel>();
@@ -105,8 +118,9 @@ public class StageBattleTests : IDisposable
         Assert.Empty(exceptions_);
     }
 
-    // The hero felled with no revive (the scene group's HerosKilled): the battle is lost as its code decides, the server
-    // answers a loss, the failure screen shows, its back button leads to the main scene and the second stage stays locked.
+    // The player taps the skill button twice, then no more: the monsters' strikes fell the hero, with no revive (the scene
+    // group's HerosKilled). The battle is lost as its code decides, the server answers a loss, the failure screen shows,
+    // its back button leads to the main scene and the second stage stays locked.
     [Fact]
     public void FirstStage_HeroDown_ShowsTheFailureAndOpensNothing()
     {
@@ -114,7 +128,9 @@ public class StageBattleTests : IDisposable
         Character hero = BattlefieldManager.Instance.player.mine.hero;
         var monsters = BattleTests.Monsters();
         Assert.True(EngineLoop.RunUntil(() => monsters.Count == 2, 1f / 30f, 300));
-        BattleTests.StrikeUntilDown(monsters[0], hero);
+        TapTheSkillButton(20, () => false);
+        Assert.True(EngineLoop.RunUntil(() => !hero.status.alive, 1f / 30f, 30 * 60));
+        Assert.True(monsters.TrueForAll(m => m.status.alive));
 
         Assert.True(Program.RunUntil(() => UIManager.Instance.IsPanelVisible<StageFailPanel>(), 600));
         Assert.IsType<DorneLix.Adam.BattleEvents.HerosKilled>(BattlefieldManager.Instance.lastEndingEvent);

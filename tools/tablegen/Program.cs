@@ -198,12 +198,17 @@ public static partial class Program
         hero.records.Add(new HeroRecord { record_key = 1, id = 1, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1,
             star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_1", can_output = 1 });
         Add(hero);
-        // Hero 1 at one star: its attributes (slots 0 hp, 2 attack, 3 defence) and no growth or skill upgrade with its level.
+        // Hero 1 at one star: its attributes (slots 0 hp, 2 attack, 3 defence; the percentages 11-19, which a battle takes as
+        // its scales /100, those a monster has: backstab 20, critical damage, attack and move speed, skill, normal, charge
+        // and fightback damage, heal 100) and no growth or skill upgrade with its level.
+        int[] heroAttrs = { 1000, 0, 100, 10, 0, 0, 0, 0, 0, 0, 0, 20, 100, 100, 100, 100, 100, 100, 100, 100 };
         var heroAttr = new HeroBattleAttr();
-        heroAttr.records.Add(new HeroBattleAttrRecord { record_key = HeroBattleAttrMeta.get_map_key(1, 1), id = 1, star = 1, battle_attr = { 1000, 0, 100, 10 } });
+        heroAttr.records.Add(new HeroBattleAttrRecord { record_key = HeroBattleAttrMeta.get_map_key(1, 1), id = 1, star = 1 });
+        heroAttr.records[heroAttr.records.Count - 1].battle_attr.AddRange(heroAttrs);
         // The same at star 0, as the client's list of every hero (HeroManager.AllUserHero, the explore map's hero button)
         // makes each hero.
-        heroAttr.records.Add(new HeroBattleAttrRecord { record_key = HeroBattleAttrMeta.get_map_key(1, 0), id = 1, star = 0, battle_attr = { 1000, 0, 100, 10 } });
+        heroAttr.records.Add(new HeroBattleAttrRecord { record_key = HeroBattleAttrMeta.get_map_key(1, 0), id = 1, star = 0 });
+        heroAttr.records[heroAttr.records.Count - 1].battle_attr.AddRange(heroAttrs);
         Add(heroAttr);
         var wake = new HeroWakeNew();
         wake.records.Add(new HeroWakeNewRecord { record_key = HeroWakeNewMeta.get_map_key(1, 1), id = 1, level = 1 });

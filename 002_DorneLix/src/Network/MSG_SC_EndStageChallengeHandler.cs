@@ -12,7 +12,7 @@ namespace DorneLix.Network
         {
             //初次打关卡
             if(message.stage_result_data.stage_battle_param.is_first_finish &&
-                message.result == proto.BattleResultType.BATTLE_RESULT_WIN)
+                message.result == proto.BattleResultType.BATTLE_RESULT_VICTORY)
             {
                 // The victory panel opens only on a first-time win. Repeat wins and losses open
                 // nothing here, and the 'as' cast is checked in case another panel type is
