@@ -481,6 +481,7 @@ public static partial class GameServer
             {
                 AnswerSocial(message, seq);
             }
+            else if (message is MSG_CS_RankList) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
