@@ -935,8 +935,7 @@ namespace proto {
     TYPE_FRIEND_CANNOTPLAY = FRIEND_INFO_BLACK_LIST,
     TYPE_FRIEND_BLACK = FRIEND_INFO_MAX,
     // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
-    [global::ProtoBuf.ProtoEnum(Name=@"FIT_BLACK_INFOVIEW", Value=5)]
-    FIT_BLACK_INFOVIEW = 5,
+    FIT_BLACK_INFOVIEW = TYPE_FRIEND_BLACK,
     [global::ProtoBuf.ProtoEnum(Name=@"FIT_CMDINDEX1", Value=6)]
     FIT_CMDINDEX1 = 6,
     [global::ProtoBuf.ProtoEnum(Name=@"FIT_RECOMMEND_INFO", Value=7)]
@@ -949,7 +948,7 @@ namespace proto {
     FRIEND_INFO_TYPE_APPLYS = FRIEND_INFO_APPLY_LIST,
     FRIEND_INFO_TYPE_NEWS = FRIEND_INFO_NEWS_LIST,
     FIT_BLACK_INFO = FRIEND_INFO_BLACK_LIST,
-    FIT_FRIEND_BLACKLIST = FRIEND_INFO_BLACK_LIST
+    FIT_FRIEND_BLACKLIST = FIT_BLACK_INFOVIEW
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"FriendNewsType")]

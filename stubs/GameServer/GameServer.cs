@@ -28,6 +28,7 @@
 //                      evaluations give the reported statistics (MSG_SC_ExploreSyn), then MSG_SC_EndBattle with them and
 //                      the stage's award; on a loss or a quit MSG_SC_EndBattle with nothing won
 // The friends and the chat: see Social.cs.
+// The mail list's and the settings' other buttons: see MailSettings.cs.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -482,6 +483,7 @@ public static partial class GameServer
                 AnswerSocial(message, seq);
             }
             else if (message is MSG_CS_RankList) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
+            else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);

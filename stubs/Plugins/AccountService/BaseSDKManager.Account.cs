@@ -48,7 +48,7 @@ public abstract partial class BaseSDKManager
 
     public void GetTransformCode(Action<GetTransformCodeInfo> onReply)
     {
-        onReply(new GetTransformCodeInfo { udid = DeviceInfoManager.Instance.GetIMEI(), code = loginRes.user_id, time = string.Empty });
+        onReply(new GetTransformCodeInfo { udid = DeviceInfoManager.Instance.GetIMEI(), code = loginRes.account, time = string.Empty });
     }
 
     /// <summary>No service knows the code, so it never verifies.</summary>

@@ -1,16 +1,20 @@
 // Stand-in for the NGUI plug-in's EventDelegate: a callback (a delegate, or a method named on a script) kept in the
-// lists that buttons, toggles, inputs, popup lists and tweens execute when they fire.
+// lists that buttons, toggles, inputs, popup lists and tweens execute when they fire. A prefab names one as Unity
+// serializes it, e.g. a button's onClick.0.mTarget=@panel onClick.0.mMethodName=OnOkClick (the first script of @panel).
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+[System.Serializable]
 public class EventDelegate
 {
     public delegate void Callback();
 
     readonly Callback mCallback;
-    readonly MonoBehaviour mTarget;
-    readonly string mMethodName;
+    [SerializeField] MonoBehaviour mTarget;
+    [SerializeField] string mMethodName;
+
+    public EventDelegate() { }
 
     public EventDelegate(Callback call) { mCallback = call; }
 

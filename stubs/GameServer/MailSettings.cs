@@ -1,0 +1,85 @@
+// Stand-in for the game server's answers to the mail list's and the settings' other buttons (part of the game server
+// stand-in, GameServer.cs):
+//   MSG_CS_MailDelete -> MSG_SC_MailDelete  each listed mail of the player's (of the type it is listed under) deleted;
+//                      the ids deleted
+//   MSG_CS_MailAutoGetAttachment -> the awards of every mail of that type with one left to claim added to the items
+//                      (MSG_SC_ItemInfo with the grids they changed, when any), then MSG_SC_MailAutoGetAttachment with the
+//                      heads of the mails claimed, nothing left to claim
+//   MSG_CS_UpdateTransformCode -> MSG_SC_UpdateTransformCode  the account's transfer code kept as the client sent it
+//                      and given back
+using System.Collections.Generic;
+using ProtoBuf;
+using proto;
+
+public static partial class GameServer
+{
+    // Each account's transfer code, as its player last set it.
+    static readonly Dictionary<string, string> transform_codes = new Dictionary<string, string>();
+
+    /// <summary>The messages answered here: a mail deleted, a mail type's awards claimed at once, a transfer code.</summary>
+    static bool IsMailSettings(IExtensible message)
+    {
+        return message is MSG_CS_MailDelete || message is MSG_CS_MailAutoGetAttachment || message is MSG_CS_UpdateTransformCode;
+    }
+
+    sealed partial class Session
+    {
+        /// <summary>A mail deleted or a mail type's awards claimed, or the transfer code set.</summary>
+        void AnswerMailSettings(IExtensible message, ushort seq)
+        {
+            if (message is MSG_CS_UpdateTransformCode)
+            {
+                lock (transform_codes)
+                {
+                    transform_codes[account_] = ((MSG_CS_UpdateTransformCode)message).code;
+                    Send(new MSG_SC_UpdateTransformCode { ret = ErrorCode.ERR_SUCCESS, code = transform_codes[account_] }, seq);
+                }
+                return;
+            }
+            Player player = PlayerOf(account_);
+            lock (player)
+            {
+                if (message is MSG_CS_MailDelete)
+                {
+                    var answer = new MSG_SC_MailDelete();
+                    foreach (MSG_CS_MailDelete.DeleteInfo listed in ((MSG_CS_MailDelete)message).delete_mail_list)
+                    {
+                        foreach (ulong id in listed.mail_id_list)
+                        {
+                            if (player.mail.RemoveAll(m => m.head_info.mail_id == id && (int)m.head_info.type == listed.type) > 0)
+                            {
+                                answer.mail_id_list.Add(id);
+                            }
+                        }
+                    }
+                    Send(answer, seq);
+                }
+                else
+                {
+                    MailType type = ((MSG_CS_MailAutoGetAttachment)message).type;
+                    var answer = new MSG_SC_MailAutoGetAttachment();
+                    var changed = new List<PropItemInfo>();
+                    foreach (MailInfo mail in player.mail)
+                    {
+                        if (mail.head_info.type == type && mail.head_info.unget_attachement_num > 0)
+                        {
+                            foreach (PropItemInfo item in player.Claim(mail))
+                            {
+                                if (!changed.Contains(item))
+                                {
+                                    changed.Add(item);
+                                }
+                            }
+                            answer.mail.Add(mail.head_info);
+                        }
+                    }
+                    if (changed.Count > 0)
+                    {
+                        Send(player.ItemInfo(changed), 0);
+                    }
+                    Send(answer, seq);
+                }
+            }
+        }
+    }
+}
