@@ -3,7 +3,7 @@
 //   MSG_CS_FriendInfo -> MSG_SC_FriendInfo  the player's friend, apply, news and black lists in full (all of them for
 //                      the friend list's own request, type -1; else the list asked for), then MSG_SC_FriendInfoRet
 //   MSG_CS_FriendSearch -> MSG_SC_FriendSearch  the player another account holds by that name (a friend already, or a
-//                      stranger), or none
+//                      stranger), or none (an empty player)
 //   MSG_CS_FriendRecommend -> MSG_SC_FriendRecommend  the other players, friends and those asked already left out
 //   MSG_CS_FriendOper (add) -> MSG_SC_FriendOper  an apply put on each target's apply list; refused (not_found) for a
 //                      guid no other player holds
@@ -123,8 +123,10 @@ public static partial class GameServer
                 {
                     string name = ((MSG_CS_FriendSearch)message).user_name;
                     string found = AccountOf((account, player) => account != account_ && player.name == name);
+                    // The client reads the answer's player (its guild name) also when none was found.
                     var answer = new MSG_SC_FriendSearch();
                     answer.type = FriendSearchRetType.FRIEND_SEARCH_NOEXIST;
+                    answer.info = new BasicUserInfo { guild_name = string.Empty };
                     if (found != null)
                     {
                         answer.info = BasicUser(found);

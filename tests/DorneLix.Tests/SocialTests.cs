@@ -43,4 +43,24 @@ public class SocialTests : MainScreenTests
         Tap(social, "close", () => !Visible("SocialContactPanel") && Visible("MainPanel"));
         Assert.Empty(exceptions_);
     }
+
+    [Fact]
+    public void AddFriend_AnUnknownNameIsRefused_WithTheNoSuchPlayerTip()
+    {
+        Tap(Main, "menu/friends", () => Visible("SocialContactPanel") && !Visible("CirclePanel"));
+        Panel social = PanelOf("SocialContactPanel");
+        Tap(social, "friends/add", () => Visible("FriendAddPanel"));
+        Assert.Contains((int)MessageID.MSG_CS_FriendRecommend, sent_);
+        Panel add = PanelOf("FriendAddPanel");
+        Assert.True(add.WidgetObject("recommend").activeSelf);
+
+        add.Widget<UIInput>("input").value = "Nobody";
+        Tap(add, "search", () => add.WidgetObject("search_page").activeSelf);
+        Assert.True(add.WidgetObject("search_page/none").activeSelf);
+        Assert.False(add.WidgetObject("search_page/found").activeSelf);
+        Assert.Equal("No player is called Nobody", Text(add, "search_page/none/label"));
+        Tap(add, "hit_close", () => !Visible("FriendAddPanel"));
+        Tap(social, "close", () => !Visible("SocialContactPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
 }
