@@ -1009,6 +1009,7 @@ public class HyperlinkSystem
                     break;
                 case FunctionID.CANG_BAO_TU:
                 case FunctionID.ANEW_CANG_BAO_TU:
+                case FunctionID.Adventure:
                     {
                         UIManager.Instance.ClosePopAndLevelupPanels();
                         coroutine = UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<ExploreMapPanel>((p) =>

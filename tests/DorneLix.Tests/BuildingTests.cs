@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using DorneLix;
 using DorneLix.UI;
+using DorneLix.UI.Explore;
 using UnityEngine;
 using Xunit;
 
@@ -36,6 +37,19 @@ public class BuildingTests : MainScreenTests
         }
         Assert.DoesNotContain(sent_, id => id != (int)MessageID.MSG_CSC_HeartBeat);
         Assert.True(Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
+    public void Adventure_OpensTheExploreMap_WithItsStages()
+    {
+        ExploreMapView map = null;
+        TapBuilding(o => o.adventure, () => Visible("ExploreMapPanel") && (map = UnityEngine.Object.FindObjectOfType<ExploreMapView>()) != null
+            && map.GetStagePoint(1) != null && map.GetStagePoint(0).gameObject.activeInHierarchy && !map.GetStagePoint(0).StageData.IsFirstOpen);
+        Assert.True(map.GetStagePoint(0).StageData.IsOpen);
+        Assert.True(map.GetStagePoint(0).GetComponent<BoxCollider>().enabled);
+        Assert.False(map.GetStagePoint(1).GetComponent<BoxCollider>().enabled);
+        Tap(PanelOf("ExploreMapPanel"), "close", () => !Visible("ExploreMapPanel") && Visible("MainPanel"));
         Assert.Empty(exceptions_);
     }
 }
