@@ -45,6 +45,26 @@ public class SocialTests : MainScreenTests
     }
 
     [Fact]
+    public void Chat_ALineSentOnTheWorldChannelComesBack_AndIsListed_AndShownOnTheChatStrip()
+    {
+        Tap(Main, "menu/chat", () => Visible("ChatPanel"));
+        Panel chat = PanelOf("ChatPanel");
+        Assert.True(chat.Widget<UIToggle>("root/tabs/world").value);
+
+        chat.Widget<UIInput>("root/input_world/text").value = "Hello, world";
+        Tap(chat, "root/enter", () => Array.Exists(chat.WidgetObject("root/list/table").GetComponentsInChildren<SlotChatItem>(), l => l.label_text.text.Contains("Hello, world")));
+        Assert.Contains((int)MessageID.MSG_CS_Chat, sent_);
+        SlotChatItem line = Array.Find(chat.WidgetObject("root/list/table").GetComponentsInChildren<SlotChatItem>(), l => l.label_text.text.Contains("Hello, world"));
+        Assert.Equal("World", line.label_title.text);
+        // The player's own line, under the name the main screen shows.
+        Assert.Contains("[fffa77]" + Text(Main, "hero_data/name") + ":[-]Hello, world", line.label_text.text);
+        // The server's echo of the player's own line clears the input.
+        Assert.Equal(string.Empty, chat.Widget<UIInput>("root/input_world/text").value);
+        Assert.Contains("Hello, world", Text(Main, "menu/chat/new_msg"));
+        CloseToTheMainScreen(chat);
+    }
+
+    [Fact]
     public void AddFriend_AnUnknownNameIsRefused_WithTheNoSuchPlayerTip()
     {
         Tap(Main, "menu/friends", () => Visible("SocialContactPanel") && !Visible("CirclePanel"));
