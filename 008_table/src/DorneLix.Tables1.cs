@@ -372,16 +372,13 @@ namespace table
     EQUIP_TYPE_HORSE = 11,
     [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_MEDAL", Value = 12)]
     EQUIP_TYPE_MEDAL = 12,
-    [global::ProtoBuf.ProtoEnum(Name = @"EquipFist", Value = 13)]
-    EquipFist = 13,
-    [global::ProtoBuf.ProtoEnum(Name = @"EquipHelmet", Value = 14)]
-    EquipHelmet = 14,
-    [global::ProtoBuf.ProtoEnum(Name = @"EquipArmour", Value = 15)]
-    EquipArmour = 15,
-    [global::ProtoBuf.ProtoEnum(Name = @"EquipShoe", Value = 16)]
-    EquipShoe = 16,
-    [global::ProtoBuf.ProtoEnum(Name = @"EquipDanyao", Value = 17)]
-    EquipDanyao = 17,
+    // The line-up's slots (UserHeroEquipItem indexes a place's equipment by them): each a member of its own; the gem
+    // (EquipPosition.GEM, 4), which has no slot there, is EquipDanyao
+    EquipFist = EQUIPITEMTYPE_NECKLACE,
+    EquipHelmet = EQUIPITEMTYPE_RING,
+    EquipArmour = EQUIPITEMTYPE_DIAMOND,
+    EquipShoe = EQUIPITEMTYPE_BELT,
+    EquipDanyao = EQUIPITEMTYPE_MANTLE,
     HOLY = EQUIPITEMTYPE_MANTLE
   }
   

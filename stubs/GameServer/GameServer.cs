@@ -29,6 +29,7 @@
 //                      the stage's award; on a loss or a quit MSG_SC_EndBattle with nothing won
 // The friends and the chat: see Social.cs.
 // The mail list's and the settings' other buttons: see MailSettings.cs.
+// The main menu's other screens (the equipment's line-up, the precious boxes): see MainMenuScreens.cs.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -484,6 +485,7 @@ public static partial class GameServer
             }
             else if (message is MSG_CS_RankList) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
             else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
+            else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
@@ -713,6 +715,7 @@ public static partial class GameServer
                     Send(player.HeroInfo(), 0);
                     Send(player.LineUpInfo(), 0);
                     Send(player.ItemInfo(player.items), 0);
+                    EnterMainMenuScreens();
                     Send(finish, 0);
                 }
             });

@@ -31,4 +31,29 @@ public class MainMenuScreensTests : MainScreenTests
         Assert.Equal(new[] { "SDK open page: no browser", "Jump url is null" }, logged);
         CloseToTheMainScreen(raiders);
     }
+
+    [Fact]
+    public void Equipment_ShowsTheLineUpsHeroWithItsEquipmentSlots_TheOtherTabsKeptByTheServer()
+    {
+        Tap(Main, "menu/equip", () => Visible("NewHeroOnLineManagerPanel"));
+        Panel equipment = PanelOf("NewHeroOnLineManagerPanel");
+        // The other tabs' line-ups go to the server as the screen opens; its answer takes the wait circle away.
+        Assert.Equal(2, sent_.FindAll(id => id == (int)MessageID.MSG_CS_LineUp_Set).Count);
+        Assert.True(Program.RunUntil(() => !Visible("CirclePanel"), 150));
+        // The main hero (named as the player) in the line-up's first place, with its five equipment slots empty (the player
+        // holds no equipment).
+        Assert.Equal(HeroManager.Instance.GetUserHeroByID(1).Name, Text(equipment, "heroes/hero_0/name"));
+        Assert.True(equipment.WidgetObject("heroes/hero_0/main_bg").activeSelf);
+        Assert.Equal("Lv.1", Text(equipment, "heroes/hero_0/hero/new_grid_hero_square(Clone)/level"));
+        Transform slots = equipment.WidgetObject("heroes/hero_0/equips").transform;
+        Assert.Equal(5, slots.childCount);
+        for (int i = 0; i < slots.childCount; i++)
+        {
+            Assert.True(slots.GetChild(i).Find("add").gameObject.activeSelf);
+        }
+        // The three other places are empty.
+        Assert.False(equipment.WidgetObject("heroes/hero_1/name").activeSelf);
+        Assert.False(equipment.Widget<UIButton>("heroes/hero_1/equip_all").isEnabled);
+        CloseToTheMainScreen(equipment);
+    }
 }

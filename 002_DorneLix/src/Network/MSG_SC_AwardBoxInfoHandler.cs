@@ -10,8 +10,9 @@ namespace DorneLix.Network
 	{
 		public static int Execute(MSG_SC_AwardBoxInfo message)
 		{
-			 // This only hands the message to PreciousBoxManager.
+			 // Hands the message to PreciousBoxManager, then tells the screens showing the boxes.
 			 PreciousBoxManager.Instance.parse(message);
+			 GameEvent.Fire(GameEvent.PreciousBoxInfo);
 			return 0;
 		}
 	}

@@ -10,8 +10,8 @@ namespace proto
         UNLOCKING,
         OPENABLE,
         OPENED,
-        // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
-        ABS_NONE = 4,
+        // The names the client (001/002) uses: each is set to the member it stands for (a place whose box is opened is empty)
+        ABS_NONE = OPENED,
         ABS_NOT_OPEN = LOCKED,
         ABS_OPENING = UNLOCKING,
         ABS_OPEN_FINISH = OPENABLE,
