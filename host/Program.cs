@@ -116,8 +116,8 @@ public static class Program
 
     /// <summary>
     /// After the start: the player taps enter once the login panel shows the zone, creates the character if the creation
-    /// screen shows (a new account), and the game goes on until the main screen shows (MainScreenShown); false if
-    /// maxFrames ran first.
+    /// screen shows (a new account), taps through the push notices the game shows on its first entry (TapPushNotice), and
+    /// the game goes on until the main screen shows (MainScreenShown); false if maxFrames ran first.
     /// </summary>
     public static bool EnterGame(int maxFrames)
     {
@@ -126,6 +126,7 @@ public static class Program
         {
             tapped = tapped || TapEnterGame();
             created = created || CreateCharacter();
+            TapPushNotice();
             return tapped && MainScreenShown();
         }, maxFrames);
     }
@@ -156,6 +157,27 @@ public static class Program
         UICamera.Notify(name.gameObject, "OnSelect", false);
         UICamera.Notify(panel.WidgetObject("create"), "OnClick", null);
         Console.WriteLine("name typed, create tapped: " + CharacterName);
+        return true;
+    }
+
+    /// <summary>
+    /// The player's tap on the push notice shown (ActivityPushPanel, over the main screen), once its picture has loaded:
+    /// it turns to the next, and after the last back to the main screen. False while no notice shows.
+    /// </summary>
+    public static bool TapPushNotice()
+    {
+        Type type = PanelCollection.Instance.PanelType("ActivityPushPanel");
+        if (UIManager.Instance == null || !UIManager.Instance.IsPanelVisible(type))
+        {
+            return false;
+        }
+        Panel panel = UIManager.Instance.GetPanel(type);
+        if ((bool)type.GetProperty("IsLoadingTexture").GetValue(panel))
+        {
+            return false;
+        }
+        UICamera.Notify(panel.WidgetObject("collider"), "OnClick", null);
+        Console.WriteLine("push notice tapped");
         return true;
     }
 

@@ -61,7 +61,7 @@ public static partial class GameServer
     const int LoadMilliseconds = 500;
 
     /// <summary>An account's player, made when it creates its character.</summary>
-    public sealed class Player
+    public sealed partial class Player
     {
         public string name;
         // The character as created; its main hero is the default hero of its vocation and gender.
@@ -483,7 +483,7 @@ public static partial class GameServer
             {
                 AnswerSocial(message, seq);
             }
-            else if (message is MSG_CS_RankList) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
+            else if (message is MSG_CS_RankList || message is MSG_CS_MissionOper) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
             else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
             else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
             else
@@ -716,6 +716,7 @@ public static partial class GameServer
                     Send(player.LineUpInfo(), 0);
                     Send(player.ItemInfo(player.items), 0);
                     EnterMainMenuScreens();
+                    EnterMainPanel(player);
                     Send(finish, 0);
                 }
             });

@@ -1,18 +1,85 @@
-// The game server stand-in's answers to the main screen's own buttons:
+// The game server stand-in's answers to the main screen's own buttons, and what it sends of them as the player enters:
+//   on entering     MSG_SC_ActivityInfo  the activities of the client's tables that are open at the player's level
+//                                        (shown, open, their counters), and MSG_SC_DTaskInfo  the player's daily
+//                                        missions (those of the client's tables it may take at its level; the log-in
+//                                        mission done by entering)
 //   MSG_CS_RankList -> MSG_SC_RankList  the players it keeps ranked by level (the server list), or the player alone
 //                      (the friends list: it keeps no friends); the player's own rank and level
+//   MSG_CS_MissionOper -> a done daily mission's award added to the items (MSG_SC_ItemInfo with the grids it changed),
+//                      the mission claimed (MSG_SC_DTaskInfo with it), then MSG_SC_MissionOper; a mission not done, or
+//                      claimed before, only gets MSG_SC_MissionOper
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using proto;
+using table;
 
 public static partial class GameServer
 {
+    // How many counters an activity carries (ActivityInfo.counters; the client reads them by index).
+    const int ActivityCounters = 10;
+
+    public sealed partial class Player
+    {
+        // The daily missions taken, made on the first entry.
+        public List<MissionAcceptedInfo> daily_missions;
+        public uint mission_version = 1;
+
+        /// <summary>The activities open at the player's level, each shown and open with its counters at 0.</summary>
+        public MSG_SC_ActivityInfo ActivityInfo()
+        {
+            var info = new MSG_SC_ActivityInfo { version = 1, full = true };
+            foreach (ActivityRecord activity in Tables.Records<ActivityRecord>())
+            {
+                if (activity.open_min_level <= level && level <= activity.open_max_level)
+                {
+                    var one = new proto.ActivityInfo { id = activity.id, display = true, open = true, state = ActivityStateFlag.AS_OPEN };
+                    one.counters.AddRange(new int[ActivityCounters]);
+                    info.infos.Add(one);
+                }
+            }
+            return info;
+        }
+
+        /// <summary>The daily missions: the first time, each the player may take at its level, its progress 1 (entering done).</summary>
+        public MSG_SC_DTaskInfo DailyMissions()
+        {
+            if (daily_missions == null)
+            {
+                daily_missions = new List<MissionAcceptedInfo>();
+                foreach (DailyTaskMissionRefreshRecord daily in Tables.Records<DailyTaskMissionRefreshRecord>())
+                {
+                    MissionRecord mission = Tables.Records<MissionRecord>().Find(m => m.id == daily.record_key);
+                    if (mission != null && daily.accept_level <= level)
+                    {
+                        bool done = mission.objects.Count > 0 && mission.objects[0].value <= 1;
+                        daily_missions.Add(new MissionAcceptedInfo { key = mission.id, id = mission.id, state = done ? MissionState.MS_FINISH : MissionState.MS_ACCEPTED, objects = { 1 } });
+                    }
+                }
+            }
+            var info = new MSG_SC_DTaskInfo { version = mission_version, is_full = true };
+            info.mission.AddRange(daily_missions);
+            return info;
+        }
+    }
+
     sealed partial class Session
     {
-        /// <summary>The main screen's own buttons: the rankings.</summary>
+        /// <summary>What the main screen's buttons read, sent as the player enters.</summary>
+        void EnterMainPanel(Player player)
+        {
+            Send(player.ActivityInfo(), 0);
+            Send(player.DailyMissions(), 0);
+        }
+
+        /// <summary>The main screen's own buttons: the rankings, a daily mission claimed.</summary>
         void AnswerMainPanel(Player player, IExtensible message, ushort seq)
         {
+            if (message is MSG_CS_MissionOper)
+            {
+                ClaimMission(player, (MSG_CS_MissionOper)message, seq);
+                return;
+            }
             var ask = (MSG_CS_RankList)message;
             var ranked = new List<KeyValuePair<string, Player>>();
             lock (players)
@@ -39,6 +106,32 @@ public static partial class GameServer
             }
             answer.info.score = player.level;
             Send(answer, seq);
+        }
+
+        /// <summary>A done daily mission claimed: its award's items given, the mission marked claimed.</summary>
+        void ClaimMission(Player player, MSG_CS_MissionOper message, ushort seq)
+        {
+            MissionAcceptedInfo taken = player.daily_missions == null ? null : player.daily_missions.Find(m => m.id == message.id);
+            MissionRecord mission = Tables.Records<MissionRecord>().Find(m => m.id == message.id);
+            if (taken != null && mission != null && taken.state == MissionState.MS_FINISH)
+            {
+                MissionAwardRecord award = Tables.Records<MissionAwardRecord>().Find(a => a.record_key == mission.award_id);
+                var claimed = new MailInfo { head_info = new MailHeadInfo() };
+                if (award != null)
+                {
+                    foreach (MissionAwardStruct.Award one in award.award)
+                    {
+                        claimed.attachemnt_list.Add(new MailAttachmentInfo { type = one.type, id = one.id, num = one.num });
+                    }
+                }
+                Send(player.ItemInfo(player.Claim(claimed)), 0);
+                taken.state = MissionState.MS_REWARDED;
+                player.mission_version++;
+                var changed = new MSG_SC_DTaskInfo { version = player.mission_version, is_full = false };
+                changed.mission.Add(taken);
+                Send(changed, 0);
+            }
+            Send(new MSG_SC_MissionOper { oper_type = message.oper_type, type = message.type, id = message.id }, seq);
         }
     }
 }
