@@ -77,13 +77,14 @@ public static partial class GameServer
         // stars got); and the battle the player was last sent into.
         public readonly byte[][] stage_status = { new byte[0], new byte[0] };
         public MSG_SC_StartBattle battle;
-        // What the player holds from the start: items 1001 x5 and 1002 x2 (bag grids 0 and 1), the main hero placed first in
-        // line-up 0 with three places left empty, that line-up the default of every line-up type; its mail; the push
-        // notices it wants (a bit each).
+        // What the player holds from the start: items 1001 x5, 1002 x2 and 1003 x3 (bag grids 0 to 2), the main hero
+        // placed first in line-up 0 with three places left empty, that line-up the default of every line-up type; its
+        // mail; the push notices it wants (a bit each).
         public readonly List<PropItemInfo> items = new List<PropItemInfo>
         {
             new PropItemInfo { grid_index = 0, prop_item_id = 1001, overlap = 5 },
             new PropItemInfo { grid_index = 1, prop_item_id = 1002, overlap = 2 },
+            new PropItemInfo { grid_index = 2, prop_item_id = 1003, overlap = 3 },
         };
         public uint item_version = 1;
         public LineUpInfo lineup;
@@ -486,6 +487,7 @@ public static partial class GameServer
             else if (message is MSG_CS_RankList || message is MSG_CS_MissionOper) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
             else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
             else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
+            else if (message is MSG_CS_PropItemOper || message is MSG_CS_PropItemOperByID) { AnswerBag(message, seq); }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
