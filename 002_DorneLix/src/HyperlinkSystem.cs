@@ -900,6 +900,8 @@ public class HyperlinkSystem
                         }));
                     }
                     break;
+                case FunctionID.GOBLIN_MERCHANT:
+                case FunctionID.BlackMarket:
                 case FunctionID.CHAOHUASHIJI: {
                         coroutine = UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<GoblinMerchantPanel>((p) =>
                         {
@@ -1033,11 +1035,14 @@ public class HyperlinkSystem
                             }));
                     }
                     break;
-                // A player without a guild gets nothing from this link.
+                // A player without a guild gets the guild list from the guild itself, and nothing from
+                // his own guild's link.
                 case FunctionID.GUILD:
                 case FunctionID.MY_GUILD: {
                         if (GuildManager.Instance.IsHaveGuild())
                             GuildManager.Instance.SendGuildMainOpenMsg();
+                        else if (id == FunctionID.GUILD)
+                            NetworkManager.Instance.SendMessage(new MSG_CS_ALLGuild());
                     }
                     break;
                 case FunctionID.GUILD_AREAN: {
@@ -1140,6 +1145,7 @@ public class HyperlinkSystem
                             }));
                     }
                     break;
+                case FunctionID.FUNC_ACTIVITY_DESERTISLAND:
                 case FunctionID.PRECIOUS_BOX_OPEN: {
                         coroutine = UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<DesertIslandPanel>((p) => {
                             (p as DesertIslandPanel).Open();
@@ -1224,6 +1230,7 @@ public class HyperlinkSystem
                         InterActSceneManager.Instance.Enter(InteractSceneType.Main);
                     }
                     break;
+                case FunctionID.FUNC_WORLD_BOSS:
                 case FunctionID.CAMPAIGN_RUNNING: {
                         MSG_CS_ActivityOpen msg = new MSG_CS_ActivityOpen();
                         msg.activity_id = 7;

@@ -30,6 +30,8 @@
 // The friends and the chat: see Social.cs.
 // The mail list's and the settings' other buttons: see MailSettings.cs.
 // The main menu's other screens (the equipment's line-up, the precious boxes): see MainMenuScreens.cs.
+// The town's guild, goblin merchant, island and world boss: see Town.cs (what they show from the start goes out on
+// entering, before MSG_SC_EnterGameFinish). A new character has 1000 gold.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -72,7 +74,8 @@ public static partial class GameServer
         public int main_hero = 1;
         public uint create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         public int exp;
-        public int gold;
+        // A new character's purse.
+        public int gold = 1000;
         // Explore progress of the normal and the hard map: a byte a stage, 20 a section (bit 0 finished, bits 1-3 the
         // stars got); and the battle the player was last sent into.
         public readonly byte[][] stage_status = { new byte[0], new byte[0] };
@@ -488,6 +491,7 @@ public static partial class GameServer
             else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
             else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
             else if (message is MSG_CS_PropItemOper || message is MSG_CS_PropItemOperByID) { AnswerBag(message, seq); }
+            else if (IsTown(message)) { AnswerTown(message, seq); }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
@@ -719,6 +723,7 @@ public static partial class GameServer
                     Send(player.ItemInfo(player.items), 0);
                     EnterMainMenuScreens();
                     EnterMainPanel(player);
+                    EnterTown(player);
                     Send(finish, 0);
                 }
             });

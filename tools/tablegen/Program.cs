@@ -432,6 +432,7 @@ public static partial class Program
         MenuRecords();
         BuildingsRecords();
         BagRecords();
+        TownRecords();
     }
 
     // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items

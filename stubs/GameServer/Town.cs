@@ -1,0 +1,274 @@
+// Part of the game server stand-in (GameServer.cs): the town's other buildings, answered from what the player keeps
+// here and the client's own tables:
+//   on entering -> MSG_SC_BuyInfo  the goblin merchant's goods: every store_goblin record, one a grid, each for sale once
+//   MSG_CS_GoblinStoreBuy -> the goods of that grid bought with the player's gold: refused while the gold is short
+//                      (ERR_GOLD_NOT_ENOUGH) or for goods sold already (EC_ERROR_UNKNOWN); else the gold taken (MSG_SC_UserInfo), the goods
+//                      added to the items (MSG_SC_ItemInfo), the grid sold out (MSG_SC_BuyInfo), MSG_SC_GoblinStoreBuy
+//   MSG_CS_ALLGuild -> MSG_SC_ALLGuild  the guilds players have created while the server runs
+//   MSG_CS_GuildCreate -> the guild made with the player its chief, unless the name is empty or another guild's or the
+//                      player is in a guild already (then no answer): MSG_SC_GuildCreate, the player's guild
+//                      (MSG_SC_GuildSynInfo) and the guild's info (MSG_SC_MyGuildInfo); on entering, the guild again
+//   MSG_CS_MyGuildInfo -> MSG_SC_MyGuildInfo  the player's guild
+//   MSG_CS_DesertIslandReset -> the island's info (MSG_SC_DesertIslandInfo: progress, resets used, its fifteen enemies,
+//                      guards fielding the player's main hero), then
+//                      MSG_SC_DesertIslandReset; a reset, while resets are left (G_DESERT_ISLAND_MAX_RESET_TIMES),
+//                      starts the island again
+//   on entering -> MSG_SC_ActivityInfo (not full) the world boss's activity (7): the boss out, the player's damage and
+//                      today's count; MSG_CS_ActivityOpen (7) -> MSG_SC_ActivityOpen  the boss (world_boss_config 1),
+//                      its hp and what is left of it, the players in its hub and the ranking by damage
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+using proto;
+using table;
+
+public static partial class GameServer
+{
+    // What each player keeps of the town: the goblin merchant's goods, the island's progress and resets used.
+    sealed class Town
+    {
+        public readonly List<GoblinStoreItemInfo> goblin_goods = new List<GoblinStoreItemInfo>();
+        public int island_progress;
+        public int island_resets;
+    }
+
+    /// <summary>A guild some player created while the server runs: its members are players.</summary>
+    sealed class Guild
+    {
+        public int id;
+        public string name;
+        public string declaration;
+        public uint sign;
+        public GuildJoinCondition join_condition;
+        public int join_level_limit;
+        public readonly List<Player> members = new List<Player>();
+
+        public GuildInfo Info()
+        {
+            return new GuildInfo { guild_id = id, name = name, level = 1, member_count = members.Count, sign = sign, chief_name = members[0].name,
+                declaration = declaration, active_member_count = members.Count };
+        }
+
+        public MSG_SC_MyGuildInfo MyInfo()
+        {
+            return new MSG_SC_MyGuildInfo { guild_id = id, guild_guid = (ulong)id, name = name, level = 1, declaration = declaration, sign = sign,
+                join_condition = join_condition, join_level_limit = join_level_limit, member_count = members.Count, president_name = members[0].name };
+        }
+    }
+
+    static readonly List<Guild> guilds = new List<Guild>();
+
+    // The world boss: its activity, its record in world_boss_config, its hp, the damage dealt to it, when it came out.
+    const int WorldBossActivity = 7;
+    const int WorldBoss = 1;
+    const ulong boss_hp = 1000000;
+    static ulong boss_damage;
+    static readonly uint boss_out = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+
+    /// <summary>The players in the world boss's hub.</summary>
+    static int HubCount()
+    {
+        return 0;
+    }
+
+    static Guild GuildOf(Player player)
+    {
+        lock (guilds)
+        {
+            return guilds.Find(g => g.members.Contains(player));
+        }
+    }
+
+    static readonly Dictionary<Player, Town> towns = new Dictionary<Player, Town>();
+
+    static Town TownOf(Player player)
+    {
+        lock (towns)
+        {
+            Town town;
+            if (!towns.TryGetValue(player, out town))
+            {
+                town = new Town();
+                foreach (StoreGoblinRecord goods in Tables.Records<StoreGoblinRecord>())
+                {
+                    town.goblin_goods.Add(new GoblinStoreItemInfo { grid_id = (uint)town.goblin_goods.Count, id = goods.id, sub_id = goods.sub_id, can_buy = true });
+                }
+                towns[player] = town;
+            }
+            return town;
+        }
+    }
+
+    /// <summary>The prop items given added to the player's bag (to the grid holding the item, or a new one); the grids changed.</summary>
+    static List<PropItemInfo> AddItems(Player player, int id, int count)
+    {
+        PropItemInfo item = player.items.Find(i => i.prop_item_id == id);
+        if (item == null)
+        {
+            item = new PropItemInfo { grid_index = (uint)player.items.Count, prop_item_id = id };
+            player.items.Add(item);
+        }
+        item.overlap += count;
+        player.item_version++;
+        return new List<PropItemInfo> { item };
+    }
+
+    sealed partial class Session
+    {
+        /// <summary>Whether the message is one of the town's, which AnswerTown answers.</summary>
+        static bool IsTown(IExtensible message)
+        {
+            return message is MSG_CS_GoblinStoreBuy || message is MSG_CS_ALLGuild || message is MSG_CS_GuildCreate || message is MSG_CS_MyGuildInfo
+                || message is MSG_CS_DesertIslandReset || message is MSG_CS_ActivityOpen && ((MSG_CS_ActivityOpen)message).activity_id == WorldBossActivity;
+        }
+
+        /// <summary>On entering: what the town's buildings show from the start.</summary>
+        void EnterTown(Player player)
+        {
+            Send(GoblinGoods(player), 0);
+            Guild guild = GuildOf(player);
+            if (guild != null)
+            {
+                Send(GuildSyn(guild), 0);
+            }
+            // After the main screen's activities (MainPanel.cs, a full list): the world boss's merged into them.
+            var activities = new MSG_SC_ActivityInfo { version = 1, full = false };
+            activities.infos.Add(BossActivity(player));
+            Send(activities, 0);
+        }
+
+        /// <summary>The world boss's activity as the player has it: the boss out since the server started.</summary>
+        static ActivityInfo BossActivity(Player player)
+        {
+            var info = new ActivityInfo { id = WorldBossActivity, display = true, open = true, next_time = boss_out };
+            info.counters.AddRange(new[] { 0, 0 });
+            info.world_boss_info = new WorldBossInfo { boss_id = WorldBoss, damage = 0, total_damage = 0, boss_left_hp = boss_hp - boss_damage };
+            return info;
+        }
+
+        static MSG_SC_GuildSynInfo GuildSyn(Guild guild)
+        {
+            var syn = new MSG_SC_GuildSynInfo();
+            syn.guild_guid = (ulong)guild.id;
+            syn.base_info = new MSG_SC_GuildSynInfo.BaseInfo { guild_level = 1, guild_name = guild.name, sign = guild.sign };
+            return syn;
+        }
+
+        /// <summary>The island as the player has got on: fifteen enemies, three before each of its five treasures.</summary>
+        MSG_SC_DesertIslandInfo Island(Player player, Town town)
+        {
+            var info = new MSG_SC_DesertIslandInfo();
+            info.cur_progress = town.island_progress;
+            info.reset_times = town.island_resets;
+            info.lineup_info = player.lineup;
+            info.hero_bag = new DesertIslandHeroBag();
+            info.award_flag = new byte[1];
+            for (int i = 0; i < 15; i++)
+            {
+                var enemy = new DesertIslandEnemyInfo { guid = (ulong)(i + 1), name = "Guard " + (i + 1) };
+                enemy.show_hero = new BasicUserShowHeroInfo { id = player.main_hero };
+                info.enemys.Add(enemy);
+            }
+            return info;
+        }
+
+        MSG_SC_BuyInfo GoblinGoods(Player player)
+        {
+            var info = new MSG_SC_BuyInfo();
+            info.is_goblin_buy_full = true;
+            info.goblin_store_items.AddRange(TownOf(player).goblin_goods);
+            info.next_auto_refresh_time = (uint)DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeSeconds();
+            return info;
+        }
+
+        void AnswerTown(IExtensible message, ushort seq)
+        {
+            Player player = PlayerOf(account_);
+            lock (player)
+            {
+                if (message is MSG_CS_GoblinStoreBuy)
+                {
+                    var buy = (MSG_CS_GoblinStoreBuy)message;
+                    GoblinStoreItemInfo grid = TownOf(player).goblin_goods.Find(g => g.grid_id == buy.grid_id && g.id == buy.id && g.sub_id == buy.sub_id);
+                    StoreGoblinRecord goods = Tables.Records<StoreGoblinRecord>().Find(r => r.id == buy.id && r.sub_id == buy.sub_id);
+                    var answer = new MSG_SC_GoblinStoreBuy();
+                    if (grid == null || goods == null || !grid.can_buy || goods.money_type != (int)MoneyType.MT_GOLD || player.gold < goods.total_price)
+                    {
+                        answer.ret = grid != null && goods != null && grid.can_buy ? ErrorCode.ERR_GOLD_NOT_ENOUGH : ErrorCode.EC_ERROR_UNKNOWN;
+                        Send(answer, seq);
+                        return;
+                    }
+                    player.gold -= goods.total_price;
+                    grid.can_buy = false;
+                    Send(new MSG_SC_UserInfo { gold = player.gold }, 0);
+                    if (goods.type == (int)AwardType.AWARD_TYPE_PROP_ITEM)
+                    {
+                        Send(player.ItemInfo(AddItems(player, goods.store_item_id, goods.store_item_cnt)), 0);
+                    }
+                    Send(GoblinGoods(player), 0);
+                    answer.ret = ErrorCode.Success;
+                    Send(answer, seq);
+                }
+                else if (message is MSG_CS_ALLGuild)
+                {
+                    var list = new MSG_SC_ALLGuild();
+                    lock (guilds)
+                    {
+                        guilds.ForEach(g => list.guild_list.Add(g.Info()));
+                    }
+                    Send(list, seq);
+                }
+                else if (message is MSG_CS_GuildCreate)
+                {
+                    var create = (MSG_CS_GuildCreate)message;
+                    Guild guild;
+                    lock (guilds)
+                    {
+                        if (string.IsNullOrEmpty(create.guild_name) || guilds.Exists(g => g.name == create.guild_name || g.members.Contains(player)))
+                        {
+                            Console.WriteLine("guild not created: " + create.guild_name);
+                            return;
+                        }
+                        guild = new Guild { id = guilds.Count + 1, name = create.guild_name, declaration = create.declaration, sign = create.sign,
+                            join_condition = create.join_condition, join_level_limit = create.join_level_limit };
+                        guild.members.Add(player);
+                        guilds.Add(guild);
+                    }
+                    Send(new MSG_SC_GuildCreate { id = guild.id, name = guild.name }, seq);
+                    Send(GuildSyn(guild), 0);
+                    Send(guild.MyInfo(), 0);
+                }
+                else if (message is MSG_CS_MyGuildInfo)
+                {
+                    Guild guild = GuildOf(player);
+                    Send(guild != null ? guild.MyInfo() : new MSG_SC_MyGuildInfo(), seq);
+                }
+                else if (message is MSG_CS_ActivityOpen)
+                {
+                    var open = new MSG_SC_ActivityOpen { activity_id = WorldBossActivity };
+                    open.world_boss_info = new MSG_SC_ActivityOpen.WorldBossInfo { boss_id = WorldBoss, total_hp = boss_hp, left_hp = boss_hp - boss_damage,
+                        join_player_count = HubCount(), rank_info = new RankListInfo(), is_async = false };
+                    Send(open, seq);
+                }
+                else if (message is MSG_CS_DesertIslandReset)
+                {
+                    var reset = (MSG_CS_DesertIslandReset)message;
+                    Town town = TownOf(player);
+                    GlobalRecord max = Tables.Records<GlobalRecord>().Find(r => r.id == "G_DESERT_ISLAND_MAX_RESET_TIMES");
+                    var answer = new MSG_SC_DesertIslandReset { ret = ErrorCode.ERR_OK, is_reset = reset.is_reset };
+                    if (reset.is_reset && (max == null || max.r_int.Count == 0 || town.island_resets >= max.r_int[0]))
+                    {
+                        answer.ret = ErrorCode.EC_ERROR_UNKNOWN;
+                    }
+                    else if (reset.is_reset)
+                    {
+                        town.island_resets++;
+                        town.island_progress = 0;
+                    }
+                    Send(Island(player, town), 0);
+                    Send(answer, seq);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using DorneLix;
+using DorneLix.UI;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The town's other buildings, each tapped on the main scene as NGUI's camera delivers the tap: guild, goblin merchant,
+/// blacksmith, black market, island and world boss.
+/// </summary>
+public class TownTests : MainScreenTests
+{
+    public TownTests(MainScreen start) : base(start)
+    {
+    }
+
+    /// <summary>A tap on the building the town's objects name, then the frames until the condition holds.</summary>
+    static void TapBuilding(Func<MainSceneObjects, Component> building, Func<bool> then)
+    {
+        UICamera.Notify(building(MainSceneObjects.Instance).gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(then, 150), "after tapping the building");
+    }
+
+    static bool Noticed(string text)
+    {
+        return Array.Exists(UIManager.Instance.noticePanel.GetComponentsInChildren<NoticePanelItem>(), n => n.label.text == text);
+    }
+
+    /// <summary>The player's gold as the money bar shows it.</summary>
+    static string Gold { get { return Text(UIManager.Instance.moneyPanel, "gold/label"); } }
+
+    [Fact]
+    public void Merchant_ListsTheGoods_AndOneIsBoughtWithGold()
+    {
+        TapBuilding(town => town.company, () => Visible("GoblinMerchantPanel"));
+        Panel shop = PanelOf("GoblinMerchantPanel");
+        Assert.Equal("Healing potion", Text(shop, "list/grid/0/name"));
+        Assert.Equal("50", Text(shop, "list/grid/0/price"));
+        Assert.Equal("1000", Gold);
+        int potions = ItemManager.Instance.GetPropItemCountByID(1001);
+
+        Tap(shop, "list/grid/0/buy", () => UIManager.Instance.popupWindowPanel.Show);
+        Tap(UIManager.Instance.popupWindowPanel, "plain/buttons/ok", () => shop.WidgetObject("list/grid/0/sold_out").activeSelf);
+        Assert.False(shop.WidgetObject("list/grid/0/buy").activeSelf);
+        Assert.Equal("950", Gold);
+        Assert.Equal(potions + 3, ItemManager.Instance.GetPropItemCountByID(1001));
+        Tap(shop, "close", () => !Visible("GoblinMerchantPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
+    public void BlackMarket_ListsTheGoods_AndGoodsDearerThanTheGoldAreRefused()
+    {
+        TapBuilding(town => town.blackcar, () => Visible("GoblinMerchantPanel"));
+        Panel shop = PanelOf("GoblinMerchantPanel");
+        Assert.Equal("Iron ore", Text(shop, "list/grid/1/name"));
+        Assert.Equal("5000", Text(shop, "list/grid/1/price"));
+
+        // The ore costs more than the player's gold: asking to buy it only shows where gold comes from.
+        Tap(shop, "list/grid/1/buy", () => UIManager.Instance.popupWindowPanel.Show);
+        Tap(UIManager.Instance.popupWindowPanel, "plain/buttons/ok", () => Visible("GetGoldPanel"));
+        Assert.DoesNotContain((int)MessageID.MSG_CS_GoblinStoreBuy, sent_);
+        Assert.True(shop.WidgetObject("list/grid/1/buy").activeSelf);
+        Tap(PanelOf("GetGoldPanel"), "hit_close", () => !Visible("GetGoldPanel"));
+        Tap(shop, "close", () => !Visible("GoblinMerchantPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
+    public void Guild_WithoutOneTheListShows_AGuildIsCreatedWithAName_AndAnEmptyNameIsRefused()
+    {
+        TapBuilding(town => town.guild, () => Visible("AllGuildListPanel"));
+        Assert.Contains((int)MessageID.MSG_CS_ALLGuild, sent_);
+        Panel list = PanelOf("AllGuildListPanel");
+        Tap(list, "create", () => Visible("GuildCreatePanel"));
+        Panel create = PanelOf("GuildCreatePanel");
+        Assert.Equal("1", Text(create, "level"));
+
+        // No name: the panel says so and asks the server nothing.
+        UICamera.Notify(create.WidgetObject("create"), "OnClick", null);
+        Assert.True(Noticed("Give the guild a name"));
+        Assert.DoesNotContain((int)MessageID.MSG_CS_GuildCreate, sent_);
+
+        create.Widget<UIInput>("name_input").value = "Wolves";
+        // The guild's screen with its small chat.
+        Tap(create, "create", () => Visible("GuildMainPanel") && Visible("SmallChatPanel"));
+        Panel guild = PanelOf("GuildMainPanel");
+        Assert.Equal("Wolves", Text(guild, "name"));
+        Assert.Equal("1", Text(guild, "level"));
+        Assert.Equal("1/30", Text(guild, "members"));
+        Assert.False(Visible("GuildCreatePanel") || Visible("AllGuildListPanel"));
+        Tap(guild, "back", () => !Visible("GuildMainPanel") && !Visible("SmallChatPanel") && Visible("MainPanel"));
+
+        // In a guild now, the building opens it.
+        sent_.Clear();
+        TapBuilding(town => town.guild, () => Visible("GuildMainPanel") && Visible("SmallChatPanel"));
+        Assert.Contains((int)MessageID.MSG_CS_MyGuildInfo, sent_);
+        Assert.Equal("Wolves", Text(PanelOf("GuildMainPanel"), "name"));
+        Tap(PanelOf("GuildMainPanel"), "back", () => !Visible("GuildMainPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
+    public void Island_ShowsItsMap_TheEnemiesTheServerSent_AndTheResetsLeft()
+    {
+        TapBuilding(town => town.island, () => Visible("DesertIslandPanel"));
+        Panel island = PanelOf("DesertIslandPanel");
+        // The map shows once the server has sent the island, the sword over the enemy to fight.
+        Assert.True(Program.RunUntil(() => Text(island, "resets") != "", 150));
+        Assert.True(island.WidgetObject("map/stage_0/flag_0/enemy(Clone)/sword").activeSelf);
+        Assert.Equal("3/3", Text(island, "resets"));
+        Assert.Equal("The Wreck", Text(island, "map/stage_0/building/name"));
+        Assert.Equal("Guard 1", Text(island, "map/stage_0/flag_0/enemy(Clone)/name"));
+        Assert.Equal("Guard 15", Text(island, "map/stage_4/flag_2/enemy(Clone)/name"));
+        // The first enemy is the one to fight; the stages past the first lie under the cloud.
+        Assert.False(island.WidgetObject("map/stage_0/flag_0/enemy(Clone)/win").activeSelf);
+        Assert.False(island.WidgetObject("map/stage_0/cloud").activeSelf);
+        Assert.True(island.WidgetObject("map/stage_1/cloud").activeSelf);
+        Tap(island, "close", () => !Visible("DesertIslandPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
+    public void WorldBoss_ShowsTheBossTheServerSent()
+    {
+        TapBuilding(town => town.worldboss, () => Visible("WorldBossPanel"));
+        Assert.Contains((int)MessageID.MSG_CS_ActivityOpen, sent_);
+        Panel boss = PanelOf("WorldBossPanel");
+        // The boss is out: the fighting part shows its name and its hp.
+        Assert.True(boss.WidgetObject("fighting").activeSelf);
+        Assert.False(boss.WidgetObject("waiting").activeSelf);
+        Assert.Equal("The Sand Wyrm", Text(boss, "fighting/name"));
+        Assert.Equal("Fight", Text(boss, "go/label"));
+        Assert.Equal("0", Text(boss, "joined"));
+        Assert.Equal(1f, boss.Widget<UISlider>("fighting/blood").value);
+        Tap(boss, "close", () => !Visible("WorldBossPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+}

@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using table;
+
+static partial class Program
+{
+    // The town's other buildings (MainPanel.OnClickBuilding): guild, goblin merchant, blacksmith, black market, island and
+    // world boss open from level 1; the goblin merchant's goods (a potion the new player can pay for, ore he cannot), its
+    // refresh hours (all day); a guild made from level 1 for no diamonds, its maid hero 1, a level 1 guild's 30 members;
+    // the island's three resets; the world boss (activity 7; its boss 1, the interact npc 1 with hero 1's model for
+    // the boss's); and the texts these name.
+    static void TownRecords()
+    {
+        var functions = new FunctionConfig();
+        foreach (FunctionID id in new[] { FunctionID.Guild, FunctionID.Goblin, FunctionID.Blacksmith, FunctionID.BlackMarket, FunctionID.Island, FunctionID.Band })
+        {
+            functions.records.Add(new FunctionConfigRecord { record_key = (int)id, id = (int)id, open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        }
+        Add(functions);
+
+        var goods = new StoreGoblin();
+        goods.records.Add(new StoreGoblinRecord { record_key = DorneLix.TableMetaInfo.StoreGoblinMeta.get_map_key(1, 1), id = 1, sub_id = 1, type = (int)AwardType.AWARD_TYPE_PROP_ITEM,
+            store_item_id = 1001, store_item_cnt = 3, money_type = (int)MoneyType.MT_GOLD, total_price = 50 });
+        goods.records.Add(new StoreGoblinRecord { record_key = DorneLix.TableMetaInfo.StoreGoblinMeta.get_map_key(2, 1), id = 2, sub_id = 1, type = (int)AwardType.AWARD_TYPE_PROP_ITEM,
+            store_item_id = 1002, store_item_cnt = 5, money_type = (int)MoneyType.MT_GOLD, total_price = 5000 });
+        Add(goods);
+
+        var global = new Global();
+        global.records.Add(new GlobalRecord { record_key = "G_GOBLIN_REFRESH_TIME", id = "G_GOBLIN_REFRESH_TIME", r_int = { 0, 24 } });
+        // A guild's donations a day: gold (once, 100), diamonds (once, 50).
+        var donate = new GlobalRecord { record_key = "G_GUILD_DONATE", id = "G_GUILD_DONATE" };
+        donate.rst_int.Add(new GlobalStruct.Rst_int { value = { 1, 100 } });
+        donate.rst_int.Add(new GlobalStruct.Rst_int { value = { 1, 50 } });
+        global.records.Add(donate);
+        global.records.Add(new GlobalRecord { record_key = "G_DESERT_ISLAND_MAX_RESET_TIMES", id = "G_DESERT_ISLAND_MAX_RESET_TIMES", r_int = { 3 } });
+        Add(global);
+
+        var guild = new GuildConfig();
+        guild.records.Add(new GuildConfigRecord { record_key = 0, id = 0, create_level_limit = 1, create_diamond_cost = 0, maid_model = 1 });
+        Add(guild);
+        var levels = new GuildLevel();
+        levels.records.Add(new GuildLevelRecord { record_key = 1, level = 1, max_member = 30 });
+        Add(levels);
+
+        var activities = new Activity();
+        activities.records.Add(new ActivityRecord { record_key = 7, id = 7, name = "D_WORLDBOSS_NAME", open_min_level = 1, open_max_level = 999, open_section = -1,
+            display_type = 0, config_type = -1, config_id = -1, max_times = 1 });
+        Add(activities);
+        var bosses = new WorldBossConfig();
+        bosses.records.Add(new WorldBossConfigRecord { record_key = 1, npc_id = 1, stage_id = -1 });
+        Add(bosses);
+        var npcs = new InteractSceneNpc();
+        npcs.records.Add(new InteractSceneNpcRecord { record_key = 1, anim_id = 1, name = "D_WORLDBOSS_NAME", desc = "D_WORLDBOSS_NAME", element_type = 0 });
+        Add(npcs);
+        var ui = new Utf8UiDictionary();
+        foreach (var text in new Dictionary<string, string>
+        {
+            { "D_UI_WORLD_BOSS_PANEL_07", "Ranking" }, { "D_UI_WORLD_BOSS_PANEL_08", "Last ranking" },
+            { "D_UI_WORLD_BOSS_PANEL_09", "Fight" }, { "D_UI_WORLD_BOSS_PANEL_10", "Enter" },
+        })
+        {
+            ui.records.Add(new Utf8UiDictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
+        }
+        Add(ui);
+
+        var dictionary = new Utf8Dictionary();
+        foreach (var text in new Dictionary<string, string>
+        {
+            { "D_MT_GOLD", "gold" },
+            { "D_MERCHANT_TIPS015", "Buy {2} for {0} {1}?" },
+            { "D_INPUT_DETAIL", "Guild name or id" }, { "D_INPUT_DETAIL_1", "Guild name" },
+            { "D_WORLDBOSS_NAME", "The Sand Wyrm" }, { "D_ACTIVITY_WORLDBOSS_CONTENT05", "weak to {0}" },
+            { "D_SET_DECLARATION", "Welcome, adventurers!" }, { "D_GUILD_TIPS40", "A guild name has at most 6 letters" },
+        })
+        {
+            dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
+        }
+        Add(dictionary);
+    }
+}
