@@ -92,7 +92,8 @@ public static partial class GameServer
                     }
                 }
             }
-            ranked.Sort((a, b) => b.Value.level.CompareTo(a.Value.level));
+            // The higher level first; of one level, the character created first.
+            ranked.Sort((a, b) => a.Value.level != b.Value.level ? b.Value.level.CompareTo(a.Value.level) : a.Value.create_time.CompareTo(b.Value.create_time));
             var answer = new MSG_SC_RankList { rank_id = ask.rank_id, query_type = ask.query_type, info = new RankListInfo() };
             for (int i = 0; i < ranked.Count; i++)
             {

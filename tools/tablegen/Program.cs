@@ -431,6 +431,7 @@ public static partial class Program
         Add(groups);
         MenuRecords();
         BuildingsRecords();
+        MainPanelRecords();
         BagRecords();
     }
 

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using DorneLix;
+using DorneLix.UI;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The main screen's own buttons, each tapped on the main screen: its screen shows what the server sent, and its first
+/// action is answered; back to the main screen at the end.
+/// </summary>
+public class MainButtonsTests : MainScreenTests
+{
+    public MainButtonsTests(MainScreen start) : base(start)
+    {
+    }
+
+    [Fact]
+    public void Portrait_ShowsThePlayersInfo()
+    {
+        Tap(Main, "hero_data/head", () => Visible("UserInfoPanel") && Text(PanelOf("UserInfoPanel"), "name") != "");
+        Panel info = PanelOf("UserInfoPanel");
+        Assert.Equal(Text(Main, "hero_data/name"), Text(info, "name"));
+        Assert.Equal("1", Text(info, "level"));
+        Assert.Equal("0/100", Text(info, "exp/label"));
+        Assert.Equal("0/60", Text(info, "stamina/label"));
+        Assert.Equal("Ready when you are.", Text(info, "bubble/label"));
+        CloseToTheMainScreen(info);
+    }
+
+    [Fact]
+    public void Power_ListsTheWaysToRaiseIt_AndAShortcutJumpsToItsScreen()
+    {
+        Tap(Main, "power", () => Visible("UpgradePowerPanel"));
+        Panel power = PanelOf("UpgradePowerPanel");
+        Assert.Equal("Bag", Text(power, "system/grid/0000000000/name"));
+        Assert.Equal("Gear up", Text(power, "ways/grid/001/name"));
+        Assert.Equal("Bag", Text(power, "ways/grid/001/bg/grid/001/name"));
+
+        Tap(power, "system/grid/0000000000/icon", () => Visible("UserBagPanel") && !Visible("UpgradePowerPanel"));
+        CloseToTheMainScreen(PanelOf("UserBagPanel"));
+    }
+
+    [Fact]
+    public void Rank_ShowsTheRankingTheServerSent_AndTheFriendsListOnItsSwitch()
+    {
+        Tap(Main, "rank", () => Visible("RankingPanel") && Text(PanelOf("RankingPanel"), "my_rank") != "");
+        Panel rank = PanelOf("RankingPanel");
+        Assert.Equal("Level", Text(rank, "tabs/table/slot000000000000/name"));
+        Assert.Equal("My Level", Text(rank, "mine/content"));
+        Assert.Equal("1", Text(rank, "mine/score"));
+        // The players the server keeps (those of the other tests' starts too), the player among them at its rank.
+        string me = Text(Main, "hero_data/name");
+        Transform mine = Rows(rank, "list/grid").Find(row => Label(row, "name") == me);
+        Assert.Equal(Text(rank, "my_rank"), Label(mine, "rank"));
+        Assert.Equal("Lv.1", Label(mine, "level"));
+        Assert.True(Rows(rank, "list/grid").Find(row => Label(row, "rank") == "1").Find("first").gameObject.activeSelf);
+
+        sent_.Clear();
+        Tap(rank, "friends", () => sent_.Contains((int)MessageID.MSG_CS_RankList) && Rows(rank, "list/grid").Count == 1 && Text(rank, "my_rank") == "1");
+        Assert.Equal(me, Label(Rows(rank, "list/grid")[0], "name"));
+        Tap(rank, "close", () => !Visible("RankingPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
+    public void Announcement_ShowsEachPushNotice_AndAfterTheLastTheMainScreen()
+    {
+        Tap(Main, "announcement", () => PushShown(1));
+        Panel push = PanelOf("ActivityPushPanel");
+        // The main screen steps aside while the notices show, in their order.
+        Assert.False(Main.gameObject.activeSelf);
+        Assert.Equal("Welcome to the town!", Text(push, "pos/push_welcome@lang_en(Clone)/label"));
+
+        Tap(push, "collider", () => PushShown(2));
+        Assert.False(push.WidgetObject("pos/push_welcome@lang_en(Clone)").activeSelf);
+        Assert.Equal("The arena opens at level 10.", Text(push, "pos/push_event@lang_en(Clone)/label"));
+
+        Tap(push, "collider", () => !Visible("ActivityPushPanel") && Main.gameObject.activeSelf);
+        Assert.Empty(exceptions_);
+    }
+
+    /// <summary>The push notices show, the given number of pictures loaded.</summary>
+    static bool PushShown(int pictures)
+    {
+        return Visible("ActivityPushPanel") && !((ActivityPushPanel)PanelOf("ActivityPushPanel")).IsLoadingTexture
+            && PanelOf("ActivityPushPanel").WidgetObject("pos").transform.childCount == pictures;
+    }
+
+    [Fact]
+    public void Activities_ShowTheDailyMissionsTheServerSent_AndADoneOnesAwardIsClaimed()
+    {
+        Tap(Main, "activity", () => Visible("ActivityNormalPanel") && PanelOf("ActivityNormalPanel").transform.Find("pages/daily_mission_page(Clone)") != null
+            && Rows(PanelOf("ActivityNormalPanel"), "pages/daily_mission_page(Clone)/list/grid").Count == 1);
+        Panel activities = PanelOf("ActivityNormalPanel");
+        Assert.Equal("Activities", Text(activities, "title"));
+        Assert.Equal("Daily missions", Label(Rows(activities, "tabs/grid")[0], "toggle/name"));
+        Transform mission = Rows(activities, "pages/daily_mission_page(Clone)/list/grid")[0];
+        Assert.Equal("Log in today", Label(mission, "name"));
+        Assert.Equal("(1/1)", Label(mission, "progress/num"));
+        Assert.True(mission.Find("get").gameObject.activeSelf);
+
+        int potions = ItemManager.Instance.GetPropItemCountByID(1001);
+        UICamera.Notify(mission.Find("get").gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Rows(activities, "pages/daily_mission_page(Clone)/list/grid")[0].Find("got").gameObject.activeSelf, 150));
+        mission = Rows(activities, "pages/daily_mission_page(Clone)/list/grid")[0];
+        Assert.False(mission.Find("get").gameObject.activeSelf);
+        Assert.Equal(potions + 2, ItemManager.Instance.GetPropItemCountByID(1001));
+        Tap(activities, "close", () => !Visible("ActivityNormalPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    static string Label(Transform row, string path) { return row.Find(path).GetComponent<UILabel>().text; }
+
+    /// <summary>The rows a list shows (its active items).</summary>
+    static List<Transform> Rows(Panel panel, string grid)
+    {
+        var rows = new List<Transform>();
+        Transform parent = panel.WidgetObject(grid).transform;
+        for (int i = 0; i < parent.childCount; i++)
+        {
+            if (parent.GetChild(i).gameObject.activeSelf) rows.Add(parent.GetChild(i));
+        }
+        return rows;
+    }
+}

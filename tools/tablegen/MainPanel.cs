@@ -1,0 +1,82 @@
+// The main screen's own buttons: the records their screens read.
+using System.Collections.Generic;
+using table;
+
+public static partial class Program
+{
+    static void MainPanelRecords()
+    {
+        var functions = new FunctionConfig();
+
+        // The portrait's player info: level 1's exp and energy limits and the hero's line at that level.
+        var levels = new UserLevel();
+        levels.records.Add(new UserLevelRecord { record_key = 1, max_exp = 100, max_energey = 60 });
+        Add(levels);
+        var dialogs = new UserDialog();
+        dialogs.records.Add(new UserDialogRecord { record_key = 0, level_min = 1, level_max = 10, content = { "D_USER_DIALOG_1" } });
+        Add(dialogs);
+
+        // The power button's ways to raise it: the bag (NEWUI_USERBAG, open from level 1) as a shortcut (lock_fail_panel)
+        // and under the way "Gear up" (upgrade_power 1).
+        functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.NEWUI_USERBAG, id = (int)FunctionID.NEWUI_USERBAG, name = "D_FUNC_USERBAG",
+            icon = "bag", open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN", lock_fail_panel = 1, upgrade_power_type = { 1 } });
+        var ways = new UpgradePower();
+        ways.records.Add(new UpgradePowerRecord { record_key = 1, icon = "gear", name = "D_UPGRADE_POWER_1" });
+        Add(ways);
+
+        // The rank button opens the rankings (FUNC_RANK, from level 1) on list 0 (RankingPanel.Open(0)): the players by level.
+        functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.FUNC_RANK, id = (int)FunctionID.FUNC_RANK, name = "D_FUNC_RANK",
+            icon = "rank", open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        var rankLists = new RankList();
+        rankLists.records.Add(new RankListRecord { record_key = 0, id = 0, class_type = 1, show_in_client = 1, name = "D_RANK_LEVEL", content = "D_RANK_LEVEL",
+            desc = "D_RANK_LEVEL_DESC", icon = "", award_id = -1 });
+        Add(rankLists);
+
+        // The announcement button (Board, from level 1) shows the open push notices in their order: two pictures with no
+        // activity behind them.
+        functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.Board, id = (int)FunctionID.Board, name = "D_FUNC_BOARD",
+            icon = "board", open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        var pushes = new ActivityPush();
+        pushes.records.Add(new ActivityPushRecord { record_key = 5, id = 5, activity_id = -1, sort_id = 1, open_level = 1, texture_path = "push_welcome", is_open = 1 });
+        pushes.records.Add(new ActivityPushRecord { record_key = 6, id = 6, activity_id = -1, sort_id = 2, open_level = 1, texture_path = "push_event", is_open = 1 });
+        Add(pushes);
+
+        // The activity button's activities (display type 3): the daily missions (activity 12, its page daily_mission_page),
+        // open from level 1; daily mission 1 (to log in, done once) and its award, two healing potions.
+        var activities = new Activity();
+        activities.records.Add(new ActivityRecord { record_key = 12, id = 12, name = "D_ACTIVITY_12", open_min_level = 1, open_max_level = 999, open_section = -1,
+            display_type = (int)ActivityDisplayType.RegularActivityTab, sort_id = 1, config_type = (int)proto.ActivityType.AT_NORMAL, config_id = 12,
+            prefab_id = "daily_mission_page", tab_icon = "daily", desc = "", award_desc = "" });
+        Add(activities);
+        var normalConfigs = new ActivityNormalConfig();
+        normalConfigs.records.Add(new ActivityNormalConfigRecord { record_key = 12, id = 12, icon = "", display_level = 1, unopen_desc = "", unopen_award_desc = "",
+            jump_btn_name = "", jump_btn_hyperlink = "" });
+        Add(normalConfigs);
+        var missions = new Mission();
+        var mission = new MissionRecord { record_key = 1, id = 1, name = "D_MISSION_1", icon = "stage", award_id = 1, goto_hyperlink = "", accept_story_id = -1, complete_story_id = -1 };
+        mission.objects.Add(new MissionStruct.Objects { type = 1, value = 1 });
+        missions.records.Add(mission);
+        Add(missions);
+        var missionAwards = new MissionAward();
+        missionAwards.records.Add(new MissionAwardRecord { record_key = 1, award = { new MissionAwardStruct.Award { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1001, num = 2 } } });
+        Add(missionAwards);
+        var dailyMissions = new DailyTaskMissionRefresh();
+        dailyMissions.records.Add(new DailyTaskMissionRefreshRecord { record_key = 1, accept_level = 1, need_tips = 0, show_tips_level = 1, tips = "" });
+        Add(dailyMissions);
+
+        Add(functions);
+        var dictionary = new Utf8Dictionary();
+        foreach (var text in new Dictionary<string, string>
+        {
+            { "D_USER_DIALOG_1", "Ready when you are." },
+            { "D_FUNC_USERBAG", "Bag" }, { "D_UPGRADE_POWER_1", "Gear up" },
+            { "D_FUNC_RANK", "Rankings" }, { "D_RANK_LEVEL", "Level" }, { "D_RANK_LEVEL_DESC", "The players by their level" },
+            { "D_FUNC_BOARD", "Announcements" },
+            { "D_ACTIVITY_NAME_NORMAL", "Activities" }, { "D_ACTIVITY_12", "Daily missions" }, { "D_MISSION_1", "Log in today" },
+        })
+        {
+            dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
+        }
+        Add(dictionary);
+    }
+}
