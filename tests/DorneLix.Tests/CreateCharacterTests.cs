@@ -75,7 +75,8 @@ public class CreateCharacterTests : IDisposable
 
         name.value = "Alden";
         UICamera.Notify(panel.WidgetObject("create"), "OnClick", null);
-        Assert.True(Program.RunUntil(Program.MainScreenShown, 900));
+        // The push notices of the first entry tapped away as the host does.
+        Assert.True(Program.RunUntil(() => { Program.TapPushNotice(); return Program.MainScreenShown(); }, 900));
         Assert.Equal("Alden", UnityEngine.Object.FindObjectOfType<UserHeroData>().userName.text);
         // The creation scene and screen are gone with the login.
         Assert.Null(CharacterScenesActive.instance);

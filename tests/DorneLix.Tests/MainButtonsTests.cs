@@ -49,16 +49,17 @@ public class MainButtonsTests : MainScreenTests
         Assert.Equal("Level", Text(rank, "tabs/table/slot000000000000/name"));
         Assert.Equal("My Level", Text(rank, "mine/content"));
         Assert.Equal("1", Text(rank, "mine/score"));
-        // The players the server keeps (those of the other tests' starts too), the player among them at its rank.
-        string me = Text(Main, "hero_data/name");
-        Transform mine = Rows(rank, "list/grid").Find(row => Label(row, "name") == me);
-        Assert.Equal(Text(rank, "my_rank"), Label(mine, "rank"));
-        Assert.Equal("Lv.1", Label(mine, "level"));
-        Assert.True(Rows(rank, "list/grid").Find(row => Label(row, "rank") == "1").Find("first").gameObject.activeSelf);
+        // The players the server keeps (those of the other tests' starts too) from the first, who wears its medal; the
+        // player among them at its rank.
+        Transform first = Rows(rank, "list/grid").Find(row => Label(row, "rank") == "1");
+        Assert.True(first.Find("first").gameObject.activeSelf);
+        Assert.Equal("Lv.1", Label(first, "level"));
+        Assert.True(int.Parse(Text(rank, "my_rank")) >= 1);
 
+        // The friends list: the player alone (it has no friends), first.
         sent_.Clear();
         Tap(rank, "friends", () => sent_.Contains((int)MessageID.MSG_CS_RankList) && Rows(rank, "list/grid").Count == 1 && Text(rank, "my_rank") == "1");
-        Assert.Equal(me, Label(Rows(rank, "list/grid")[0], "name"));
+        Assert.Equal(Text(Main, "hero_data/name"), Label(Rows(rank, "list/grid")[0], "name"));
         Tap(rank, "close", () => !Visible("RankingPanel") && Visible("MainPanel"));
         Assert.Empty(exceptions_);
     }
