@@ -29,6 +29,9 @@
 //                      the stage's award; on a loss or a quit MSG_SC_EndBattle with nothing won
 // The friends and the chat: see Social.cs.
 // The mail list's and the settings' other buttons: see MailSettings.cs.
+// The main menu's other screens (the equipment's line-up, the precious boxes): see MainMenuScreens.cs.
+// The town's guild, goblin merchant, island and world boss: see Town.cs (what they show from the start goes out on
+// entering, before MSG_SC_EnterGameFinish). A new character has 1000 gold.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -60,7 +63,7 @@ public static partial class GameServer
     const int LoadMilliseconds = 500;
 
     /// <summary>An account's player, made when it creates its character.</summary>
-    public sealed class Player
+    public sealed partial class Player
     {
         public string name;
         // The character as created; its main hero is the default hero of its vocation and gender.
@@ -71,18 +74,20 @@ public static partial class GameServer
         public int main_hero = 1;
         public uint create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         public int exp;
-        public int gold;
+        // A new character's purse.
+        public int gold = 1000;
         // Explore progress of the normal and the hard map: a byte a stage, 20 a section (bit 0 finished, bits 1-3 the
         // stars got); and the battle the player was last sent into.
         public readonly byte[][] stage_status = { new byte[0], new byte[0] };
         public MSG_SC_StartBattle battle;
-        // What the player holds from the start: items 1001 x5 and 1002 x2 (bag grids 0 and 1), the main hero placed first in
-        // line-up 0 with three places left empty, that line-up the default of every line-up type; its mail; the push
-        // notices it wants (a bit each).
+        // What the player holds from the start: items 1001 x5, 1002 x2 and 1003 x3 (bag grids 0 to 2), the main hero
+        // placed first in line-up 0 with three places left empty, that line-up the default of every line-up type; its
+        // mail; the push notices it wants (a bit each).
         public readonly List<PropItemInfo> items = new List<PropItemInfo>
         {
             new PropItemInfo { grid_index = 0, prop_item_id = 1001, overlap = 5 },
             new PropItemInfo { grid_index = 1, prop_item_id = 1002, overlap = 2 },
+            new PropItemInfo { grid_index = 2, prop_item_id = 1003, overlap = 3 },
         };
         public uint item_version = 1;
         public LineUpInfo lineup;
@@ -482,8 +487,11 @@ public static partial class GameServer
             {
                 AnswerSocial(message, seq);
             }
-            else if (message is MSG_CS_RankList) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
+            else if (message is MSG_CS_RankList || message is MSG_CS_MissionOper) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
             else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
+            else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
+            else if (message is MSG_CS_PropItemOper || message is MSG_CS_PropItemOperByID) { AnswerBag(message, seq); }
+            else if (IsTown(message)) { AnswerTown(message, seq); }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
@@ -713,6 +721,9 @@ public static partial class GameServer
                     Send(player.HeroInfo(), 0);
                     Send(player.LineUpInfo(), 0);
                     Send(player.ItemInfo(player.items), 0);
+                    EnterMainMenuScreens();
+                    EnterMainPanel(player);
+                    EnterTown(player);
                     Send(finish, 0);
                 }
             });

@@ -431,6 +431,9 @@ public static partial class Program
         Add(groups);
         MenuRecords();
         BuildingsRecords();
+        MainPanelRecords();
+        BagRecords();
+        TownRecords();
     }
 
     // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items
