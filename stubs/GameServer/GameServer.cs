@@ -487,7 +487,7 @@ public static partial class GameServer
             {
                 AnswerSocial(message, seq);
             }
-            else if (message is MSG_CS_RankList || message is MSG_CS_MissionOper) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
+            else if (message is MSG_CS_RankList || message is MSG_CS_MissionOper || message is MSG_CS_DiamondStoreBuyOrder || message is MSG_CS_DiamondStoreBuyCancel) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
             else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
             else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
             else if (message is MSG_CS_PropItemOper || message is MSG_CS_PropItemOperByID) { AnswerBag(message, seq); }
@@ -812,6 +812,8 @@ public static partial class GameServer
             answer.ret = ErrorCode.ERR_SUCCESS;
             answer.has_char = PlayerOf(account_) != null;
             answer.kick_timeout = 600;
+            // Charging is open; the client's billing (a stand-in that never pays) takes the payment.
+            answer.enable_charge = true;
             answer.timezone = 0;
             return answer;
         }

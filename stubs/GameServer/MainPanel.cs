@@ -2,7 +2,11 @@
 //   on entering     MSG_SC_ActivityInfo  the activities of the client's tables that are open at the player's level
 //                                        (shown, open, their counters), and MSG_SC_DTaskInfo  the player's daily
 //                                        missions (those of the client's tables it may take at its level; the log-in
-//                                        mission done by entering)
+//                                        mission done by entering), MSG_SC_TBaySynInfo  the treasure bays opened today
+//                                        (the player is in none), MSG_SC_DiamondStoreList  the diamonds' shop
+//   MSG_CS_DiamondStoreBuyOrder -> MSG_SC_DiamondStoreBuyOrder  the order for a product of the shop (the client pays it
+//                      through its billing, whose stand-in never pays)
+//   MSG_CS_DiamondStoreBuyCancel -> MSG_SC_DiamondStoreBuyCancel  the unpaid order cancelled; nothing is given
 //   MSG_CS_RankList -> MSG_SC_RankList  the players it keeps ranked by level (the server list), or the player alone
 //                      (the friends list: it keeps no friends); the player's own rank and level
 //   MSG_CS_MissionOper -> a done daily mission's award added to the items (MSG_SC_ItemInfo with the grids it changed),
@@ -24,6 +28,10 @@ public static partial class GameServer
         // The daily missions taken, made on the first entry.
         public List<MissionAcceptedInfo> daily_missions;
         public uint mission_version = 1;
+        // The treasure bays opened today (none in a bay now).
+        public int bays_opened;
+        // The purchase orders taken.
+        public int orders;
 
         /// <summary>The activities open at the player's level, each shown and open with its counters at 0.</summary>
         public MSG_SC_ActivityInfo ActivityInfo()
@@ -70,6 +78,41 @@ public static partial class GameServer
         {
             Send(player.ActivityInfo(), 0);
             Send(player.DailyMissions(), 0);
+            Send(new MSG_SC_TBaySynInfo { version = 1, open_times = player.bays_opened }, 0);
+            Send(DiamondStore(), 0);
+        }
+
+        /// <summary>The diamonds' shop: 60 diamonds for 0.99, 300 (and 30 more) for 4.99.</summary>
+        static MSG_SC_DiamondStoreList DiamondStore()
+        {
+            var store = new MSG_SC_DiamondStoreList();
+            store.items.Add(new DiamondStoreItem { id = 1, cnt = 60, add_cnt = 0, price = 99, productid = "diamonds_60", display = true, month_card_id = -1, icon = "", desc = "" });
+            store.items.Add(new DiamondStoreItem { id = 2, cnt = 300, add_cnt = 30, price = 499, productid = "diamonds_300", display = true, month_card_id = -1, icon = "", desc = "" });
+            return store;
+        }
+
+        /// <summary>
+        /// A purchase: the order for a product of the shop is taken (the client pays through its billing); its cancel is
+        /// confirmed. The stand-in's billing never pays, so nothing is given.
+        /// </summary>
+        void AnswerPurchase(Player player, IExtensible message, ushort seq)
+        {
+            if (message is MSG_CS_DiamondStoreBuyOrder)
+            {
+                int id = ((MSG_CS_DiamondStoreBuyOrder)message).id;
+                var order = new MSG_SC_DiamondStoreBuyOrder { id = id };
+                order.ret = DiamondStore().items.Exists(item => item.id == id) ? ErrorCode.ERR_OK : ErrorCode.ERR_ORDER_BUY_CONFLICT_OR_CANCEL;
+                if (order.ret == ErrorCode.ERR_OK)
+                {
+                    order.cp_order_id = GuidOf(account_) + "_" + (++player.orders);
+                }
+                Send(order, seq);
+            }
+            else
+            {
+                var cancel = (MSG_CS_DiamondStoreBuyCancel)message;
+                Send(new MSG_SC_DiamondStoreBuyCancel { ret = ErrorCode.ERR_OK, cp_order_id = cancel.cp_order_id, state = cancel.state }, seq);
+            }
         }
 
         /// <summary>The main screen's own buttons: the rankings, a daily mission claimed.</summary>
@@ -78,6 +121,11 @@ public static partial class GameServer
             if (message is MSG_CS_MissionOper)
             {
                 ClaimMission(player, (MSG_CS_MissionOper)message, seq);
+                return;
+            }
+            if (message is MSG_CS_DiamondStoreBuyOrder || message is MSG_CS_DiamondStoreBuyCancel)
+            {
+                AnswerPurchase(player, message, seq);
                 return;
             }
             var ask = (MSG_CS_RankList)message;
