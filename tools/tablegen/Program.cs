@@ -435,6 +435,7 @@ public static partial class Program
         BagRecords();
         TownRecords();
         SocialRecords();
+        MainMenuScreensRecords();
     }
 
     // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items
