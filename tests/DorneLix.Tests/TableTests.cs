@@ -149,7 +149,7 @@ public class TableTests
 
         // A missing id, a key past an array table's max_index or below 0, and a table shipped empty find nothing.
         Assert.Null(tables.static_heros.GetRecord(StaticHerosMeta.get_map_key(54)));
-        Assert.Null(tables.hero_.GetRecord(shero.hero_id + 1));
+        Assert.Null(tables.hero_.GetRecord(tables.hero_.Size() + 1));
         Assert.Null(tables.hero_.GetRecord(-1));
         Assert.Null(tables.hero_wake_.GetRecord(0));
         Assert.Equal(0, tables.hero_wake_.Size());
