@@ -32,6 +32,7 @@
 // The main menu's other screens (the equipment's line-up, the precious boxes): see MainMenuScreens.cs.
 // The town's guild, goblin merchant, island and world boss: see Town.cs (what they show from the start goes out on
 // entering, before MSG_SC_EnterGameFinish). A new character has 1000 gold.
+// The town's buildings (and the player's arena info sent on entering): see Buildings.cs.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -492,6 +493,7 @@ public static partial class GameServer
             else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
             else if (message is MSG_CS_PropItemOper || message is MSG_CS_PropItemOperByID) { AnswerBag(message, seq); }
             else if (IsTown(message)) { AnswerTown(message, seq); }
+            else if (IsBuildings(message)) { AnswerBuildings(message, seq); }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
@@ -724,6 +726,7 @@ public static partial class GameServer
                     EnterMainMenuScreens();
                     EnterMainPanel(player);
                     EnterTown(player);
+                    Send(ArenaSynInfo(player), 0);
                     Send(finish, 0);
                 }
             });
