@@ -111,6 +111,92 @@ public class MainButtonsTests : MainScreenTests
         Assert.Empty(exceptions_);
     }
 
+    [Fact]
+    public void TreasureBay_ShowsItsPreview_TheBaysAndTheMapsHeld()
+    {
+        Tap(Main, "treasure_bay", () => Visible("BayPreviewPanel"));
+        Panel bay = PanelOf("BayPreviewPanel");
+        Assert.Equal("Opened today: 0/3", Text(bay, "times"));
+        Transform cove = Rows(bay, "list/grid")[0];
+        Assert.Equal("Treasure map", Label(cove, "open/name"));
+        // No map held: the bay can only be got.
+        Assert.Equal("0/1", Label(cove, "open/num"));
+        Assert.True(cove.Find("open/get").gameObject.activeSelf);
+        Assert.False(cove.Find("open/go").gameObject.activeSelf);
+        CloseToTheMainScreen(bay);
+    }
+
+    [Fact]
+    public void FirstCharge_ShowsItsAwards_AndBuyingDiamondsAnswersUnpaid_NothingGiven()
+    {
+        Tap(Main, "first_charge", () => Visible("FirstExchangeAwardPanel"));
+        Panel awards = PanelOf("FirstExchangeAwardPanel");
+        Assert.Equal("Healing potion", Text(awards, "award_0/name"));
+        Assert.Equal("Iron ore", Text(awards, "award_1/name"));
+        Assert.False(awards.WidgetObject("award_2").activeSelf);
+
+        // Nothing charged yet: the go button opens the diamonds' shop the server offers.
+        Tap(awards, "go", () => Visible("RechargePanel"));
+        Panel shop = PanelOf("RechargePanel");
+        Transform product = Rows(shop, "grid").Find(row => Label(row, "cnt") == "60");
+        Assert.Equal("$0.99", Label(product, "price"));
+        Assert.Equal("+30", Label(Rows(shop, "grid").Find(row => Label(row, "cnt") == "300"), "add"));
+
+        // The billing stand-in answers unpaid: the order is cancelled with the server and nothing is given (nor the
+        // first charge's potions).
+        int potions = ItemManager.Instance.GetPropItemCountByID(1001);
+        UICamera.Notify(product.gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => sent_.Contains((int)MessageID.MSG_CS_DiamondStoreBuyCancel), 150));
+        Assert.Contains(UIManager.Instance.noticePanel.GetComponentsInChildren<NoticePanelItem>(), n => n.label.text == "The payment did not go through");
+        Assert.Contains((int)MessageID.MSG_CS_DiamondStoreBuyOrder, sent_);
+        Program.RunUntil(() => false, 30);
+        Assert.Equal(potions, ItemManager.Instance.GetPropItemCountByID(1001));
+        Assert.True(awards.WidgetObject("go").activeSelf);
+        Tap(shop, "close", () => !Visible("RechargePanel"));
+        Tap(awards, "close", () => !Visible("FirstExchangeAwardPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
+    public void FirstRecharge_ShowsItsTiers_AndChargingOutsideItsTimeIsRefused()
+    {
+        Tap(Main, "first_recharge", () => Visible("FirstRechargePanel"));
+        Panel recharge = PanelOf("FirstRechargePanel");
+        Assert.Equal("Charge 6 in all", Text(recharge, "tiers/tier_0/title"));
+        Assert.Equal("Charge 30 in all", Text(recharge, "tiers/tier_1/title"));
+        Assert.True(recharge.WidgetObject("tiers/tier_0/charge").activeSelf);
+        Assert.False(recharge.WidgetObject("tiers/tier_0/get").activeSelf);
+
+        // The server's first recharge is open but not in its charging time (ACTIVITY_END_TIME): the tap only says so.
+        sent_.Clear();
+        // A frame on, as a player's tap comes once the screen is up (its tiers hang their buttons' handlers in Start).
+        Program.RunUntil(() => false, 1);
+        Tap(recharge, "tiers/tier_0/charge", () => Array.Exists(UIManager.Instance.noticePanel.GetComponentsInChildren<NoticePanelItem>(), n => n.label.text == "This cannot be bought now"));
+        Assert.False(Visible("RechargePanel"));
+        Assert.DoesNotContain(sent_, id => id != (int)MessageID.MSG_CSC_HeartBeat);
+        CloseToTheMainScreen(recharge);
+    }
+
+    [Fact]
+    public void OpeningPackage_ShowsTheActivityTheServerSent()
+    {
+        Tap(Main, "open_service_package", () => Visible("SingleActivityPanel"));
+        Panel package = PanelOf("SingleActivityPanel");
+        Assert.Equal("Opening package", Text(package, "name"));
+        Assert.True(package.WidgetObject("default").activeSelf);
+        CloseToTheMainScreen(package);
+    }
+
+    [Fact]
+    public void ActivityTask_OpensTheActivities_WithNoAwardActivityTheServerSent()
+    {
+        Tap(Main, "activity_task", () => Visible("ActivityNormalPanel"));
+        Panel activities = PanelOf("ActivityNormalPanel");
+        Assert.Empty(Rows(activities, "tabs/grid"));
+        Tap(activities, "close", () => !Visible("ActivityNormalPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
     static string Label(Transform row, string path) { return row.Find(path).GetComponent<UILabel>().text; }
 
     /// <summary>The rows a list shows (its active items).</summary>

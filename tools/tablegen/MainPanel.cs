@@ -47,7 +47,6 @@ public static partial class Program
         activities.records.Add(new ActivityRecord { record_key = 12, id = 12, name = "D_ACTIVITY_12", open_min_level = 1, open_max_level = 999, open_section = -1,
             display_type = (int)ActivityDisplayType.RegularActivityTab, sort_id = 1, config_type = (int)proto.ActivityType.AT_NORMAL, config_id = 12,
             prefab_id = "daily_mission_page", tab_icon = "daily", desc = "", award_desc = "" });
-        Add(activities);
         var normalConfigs = new ActivityNormalConfig();
         normalConfigs.records.Add(new ActivityNormalConfigRecord { record_key = 12, id = 12, icon = "", display_level = 1, unopen_desc = "", unopen_award_desc = "",
             jump_btn_name = "", jump_btn_hyperlink = "" });
@@ -64,6 +63,45 @@ public static partial class Program
         dailyMissions.records.Add(new DailyTaskMissionRefreshRecord { record_key = 1, accept_level = 1, need_tips = 0, show_tips_level = 1, tips = "" });
         Add(dailyMissions);
 
+        // The treasure bay button (BarrelRank, from level 1) opens the bays' preview: bay 1, opened with a treasure map
+        // (item 1201, usable from level 1), three bays a day at VIP 0, no special bays.
+        functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.BarrelRank, id = (int)FunctionID.BarrelRank, name = "D_FUNC_TBAY",
+            icon = "tbay", open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        var bays = new TreasureBayLevel();
+        bays.records.Add(new TreasureBayLevelRecord { record_key = 1, id = 1, name = "D_TBAY_1", need_prop_id = 1201, need_prop_frag_id = -1 });
+        Add(bays);
+        var maps = new PropItem();
+        maps.records.Add(new PropItemRecord { record_key = 1201, id = 1201, type = (int)PropItemType.PROPITEMTYPE_CONSUME, name = "D_ITEM_1201", desc = "D_ITEM_1201_DESC",
+            icon = "map", quality = 3, sort_id = 20, can_use = 1, use_level = 1, use_type = "D_ITEM_USE", use_target = -1, use_gen_type = -1 });
+        Add(maps);
+        var vip = new VipAddition();
+        vip.records.Add(new VipAdditionRecord { record_key = (int)VIPIDType.TreasureBay, title_text = "", btn_text = "", desc = "", vip = { new VipAdditionStruct.Vip { cnt = 3 } } });
+        Add(vip);
+        var global = new Global();
+        global.records.Add(new GlobalRecord { record_key = "G_TBAY_SPECIAL_ID", id = "G_TBAY_SPECIAL_ID" });
+
+        // The purchase icons: charging (FUNC_CHARGE, from level 1) and the first recharge (activity 35): its two tiers
+        // (6.00 and 30.00 charged, each with potions), the first charge's awards (five potions and two iron ores) and no
+        // weapon shown.
+        functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.FUNC_CHARGE, id = (int)FunctionID.FUNC_CHARGE, name = "D_FUNC_CHARGE",
+            icon = "charge", open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        activities.records.Add(new ActivityRecord { record_key = 35, id = 35, name = "D_ACTIVITY_35", open_min_level = 1, open_max_level = 999, open_section = -1,
+            display_type = 0, sort_id = 2, config_id = 35, prefab_id = "", tab_icon = "", desc = "", award_desc = "" });
+        // The opening package (activity 51), shown on its own with the default page.
+        activities.records.Add(new ActivityRecord { record_key = 51, id = 51, name = "D_ACTIVITY_51", open_min_level = 1, open_max_level = 999, open_section = -1,
+            display_type = 0, sort_id = 3, config_id = -1, prefab_id = "", tab_icon = "", desc = "", award_desc = "" });
+        Add(activities);
+        var charges = new ActivityChargeConfig();
+        charges.records.Add(new ActivityChargeConfigRecord { record_key = 0, id = 35, index = 0, lower_limit = 600,
+            award = { new ActivityChargeConfigStruct.Award { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1001, num = 5 } } });
+        charges.records.Add(new ActivityChargeConfigRecord { record_key = 1, id = 35, index = 1, lower_limit = 3000,
+            award = { new ActivityChargeConfigStruct.Award { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1001, num = 20 } } });
+        Add(charges);
+        global.records.Add(new GlobalRecord { record_key = "G_FIRST_CHARGE", id = "G_FIRST_CHARGE",
+            rst_int = { new GlobalStruct.Rst_int { value = { (int)AwardType.AWARD_TYPE_PROP_ITEM, 1001, 5 } }, new GlobalStruct.Rst_int { value = { (int)AwardType.AWARD_TYPE_PROP_ITEM, 1002, 2 } } } });
+        global.records.Add(new GlobalRecord { record_key = "G_FIRST_CHARGE_SHOW_WEAPON", id = "G_FIRST_CHARGE_SHOW_WEAPON" });
+        Add(global);
+
         Add(functions);
         var dictionary = new Utf8Dictionary();
         foreach (var text in new Dictionary<string, string>
@@ -73,6 +111,8 @@ public static partial class Program
             { "D_FUNC_RANK", "Rankings" }, { "D_RANK_LEVEL", "Level" }, { "D_RANK_LEVEL_DESC", "The players by their level" },
             { "D_FUNC_BOARD", "Announcements" },
             { "D_ACTIVITY_NAME_NORMAL", "Activities" }, { "D_ACTIVITY_12", "Daily missions" }, { "D_MISSION_1", "Log in today" },
+            { "D_FUNC_CHARGE", "Charge" }, { "D_ACTIVITY_35", "First recharge" }, { "D_ACTIVITY_51", "Opening package" }, { "D_ACTIVITY_PAY03", "Charge {0} in all" }, { "D_ACTIVITY_PAY04", "Charge {0} in all" },
+            { "D_FUNC_TBAY", "Treasure bay" }, { "D_TBAY_1", "Sunken cove" }, { "D_ITEM_1201", "Treasure map" }, { "D_ITEM_1201_DESC", "Leads to a treasure bay" },
         })
         {
             dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
