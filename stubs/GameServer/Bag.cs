@@ -128,14 +128,7 @@ public static partial class GameServer
                 }
                 foreach (KeyValuePair<int, int> gain in gained)
                 {
-                    PropItemInfo item = player.items.Find(i => !i.remove_flag && i.prop_item_id == gain.Key);
-                    if (item == null)
-                    {
-                        item = new PropItemInfo { grid_index = (uint)player.items.Count, prop_item_id = gain.Key };
-                        player.items.Add(item);
-                    }
-                    item.overlap += gain.Value;
-                    changed.Add(item);
+                    changed.Add(player.Give(gain.Key, gain.Value));
                 }
                 player.item_version++;
                 Send(player.ItemInfo(changed), 0);

@@ -167,18 +167,24 @@ public static partial class GameServer
                 {
                     continue;
                 }
-                PropItemInfo item = items.Find(i => i.prop_item_id == award.id);
-                if (item == null)
-                {
-                    item = new PropItemInfo { grid_index = (uint)items.Count, prop_item_id = award.id };
-                    items.Add(item);
-                }
-                item.overlap += award.num;
-                changed.Add(item);
+                changed.Add(Give(award.id, award.num));
             }
             claimed.head_info.unget_attachement_num = 0;
             item_version++;
             return changed;
+        }
+
+        /// <summary>Items added to the grid holding the item, or to a new one (not an emptied grid); the grid.</summary>
+        public PropItemInfo Give(int id, int count)
+        {
+            PropItemInfo item = items.Find(i => !i.remove_flag && i.prop_item_id == id);
+            if (item == null)
+            {
+                item = new PropItemInfo { grid_index = (uint)items.Count, prop_item_id = id };
+                items.Add(item);
+            }
+            item.overlap += count;
+            return item;
         }
 
         /// <summary>The player is in no team.</summary>

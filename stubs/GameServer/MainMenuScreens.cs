@@ -176,14 +176,7 @@ public static partial class GameServer
                     {
                         continue;
                     }
-                    PropItemInfo held = player.items.Find(i => i.prop_item_id == item.id);
-                    if (held == null)
-                    {
-                        held = new PropItemInfo { grid_index = (uint)player.items.Count, prop_item_id = item.id };
-                        player.items.Add(held);
-                    }
-                    held.overlap += item.num;
-                    changed.Add(held);
+                    changed.Add(player.Give(item.id, item.num));
                 }
                 player.item_version++;
                 Send(player.ItemInfo(changed), 0);

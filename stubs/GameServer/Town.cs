@@ -99,20 +99,6 @@ public static partial class GameServer
         }
     }
 
-    /// <summary>The prop items given added to the player's bag (to the grid holding the item, or a new one); the grids changed.</summary>
-    static List<PropItemInfo> AddItems(Player player, int id, int count)
-    {
-        PropItemInfo item = player.items.Find(i => i.prop_item_id == id);
-        if (item == null)
-        {
-            item = new PropItemInfo { grid_index = (uint)player.items.Count, prop_item_id = id };
-            player.items.Add(item);
-        }
-        item.overlap += count;
-        player.item_version++;
-        return new List<PropItemInfo> { item };
-    }
-
     sealed partial class Session
     {
         /// <summary>Whether the message is one of the town's, which AnswerTown answers.</summary>
@@ -203,7 +189,9 @@ public static partial class GameServer
                     Send(new MSG_SC_UserInfo { gold = player.gold }, 0);
                     if (goods.type == (int)AwardType.AWARD_TYPE_PROP_ITEM)
                     {
-                        Send(player.ItemInfo(AddItems(player, goods.store_item_id, goods.store_item_cnt)), 0);
+                        PropItemInfo bought = player.Give(goods.store_item_id, goods.store_item_cnt);
+                        player.item_version++;
+                        Send(player.ItemInfo(new[] { bought }), 0);
                     }
                     Send(GoblinGoods(player), 0);
                     answer.ret = ErrorCode.Success;
