@@ -15,18 +15,6 @@ public class BuildingTests : MainScreenTests
     {
     }
 
-    /// <summary>A tap on a building of the main scene (MainSceneObjects), then the frames until the condition holds.</summary>
-    protected static void TapBuilding(Func<MainSceneObjects, Transform> building, Func<bool> then)
-    {
-        UICamera.Notify(building(MainSceneObjects.Instance).gameObject, "OnClick", null);
-        Assert.True(Program.RunUntil(then, 150), "after tapping the building");
-    }
-
-    static bool Noticed(string text)
-    {
-        return Array.Exists(UIManager.Instance.noticePanel.GetComponentsInChildren<NoticePanelItem>(), n => n.label.text == text);
-    }
-
     [Fact]
     public void ThePlaceholderBuildings_GiveTheNotOpenNotice_AndAskTheServerNothing()
     {

@@ -90,4 +90,17 @@ public abstract class MainScreenTests : IClassFixture<MainScreen>, IDisposable
         Tap(panel, "hit_close", () => !Visible(name) && Visible("MainPanel"));
         Assert.Empty(exceptions_);
     }
+
+    /// <summary>A tap on a building of the main scene (MainSceneObjects), then the frames until the condition holds.</summary>
+    protected static void TapBuilding(Func<MainSceneObjects, Component> building, Func<bool> then)
+    {
+        UICamera.Notify(building(MainSceneObjects.Instance).gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(then, 150), "after tapping the building");
+    }
+
+    /// <summary>Whether the notice line shows the text.</summary>
+    protected static bool Noticed(string text)
+    {
+        return Array.Exists(UIManager.Instance.noticePanel.GetComponentsInChildren<NoticePanelItem>(), n => n.label.text == text);
+    }
 }

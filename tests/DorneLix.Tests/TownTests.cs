@@ -14,18 +14,6 @@ public class TownTests : MainScreenTests
     {
     }
 
-    /// <summary>A tap on the building the town's objects name, then the frames until the condition holds.</summary>
-    static void TapBuilding(Func<MainSceneObjects, Component> building, Func<bool> then)
-    {
-        UICamera.Notify(building(MainSceneObjects.Instance).gameObject, "OnClick", null);
-        Assert.True(Program.RunUntil(then, 150), "after tapping the building");
-    }
-
-    static bool Noticed(string text)
-    {
-        return Array.Exists(UIManager.Instance.noticePanel.GetComponentsInChildren<NoticePanelItem>(), n => n.label.text == text);
-    }
-
     /// <summary>The player's gold as the money bar shows it.</summary>
     static string Gold { get { return Text(UIManager.Instance.moneyPanel, "gold/label"); } }
 
