@@ -89,6 +89,8 @@ namespace DorneLix
                 case 3:
                 case 4:
                 case 5:
+                case (int)table.ActivityDisplayType.CrazyArenaTab:
+                case (int)table.ActivityDisplayType.ActivityTab:
                     // Order matters: id 12 wins before the gift check, and any row whose
                     // config_type is AT_GIFT becomes a gift adapter before the id checks below are
                     // reached.

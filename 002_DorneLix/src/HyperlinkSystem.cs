@@ -1064,6 +1064,14 @@ public class HyperlinkSystem
                         }));
                     }
                     break;
+                // The bulletin and the activity hall list their own kinds of activities.
+                case FunctionID.CrazyArena:
+                case FunctionID.Activity: {
+                        coroutine = UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<ActivityNormalPanel>((p) => {
+                            (p as ActivityNormalPanel).Open(id == FunctionID.CrazyArena ? ActivityDisplayType.CrazyArenaTab : ActivityDisplayType.ActivityTab);
+                        }));
+                    }
+                    break;
                 case FunctionID.BEAD_ZHULING: {
                         coroutine = UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<MixingIntoPanel>((p) =>
                         {

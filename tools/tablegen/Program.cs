@@ -436,6 +436,7 @@ public static partial class Program
         TownRecords();
         SocialRecords();
         MainMenuScreensRecords();
+        SummonsRecords();
     }
 
     // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items
