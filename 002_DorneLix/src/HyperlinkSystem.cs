@@ -983,6 +983,7 @@ public class HyperlinkSystem
                         }));
                     }
                     break;
+                case FunctionID.Blacksmith:
                 case FunctionID.TREASURE_MELT: {
                         coroutine = UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<SetExchangePanel>((p) =>
                         {

@@ -1,5 +1,7 @@
 // Part of the game server stand-in (GameServer.cs): the town's other buildings, answered from what the player keeps
 // here and the client's own tables:
+//   on entering -> MSG_SC_ItemInfo  the player's equipment: a new character holds one silver necklace (equip_item 2001),
+//                      which the blacksmith's workshop lists
 //   on entering -> MSG_SC_BuyInfo  the goblin merchant's goods: every store_goblin record, one a grid, each for sale once
 //   MSG_CS_GoblinStoreBuy -> the goods of that grid bought with the player's gold: refused while the gold is short
 //                      (ERR_GOLD_NOT_ENOUGH) or for goods sold already (EC_ERROR_UNKNOWN); else the gold taken (MSG_SC_UserInfo), the goods
@@ -24,9 +26,10 @@ using table;
 
 public static partial class GameServer
 {
-    // What each player keeps of the town: the goblin merchant's goods, the island's progress and resets used.
+    // What each player keeps of the town: the goblin merchant's goods, the island's progress and resets used, the equipment.
     sealed class Town
     {
+        public readonly List<EquipItemInfo> equips = new List<EquipItemInfo> { new EquipItemInfo { grid_index = 0, equip_item_id = 2001 } };
         public readonly List<GoblinStoreItemInfo> goblin_goods = new List<GoblinStoreItemInfo>();
         public int island_progress;
         public int island_resets;
@@ -111,6 +114,10 @@ public static partial class GameServer
         /// <summary>On entering: what the town's buildings show from the start.</summary>
         void EnterTown(Player player)
         {
+            Town town = TownOf(player);
+            var items = new MSG_SC_ItemInfo { equip_version = 1, equip_grid_cnt = (uint)town.equips.Count };
+            items.equip_items.AddRange(town.equips);
+            Send(items, 0);
             Send(GoblinGoods(player), 0);
             Guild guild = GuildOf(player);
             if (guild != null)

@@ -89,6 +89,35 @@ public class TownTests : MainScreenTests
     }
 
     [Fact]
+    public void Blacksmith_OpensTheWorkshopOnItsAttachPage_AndItsAddButtonListsTheHerosEquipment()
+    {
+        TapBuilding(town => town.blacksmith, () => Visible("SetExchangePanel"));
+        Panel workshop = PanelOf("SetExchangePanel");
+        Assert.True(workshop.WidgetObject("attach").activeSelf);
+        Assert.False(workshop.WidgetObject("melt").activeSelf);
+        Assert.True(workshop.WidgetObject("attach/initial").activeSelf);
+        Assert.False(workshop.WidgetObject("attach/equip").activeSelf);
+        Assert.Equal("Choose the equipment", Text(workshop, "attach/name"));
+        // The cast tab opens from vip 1, above a new player's.
+        Assert.False(workshop.WidgetObject("tabs/cast").activeSelf);
+
+        // The attach page's add button: the equipment the player holds, none of it in the line-up yet.
+        Tap(workshop, "attach/initial/add", () => Visible("EquipAttachSelectPanel"));
+        Panel choice = PanelOf("EquipAttachSelectPanel");
+        Transform rows = choice.WidgetObject("list/grid").transform;
+        Func<int> shown = () => { int n = 0; for (int i = 0; i < rows.childCount; i++) if (rows.GetChild(i).gameObject.activeSelf) n++; return n; };
+        Assert.Equal(0, shown());
+        Tap(choice, "line_up", () => shown() == 1);
+        Transform necklace = rows.GetChild(0);
+        Assert.Equal("Silver necklace", necklace.Find("name").GetComponent<UILabel>().text);
+        Assert.Equal("+0", necklace.Find("strengthen").GetComponent<UILabel>().text);
+        Assert.Equal("", necklace.Find("worn_by").GetComponent<UILabel>().text);
+        Tap(choice, "hit_close", () => !Visible("EquipAttachSelectPanel"));
+        Tap(workshop, "close", () => !Visible("SetExchangePanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
     public void Island_ShowsItsMap_TheEnemiesTheServerSent_AndTheResetsLeft()
     {
         TapBuilding(town => town.island, () => Visible("DesertIslandPanel"));

@@ -7,7 +7,8 @@ static partial class Program
     // world boss open from level 1; the goblin merchant's goods (a potion the new player can pay for, ore he cannot), its
     // refresh hours (all day); a guild made from level 1 for no diamonds, its maid hero 1, a level 1 guild's 30 members;
     // the island's three resets; the world boss (activity 7; its boss 1, the interact npc 1 with hero 1's model for
-    // the boss's); and the texts these name.
+    // the boss's); the blacksmith's workshop (its cast tab from vip 1) and the necklace a new character holds, which its
+    // attach page lists; and the texts these name.
     static void TownRecords()
     {
         var functions = new FunctionConfig();
@@ -31,8 +32,18 @@ static partial class Program
         donate.rst_int.Add(new GlobalStruct.Rst_int { value = { 1, 100 } });
         donate.rst_int.Add(new GlobalStruct.Rst_int { value = { 1, 50 } });
         global.records.Add(donate);
+        global.records.Add(new GlobalRecord { record_key = "G_EQUIP_CAST_VIP_LEVEL", id = "G_EQUIP_CAST_VIP_LEVEL", r_int = { 1 } });
         global.records.Add(new GlobalRecord { record_key = "G_DESERT_ISLAND_MAX_RESET_TIMES", id = "G_DESERT_ISLAND_MAX_RESET_TIMES", r_int = { 3 } });
         Add(global);
+
+        var equips = new EquipItem();
+        equips.records.Add(new EquipItemRecord { record_key = 2001, id = 2001, name = "D_EQUIP_2001", desc = "D_EQUIP_2001", icon = "necklace",
+            type = (int)EquipItemType.EQUIPITEMTYPE_NECKLACE, quality = 2, quality_level = 1, solid_rule_id = 1, refine_rule_id = 1 });
+        Add(equips);
+        // Its strengthening rule at no stars: health 50, 10 more a level.
+        var solid = new EquipSolidRuleNew();
+        solid.records.Add(new EquipSolidRuleNewRecord { record_key = DorneLix.TableMetaInfo.EquipSolidRuleNewMeta.get_map_key(1, 0), id = 1, star = 0, health = 50, hp_inc = 10 });
+        Add(solid);
 
         var guild = new GuildConfig();
         guild.records.Add(new GuildConfigRecord { record_key = 0, id = 0, create_level_limit = 1, create_diamond_cost = 0, maid_model = 1 });
@@ -65,7 +76,7 @@ static partial class Program
         var dictionary = new Utf8Dictionary();
         foreach (var text in new Dictionary<string, string>
         {
-            { "D_MT_GOLD", "gold" },
+            { "D_MT_GOLD", "gold" }, { "D_EQUIP_2001", "Silver necklace" },
             { "D_MERCHANT_TIPS015", "Buy {2} for {0} {1}?" },
             { "D_INPUT_DETAIL", "Guild name or id" }, { "D_INPUT_DETAIL_1", "Guild name" },
             { "D_WORLDBOSS_NAME", "The Sand Wyrm" }, { "D_ACTIVITY_WORLDBOSS_CONTENT05", "weak to {0}" },
