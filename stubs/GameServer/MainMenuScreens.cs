@@ -5,7 +5,8 @@
 //                      (EC_LINEUP_EXCHANGE_FAILED) and nothing kept; the client's note (cb_msg) echoed
 //   MSG_CS_AwardBoxOpen -> for an unlocked box of the player's: the box's award (its random package's items, from the
 //                      client's tables) added to the items (MSG_SC_ItemInfo with the grids it changed), its place emptied
-//                      (MSG_SC_AwardBoxInfo), then MSG_SC_AwardBoxOpen; any other box is refused (EC_ERROR_UNKNOWN)
+//                      (MSG_SC_AwardBoxInfo), the award given shown (MSG_SC_SystemAwardTips), then MSG_SC_AwardBoxOpen; any
+//                      other box is refused (EC_ERROR_UNKNOWN)
 //   MSG_CS_AwardBoxBeginCounting -> for a locked box while none of its system counts: its unlocking started, to end
 //                      the box's unlock_time on (MSG_SC_AwardBoxInfo), then MSG_SC_AwardBoxBeginCounting; else refused
 //   MSG_CS_HeroSummon -> for a hero of the tables the player does not hold, whose souls it has enough of (the hero's
@@ -170,6 +171,7 @@ public static partial class GameServer
                 RandomPackageAwardRecord package = record == null ? null : Tables.Records<RandomPackageAwardRecord>().Find(r => r.id == record.award_id);
                 RandomAwardRecord award = package == null ? null : Tables.Records<RandomAwardRecord>().Find(r => r.id == package.random_award_id);
                 var changed = new List<PropItemInfo>();
+                var tips = new MSG_SC_SystemAwardTips();
                 foreach (RandomAwardStruct.Item_award item in award != null ? award.item_award : new List<RandomAwardStruct.Item_award>())
                 {
                     if (item.type != (int)AwardType.AWARD_TYPE_PROP_ITEM)
@@ -177,6 +179,7 @@ public static partial class GameServer
                         continue;
                     }
                     changed.Add(player.Give(item.id, item.num));
+                    tips.awards.Add(new UserAwardInfo { type = item.type, id = item.id, num = item.num });
                 }
                 player.item_version++;
                 Send(player.ItemInfo(changed), 0);
@@ -184,6 +187,7 @@ public static partial class GameServer
                 box.state = AwardBoxState.ABS_NONE;
                 info.version++;
                 Send(info, 0);
+                Send(tips, 0);
                 answer.ret = ErrorCode.ERR_SUCCESS;
             }
             Send(answer, seq);

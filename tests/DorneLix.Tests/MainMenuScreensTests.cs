@@ -84,13 +84,24 @@ public class MainMenuScreensTests : MainScreenTests
         Assert.True(boxes.WidgetObject(root + "boxes/box_2/none").activeSelf);
         Assert.True(boxes.WidgetObject(root + "boxes/box_3/none").activeSelf);
 
-        // The unlocked box opened: its place empties and its award, three iron ores, is the player's.
+        // The unlocked box opened: its place empties and its award, three iron ores, is the player's and shows in the
+        // award popup (an award square with the ore's icon and its count).
         int ores = ItemManager.Instance.GetPropItemCountByID(1002);
-        Tap(boxes, root + "boxes/box_0/box", () => boxes.WidgetObject(root + "boxes/box_0/none").activeSelf);
+        Tap(boxes, root + "boxes/box_0/box", () => boxes.WidgetObject(root + "boxes/box_0/none").activeSelf && Visible("RewardControlPanel"));
         Assert.Contains((int)MessageID.MSG_CS_AwardBoxOpen, sent_);
         Assert.False(boxes.WidgetObject(root + "boxes/box_0/box").activeSelf);
         Assert.Equal(ores + 3, ItemManager.Instance.GetPropItemCountByID(1002));
+        Panel award = PanelOf("RewardControlPanel");
+        GridAwardSquare[] squares = Array.FindAll(award.WidgetObject("awards").GetComponentsInChildren<GridAwardSquare>(), a => a.gameObject.activeSelf);
+        GridAwardSquare ore = Assert.Single(squares);
+        Assert.True(ore.obj_have.activeSelf);
+        Assert.Equal("ore", ore.tp_icon_.texture.mainTexture.name);
+        Assert.True(ore.lb_count_.gameObject.activeSelf);
+        Assert.Equal("3", ore.lb_count_.text);
 
+        // The popup closed by its button, over the boxes still shown.
+        Tap(award, "close", () => !Visible("RewardControlPanel"));
+        Assert.True(Visible("PreciousBoxPanel"));
         CloseToTheMainScreen(boxes);
     }
 
