@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DorneLix;
 using DorneLix.UI;
@@ -46,6 +47,62 @@ public class SummonsActivityTests : MainScreenTests
         Assert.Equal("Each hero you summon this week counts.", Text(hall, "default/table/desc"));
         Assert.Equal("Three summons: 100 diamonds", Text(hall, "default/table/award_desc"));
         Tap(hall, "close", () => !Visible("ActivityNormalPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
+    public void Summons_ListsItsDraw_WhoseOneDrawDealsTheMage()
+    {
+        TapBuilding(o => o.summons, () => Visible("DrawCallPanel") && Rows(PanelOf("DrawCallPanel"), "list/grid").Count == 1);
+        Panel summons = PanelOf("DrawCallPanel");
+        // The one draw activity the stand-in sent, its price in gold.
+        Transform card = Rows(summons, "list/grid")[0];
+        Assert.Equal("200", Label(card, "cost/num"));
+
+        // The draw: the summoning scene, the showcase of its package (the mage) and the draw's prices.
+        UICamera.Notify(card.gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Visible("CallHeroPanel") && Text(PanelOf("CallHeroPanel"), "content/flip/hero/pane/name") != "", 150));
+        Panel draw = PanelOf("CallHeroPanel");
+        Assert.Equal("Mage", Text(draw, "content/flip/hero/pane/name"));
+        Assert.Equal("A scholar of the old fire.", Text(draw, "content/flip/info/view/desc"));
+        Assert.Equal("X200", Text(draw, "content/draw/one/price"));
+        Assert.Equal("X1800", Text(draw, "content/draw/ten/price"));
+
+        // One draw: the stand-in deals the mage, face down until its card is turned.
+        Tap(draw, "content/draw/one", () => Visible("CallSuccessPanel") && PanelOf("CallSuccessPanel").WidgetObject("cards/card_0").activeSelf);
+        Assert.Contains((int)MessageID.MSG_CS_ActivityCommand, sent_);
+        Panel result = PanelOf("CallSuccessPanel");
+        Assert.False(result.WidgetObject("cards/card_1").activeSelf);
+        Tap(result, "cards/card_0/back/bg", () => result.WidgetObject("cards/card_0/front").activeSelf && result.WidgetObject("box").activeSelf);
+        Assert.Equal("Mage", Text(result, "cards/card_0/name"));
+        Assert.True(HeroManager.Instance.GetUserHeroByID(3).IsActive);
+
+        Tap(result, "box", () => !Visible("CallSuccessPanel") && Visible("CallHeroPanel"));
+        Tap(draw, "back", () => !Visible("CallHeroPanel") && Visible("DrawCallPanel"));
+        Tap(summons, "close", () => !Visible("DrawCallPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
+    public void Summons_TenDrawsPastTheGoldHeld_AreRefusedByTheServer_AndNothingIsDealt()
+    {
+        TapBuilding(o => o.summons, () => Visible("DrawCallPanel") && Rows(PanelOf("DrawCallPanel"), "list/grid").Count == 1);
+        Panel summons = PanelOf("DrawCallPanel");
+        UICamera.Notify(Rows(summons, "list/grid")[0].gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Visible("CallHeroPanel") && Text(PanelOf("CallHeroPanel"), "content/flip/hero/pane/name") != "", 150));
+        Panel draw = PanelOf("CallHeroPanel");
+
+        // Ten draws cost 1800 gold, a new character holds 1000: the client asks (it checks only diamonds and items), the
+        // stand-in refuses, and the refusal shows on the notice line.
+        Tap(draw, "content/draw/ten", () => Array.Exists(UIManager.Instance.noticePanel.GetComponentsInChildren<NoticePanelItem>(),
+            n => n.label.text.StartsWith("activity command error ret ") && n.label.text.Contains(", id 65, cmd 0,")));
+        Assert.Contains((int)MessageID.MSG_CS_ActivityCommand, sent_);
+        Program.RunUntil(() => false, 60);
+        Assert.False(Visible("CallSuccessPanel"));
+        Assert.True(Visible("CallHeroPanel"));
+
+        Tap(draw, "back", () => !Visible("CallHeroPanel") && Visible("DrawCallPanel"));
+        Tap(summons, "close", () => !Visible("DrawCallPanel") && Visible("MainPanel"));
         Assert.Empty(exceptions_);
     }
 
