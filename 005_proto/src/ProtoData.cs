@@ -1486,8 +1486,7 @@ namespace proto
       DISCONNECT = 4,
       [global::ProtoBuf.ProtoEnum(Name=@"FULLSYNC", Value=5)]
       FULLSYNC = 5,
-      [global::ProtoBuf.ProtoEnum(Name=@"UNCONNECT", Value=7)]
-      UNCONNECT = 7,
+      UNCONNECT = LeaveTimeout,
       CONNECT = Connected,
       READY = Connected,
       CONNECTED = Connected,

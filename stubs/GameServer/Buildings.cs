@@ -1,55 +1,244 @@
 // Stand-in for the game server's answers to the town's buildings (part of the game server stand-in, GameServer.cs):
-//   on entering the game, MSG_SC_ArenaSynInfo  the player's arena: no challenge made or bought, its line-up the arena's
-//   MSG_CS_ArenaOpen -> MSG_SC_ArenaOpen  the player's arena rank (below the rivals: it has fought none) and its
-//                      rivals, one a static hero of the client's tables (static_heros), ranked from 1 in their order and
-//                      named from the random names (user_name); no challenge cooling down
+//   on entering the game, MSG_SC_ArenaSynInfo  the player's arena: its rank, best rank, the challenges made today (none
+//                      bought), its line-up the arena's
+//   MSG_CS_ArenaOpen -> MSG_SC_ArenaOpen  the player's arena rank and its rivals: the arena's robots (ArenaRobots), each
+//                      a static hero of the client's tables (static_heros), named from the random names (user_name); at
+//                      first the robots hold ranks 1 on in their order and the player the rank below them; no challenge
+//                      cooling down
+//   MSG_CS_ArenaChallenge -> MSG_SC_StartBattle  a rival of the player's ladder at the rank the client names (with the
+//                      player's rank as the client knows it) fought by the line-up the client sent, in the arena's battle
+//                      scene group (ArenaSceneGroup, from the client's tables), the rival's camp hostile to the player's;
+//                      refused with the arena's fresh list when the ranks are not the ladder's any more, and when no
+//                      challenge is left today (a challenge more costs diamonds a new player has none of: MSG_SC_SystemTip
+//                      with the client's text for too few diamonds first)
+//   MSG_CS_EndBattle (of an arena battle, see GameServer.cs) -> on the victory the client reports, the player and the
+//                      rival swap ranks if the rival's was the better; MSG_SC_ArenaSynInfo, then MSG_SC_EndBattle with
+//                      the ranks before and after
 using System.Collections.Generic;
+using System.Security.Cryptography;
 using ProtoBuf;
 using proto;
 using table;
 
 public static partial class GameServer
 {
-    /// <summary>The messages answered here: the arena opened.</summary>
-    static bool IsBuildings(IExtensible message)
+    // The arena's battle scene group (tools/tablegen/Buildings.cs): the arena's scene, where each side has its spawnpoint.
+    const int ArenaSceneGroup = 2501;
+    // The arena's robots from rank 1 on, each a static hero of the client's tables (tools/tablegen/Buildings.cs).
+    static readonly int[] ArenaRobots = { 2501, 2502, 2503, 2504 };
+
+    public sealed partial class Player
     {
-        return message is MSG_CS_ArenaOpen;
+        // The player's arena ladder from rank 1: the robots and, as null, the player; the challenges made today, the best
+        // rank held, the challenges fought and won.
+        public List<ArenaChallengeInfo> arena_ladder;
+        public int arena_challenges;
+        public int arena_highest;
+        public int arena_joins;
+        public int arena_wins;
     }
 
-    /// <summary>The player's arena as the client keeps it (ArenaManager): nothing fought or bought yet.</summary>
+    /// <summary>The messages answered here: the arena opened, a rival challenged.</summary>
+    static bool IsBuildings(IExtensible message)
+    {
+        return message is MSG_CS_ArenaOpen || message is MSG_CS_ArenaChallenge;
+    }
+
+    /// <summary>The player's arena as the client keeps it (ArenaManager): nothing bought yet.</summary>
     static MSG_SC_ArenaSynInfo ArenaSynInfo(Player player)
     {
-        var info = new MSG_SC_ArenaSynInfo { challenge_times = 0, buy_reset_times = 0, coin = 0, next_refresh_challenge_time = 0 };
+        var info = new MSG_SC_ArenaSynInfo { challenge_times = player.arena_challenges, buy_reset_times = 0, coin = 0, next_refresh_challenge_time = 0 };
+        info.rank = ArenaRank(player);
+        info.highest_rank = player.arena_highest;
+        info.arena_join_times = (uint)player.arena_joins;
+        info.arena_win_times = (uint)player.arena_wins;
         info.store_goods_buy_flag = new byte[1];
         info.store_goods_buy_times = new byte[0];
         info.lineup_info = player.lineup;
         return info;
     }
 
-    /// <summary>The arena's rivals: the static heroes, each a rival of its own, ranked in their order.</summary>
-    static List<ArenaChallengeInfo> ArenaRivals()
+    /// <summary>The player's ladder, made at its first look: the robots in their order, then the player.</summary>
+    static List<ArenaChallengeInfo> ArenaLadder(Player player)
+    {
+        if (player.arena_ladder == null)
+        {
+            player.arena_ladder = new List<ArenaChallengeInfo>();
+            List<UserNameRecord> names = Tables.Records<UserNameRecord>();
+            for (int i = 0; i < ArenaRobots.Length; i++)
+            {
+                StaticHerosRecord hero = Tables.Records<StaticHerosRecord>().Find(h => h.id == ArenaRobots[i]);
+                var robot = new ArenaChallengeInfo { level = hero.level };
+                robot.name = names.Count > 0 ? names[i % names.Count].last_name + names[i % names.Count].male_first_name : string.Empty;
+                robot.heros.Add(new ArenaChallengeInfo.HeroInfo { monster_id = hero.id, level = hero.level });
+                player.arena_ladder.Add(robot);
+            }
+            player.arena_ladder.Add(null);
+            player.arena_highest = player.arena_ladder.Count;
+        }
+        return player.arena_ladder;
+    }
+
+    static int ArenaRank(Player player)
+    {
+        return ArenaLadder(player).IndexOf(null) + 1;
+    }
+
+    /// <summary>The player's rivals: every robot of its ladder, at its rank.</summary>
+    static List<ArenaChallengeInfo> ArenaRivals(Player player)
     {
         var rivals = new List<ArenaChallengeInfo>();
-        List<StaticHerosRecord> heroes = Tables.Records<StaticHerosRecord>();
-        List<UserNameRecord> names = Tables.Records<UserNameRecord>();
-        for (int i = 0; i < heroes.Count; i++)
+        List<ArenaChallengeInfo> ladder = ArenaLadder(player);
+        for (int i = 0; i < ladder.Count; i++)
         {
-            var rival = new ArenaChallengeInfo { rank = i + 1, level = heroes[i].level };
-            rival.name = names.Count > 0 ? names[i % names.Count].last_name + names[i % names.Count].male_first_name : string.Empty;
-            rival.heros.Add(new ArenaChallengeInfo.HeroInfo { monster_id = heroes[i].id, level = heroes[i].level });
-            rivals.Add(rival);
+            if (ladder[i] != null)
+            {
+                ladder[i].rank = i + 1;
+                rivals.Add(ladder[i]);
+            }
         }
         return rivals;
     }
 
     sealed partial class Session
     {
-        /// <summary>The arena: the player's rank and its rivals.</summary>
+        /// <summary>The arena: the player's rank and its rivals, or a rival challenged.</summary>
         void AnswerBuildings(IExtensible message, ushort seq)
         {
+            Player player = PlayerOf(account_);
+            lock (player)
+            {
+                MSG_CS_ArenaChallenge challenge = message as MSG_CS_ArenaChallenge;
+                if (challenge != null)
+                {
+                    ArenaChallenge(player, challenge, seq);
+                    return;
+                }
+                Send(ArenaOpen(player), seq);
+            }
+        }
+
+        MSG_SC_ArenaOpen ArenaOpen(Player player)
+        {
             var answer = new MSG_SC_ArenaOpen { challenge_cooldown = 0 };
-            answer.challenge_list.AddRange(ArenaRivals());
-            answer.rank = answer.challenge_list.Count + 1;
+            answer.challenge_list.AddRange(ArenaRivals(player));
+            answer.rank = ArenaRank(player);
+            return answer;
+        }
+
+        /// <summary>
+        /// The battle against the rival at the rank the client names, for the line-up it sent (each place's hero of the
+        /// player's heroes); refused with a notice when the ranks are not the ladder's or no challenge is left.
+        /// </summary>
+        void ArenaChallenge(Player player, MSG_CS_ArenaChallenge message, ushort seq)
+        {
+            List<ArenaChallengeInfo> ladder = ArenaLadder(player);
+            GlobalRecord max = Tables.Records<GlobalRecord>().Find(r => r.id == "G_MAX_ARENA_CHALLENGE_TIMES");
+            bool stale = message.self_rank != ArenaRank(player) || message.rank < 1 || message.rank > ladder.Count || ladder[message.rank - 1] == null;
+            if (stale || max == null || player.arena_challenges >= max.r_int[0])
+            {
+                if (!stale)
+                {
+                    Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_DIAMOND_TIPS" }, 0);
+                }
+                Send(ArenaOpen(player), seq);
+                return;
+            }
+            ArenaChallengeInfo rival = ladder[message.rank - 1];
+
+            var battle = new MSG_SC_StartBattle();
+            battle.sequence = player.battle == null ? 1 : player.battle.sequence + 1;
+            battle.stage_type = StageType.ST_ARENA;
+            battle.battle_type = BattleType.PVP;
+            battle.randseed = RandomNumberGenerator.GetInt32(int.MaxValue);
+            battle.init_dat = new BattleInitData();
+            battle.init_dat.scene_group_id = ArenaSceneGroup;
+            BattleSceneGroupRecord group = Tables.Records<BattleSceneGroupRecord>().Find(g => g.id == ArenaSceneGroup);
+            foreach (int scene in group.scene_list_id)
+            {
+                battle.init_dat.scenes.Add(new BattleSceneData { id = scene });
+            }
+            battle.stage_battle_param = new StageBattleParam();
+            battle.stage_battle_param.stage_type = StageType.ST_ARENA;
+            battle.stage_battle_param.stage_id = ArenaSceneGroup;
+            battle.stage_battle_param.arena = new StageBattleParam.ArenaCache { old_rank = message.self_rank, new_rank = message.rank };
+
+            var mine = new BattlePlayerData();
+            mine.guid = GuidOf(account_);
+            mine.is_host = true;
+            mine.conn_state = BattlePlayerConnectState.State.Connected;
+            mine.player_name = player.name;
+            mine.player_level = player.level;
+            mine.camp = BattleCamp.PLAYER0;
+            List<HeroInfo> heroes = player.HeroInfo().heros;
+            foreach (LineUpPosInfo place in (message.lineup_info ?? player.lineup).heros)
+            {
+                HeroInfo hero = heroes.Find(h => h.grid_index == (uint)place.hero_index);
+                if (hero != null)
+                {
+                    mine.heros.Add(new BattleHeroInfo { hero = hero });
+                }
+            }
+            battle.player_data.Add(mine);
+            // The robot: no one connected, its heroes the static ones, on the camp hostile to the players'.
+            var robot = new BattlePlayerData();
+            robot.conn_state = BattlePlayerConnectState.State.LeaveTimeout;
+            robot.player_name = rival.name;
+            robot.player_level = rival.level;
+            robot.camp = BattleCamp.MONSTER;
+            foreach (ArenaChallengeInfo.HeroInfo hero in rival.heros)
+            {
+                robot.heros.Add(new BattleHeroInfo { monster_id = hero.monster_id });
+            }
+            battle.player_data.Add(robot);
+
+            player.arena_challenges++;
+            player.arena_joins++;
+            player.battle = battle;
+            Send(battle, seq);
+        }
+
+        /// <summary>
+        /// The end of an arena battle as the client reports it: a victory over a better ranked rival swaps their ranks.
+        /// </summary>
+        void EndArenaBattle(Player player, MSG_CS_EndBattle message, ushort seq)
+        {
+            MSG_SC_StartBattle battle = player.battle;
+            player.battle = null;
+            PlayStatistic mine = message.player_statistics.Find(p => p.guid == GuidOf(account_));
+            bool won = !message.quit && mine != null && mine.result == BattleResultType.VICTORY;
+
+            List<ArenaChallengeInfo> ladder = ArenaLadder(player);
+            int before = ArenaRank(player);
+            int rival = battle.stage_battle_param.arena.new_rank;
+            if (won)
+            {
+                player.arena_wins++;
+                if (rival < before)
+                {
+                    ladder[before - 1] = ladder[rival - 1];
+                    ladder[rival - 1] = null;
+                }
+            }
+            int after = ArenaRank(player);
+            player.arena_highest = System.Math.Min(player.arena_highest, after);
+            Send(ArenaSynInfo(player), 0);
+
+            var answer = new MSG_SC_EndBattle();
+            answer.sequence = message.sequence;
+            answer.result = won ? BattleResultType.BATTLE_RESULT_VICTORY : BattleResultType.BATTLE_RESULT_FAIL;
+            answer.quit = message.quit;
+            answer.is_timeout = message.is_timeout;
+            BattleStatisticalData statistics = message.statistical_data ?? new BattleStatisticalData();
+            answer.finish_time = statistics.battle_time;
+            answer.stage_result_data = new StageResultData();
+            answer.stage_result_data.stage_battle_param = battle.stage_battle_param;
+            answer.stage_result_data.stage_battle_param.arena = new StageBattleParam.ArenaCache { old_rank = before, new_rank = after, rank_award_num = 0 };
+            answer.stage_result_data.user_before_level = (uint)player.level;
+            answer.stage_result_data.user_after_level = (uint)player.level;
+            answer.stage_result_data.user_before_exp = (uint)player.exp;
+            answer.stage_result_data.user_after_exp = (uint)player.exp;
+            answer.stage_result_data.top_finish_time = answer.finish_time;
             Send(answer, seq);
         }
     }

@@ -34,9 +34,9 @@ public class BuildingTests : MainScreenTests
         TapBuilding(o => o.arena, () => Visible("ArenaPanel") && Text(PanelOf("ArenaPanel"), "rivals/name") != "");
         Assert.Contains((int)MessageID.MSG_CS_ArenaOpen, sent_);
         Panel arena = PanelOf("ArenaPanel");
-        // The stand-in's rivals are the four static heroes, ranked 1 to 4; the player comes after them.
+        // The stand-in's rivals are its four robots, ranked 1 to 4; the player comes after them.
         Assert.Equal("Rank 5", Text(arena, "my_rank"));
-        Assert.Equal("5/5", Text(arena, "times"));
+        Assert.Equal("1/1", Text(arena, "times"));
         Assert.Equal(4, arena.WidgetObject("rivals/view/grid").transform.childCount);
         // The first rival is selected: the best ranked, named from the random names.
         Assert.Equal("Ashton", Text(arena, "rivals/name"));

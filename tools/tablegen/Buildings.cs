@@ -17,6 +17,8 @@ static partial class Program
 
         var sounds = new SoundRes();
         sounds.records.Add(new SoundResRecord { record_key = 10001, id = 10001, prefab = "Prefabs_Sound/sound" });
+        // The arena's rank risen (its prompt).
+        sounds.records.Add(new SoundResRecord { record_key = 10075, id = 10075, prefab = "Prefabs_Sound/sound" });
         Add(sounds);
 
         var awards = new ArenaRankAward();
@@ -25,9 +27,46 @@ static partial class Program
             awards.records.Add(new ArenaRankAwardRecord { record_key = rank, rank = rank });
         }
         Add(awards);
+        // One challenge a day; each more is bought with diamonds (10).
         var global = new Global();
-        global.records.Add(new GlobalRecord { record_key = "G_MAX_ARENA_CHALLENGE_TIMES", id = "G_MAX_ARENA_CHALLENGE_TIMES", r_int = { 5 } });
+        global.records.Add(new GlobalRecord { record_key = "G_MAX_ARENA_CHALLENGE_TIMES", id = "G_MAX_ARENA_CHALLENGE_TIMES", r_int = { 1 } });
+        global.records.Add(new GlobalRecord { record_key = "G_ARENA_BUY_RESET_TIMES_COST", id = "G_ARENA_BUY_RESET_TIMES_COST", r_int = { 10 } });
         Add(global);
+
+        // The arena's battle (the game server stand-in's ArenaSceneGroup, also the arena's stage): scene 2501, the arena's ground (the place of scene
+        // 16), in a group whose events (a set: victory on any, failure on any) win the battle when every hero of the
+        // hostile camps is down (HerosKilled: no hero index, hostile camps) and lose it when every hero of the player's is
+        // down or when 180 s are up; the scene's own set is empty. The battle panel is loaded with the scene (pve).
+        var scenes = new BattlesceneRes();
+        scenes.records.Add(new BattlesceneResRecord { record_key = 2501, id = 2501, res_name = "battle_test", minimap_name = "", aim = "", battle_events = 2505 });
+        Add(scenes);
+        var events = new BattleEvents();
+        events.records.Add(new BattleEventsRecord { record_key = 2501, id = 2501, type = "EventSet", expected_result = "None", failed_reason_dict = "", int_params = { 0, 0, 2502, 2503, 2504 } });
+        events.records.Add(new BattleEventsRecord { record_key = 2502, id = 2502, type = "HerosKilled", expected_result = "Victory", failed_reason_dict = "", int_params = { -1, 4 } });
+        events.records.Add(new BattleEventsRecord { record_key = 2503, id = 2503, type = "HerosKilled", expected_result = "Failure", failed_reason_dict = "", int_params = { -1, 1 } });
+        events.records.Add(new BattleEventsRecord { record_key = 2504, id = 2504, type = "Timeout", expected_result = "Failure", failed_reason_dict = "", int_params = { 180 } });
+        events.records.Add(new BattleEventsRecord { record_key = 2505, id = 2505, type = "EventSet", expected_result = "None", failed_reason_dict = "", int_params = { 0, 0 } });
+        Add(events);
+        var stages = new Stage();
+        stages.records.Add(new StageRecord { record_key = DorneLix.TableMetaInfo.StageMeta.get_map_key(2501), id = 2501, award_id = -1, res = "", name = "", desc_aim = "",
+            pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 });
+        Add(stages);
+        // The arena's robots (the game server stand-in's ArenaRobots), each a warrior of hero 1 at level 1, weaker than a new
+        // player's hero the worse its rank: hp 600 to 300, attack 60 to 30.
+        var robots = new StaticHeros();
+        for (int i = 0; i < 4; i++)
+        {
+            robots.records.Add(new StaticHerosRecord { record_key = 2501 + i, id = 2501 + i, hero_id = 1, hp = 600 - 100 * i, atk = 60 - 10 * i, def = 5, level = 1, ai = 1,
+                ele_atk = { 0, 0, 0, 0 }, ele_def = { 1, 1, 1, 1 }, class_atk_resist = { 1, 1, 1, 1, 1, 1, 1 }, name = "warrior" });
+        }
+        Add(robots);
+        // The heroes' AI in pvp (the pvp slot of hero 1's and the static heroes' AI group): the pvp fighter.
+        var ai = new BattleAi();
+        ai.records.Add(new BattleAiRecord { record_key = 2501, id = 2501, prefab = "Prefabs_Monster/AI/ai_pvp_fighter", default_params = -1, override_params = "" });
+        Add(ai);
+        var groups = new BattleSceneGroup();
+        groups.records.Add(new BattleSceneGroupRecord { record_key = 2501, id = 2501, scene_list_id = { 2501 }, spawn_index = 0, revive_enable = 0, battle_events = 2501, battle_gameplay = "pve" });
+        Add(groups);
 
         var uiDictionary = new Utf8UiDictionary();
         foreach (var text in new Dictionary<string, string>
@@ -43,7 +82,8 @@ static partial class Program
         var dictionary = new Utf8Dictionary();
         foreach (var text in new Dictionary<string, string>
         {
-            { "D_MAIN_FUNCTION_NOT_OPEN", "Not open yet" },
+            { "D_MAIN_FUNCTION_NOT_OPEN", "Not open yet" }, { "D_DIAMOND_TIPS", "Not enough diamonds" },
+            { "D_ACTIVITY_JJCTIPS017", "No challenge left today. Buy one for {0} diamonds?" },
             { "D_ACTIVITY_RANKLIST_DEC27", "Reach rank {0} for a better award" }, { "D_ACTIVITY_RANKLIST_DEC28", "The best award is yours" },
             { "D_OCCUPATION", "Occupation" }, { "D_OCCUPATION_ALL", "All" }, { "D_OCCUPATION_1", "Warrior" }, { "D_OCCUPATION_2", "Mage" },
             { "D_OCCUPATION_3", "Archer" }, { "D_OCCUPATION_4", "Priest" }, { "D_OCCUPATION_5", "Assassin" }, { "D_OCCUPATION_6", "Knight" },
@@ -52,5 +92,19 @@ static partial class Program
             dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
         }
         Add(dictionary);
+    }
+
+    // The arena's scene (SceneWidgets/2501.bytes): a pvp spawnpoint for each side, the players' camp (0) at the origin and the
+    // robots' camp (4) 2 m ahead (within a strike), facing them.
+    static telrelor.Root ArenaScene()
+    {
+        var root = new telrelor.Root { scene_id = 2501 };
+        root.rigs.Add(Rig(1, "Prefabs_Scene/SceneWidgets/player_spawnpoint", 0,
+            Widget<DorneLix.Adam.SceneWidgets.PlayerSpawnpoint>(new telrelor.WidgetPlayerSpawnpoint { battle_type = (int)proto.BattleType.PVP, index = (int)proto.BattleCamp.PLAYER0, player_index = -1, formation = new telrelor.Formation() })));
+        telrelor.Rig rival = Rig(2, "Prefabs_Scene/SceneWidgets/player_spawnpoint", 2,
+            Widget<DorneLix.Adam.SceneWidgets.PlayerSpawnpoint>(new telrelor.WidgetPlayerSpawnpoint { battle_type = (int)proto.BattleType.PVP, index = (int)proto.BattleCamp.MONSTER, player_index = -1, formation = new telrelor.Formation() }));
+        rival.transform.rotation.y = 180;
+        root.rigs.Add(rival);
+        return root;
     }
 }

@@ -126,7 +126,7 @@ public static partial class Program
 
         return new Dictionary<string, Dictionary<string, byte[]>>
         {
-            { "SceneWidgets", new Dictionary<string, byte[]> { { "16.bytes", Data(root) } } },
+            { "SceneWidgets", new Dictionary<string, byte[]> { { "16.bytes", Data(root) }, { "2501.bytes", Data(ArenaScene()) } } },
             { "BattleGameplay", new Dictionary<string, byte[]> { { "pve.bytes", Data(pve) } } },
         };
     }
@@ -196,7 +196,7 @@ public static partial class Program
         Add(heros);
         var hero = new Hero();
         hero.records.Add(new HeroRecord { record_key = 1, id = 1, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1,
-            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_1", can_output = 1 });
+            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_1", can_output = 1, ai = 1 });
         Add(hero);
         // Hero 1 at one star: its attributes (slots 0 hp, 2 attack, 3 defence; the percentages 11-19, which a battle takes as
         // its scales /100, those a monster has: backstab 20, critical damage, attack and move speed, skill, normal, charge
@@ -230,8 +230,10 @@ public static partial class Program
         var resist = new DebuffResist();
         resist.records.Add(new DebuffResistRecord { record_key = DebuffResistMeta.get_map_key(1, 1), id = 1, level = 1 });
         Add(resist);
+        // Hero 1's and the static heroes' AI (PlayerAI slots): the fighter as the delegate (auto battle), no reserve AI, in pvp
+        // the pvp fighter (battle AI 2501, tools/tablegen/Buildings.cs).
         var heroAi = new HeroAiGroups();
-        heroAi.records.Add(new HeroAiGroupsRecord { record_key = 1, id = 1, ai = { 1 } });
+        heroAi.records.Add(new HeroAiGroupsRecord { record_key = 1, id = 1, ai = { 1, -1, 2501 } });
         Add(heroAi);
         var ai = new BattleAi();
         ai.records.Add(new BattleAiRecord { record_key = 1, id = 1, prefab = "Prefabs_Monster/AI/ai_fighter", default_params = -1, override_params = "" });

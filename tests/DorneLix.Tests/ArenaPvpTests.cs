@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using DorneLix;
+using DorneLix.Adam;
+using DorneLix.UI;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The arena's challenge fought to its result (a start of its own, as the battle leaves the main scene): the stand-in's
+/// rank-1 robot (static hero 2501: 600 hp, attack 60) against the player's hero (1000 hp, attack 100), each side fought by
+/// the code's pvp AI (an arena duel gives the player's heroes to the AI too), in the arena's scene.
+/// </summary>
+public class ArenaBattleTests : MainScreenTests
+{
+    public ArenaBattleTests(MainScreen start) : base(start)
+    {
+    }
+
+    /// <summary>
+    /// From the main screen: the arena building, the challenge of the selected rival (the best ranked), the start of the
+    /// duel's line-up, then the battle until its result screen shows.
+    /// </summary>
+    internal static void FightTheChallenge(List<int> sent)
+    {
+        TapBuilding(o => o.arena, () => Visible("ArenaPanel") && Text(PanelOf("ArenaPanel"), "rivals/name") != "");
+        Tap(PanelOf("ArenaPanel"), "challenge", () => Visible("DuelPreparePanel"));
+        Tap(PanelOf("DuelPreparePanel"), "start", () => BattlefieldManager.Instance != null && BattlefieldManager.Instance.battleHasStarted);
+        Assert.Contains((int)MessageID.MSG_CS_ArenaChallenge, sent);
+        BattleTests.AddEffectPools();
+        Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.Battle, 1f / 30f, 600));
+        // The player against the robot, each on its side of the arena.
+        List<BattlePlayer> players = BattlefieldManager.Instance.player.battlePlayers;
+        Assert.Equal(2, players.Count);
+        Assert.True(players[0].localPlayer);
+        Assert.Equal(2f, players[1].hero.transform.position.z);
+        Assert.True(EngineLoop.RunUntil(() => players.Exists(p => p.allHeroDead), 1f / 30f, 30 * 60));
+        Assert.True(players[1].allHeroDead);
+        Assert.True(players[0].hero.status.alive);
+        Assert.True(Program.RunUntil(() => UIManager.Instance.IsPanelVisible<StageVictoryPanel>(), 600));
+    }
+
+    // The victory over the rank-1 robot: the result screen shows the arena's ranks, 5 before and 1 after, and the rank
+    // risen; back on the main screen, the arena shows the player first, with no challenge left today.
+    [Fact]
+    public void Arena_TheChallengeIsFoughtAndWon_AndThePlayerTakesTheRivalsRank()
+    {
+        FightTheChallenge(sent_);
+        StageVictoryPanel result = UIManager.Instance.GetPanel<StageVictoryPanel>();
+        Assert.True(result.flag_victory.activeSelf);
+        Assert.True(result.arenaLayout.showPart.activeSelf);
+        Assert.False(result.stageLayout.showPart.activeSelf);
+        Assert.Equal("5", result.lb_rank_before.text);
+        Assert.Equal("1", result.lb_rank_after.text);
+        Assert.True(Program.RunUntil(() => Visible("ArenaRankRisePanel"), 150));
+
+        UICamera.Notify(result.obj_confirm_button, "OnClick", null);
+        Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
+        TapBuilding(o => o.arena, () => Visible("ArenaPanel") && Text(PanelOf("ArenaPanel"), "rivals/name") != "");
+        Panel arena = PanelOf("ArenaPanel");
+        Assert.Equal("Rank 1", Text(arena, "my_rank"));
+        Assert.Equal("0/1", Text(arena, "times"));
+        // The beaten robot took the player's rank; the next robot is the best ranked rival now.
+        Assert.Equal("Rank 2", Text(arena, "rivals/rank"));
+        Tap(arena, "close", () => !Visible("ArenaPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+}
+
+/// <summary>
+/// The arena's challenge when none is left today (one a day): the client offers to buy one with diamonds, and the
+/// stand-in refuses it, as a new player has none (a start of its own, as its first challenge leaves the main scene).
+/// </summary>
+public class ArenaChallengeRefusedTests : MainScreenTests
+{
+    public ArenaChallengeRefusedTests(MainScreen start) : base(start)
+    {
+    }
+
+    [Fact]
+    public void Arena_ASecondChallengeToday_IsOfferedForDiamonds_AndRefusedForWantOfThem()
+    {
+        ArenaBattleTests.FightTheChallenge(sent_);
+        UICamera.Notify(UIManager.Instance.GetPanel<StageVictoryPanel>().obj_confirm_button, "OnClick", null);
+        Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
+
+        TapBuilding(o => o.arena, () => Visible("ArenaPanel") && Text(PanelOf("ArenaPanel"), "rivals/name") != "");
+        Panel arena = PanelOf("ArenaPanel");
+        Tap(arena, "challenge", () => Visible("DuelPreparePanel"));
+        PopupWindowPanel popup = UIManager.Instance.popupWindowPanel;
+        Tap(PanelOf("DuelPreparePanel"), "start", () => popup.Show);
+        Assert.Equal("No challenge left today. Buy one for 10 diamonds?", popup.WidgetObject("plain/text").GetComponentInChildren<UILabel>().text);
+        sent_.Clear();
+        Tap(popup, "plain/buttons/cancel", () => Noticed("Not enough diamonds"));
+        Assert.Contains((int)MessageID.MSG_CS_ArenaChallenge, sent_);
+        // No battle: the duel's line-up and the arena stay, the player's rank as it was.
+        Assert.False(Program.RunUntil(() => BattlefieldManager.Instance.battleHasStarted, 60));
+        Assert.True(Visible("DuelPreparePanel"));
+        Assert.Equal("Rank 1", Text(arena, "my_rank"));
+        Assert.Empty(exceptions_);
+    }
+}
