@@ -2,16 +2,19 @@
 //   on entering     MSG_SC_ActivityInfo  the activities of the client's tables that are open at the player's level
 //                                        (shown, open, their counters), and MSG_SC_DTaskInfo  the player's daily
 //                                        missions (those of the client's tables it may take at its level; the log-in
-//                                        mission done by entering), MSG_SC_TBaySynInfo  the treasure bays opened today
+//                                        mission done by entering), MSG_SC_BTaskInfo  the beginner task: its day (from
+//                                        the character's creation), the missions of the days up to it (their
+//                                        progress the player's entries into the game) and how many are claimed,
+//                                        MSG_SC_TBaySynInfo  the treasure bays opened today
 //                                        (the player is in none), MSG_SC_DiamondStoreList  the diamonds' shop
 //   MSG_CS_DiamondStoreBuyOrder -> MSG_SC_DiamondStoreBuyOrder  the order for a product of the shop (the client pays it
 //                      through its billing, whose stand-in never pays)
 //   MSG_CS_DiamondStoreBuyCancel -> MSG_SC_DiamondStoreBuyCancel  the unpaid order cancelled; nothing is given
 //   MSG_CS_RankList -> MSG_SC_RankList  the players it keeps ranked by level (the server list), or the player alone
 //                      (the friends list: it keeps no friends); the player's own rank and level
-//   MSG_CS_MissionOper -> a done daily mission's award added to the items (MSG_SC_ItemInfo with the grids it changed),
-//                      the mission claimed (MSG_SC_DTaskInfo with it), then MSG_SC_MissionOper; a mission not done, or
-//                      claimed before, only gets MSG_SC_MissionOper
+//   MSG_CS_MissionOper -> a done daily or beginner mission's award added to the items (MSG_SC_ItemInfo with the grids
+//                      it changed), the mission claimed (MSG_SC_DTaskInfo or MSG_SC_BTaskInfo with it), then
+//                      MSG_SC_MissionOper; a mission not done, or claimed before, only gets MSG_SC_MissionOper
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -28,6 +31,10 @@ public static partial class GameServer
         // The daily missions taken, made on the first entry.
         public List<MissionAcceptedInfo> daily_missions;
         public uint mission_version = 1;
+        // The beginner task's missions taken, made on the first entry; the entries into the game (what they count).
+        public List<MissionAcceptedInfo> beginner_missions;
+        public uint beginner_version = 1;
+        public int entries;
         // The treasure bays opened today (none in a bay now).
         public int bays_opened;
         // The purchase orders taken.
@@ -69,6 +76,52 @@ public static partial class GameServer
             info.mission.AddRange(daily_missions);
             return info;
         }
+
+        /// <summary>The beginner task's day: the first from the character's creation, a day on each 24 hours.</summary>
+        public int BeginnerDay()
+        {
+            return (int)((DateTimeOffset.UtcNow.ToUnixTimeSeconds() - create_time) / 86400) + 1;
+        }
+
+        /// <summary>
+        /// The beginner task on an entry: the missions of the days up to today (G_BEGINNER_MISSION, a list of ids a day)
+        /// taken, each one's progress the entries, done at its target unless claimed; the claimed ones counted.
+        /// </summary>
+        public MSG_SC_BTaskInfo BeginnerMissions()
+        {
+            entries++;
+            if (beginner_missions == null)
+            {
+                beginner_missions = new List<MissionAcceptedInfo>();
+            }
+            GlobalRecord days = Tables.Records<GlobalRecord>().Find(g => g.id == "G_BEGINNER_MISSION");
+            for (int day = 0; days != null && day < days.rst_int.Count && day < BeginnerDay(); day++)
+            {
+                foreach (int id in days.rst_int[day].value)
+                {
+                    MissionRecord mission = Tables.Records<MissionRecord>().Find(m => m.id == id);
+                    MissionAcceptedInfo taken = beginner_missions.Find(m => m.id == id);
+                    if (mission == null)
+                    {
+                        continue;
+                    }
+                    if (taken == null)
+                    {
+                        taken = new MissionAcceptedInfo { key = id, id = id, objects = { 0 } };
+                        beginner_missions.Add(taken);
+                    }
+                    if (taken.state != MissionState.MS_REWARDED)
+                    {
+                        taken.objects[0] = entries;
+                        taken.state = entries >= mission.objects[0].value ? MissionState.MS_FINISH : MissionState.MS_ACCEPTED;
+                    }
+                }
+            }
+            var info = new MSG_SC_BTaskInfo { version = beginner_version, is_full = true, cur_day = BeginnerDay(), final_award = false, buy_flags = 0 };
+            info.complete_mission_num = beginner_missions.FindAll(m => m.state == MissionState.MS_REWARDED).Count;
+            info.mission.AddRange(beginner_missions);
+            return info;
+        }
     }
 
     sealed partial class Session
@@ -78,6 +131,7 @@ public static partial class GameServer
         {
             Send(player.ActivityInfo(), 0);
             Send(player.DailyMissions(), 0);
+            Send(player.BeginnerMissions(), 0);
             Send(new MSG_SC_TBaySynInfo { version = 1, open_times = player.bays_opened }, 0);
             Send(DiamondStore(), 0);
         }
@@ -157,10 +211,12 @@ public static partial class GameServer
             Send(answer, seq);
         }
 
-        /// <summary>A done daily mission claimed: its award's items given, the mission marked claimed.</summary>
+        /// <summary>A done daily or beginner mission claimed: its award's items given, the mission marked claimed.</summary>
         void ClaimMission(Player player, MSG_CS_MissionOper message, ushort seq)
         {
-            MissionAcceptedInfo taken = player.daily_missions == null ? null : player.daily_missions.Find(m => m.id == message.id);
+            bool beginner = message.type == MissionType.MT_BEGINNER;
+            List<MissionAcceptedInfo> missions = beginner ? player.beginner_missions : player.daily_missions;
+            MissionAcceptedInfo taken = missions == null ? null : missions.Find(m => m.id == message.id);
             MissionRecord mission = Tables.Records<MissionRecord>().Find(m => m.id == message.id);
             if (taken != null && mission != null && taken.state == MissionState.MS_FINISH)
             {
@@ -175,10 +231,20 @@ public static partial class GameServer
                 }
                 Send(player.ItemInfo(player.Claim(claimed)), 0);
                 taken.state = MissionState.MS_REWARDED;
-                player.mission_version++;
-                var changed = new MSG_SC_DTaskInfo { version = player.mission_version, is_full = false };
-                changed.mission.Add(taken);
-                Send(changed, 0);
+                if (beginner)
+                {
+                    var claimedOne = new MSG_SC_BTaskInfo { version = ++player.beginner_version, is_full = false,
+                        complete_mission_num = missions.FindAll(m => m.state == MissionState.MS_REWARDED).Count };
+                    claimedOne.mission.Add(taken);
+                    Send(claimedOne, 0);
+                }
+                else
+                {
+                    player.mission_version++;
+                    var changed = new MSG_SC_DTaskInfo { version = player.mission_version, is_full = false };
+                    changed.mission.Add(taken);
+                    Send(changed, 0);
+                }
             }
             Send(new MSG_SC_MissionOper { oper_type = message.oper_type, type = message.type, id = message.id }, seq);
         }

@@ -197,6 +197,43 @@ public class MainButtonsTests : MainScreenTests
         Assert.Empty(exceptions_);
     }
 
+    [Fact]
+    public void BeginnerTask_ShowsTodaysMissions_ADoneOnesAwardIsClaimed_AndTheFinalAwardWaitsForDaySeven()
+    {
+        // Day 1 of the character: the icon shows, with the time the days turn.
+        Assert.True(Main.WidgetObject("beginner_task").activeSelf);
+        Assert.StartsWith("Refreshes daily at ", Text(Main, "beginner_task/time"));
+        Tap(Main, "beginner_task", () => Visible("OpenServiceTaskPanel") && Rows(PanelOf("OpenServiceTaskPanel"), "list/grid").Count == 2);
+        Panel task = PanelOf("OpenServiceTaskPanel");
+        Assert.True(task.WidgetObject("tabs/day_1/yellow").activeSelf);
+        Assert.Equal("Day 2", Text(task, "tabs/day_2/green"));
+        Assert.Equal("Today's missions", Text(task, "tab_desc"));
+        Assert.Equal("0/2", Text(task, "final/count"));
+        // Entered once: the log-in is done, three log-ins are not.
+        Transform logIn = Rows(task, "list/grid").Find(row => Label(row, "name") == "Log in");
+        Assert.Equal("(1/1)", Label(logIn, "progress"));
+        Assert.True(logIn.Find("get").gameObject.activeSelf);
+        Transform thrice = Rows(task, "list/grid").Find(row => Label(row, "name") == "Log in three times");
+        Assert.Equal("(1/3)", Label(thrice, "progress"));
+        Assert.False(thrice.Find("get").gameObject.activeSelf);
+
+        // The award for all missions, before any is claimed: refused.
+        Tap(task, "final/get_gray", () => Noticed("No mission is done yet"));
+
+        int potions = ItemManager.Instance.GetPropItemCountByID(1001);
+        UICamera.Notify(logIn.Find("get").gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Text(task, "final/count") == "1/2", 150));
+        logIn = Rows(task, "list/grid").Find(row => Label(row, "name") == "Log in");
+        Assert.True(logIn.Find("got").gameObject.activeSelf);
+        Assert.False(logIn.Find("get").gameObject.activeSelf);
+        Assert.Equal(potions + 3, ItemManager.Instance.GetPropItemCountByID(1001));
+
+        // A mission claimed, but not day 7: still refused.
+        Tap(task, "final/get_gray", () => Noticed("The final award opens on day 7"));
+        Tap(task, "close", () => !Visible("OpenServiceTaskPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
     static string Label(Transform row, string path) { return row.Find(path).GetComponent<UILabel>().text; }
 
     /// <summary>The rows a list shows (its active items).</summary>

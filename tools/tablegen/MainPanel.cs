@@ -100,6 +100,27 @@ public static partial class Program
         global.records.Add(new GlobalRecord { record_key = "G_FIRST_CHARGE", id = "G_FIRST_CHARGE",
             rst_int = { new GlobalStruct.Rst_int { value = { (int)AwardType.AWARD_TYPE_PROP_ITEM, 1001, 5 } }, new GlobalStruct.Rst_int { value = { (int)AwardType.AWARD_TYPE_PROP_ITEM, 1002, 2 } } } });
         global.records.Add(new GlobalRecord { record_key = "G_FIRST_CHARGE_SHOW_WEAPON", id = "G_FIRST_CHARGE_SHOW_WEAPON" });
+
+        // The beginner task (NewMission, from level 1): the seven days' missions (G_BEGINNER_MISSION, a list of mission
+        // ids per day; day 1 alone holds any) and the award for all of them done (r_int: type, id, count); day 1's
+        // missions 101 (to log in) and 102 (to log in three times), each with an award of healing potions.
+        functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.NewMission, id = (int)FunctionID.NewMission, name = "D_FUNC_NEW_MISSION",
+            icon = "beginner", open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        global.records.Add(new GlobalRecord { record_key = "G_BEGINNER_MISSION", id = "G_BEGINNER_MISSION", r_int = { (int)AwardType.AWARD_TYPE_PROP_ITEM, 1001, 10 },
+            rst_int = { new GlobalStruct.Rst_int { value = { 101, 102 } } } });
+        var beginnerMissions = new Mission();
+        var logIn = new MissionRecord { record_key = 101, id = 101, name = "D_MISSION_101", icon = "", award_id = 101, goto_hyperlink = "", accept_story_id = -1, complete_story_id = -1 };
+        logIn.objects.Add(new MissionStruct.Objects { type = (int)MissionDefine.ConditionType.CONDITION_NUMBER, value = 1 });
+        beginnerMissions.records.Add(logIn);
+        var logInThrice = new MissionRecord { record_key = 102, id = 102, name = "D_MISSION_102", icon = "", award_id = 102, goto_hyperlink = "", accept_story_id = -1, complete_story_id = -1 };
+        logInThrice.objects.Add(new MissionStruct.Objects { type = (int)MissionDefine.ConditionType.CONDITION_NUMBER, value = 3 });
+        beginnerMissions.records.Add(logInThrice);
+        Add(beginnerMissions);
+        var beginnerAwards = new MissionAward();
+        beginnerAwards.records.Add(new MissionAwardRecord { record_key = 101, award = { new MissionAwardStruct.Award { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1001, num = 3 } } });
+        beginnerAwards.records.Add(new MissionAwardRecord { record_key = 102, award = { new MissionAwardStruct.Award { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1001, num = 5 } } });
+        Add(beginnerAwards);
+
         Add(global);
 
         Add(functions);
@@ -112,11 +133,27 @@ public static partial class Program
             { "D_FUNC_BOARD", "Announcements" },
             { "D_ACTIVITY_NAME_NORMAL", "Activities" }, { "D_ACTIVITY_12", "Daily missions" }, { "D_MISSION_1", "Log in today" },
             { "D_FUNC_CHARGE", "Charge" }, { "D_ACTIVITY_35", "First recharge" }, { "D_ACTIVITY_51", "Opening package" }, { "D_ACTIVITY_PAY03", "Charge {0} in all" }, { "D_ACTIVITY_PAY04", "Charge {0} in all" },
+            { "D_FUNC_NEW_MISSION", "Beginner tasks" }, { "D_MISSION_101", "Log in" }, { "D_MISSION_102", "Log in three times" },
+            { "D_MAIN_SEVEN_DAY_TIME", "Refreshes daily at " }, { "D_MAIN_SEVEN_DAY_SHOP", "The flash sale refreshes daily at " },
+            { "D_MAIN_TIME_DAY", " days " }, { "D_SEVEN_ACTIVITY_GET_AWARD", "Claim" }, { "D_SEVEN_ACTIVITY_HAS_GET_AWARD", "Claimed" },
+            { "D_ACTIVITY_KFMISSION_TIPS02", "The final award opens on day 7" }, { "D_ACTIVITY_KFMISSION_TIPS03", "No mission is done yet" },
             { "D_FUNC_TBAY", "Treasure bay" }, { "D_TBAY_1", "Sunken cove" }, { "D_ITEM_1201", "Treasure map" }, { "D_ITEM_1201_DESC", "Leads to a treasure bay" },
         })
         {
             dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
         }
         Add(dictionary);
+        // The beginner task's tab texts: today's, a later day's opening time (month/day hour:minute) and its missions.
+        var uiDictionary = new Utf8UiDictionary();
+        foreach (var text in new Dictionary<string, string>
+        {
+            { "D_UI_OPEN_SERVICE_TASK_PANEL_13", "Today's missions" }, { "D_UI_OPEN_SERVICE_TASK_PANEL_15", "/" },
+            { "D_UI_OPEN_SERVICE_TASK_PANEL_16", " " }, { "D_UI_OPEN_SERVICE_TASK_PANEL_17", ":" },
+            { "D_UI_OPEN_SERVICE_TASK_PANEL_19", " opens" }, { "D_UI_OPEN_SERVICE_TASK_PANEL_24", "Not open yet" },
+        })
+        {
+            uiDictionary.records.Add(new Utf8UiDictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
+        }
+        Add(uiDictionary);
     }
 }
