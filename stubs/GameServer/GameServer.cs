@@ -500,6 +500,7 @@ public static partial class GameServer
             else if (message is MSG_CS_PropItemOper || message is MSG_CS_PropItemOperByID) { AnswerBag(message, seq); }
             else if (IsTown(message)) { AnswerTown(message, seq); }
             else if (IsBuildings(message)) { AnswerBuildings(message, seq); }
+            else if (IsSummons(message)) { AnswerSummons(message, seq); }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
