@@ -8,7 +8,8 @@ static partial class Program
     // the bulletin's two activities (display type CrazyArenaTab) and the hall's two (ActivityTab), each a normal
     // activity with the default page (its text and award text, no jump); the summons' draw (activity 65, display type
     // DrawCallTab): one draw for 200 gold, ten for 1800, no free draw, whose package 1 holds the mage (hero 3, shown in
-    // the showcase; the warrior's attributes, skills and body); the summoning's sounds; and the texts these name.
+    // the showcase; the warrior's attributes, skills and body; ten souls a hero, but not offered for summoning with souls
+    // (hero_finish 0), so the summons alone deal it); the summoning's sounds; and the texts these name.
     static void SummonsRecords()
     {
         var functions = new FunctionConfig();
@@ -44,7 +45,7 @@ static partial class Program
 
         var hero = new Hero();
         hero.records.Add(new HeroRecord { record_key = 3, id = 3, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1,
-            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_3", desc = "D_HERO_3_DESC", can_output = 1, hero_finish = 1, talent_id = 3,
+            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_3", desc = "D_HERO_3_DESC", can_output = 1, hero_finish = 0, summon_soul_num = 10, talent_id = 3,
             cv_id = 23002, sex = 1, occupation_icon = "" });
         Add(hero);
         var skills = new table.HeroSkills();
