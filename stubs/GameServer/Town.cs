@@ -18,6 +18,12 @@
 //   on entering -> MSG_SC_ActivityInfo (not full) the world boss's activity (7): the boss out, the player's damage and
 //                      today's count; MSG_CS_ActivityOpen (7) -> MSG_SC_ActivityOpen  the boss (world_boss_config 1),
 //                      its hp and what is left of it, the players in its hub and the ranking by damage
+//   MSG_CS_ChangeScene (the world boss's hub) -> the player in the hub's one room, showing the hero (and weapon) it
+//                      names: MSG_SC_ChangeScene with every player in the hub (a player's robot_guid and robot_name are
+//                      its own guid and name, as the client finds and names players by them); the others get
+//                      MSG_SC_UpdatePlayers with the hub's players
+//   MSG_CSC_SyncPlayer -> (no answer) relayed to every other player in the hub, as their clients move the player by it
+//   MSG_CS_LeaveScene -> MSG_SC_LeaveScene, the player out of the hub; the others get MSG_SC_UpdatePlayers
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -68,10 +74,31 @@ public static partial class GameServer
     static ulong boss_damage;
     static readonly uint boss_out = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
+    /// <summary>A player in the world boss's hub: the session it plays from and the hero (and weapon) it shows.</summary>
+    sealed class InHub
+    {
+        public Session session;
+        public ulong guid;
+        public Player player;
+        public int hero;
+        public int weapon;
+
+        public InteractPlayer Data()
+        {
+            return new InteractPlayer { guid = guid, robot_guid = guid, name = player.name, robot_name = player.name, level = player.level,
+                hero = hero, weapon = weapon, is_robot = false, guild_name = string.Empty };
+        }
+    }
+
+    static readonly List<InHub> hub = new List<InHub>();
+
     /// <summary>The players in the world boss's hub.</summary>
     static int HubCount()
     {
-        return 0;
+        lock (hub)
+        {
+            return hub.Count;
+        }
     }
 
     static Guild GuildOf(Player player)
@@ -108,7 +135,97 @@ public static partial class GameServer
         static bool IsTown(IExtensible message)
         {
             return message is MSG_CS_GoblinStoreBuy || message is MSG_CS_ALLGuild || message is MSG_CS_GuildCreate || message is MSG_CS_MyGuildInfo
-                || message is MSG_CS_DesertIslandReset || message is MSG_CS_ActivityOpen && ((MSG_CS_ActivityOpen)message).activity_id == WorldBossActivity;
+                || message is MSG_CS_DesertIslandReset || message is MSG_CS_ActivityOpen && ((MSG_CS_ActivityOpen)message).activity_id == WorldBossActivity
+                || message is MSG_CS_ChangeScene && ((MSG_CS_ChangeScene)message).scene_id == (int)InteractSceneType.INTERACTSCENE_WORLDBOSS
+                || message is MSG_CSC_SyncPlayer || message is MSG_CS_LeaveScene;
+        }
+
+        /// <summary>
+        /// To every other player in the hub (or the one the answer goes to): a message a session fails to take drops its
+        /// player from the hub.
+        /// </summary>
+        void ToHub(Func<InHub, IExtensible> message)
+        {
+            InHub[] others;
+            lock (hub)
+            {
+                others = hub.FindAll(h => h.session != this).ToArray();
+            }
+            foreach (InHub other in others)
+            {
+                try
+                {
+                    other.session.Send(message(other), 0);
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("left the hub: " + e.Message);
+                    lock (hub)
+                    {
+                        hub.Remove(other);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The hub's scene, room and players as the client enters or is told of them.</summary>
+        static List<InteractPlayer> HubPlayers()
+        {
+            lock (hub)
+            {
+                return hub.ConvertAll(h => h.Data());
+            }
+        }
+
+        void AnswerHub(IExtensible message, ushort seq)
+        {
+            Player player = PlayerOf(account_);
+            ulong guid = GuidOf(account_);
+            if (message is MSG_CS_ChangeScene)
+            {
+                var change = (MSG_CS_ChangeScene)message;
+                lock (hub)
+                {
+                    InHub me = hub.Find(h => h.guid == guid);
+                    if (me == null)
+                    {
+                        me = new InHub { guid = guid, player = player };
+                        hub.Add(me);
+                    }
+                    me.session = this;
+                    me.hero = change.show_hero_id;
+                    me.weapon = change.weapon_id;
+                }
+                var answer = new MSG_SC_ChangeScene { ret = ErrorCode.ERR_SUCCEED, scene_id = change.scene_id, room_id = 0, room_count = 1 };
+                answer.players.AddRange(HubPlayers());
+                Send(answer, seq);
+                var others = new MSG_SC_UpdatePlayers { is_refresh = false };
+                others.players.AddRange(answer.players);
+                ToHub(h => others);
+            }
+            else if (message is MSG_CSC_SyncPlayer)
+            {
+                var moved = (MSG_CSC_SyncPlayer)message;
+                lock (hub)
+                {
+                    if (!hub.Exists(h => h.session == this && h.guid == moved.guid))
+                    {
+                        return;
+                    }
+                }
+                ToHub(h => moved);
+            }
+            else if (message is MSG_CS_LeaveScene)
+            {
+                lock (hub)
+                {
+                    hub.RemoveAll(h => h.guid == guid);
+                }
+                Send(new MSG_SC_LeaveScene { ret = ErrorCode.ERR_SUCCEED }, seq);
+                var others = new MSG_SC_UpdatePlayers { is_refresh = false };
+                others.players.AddRange(HubPlayers());
+                ToHub(h => others);
+            }
         }
 
         /// <summary>On entering: what the town's buildings show from the start.</summary>
@@ -176,6 +293,11 @@ public static partial class GameServer
 
         void AnswerTown(IExtensible message, ushort seq)
         {
+            if (message is MSG_CS_ChangeScene || message is MSG_CSC_SyncPlayer || message is MSG_CS_LeaveScene)
+            {
+                AnswerHub(message, seq);
+                return;
+            }
             Player player = PlayerOf(account_);
             lock (player)
             {

@@ -1,5 +1,6 @@
 using System;
 using DorneLix;
+using DorneLix.Interact;
 using DorneLix.UI;
 using UnityEngine;
 using Xunit;
@@ -151,6 +152,37 @@ public class TownTests : MainScreenTests
         Assert.Equal("0", Text(boss, "joined"));
         Assert.Equal(1f, boss.Widget<UISlider>("fighting/blood").value);
         Tap(boss, "close", () => !Visible("WorldBossPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+
+    [Fact]
+    public void WorldBoss_EnteringItsHub_ShowsThePlayerInItsRoom()
+    {
+        string name = Text(Main, "hero_data/name");
+        TapBuilding(town => town.worldboss, () => Visible("WorldBossPanel"));
+        Tap(PanelOf("WorldBossPanel"), "go", () => Visible("InteractPanel") && PlayerManager.Instance.localPlayer != null && PlayerManager.Instance.localPlayer.body != null);
+        Assert.Contains((int)MessageID.MSG_CS_ChangeScene, sent_);
+        Assert.Equal(eSceneState.kInterAct, GlobalVars.Instance.sceneState);
+        Panel hub = PanelOf("InteractPanel");
+        // The boss is out: the hub says so and offers to fight it by itself.
+        Assert.True(Program.RunUntil(() => Visible("InteractMessagePanel"), 150));
+        Panel message = PanelOf("InteractMessagePanel");
+        Assert.Equal("The Sand Wyrm is out", Text(message, "title"));
+        // As the boss's info had it before the player went in.
+        Assert.Equal("0 players are fighting it, 1M hp left. Fight it by yourself?", Text(message, "content"));
+        Tap(message, "buttons/cancel", () => !Visible("InteractMessagePanel"));
+        Assert.Equal("1", Text(hub, "room/id"));
+        Assert.Equal("1/30", Text(hub, "room/players"));
+        Assert.True(hub.WidgetObject("world_boss").activeSelf);
+        Player me = PlayerManager.Instance.localPlayer;
+        Assert.Equal(name, me.playerName);
+        Assert.Single(PlayerManager.Instance.players);
+        // The boss behind the gate.
+        Assert.True(Program.RunUntil(() => NpcManager.Instance.GetNpc(1) != null && NpcManager.Instance.GetNpc(1).body != null, 150));
+        Assert.Equal("The Sand Wyrm", NpcManager.Instance.GetNpc(1).npcName);
+
+        Tap(hub, "leave", () => Visible("MainPanel") && GlobalVars.Instance.sceneState == eSceneState.kMain);
+        Assert.Contains((int)MessageID.MSG_CS_LeaveScene, sent_);
         Assert.Empty(exceptions_);
     }
 }

@@ -8,7 +8,9 @@ static partial class Program
     // refresh hours (all day); a guild made from level 1 for no diamonds, its maid hero 1, a level 1 guild's 30 members;
     // the island's three resets; the world boss (activity 7; its boss 1, the interact npc 1 with hero 1's model for
     // the boss's); the blacksmith's workshop (its cast tab from vip 1) and the necklace a new character holds, which its
-    // attach page lists; and the texts these name.
+    // attach page lists; the world boss's hub (interact scene 1 in battle scene 17, worldboss_hub, its environment in the
+    // scene folder "worldboss"; up to 30 players, born around 0,0; the town's music) and the players' name bars (uifx 4);
+    // and the texts these name.
     static void TownRecords()
     {
         var functions = new FunctionConfig();
@@ -32,6 +34,10 @@ static partial class Program
         donate.rst_int.Add(new GlobalStruct.Rst_int { value = { 1, 100 } });
         donate.rst_int.Add(new GlobalStruct.Rst_int { value = { 1, 50 } });
         global.records.Add(donate);
+        // The world boss hub's message as the player enters: while the boss has any hp, the first (its players, its hp).
+        var bossMessage = new GlobalRecord { record_key = "G_WORLD_BOSS_MESSAGE", id = "G_WORLD_BOSS_MESSAGE" };
+        bossMessage.rst_int.Add(new GlobalStruct.Rst_int { value = { 100, 0 } });
+        global.records.Add(bossMessage);
         global.records.Add(new GlobalRecord { record_key = "G_EQUIP_CAST_VIP_LEVEL", id = "G_EQUIP_CAST_VIP_LEVEL", r_int = { 1 } });
         global.records.Add(new GlobalRecord { record_key = "G_DESERT_ISLAND_MAX_RESET_TIMES", id = "G_DESERT_ISLAND_MAX_RESET_TIMES", r_int = { 3 } });
         Add(global);
@@ -60,8 +66,24 @@ static partial class Program
         bosses.records.Add(new WorldBossConfigRecord { record_key = 1, npc_id = 1, stage_id = -1 });
         Add(bosses);
         var npcs = new InteractSceneNpc();
-        npcs.records.Add(new InteractSceneNpcRecord { record_key = 1, anim_id = 1, name = "D_WORLDBOSS_NAME", desc = "D_WORLDBOSS_NAME", element_type = 0 });
+        // The boss stands behind the hub's gate, a monster.
+        npcs.records.Add(new InteractSceneNpcRecord { record_key = 1, anim_id = 1, name = "D_WORLDBOSS_NAME", desc = "D_WORLDBOSS_NAME", element_type = 0,
+            init_point_x = 0, init_point_z = 16, init_rotation = 180, npc_type = 2 });
         Add(npcs);
+        var hub = new SceneConfig();
+        hub.records.Add(new SceneConfigRecord { record_key = (int)InteractSceneType.INTERACTSCENE_WORLDBOSS, scene_id = 17, bgm = 20005, camera_angle = 45,
+            init_point_x = 0, init_point_z = 0, max_player_count = 30 });
+        Add(hub);
+        var scenes = new BattlesceneRes();
+        scenes.records.Add(new BattlesceneResRecord { record_key = 17, id = 17, res_name = "worldboss_hub", minimap_name = "", aim = "" });
+        Add(scenes);
+        var sceneMaps = new SceneMaps();
+        sceneMaps.records.Add(new SceneMapsRecord { record_key = 2, dir = "worldboss", prefix = "worldboss_hub" });
+        Add(sceneMaps);
+        var uifx = new UifxRes();
+        uifx.records.Add(new UifxResRecord { record_key = 4, id = 4, prefab = "Prefabs_UI/Battle/information_bar" });
+        Add(uifx);
+
         var ui = new Utf8UiDictionary();
         foreach (var text in new Dictionary<string, string>
         {
@@ -79,7 +101,8 @@ static partial class Program
             { "D_MT_GOLD", "gold" }, { "D_EQUIP_2001", "Silver necklace" },
             { "D_MERCHANT_TIPS015", "Buy {2} for {0} {1}?" },
             { "D_INPUT_DETAIL", "Guild name or id" }, { "D_INPUT_DETAIL_1", "Guild name" },
-            { "D_WORLDBOSS_NAME", "The Sand Wyrm" }, { "D_ACTIVITY_WORLDBOSS_CONTENT05", "weak to {0}" },
+            { "D_WORLDBOSS_NAME", "The Sand Wyrm" }, { "D_ACTIVITY_WORLDBOSS_TITLE01", "The Sand Wyrm is out" },
+            { "D_ACTIVITY_WORLDBOSS_CONTENT01", "{0} players are fighting it, {1} hp left. Fight it by yourself?" }, { "D_ACTIVITY_WORLDBOSS_CONTENT05", "weak to {0}" },
             { "D_SET_DECLARATION", "Welcome, adventurers!" }, { "D_GUILD_TIPS40", "A guild name has at most 6 letters" },
         })
         {
