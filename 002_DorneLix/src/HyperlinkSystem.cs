@@ -1172,6 +1172,7 @@ public class HyperlinkSystem
                         ActivityTaskManager.Instance.Send_MSG_CS_ActivityTaskOpen();
                     }
                     break;
+                case FunctionID.Pvp:
                 case FunctionID.CHAOHUASHIJI_PVP: {
                         ActivityAdapter activityAdapter = ActivityManager.Instance.GetActivity((int)ActivityType.PVP);
                         // Only a PVP activity that is open, displayed and started opens the

@@ -38,10 +38,10 @@ public static partial class GameServer
         public int arena_wins;
     }
 
-    /// <summary>The messages answered here: the arena opened, a rival challenged.</summary>
+    /// <summary>The messages answered here: the arena opened, a rival challenged; pvp's (Pvp.cs).</summary>
     static bool IsBuildings(IExtensible message)
     {
-        return message is MSG_CS_ArenaOpen || message is MSG_CS_ArenaChallenge;
+        return message is MSG_CS_ArenaOpen || message is MSG_CS_ArenaChallenge || IsPvp(message);
     }
 
     /// <summary>The player's arena as the client keeps it (ArenaManager): nothing bought yet.</summary>
@@ -108,6 +108,11 @@ public static partial class GameServer
             Player player = PlayerOf(account_);
             lock (player)
             {
+                if (IsPvp(message))
+                {
+                    AnswerPvp(player, message, seq);
+                    return;
+                }
                 MSG_CS_ArenaChallenge challenge = message as MSG_CS_ArenaChallenge;
                 if (challenge != null)
                 {

@@ -32,7 +32,8 @@
 // The main menu's other screens (the equipment's line-up, the precious boxes): see MainMenuScreens.cs.
 // The town's guild, goblin merchant, island and world boss: see Town.cs (what they show from the start goes out on
 // entering, before MSG_SC_EnterGameFinish). A new character has 1000 gold.
-// The town's buildings (and the player's arena info sent on entering, the end of an arena battle): see Buildings.cs.
+// The town's buildings (and the player's arena info sent on entering, the end of an arena battle): see Buildings.cs;
+// pvp's team, match and the end of its battle: see Pvp.cs.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -574,6 +575,10 @@ public static partial class GameServer
             else if (end != null && player.battle != null && end.sequence == player.battle.sequence && player.battle.stage_type == StageType.ST_ARENA)
             {
                 EndArenaBattle(player, end, seq);
+            }
+            else if (end != null && player.battle != null && end.sequence == player.battle.sequence && player.battle.stage_type == StageType.kSTPlayer3v3)
+            {
+                EndPvpBattle(player, end, seq);
             }
             else if (end != null && player.battle != null && end.sequence == player.battle.sequence)
             {

@@ -100,3 +100,83 @@ public class ArenaChallengeRefusedTests : MainScreenTests
         Assert.Empty(exceptions_);
     }
 }
+
+/// <summary>
+/// The pvp building: the 3v3 activity (18), whose line-up opens before a team is made, then the team and its match, fought
+/// to its result as the arena's duel is (a start of its own for the match, as its battle leaves the main scene).
+/// </summary>
+public class PvpTests : MainScreenTests
+{
+    public PvpTests(MainScreen start) : base(start)
+    {
+    }
+
+    // The line-up of the 3v3: the player's one hero in its list, the confirm button that makes the team.
+    [Fact]
+    public void Pvp_OpensThe3v3sLineUp_WithThePlayersHero()
+    {
+        TapBuilding(o => o.pvp, () => Visible("NewSmallLineUpPanel"));
+        Panel lineup = PanelOf("NewSmallLineUpPanel");
+        Assert.Equal("Start", Text(lineup, "ok/label"));
+        Transform rows = lineup.WidgetObject("heroes/view/grid").transform;
+        Assert.Single(rows.GetComponentsInChildren<NewSmallLineUPHeroListItem>());
+        Assert.NotNull(rows.GetComponentInChildren<GridHeroSquare>());
+        Tap(lineup, "close", () => !Visible("NewSmallLineUpPanel") && Visible("MainPanel"));
+        Assert.Empty(exceptions_);
+    }
+}
+
+public class PvpMatchTests : MainScreenTests
+{
+    public PvpMatchTests(MainScreen start) : base(start)
+    {
+    }
+
+    // The line-up confirmed makes the team (the player its leader, two places open); its start matches it with the
+    // stand-in's robot, which the battle's loading names beside the player; the duel is won, and the result shows the
+    // player on the winning side, the mvp, and the robot on the other.
+    [Fact]
+    public void Pvp_TheTeamIsMadeAndMatched_AndTheBattleWon()
+    {
+        string me = Text(Main, "hero_data/name");
+        TapBuilding(o => o.pvp, () => Visible("NewSmallLineUpPanel"));
+        Tap(PanelOf("NewSmallLineUpPanel"), "ok", () => Visible("TeamTwoInvitePanel"));
+        Assert.Contains((int)MessageID.MSG_CS_TeamCreate, sent_);
+        Panel team = PanelOf("TeamTwoInvitePanel");
+        Assert.Equal("Battle of honour", Text(team, "title"));
+        List<SlotTeamInviteItem> slots = new List<SlotTeamInviteItem>(team.WidgetObject("members/view/grid").GetComponentsInChildren<SlotTeamInviteItem>());
+        Assert.Equal(3, slots.Count);
+        Assert.Equal(me, slots[0].playerName.text);
+        Assert.True(slots[0].leader_flag_.gameObject.activeSelf);
+        Assert.False(slots[1].open.activeSelf);
+
+        // The battle's loading: a frame for each side's player.
+        Func<List<string>> loading = () => new List<UILabel>(UIManager.Instance.Loading.WidgetObject("multiplayer/grid").GetComponentsInChildren<UILabel>())
+            .FindAll(l => l.name == "name").ConvertAll(l => l.text);
+        List<string> frames = null;
+        Tap(team, "start", () => (frames = loading()).Count == 2);
+        Assert.Contains((int)MessageID.MSG_CS_TeamAutoMatch, sent_);
+        Assert.True(Program.RunUntil(() => BattlefieldManager.Instance.battleHasStarted, 600));
+        Assert.Equal(me, frames[0]);
+        string rival = frames[1];
+        Assert.NotEqual("", rival);
+
+        BattleTests.AddEffectPools();
+        Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.Battle, 1f / 30f, 600));
+        List<BattlePlayer> players = BattlefieldManager.Instance.player.battlePlayers;
+        Assert.True(EngineLoop.RunUntil(() => players.Exists(p => p.allHeroDead), 1f / 30f, 30 * 60));
+        Assert.True(players[1].allHeroDead);
+        Assert.True(Program.RunUntil(() => Visible("PvpStatisticsPanel"), 600));
+        PvpStatisticsPanel result = (PvpStatisticsPanel)PanelOf("PvpStatisticsPanel");
+        Assert.True(result.victoryOrLose[0].gameObject.activeSelf);
+        Assert.False(result.victoryOrLose[1].gameObject.activeSelf);
+        Assert.Equal(me, Text(result, "sides/win/grid/Slot0/name"));
+        Assert.Equal(rival, Text(result, "sides/lose/grid/Slot0/name"));
+        Assert.Equal(me, Text(result, "mvp/name"));
+
+        Tap(result, "mvp/box", () => !result.mvpAniamtion.gameObject.activeSelf);
+        UICamera.Notify(result.closeBtn, "OnClick", null);
+        Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
+        Assert.Empty(exceptions_);
+    }
+}

@@ -4,16 +4,30 @@ using table;
 static partial class Program
 {
     // The town's buildings (MainPanel.OnClickBuilding): the UI click sound every tap plays, the "not open" notice of the
-    // three placeholder buildings, and the buildings' functions open from level 1. The arena: its rank award tiers (the
-    // best rank of each), the challenges a day and its texts, with the texts of the duel's line-up before a challenge.
+    // three placeholder buildings, and the buildings' functions open from level 1 (pvp with its activity). The arena: its
+    // rank award tiers (the best rank of each), the challenges a day and its texts, with the texts of the duel's line-up
+    // before a challenge.
     static void BuildingsRecords()
     {
         var functions = new FunctionConfig();
-        foreach (FunctionID id in new[] { FunctionID.Adventure, FunctionID.Arena })
+        foreach (FunctionID id in new[] { FunctionID.Adventure, FunctionID.Arena, FunctionID.Pvp })
         {
             functions.records.Add(new FunctionConfigRecord { record_key = (int)id, id = (int)id, open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
         }
         Add(functions);
+
+        // Pvp: the 3v3 activity (18), open from level 1, off the activity pages (display type 0), a team battle for three of
+        // one difficulty whose stage is 2502, fought as the arena is (in its scene, by its events).
+        var activities = new Activity();
+        activities.records.Add(new ActivityRecord { record_key = 18, id = 18, name = "D_ACTIVITY_18", open_min_level = 1, open_max_level = 999, open_section = -1,
+            display_type = 0, config_type = (int)proto.ActivityType.AT_BATTLE, config_id = 18, max_times = -1, rank_id = -1, bg = "", npc = "", award_desc = "D_ACTIVITY_18_AWARD",
+            time_desc = "" });
+        Add(activities);
+        var battles = new ActivityBattleConfig();
+        var pvp = new ActivityBattleConfigRecord { record_key = 18, id = 18, player_cnt = 3, team_cnt = 2, progess_desc = "" };
+        pvp.diffs.Add(new ActivityBattleConfigStruct.Diffs { name = "", level_require = 1, stages = { 2502 }, btn_name = "" });
+        battles.records.Add(pvp);
+        Add(battles);
 
         var sounds = new SoundRes();
         sounds.records.Add(new SoundResRecord { record_key = 10001, id = 10001, prefab = "Prefabs_Sound/sound" });
@@ -33,7 +47,7 @@ static partial class Program
         global.records.Add(new GlobalRecord { record_key = "G_ARENA_BUY_RESET_TIMES_COST", id = "G_ARENA_BUY_RESET_TIMES_COST", r_int = { 10 } });
         Add(global);
 
-        // The arena's battle (the game server stand-in's ArenaSceneGroup, also the arena's stage): scene 2501, the arena's ground (the place of scene
+        // The arena's battle (the game server stand-in's ArenaSceneGroup, also the arena's stage; and pvp's, 2502): scene 2501, the arena's ground (the place of scene
         // 16), in a group whose events (a set: victory on any, failure on any) win the battle when every hero of the
         // hostile camps is down (HerosKilled: no hero index, hostile camps) and lose it when every hero of the player's is
         // down or when 180 s are up; the scene's own set is empty. The battle panel is loaded with the scene (pve).
@@ -48,8 +62,11 @@ static partial class Program
         events.records.Add(new BattleEventsRecord { record_key = 2505, id = 2505, type = "EventSet", expected_result = "None", failed_reason_dict = "", int_params = { 0, 0 } });
         Add(events);
         var stages = new Stage();
-        stages.records.Add(new StageRecord { record_key = DorneLix.TableMetaInfo.StageMeta.get_map_key(2501), id = 2501, award_id = -1, res = "", name = "", desc_aim = "",
-            pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 });
+        foreach (int id in new[] { 2501, 2502 })
+        {
+            stages.records.Add(new StageRecord { record_key = DorneLix.TableMetaInfo.StageMeta.get_map_key(id), id = id, award_id = -1, res = "", name = "", desc_aim = "",
+                pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 });
+        }
         Add(stages);
         // The arena's robots (the game server stand-in's ArenaRobots), each a warrior of hero 1 at level 1, weaker than a new
         // player's hero the worse its rank: hp 600 to 300, attack 60 to 30.
@@ -65,14 +82,18 @@ static partial class Program
         ai.records.Add(new BattleAiRecord { record_key = 2501, id = 2501, prefab = "Prefabs_Monster/AI/ai_pvp_fighter", default_params = -1, override_params = "" });
         Add(ai);
         var groups = new BattleSceneGroup();
-        groups.records.Add(new BattleSceneGroupRecord { record_key = 2501, id = 2501, scene_list_id = { 2501 }, spawn_index = 0, revive_enable = 0, battle_events = 2501, battle_gameplay = "pve" });
+        foreach (int id in new[] { 2501, 2502 })
+        {
+            groups.records.Add(new BattleSceneGroupRecord { record_key = id, id = id, scene_list_id = { 2501 }, spawn_index = 0, revive_enable = 0, battle_events = 2501, battle_gameplay = "pve" });
+        }
         Add(groups);
 
         var uiDictionary = new Utf8UiDictionary();
         foreach (var text in new Dictionary<string, string>
         {
             { "D_UI_ARENA_PANEL_14", "Rank {0}" }, { "D_UI_ARENA_PANEL_15", "Power {0}" },
-            { "D_UI_ARENA_PANEL_0", "Arena challenge" }, { "D_UI_ARENA_PANEL_11", "Fight" },
+            { "D_UI_ARENA_PANEL_0", "Arena challenge" }, { "D_UI_ARENA_PANEL_11", "Fight" }, { "D_UI_COMMON_57", "Start" },
+            { "D_UI_TEAM_TWO_INVITE_PANEL_2", "Battle of honour" }, { "D_UI_TEAM_TWO_INVITE_PANEL_55", "Win to climb the pvp tiers" },
         })
         {
             uiDictionary.records.Add(new Utf8UiDictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
@@ -84,6 +105,7 @@ static partial class Program
         {
             { "D_MAIN_FUNCTION_NOT_OPEN", "Not open yet" }, { "D_DIAMOND_TIPS", "Not enough diamonds" },
             { "D_ACTIVITY_JJCTIPS017", "No challenge left today. Buy one for {0} diamonds?" },
+            { "D_ACTIVITY_18", "Battle of honour" }, { "D_ACTIVITY_18_AWARD", "Pvp points and boxes" }, { "D_HERO_POWER", "Power " },
             { "D_ACTIVITY_RANKLIST_DEC27", "Reach rank {0} for a better award" }, { "D_ACTIVITY_RANKLIST_DEC28", "The best award is yours" },
             { "D_OCCUPATION", "Occupation" }, { "D_OCCUPATION_ALL", "All" }, { "D_OCCUPATION_1", "Warrior" }, { "D_OCCUPATION_2", "Mage" },
             { "D_OCCUPATION_3", "Archer" }, { "D_OCCUPATION_4", "Priest" }, { "D_OCCUPATION_5", "Assassin" }, { "D_OCCUPATION_6", "Knight" },

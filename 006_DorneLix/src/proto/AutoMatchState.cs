@@ -9,7 +9,7 @@ namespace proto
         AUTO_MATCH_STATE_MATCHING = 2,
         AUTO_MATCH_STATE_NEED_ACCEPT = 3,
         // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
-        AMS_Idle = 4,
+        AMS_Idle = AUTO_MATCH_STATE_NONE,
         AMS_Matching = AUTO_MATCH_STATE_MATCHING,
         AMS_Matched = AUTO_MATCH_STATE_NEED_ACCEPT,
         // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own

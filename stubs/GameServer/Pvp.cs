@@ -1,0 +1,192 @@
+// Stand-in for the game server's answers to pvp, the 3v3 activity (part of the game server stand-in, GameServer.cs; its
+// messages reach it through Buildings.cs):
+//   MSG_CS_TeamCreate (for activity 18) -> MSG_SC_TeamInfo  the player's team: the player alone (its leader, ready), the
+//                      activity and difficulty the client named, room for three, no match running; then MSG_SC_TeamOper
+//                      (Create, no error)
+//   MSG_CS_TeamAutoMatch (of the player's team) -> MSG_SC_TeamInfo  the match running, then, as no other player is
+//                      matching, a team of the arena's robots (Buildings.cs) of the team's size as the rivals:
+//                      MSG_SC_StartBattle (pvp, the 3v3 stage kSTPlayer3v3 of the activity's battle config, fought in
+//                      the scene group of the stage's id; each member on the players' camp, each robot on the hostile
+//                      one, its connection LeaveTimeout)
+//   MSG_CS_EndBattle (of that battle, see GameServer.cs) -> MSG_SC_TeamInfo  the match over; then MSG_SC_EndBattle with
+//                      each side's statistics (the player's result as reported, the robots' the other; a kill for the
+//                      winners, the player the mvp of a victory, which gives it 10 match points)
+using System;
+using System.Collections.Generic;
+using System.Security.Cryptography;
+using ProtoBuf;
+using proto;
+using table;
+
+public static partial class GameServer
+{
+    // The 3v3 activity (table.ActivityIDDefine.ACTIVITY_ID_3V3), the client's pvp.
+    const uint PvpActivity = 18;
+
+    public sealed partial class Player
+    {
+        // The player's team for pvp, none until it makes one; its match points (10 more for each battle won).
+        public MSG_SC_TeamInfo pvp_team;
+        public int pvp_points;
+    }
+
+    /// <summary>The messages answered here: a team made for pvp, its match.</summary>
+    static bool IsPvp(IExtensible message)
+    {
+        return message is MSG_CS_TeamCreate && ((MSG_CS_TeamCreate)message).custom != null && ((MSG_CS_TeamCreate)message).custom.activity_id == PvpActivity
+            || message is MSG_CS_TeamAutoMatch;
+    }
+
+    sealed partial class Session
+    {
+        void AnswerPvp(Player player, IExtensible message, ushort seq)
+        {
+            MSG_CS_TeamCreate create = message as MSG_CS_TeamCreate;
+            if (create != null)
+            {
+                var team = new MSG_SC_TeamInfo { version = 1, match_state = AutoMatchState.AUTO_MATCH_STATE_CLOSE };
+                team.info = new proto.TeamInfo { id = 1, name = create.team_name ?? player.name, team_guid = GuidOf(account_), custom = create.custom,
+                    state = TeamState.TEAM_STATE_NORMAL, auto_start = create.auto_start, max_member_cnt = 3 };
+                var member = new TeamMemberInfo { guid = GuidOf(account_), ready = true, name = player.name, level = player.level, showheroid = player.main_hero,
+                    match_point = player.pvp_points };
+                foreach (HeroInfo hero in player.HeroInfo().heros)
+                {
+                    member.heros.Add(new BasicUserLineUpHeroInfo { id = hero.id, level = hero.level, star = hero.star });
+                }
+                team.info.members.Add(member);
+                player.pvp_team = team;
+                Send(team, 0);
+                Send(new MSG_SC_TeamOper { ret = ErrorCode.NoError, type = TeamOperType.Create }, seq);
+                return;
+            }
+            MSG_SC_TeamInfo mine = player.pvp_team;
+            if (mine == null)
+            {
+                Console.WriteLine("not answered: " + message.GetType().Name);
+                return;
+            }
+            mine.match_state = AutoMatchState.AUTO_MATCH_STATE_RUNNING;
+            Send(mine, seq);
+            MSG_SC_StartBattle battle = PvpBattle(player, mine.info);
+            if (battle != null)
+            {
+                Send(battle, 0);
+            }
+        }
+
+        /// <summary>
+        /// The 3v3 against the arena's robots, as many as the team's members, in the scene group of the activity's stage
+        /// for the team's difficulty; null when the tables hold no such stage.
+        /// </summary>
+        MSG_SC_StartBattle PvpBattle(Player player, proto.TeamInfo team)
+        {
+            ActivityRecord activity = Tables.Records<ActivityRecord>().Find(r => r.id == (int)team.custom.activity_id);
+            ActivityBattleConfigRecord config = activity == null ? null : Tables.Records<ActivityBattleConfigRecord>().Find(r => r.id == activity.config_id);
+            if (config == null || team.custom.diff_index >= config.diffs.Count || config.diffs[(int)team.custom.diff_index].stages.Count == 0)
+            {
+                return null;
+            }
+            int stage = config.diffs[(int)team.custom.diff_index].stages[0];
+            BattleSceneGroupRecord group = Tables.Records<BattleSceneGroupRecord>().Find(g => g.id == stage);
+            if (group == null)
+            {
+                return null;
+            }
+            var battle = new MSG_SC_StartBattle();
+            battle.sequence = player.battle == null ? 1 : player.battle.sequence + 1;
+            battle.stage_type = StageType.kSTPlayer3v3;
+            battle.battle_type = BattleType.PVP;
+            battle.randseed = RandomNumberGenerator.GetInt32(int.MaxValue);
+            battle.team_id = team.id;
+            battle.init_dat = new BattleInitData();
+            battle.init_dat.scene_group_id = group.id;
+            foreach (int scene in group.scene_list_id)
+            {
+                battle.init_dat.scenes.Add(new BattleSceneData { id = scene });
+            }
+            battle.stage_battle_param = new StageBattleParam();
+            battle.stage_battle_param.stage_type = StageType.kSTPlayer3v3;
+            battle.stage_battle_param.stage_id = stage;
+            battle.stage_battle_param.activity = new StageBattleParam.ActivityCache { activity_id = (int)team.custom.activity_id };
+
+            var data = new BattlePlayerData();
+            data.guid = GuidOf(account_);
+            data.is_host = true;
+            data.conn_state = BattlePlayerConnectState.State.Connected;
+            data.player_name = player.name;
+            data.player_level = player.level;
+            data.camp = BattleCamp.PLAYER0;
+            List<HeroInfo> heroes = player.HeroInfo().heros;
+            foreach (LineUpPosInfo place in player.lineup.heros)
+            {
+                HeroInfo hero = heroes.Find(h => h.grid_index == (uint)place.hero_index);
+                if (hero != null)
+                {
+                    data.heros.Add(new BattleHeroInfo { hero = hero });
+                }
+            }
+            battle.player_data.Add(data);
+            List<ArenaChallengeInfo> robots = ArenaRivals(player);
+            for (int i = 0; i < team.members.Count && i < robots.Count; i++)
+            {
+                ArenaChallengeInfo rival = robots[robots.Count - 1 - i];
+                var robot = new BattlePlayerData();
+                robot.guid = (ulong)(i + 1);
+                robot.conn_state = BattlePlayerConnectState.State.LeaveTimeout;
+                robot.player_name = rival.name;
+                robot.player_level = rival.level;
+                robot.camp = BattleCamp.MONSTER;
+                foreach (ArenaChallengeInfo.HeroInfo hero in rival.heros)
+                {
+                    robot.heros.Add(new BattleHeroInfo { monster_id = hero.monster_id });
+                }
+                battle.player_data.Add(robot);
+            }
+            player.battle = battle;
+            return battle;
+        }
+
+        /// <summary>The end of the player's 3v3 as the client reports it: the match over, each side's result.</summary>
+        void EndPvpBattle(Player player, MSG_CS_EndBattle message, ushort seq)
+        {
+            MSG_SC_StartBattle battle = player.battle;
+            player.battle = null;
+            PlayStatistic mine = message.player_statistics.Find(p => p.guid == GuidOf(account_));
+            bool won = !message.quit && mine != null && mine.result == BattleResultType.VICTORY;
+            if (player.pvp_team != null)
+            {
+                player.pvp_team.match_state = AutoMatchState.AUTO_MATCH_STATE_CLOSE;
+                Send(player.pvp_team, 0);
+            }
+
+            var answer = new MSG_SC_EndBattle();
+            answer.sequence = message.sequence;
+            answer.result = won ? BattleResultType.BATTLE_RESULT_VICTORY : BattleResultType.BATTLE_RESULT_FAIL;
+            answer.quit = message.quit;
+            answer.is_timeout = message.is_timeout;
+            BattleStatisticalData statistics = message.statistical_data ?? new BattleStatisticalData();
+            answer.finish_time = statistics.battle_time;
+            int points = player.pvp_points;
+            if (won)
+            {
+                player.pvp_points += 10;
+            }
+            foreach (BattlePlayerData side in battle.player_data)
+            {
+                bool player_side = side.camp == BattleCamp.PLAYER0;
+                var pvp = new PlayStatistic.PVPData { score = player_side == won ? 1 : 0, total_kill_num = player_side == won ? 1 : 0,
+                    total_dead_num = player_side == won ? 0 : 1, is_mvp = player_side && won,
+                    old_match_point = player_side ? points : 0, new_match_point = player_side ? player.pvp_points : 0 };
+                answer.player_statistics.Add(new PlayStatistic { guid = side.guid, camp = side.camp,
+                    result = player_side == won ? BattleResultType.VICTORY : BattleResultType.LOSE, pvp_data = pvp });
+            }
+            answer.stage_result_data = new StageResultData();
+            answer.stage_result_data.stage_battle_param = battle.stage_battle_param;
+            answer.stage_result_data.user_before_level = (uint)player.level;
+            answer.stage_result_data.user_after_level = (uint)player.level;
+            answer.stage_result_data.user_before_exp = (uint)player.exp;
+            answer.stage_result_data.user_after_exp = (uint)player.exp;
+            Send(answer, seq);
+        }
+    }
+}
