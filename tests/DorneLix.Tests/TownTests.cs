@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Net.Sockets;
+using System.Threading;
 using DorneLix;
 using DorneLix.Interact;
+using DorneLix.Network;
 using DorneLix.UI;
+using proto;
 using UnityEngine;
 using Xunit;
 
@@ -183,6 +188,135 @@ public class TownTests : MainScreenTests
 
         Tap(hub, "leave", () => Visible("MainPanel") && GlobalVars.Instance.sceneState == eSceneState.kMain);
         Assert.Contains((int)MessageID.MSG_CS_LeaveScene, sent_);
+        Assert.Empty(exceptions_);
+    }
+
+    /// <summary>
+    /// Another player's client, as the game server stand-in sees one: it logs in to the stand-in on its own connection,
+    /// creates its character, and sends what its game would (entering the world boss's hub, its moves, leaving).
+    /// </summary>
+    sealed class OtherClient : IDisposable
+    {
+        readonly TcpClient client_ = new TcpClient("127.0.0.1", 9000);
+        readonly Codec codec_ = new Codec();
+        // What the stand-in sent this client, as a reader of its own takes it in.
+        readonly List<ProtoBuf.IExtensible> received_ = new List<ProtoBuf.IExtensible>();
+        ushort seq_;
+
+        public OtherClient(string account, string name)
+        {
+            new Thread(Read) { IsBackground = true }.Start();
+            Send(new MSG_CS_Login { login_info = new LoginInfo { account = account } });
+            Wait<MSG_SC_Login>();
+            Send(new MSG_CS_PublicY { public_y = new byte[] { 2 } });
+            string session = Wait<MSG_SC_PublicY>().session_key;
+            Send(new MSG_CS_GSLogin { gs_login_info = new GSLoginInfo { session_key = session } });
+            Wait<MSG_SC_GSLogin>();
+            Send(new MSG_CS_CreateChar { name = name });
+            Wait<MSG_SC_CreateChar>();
+        }
+
+        void Read()
+        {
+            var buffer = new List<byte>();
+            byte[] chunk = new byte[8192];
+            try
+            {
+                int read;
+                while ((read = client_.GetStream().Read(chunk, 0, chunk.Length)) > 0)
+                {
+                    buffer.AddRange(new ArraySegment<byte>(chunk, 0, read));
+                    ProtoBuf.IExtensible message;
+                    int consumed;
+                    ushort seq;
+                    Header header;
+                    while ((message = codec_.Decode(buffer.ToArray(), 0, buffer.Count, out consumed, out seq, out header, null)) != null)
+                    {
+                        buffer.RemoveRange(0, consumed);
+                        lock (received_) received_.Add(message);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                // The connection closed.
+            }
+        }
+
+        public void Send(ProtoBuf.IExtensible message)
+        {
+            byte[] packet = codec_.Encode(message, ++seq_, EncryptType.Fixed, null);
+            client_.GetStream().Write(packet, 0, packet.Length);
+        }
+
+        /// <summary>The first message of the type the stand-in has sent this client (taken off), or null.</summary>
+        public T Received<T>() where T : class, ProtoBuf.IExtensible
+        {
+            lock (received_)
+            {
+                T found = (T)received_.Find(m => m is T);
+                received_.Remove(found);
+                return found;
+            }
+        }
+
+        /// <summary>The stand-in's answer to this client, which it sends as it takes the message in.</summary>
+        public T Wait<T>() where T : class, ProtoBuf.IExtensible
+        {
+            T found = null;
+            Assert.True(SpinWait.SpinUntil(() => (found = Received<T>()) != null, 10000), "no " + typeof(T).Name);
+            return found;
+        }
+
+        public void Dispose()
+        {
+            client_.Close();
+        }
+    }
+
+    [Fact]
+    public void WorldBoss_InItsHub_AnotherPlayerComesIn_MovesAsTheServerRelaysIt_AndLeaves()
+    {
+        TapBuilding(town => town.worldboss, () => Visible("WorldBossPanel"));
+        Tap(PanelOf("WorldBossPanel"), "go", () => Visible("InteractPanel") && PlayerManager.Instance.localPlayer != null && PlayerManager.Instance.localPlayer.body != null);
+        Assert.True(Program.RunUntil(() => Visible("InteractMessagePanel"), 150));
+        Tap(PanelOf("InteractMessagePanel"), "buttons/cancel", () => !Visible("InteractMessagePanel"));
+        Panel hub = PanelOf("InteractPanel");
+
+        using (var other = new OtherClient("wanderer_account", "Wanderer"))
+        {
+            // In the hub, the other player is told of the two players there; the player's screen shows it come in.
+            other.Send(new MSG_CS_ChangeScene { scene_id = (int)table.InteractSceneType.INTERACTSCENE_WORLDBOSS, room_id = -1, show_hero_id = 1, weapon_id = -1 });
+            MSG_SC_ChangeScene entered = other.Wait<MSG_SC_ChangeScene>();
+            Assert.Equal(2, entered.players.Count);
+            ulong wanderer = entered.players.Find(p => p.name == "Wanderer").guid;
+            Assert.True(Program.RunUntil(() => PlayerManager.Instance.players.Count == 2 && PlayerManager.Instance.FindPlayer(wanderer) != null
+                && PlayerManager.Instance.FindPlayer(wanderer).body != null, 150));
+            Assert.Equal("2/30", Text(hub, "room/players"));
+            Player seen = PlayerManager.Instance.FindPlayer(wanderer);
+            Assert.Equal("Wanderer", seen.playerName);
+            Assert.False(seen.local);
+
+            // The player's own moves reach the other player, relayed by the stand-in.
+            MSG_CSC_SyncPlayer mine = null;
+            Assert.True(Program.RunUntil(() => (mine = other.Received<MSG_CSC_SyncPlayer>()) != null, 150));
+            Assert.Equal(PlayerManager.Instance.localPlayer.guid, mine.guid);
+
+            // The other player walks to 3,4: the player's screen moves it there as the stand-in relays its moves.
+            var move = new proto.Mechanism { timestamp = 10f, movement = new proto.Mechanism.Movement { x = 3, z = 4 } };
+            other.Send(new MSG_CSC_SyncPlayer { guid = wanderer, mechanism = move });
+            other.Send(new MSG_CSC_SyncPlayer { guid = wanderer, mechanism = new proto.Mechanism { timestamp = 10.5f, movement = new proto.Mechanism.Movement { x = 3, z = 4 } } });
+            Assert.True(Program.RunUntil(() => Vector3.Distance(seen.body.localPosition, new Vector3(3, seen.body.localPosition.y, 4)) < 0.01f, 150),
+                "the other player is at " + seen.body.localPosition);
+
+            // It leaves: gone from the player's hub.
+            other.Send(new MSG_CS_LeaveScene());
+            other.Wait<MSG_SC_LeaveScene>();
+            Assert.True(Program.RunUntil(() => PlayerManager.Instance.players.Count == 1, 150));
+            Assert.Null(PlayerManager.Instance.FindPlayer(wanderer));
+        }
+
+        Tap(hub, "leave", () => Visible("MainPanel") && GlobalVars.Instance.sceneState == eSceneState.kMain);
         Assert.Empty(exceptions_);
     }
 }
