@@ -140,10 +140,7 @@ public static partial class GameServer
                 || message is MSG_CSC_SyncPlayer || message is MSG_CS_LeaveScene;
         }
 
-        /// <summary>
-        /// To every other player in the hub (or the one the answer goes to): a message a session fails to take drops its
-        /// player from the hub.
-        /// </summary>
+        /// <summary>To every other player in the hub: a session that fails to take the message drops its player from the hub.</summary>
         void ToHub(Func<InHub, IExtensible> message)
         {
             InHub[] others;
