@@ -168,34 +168,8 @@ public static partial class GameServer
             battle.stage_battle_param.stage_id = ArenaSceneGroup;
             battle.stage_battle_param.arena = new StageBattleParam.ArenaCache { old_rank = message.self_rank, new_rank = message.rank };
 
-            var mine = new BattlePlayerData();
-            mine.guid = GuidOf(account_);
-            mine.is_host = true;
-            mine.conn_state = BattlePlayerConnectState.State.Connected;
-            mine.player_name = player.name;
-            mine.player_level = player.level;
-            mine.camp = BattleCamp.PLAYER0;
-            List<HeroInfo> heroes = player.HeroInfo().heros;
-            foreach (LineUpPosInfo place in (message.lineup_info ?? player.lineup).heros)
-            {
-                HeroInfo hero = heroes.Find(h => h.grid_index == (uint)place.hero_index);
-                if (hero != null)
-                {
-                    mine.heros.Add(new BattleHeroInfo { hero = hero });
-                }
-            }
-            battle.player_data.Add(mine);
-            // The robot: no one connected, its heroes the static ones, on the camp hostile to the players'.
-            var robot = new BattlePlayerData();
-            robot.conn_state = BattlePlayerConnectState.State.LeaveTimeout;
-            robot.player_name = rival.name;
-            robot.player_level = rival.level;
-            robot.camp = BattleCamp.MONSTER;
-            foreach (ArenaChallengeInfo.HeroInfo hero in rival.heros)
-            {
-                robot.heros.Add(new BattleHeroInfo { monster_id = hero.monster_id });
-            }
-            battle.player_data.Add(robot);
+            battle.player_data.Add(PlayerSide(player, message.lineup_info ?? player.lineup));
+            battle.player_data.Add(RobotSide(rival));
 
             player.arena_challenges++;
             player.arena_joins++;
@@ -210,8 +184,7 @@ public static partial class GameServer
         {
             MSG_SC_StartBattle battle = player.battle;
             player.battle = null;
-            PlayStatistic mine = message.player_statistics.Find(p => p.guid == GuidOf(account_));
-            bool won = !message.quit && mine != null && mine.result == BattleResultType.VICTORY;
+            bool won = Won(message);
 
             List<ArenaChallengeInfo> ladder = ArenaLadder(player);
             int before = ArenaRank(player);
@@ -229,20 +202,8 @@ public static partial class GameServer
             player.arena_highest = System.Math.Min(player.arena_highest, after);
             Send(ArenaSynInfo(player), 0);
 
-            var answer = new MSG_SC_EndBattle();
-            answer.sequence = message.sequence;
-            answer.result = won ? BattleResultType.BATTLE_RESULT_VICTORY : BattleResultType.BATTLE_RESULT_FAIL;
-            answer.quit = message.quit;
-            answer.is_timeout = message.is_timeout;
-            BattleStatisticalData statistics = message.statistical_data ?? new BattleStatisticalData();
-            answer.finish_time = statistics.battle_time;
-            answer.stage_result_data = new StageResultData();
-            answer.stage_result_data.stage_battle_param = battle.stage_battle_param;
+            MSG_SC_EndBattle answer = EndBattleAnswer(player, battle, message, won);
             answer.stage_result_data.stage_battle_param.arena = new StageBattleParam.ArenaCache { old_rank = before, new_rank = after, rank_award_num = 0 };
-            answer.stage_result_data.user_before_level = (uint)player.level;
-            answer.stage_result_data.user_after_level = (uint)player.level;
-            answer.stage_result_data.user_before_exp = (uint)player.exp;
-            answer.stage_result_data.user_after_exp = (uint)player.exp;
             answer.stage_result_data.top_finish_time = answer.finish_time;
             Send(answer, seq);
         }

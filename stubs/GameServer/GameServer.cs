@@ -631,23 +631,7 @@ public static partial class GameServer
             {
                 section_index = message.section_index, map_type = message.map_type, stage_index = message.stage_index
             };
-            var data = new BattlePlayerData();
-            data.guid = GuidOf(account_);
-            data.is_host = true;
-            data.conn_state = BattlePlayerConnectState.State.Connected;
-            data.player_name = player.name;
-            data.player_level = player.level;
-            data.camp = BattleCamp.PLAYER0;
-            List<HeroInfo> heroes = player.HeroInfo().heros;
-            foreach (LineUpPosInfo place in player.lineup.heros)
-            {
-                HeroInfo hero = heroes.Find(h => h.grid_index == (uint)place.hero_index);
-                if (hero != null)
-                {
-                    data.heros.Add(new BattleHeroInfo { hero = hero });
-                }
-            }
-            battle.player_data.Add(data);
+            battle.player_data.Add(PlayerSide(player, player.lineup));
             player.battle = battle;
             return battle;
         }
@@ -661,21 +645,10 @@ public static partial class GameServer
         {
             MSG_SC_StartBattle battle = player.battle;
             player.battle = null;
-            PlayStatistic mine = message.player_statistics.Find(p => p.guid == GuidOf(account_));
-            bool won = !message.quit && mine != null && mine.result == BattleResultType.VICTORY;
+            bool won = Won(message);
 
-            var answer = new MSG_SC_EndBattle();
-            answer.sequence = message.sequence;
-            answer.result = won ? BattleResultType.BATTLE_RESULT_VICTORY : BattleResultType.BATTLE_RESULT_FAIL;
-            answer.quit = message.quit;
-            answer.is_timeout = message.is_timeout;
+            MSG_SC_EndBattle answer = EndBattleAnswer(player, battle, message, won);
             BattleStatisticalData statistics = message.statistical_data ?? new BattleStatisticalData();
-            answer.finish_time = statistics.battle_time;
-            answer.stage_result_data = new StageResultData();
-            answer.stage_result_data.stage_battle_param = battle.stage_battle_param;
-            answer.stage_result_data.user_before_level = (uint)player.level;
-            answer.stage_result_data.user_after_level = (uint)player.level;
-            answer.stage_result_data.user_before_exp = (uint)player.exp;
             if (won)
             {
                 StageBattleParam.ExploreCache explore = battle.stage_battle_param.explore;
@@ -717,6 +690,77 @@ public static partial class GameServer
             answer.stage_result_data.user_after_exp = (uint)player.exp;
             answer.stage_result_data.top_finish_time = answer.finish_time;
             Send(answer, seq);
+        }
+
+        /// <summary>
+        /// The player's side of a battle: the host, connected, on the players' camp, with the heroes of the line-up given.
+        /// </summary>
+        BattlePlayerData PlayerSide(Player player, LineUpInfo lineup)
+        {
+            var data = new BattlePlayerData();
+            data.guid = GuidOf(account_);
+            data.is_host = true;
+            data.conn_state = BattlePlayerConnectState.State.Connected;
+            data.player_name = player.name;
+            data.player_level = player.level;
+            data.camp = BattleCamp.PLAYER0;
+            List<HeroInfo> heroes = player.HeroInfo().heros;
+            foreach (LineUpPosInfo place in lineup.heros)
+            {
+                HeroInfo hero = heroes.Find(h => h.grid_index == (uint)place.hero_index);
+                if (hero != null)
+                {
+                    data.heros.Add(new BattleHeroInfo { hero = hero });
+                }
+            }
+            return data;
+        }
+
+        /// <summary>
+        /// A robot's side of a battle: no one connected, its heroes the rival's static ones, on the camp hostile to the players'.
+        /// </summary>
+        static BattlePlayerData RobotSide(ArenaChallengeInfo rival)
+        {
+            var robot = new BattlePlayerData();
+            robot.conn_state = BattlePlayerConnectState.State.LeaveTimeout;
+            robot.player_name = rival.name;
+            robot.player_level = rival.level;
+            robot.camp = BattleCamp.MONSTER;
+            foreach (ArenaChallengeInfo.HeroInfo hero in rival.heros)
+            {
+                robot.heros.Add(new BattleHeroInfo { monster_id = hero.monster_id });
+            }
+            return robot;
+        }
+
+        /// <summary>
+        /// Whether the client reports its player won: not quit, and the player's own statistic a victory.
+        /// </summary>
+        bool Won(MSG_CS_EndBattle message)
+        {
+            PlayStatistic mine = message.player_statistics.Find(p => p.guid == GuidOf(account_));
+            return !message.quit && mine != null && mine.result == BattleResultType.VICTORY;
+        }
+
+        /// <summary>
+        /// The answer to a battle's end, as every kind of battle gives it: its result and time, and the stage's result with the
+        /// player's level and exp (the same after, unless the caller gives more).
+        /// </summary>
+        MSG_SC_EndBattle EndBattleAnswer(Player player, MSG_SC_StartBattle battle, MSG_CS_EndBattle message, bool won)
+        {
+            var answer = new MSG_SC_EndBattle();
+            answer.sequence = message.sequence;
+            answer.result = won ? BattleResultType.BATTLE_RESULT_VICTORY : BattleResultType.BATTLE_RESULT_FAIL;
+            answer.quit = message.quit;
+            answer.is_timeout = message.is_timeout;
+            answer.finish_time = (message.statistical_data ?? new BattleStatisticalData()).battle_time;
+            answer.stage_result_data = new StageResultData();
+            answer.stage_result_data.stage_battle_param = battle.stage_battle_param;
+            answer.stage_result_data.user_before_level = (uint)player.level;
+            answer.stage_result_data.user_after_level = (uint)player.level;
+            answer.stage_result_data.user_before_exp = (uint)player.exp;
+            answer.stage_result_data.user_after_exp = (uint)player.exp;
+            return answer;
         }
 
         /// <summary>

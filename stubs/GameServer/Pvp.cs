@@ -109,37 +109,13 @@ public static partial class GameServer
             battle.stage_battle_param.stage_id = stage;
             battle.stage_battle_param.activity = new StageBattleParam.ActivityCache { activity_id = (int)team.custom.activity_id };
 
-            var data = new BattlePlayerData();
-            data.guid = GuidOf(account_);
-            data.is_host = true;
-            data.conn_state = BattlePlayerConnectState.State.Connected;
-            data.player_name = player.name;
-            data.player_level = player.level;
-            data.camp = BattleCamp.PLAYER0;
-            List<HeroInfo> heroes = player.HeroInfo().heros;
-            foreach (LineUpPosInfo place in player.lineup.heros)
-            {
-                HeroInfo hero = heroes.Find(h => h.grid_index == (uint)place.hero_index);
-                if (hero != null)
-                {
-                    data.heros.Add(new BattleHeroInfo { hero = hero });
-                }
-            }
-            battle.player_data.Add(data);
+            battle.player_data.Add(PlayerSide(player, player.lineup));
             List<ArenaChallengeInfo> robots = ArenaRivals(player);
             for (int i = 0; i < team.members.Count && i < robots.Count; i++)
             {
                 ArenaChallengeInfo rival = robots[robots.Count - 1 - i];
-                var robot = new BattlePlayerData();
+                BattlePlayerData robot = RobotSide(rival);
                 robot.guid = (ulong)(i + 1);
-                robot.conn_state = BattlePlayerConnectState.State.LeaveTimeout;
-                robot.player_name = rival.name;
-                robot.player_level = rival.level;
-                robot.camp = BattleCamp.MONSTER;
-                foreach (ArenaChallengeInfo.HeroInfo hero in rival.heros)
-                {
-                    robot.heros.Add(new BattleHeroInfo { monster_id = hero.monster_id });
-                }
                 battle.player_data.Add(robot);
             }
             player.battle = battle;
@@ -151,21 +127,14 @@ public static partial class GameServer
         {
             MSG_SC_StartBattle battle = player.battle;
             player.battle = null;
-            PlayStatistic mine = message.player_statistics.Find(p => p.guid == GuidOf(account_));
-            bool won = !message.quit && mine != null && mine.result == BattleResultType.VICTORY;
+            bool won = Won(message);
             if (player.pvp_team != null)
             {
                 player.pvp_team.match_state = AutoMatchState.AUTO_MATCH_STATE_CLOSE;
                 Send(player.pvp_team, 0);
             }
 
-            var answer = new MSG_SC_EndBattle();
-            answer.sequence = message.sequence;
-            answer.result = won ? BattleResultType.BATTLE_RESULT_VICTORY : BattleResultType.BATTLE_RESULT_FAIL;
-            answer.quit = message.quit;
-            answer.is_timeout = message.is_timeout;
-            BattleStatisticalData statistics = message.statistical_data ?? new BattleStatisticalData();
-            answer.finish_time = statistics.battle_time;
+            MSG_SC_EndBattle answer = EndBattleAnswer(player, battle, message, won);
             int points = player.pvp_points;
             if (won)
             {
@@ -180,12 +149,6 @@ public static partial class GameServer
                 answer.player_statistics.Add(new PlayStatistic { guid = side.guid, camp = side.camp,
                     result = player_side == won ? BattleResultType.VICTORY : BattleResultType.LOSE, pvp_data = pvp });
             }
-            answer.stage_result_data = new StageResultData();
-            answer.stage_result_data.stage_battle_param = battle.stage_battle_param;
-            answer.stage_result_data.user_before_level = (uint)player.level;
-            answer.stage_result_data.user_after_level = (uint)player.level;
-            answer.stage_result_data.user_before_exp = (uint)player.exp;
-            answer.stage_result_data.user_after_exp = (uint)player.exp;
             Send(answer, seq);
         }
     }
