@@ -233,18 +233,4 @@ public class MainButtonsTests : MainScreenTests
         Tap(task, "close", () => !Visible("OpenServiceTaskPanel") && Visible("MainPanel"));
         Assert.Empty(exceptions_);
     }
-
-    static string Label(Transform row, string path) { return row.Find(path).GetComponent<UILabel>().text; }
-
-    /// <summary>The rows a list shows (its active items).</summary>
-    static List<Transform> Rows(Panel panel, string grid)
-    {
-        var rows = new List<Transform>();
-        Transform parent = panel.WidgetObject(grid).transform;
-        for (int i = 0; i < parent.childCount; i++)
-        {
-            if (parent.GetChild(i).gameObject.activeSelf) rows.Add(parent.GetChild(i));
-        }
-        return rows;
-    }
 }

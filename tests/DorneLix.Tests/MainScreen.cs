@@ -103,4 +103,20 @@ public abstract class MainScreenTests : IClassFixture<MainScreen>, IDisposable
     {
         return Array.Exists(UIManager.Instance.noticePanel.GetComponentsInChildren<NoticePanelItem>(), n => n.label.text == text);
     }
+
+    /// <summary>The text of the label at the path below a row.</summary>
+    protected static string Label(Transform row, string path) { return row.Find(path).GetComponent<UILabel>().text; }
+
+    /// <summary>The rows a list shows (its active items), in their order.</summary>
+    protected static List<Transform> Rows(Panel panel, string grid)
+    {
+        var rows = new List<Transform>();
+        Transform parent = panel.WidgetObject(grid).transform;
+        for (int i = 0; i < parent.childCount; i++)
+        {
+            if (parent.GetChild(i).gameObject.activeSelf) rows.Add(parent.GetChild(i));
+        }
+        rows.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
+        return rows;
+    }
 }

@@ -105,19 +105,4 @@ public class SummonsActivityTests : MainScreenTests
         Tap(summons, "close", () => !Visible("DrawCallPanel") && Visible("MainPanel"));
         Assert.Empty(exceptions_);
     }
-
-    static string Label(Transform row, string path) { return row.Find(path).GetComponent<UILabel>().text; }
-
-    /// <summary>The rows a list shows (its active items), in their order.</summary>
-    static List<Transform> Rows(Panel panel, string grid)
-    {
-        var rows = new List<Transform>();
-        Transform parent = panel.WidgetObject(grid).transform;
-        for (int i = 0; i < parent.childCount; i++)
-        {
-            if (parent.GetChild(i).gameObject.activeSelf) rows.Add(parent.GetChild(i));
-        }
-        rows.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-        return rows;
-    }
 }
