@@ -15,7 +15,6 @@
 //                      rival swap ranks if the rival's was the better; MSG_SC_ArenaSynInfo, then MSG_SC_EndBattle with
 //                      the ranks before and after
 using System.Collections.Generic;
-using System.Security.Cryptography;
 using ProtoBuf;
 using proto;
 using table;
@@ -151,21 +150,8 @@ public static partial class GameServer
             }
             ArenaChallengeInfo rival = ladder[message.rank - 1];
 
-            var battle = new MSG_SC_StartBattle();
-            battle.sequence = player.battle == null ? 1 : player.battle.sequence + 1;
-            battle.stage_type = StageType.ST_ARENA;
-            battle.battle_type = BattleType.PVP;
-            battle.randseed = RandomNumberGenerator.GetInt32(int.MaxValue);
-            battle.init_dat = new BattleInitData();
-            battle.init_dat.scene_group_id = ArenaSceneGroup;
             BattleSceneGroupRecord group = Tables.Records<BattleSceneGroupRecord>().Find(g => g.id == ArenaSceneGroup);
-            foreach (int scene in group.scene_list_id)
-            {
-                battle.init_dat.scenes.Add(new BattleSceneData { id = scene });
-            }
-            battle.stage_battle_param = new StageBattleParam();
-            battle.stage_battle_param.stage_type = StageType.ST_ARENA;
-            battle.stage_battle_param.stage_id = ArenaSceneGroup;
+            MSG_SC_StartBattle battle = NewBattle(player, StageType.ST_ARENA, BattleType.PVP, group, ArenaSceneGroup);
             battle.stage_battle_param.arena = new StageBattleParam.ArenaCache { old_rank = message.self_rank, new_rank = message.rank };
 
             battle.player_data.Add(PlayerSide(player, message.lineup_info ?? player.lineup));

@@ -611,20 +611,7 @@ public static partial class GameServer
             }
             byte stageStatus = status[message.section_index * 20 + message.stage_index];
 
-            var battle = new MSG_SC_StartBattle();
-            battle.sequence = player.battle == null ? 1 : player.battle.sequence + 1;
-            battle.stage_type = StageType.kStageExplore;
-            battle.battle_type = BattleType.PVE;
-            battle.randseed = RandomNumberGenerator.GetInt32(int.MaxValue);
-            battle.init_dat = new BattleInitData();
-            battle.init_dat.scene_group_id = group.id;
-            foreach (int scene in group.scene_list_id)
-            {
-                battle.init_dat.scenes.Add(new BattleSceneData { id = scene });
-            }
-            battle.stage_battle_param = new StageBattleParam();
-            battle.stage_battle_param.stage_type = StageType.kStageExplore;
-            battle.stage_battle_param.stage_id = stage.id;
+            MSG_SC_StartBattle battle = NewBattle(player, StageType.kStageExplore, BattleType.PVE, group, stage.id);
             battle.stage_battle_param.star_flag = (uint)((stageStatus >> 1) & 7);
             battle.stage_battle_param.is_first_finish = (stageStatus & 1) == 0;
             battle.stage_battle_param.explore = new StageBattleParam.ExploreCache
@@ -690,6 +677,29 @@ public static partial class GameServer
             answer.stage_result_data.user_after_exp = (uint)player.exp;
             answer.stage_result_data.top_finish_time = answer.finish_time;
             Send(answer, seq);
+        }
+
+        /// <summary>
+        /// The player's next battle (its sequence one past the last): of the stage and battle type given, fought in the scenes
+        /// of the scene group, for the stage given.
+        /// </summary>
+        MSG_SC_StartBattle NewBattle(Player player, StageType stage_type, BattleType battle_type, BattleSceneGroupRecord group, int stage_id)
+        {
+            var battle = new MSG_SC_StartBattle();
+            battle.sequence = player.battle == null ? 1 : player.battle.sequence + 1;
+            battle.stage_type = stage_type;
+            battle.battle_type = battle_type;
+            battle.randseed = RandomNumberGenerator.GetInt32(int.MaxValue);
+            battle.init_dat = new BattleInitData();
+            battle.init_dat.scene_group_id = group.id;
+            foreach (int scene in group.scene_list_id)
+            {
+                battle.init_dat.scenes.Add(new BattleSceneData { id = scene });
+            }
+            battle.stage_battle_param = new StageBattleParam();
+            battle.stage_battle_param.stage_type = stage_type;
+            battle.stage_battle_param.stage_id = stage_id;
+            return battle;
         }
 
         /// <summary>

@@ -13,7 +13,6 @@
 //                      winners, the player the mvp of a victory, which gives it 10 match points)
 using System;
 using System.Collections.Generic;
-using System.Security.Cryptography;
 using ProtoBuf;
 using proto;
 using table;
@@ -92,21 +91,8 @@ public static partial class GameServer
             {
                 return null;
             }
-            var battle = new MSG_SC_StartBattle();
-            battle.sequence = player.battle == null ? 1 : player.battle.sequence + 1;
-            battle.stage_type = StageType.kSTPlayer3v3;
-            battle.battle_type = BattleType.PVP;
-            battle.randseed = RandomNumberGenerator.GetInt32(int.MaxValue);
+            MSG_SC_StartBattle battle = NewBattle(player, StageType.kSTPlayer3v3, BattleType.PVP, group, stage);
             battle.team_id = team.id;
-            battle.init_dat = new BattleInitData();
-            battle.init_dat.scene_group_id = group.id;
-            foreach (int scene in group.scene_list_id)
-            {
-                battle.init_dat.scenes.Add(new BattleSceneData { id = scene });
-            }
-            battle.stage_battle_param = new StageBattleParam();
-            battle.stage_battle_param.stage_type = StageType.kSTPlayer3v3;
-            battle.stage_battle_param.stage_id = stage;
             battle.stage_battle_param.activity = new StageBattleParam.ActivityCache { activity_id = (int)team.custom.activity_id };
 
             battle.player_data.Add(PlayerSide(player, player.lineup));
