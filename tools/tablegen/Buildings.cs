@@ -88,20 +88,14 @@ static partial class Program
         }
         Add(groups);
 
-        var uiDictionary = new Utf8UiDictionary();
-        foreach (var text in new Dictionary<string, string>
+        AddUiTexts(new Dictionary<string, string>
         {
             { "D_UI_ARENA_PANEL_14", "Rank {0}" }, { "D_UI_ARENA_PANEL_15", "Power {0}" },
             { "D_UI_ARENA_PANEL_0", "Arena challenge" }, { "D_UI_ARENA_PANEL_11", "Fight" }, { "D_UI_COMMON_57", "Start" },
             { "D_UI_TEAM_TWO_INVITE_PANEL_2", "Battle of honour" }, { "D_UI_TEAM_TWO_INVITE_PANEL_55", "Win to climb the pvp tiers" },
-        })
-        {
-            uiDictionary.records.Add(new Utf8UiDictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
-        }
-        Add(uiDictionary);
+        });
 
-        var dictionary = new Utf8Dictionary();
-        foreach (var text in new Dictionary<string, string>
+        AddTexts(new Dictionary<string, string>
         {
             { "D_MAIN_FUNCTION_NOT_OPEN", "Not open yet" }, { "D_DIAMOND_TIPS", "Not enough diamonds" },
             { "D_ACTIVITY_JJCTIPS017", "No challenge left today. Buy one for {0} diamonds?" },
@@ -109,11 +103,7 @@ static partial class Program
             { "D_ACTIVITY_RANKLIST_DEC27", "Reach rank {0} for a better award" }, { "D_ACTIVITY_RANKLIST_DEC28", "The best award is yours" },
             { "D_OCCUPATION", "Occupation" }, { "D_OCCUPATION_ALL", "All" }, { "D_OCCUPATION_1", "Warrior" }, { "D_OCCUPATION_2", "Mage" },
             { "D_OCCUPATION_3", "Archer" }, { "D_OCCUPATION_4", "Priest" }, { "D_OCCUPATION_5", "Assassin" }, { "D_OCCUPATION_6", "Knight" },
-        })
-        {
-            dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
-        }
-        Add(dictionary);
+        });
     }
 
     // The arena's scene (SceneWidgets/2501.bytes): a pvp spawnpoint for each side, the players' camp (0) at the origin and the

@@ -57,17 +57,12 @@ static partial class Program
             item_award = { new RandomAwardStruct.Item_award { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1002, num = 3 } } });
         Add(randomAwards);
 
-        var dictionary = new Utf8Dictionary();
-        foreach (var text in new Dictionary<string, string>
+        AddTexts(new Dictionary<string, string>
         {
             { "D_FUNC_HERO_RECRUIT", "Recruit" }, { "D_HERO_2", "Ranger" },
             { "D_FUNC_SKILL", "Survival skills" }, { "D_FUNC_SKILL_AWARD", "Skills that strengthen the whole line-up" },
             { "D_AWARD_BOX_ROOT_NAME_1", "Explorer's boxes" }, { "D_AWARD_BOX_ROOT_NAME_EXP", "Explore map {0}" },
             { "D_BOX_1", "Wooden chest" }, { "D_BOX_1_QUALITY", "Common" }, { "D_BOX_1_DESC", "Three iron ores" },
-        })
-        {
-            dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
-        }
-        Add(dictionary);
+        });
     }
 }

@@ -124,8 +124,7 @@ public static partial class Program
         Add(global);
 
         Add(functions);
-        var dictionary = new Utf8Dictionary();
-        foreach (var text in new Dictionary<string, string>
+        AddTexts(new Dictionary<string, string>
         {
             { "D_USER_DIALOG_1", "Ready when you are." },
             { "D_FUNC_USERBAG", "Bag" }, { "D_UPGRADE_POWER_1", "Gear up" },
@@ -138,22 +137,13 @@ public static partial class Program
             { "D_MAIN_TIME_DAY", " days " }, { "D_SEVEN_ACTIVITY_GET_AWARD", "Claim" }, { "D_SEVEN_ACTIVITY_HAS_GET_AWARD", "Claimed" },
             { "D_ACTIVITY_KFMISSION_TIPS02", "The final award opens on day 7" }, { "D_ACTIVITY_KFMISSION_TIPS03", "No mission is done yet" },
             { "D_FUNC_TBAY", "Treasure bay" }, { "D_TBAY_1", "Sunken cove" }, { "D_ITEM_1201", "Treasure map" }, { "D_ITEM_1201_DESC", "Leads to a treasure bay" },
-        })
-        {
-            dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
-        }
-        Add(dictionary);
+        });
         // The beginner task's tab texts: today's, a later day's opening time (month/day hour:minute) and its missions.
-        var uiDictionary = new Utf8UiDictionary();
-        foreach (var text in new Dictionary<string, string>
+        AddUiTexts(new Dictionary<string, string>
         {
             { "D_UI_OPEN_SERVICE_TASK_PANEL_13", "Today's missions" }, { "D_UI_OPEN_SERVICE_TASK_PANEL_15", "/" },
             { "D_UI_OPEN_SERVICE_TASK_PANEL_16", " " }, { "D_UI_OPEN_SERVICE_TASK_PANEL_17", ":" },
             { "D_UI_OPEN_SERVICE_TASK_PANEL_19", " opens" }, { "D_UI_OPEN_SERVICE_TASK_PANEL_24", "Not open yet" },
-        })
-        {
-            uiDictionary.records.Add(new Utf8UiDictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
-        }
-        Add(uiDictionary);
+        });
     }
 }

@@ -464,8 +464,7 @@ public static partial class Program
         pushes.records.Add(new XgNoticeRecvRecord { record_key = 0, id = 0, type = 1, name = "D_PUSH_ENERGY" });
         Add(pushes);
 
-        var dictionary = new Utf8Dictionary();
-        foreach (var text in new Dictionary<string, string>
+        AddTexts(new Dictionary<string, string>
         {
             { "D_HERO_1", "Warrior" },
             { "D_FUNC_UNOPEN", "Opens at level {0}" },
@@ -475,9 +474,26 @@ public static partial class Program
             { "D_ITEM_USE", "Use" },
             { "D_MAIL_SENDER_SYSTEM", "The Council" }, { "D_MAIL_WELCOME", "Welcome! Take these potions for the road." },
             { "D_PUSH_ENERGY", "Energy refilled" },
-        })
+        });
+    }
+
+    // Texts of the dictionary (Utf8Dictionary) and of the UI's (Utf8UiDictionary), by key.
+    static void AddTexts(Dictionary<string, string> texts)
+    {
+        var dictionary = new Utf8Dictionary();
+        foreach (var text in texts)
         {
             dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
+        }
+        Add(dictionary);
+    }
+
+    static void AddUiTexts(Dictionary<string, string> texts)
+    {
+        var dictionary = new Utf8UiDictionary();
+        foreach (var text in texts)
+        {
+            dictionary.records.Add(new Utf8UiDictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
         }
         Add(dictionary);
     }

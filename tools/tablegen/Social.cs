@@ -18,17 +18,12 @@ public static partial class Program
         global.records.Add(new GlobalRecord { record_key = "G_MAX_WORLD_MSG_TIMES", id = "G_MAX_WORLD_MSG_TIMES", r_int = { 3 } });
         Add(global);
 
-        var dictionary = new Utf8Dictionary();
-        foreach (var text in new Dictionary<string, string>
+        AddTexts(new Dictionary<string, string>
         {
             { "D_CHAT_TIPS003", "Type something to say" },
             { "D_FRIENDS_TIPS004", "Friend request sent" },
             { "D_FRIENDS_TIPS030", "Type a name to search" },
             { "D_SOCOALCONTACT_CHAT_SEARCH", "Player name" },
-        })
-        {
-            dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
-        }
-        Add(dictionary);
+        });
     }
 }

@@ -67,29 +67,19 @@ static partial class Program
         }
         Add(sounds);
 
-        var dictionary = new Utf8Dictionary();
-        foreach (var text in new Dictionary<string, string>
+        AddTexts(new Dictionary<string, string>
         {
             { "D_ACTIVITY_61", "Arena rush" }, { "D_ACTIVITY_61_DESC", "Win the most arena duels this week." }, { "D_ACTIVITY_61_AWARD", "The top ten: 200 diamonds" },
             { "D_ACTIVITY_62", "Stage sprint" }, { "D_ACTIVITY_62_DESC", "Clear the most stages this week." }, { "D_ACTIVITY_62_AWARD", "The top ten: 5000 gold" },
             { "D_ACTIVITY_63", "Double gold" }, { "D_ACTIVITY_63_DESC", "Stages give twice the gold today." }, { "D_ACTIVITY_63_AWARD", "Twice the gold of each stage" },
             { "D_ACTIVITY_65", "Hero summons" }, { "D_HERO_3", "Mage" }, { "D_HERO_3_DESC", "A scholar of the old fire." },
             { "D_ACTIVITY_64", "Hero trial" }, { "D_ACTIVITY_64_DESC", "Each hero you summon this week counts." }, { "D_ACTIVITY_64_AWARD", "Three summons: 100 diamonds" },
-        })
-        {
-            dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
-        }
-        Add(dictionary);
-        var ui = new Utf8UiDictionary();
-        foreach (var text in new Dictionary<string, string>
+        });
+        AddUiTexts(new Dictionary<string, string>
         {
             { "D_UI_COMMON_47", "Element" }, { "D_UI_COMMON_48", "Class" }, { "D_UI_COMMON_49", "Sex" }, { "D_UI_COMMON_8", "Attack" },
             { "D_UI_COMMON_9", "Defence" }, { "D_UI_COMMON_10", "Health" }, { "D_UI_COMMON_13", "Element attack" },
             { "D_UI_COMMON_18", "Warrior" }, { "D_UI_COMMON_54", "Male" }, { "D_UI_COMMON_50", "Fire" },
-        })
-        {
-            ui.records.Add(new Utf8UiDictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
-        }
-        Add(ui);
+        });
     }
 }

@@ -84,19 +84,13 @@ static partial class Program
         uifx.records.Add(new UifxResRecord { record_key = 4, id = 4, prefab = "Prefabs_UI/Battle/information_bar" });
         Add(uifx);
 
-        var ui = new Utf8UiDictionary();
-        foreach (var text in new Dictionary<string, string>
+        AddUiTexts(new Dictionary<string, string>
         {
             { "D_UI_WORLD_BOSS_PANEL_07", "Ranking" }, { "D_UI_WORLD_BOSS_PANEL_08", "Last ranking" },
             { "D_UI_WORLD_BOSS_PANEL_09", "Fight" }, { "D_UI_WORLD_BOSS_PANEL_10", "Enter" },
-        })
-        {
-            ui.records.Add(new Utf8UiDictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
-        }
-        Add(ui);
+        });
 
-        var dictionary = new Utf8Dictionary();
-        foreach (var text in new Dictionary<string, string>
+        AddTexts(new Dictionary<string, string>
         {
             { "D_MT_GOLD", "gold" }, { "D_EQUIP_2001", "Silver necklace" },
             { "D_MERCHANT_TIPS015", "Buy {2} for {0} {1}?" },
@@ -104,10 +98,6 @@ static partial class Program
             { "D_WORLDBOSS_NAME", "The Sand Wyrm" }, { "D_ACTIVITY_WORLDBOSS_TITLE01", "The Sand Wyrm is out" },
             { "D_ACTIVITY_WORLDBOSS_CONTENT01", "{0} players are fighting it, {1} hp left. Fight it by yourself?" }, { "D_ACTIVITY_WORLDBOSS_CONTENT05", "weak to {0}" },
             { "D_SET_DECLARATION", "Welcome, adventurers!" }, { "D_GUILD_TIPS40", "A guild name has at most 6 letters" },
-        })
-        {
-            dictionary.records.Add(new Utf8DictionaryRecord { record_key = text.Key, id = text.Key, text = { text.Value } });
-        }
-        Add(dictionary);
+        });
     }
 }
