@@ -62,8 +62,7 @@ public class ArenaBattleTests : MainScreenTests
         Assert.Equal("0/1", Text(arena, "times"));
         // The beaten robot took the player's rank; the next robot is the best ranked rival now.
         Assert.Equal("Rank 2", Text(arena, "rivals/rank"));
-        Tap(arena, "close", () => !Visible("ArenaPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(arena, "close");
     }
 }
 
@@ -121,8 +120,7 @@ public class PvpTests : MainScreenTests
         Transform rows = lineup.WidgetObject("heroes/view/grid").transform;
         Assert.Single(rows.GetComponentsInChildren<NewSmallLineUPHeroListItem>());
         Assert.NotNull(rows.GetComponentInChildren<GridHeroSquare>());
-        Tap(lineup, "close", () => !Visible("NewSmallLineUpPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(lineup, "close");
     }
 }
 

@@ -51,8 +51,7 @@ public class BuildingTests : MainScreenTests
         Assert.NotEqual("", Text(duel, "mine/name"));
         Assert.Equal(1, duel.WidgetObject("mine/pos_0").GetComponentsInChildren<DorneLix.UI.DuelPrepare.GridDuelHero>().Length);
         Tap(duel, "back", () => !Visible("DuelPreparePanel") && Visible("ArenaPanel"));
-        Tap(arena, "close", () => !Visible("ArenaPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(arena, "close");
     }
 }
 

@@ -60,8 +60,7 @@ public class MainButtonsTests : MainScreenTests
         sent_.Clear();
         Tap(rank, "friends", () => sent_.Contains((int)MessageID.MSG_CS_RankList) && Rows(rank, "list/grid").Count == 1 && Text(rank, "my_rank") == "1");
         Assert.Equal(Text(Main, "hero_data/name"), Label(Rows(rank, "list/grid")[0], "name"));
-        Tap(rank, "close", () => !Visible("RankingPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(rank, "close");
     }
 
     [Fact]
@@ -107,8 +106,7 @@ public class MainButtonsTests : MainScreenTests
         mission = Rows(activities, "pages/daily_mission_page(Clone)/list/grid")[0];
         Assert.False(mission.Find("get").gameObject.activeSelf);
         Assert.Equal(potions + 2, ItemManager.Instance.GetPropItemCountByID(1001));
-        Tap(activities, "close", () => !Visible("ActivityNormalPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(activities, "close");
     }
 
     [Fact]
@@ -153,8 +151,7 @@ public class MainButtonsTests : MainScreenTests
         Assert.Equal(potions, ItemManager.Instance.GetPropItemCountByID(1001));
         Assert.True(awards.WidgetObject("go").activeSelf);
         Tap(shop, "close", () => !Visible("RechargePanel"));
-        Tap(awards, "close", () => !Visible("FirstExchangeAwardPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(awards, "close");
     }
 
     [Fact]
@@ -193,8 +190,7 @@ public class MainButtonsTests : MainScreenTests
         Tap(Main, "activity_task", () => Visible("ActivityNormalPanel"));
         Panel activities = PanelOf("ActivityNormalPanel");
         Assert.Empty(Rows(activities, "tabs/grid"));
-        Tap(activities, "close", () => !Visible("ActivityNormalPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(activities, "close");
     }
 
     [Fact]
@@ -230,7 +226,6 @@ public class MainButtonsTests : MainScreenTests
 
         // A mission claimed, but not day 7: still refused.
         Tap(task, "final/get_gray", () => Noticed("The final award opens on day 7"));
-        Tap(task, "close", () => !Visible("OpenServiceTaskPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(task, "close");
     }
 }

@@ -83,11 +83,11 @@ public abstract class MainScreenTests : IClassFixture<MainScreen>, IDisposable
 
     protected static string Text(Panel panel, string label) { return panel.Widget<UILabel>(label).text; }
 
-    /// <summary>The panel closed by a tap beside it, and the main screen showing again.</summary>
-    protected void CloseToTheMainScreen(Panel panel)
+    /// <summary>The panel closed by a tap beside it (or on the button given), and the main screen showing again.</summary>
+    protected void CloseToTheMainScreen(Panel panel, string button = "hit_close")
     {
         string name = panel.GetType().Name;
-        Tap(panel, "hit_close", () => !Visible(name) && Visible("MainPanel"));
+        Tap(panel, button, () => !Visible(name) && Visible("MainPanel"));
         Assert.Empty(exceptions_);
     }
 

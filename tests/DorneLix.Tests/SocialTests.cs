@@ -25,8 +25,7 @@ public class SocialTests : MainScreenTests
         Assert.False(social.WidgetObject("chat").activeSelf);
         Assert.True(social.WidgetObject("friends/none").activeSelf);
         Assert.Equal("0/50", Text(social, "friends/num"));
-        Tap(social, "close", () => !Visible("SocialContactPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(social, "close");
     }
 
     [Fact]
@@ -40,8 +39,7 @@ public class SocialTests : MainScreenTests
         Tap(social, "tabs/grid/friends", () => social.WidgetObject("friends").activeSelf);
         Assert.False(social.WidgetObject("chat").activeSelf);
         Assert.Equal("0/50", Text(social, "friends/num"));
-        Tap(social, "close", () => !Visible("SocialContactPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(social, "close");
     }
 
     [Fact]
@@ -80,7 +78,6 @@ public class SocialTests : MainScreenTests
         Assert.False(add.WidgetObject("search_page/found").activeSelf);
         Assert.Equal("No player is called Nobody", Text(add, "search_page/none/label"));
         Tap(add, "hit_close", () => !Visible("FriendAddPanel"));
-        Tap(social, "close", () => !Visible("SocialContactPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(social, "close");
     }
 }

@@ -29,8 +29,7 @@ public class SummonsActivityTests : MainScreenTests
         Assert.Equal("Clear the most stages this week.", Text(bulletin, "default/table/desc"));
         Assert.Equal("The top ten: 5000 gold", Text(bulletin, "default/table/award_desc"));
         Assert.False(bulletin.WidgetObject("default/jump").activeSelf);
-        Tap(bulletin, "close", () => !Visible("ActivityNormalPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(bulletin, "close");
     }
 
     [Fact]
@@ -46,8 +45,7 @@ public class SummonsActivityTests : MainScreenTests
         Assert.True(Program.RunUntil(() => Text(hall, "default/name") == "Hero trial", 150));
         Assert.Equal("Each hero you summon this week counts.", Text(hall, "default/table/desc"));
         Assert.Equal("Three summons: 100 diamonds", Text(hall, "default/table/award_desc"));
-        Tap(hall, "close", () => !Visible("ActivityNormalPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(hall, "close");
     }
 
     [Fact]
@@ -79,8 +77,7 @@ public class SummonsActivityTests : MainScreenTests
 
         Tap(result, "box", () => !Visible("CallSuccessPanel") && Visible("CallHeroPanel"));
         Tap(draw, "back", () => !Visible("CallHeroPanel") && Visible("DrawCallPanel"));
-        Tap(summons, "close", () => !Visible("DrawCallPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(summons, "close");
     }
 
     [Fact]
@@ -102,7 +99,6 @@ public class SummonsActivityTests : MainScreenTests
         Assert.True(Visible("CallHeroPanel"));
 
         Tap(draw, "back", () => !Visible("CallHeroPanel") && Visible("DrawCallPanel"));
-        Tap(summons, "close", () => !Visible("DrawCallPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(summons, "close");
     }
 }

@@ -38,8 +38,7 @@ public class TownTests : MainScreenTests
         Assert.False(shop.WidgetObject("list/grid/0/buy").activeSelf);
         Assert.Equal("950", Gold);
         Assert.Equal(potions + 3, ItemManager.Instance.GetPropItemCountByID(1001));
-        Tap(shop, "close", () => !Visible("GoblinMerchantPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(shop, "close");
     }
 
     [Fact]
@@ -56,8 +55,7 @@ public class TownTests : MainScreenTests
         Assert.DoesNotContain((int)MessageID.MSG_CS_GoblinStoreBuy, sent_);
         Assert.True(shop.WidgetObject("list/grid/1/buy").activeSelf);
         Tap(PanelOf("GetGoldPanel"), "hit_close", () => !Visible("GetGoldPanel"));
-        Tap(shop, "close", () => !Visible("GoblinMerchantPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(shop, "close");
     }
 
     [Fact]
@@ -119,8 +117,7 @@ public class TownTests : MainScreenTests
         Assert.Equal("+0", necklace.Find("strengthen").GetComponent<UILabel>().text);
         Assert.Equal("", necklace.Find("worn_by").GetComponent<UILabel>().text);
         Tap(choice, "hit_close", () => !Visible("EquipAttachSelectPanel"));
-        Tap(workshop, "close", () => !Visible("SetExchangePanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(workshop, "close");
     }
 
     [Fact]
@@ -139,8 +136,7 @@ public class TownTests : MainScreenTests
         Assert.False(island.WidgetObject("map/stage_0/flag_0/enemy(Clone)/win").activeSelf);
         Assert.False(island.WidgetObject("map/stage_0/cloud").activeSelf);
         Assert.True(island.WidgetObject("map/stage_1/cloud").activeSelf);
-        Tap(island, "close", () => !Visible("DesertIslandPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(island, "close");
     }
 
     [Fact]
@@ -156,8 +152,7 @@ public class TownTests : MainScreenTests
         Assert.Equal("Fight", Text(boss, "go/label"));
         Assert.Equal("0", Text(boss, "joined"));
         Assert.Equal(1f, boss.Widget<UISlider>("fighting/blood").value);
-        Tap(boss, "close", () => !Visible("WorldBossPanel") && Visible("MainPanel"));
-        Assert.Empty(exceptions_);
+        CloseToTheMainScreen(boss, "close");
     }
 
     [Fact]
