@@ -79,9 +79,10 @@ public static partial class GameServer
         // A new character's purse.
         public int gold = 1000;
         // Explore progress of the normal and the hard map: a byte a stage, 20 a section (bit 0 finished, bits 1-3 the
-        // stars got); and the battle the player was last sent into.
+        // stars got); the battle the player was last sent into, and the last battle sequence the client was given.
         public readonly byte[][] stage_status = { new byte[0], new byte[0] };
         public MSG_SC_StartBattle battle;
+        public int battle_sequence;
         // What the player holds from the start: items 1001 x5, 1002 x2 and 1003 x3 (bag grids 0 to 2), the main hero
         // placed first in line-up 0 with three places left empty, that line-up the default of every line-up type; its
         // mail; the push notices it wants (a bit each).
@@ -663,6 +664,7 @@ public static partial class GameServer
                     answer.stage_result_data.awards.Add(new StageResultAward { type = (int)AwardType.AWARD_TYPE_GOLD, num = award.gold });
                     player.exp += award.exp;
                     player.gold += award.gold;
+                    Send(new MSG_SC_UserInfo { gold = player.gold, exp = player.exp }, 0);
                 }
 
                 var syn = new MSG_SC_ExploreSyn();
@@ -686,7 +688,7 @@ public static partial class GameServer
         MSG_SC_StartBattle NewBattle(Player player, StageType stage_type, BattleType battle_type, BattleSceneGroupRecord group, int stage_id)
         {
             var battle = new MSG_SC_StartBattle();
-            battle.sequence = player.battle == null ? 1 : player.battle.sequence + 1;
+            battle.sequence = ++player.battle_sequence;
             battle.stage_type = stage_type;
             battle.battle_type = battle_type;
             battle.randseed = RandomNumberGenerator.GetInt32(int.MaxValue);

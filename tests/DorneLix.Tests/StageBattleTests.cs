@@ -48,7 +48,7 @@ public class StageBattleTests : IDisposable
     }
 
     // From the main screen: the menu's explore button, then the explore map with the stage at index stage shown.
-    static ExploreStagePoint OpenTheMap(int stage)
+    internal static ExploreStagePoint OpenTheMap(int stage)
     {
         UICamera.Notify(UnityEngine.Object.FindObjectOfType<UIButtonMessage>().gameObject, "OnClick", null);
         ExploreMapView map = null;
@@ -67,17 +67,23 @@ public class StageBattleTests : IDisposable
         Assert.True(first.GetComponent<BoxCollider>().enabled);
         Assert.False(UnityEngine.Object.FindObjectOfType<ExploreMapView>().GetStagePoint(1).GetComponent<BoxCollider>().enabled);
 
-        UICamera.Notify(first.gameObject, "OnClick", null);
+        StartTheStage(first);
+        Assert.Equal(1001, BattleSceneManager.Instance.BattleStage().TBStage.id);
+    }
+
+    // The stage tapped on the explore map, until its battle has begun and its opening is over.
+    internal static void StartTheStage(ExploreStagePoint stage)
+    {
+        UICamera.Notify(stage.gameObject, "OnClick", null);
         Assert.True(Program.RunUntil(() => BattlefieldManager.Instance.battleHasStarted, 600));
         BattleTests.AddEffectPools();
-        Assert.Equal(1001, BattleSceneManager.Instance.BattleStage().TBStage.id);
         // The opening played (its fade in), the fight is on.
         Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.Battle, 1f / 30f, 600));
     }
 
     // The battle screen's skill button (SkillBtn) tapped as NGUI delivers a tap, three times a second, for at most the
     // given frames or until the condition holds; the hero casts its active skill 100 whenever it may.
-    static bool TapTheSkillButton(int frames, Func<bool> until)
+    internal static bool TapTheSkillButton(int frames, Func<bool> until)
     {
         GameObject button = UnityEngine.Object.FindObjectOfType<DorneLix.UI.Battle.SkillBtn>().anchor.gameObject;
         int frame = 0;

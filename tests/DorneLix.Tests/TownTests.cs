@@ -21,7 +21,7 @@ public class TownTests : MainScreenTests
     }
 
     /// <summary>The player's gold as the money bar shows it.</summary>
-    static string Gold { get { return Text(UIManager.Instance.moneyPanel, "gold/label"); } }
+    internal static string Gold { get { return Text(UIManager.Instance.moneyPanel, "gold/label"); } }
 
     [Fact]
     public void Merchant_ListsTheGoods_AndOneIsBoughtWithGold()

@@ -413,10 +413,14 @@ public static partial class Program
         Add(maps);
         // A star for each of the stage's evaluations: 1 the stage won, 2 no hero down, 3 every monster killed.
         var evaluations = new StageEvalute();
-        evaluations.records.Add(new StageEvaluteRecord { record_key = 1, type = (int)StageEvaluteType.FINISH_STAGE, desc = "" });
-        evaluations.records.Add(new StageEvaluteRecord { record_key = 2, type = (int)StageEvaluteType.NO_HERO_KILLED, desc = "" });
-        evaluations.records.Add(new StageEvaluteRecord { record_key = 3, type = (int)StageEvaluteType.KILL_ALL_MONSTERS, desc = "" });
+        evaluations.records.Add(new StageEvaluteRecord { record_key = 1, type = (int)StageEvaluteType.FINISH_STAGE, desc = "D_STAGE_EVALUTE_1" });
+        evaluations.records.Add(new StageEvaluteRecord { record_key = 2, type = (int)StageEvaluteType.NO_HERO_KILLED, desc = "D_STAGE_EVALUTE_2" });
+        evaluations.records.Add(new StageEvaluteRecord { record_key = 3, type = (int)StageEvaluteType.KILL_ALL_MONSTERS, desc = "D_STAGE_EVALUTE_3" });
         Add(evaluations);
+        AddTexts(new Dictionary<string, string>
+        {
+            { "D_STAGE_EVALUTE_1", "Win the battle" }, { "D_STAGE_EVALUTE_2", "No hero down" }, { "D_STAGE_EVALUTE_3", "Kill every monster" },
+        });
         var stages = new Stage();
         var awards = new StageAward();
         var groups = new BattleSceneGroup();

@@ -1,0 +1,51 @@
+using System;
+using DorneLix;
+using DorneLix.Adam;
+using DorneLix.UI;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// A session's battles one after another from the main screen: the prologue's two stages on the explore map, then the
+/// arena's challenge, each started by the player's taps (the game server stand-in numbers each battle above the last).
+/// </summary>
+public class SessionBattlesTests : MainScreenTests
+{
+    public SessionBattlesTests(MainScreen start) : base(start)
+    {
+    }
+
+    // The player taps the skill button until both monsters of the stage's scene are down, then the result screen shows.
+    static StageVictoryPanel WinTheStage()
+    {
+        var monsters = BattleTests.Monsters();
+        Assert.True(EngineLoop.RunUntil(() => monsters.Count == 2, 1f / 30f, 300));
+        Assert.True(StageBattleTests.TapTheSkillButton(30 * 60, () => monsters.TrueForAll(m => !m.status.alive)));
+        Assert.True(Program.RunUntil(() => UIManager.Instance.IsPanelVisible<StageVictoryPanel>(), 600));
+        return UIManager.Instance.GetPanel<StageVictoryPanel>();
+    }
+
+    // Stage 1001 won by the skill button: the victory screen names its three stars' evaluations, and back on the main
+    // screen the money panel shows the stage's 100 gold added. Stage 1002, now open, starts and is won in the same session;
+    // then the arena's challenge starts its battle and is fought to its result.
+    [Fact]
+    public void TwoStagesThenTheArena_EachBattleStarts_AndTheGoldWonShows()
+    {
+        int gold = int.Parse(TownTests.Gold);
+        StageBattleTests.StartTheStage(StageBattleTests.OpenTheMap(0));
+        StageVictoryPanel result = WinTheStage();
+        Assert.Equal(new[] { "Win the battle", "No hero down", "Kill every monster" }, Array.ConvertAll(result.lb_star_des_color_, l => l.text));
+        UICamera.Notify(result.obj_confirm_button, "OnClick", null);
+        Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
+        Assert.Equal((gold + 100).ToString(), TownTests.Gold);
+
+        StageBattleTests.StartTheStage(StageBattleTests.OpenTheMap(1));
+        Assert.Equal(1002, BattleSceneManager.Instance.BattleStage().TBStage.id);
+        UICamera.Notify(WinTheStage().obj_confirm_button, "OnClick", null);
+        Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
+
+        ArenaBattleTests.FightTheChallenge(sent_);
+        Assert.True(UIManager.Instance.GetPanel<StageVictoryPanel>().arenaLayout.showPart.activeSelf);
+        Assert.Empty(exceptions_);
+    }
+}
