@@ -91,6 +91,7 @@ namespace DorneLix
                 case 5:
                 case (int)table.ActivityDisplayType.CrazyArenaTab:
                 case (int)table.ActivityDisplayType.ActivityTab:
+                case (int)table.ActivityDisplayType.ActivityGetAward:
                     // Order matters: id 12 wins before the gift check, and any row whose
                     // config_type is AT_GIFT becomes a gift adapter before the id checks below are
                     // reached.

@@ -50,6 +50,10 @@ public static partial class GameServer
                 {
                     var one = new proto.ActivityInfo { id = activity.id, display = true, open = true, state = ActivityStateFlag.AS_OPEN };
                     one.counters.AddRange(new int[ActivityCounters]);
+                    if (activity.id == DailyCheck)
+                    {
+                        CheckCounters(one);
+                    }
                     info.infos.Add(one);
                 }
             }

@@ -185,15 +185,6 @@ public class MainButtonsTests : MainScreenTests
     }
 
     [Fact]
-    public void ActivityTask_OpensTheActivities_WithNoAwardActivityTheServerSent()
-    {
-        Tap(Main, "activity_task", () => Visible("ActivityNormalPanel"));
-        Panel activities = PanelOf("ActivityNormalPanel");
-        Assert.Empty(Rows(activities, "tabs/grid"));
-        CloseToTheMainScreen(activities, "close");
-    }
-
-    [Fact]
     public void BeginnerTask_ShowsTodaysMissions_ADoneOnesAwardIsClaimed_AndTheFinalAwardWaitsForDaySeven()
     {
         // Day 1 of the character: the icon shows, with the time the days turn.

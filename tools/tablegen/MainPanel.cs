@@ -63,6 +63,24 @@ public static partial class Program
         dailyMissions.records.Add(new DailyTaskMissionRefreshRecord { record_key = 1, accept_level = 1, need_tips = 0, show_tips_level = 1, tips = "" });
         Add(dailyMissions);
 
+        // The activity task button's activities (ActivityGetAward): the daily check (activity 10, its page daily_check_page;
+        // its red dot needs the sign-in, Login_Activity, open from level 1); each month's first sign-in gives three healing
+        // potions.
+        functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.Login_Activity, id = (int)FunctionID.Login_Activity, name = "D_ACTIVITY_10",
+            icon = "check", open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        activities.records.Add(new ActivityRecord { record_key = 10, id = 10, name = "D_ACTIVITY_10", open_min_level = 1, open_max_level = 999, open_section = -1,
+            display_type = (int)ActivityDisplayType.ActivityGetAward, sort_id = 1, config_type = (int)proto.ActivityType.AT_NORMAL, config_id = 10,
+            prefab_id = "daily_check_page", tab_icon = "", desc = "", award_desc = "" });
+        Add(new ActivityNormalConfig { records = { new ActivityNormalConfigRecord { record_key = 10, id = 10, icon = "", display_level = 1, unopen_desc = "",
+            unopen_award_desc = "", jump_btn_name = "", jump_btn_hyperlink = "" } } });
+        var signAwards = new SignAward();
+        for (int month = 1; month <= 12; month++)
+        {
+            signAwards.records.Add(new SignAwardRecord { record_key = DorneLix.TableMetaInfo.SignAwardMeta.get_map_key(month, 1), month = month, times = 1,
+                award_type = (int)AwardType.AWARD_TYPE_PROP_ITEM, award_id = 1001, award_cnt = 3 });
+        }
+        Add(signAwards);
+
         // The treasure bay button (BarrelRank, from level 1) opens the bays' preview: bay 1, opened with a treasure map
         // (item 1201, usable from level 1), three bays a day at VIP 0, no special bays.
         functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.BarrelRank, id = (int)FunctionID.BarrelRank, name = "D_FUNC_TBAY",
@@ -130,7 +148,7 @@ public static partial class Program
             { "D_FUNC_USERBAG", "Bag" }, { "D_UPGRADE_POWER_1", "Gear up" },
             { "D_FUNC_RANK", "Rankings" }, { "D_RANK_LEVEL", "Level" }, { "D_RANK_LEVEL_DESC", "The players by their level" },
             { "D_FUNC_BOARD", "Announcements" },
-            { "D_ACTIVITY_NAME_NORMAL", "Activities" }, { "D_ACTIVITY_12", "Daily missions" }, { "D_MISSION_1", "Log in today" },
+            { "D_ACTIVITY_NAME_NORMAL", "Activities" }, { "D_ACTIVITY_12", "Daily missions" }, { "D_ACTIVITY_10", "Daily check" }, { "D_MISSION_1", "Log in today" },
             { "D_FUNC_CHARGE", "Charge" }, { "D_ACTIVITY_35", "First recharge" }, { "D_ACTIVITY_51", "Opening package" }, { "D_ACTIVITY_PAY03", "Charge {0} in all" }, { "D_ACTIVITY_PAY04", "Charge {0} in all" },
             { "D_FUNC_NEW_MISSION", "Beginner tasks" }, { "D_MISSION_101", "Log in" }, { "D_MISSION_102", "Log in three times" },
             { "D_MAIN_SEVEN_DAY_TIME", "Refreshes daily at " }, { "D_MAIN_SEVEN_DAY_SHOP", "The flash sale refreshes daily at " },
