@@ -264,7 +264,8 @@ namespace proto
         PAY_MOLIBAO_APPSTORE_PAY = PT_IAP,
         PAYT_GOOGLE_PAY = PT_GOOGLE,
         PAY_GOOGLE_IAB = PT_GOOGLE,
-        PAY_MOLIBAO_GOOGLE_PAY = PT_GOOGLE
+        [global::ProtoBuf.ProtoEnum(Name=@"PAY_MOLIBAO_GOOGLE_PAY", Value=83)]
+        PAY_MOLIBAO_GOOGLE_PAY = 83
     }
     
     /// <summary>

@@ -147,6 +147,8 @@ public class MainButtonsTests : MainScreenTests
         Assert.True(Program.RunUntil(() => sent_.Contains((int)MessageID.MSG_CS_DiamondStoreBuyCancel), 150));
         Assert.Contains(UIManager.Instance.noticePanel.GetComponentsInChildren<NoticePanelItem>(), n => n.label.text == "The payment did not go through");
         Assert.Contains((int)MessageID.MSG_CS_DiamondStoreBuyOrder, sent_);
+        // The cancel's answer takes the loading circle the purchase raised down.
+        Assert.True(Program.RunUntil(() => !Visible("CirclePanel"), 150));
         Program.RunUntil(() => false, 30);
         Assert.Equal(potions, ItemManager.Instance.GetPropItemCountByID(1001));
         Assert.True(awards.WidgetObject("go").activeSelf);
