@@ -45,7 +45,10 @@ public class SessionBattlesTests : MainScreenTests
         Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
 
         ArenaBattleTests.FightTheChallenge(sent_);
-        Assert.True(UIManager.Instance.GetPanel<StageVictoryPanel>().arenaLayout.showPart.activeSelf);
+        result = UIManager.Instance.GetPanel<StageVictoryPanel>();
+        Assert.True(result.arenaLayout.showPart.activeSelf);
+        UICamera.Notify(result.obj_confirm_button, "OnClick", null);
+        Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
         Assert.Empty(exceptions_);
     }
 }
