@@ -698,8 +698,7 @@ namespace proto {
     OP_NO_TICKIT = EC_MONTH_CHECK_FAIL,
     OP_MAX_DIAMOND = EC_LOGIN_GUEST_INVALID,
     // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
-    [global::ProtoBuf.ProtoEnum(Name=@"ERR_QUEUE_FULL", Value=28)]
-    ERR_QUEUE_FULL = 28,
+    ERR_QUEUE_FULL = EC_SOLID_LEVEL_UP,
     [global::ProtoBuf.ProtoEnum(Name=@"ERR_NOT_LEVEL_UP_LEVEL", Value=29)]
     ERR_NOT_LEVEL_UP_LEVEL = 29,
     [global::ProtoBuf.ProtoEnum(Name=@"ERR_ORDER_BUY_CONFLICT_OR_CANCEL", Value=30)]

@@ -1,8 +1,9 @@
 // Stand-in for the game server's answers to the main menu's other screens (part of the game server stand-in,
 // GameServer.cs):
 //   MSG_CS_LineUp_Set -> MSG_SC_LineUp_Set  the line-up (its places' heroes and equipment) kept when it is the player's
-//                      line-up holding only the player's heroes (summoned ones too) and no equipment (the player holds none); else refused
-//                      (EC_LINEUP_EXCHANGE_FAILED) and nothing kept; the client's note (cb_msg) echoed
+//                      line-up holding only the player's heroes (summoned ones too) and equipment (Town.cs); else refused
+//                      (EC_LINEUP_EXCHANGE_FAILED) and nothing kept; the client's note (cb_msg) echoed; when the equipment
+//                      worn changed, then the player's equipment (MSG_SC_ItemInfo), on which the client redraws it
 //   MSG_CS_AwardBoxOpen -> for an unlocked box of the player's: the box's award (its random package's items, from the
 //                      client's tables) added to the items (MSG_SC_ItemInfo with the grids it changed), its place emptied
 //                      (MSG_SC_AwardBoxInfo), the award given shown (MSG_SC_SystemAwardTips), then MSG_SC_AwardBoxOpen; any
@@ -38,6 +39,12 @@ public static partial class GameServer
     static bool IsMainMenuScreens(IExtensible message)
     {
         return message is MSG_CS_LineUp_Set || message is MSG_CS_AwardBoxOpen || message is MSG_CS_AwardBoxBeginCounting || message is MSG_CS_HeroSummon;
+    }
+
+    /// <summary>The equipment a line-up's places wear, by its bag grids.</summary>
+    static string Worn(LineUpInfo lineup)
+    {
+        return string.Join(";", lineup.heros.ConvertAll(p => string.Join(",", p.equip_index.FindAll(e => e != -1))));
     }
 
     /// <summary>The account's recruits; a new player's souls: enough to summon each hero offered for summoning but its main hero.</summary>
@@ -141,6 +148,7 @@ public static partial class GameServer
                 answer.cb_msg = set.cb_msg;
                 answer.ret = ErrorCode.EC_LINEUP_EXCHANGE_FAILED;
                 LineUpInfo lineup = set.lineup_info;
+                bool worn = false;
                 if (lineup != null)
                 {
                     answer.lineup_index = lineup.lineup_index;
@@ -148,13 +156,18 @@ public static partial class GameServer
                     heroes.AddRange(RecruitsOf(account_, player).heroes);
                     if (lineup.lineup_index == player.lineup.lineup_index && lineup.heros.Count == player.lineup.heros.Count
                         && lineup.heros.TrueForAll(p => (p.hero_index == -1 || heroes.Exists(h => h.grid_index == (uint)p.hero_index))
-                            && p.equip_index.TrueForAll(e => e == -1)))
+                            && p.equip_index.TrueForAll(e => e == -1 || TownOf(player).equips.Exists(q => q.grid_index == (uint)e))))
                     {
+                        worn = Worn(player.lineup) != Worn(lineup);
                         player.lineup = lineup;
                         answer.ret = ErrorCode.kOk;
                     }
                 }
                 Send(answer, seq);
+                if (worn)
+                {
+                    Send(EquipInfo(TownOf(player), TownOf(player).equips), 0);
+                }
             }
         }
 

@@ -229,9 +229,7 @@ public static partial class GameServer
         void EnterTown(Player player)
         {
             Town town = TownOf(player);
-            var items = new MSG_SC_ItemInfo { equip_version = 1, equip_grid_cnt = (uint)town.equips.Count };
-            items.equip_items.AddRange(town.equips);
-            Send(items, 0);
+            Send(EquipInfo(town, town.equips), 0);
             Send(GoblinGoods(player), 0);
             Guild guild = GuildOf(player);
             if (guild != null)

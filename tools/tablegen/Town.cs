@@ -44,7 +44,7 @@ static partial class Program
 
         var equips = new EquipItem();
         equips.records.Add(new EquipItemRecord { record_key = 2001, id = 2001, name = "D_EQUIP_2001", desc = "D_EQUIP_2001", icon = "necklace",
-            type = (int)EquipItemType.EQUIPITEMTYPE_NECKLACE, quality = 2, quality_level = 1, solid_rule_id = 1, refine_rule_id = 1 });
+            type = (int)EquipItemType.EQUIPITEMTYPE_NECKLACE, quality = 2, quality_level = 1, solid_rule_id = 1, refine_rule_id = 1, solid_curve_id = 1 });
         Add(equips);
         // Its strengthening rule at no stars: health 50, 10 more a level.
         var solid = new EquipSolidRuleNew();
@@ -83,6 +83,8 @@ static partial class Program
         var uifx = new UifxRes();
         uifx.records.Add(new UifxResRecord { record_key = 4, id = 4, prefab = "Prefabs_UI/Battle/information_bar" });
         Add(uifx);
+
+        EquipRecords();
 
         AddUiTexts(new Dictionary<string, string>
         {

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using table;
+
+static partial class Program
+{
+    // The equipment screen's (NewHeroOnLineManagerPanel) gear: strengthening opens from level 1 (FUNC_EQUIP_SOLID, the
+    // function the line-up also reads to note a worn equipment still unstrengthened); the silver necklace's (Town.cs)
+    // strengthening curve 1: level 0 free, level 1 for 100 gold, level 2 for 2000 gold (more than a new player holds);
+    // the gear selection's star filter; and the texts these name.
+    static void EquipRecords()
+    {
+        var functions = new FunctionConfig();
+        functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.EquipStrengthen, id = (int)FunctionID.EquipStrengthen, open_level = 1,
+            open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        Add(functions);
+
+        var solid = new EquipSolid();
+        int[] gold = { 0, 100, 2000 };
+        for (int level = 0; level < gold.Length; level++)
+        {
+            solid.records.Add(new EquipSolidRecord { record_key = DorneLix.TableMetaInfo.EquipSolidMeta.get_map_key(1, level), curve_id = 1, solid_level = level,
+                cost_money = gold[level] });
+        }
+        Add(solid);
+
+        AddTexts(new Dictionary<string, string>
+        {
+            { "D_STAR_ALL", "All stars" }, { "D_STAR_1", "1 star" }, { "D_STAR_2", "2 stars" }, { "D_STAR_3", "3 stars" }, { "D_STAR_4", "4 stars" },
+            { "D_STAR_5", "5 stars" }, { "D_FORMATION_TIPS006", "Strengthen the equipment to raise its power" },
+            { "D_MONEY_NOT_ENOUGH_TIPS", "Not enough {0}" },
+        });
+    }
+}
