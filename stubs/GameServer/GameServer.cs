@@ -503,6 +503,7 @@ public static partial class GameServer
             else if (IsBuildings(message)) { AnswerBuildings(message, seq); }
             else if (IsSummons(message)) { AnswerSummons(message, seq); }
             else if (message is MSG_CS_EquipItemOper) { AnswerEquip(message, seq); }
+            else if (IsIslandActivity(message)) { AnswerIslandActivity(message, seq); }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
