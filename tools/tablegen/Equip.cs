@@ -6,7 +6,8 @@ static partial class Program
     // The equipment screen's (NewHeroOnLineManagerPanel) gear: strengthening opens from level 1 (FUNC_EQUIP_SOLID, the
     // function the line-up also reads to note a worn equipment still unstrengthened); the silver necklace's (Town.cs)
     // strengthening curve 1: level 0 free, level 1 for 100 gold, level 2 for 2000 gold (more than a new player holds);
-    // the gear selection's star filter; and the texts these name.
+    // the sound of an equipment worn or strengthened (UISound EQUIP_UPGRADE, silent); the gear selection's star filter; and
+    // the texts these name.
     static void EquipRecords()
     {
         var functions = new FunctionConfig();
@@ -22,6 +23,9 @@ static partial class Program
                 cost_money = gold[level] });
         }
         Add(solid);
+        var sounds = new SoundRes();
+        sounds.records.Add(new SoundResRecord { record_key = 10053, id = 10053, prefab = "Prefabs_Sound/sound" });
+        Add(sounds);
 
         AddTexts(new Dictionary<string, string>
         {
