@@ -34,6 +34,7 @@
 // entering, before MSG_SC_EnterGameFinish). A new character has 1000 gold.
 // The town's buildings (and the player's arena info sent on entering, the end of an arena battle): see Buildings.cs;
 // pvp's team, match and the end of its battle: see Pvp.cs.
+// The island's challenge and the end of its battle, the activity task's daily check: see IslandActivity.cs.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -582,6 +583,10 @@ public static partial class GameServer
             else if (end != null && player.battle != null && end.sequence == player.battle.sequence && player.battle.stage_type == StageType.kSTPlayer3v3)
             {
                 EndPvpBattle(player, end, seq);
+            }
+            else if (end != null && player.battle != null && end.sequence == player.battle.sequence && player.battle.stage_type == StageType.STAGE_TYPE_DESERT_ISLAND)
+            {
+                EndIslandBattle(player, end, seq);
             }
             else if (end != null && player.battle != null && end.sequence == player.battle.sequence)
             {

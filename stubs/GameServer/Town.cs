@@ -11,8 +11,8 @@
 //                      player is in a guild already (then no answer): MSG_SC_GuildCreate, the player's guild
 //                      (MSG_SC_GuildSynInfo) and the guild's info (MSG_SC_MyGuildInfo); on entering, the guild again
 //   MSG_CS_MyGuildInfo -> MSG_SC_MyGuildInfo  the player's guild
-//   MSG_CS_DesertIslandReset -> the island's info (MSG_SC_DesertIslandInfo: progress, resets used, its fifteen enemies,
-//                      guards fielding the player's main hero), then
+//   MSG_CS_DesertIslandReset -> the island's info (MSG_SC_DesertIslandInfo: progress, resets used, its fifteen enemies
+//                      with their line-ups and the player's heroes, see IslandActivity.cs), then
 //                      MSG_SC_DesertIslandReset; a reset, while resets are left (G_DESERT_ISLAND_MAX_RESET_TIMES),
 //                      starts the island again
 //   on entering -> MSG_SC_ActivityInfo (not full) the world boss's activity (7): the boss out, the player's damage and
@@ -266,13 +266,11 @@ public static partial class GameServer
             info.cur_progress = town.island_progress;
             info.reset_times = town.island_resets;
             info.lineup_info = player.lineup;
-            info.hero_bag = new DesertIslandHeroBag();
+            info.hero_bag = IslandHeroes(player);
             info.award_flag = new byte[1];
             for (int i = 0; i < 15; i++)
             {
-                var enemy = new DesertIslandEnemyInfo { guid = (ulong)(i + 1), name = "Guard " + (i + 1) };
-                enemy.show_hero = new BasicUserShowHeroInfo { id = player.main_hero };
-                info.enemys.Add(enemy);
+                info.enemys.Add(IslandGuard(i));
             }
             return info;
         }

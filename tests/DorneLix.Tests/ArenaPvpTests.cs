@@ -25,19 +25,28 @@ public class ArenaBattleTests : MainScreenTests
     {
         TapBuilding(o => o.arena, () => Visible("ArenaPanel") && Text(PanelOf("ArenaPanel"), "rivals/name") != "");
         Tap(PanelOf("ArenaPanel"), "challenge", () => Visible("DuelPreparePanel"));
-        Tap(PanelOf("DuelPreparePanel"), "start", () => BattlefieldManager.Instance != null && BattlefieldManager.Instance.battleHasStarted);
-        Assert.Contains((int)MessageID.MSG_CS_ArenaChallenge, sent);
-        BattleTests.AddEffectPools();
-        Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.Battle, 1f / 30f, 600));
-        // The player against the robot, each on its side of the arena.
-        List<BattlePlayer> players = BattlefieldManager.Instance.player.battlePlayers;
-        Assert.Equal(2, players.Count);
-        Assert.True(players[0].localPlayer);
-        Assert.Equal(2f, players[1].hero.transform.position.z);
+        List<BattlePlayer> players = StartTheDuel(sent, MessageID.MSG_CS_ArenaChallenge);
         Assert.True(EngineLoop.RunUntil(() => players.Exists(p => p.allHeroDead), 1f / 30f, 30 * 60));
         Assert.True(players[1].allHeroDead);
         Assert.True(players[0].hero.status.alive);
         Assert.True(Program.RunUntil(() => UIManager.Instance.IsPanelVisible<StageVictoryPanel>(), 600));
+    }
+
+    /// <summary>
+    /// The duel's line-up started: its challenge sent, then the battle until its opening is over; the player against the
+    /// rival's robot, each on its side, 2 m apart. The battle's players.
+    /// </summary>
+    internal static List<BattlePlayer> StartTheDuel(List<int> sent, MessageID challenge)
+    {
+        Tap(PanelOf("DuelPreparePanel"), "start", () => BattlefieldManager.Instance != null && BattlefieldManager.Instance.battleHasStarted);
+        Assert.Contains((int)challenge, sent);
+        BattleTests.AddEffectPools();
+        Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.Battle, 1f / 30f, 600));
+        List<BattlePlayer> players = BattlefieldManager.Instance.player.battlePlayers;
+        Assert.Equal(2, players.Count);
+        Assert.True(players[0].localPlayer);
+        Assert.Equal(2f, players[1].hero.transform.position.z);
+        return players;
     }
 
     // The victory over the rank-1 robot: the result screen shows the arena's ranks, 5 before and 1 after, and the rank

@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using DorneLix;
+using DorneLix.Adam;
 using DorneLix.UI;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The island's challenge fought from its map, and the activity task's daily check claimed, each from the main screen.
+/// The activity task's daily check claimed from the main screen, and (after it, in the same start) the island's first
+/// guard fought from the island's map to its victory.
 /// </summary>
 public class IslandActivityTests : MainScreenTests
 {
@@ -47,6 +49,82 @@ public class IslandActivityTests : MainScreenTests
         Assert.True(Program.RunUntil(() => Visible("ItemDetailPanel"), 150));
         Assert.DoesNotContain((int)MessageID.MSG_CS_ActivityCommand, sent_);
         Assert.Equal(potions + 3, ItemManager.Instance.GetPropItemCountByID(1001));
-        Assert.Empty(exceptions_);
+        Tap(PanelOf("ItemDetailPanel"), "hit_close", () => !Visible("ItemDetailPanel"));
+        CloseToTheMainScreen(activities, "close");
+    }
+
+    /// <summary>
+    /// From the main screen: the island building, its first guard tapped on the map, the duel's line-up with the guard's
+    /// and the player's heroes, its start, until the island's battle has begun (the guard's robot facing the player).
+    /// </summary>
+    internal static BattlePlayer ChallengeTheFirstGuard(List<int> sent)
+    {
+        TapBuilding(town => town.island, () => Visible("DesertIslandPanel") && Text(PanelOf("DesertIslandPanel"), "resets") != "");
+        Panel island = PanelOf("DesertIslandPanel");
+        Assert.True(island.WidgetObject("map/stage_0/flag_0/enemy(Clone)/sword").activeSelf);
+        Tap(island, "map/stage_0/flag_0/enemy(Clone)", () => Visible("DuelPreparePanel"));
+        Panel duel = PanelOf("DuelPreparePanel");
+        Assert.Equal("Island challenge", Text(duel, "title"));
+        Assert.Equal("Guard 1", Text(duel, "rival/name"));
+        Assert.Equal(1, duel.WidgetObject("rival/pos_0").GetComponentsInChildren<DorneLix.UI.DuelPrepare.GridDuelHero>().Length);
+        Assert.Equal(1, duel.WidgetObject("mine/pos_0").GetComponentsInChildren<DorneLix.UI.DuelPrepare.GridDuelHero>().Length);
+
+        return ArenaBattleTests.StartTheDuel(sent, MessageID.MSG_CS_DesertIslandChallenge)[1];
+    }
+
+    /// <summary>Back on the main screen from the battle's result, the island's map as the server sends it now.</summary>
+    internal static Panel TheIslandAfterTheBattle(GameObject back)
+    {
+        UICamera.Notify(back, "OnClick", null);
+        Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
+        TapBuilding(town => town.island, () => Visible("DesertIslandPanel") && Text(PanelOf("DesertIslandPanel"), "resets") != "");
+        return PanelOf("DesertIslandPanel");
+    }
+
+    // The player taps the skill button until the guard's hero (static hero 2511: 500 hp) is down before its strikes fell
+    // the player's hero; the result shows the victory, and the island then shows Guard 1 beaten and Guard 2 to fight.
+    [Fact]
+    public void Island_TheFirstGuardIsFoughtAndBeaten_AndTheSecondIsTheOneToFight()
+    {
+        BattlePlayer guard = ChallengeTheFirstGuard(sent_);
+        Character hero = BattlefieldManager.Instance.player.mine.hero;
+        Assert.True(StageBattleTests.TapTheSkillButton(30 * 60, () => guard.allHeroDead));
+        Assert.True(hero.status.alive);
+        Assert.True(Program.RunUntil(() => UIManager.Instance.IsPanelVisible<StageVictoryPanel>(), 600));
+        StageVictoryPanel result = UIManager.Instance.GetPanel<StageVictoryPanel>();
+        Assert.True(result.flag_victory.activeSelf);
+
+        Panel island = TheIslandAfterTheBattle(result.obj_confirm_button);
+        Assert.True(island.WidgetObject("map/stage_0/flag_0/enemy(Clone)/win").activeSelf);
+        Assert.False(island.WidgetObject("map/stage_0/flag_1/enemy(Clone)/win").activeSelf);
+        Assert.True(island.WidgetObject("map/stage_0/flag_1/enemy(Clone)/sword").activeSelf);
+        Assert.True(island.WidgetObject("map/stage_0/flag_0/path").activeSelf);
+        CloseToTheMainScreen(island, "close");
+    }
+}
+
+/// <summary>
+/// The island's first guard fought without the skill button (a start of its own, as the guard stays to fight): its
+/// strikes fell the player's hero, the battle is lost and Guard 1 stays the one to fight.
+/// </summary>
+public class IslandBattleLostTests : MainScreenTests
+{
+    public IslandBattleLostTests(MainScreen start) : base(start)
+    {
+    }
+
+    [Fact]
+    public void Island_TheFirstGuardWins_AndStaysTheOneToFight()
+    {
+        BattlePlayer guard = IslandActivityTests.ChallengeTheFirstGuard(sent_);
+        Character hero = BattlefieldManager.Instance.player.mine.hero;
+        Assert.True(EngineLoop.RunUntil(() => !hero.status.alive, 1f / 30f, 30 * 60));
+        Assert.False(guard.allHeroDead);
+        Assert.True(Program.RunUntil(() => UIManager.Instance.IsPanelVisible<StageFailPanel>(), 600));
+
+        Panel island = IslandActivityTests.TheIslandAfterTheBattle(UIManager.Instance.GetPanel<StageFailPanel>().btn_back);
+        Assert.False(island.WidgetObject("map/stage_0/flag_0/enemy(Clone)/win").activeSelf);
+        Assert.True(island.WidgetObject("map/stage_0/flag_0/enemy(Clone)/sword").activeSelf);
+        CloseToTheMainScreen(island, "close");
     }
 }

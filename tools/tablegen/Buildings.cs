@@ -110,13 +110,19 @@ static partial class Program
     // robots' camp (4) 2 m ahead (within a strike), facing them.
     static telrelor.Root ArenaScene()
     {
-        var root = new telrelor.Root { scene_id = 2501 };
-        root.rigs.Add(Rig(1, "Prefabs_Scene/SceneWidgets/player_spawnpoint", 0,
-            Widget<DorneLix.Adam.SceneWidgets.PlayerSpawnpoint>(new telrelor.WidgetPlayerSpawnpoint { battle_type = (int)proto.BattleType.PVP, index = (int)proto.BattleCamp.PLAYER0, player_index = -1, formation = new telrelor.Formation() })));
-        telrelor.Rig rival = Rig(2, "Prefabs_Scene/SceneWidgets/player_spawnpoint", 2,
-            Widget<DorneLix.Adam.SceneWidgets.PlayerSpawnpoint>(new telrelor.WidgetPlayerSpawnpoint { battle_type = (int)proto.BattleType.PVP, index = (int)proto.BattleCamp.MONSTER, player_index = -1, formation = new telrelor.Formation() }));
-        rival.transform.rotation.y = 180;
-        root.rigs.Add(rival);
+        return FacingSpawnpoints(2501,
+            new telrelor.WidgetPlayerSpawnpoint { battle_type = (int)proto.BattleType.PVP, index = (int)proto.BattleCamp.PLAYER0, player_index = -1, formation = new telrelor.Formation() },
+            new telrelor.WidgetPlayerSpawnpoint { battle_type = (int)proto.BattleType.PVP, index = (int)proto.BattleCamp.MONSTER, player_index = -1, formation = new telrelor.Formation() });
+    }
+
+    // A scene of two player spawnpoints: the first at the origin, the second 2 m ahead facing it.
+    static telrelor.Root FacingSpawnpoints(int scene, telrelor.WidgetPlayerSpawnpoint near, telrelor.WidgetPlayerSpawnpoint far)
+    {
+        var root = new telrelor.Root { scene_id = scene };
+        root.rigs.Add(Rig(1, "Prefabs_Scene/SceneWidgets/player_spawnpoint", 0, Widget<DorneLix.Adam.SceneWidgets.PlayerSpawnpoint>(near)));
+        telrelor.Rig facing = Rig(2, "Prefabs_Scene/SceneWidgets/player_spawnpoint", 2, Widget<DorneLix.Adam.SceneWidgets.PlayerSpawnpoint>(far));
+        facing.transform.rotation.y = 180;
+        root.rigs.Add(facing);
         return root;
     }
 }

@@ -6,11 +6,11 @@ static partial class Program
     // The town's other buildings (MainPanel.OnClickBuilding): guild, goblin merchant, blacksmith, black market, island and
     // world boss open from level 1; the goblin merchant's goods (a potion the new player can pay for, ore he cannot), its
     // refresh hours (all day); a guild made from level 1 for no diamonds, its maid hero 1, a level 1 guild's 30 members;
-    // the island's three resets; the world boss (activity 7; its boss 1, the interact npc 1 with hero 1's model for
-    // the boss's); the blacksmith's workshop (its cast tab from vip 1) and the necklace a new character holds, which its
-    // attach page lists; the world boss's hub (interact scene 1 in battle scene 17, worldboss_hub, its environment in the
-    // scene folder "worldboss"; up to 30 players, born around 0,0; the town's music) and the players' name bars (uifx 4);
-    // and the texts these name.
+    // the island's three resets and its battle (the scene, stage and group, the guards); the world boss (activity 7; its
+    // boss 1, the interact npc 1 with hero 1's model for the boss's); the blacksmith's workshop (its cast tab from vip 1)
+    // and the necklace a new character holds, which its attach page lists; the world boss's hub (interact scene 1 in battle
+    // scene 17, worldboss_hub, its environment in the scene folder "worldboss"; up to 30 players, born around 0,0; the
+    // town's music) and the players' name bars (uifx 4); and the texts these name.
     static void TownRecords()
     {
         var functions = new FunctionConfig();
@@ -84,12 +84,33 @@ static partial class Program
         uifx.records.Add(new UifxResRecord { record_key = 4, id = 4, prefab = "Prefabs_UI/Battle/information_bar" });
         Add(uifx);
 
+        // The island's battle (the game server stand-in's IslandSceneGroup, also its stage): scene 2511, the arena's ground,
+        // whose two spawnpoints place the player (the first) and the guard's robot (the second) 2 m apart, facing each
+        // other; a pve battle, the player's hero fought by the player and the guard's by its AI, won and lost by the arena's
+        // events. The guards (the stand-in's IslandGuards): one static hero a stage, a warrior of hero 1 at level 1,
+        // stronger stage by stage (hp 500 on by 100, attack 40 on by 10).
+        var islandScenes = new BattlesceneRes();
+        islandScenes.records.Add(new BattlesceneResRecord { record_key = 2511, id = 2511, res_name = "battle_test", minimap_name = "", aim = "", battle_events = 2505 });
+        Add(islandScenes);
+        Add(new Stage { records = { new StageRecord { record_key = DorneLix.TableMetaInfo.StageMeta.get_map_key(2511), id = 2511, award_id = -1, res = "", name = "",
+            desc_aim = "", pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 } } });
+        Add(new BattleSceneGroup { records = { new BattleSceneGroupRecord { record_key = 2511, id = 2511, scene_list_id = { 2511 }, spawn_index = 0, revive_enable = 0,
+            battle_events = 2501, battle_gameplay = "pve" } } });
+        var guards = new StaticHeros();
+        for (int i = 0; i < 5; i++)
+        {
+            guards.records.Add(new StaticHerosRecord { record_key = 2511 + i, id = 2511 + i, hero_id = 1, hp = 500 + 100 * i, atk = 40 + 10 * i, def = 5, level = 1, ai = 1,
+                ele_atk = { 0, 0, 0, 0 }, ele_def = { 1, 1, 1, 1 }, class_atk_resist = { 1, 1, 1, 1, 1, 1, 1 }, name = "warrior" });
+        }
+        Add(guards);
+
         EquipRecords();
 
         AddUiTexts(new Dictionary<string, string>
         {
             { "D_UI_WORLD_BOSS_PANEL_07", "Ranking" }, { "D_UI_WORLD_BOSS_PANEL_08", "Last ranking" },
             { "D_UI_WORLD_BOSS_PANEL_09", "Fight" }, { "D_UI_WORLD_BOSS_PANEL_10", "Enter" },
+            { "D_UI_DESERT_ISLAND_PANEL_0", "Island challenge" }, { "D_UI_LINE_UP_COMPARE_PANEL_7", "Fight" },
         });
 
         AddTexts(new Dictionary<string, string>
@@ -101,5 +122,14 @@ static partial class Program
             { "D_ACTIVITY_WORLDBOSS_CONTENT01", "{0} players are fighting it, {1} hp left. Fight it by yourself?" }, { "D_ACTIVITY_WORLDBOSS_CONTENT05", "weak to {0}" },
             { "D_SET_DECLARATION", "Welcome, adventurers!" }, { "D_GUILD_TIPS40", "A guild name has at most 6 letters" },
         });
+    }
+
+    // The island's scene (SceneWidgets/2511.bytes): two pve spawnpoints at the battle's start point (0), the first player's
+    // (the player) at the origin and the second's (the guard's robot) 2 m ahead (within a strike), facing it.
+    static telrelor.Root IslandScene()
+    {
+        return FacingSpawnpoints(2511,
+            new telrelor.WidgetPlayerSpawnpoint { battle_type = (int)proto.BattleType.PVE, index = 0, player_index = 0, formation = new telrelor.Formation() },
+            new telrelor.WidgetPlayerSpawnpoint { battle_type = (int)proto.BattleType.PVE, index = 0, player_index = 1, formation = new telrelor.Formation() });
     }
 }
