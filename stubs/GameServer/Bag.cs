@@ -47,17 +47,7 @@ public static partial class GameServer
             {
                 foreach (uint id in byId.ids)
                 {
-                    int count = (int)byId.use_times;
-                    foreach (PropItemInfo item in player.items.FindAll(i => !i.remove_flag && i.prop_item_id == id))
-                    {
-                        int part = System.Math.Min(count, item.overlap);
-                        count -= part;
-                        if (part > 0)
-                        {
-                            Take(taken, item, part);
-                        }
-                    }
-                    if (count > 0 || byId.use_times == 0)
+                    if (TakeByID(taken, player, id, (int)byId.use_times) != ErrorCode.ERR_SUCCESS)
                     {
                         ret = ErrorCode.E_ITEM_NOT_ENOUGH;
                     }
@@ -114,18 +104,7 @@ public static partial class GameServer
             answer.type = type;
             if (ret == ErrorCode.ERR_SUCCESS)
             {
-                var changed = new List<PropItemInfo>();
-                foreach (KeyValuePair<PropItemInfo, int> take in taken)
-                {
-                    int grid = player.items.IndexOf(take.Key);
-                    take.Key.overlap -= take.Value;
-                    if (take.Key.overlap == 0)
-                    {
-                        // The emptied grid stays the bag's, holding nothing.
-                        player.items[grid] = new PropItemInfo { grid_index = (uint)grid, remove_flag = true };
-                    }
-                    changed.Add(player.items[grid]);
-                }
+                List<PropItemInfo> changed = Remove(player, taken);
                 foreach (KeyValuePair<int, int> gain in gained)
                 {
                     changed.Add(player.Give(gain.Key, gain.Value));
@@ -152,6 +131,40 @@ public static partial class GameServer
             }
             taken[item] = before + count;
             return ErrorCode.ERR_SUCCESS;
+        }
+
+        /// <summary>The count of the item taken from the grids holding it, unless the player holds fewer or none is asked; the refusal else.</summary>
+        static ErrorCode TakeByID(Dictionary<PropItemInfo, int> taken, Player player, uint id, int count)
+        {
+            bool asked = count > 0;
+            foreach (PropItemInfo item in player.items.FindAll(i => !i.remove_flag && i.prop_item_id == id))
+            {
+                int part = System.Math.Min(count, item.overlap);
+                count -= part;
+                if (part > 0)
+                {
+                    Take(taken, item, part);
+                }
+            }
+            return count > 0 || !asked ? ErrorCode.E_ITEM_NOT_ENOUGH : ErrorCode.ERR_SUCCESS;
+        }
+
+        /// <summary>The counts taken out of their grids; the grids changed.</summary>
+        static List<PropItemInfo> Remove(Player player, Dictionary<PropItemInfo, int> taken)
+        {
+            var changed = new List<PropItemInfo>();
+            foreach (KeyValuePair<PropItemInfo, int> take in taken)
+            {
+                int grid = player.items.IndexOf(take.Key);
+                take.Key.overlap -= take.Value;
+                if (take.Key.overlap == 0)
+                {
+                    // The emptied grid stays the bag's, holding nothing.
+                    player.items[grid] = new PropItemInfo { grid_index = (uint)grid, remove_flag = true };
+                }
+                changed.Add(player.items[grid]);
+            }
+            return changed;
         }
 
         /// <summary>

@@ -502,6 +502,7 @@ public static partial class GameServer
             else if (IsTown(message)) { AnswerTown(message, seq); }
             else if (IsBuildings(message)) { AnswerBuildings(message, seq); }
             else if (IsSummons(message)) { AnswerSummons(message, seq); }
+            else if (message is MSG_CS_ExpUse) { AnswerHero(message, seq); }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);

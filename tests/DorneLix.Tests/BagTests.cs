@@ -45,7 +45,7 @@ public class BagTests : MainScreenTests
         Assert.Contains((int)MessageID.MSG_CS_PropItemOper, sent_);
         Assert.False(Visible("ItemDetailPanel"));
         Assert.Equal((gold + 10 * potions).ToString(), Gold);
-        Assert.Equal(new List<string> { "Iron ore", "Gold pouch" }, Rows(bag));
+        Assert.Equal(new List<string> { "Iron ore", "Gold pouch", "Exp potion" }, Rows(bag));
         CloseToTheMainScreen(bag);
     }
 

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using table;
+
+static partial class Program
+{
+    // The hero's screen (Hero/new_hero_strengthen_panel): the exp potion its level-up tab lists (item 4411001, the first of
+    // the exp items the code names: use_gen_type 3, 60 exp to the hero it is used on, from level 1; used from that tab, as
+    // the bag's use of it opens a screen that ships no prefab), the heroes' levels (level config 0, which the heroes'
+    // records name: 100 exp to leave level 1, 100 more for each level after, up to level 5), hero 1's talent tier for its
+    // name (talent 0, which its record names), and the texts the screen shows.
+    static void HeroRecords()
+    {
+        var props = new PropItem();
+        props.records.Add(new PropItemRecord { record_key = 4411001, id = 4411001, type = (int)PropItemType.PROPITEMTYPE_CONSUME, name = "D_ITEM_4411001",
+            desc = "D_ITEM_4411001_DESC", icon = "potion", quality = 1, sort_id = 4, can_use = 0, use_level = 1, use_target = 1, use_gen_type = 3,
+            use_gen_param = { new PropItemStruct.Use_gen_param { id = 0, cnt = 60 } }, can_sold = 0 });
+        Add(props);
+
+        var levels = new HeroLevel();
+        for (int level = 1; level <= 5; level++)
+        {
+            levels.records.Add(new HeroLevelRecord { record_key = DorneLix.TableMetaInfo.HeroLevelMeta.get_map_key(0, level), id = 0, level = level, max_exp = 100 * level });
+        }
+        Add(levels);
+
+        var talents = new HeroTalentNew();
+        talents.records.Add(new HeroTalentNewRecord { record_key = DorneLix.TableMetaInfo.HeroTalentNewMeta.get_map_key(0, 0), id = 0, talent_level = 0, passive_skill_unlocked = -1 });
+        Add(talents);
+
+        AddTexts(new Dictionary<string, string>
+        {
+            { "D_ITEM_4411001", "Exp potion" }, { "D_ITEM_4411001_DESC", "Gives a hero 60 exp" },
+        });
+        AddUiTexts(new Dictionary<string, string>
+        {
+            { "D_UI_NEW_HERO_STRENGTHEN_PANEL_12", "Hold an exp potion to feed the hero" },
+            { "D_UI_NEW_HERO_STRENGTHEN_PANEL_13", "Level up" },
+            { "D_UI_NEW_HERO_STRENGTHEN_PANEL_27", "Auto level up" },
+            { "D_UI_NEW_HERO_STRENGTHEN_PANEL_17", "Wake" },
+            { "D_UI_COMMON_33", "A hero's level can't pass yours" },
+            { "D_UI_COMMON_34", "lv" },
+        });
+    }
+}
