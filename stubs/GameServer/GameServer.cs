@@ -30,6 +30,7 @@
 // The friends and the chat: see Social.cs.
 // The mail list's and the settings' other buttons: see MailSettings.cs.
 // The main menu's other screens (the equipment's line-up, the precious boxes): see MainMenuScreens.cs.
+// The hero's screen (exp items used on a hero; the top hero level sent as the player's max_level): see Hero.cs.
 // The town's guild, goblin merchant, island and world boss: see Town.cs (what they show from the start goes out on
 // entering, before MSG_SC_EnterGameFinish). A new character has 1000 gold.
 // The town's buildings (and the player's arena info sent on entering, the end of an arena battle): see Buildings.cs;
@@ -83,14 +84,15 @@ public static partial class GameServer
         public readonly byte[][] stage_status = { new byte[0], new byte[0] };
         public MSG_SC_StartBattle battle;
         public int battle_sequence;
-        // What the player holds from the start: items 1001 x5, 1002 x2 and 1003 x3 (bag grids 0 to 2), the main hero
-        // placed first in line-up 0 with three places left empty, that line-up the default of every line-up type; its
-        // mail; the push notices it wants (a bit each).
+        // What the player holds from the start: items 1001 x5, 1002 x2, 1003 x3 and two exp potions 4411001 (bag grids 0
+        // to 3), the main hero placed first in line-up 0 with three places left empty, that line-up the default of every
+        // line-up type; its mail; the push notices it wants (a bit each).
         public readonly List<PropItemInfo> items = new List<PropItemInfo>
         {
             new PropItemInfo { grid_index = 0, prop_item_id = 1001, overlap = 5 },
             new PropItemInfo { grid_index = 1, prop_item_id = 1002, overlap = 2 },
             new PropItemInfo { grid_index = 2, prop_item_id = 1003, overlap = 3 },
+            new PropItemInfo { grid_index = 3, prop_item_id = 4411001, overlap = 2 },
         };
         public uint item_version = 1;
         public LineUpInfo lineup;
@@ -111,6 +113,7 @@ public static partial class GameServer
             info.exp = exp;
             info.gold = gold;
             info.xg_push_flags = push_flags;
+            info.max_level = MaxHeroLevel;
             return info;
         }
 
@@ -131,13 +134,20 @@ public static partial class GameServer
             }
         }
 
-        /// <summary>The player's one hero, its main hero, at its first star.</summary>
+        // The main hero as it is kept (its level and exp raised by exp items, Hero.cs).
+        HeroInfo main_hero_info;
+
+        /// <summary>The player's one hero, its main hero, first at its first star and level 1.</summary>
         public MSG_SC_HeroInfo HeroInfo()
         {
-            HeroRecord hero = Tables.Records<HeroRecord>().Find(h => h.id == main_hero);
+            if (main_hero_info == null || main_hero_info.id != main_hero)
+            {
+                HeroRecord hero = Tables.Records<HeroRecord>().Find(h => h.id == main_hero);
+                main_hero_info = new HeroInfo { id = main_hero, grid_index = (uint)main_hero, level = 1, star = hero != null ? hero.star_initial : 1 };
+            }
             var info = new MSG_SC_HeroInfo();
             info.is_full = true;
-            info.heros.Add(new HeroInfo { id = main_hero, grid_index = (uint)main_hero, level = 1, star = hero != null ? hero.star_initial : 1 });
+            info.heros.Add(main_hero_info);
             return info;
         }
 

@@ -443,6 +443,7 @@ public static partial class Program
         SocialRecords();
         MainMenuScreensRecords();
         SummonsRecords();
+        HeroRecords();
     }
 
     // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items
