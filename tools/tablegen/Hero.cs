@@ -7,7 +7,7 @@ static partial class Program
     // the exp items the code names: use_gen_type 3, 60 exp to the hero it is used on, from level 1; used from that tab, as
     // the bag's use of it opens a screen that ships no prefab), the heroes' levels (level config 0, which the heroes'
     // records name: 100 exp to leave level 1, 100 more for each level after, up to level 5), hero 1's talent tier for its
-    // name (talent 0, which its record names), and the texts the screen shows.
+    // name (talent 0, which its record names) and its voice, and the texts the screen shows.
     static void HeroRecords()
     {
         var props = new PropItem();
@@ -22,6 +22,11 @@ static partial class Program
             levels.records.Add(new HeroLevelRecord { record_key = DorneLix.TableMetaInfo.HeroLevelMeta.get_map_key(0, level), id = 0, level = level, max_exp = 100 * level });
         }
         Add(levels);
+
+        // Hero 1's voice as the hero's screen shows it (cv_id 23001): silent.
+        var sounds = new SoundRes();
+        sounds.records.Add(new SoundResRecord { record_key = 23001, id = 23001, prefab = "Prefabs_Sound/sound" });
+        Add(sounds);
 
         var talents = new HeroTalentNew();
         talents.records.Add(new HeroTalentNewRecord { record_key = DorneLix.TableMetaInfo.HeroTalentNewMeta.get_map_key(0, 0), id = 0, talent_level = 0, passive_skill_unlocked = -1 });
