@@ -682,7 +682,13 @@ public static partial class GameServer
                     answer.stage_result_data.awards.Add(new StageResultAward { type = (int)AwardType.AWARD_TYPE_GOLD, num = award.gold });
                     player.exp += award.exp;
                     player.gold += award.gold;
-                    Send(new MSG_SC_UserInfo { gold = player.gold, exp = player.exp }, 0);
+                    // The player's level raised while its exp reaches the level's limit and a next level's record exists.
+                    for (UserLevelRecord level; (level = Tables.Records<UserLevelRecord>().Find(r => r.record_key == player.level)) != null
+                        && player.exp >= level.max_exp && Tables.Records<UserLevelRecord>().Exists(r => r.record_key == player.level + 1); player.level++)
+                    {
+                        player.exp -= level.max_exp;
+                    }
+                    Send(new MSG_SC_UserInfo { gold = player.gold, exp = player.exp, level = player.level }, 0);
                 }
 
                 var syn = new MSG_SC_ExploreSyn();
@@ -694,6 +700,7 @@ public static partial class GameServer
                 }
                 Send(syn, 0);
             }
+            answer.stage_result_data.user_after_level = (uint)player.level;
             answer.stage_result_data.user_after_exp = (uint)player.exp;
             answer.stage_result_data.top_finish_time = answer.finish_time;
             Send(answer, seq);

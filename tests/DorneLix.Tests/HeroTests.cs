@@ -17,8 +17,14 @@ public class HeroTests : MainScreenTests
     static string Level(Panel hero) { return Text(hero, "tabs/levelup/level") + " " + Text(hero, "tabs/levelup/progress"); }
 
     [Fact]
-    public void Recruit_OpensTheSummonedRangersScreen_WhereTheExpPotionsFillItsExpUpToThePlayersLevel()
+    public void Recruit_OpensTheSummonedRangersScreen_WhereTheExpPotionsLevelItUp()
     {
+        // Stage 1001 won by the skill button first: its 100 exp raise the player to level 2, a level the heroes may reach.
+        StageBattleTests.StartTheStage(StageBattleTests.OpenTheMap(0));
+        UICamera.Notify(SessionBattlesTests.WinTheStage().obj_confirm_button, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Program.MainScreenShown() && Visible("UserUpgradeCommonPanel"), 600));
+        CloseToTheMainScreen(PanelOf("UserUpgradeCommonPanel"), "close");
+
         // The ranger summoned from recruit, and recruit opened again, where it is the player's.
         Tap(Main, "menu/hero", () => Visible("NewUserHeroPanel"));
         Panel recruit = PanelOf("NewUserHeroPanel");
@@ -44,15 +50,12 @@ public class HeroTests : MainScreenTests
         Assert.Equal(4411001, potion.id);
         Assert.Equal("2", potion.num.text);
 
-        // Both used (60 exp each): the server takes them and raises the ranger's exp; a hero's level can't pass the
-        // player's (level 1), so its exp stops at the level's 100 and the button says why.
-        Tap(hero, "items/button", () => ItemManager.Instance.GetPropItemCountByID(4411001) == 0 && ranger.RawInfo.exp == 100);
+        // Both used (60 exp each): the server takes them and raises the ranger's exp, the level's 100 spent to reach
+        // level 2 (the player's level, which a hero's can't pass).
+        Tap(hero, "items/button", () => ItemManager.Instance.GetPropItemCountByID(4411001) == 0 && ranger.Level == 2);
         Assert.Contains((int)MessageID.MSG_CS_ExpUse, sent_);
-        Assert.Equal(1, ranger.Level);
-        Assert.Equal("LV.1 100/100", Level(hero));
+        Assert.True(Program.RunUntil(() => Level(hero) == "LV.2 20/200", 30), Level(hero));
         Assert.Equal("0", potion.num.text);
-        Assert.False(hero.Widget<UIButton>("items/button").isEnabled);
-        Assert.Equal("A hero's level can't pass yours", Text(hero, "items/notice"));
 
         // The player's own hero chosen in the list: a press on the spent potion starts no use, nothing is sent.
         GridHeroSquare own = Array.Find(hero.WidgetObject("heroes/list/content").GetComponentsInChildren<GridHeroSquare>(), s => s.hero.HeroId == 1);

@@ -50,10 +50,10 @@ public class MainButtonsTests : MainScreenTests
         Assert.Equal("My Level", Text(rank, "mine/content"));
         Assert.Equal("1", Text(rank, "mine/score"));
         // The players the server keeps (those of the other tests' starts too) from the first, who wears its medal; the
-        // player among them at its rank.
+        // player among them at its rank (level 2 once another test's player has won the first stage).
         Transform first = Rows(rank, "list/grid").Find(row => Label(row, "rank") == "1");
         Assert.True(first.Find("first").gameObject.activeSelf);
-        Assert.Equal("Lv.1", Label(first, "level"));
+        Assert.Contains(Label(first, "level"), new[] { "Lv.1", "Lv.2" });
         Assert.True(int.Parse(Text(rank, "my_rank")) >= 1);
 
         // The friends list: the player alone (it has no friends), first.

@@ -16,7 +16,7 @@ public class SessionBattlesTests : MainScreenTests
     }
 
     // The player taps the skill button until both monsters of the stage's scene are down, then the result screen shows.
-    static StageVictoryPanel WinTheStage()
+    internal static StageVictoryPanel WinTheStage()
     {
         var monsters = BattleTests.Monsters();
         Assert.True(EngineLoop.RunUntil(() => monsters.Count == 2, 1f / 30f, 300));
@@ -26,7 +26,7 @@ public class SessionBattlesTests : MainScreenTests
     }
 
     // Stage 1001 won by the skill button: the victory screen names its three stars' evaluations, and back on the main
-    // screen the money panel shows the stage's 100 gold added. Stage 1002, now open, starts and is won in the same session;
+    // screen the money panel shows the stage's 100 gold added, and its 100 exp raised the player to level 2. Stage 1002, now open, starts and is won in the same session;
     // then the arena's challenge starts its battle and is fought to its result.
     [Fact]
     public void TwoStagesThenTheArena_EachBattleStarts_AndTheGoldWonShows()
@@ -38,6 +38,9 @@ public class SessionBattlesTests : MainScreenTests
         UICamera.Notify(result.obj_confirm_button, "OnClick", null);
         Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
         Assert.Equal((gold + 100).ToString(), TownTests.Gold);
+        Assert.True(Program.RunUntil(() => Visible("UserUpgradeCommonPanel"), 150));
+        Assert.Equal("2", Text(PanelOf("UserUpgradeCommonPanel"), "level/new"));
+        CloseToTheMainScreen(PanelOf("UserUpgradeCommonPanel"), "close");
 
         StageBattleTests.StartTheStage(StageBattleTests.OpenTheMap(1));
         Assert.Equal(1002, BattleSceneManager.Instance.BattleStage().TBStage.id);

@@ -8,9 +8,10 @@ public static partial class Program
     {
         var functions = new FunctionConfig();
 
-        // The portrait's player info: level 1's exp and energy limits and the hero's line at that level.
+        // The portrait's player info: the exp and energy limits of levels 1 and 2 and the hero's line at that level.
         var levels = new UserLevel();
         levels.records.Add(new UserLevelRecord { record_key = 1, max_exp = 100, max_energey = 60 });
+        levels.records.Add(new UserLevelRecord { record_key = 2, max_exp = 200, max_energey = 60 });
         Add(levels);
         var dialogs = new UserDialog();
         dialogs.records.Add(new UserDialogRecord { record_key = 0, level_min = 1, level_max = 10, content = { "D_USER_DIALOG_1" } });

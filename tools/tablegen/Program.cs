@@ -429,7 +429,7 @@ public static partial class Program
             int id = 1001 + i;
             stages.records.Add(new StageRecord { record_key = StageMeta.get_map_key(id), id = id, award_id = id, res = "stage_point", name = "", desc_aim = "",
                 evalute_id = { 1, 2, 3 }, pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 });
-            awards.records.Add(new StageAwardRecord { record_key = id, id = id, exp = 10 * (i + 1), gold = 100 * (i + 1), random_package_award_id = -1 });
+            awards.records.Add(new StageAwardRecord { record_key = id, id = id, exp = 100 * (i + 1), gold = 100 * (i + 1), random_package_award_id = -1 });
             groups.records.Add(new BattleSceneGroupRecord { record_key = id, id = id, scene_list_id = { 16 }, spawn_index = 0, revive_enable = 0, battle_events = 3, battle_gameplay = "pve" });
         }
         Add(stages);
