@@ -43,10 +43,9 @@ public static partial class GameServer
                     Send(answer, seq);
                     return;
                 }
-                List<PropItemInfo> material = next.cost_id > 0 ? player.items.FindAll(i => !i.remove_flag && i.prop_item_id == next.cost_id) : new List<PropItemInfo>();
-                int held = 0;
-                material.ForEach(i => held += i.overlap);
-                string shortOf = player.gold < next.cost_money ? "#D_MT_GOLD" : held < next.cost_cnt ? "#" + Tables.Records<PropItemRecord>().Find(r => r.id == next.cost_id).name : null;
+                var taken = new Dictionary<PropItemInfo, int>();
+                bool materialShort = next.cost_id > 0 && next.cost_cnt > 0 && TakeByID(taken, player, (uint)next.cost_id, next.cost_cnt) != ErrorCode.ERR_SUCCESS;
+                string shortOf = player.gold < next.cost_money ? "#D_MT_GOLD" : materialShort ? "#" + Tables.Records<PropItemRecord>().Find(r => r.id == next.cost_id).name : null;
                 if (shortOf != null)
                 {
                     Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_MONEY_NOT_ENOUGH_TIPS@" + shortOf }, 0);
@@ -55,27 +54,9 @@ public static partial class GameServer
                 }
                 player.gold -= next.cost_money;
                 Send(new MSG_SC_UserInfo { gold = player.gold }, 0);
-                if (next.cost_id > 0)
+                if (taken.Count > 0)
                 {
-                    int count = next.cost_cnt;
-                    var changed = new List<PropItemInfo>();
-                    foreach (PropItemInfo item in material)
-                    {
-                        if (count == 0)
-                        {
-                            break;
-                        }
-                        int part = System.Math.Min(count, item.overlap);
-                        item.overlap -= part;
-                        count -= part;
-                        int grid = player.items.IndexOf(item);
-                        if (item.overlap == 0)
-                        {
-                            // The emptied grid stays the bag's, holding nothing.
-                            player.items[grid] = new PropItemInfo { grid_index = (uint)grid, remove_flag = true };
-                        }
-                        changed.Add(player.items[grid]);
-                    }
+                    List<PropItemInfo> changed = Remove(player, taken);
                     player.item_version++;
                     Send(player.ItemInfo(changed), 0);
                 }
