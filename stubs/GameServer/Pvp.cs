@@ -10,7 +10,11 @@
 //                      one, its connection LeaveTimeout)
 //   MSG_CS_EndBattle (of that battle, see GameServer.cs) -> MSG_SC_TeamInfo  the match over; then MSG_SC_EndBattle with
 //                      each side's statistics (the player's result as reported, the robots' the other; a kill for the
-//                      winners, the player the mvp of a victory, which gives it 10 match points)
+//                      winners, the player the mvp of a victory, which gives it 10 match points); the player's side
+//                      kept as a battle of its log
+//   MSG_CS_PVPBattleLog -> MSG_SC_PVPBattleLog  the pvp battles the player fought, as kept at their ends
+//   MSG_CS_TeamQuit (of the player's team) -> MSG_SC_TeamInfo  the player in no team (until it makes one again), then
+//                      MSG_SC_TeamOper (Quit, no error)
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -27,13 +31,15 @@ public static partial class GameServer
         // The player's team for pvp, none until it makes one; its match points (10 more for each battle won).
         public MSG_SC_TeamInfo pvp_team;
         public int pvp_points;
+        // The pvp battles the player fought, in their order.
+        public readonly List<PVPBattleLog> pvp_logs = new List<PVPBattleLog>();
     }
 
-    /// <summary>The messages answered here: a team made for pvp, its match.</summary>
+    /// <summary>The messages answered here: a team made for pvp, its match, the team left, the battles' log.</summary>
     static bool IsPvp(IExtensible message)
     {
         return message is MSG_CS_TeamCreate && ((MSG_CS_TeamCreate)message).custom != null && ((MSG_CS_TeamCreate)message).custom.activity_id == PvpActivity
-            || message is MSG_CS_TeamAutoMatch;
+            || message is MSG_CS_TeamAutoMatch || message is MSG_CS_TeamQuit || message is MSG_CS_PVPBattleLog;
     }
 
     sealed partial class Session
@@ -58,10 +64,24 @@ public static partial class GameServer
                 Send(new MSG_SC_TeamOper { ret = ErrorCode.NoError, type = TeamOperType.Create }, seq);
                 return;
             }
+            if (message is MSG_CS_PVPBattleLog)
+            {
+                var log = new MSG_SC_PVPBattleLog();
+                log.logs.AddRange(player.pvp_logs);
+                Send(log, seq);
+                return;
+            }
             MSG_SC_TeamInfo mine = player.pvp_team;
             if (mine == null)
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
+                return;
+            }
+            if (message is MSG_CS_TeamQuit)
+            {
+                player.pvp_team = null;
+                Send(player.TeamInfo(), 0);
+                Send(new MSG_SC_TeamOper { ret = ErrorCode.NoError, type = TeamOperType.Quit }, seq);
                 return;
             }
             mine.match_state = AutoMatchState.AUTO_MATCH_STATE_RUNNING;
@@ -132,8 +152,14 @@ public static partial class GameServer
                 var pvp = new PlayStatistic.PVPData { score = player_side == won ? 1 : 0, total_kill_num = player_side == won ? 1 : 0,
                     total_dead_num = player_side == won ? 0 : 1, is_mvp = player_side && won,
                     old_match_point = player_side ? points : 0, new_match_point = player_side ? player.pvp_points : 0 };
-                answer.player_statistics.Add(new PlayStatistic { guid = side.guid, camp = side.camp,
-                    result = player_side == won ? BattleResultType.VICTORY : BattleResultType.LOSE, pvp_data = pvp });
+                BattleResultType result = player_side == won ? BattleResultType.VICTORY : BattleResultType.LOSE;
+                answer.player_statistics.Add(new PlayStatistic { guid = side.guid, camp = side.camp, result = result, pvp_data = pvp });
+                if (player_side)
+                {
+                    player.pvp_logs.Add(new PVPBattleLog { result = result, is_mvp = pvp.is_mvp,
+                        kill_num = pvp.total_kill_num, dead_num = pvp.total_dead_num, battle_score = pvp.score,
+                        delta_match_point = player.pvp_points - points, create_time = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() });
+                }
             }
             Send(answer, seq);
         }
