@@ -426,7 +426,7 @@ namespace proto
         // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
         [global::ProtoBuf.ProtoEnumAttribute(Name=@"TIME_LIMIT", Value=3)]
         TIME_LIMIT = 3,
-        ACTIVITY_END_TIME = ASF_FINISH,
+        ACTIVITY_END_TIME = ASF_ENABLE,
         AS_FINISHED = ASF_FINISH,
         Finished = ASF_FINISH,
         ACT_STAGE_ON = ASF_ENABLE,

@@ -912,12 +912,12 @@ namespace proto
 		MailType_Alliance = MAIL_TYPE_BATTLE,
 		// The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
 		MAIL_TYPE_FRIEND = 3,
-		MailType_NORMAL = 4,
-		MailType_SYSTEM = MAIL_TYPE_SYSTEM,
+		MailType_NORMAL = MAIL_TYPE_SYSTEM,
+		MailType_SYSTEM = MAIL_TYPE_USER,
 		MAIL_TYPE_OFFICIAL = MAIL_TYPE_SYSTEM,
 		MailType_Users = MAIL_TYPE_USER,
 		MAIL_TYPE_HUMAN = MAIL_TYPE_USER,
-		MailType_PERSONAL = MAIL_TYPE_USER,
+		MailType_PERSONAL = MAIL_TYPE_BATTLE,
 		MailType_Fight = MAIL_TYPE_BATTLE
 	}
 

@@ -157,7 +157,7 @@ public class MainButtonsTests : MainScreenTests
     }
 
     [Fact]
-    public void FirstRecharge_ShowsItsTiers_AndChargingOutsideItsTimeIsRefused()
+    public void FirstRecharge_ShowsItsTiers_AndItsChargeOpensTheDiamondsShopWhileTheActivityIsOpen()
     {
         Tap(Main, "first_recharge", () => Visible("FirstRechargePanel"));
         Panel recharge = PanelOf("FirstRechargePanel");
@@ -166,13 +166,12 @@ public class MainButtonsTests : MainScreenTests
         Assert.True(recharge.WidgetObject("tiers/tier_0/charge").activeSelf);
         Assert.False(recharge.WidgetObject("tiers/tier_0/get").activeSelf);
 
-        // The server's first recharge is open but not in its charging time (ACTIVITY_END_TIME): the tap only says so.
-        sent_.Clear();
+        // The server's first recharge is open: its charge opens the diamonds' shop.
         // A frame on, as a player's tap comes once the screen is up (its tiers hang their buttons' handlers in Start).
         Program.RunUntil(() => false, 1);
-        Tap(recharge, "tiers/tier_0/charge", () => Array.Exists(UIManager.Instance.noticePanel.GetComponentsInChildren<NoticePanelItem>(), n => n.label.text == "This cannot be bought now"));
-        Assert.False(Visible("RechargePanel"));
-        Assert.DoesNotContain(sent_, id => id != (int)MessageID.MSG_CSC_HeartBeat);
+        Tap(recharge, "tiers/tier_0/charge", () => Visible("RechargePanel"));
+        Assert.False(Noticed("This cannot be bought now"));
+        Tap(PanelOf("RechargePanel"), "close", () => !Visible("RechargePanel"));
         CloseToTheMainScreen(recharge);
     }
 

@@ -444,6 +444,7 @@ public static partial class Program
         MainMenuScreensRecords();
         SummonsRecords();
         HeroRecords();
+        UserScreensRecords();
     }
 
     // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items
