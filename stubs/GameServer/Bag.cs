@@ -7,6 +7,7 @@
 //                      (use_gen_type 4: each award of its random package's random award, for each item used).
 //                      Refused, with nothing taken, for an item the record does not let be sold or used, a use below
 //                      the item's level, more than the player holds, or an award the stand-in keeps nothing of.
+//                      A use by id with a hero in its params is exp items fed to that hero (Hero.cs).
 using System.Collections.Generic;
 using ProtoBuf;
 using proto;
@@ -31,6 +32,12 @@ public static partial class GameServer
             var byGrid = message as MSG_CS_PropItemOper;
             var byId = message as MSG_CS_PropItemOperByID;
             PropItemOperType type = byGrid != null ? byGrid.type : byId.type;
+            if (byId != null && type == PropItemOperType.PIOT_USE && byId.use_params.Count > 0)
+            {
+                // Exp items used on the hero its params name.
+                Send(new MSG_SC_PropItemOper { ret = FeedHero(player, byId.use_params[0], byId.ids, byId.ids.ConvertAll(id => byId.use_times)), type = type }, seq);
+                return;
+            }
             // The counts taken, by grid.
             var taken = new Dictionary<PropItemInfo, int>();
             ErrorCode ret = ErrorCode.ERR_SUCCESS;
