@@ -68,4 +68,52 @@ public class RulesTeamIslandTests : MainScreenTests
         Tap(level, "close", () => !Visible("PvpLevelPanel"));
         LeaveTheTeam(team);
     }
+
+    // The team's award button shows pvp's rules.
+    [Fact]
+    public void PvpTeam_ShowsItsRules()
+    {
+        Panel team = MakeThePvpTeam();
+        Tap(team, "award", () => Visible("PvpRulePanel"));
+        Panel rules = PanelOf("PvpRulePanel");
+        Assert.Equal("A won battle gives match points; your points set your tier.", Text(rules, "page/detail/1"));
+        Tap(rules, "hit_close", () => !Visible("PvpRulePanel"));
+        LeaveTheTeam(team);
+    }
+
+    // The arena's rule button shows the rules and a row for each rank award tier of the tables (ranks 1, 10 and 100).
+    [Fact]
+    public void Arena_ShowsItsRules_WithTheRankAwardTiers()
+    {
+        TapBuilding(o => o.arena, () => Visible("ArenaPanel"));
+        Panel arena = PanelOf("ArenaPanel");
+        Tap(arena, "rule", () => Visible("ArenaRulePanel"));
+        Panel rules = PanelOf("ArenaRulePanel");
+        List<Transform> tiers = Rows(rules, "awards");
+        Assert.Equal(3, tiers.Count);
+        Assert.True(tiers[0].Find("first").gameObject.activeSelf);
+        Assert.False(tiers[0].Find("rank").gameObject.activeSelf);
+        Assert.True(tiers[2].Find("rank").gameObject.activeSelf);
+        Assert.Equal("100-100", Label(tiers[2], "rank"));
+        Tap(rules, "close", () => !Visible("ArenaRulePanel"));
+        CloseToTheMainScreen(arena, "close");
+    }
+
+    /// <summary>From the main screen: the island's map.</summary>
+    static Panel OpenTheIsland()
+    {
+        TapBuilding(town => town.island, () => Visible("DesertIslandPanel") && Text(PanelOf("DesertIslandPanel"), "resets") != "");
+        return PanelOf("DesertIslandPanel");
+    }
+
+    [Fact]
+    public void Island_ShowsItsGuide()
+    {
+        Panel island = OpenTheIsland();
+        Tap(island, "guide", () => Visible("DesertIslandGuidebookPanel"));
+        Panel guide = PanelOf("DesertIslandGuidebookPanel");
+        Assert.Equal("The island can be started again a few times a day.", Text(guide, "texts/3"));
+        Tap(guide, "hit_close", () => !Visible("DesertIslandGuidebookPanel"));
+        CloseToTheMainScreen(island, "close");
+    }
 }
