@@ -1322,9 +1322,9 @@ namespace proto {
     AutoJoin = GUILD_JOIN_NEED_APPLY,
     NeedApply = GUILD_JOIN_ANYONE,
     Reject = GUILD_JOIN_NOBODY,
-    Allow = 3,
-    LevelLimit = 4,
-    Forbid = 5,
+    Allow = GUILD_JOIN_NEED_APPLY,
+    LevelLimit = GUILD_JOIN_ANYONE,
+    Forbid = GUILD_JOIN_NOBODY,
     // The names the client (001/002) uses: a name is set to the member it stands for, or takes a number of its own
     GUILD_JOIN_FORBID = GUILD_JOIN_NOBODY,
     GUILD_JOIN_IMMEDIATELY = GUILD_JOIN_ANYONE,

@@ -33,6 +33,7 @@
 // The hero's screen (exp items used on a hero; the top hero level sent as the player's max_level): see Hero.cs.
 // The town's guild, goblin merchant, island and world boss: see Town.cs (what they show from the start goes out on
 // entering, before MSG_SC_EnterGameFinish). A new character has 1000 gold.
+// The guild's own screens (its members, detail, applies, donations, bulletin, gather, wars' state): see Guild.cs.
 // The town's buildings (and the player's arena info sent on entering, the end of an arena battle): see Buildings.cs;
 // pvp's team, match and the end of its battle: see Pvp.cs.
 // The island's challenge and the end of its battle, the activity task's daily check: see IslandActivity.cs.
@@ -512,6 +513,7 @@ public static partial class GameServer
             else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
             else if (message is MSG_CS_PropItemOper || message is MSG_CS_PropItemOperByID) { AnswerBag(message, seq); }
             else if (IsTown(message)) { AnswerTown(message, seq); }
+            else if (IsGuild(message)) { AnswerGuild(message, seq); }
             else if (IsBuildings(message)) { AnswerBuildings(message, seq); }
             else if (IsSummons(message)) { AnswerSummons(message, seq); }
             else if (message is MSG_CS_EquipItemOper) { AnswerEquip(message, seq); }

@@ -10,7 +10,7 @@
 //   MSG_CS_GuildCreate -> the guild made with the player its chief, unless the name is empty or another guild's or the
 //                      player is in a guild already (then no answer): MSG_SC_GuildCreate, the player's guild
 //                      (MSG_SC_GuildSynInfo) and the guild's info (MSG_SC_MyGuildInfo); on entering, the guild again
-//   MSG_CS_MyGuildInfo -> MSG_SC_MyGuildInfo  the player's guild
+//   MSG_CS_MyGuildInfo -> MSG_SC_MyGuildInfo  the player's guild (its members and what else the guild's screens ask: Guild.cs)
 //   MSG_CS_DesertIslandReset -> the island's info (MSG_SC_DesertIslandInfo: progress, resets used, its fifteen enemies
 //                      with their line-ups and the player's heroes, see IslandActivity.cs), then
 //                      MSG_SC_DesertIslandReset; a reset, while resets are left (G_DESERT_ISLAND_MAX_RESET_TIMES),
@@ -41,8 +41,8 @@ public static partial class GameServer
         public int island_resets;
     }
 
-    /// <summary>A guild some player created while the server runs: its members are players.</summary>
-    sealed class Guild
+    /// <summary>A guild some player created while the server runs: its members are players (see Guild.cs).</summary>
+    sealed partial class Guild
     {
         public int id;
         public string name;
@@ -54,14 +54,17 @@ public static partial class GameServer
 
         public GuildInfo Info()
         {
-            return new GuildInfo { guild_id = id, name = name, level = 1, member_count = members.Count, sign = sign, chief_name = members[0].name,
+            return new GuildInfo { guild_id = id, name = name, level = 1, flourish = flourish, member_count = members.Count, sign = sign, chief_name = members[0].name,
                 declaration = declaration, active_member_count = members.Count };
         }
 
         public MSG_SC_MyGuildInfo MyInfo()
         {
-            return new MSG_SC_MyGuildInfo { guild_id = id, guild_guid = (ulong)id, name = name, level = 1, declaration = declaration, sign = sign,
-                join_condition = join_condition, join_level_limit = join_level_limit, member_count = members.Count, president_name = members[0].name };
+            var info = new MSG_SC_MyGuildInfo { data_flags = new byte[] { 3 }, guild_id = id, guild_guid = (ulong)id, name = name, level = 1, flourish = flourish,
+                bulletin = bulletin, declaration = declaration, sign = sign, join_condition = join_condition, join_level_limit = join_level_limit,
+                member_count = members.Count, president_name = members[0].name };
+            info.member_list.AddRange(Members());
+            return info;
         }
     }
 
@@ -234,7 +237,7 @@ public static partial class GameServer
             Guild guild = GuildOf(player);
             if (guild != null)
             {
-                Send(GuildSyn(guild), 0);
+                Send(GuildSyn(guild, player), 0);
             }
             // After the main screen's activities (MainPanel.cs, a full list): the world boss's merged into them.
             var activities = new MSG_SC_ActivityInfo { version = 1, full = false };
@@ -249,14 +252,6 @@ public static partial class GameServer
             info.counters.AddRange(new[] { 0, 0 });
             info.world_boss_info = new WorldBossInfo { boss_id = WorldBoss, damage = 0, total_damage = 0, boss_left_hp = boss_hp - boss_damage };
             return info;
-        }
-
-        static MSG_SC_GuildSynInfo GuildSyn(Guild guild)
-        {
-            var syn = new MSG_SC_GuildSynInfo();
-            syn.guild_guid = (ulong)guild.id;
-            syn.base_info = new MSG_SC_GuildSynInfo.BaseInfo { guild_level = 1, guild_name = guild.name, sign = guild.sign };
-            return syn;
         }
 
         /// <summary>The island as the player has got on: fifteen enemies, three before each of its five treasures.</summary>
@@ -345,7 +340,7 @@ public static partial class GameServer
                         guilds.Add(guild);
                     }
                     Send(new MSG_SC_GuildCreate { id = guild.id, name = guild.name }, seq);
-                    Send(GuildSyn(guild), 0);
+                    Send(GuildSyn(guild, player), 0);
                     Send(guild.MyInfo(), 0);
                 }
                 else if (message is MSG_CS_MyGuildInfo)

@@ -190,7 +190,7 @@ public class TownTests : MainScreenTests
     /// Another player's client, as the game server stand-in sees one: it logs in to the stand-in on its own connection,
     /// creates its character, and sends what its game would (entering the world boss's hub, its moves, leaving).
     /// </summary>
-    sealed class OtherClient : IDisposable
+    internal sealed class OtherClient : IDisposable
     {
         readonly TcpClient client_ = new TcpClient("127.0.0.1", 9000);
         readonly Codec codec_ = new Codec();

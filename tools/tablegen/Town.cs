@@ -5,7 +5,8 @@ static partial class Program
 {
     // The town's other buildings (MainPanel.OnClickBuilding): guild, goblin merchant, blacksmith, black market, island and
     // world boss open from level 1; the goblin merchant's goods (a potion the new player can pay for, ore he cannot), its
-    // refresh hours (all day); a guild made from level 1 for no diamonds, its maid hero 1, a level 1 guild's 30 members;
+    // refresh hours (all day); a guild made from level 1 for no diamonds, its maid hero 1, a level 1 guild's 30 members and
+    // 1000 flourish (the guild's own screens' records: Guild.cs);
     // the island's three resets and its battle (the scene, stage and group, the guards); the world boss (activity 7; its
     // boss 1, the interact npc 1 with hero 1's model for the boss's); the blacksmith's workshop (its cast tab from vip 1)
     // and the necklace a new character holds, which its attach page lists; the world boss's hub (interact scene 1 in battle
@@ -29,10 +30,11 @@ static partial class Program
 
         var global = new Global();
         global.records.Add(new GlobalRecord { record_key = "G_GOBLIN_REFRESH_TIME", id = "G_GOBLIN_REFRESH_TIME", r_int = { 0, 24 } });
-        // A guild's donations a day: gold (once, 100), diamonds (once, 50).
+        // A guild's donations a day: gold (once, 100), diamonds (once, 50); then what each brings (the donation screen's four
+        // numbers): the guild's flourish, the player's contribution and guild coins, and nothing more (0).
         var donate = new GlobalRecord { record_key = "G_GUILD_DONATE", id = "G_GUILD_DONATE" };
-        donate.rst_int.Add(new GlobalStruct.Rst_int { value = { 1, 100 } });
-        donate.rst_int.Add(new GlobalStruct.Rst_int { value = { 1, 50 } });
+        donate.rst_int.Add(new GlobalStruct.Rst_int { value = { 1, 100, 10, 10, 10, 0 } });
+        donate.rst_int.Add(new GlobalStruct.Rst_int { value = { 1, 50, 50, 50, 50, 0 } });
         global.records.Add(donate);
         // The world boss hub's message as the player enters: while the boss has any hp, the first (its players, its hp).
         var bossMessage = new GlobalRecord { record_key = "G_WORLD_BOSS_MESSAGE", id = "G_WORLD_BOSS_MESSAGE" };
@@ -55,8 +57,9 @@ static partial class Program
         guild.records.Add(new GuildConfigRecord { record_key = 0, id = 0, create_level_limit = 1, create_diamond_cost = 0, maid_model = 1 });
         Add(guild);
         var levels = new GuildLevel();
-        levels.records.Add(new GuildLevelRecord { record_key = 1, level = 1, max_member = 30 });
+        levels.records.Add(new GuildLevelRecord { record_key = 1, level = 1, max_member = 30, max_flourish = 1000 });
         Add(levels);
+        GuildRecords();
 
         var activities = new Activity();
         activities.records.Add(new ActivityRecord { record_key = 7, id = 7, name = "D_WORLDBOSS_NAME", open_min_level = 1, open_max_level = 999, open_section = -1,

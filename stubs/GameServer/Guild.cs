@@ -1,0 +1,176 @@
+// Part of the game server stand-in (GameServer.cs): the guild's own screens, answered from the guilds players create
+// (kept in Town.cs) and the client's own tables:
+//   MSG_CS_MyGuildInfo (Town.cs) -> the guild's base info and its members (both data flags): each member a player with
+//                      its level, hero and the flourish it brought, the guild's chief its leader (GTT_CHAIRMAN)
+//   MSG_CS_GuildLog -> MSG_SC_GuildLog  the guild's log: none is kept
+//   MSG_CS_GuildDetail -> MSG_SC_GuildDetail  the guild of that id: its name, level, flourish, chief, members, declaration
+//                      and who it takes
+//   MSG_CS_GuildApplyJoin -> the apply kept on the guild, MSG_SC_GuildApplyJoin with its id; for guild id -1 on every
+//                      guild that takes the player; refused for a player in a guild already, below the guild's join level
+//                      or to a guild that takes nobody: MSG_SC_GuildApplyJoin with id -1 and the guild, the client's refusal
+//   MSG_CS_GuildDonate -> the donation of its kind's G_GUILD_DONATE row (gold row 0, diamonds row 1: the times a day, the
+//                      cost, then the guild's flourish, the player's contribution and guild coins it brings): the cost taken
+//                      (MSG_SC_UserInfo), the player's guild again (MSG_SC_GuildSynInfo), MSG_SC_GuildDonate with the guild's
+//                      flourish; refused with the client's not-enough notice (MSG_SC_SystemTip) while the money is short
+//                      (the stand-in gives no player diamonds) or no donation of the kind is left today
+//   MSG_CS_GuildModifyBulletin -> MSG_SC_GuildModifyBulletin  the guild's bulletin kept; refused (the client's no-right
+//                      notice, MSG_SC_SystemTip) but from its chief
+//   MSG_CS_GuildMassInfo -> MSG_SC_GuildMassInfo  the guild's gather: none called
+// The player's guild as its client keeps it (MSG_SC_GuildSynInfo, on entering and after a change): the guild's level
+// and name, the player's contribution, title, guild coins and donations today, no gather called and the wars' plain
+// state with no war on (cleared, a new guild's, the next war a week on).
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+using proto;
+using table;
+
+public static partial class GameServer
+{
+    public sealed partial class Player
+    {
+        // The player's part in its guild: its contribution, guild coins, the flourish it brought, its donations today
+        // (gold, diamonds).
+        public int guild_contribution;
+        public int guild_coin;
+        public int guild_flourish;
+        public readonly int[] guild_donations = new int[2];
+    }
+
+    sealed partial class Guild
+    {
+        public int flourish;
+        public string bulletin = string.Empty;
+        public readonly List<Player> applicants = new List<Player>();
+
+        /// <summary>The member's title: the chief leads, the others are members.</summary>
+        public GuildTitleType Title(Player member)
+        {
+            return members.IndexOf(member) == 0 ? GuildTitleType.GTT_CHAIRMAN : GuildTitleType.GTT_MEMBER;
+        }
+
+        public List<GuildMemberInfo> Members()
+        {
+            return members.ConvertAll(m => new GuildMemberInfo { player_guid = GuidOf(AccountOf((account, player) => player == m)), name = m.name,
+                level = (uint)m.level, title = (int)Title(m), flourish_contribute = (uint)m.guild_flourish, is_online = true,
+                show_hero = new BasicUserShowHeroInfo { id = m.main_hero, star = 1 } });
+        }
+
+        public GuildDetail Detail()
+        {
+            return new GuildDetail { guild_id = id, guild_guid = (ulong)id, name = name, level = 1, flourish = flourish, declaration = declaration,
+                chief_name = members[0].name, join_condition = join_condition, join_level_limit = join_level_limit, member_count = members.Count, sign = sign };
+        }
+    }
+
+    sealed partial class Session
+    {
+        static bool IsGuild(IExtensible message)
+        {
+            return message is MSG_CS_GuildLog || message is MSG_CS_GuildDetail || message is MSG_CS_GuildApplyJoin || message is MSG_CS_GuildDonate
+                || message is MSG_CS_GuildModifyBulletin || message is MSG_CS_GuildMassInfo;
+        }
+
+        static MSG_SC_GuildSynInfo GuildSyn(Guild guild, Player player)
+        {
+            var syn = new MSG_SC_GuildSynInfo();
+            syn.guild_guid = (ulong)guild.id;
+            syn.base_info = new MSG_SC_GuildSynInfo.BaseInfo { guild_level = 1, guild_name = guild.name, sign = guild.sign, contribution = player.guild_contribution,
+                title = (int)guild.Title(player) };
+            syn.coin = player.guild_coin;
+            syn.gold_donate_times = player.guild_donations[0];
+            syn.diamond_donate_times = player.guild_donations[1];
+            syn.mass_info = new MSG_SC_GuildSynInfo.MassInfo { is_mass = false };
+            syn.war_info = new MSG_SC_GuildSynInfo.WarInfo { state = GuildWarState.CLEAR, condition = GuildWarCondition.GUILD_WAR_CONDITION_NONE,
+                next_start_time = (int)DateTimeOffset.UtcNow.AddDays(7).ToUnixTimeSeconds() };
+            return syn;
+        }
+
+        /// <summary>Whether the guild would take the player's apply.</summary>
+        static bool TakesApply(Guild guild, Player player)
+        {
+            return guild.join_condition != GuildJoinCondition.GUILD_JOIN_FORBID && player.level >= guild.join_level_limit;
+        }
+
+        void AnswerGuild(IExtensible message, ushort seq)
+        {
+            Player player = PlayerOf(account_);
+            lock (player)
+            {
+                Guild mine = GuildOf(player);
+                if (message is MSG_CS_GuildLog)
+                {
+                    Send(new MSG_SC_GuildLog(), seq);
+                }
+                else if (message is MSG_CS_GuildDetail)
+                {
+                    var detail = (MSG_CS_GuildDetail)message;
+                    Guild guild;
+                    lock (guilds)
+                    {
+                        guild = guilds.Find(g => g.id == detail.guild_id);
+                    }
+                    Send(new MSG_SC_GuildDetail { detail = guild != null ? guild.Detail() : null }, seq);
+                }
+                else if (message is MSG_CS_GuildApplyJoin)
+                {
+                    var apply = (MSG_CS_GuildApplyJoin)message;
+                    var answer = new MSG_SC_GuildApplyJoin { guild_id = apply.guild_id };
+                    lock (guilds)
+                    {
+                        foreach (Guild guild in guilds.FindAll(g => apply.guild_id == -1 ? TakesApply(g, player) : g.id == apply.guild_id))
+                        {
+                            if (mine != null || !TakesApply(guild, player))
+                            {
+                                answer.guild_id = -1;
+                                answer.guild_list.Add(guild.Info());
+                            }
+                            else if (!guild.applicants.Contains(player))
+                            {
+                                guild.applicants.Add(player);
+                            }
+                        }
+                    }
+                    Send(answer, seq);
+                }
+                else if (message is MSG_CS_GuildDonate)
+                {
+                    var donate = (MSG_CS_GuildDonate)message;
+                    int kind = donate.type == GuildDonateType.GUILD_DONATE_COIN ? 0 : 1;
+                    GlobalRecord record = Tables.Records<GlobalRecord>().Find(r => r.id == "G_GUILD_DONATE");
+                    List<int> row = record != null && kind < record.rst_int.Count ? record.rst_int[kind].value : null;
+                    int held = kind == 0 ? player.gold : 0;
+                    if (mine == null || row == null || row.Count < 5 || player.guild_donations[kind] >= row[0] || held < row[1])
+                    {
+                        Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = kind == 0 ? "#D_MONEY_NOT_ENOUGH_TIPS@#D_MT_GOLD" : "#D_DIAMOND_TIPS" }, seq);
+                        return;
+                    }
+                    player.gold -= row[1];
+                    player.guild_donations[kind]++;
+                    mine.flourish += row[2];
+                    player.guild_flourish += row[2];
+                    player.guild_contribution += row[3];
+                    player.guild_coin += row[4];
+                    Send(new MSG_SC_UserInfo { gold = player.gold }, 0);
+                    Send(GuildSyn(mine, player), 0);
+                    Send(new MSG_SC_GuildDonate { level = 1, flourish = mine.flourish }, seq);
+                }
+                else if (message is MSG_CS_GuildModifyBulletin)
+                {
+                    var bulletin = (MSG_CS_GuildModifyBulletin)message;
+                    if (mine == null || mine.Title(player) != GuildTitleType.GTT_CHAIRMAN)
+                    {
+                        Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_GUILD_TIPS16" }, seq);
+                        return;
+                    }
+                    mine.bulletin = bulletin.bulletin;
+                    Send(new MSG_SC_GuildModifyBulletin { bulletin = mine.bulletin }, seq);
+                }
+                else if (message is MSG_CS_GuildMassInfo)
+                {
+                    Send(new MSG_SC_GuildMassInfo { is_mass = false, mass_num = 0, end_time = 0 }, seq);
+                }
+            }
+        }
+    }
+}
