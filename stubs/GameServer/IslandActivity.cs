@@ -8,6 +8,13 @@
 //                   no battle) once every guard is beaten
 //   MSG_CS_EndBattle (of an island battle, see GameServer.cs) -> on the victory the client reports, the next guard is the
 //                   one to fight: the island's info, then MSG_SC_EndBattle; a loss leaves the guard to fight again
+//   the island's info (Town.cs) -> its level for the player's (desert_island_level, from the client's tables) and a bit
+//                   for each stage whose treasure can be claimed: its three guards beaten, its treasure not claimed since
+//                   the island started
+//   MSG_CS_DesertIslandAward -> the treasure of the stage the client names: its awards (desert_island_award of the
+//                   island level's award_id for the stage) given (MSG_SC_ItemInfo with the grids it changed), the treasure
+//                   marked claimed (the island's info), then MSG_SC_DesertIslandAward; refused (EC_ERROR_UNKNOWN) while it
+//                   cannot be claimed
 //   on entering     the daily check's counters in MSG_SC_ActivityInfo: its awards claimed (a bit each) and the days the
 //                   player signed in this month (the days it entered on)
 //   MSG_CS_ActivityCommand for the daily check (activity 10, DailySignCmd_GetAward, cmd_params[0] the award's index) ->
@@ -38,6 +45,33 @@ public static partial class GameServer
         return guard;
     }
 
+    /// <summary>The island's level for the player's (desert_island_level), 0 when the tables hold none.</summary>
+    static int IslandLevel(Player player)
+    {
+        DesertIslandLevelRecord level = Tables.Records<DesertIslandLevelRecord>().Find(l => l.min_level <= player.level && player.level <= l.max_level);
+        return level == null ? 0 : level.id;
+    }
+
+    /// <summary>Whether the treasure of the stage can be claimed: its three guards beaten, it not claimed yet.</summary>
+    static bool IslandTreasureReady(Player player, int progress, int stage)
+    {
+        return stage >= 0 && stage < 5 && progress >= (stage + 1) * 3 && (player.island_claimed & (1 << stage)) == 0;
+    }
+
+    /// <summary>The island's award flags: a bit for each stage whose treasure can be claimed.</summary>
+    static byte[] IslandTreasures(Player player, int progress)
+    {
+        var flags = new byte[1];
+        for (int stage = 0; stage < 5; stage++)
+        {
+            if (IslandTreasureReady(player, progress, stage))
+            {
+                flags[0] |= (byte)(1 << stage);
+            }
+        }
+        return flags;
+    }
+
     // The daily check's activity and its counters (ActivityAdapterDailyCheck.FLAG_GOT, SIGN_TIMES).
     const int DailyCheck = 10;
     const int CheckClaimed = 0;
@@ -50,6 +84,8 @@ public static partial class GameServer
         public int check_month;
         public readonly HashSet<DateTime> check_days = new HashSet<DateTime>();
         public int check_claimed;
+        // The island's treasures claimed since it started, a bit for each stage.
+        public int island_claimed;
 
         /// <summary>The daily check's counters: today signed in, the awards claimed and the days signed this month.</summary>
         public void CheckCounters(proto.ActivityInfo check)
@@ -67,11 +103,11 @@ public static partial class GameServer
         }
     }
 
-    /// <summary>The messages answered here: the island's challenge, the daily check's command.</summary>
+    /// <summary>The messages answered here: the island's challenge and treasures, the daily check's command.</summary>
     static bool IsIslandActivity(IExtensible message)
     {
         var command = message as MSG_CS_ActivityCommand;
-        return message is MSG_CS_DesertIslandChallenge || command != null && command.id == DailyCheck;
+        return message is MSG_CS_DesertIslandChallenge || message is MSG_CS_DesertIslandAward || command != null && command.id == DailyCheck;
     }
 
     sealed partial class Session
@@ -99,6 +135,11 @@ public static partial class GameServer
                     IslandChallenge(player, (MSG_CS_DesertIslandChallenge)message, seq);
                     return;
                 }
+                if (message is MSG_CS_DesertIslandAward)
+                {
+                    ClaimIslandTreasure(player, ((MSG_CS_DesertIslandAward)message).award_index, seq);
+                    return;
+                }
                 ClaimDailyCheck(player, (MSG_CS_ActivityCommand)message, seq);
             }
         }
@@ -124,6 +165,33 @@ public static partial class GameServer
                 answer.ret = ErrorCode.ERR_SUCCEED;
             }
             Send(answer, seq);
+        }
+
+        /// <summary>A stage's treasure claimed: its awards given, the treasure marked claimed.</summary>
+        void ClaimIslandTreasure(Player player, int stage, ushort seq)
+        {
+            Town town = TownOf(player);
+            DesertIslandLevelRecord level = Tables.Records<DesertIslandLevelRecord>().Find(l => l.id == IslandLevel(player));
+            DesertIslandAwardRecord treasure = level == null || stage < 0 || stage >= level.award_id.Count ? null
+                : Tables.Records<DesertIslandAwardRecord>().Find(a => a.id == level.award_id[stage]);
+            if (treasure == null || !IslandTreasureReady(player, town.island_progress, stage))
+            {
+                Send(new MSG_SC_DesertIslandAward { ret = ErrorCode.EC_ERROR_UNKNOWN }, seq);
+                return;
+            }
+            var given = new List<PropItemInfo>();
+            foreach (DesertIslandAwardStruct.Award award in treasure.award)
+            {
+                if (award.type == (int)AwardType.AWARD_TYPE_PROP_ITEM)
+                {
+                    given.Add(player.Give(award.id, award.num));
+                }
+            }
+            player.item_version++;
+            Send(player.ItemInfo(given), 0);
+            player.island_claimed |= 1 << stage;
+            Send(Island(player, town), 0);
+            Send(new MSG_SC_DesertIslandAward { ret = ErrorCode.ERR_OK }, seq);
         }
 
         /// <summary>

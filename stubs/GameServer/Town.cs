@@ -262,7 +262,8 @@ public static partial class GameServer
             info.reset_times = town.island_resets;
             info.lineup_info = player.lineup;
             info.hero_bag = IslandHeroes(player);
-            info.award_flag = new byte[1];
+            info.table_level_id = IslandLevel(player);
+            info.award_flag = IslandTreasures(player, town.island_progress);
             for (int i = 0; i < 15; i++)
             {
                 info.enemys.Add(IslandGuard(i));
@@ -369,6 +370,7 @@ public static partial class GameServer
                     {
                         town.island_resets++;
                         town.island_progress = 0;
+                        player.island_claimed = 0;
                     }
                     Send(Island(player, town), 0);
                     Send(answer, seq);

@@ -54,18 +54,19 @@ public class IslandActivityTests : MainScreenTests
     }
 
     /// <summary>
-    /// From the main screen: the island building, its first guard tapped on the map, the duel's line-up with the guard's
-    /// and the player's heroes, its start, until the island's battle has begun (the guard's robot facing the player).
+    /// From the main screen: the island building, its guard to fight (of the first stage's three, the first by default)
+    /// tapped on the map, the duel's line-up with the guard's and the player's heroes, its start, until the island's
+    /// battle has begun (the guard's robot facing the player).
     /// </summary>
-    internal static BattlePlayer ChallengeTheFirstGuard(List<int> sent)
+    internal static BattlePlayer ChallengeTheGuard(List<int> sent, int guard = 0)
     {
         TapBuilding(town => town.island, () => Visible("DesertIslandPanel") && Text(PanelOf("DesertIslandPanel"), "resets") != "");
         Panel island = PanelOf("DesertIslandPanel");
-        Assert.True(island.WidgetObject("map/stage_0/flag_0/enemy(Clone)/sword").activeSelf);
-        Tap(island, "map/stage_0/flag_0/enemy(Clone)", () => Visible("DuelPreparePanel"));
+        Assert.True(island.WidgetObject("map/stage_0/flag_" + guard + "/enemy(Clone)/sword").activeSelf);
+        Tap(island, "map/stage_0/flag_" + guard + "/enemy(Clone)", () => Visible("DuelPreparePanel"));
         Panel duel = PanelOf("DuelPreparePanel");
         Assert.Equal("Island challenge", Text(duel, "title"));
-        Assert.Equal("Guard 1", Text(duel, "rival/name"));
+        Assert.Equal("Guard " + (guard + 1), Text(duel, "rival/name"));
         Assert.Equal(1, duel.WidgetObject("rival/pos_0").GetComponentsInChildren<DorneLix.UI.DuelPrepare.GridDuelHero>().Length);
         Assert.Equal(1, duel.WidgetObject("mine/pos_0").GetComponentsInChildren<DorneLix.UI.DuelPrepare.GridDuelHero>().Length);
 
@@ -86,7 +87,7 @@ public class IslandActivityTests : MainScreenTests
     [Fact]
     public void Island_TheFirstGuardIsFoughtAndBeaten_AndTheSecondIsTheOneToFight()
     {
-        BattlePlayer guard = ChallengeTheFirstGuard(sent_);
+        BattlePlayer guard = ChallengeTheGuard(sent_);
         Character hero = BattlefieldManager.Instance.player.mine.hero;
         Assert.True(StageBattleTests.TapTheSkillButton(30 * 60, () => guard.allHeroDead));
         Assert.True(hero.status.alive);
@@ -116,7 +117,7 @@ public class IslandBattleLostTests : MainScreenTests
     [Fact]
     public void Island_TheFirstGuardWins_AndStaysTheOneToFight()
     {
-        BattlePlayer guard = IslandActivityTests.ChallengeTheFirstGuard(sent_);
+        BattlePlayer guard = IslandActivityTests.ChallengeTheGuard(sent_);
         Character hero = BattlefieldManager.Instance.player.mine.hero;
         Assert.True(EngineLoop.RunUntil(() => !hero.status.alive, 1f / 30f, 30 * 60));
         Assert.False(guard.allHeroDead);

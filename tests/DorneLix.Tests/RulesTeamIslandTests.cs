@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DorneLix;
+using DorneLix.Adam;
 using DorneLix.UI;
 using UnityEngine;
 using Xunit;
@@ -81,6 +82,18 @@ public class RulesTeamIslandTests : MainScreenTests
         LeaveTheTeam(team);
     }
 
+    // The team's invite publishes the real-time invite's link, which asks the server for the players to invite.
+    [Fact]
+    public void PvpTeam_InviteAsksForThePlayersToInvite()
+    {
+        Panel team = MakeThePvpTeam();
+        sent_.Clear();
+        UICamera.Notify(team.WidgetObject("invite"), "OnClick", null);
+        Assert.Contains((int)MessageID.MSG_CS_TeamGetInviteList, sent_);
+        Assert.Empty(exceptions_);
+        LeaveTheTeam(team);
+    }
+
     // The arena's rule button shows the rules and a row for each rank award tier of the tables (ranks 1, 10 and 100).
     [Fact]
     public void Arena_ShowsItsRules_WithTheRankAwardTiers()
@@ -114,6 +127,75 @@ public class RulesTeamIslandTests : MainScreenTests
         Panel guide = PanelOf("DesertIslandGuidebookPanel");
         Assert.Equal("The island can be started again a few times a day.", Text(guide, "texts/3"));
         Tap(guide, "hit_close", () => !Visible("DesertIslandGuidebookPanel"));
+        CloseToTheMainScreen(island, "close");
+    }
+
+    // A stage's building shows its treasure from the tables: the first stage's, one healing potion, not yet to claim
+    // while its guards stand; the third stage's, three potions and an ore.
+    [Fact]
+    public void Island_ShowsAStagesTreasure()
+    {
+        Panel island = OpenTheIsland();
+        Tap(island, "map/stage_0/building", () => Visible("DesertIslandRewardPanel"));
+        Panel treasure = PanelOf("DesertIslandRewardPanel");
+        Assert.Equal("The treasure of The Wreck", Text(treasure, "treasure/name"));
+        List<Transform> awards = Rows(treasure, "treasure/awards");
+        Assert.Single(awards);
+        Assert.Equal("Healing potion", Label(awards[0], "name"));
+        Assert.False(treasure.WidgetObject("treasure/get").activeSelf);
+        Assert.False(treasure.WidgetObject("treasure/got").activeSelf);
+        Tap(treasure, "hit_close", () => !Visible("DesertIslandRewardPanel"));
+
+        Tap(island, "map/stage_2/building", () => Visible("DesertIslandRewardPanel"));
+        treasure = PanelOf("DesertIslandRewardPanel");
+        Assert.Equal("The treasure of The Ruins", Text(treasure, "treasure/name"));
+        Assert.Equal(2, Rows(treasure, "treasure/awards").Count);
+        Tap(treasure, "hit_close", () => !Visible("DesertIslandRewardPanel"));
+        CloseToTheMainScreen(island, "close");
+    }
+}
+
+/// <summary>
+/// The island's first treasure claimed once the first stage's three guards are beaten (a start of its own, as the guards
+/// stay beaten).
+/// </summary>
+public class IslandTreasureTests : MainScreenTests
+{
+    public IslandTreasureTests(MainScreen start) : base(start)
+    {
+    }
+
+    // The three guards beaten by the skill button; the stage's building shows the treasure's dot, and its treasure opens
+    // to claim: claimed, the potion is the player's and the treasure shows claimed.
+    [Fact]
+    public void Island_TheFirstStagesTreasure_IsClaimedOnceItsGuardsAreBeaten()
+    {
+        Panel island = null;
+        for (int guard = 0; guard < 3; guard++)
+        {
+            BattlePlayer rival = IslandActivityTests.ChallengeTheGuard(sent_, guard);
+            Assert.True(StageBattleTests.TapTheSkillButton(30 * 60, () => rival.allHeroDead));
+            Assert.True(Program.RunUntil(() => UIManager.Instance.IsPanelVisible<StageVictoryPanel>(), 600));
+            island = IslandActivityTests.TheIslandAfterTheBattle(UIManager.Instance.GetPanel<StageVictoryPanel>().obj_confirm_button);
+            if (guard < 2)
+            {
+                Tap(island, "close", () => !Visible("DesertIslandPanel"));
+            }
+        }
+        Assert.True(island.WidgetObject("map/stage_0/building/red").activeSelf);
+        Assert.False(island.WidgetObject("map/stage_1/building/red").activeSelf);
+
+        Tap(island, "map/stage_0/building", () => Visible("DesertIslandRewardPanel"));
+        Panel treasure = PanelOf("DesertIslandRewardPanel");
+        Assert.True(treasure.WidgetObject("treasure/get").activeSelf);
+        int potions = ItemManager.Instance.GetPropItemCountByID(1001);
+        sent_.Clear();
+        Tap(treasure, "treasure/get", () => treasure.WidgetObject("treasure/got").activeSelf);
+        Assert.Contains((int)MessageID.MSG_CS_DesertIslandAward, sent_);
+        Assert.False(treasure.WidgetObject("treasure/get").activeSelf);
+        Assert.Equal(potions + 1, ItemManager.Instance.GetPropItemCountByID(1001));
+        Assert.False(island.WidgetObject("map/stage_0/building/red").activeSelf);
+        Tap(treasure, "hit_close", () => !Visible("DesertIslandRewardPanel"));
         CloseToTheMainScreen(island, "close");
     }
 }

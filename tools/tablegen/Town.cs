@@ -106,6 +106,7 @@ static partial class Program
                 ele_atk = { 0, 0, 0, 0 }, ele_def = { 1, 1, 1, 1 }, class_atk_resist = { 1, 1, 1, 1, 1, 1, 1 }, name = "warrior" });
         }
         Add(guards);
+        IslandTreasureRecords();
 
         EquipRecords();
 
