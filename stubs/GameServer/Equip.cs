@@ -7,7 +7,12 @@
 //                      EC_SOLID_LEVEL_UP with the grid; with too little of either, refused (MSG_SC_EquipItemOper
 //                      EC_ERROR_UNKNOWN) and the money's or material's shortage noticed (MSG_SC_SystemTip,
 //                      D_MONEY_NOT_ENOUGH_TIPS, the client's own words for it); an equipment not held or at its curve's
-//                      last level, or any other operation: EC_ERROR_UNKNOWN
+//                      last level: EC_ERROR_UNKNOWN
+//   MSG_CS_EquipItemOper (EIOT_ONEKEY_SOLID, the strengthen all of a hero's place in the line-up) -> the equipment worn
+//                      at that place strengthened as above, a level each in turn while the gold and material last;
+//                      EC_SOLID_LEVEL_UP with the grids raised, or refused as above when none could be
+//   any other operation -> EC_ERROR_UNKNOWN, with its type when the answer's wire carries it (up to EIOT_MAX; the
+//                      wake's EIOT_SKILL_UP it does not: the equipment's wake rows are not kept, so it is refused)
 using System.Collections.Generic;
 using ProtoBuf;
 using proto;
@@ -32,40 +37,96 @@ public static partial class GameServer
             lock (player)
             {
                 Town town = TownOf(player);
-                var answer = new MSG_SC_EquipItemOper { ret = ErrorCode.EC_ERROR_UNKNOWN, type = oper.type };
-                EquipItemInfo equip = oper.type == EquipItemOperType.EIOT_SOLID && oper.grid_ids.Count == 1
-                    ? town.equips.Find(e => e.grid_index == oper.grid_ids[0] && !e.remove_flag) : null;
-                EquipItemRecord record = equip == null ? null : Tables.Records<EquipItemRecord>().Find(r => r.id == equip.equip_item_id);
-                EquipSolidRecord next = record == null ? null
-                    : Tables.Records<EquipSolidRecord>().Find(r => r.curve_id == record.solid_curve_id && r.solid_level == equip.solid_level + 1);
-                if (next == null)
+                var answer = new MSG_SC_EquipItemOper { ret = ErrorCode.EC_ERROR_UNKNOWN };
+                if (oper.type <= EquipItemOperType.EIOT_MAX)
                 {
+                    answer.type = oper.type;
+                }
+                List<EquipItemInfo> equips = oper.type == EquipItemOperType.EIOT_SOLID && oper.grid_ids.Count == 1
+                    ? town.equips.FindAll(e => e.grid_index == oper.grid_ids[0] && !e.remove_flag)
+                    : oper.type == EquipItemOperType.EquipStrengthen ? WornAt(player, town, oper.lineup_index, oper.hero_lineup_pos) : new List<EquipItemInfo>();
+                int gold = player.gold;
+                var changed = new List<PropItemInfo>();
+                var raised = new List<EquipItemInfo>();
+                string shortOf = null;
+                // A level each in turn: one for a strengthen, as many as the gold and material last for a strengthen all.
+                for (bool more = true; more; )
+                {
+                    more = false;
+                    foreach (EquipItemInfo equip in equips)
+                    {
+                        string shortHere = Strengthen(player, equip, changed);
+                        if (shortHere == null)
+                        {
+                            more = oper.type == EquipItemOperType.EquipStrengthen;
+                            if (!raised.Contains(equip))
+                            {
+                                raised.Add(equip);
+                            }
+                        }
+                        shortOf = shortOf ?? (shortHere == "" ? null : shortHere);
+                    }
+                }
+                if (raised.Count == 0)
+                {
+                    if (shortOf != null)
+                    {
+                        Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_MONEY_NOT_ENOUGH_TIPS@" + shortOf }, 0);
+                    }
                     Send(answer, seq);
                     return;
                 }
-                var taken = new Dictionary<PropItemInfo, int>();
-                bool materialShort = next.cost_id > 0 && next.cost_cnt > 0 && TakeByID(taken, player, (uint)next.cost_id, next.cost_cnt) != ErrorCode.ERR_SUCCESS;
-                string shortOf = player.gold < next.cost_money ? "#D_MT_GOLD" : materialShort ? "#" + Tables.Records<PropItemRecord>().Find(r => r.id == next.cost_id).name : null;
-                if (shortOf != null)
+                if (gold != player.gold)
                 {
-                    Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_MONEY_NOT_ENOUGH_TIPS@" + shortOf }, 0);
-                    Send(answer, seq);
-                    return;
+                    Send(new MSG_SC_UserInfo { gold = player.gold }, 0);
                 }
-                player.gold -= next.cost_money;
-                Send(new MSG_SC_UserInfo { gold = player.gold }, 0);
-                if (taken.Count > 0)
+                if (changed.Count > 0)
                 {
-                    List<PropItemInfo> changed = Remove(player, taken);
                     player.item_version++;
                     Send(player.ItemInfo(changed), 0);
                 }
-                equip.solid_level++;
-                Send(EquipInfo(town, new[] { equip }), 0);
+                Send(EquipInfo(town, raised), 0);
                 answer.ret = ErrorCode.EC_SOLID_LEVEL_UP;
-                answer.success_item_indexs.Add(equip.grid_index);
+                answer.success_item_indexs.AddRange(raised.ConvertAll(e => e.grid_index));
                 Send(answer, seq);
             }
+        }
+
+        /// <summary>The equipment worn at the place of the player's line-up.</summary>
+        static List<EquipItemInfo> WornAt(Player player, Town town, int lineupIndex, int place)
+        {
+            if (player.lineup == null || player.lineup.lineup_index != lineupIndex || place < 0 || place >= player.lineup.heros.Count)
+            {
+                return new List<EquipItemInfo>();
+            }
+            List<int> worn = player.lineup.heros[place].equip_index;
+            return town.equips.FindAll(e => !e.remove_flag && worn.Contains((int)e.grid_index));
+        }
+
+        /// <summary>
+        /// The equipment's next strengthening level: its gold and material taken (the grids changed added) and the level
+        /// raised, null; the name of what is short (as the notice reads it), nothing taken; "" at its curve's last level.
+        /// </summary>
+        static string Strengthen(Player player, EquipItemInfo equip, List<PropItemInfo> changed)
+        {
+            EquipItemRecord record = Tables.Records<EquipItemRecord>().Find(r => r.id == equip.equip_item_id);
+            EquipSolidRecord next = record == null ? null
+                : Tables.Records<EquipSolidRecord>().Find(r => r.curve_id == record.solid_curve_id && r.solid_level == equip.solid_level + 1);
+            if (next == null)
+            {
+                return "";
+            }
+            var taken = new Dictionary<PropItemInfo, int>();
+            bool materialShort = next.cost_id > 0 && next.cost_cnt > 0 && TakeByID(taken, player, (uint)next.cost_id, next.cost_cnt) != ErrorCode.ERR_SUCCESS;
+            string shortOf = player.gold < next.cost_money ? "#D_MT_GOLD" : materialShort ? "#" + Tables.Records<PropItemRecord>().Find(r => r.id == next.cost_id).name : null;
+            if (shortOf != null)
+            {
+                return shortOf;
+            }
+            player.gold -= next.cost_money;
+            changed.AddRange(Remove(player, taken));
+            equip.solid_level++;
+            return null;
         }
     }
 }
