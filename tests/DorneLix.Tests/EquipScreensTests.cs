@@ -32,6 +32,41 @@ public class EquipScreensTests : MainScreenTests
         return slot;
     }
 
+    static string Gold { get { return UIManager.Instance.moneyPanel.goldLabel.text; } }
+
+    [Fact]
+    public void Equipment_StrengthenAll_RaisesTheWornNecklaceAsFarAsTheGoldGoes_ThenIsRefused()
+    {
+        NewHeroOnlineEquipItem slot = OpenTheEquipmentWithTheNecklaceWorn();
+        Panel equipment = PanelOf("NewHeroOnLineManagerPanel");
+        Assert.Equal("LV0", slot.gridEquip.itemLevel.text);
+        int gold = int.Parse(Gold);
+
+        // Level 1 costs 100 gold, level 2 more than is left: the necklace rises one level, as its detail shows.
+        sent_.Clear();
+        Tap(equipment, "heroes/hero_0/strengthen", () => Gold == (gold - 100).ToString());
+        Assert.Contains((int)MessageID.MSG_CS_EquipItemOper, sent_);
+        Assert.Equal("LV1", NecklaceLevel(slot));
+
+        // Nothing more can be paid for: refused with the client's notice, the level and gold as they were.
+        Tap(equipment, "heroes/hero_0/strengthen", () => Noticed("Not enough gold"));
+        Program.RunUntil(() => false, 30);
+        Assert.Equal("LV1", NecklaceLevel(slot));
+        Assert.Equal((gold - 100).ToString(), Gold);
+        CloseToTheMainScreen(equipment);
+    }
+
+    /// <summary>The level the worn necklace's detail shows, the detail opened from its slot and closed again.</summary>
+    static string NecklaceLevel(NewHeroOnlineEquipItem slot)
+    {
+        UICamera.Notify(slot.gridEquip.gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Visible("NewEquipDetailPanel"), 150));
+        Panel detail = PanelOf("NewEquipDetailPanel");
+        string level = Text(detail, "equip/new_grid_equip_square(Clone)/level");
+        Tap(detail, "close", () => !Visible("NewEquipDetailPanel"));
+        return level;
+    }
+
     [Fact]
     public void Equipment_TheNecklacesWake_IsAnsweredAndRefused_AndTheConnectionStays()
     {

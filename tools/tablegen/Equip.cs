@@ -4,15 +4,18 @@ using table;
 static partial class Program
 {
     // The equipment screen's (NewHeroOnLineManagerPanel) gear: strengthening opens from level 1 (FUNC_EQUIP_SOLID, the
-    // function the line-up also reads to note a worn equipment still unstrengthened); the silver necklace's (Town.cs)
-    // strengthening curve 1: level 0 free, level 1 for 100 gold, level 2 for 2000 gold (more than a new player holds);
+    // function the line-up also reads to note a worn equipment still unstrengthened), so do a hero's strengthen all
+    // (HERO_UPGRADE), the detail's refine (FUNC_EQUIP_REFINE) and decompose (FUNC_EQUIP_DECOMPOSE); the silver
+    // necklace's (Town.cs) strengthening curve 1: level 0 free, level 1 for 100 gold, level 2 for 2000 gold (more than a new player holds);
     // the sound of an equipment worn or strengthened (UISound EQUIP_UPGRADE, silent); the gear selection's star filter; and
     // the texts these name.
     static void EquipRecords()
     {
         var functions = new FunctionConfig();
-        functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.EquipStrengthen, id = (int)FunctionID.EquipStrengthen, open_level = 1,
-            open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        foreach (FunctionID id in new[] { FunctionID.EquipStrengthen, FunctionID.HERO_UPGRADE, FunctionID.FUNC_EQUIP_REFINE, FunctionID.FUNC_EQUIP_DECOMPOSE })
+        {
+            functions.records.Add(new FunctionConfigRecord { record_key = (int)id, id = (int)id, open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
+        }
         Add(functions);
 
         var solid = new EquipSolid();
