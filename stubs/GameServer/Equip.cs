@@ -11,6 +11,13 @@
 //   MSG_CS_EquipItemOper (EIOT_ONEKEY_SOLID, the strengthen all of a hero's place in the line-up) -> the equipment worn
 //                      at that place strengthened as above, a level each in turn while the gold and material last;
 //                      EC_SOLID_LEVEL_UP with the grids raised, or refused as above when none could be
+//   MSG_CS_EquipItemOper (EIOT_DECOMPOSE, the grids chosen) -> each equipment, held and worn at no place of the line-up,
+//                      taken (its grid emptied) for what its record's decompose_material names and the gold of its
+//                      strengthening (the gold it cost, solid_money) at the first G_EQUIP_DECOMPOSE_RETURN_SCALE
+//                      percentage, as the client's estimate reckons it: MSG_SC_UserInfo (when gold comes back),
+//                      MSG_SC_ItemInfo (the props given, then the equipment taken), then MSG_SC_EquipItemOper with the
+//                      awards (its ret left unset: the wire carries no success code in it); refused, nothing taken, for
+//                      any other grid
 //   any other operation -> EC_ERROR_UNKNOWN, with its type when the answer's wire carries it (up to EIOT_MAX; the
 //                      wake's EIOT_SKILL_UP it does not: the equipment's wake rows are not kept, so it is refused)
 using System.Collections.Generic;
@@ -41,6 +48,12 @@ public static partial class GameServer
                 if (oper.type <= EquipItemOperType.EIOT_MAX)
                 {
                     answer.type = oper.type;
+                }
+                if (oper.type == EquipItemOperType.EIOT_DECOMPOSE)
+                {
+                    Decompose(player, town, oper.grid_ids, answer);
+                    Send(answer, seq);
+                    return;
                 }
                 List<EquipItemInfo> equips = oper.type == EquipItemOperType.EIOT_SOLID && oper.grid_ids.Count == 1
                     ? town.equips.FindAll(e => e.grid_index == oper.grid_ids[0] && !e.remove_flag)
@@ -126,7 +139,46 @@ public static partial class GameServer
             player.gold -= next.cost_money;
             changed.AddRange(Remove(player, taken));
             equip.solid_level++;
+            equip.solid_money += next.cost_money;
             return null;
+        }
+
+        /// <summary>The equipment of the grids decomposed for what it gives back, its awards in the answer; nothing unless every grid is such.</summary>
+        void Decompose(Player player, Town town, List<uint> grids, MSG_SC_EquipItemOper answer)
+        {
+            List<EquipItemInfo> equips = town.equips.FindAll(e => !e.remove_flag && grids.Contains(e.grid_index)
+                && (player.lineup == null || !player.lineup.heros.Exists(p => p.equip_index.Contains((int)e.grid_index))));
+            if (equips.Count == 0 || equips.Count != grids.Count)
+            {
+                return;
+            }
+            GlobalRecord scale = Tables.Records<GlobalRecord>().Find(r => r.id == "G_EQUIP_DECOMPOSE_RETURN_SCALE");
+            int gold = 0;
+            var changed = new List<PropItemInfo>();
+            foreach (EquipItemInfo equip in equips)
+            {
+                EquipItemStruct.Decompose_material material = Tables.Records<EquipItemRecord>().Find(r => r.id == equip.equip_item_id).decompose_material;
+                if (material != null && material.cnt > 0)
+                {
+                    changed.Add(player.Give(material.id, material.cnt));
+                    answer.award_infos.Add(new UserAwardInfo { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = material.id, num = material.cnt });
+                }
+                gold += scale == null ? 0 : equip.solid_money * scale.r_int[0] / 100;
+                town.equips[town.equips.IndexOf(equip)] = new EquipItemInfo { grid_index = equip.grid_index, remove_flag = true };
+            }
+            answer.retSpecified = false;
+            if (gold > 0)
+            {
+                player.gold += gold;
+                answer.award_infos.Add(new UserAwardInfo { type = (int)AwardType.AWARD_TYPE_GOLD, num = gold });
+                Send(new MSG_SC_UserInfo { gold = player.gold }, 0);
+            }
+            if (changed.Count > 0)
+            {
+                player.item_version++;
+                Send(player.ItemInfo(changed), 0);
+            }
+            Send(EquipInfo(town, town.equips.FindAll(e => e.remove_flag && grids.Contains(e.grid_index))), 0);
         }
     }
 }

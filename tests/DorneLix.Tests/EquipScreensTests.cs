@@ -6,8 +6,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The equipment screen's other buttons, tapped from the main menu's equipment button: a hero's strengthen all and the
-/// worn necklace's wake, as the game server stand-in answers them.
+/// The equipment screen's other buttons, tapped from the main menu's equipment button: a hero's strengthen all, the
+/// worn necklace's wake, and the equipment bag, as the game server stand-in answers them.
 /// </summary>
 public class EquipScreensTests : MainScreenTests
 {
@@ -85,6 +85,28 @@ public class EquipScreensTests : MainScreenTests
         Assert.False(Visible("CirclePanel"));
 
         Tap(detail, "close", () => !Visible("NewEquipDetailPanel"));
+        CloseToTheMainScreen(equipment);
+    }
+
+    [Fact]
+    public void EquipmentBag_ListsTheNecklaceOnItsTab_WhoseTapOpensItsDetail()
+    {
+        Tap(Main, "menu/equip", () => Visible("NewHeroOnLineManagerPanel"));
+        Panel equipment = PanelOf("NewHeroOnLineManagerPanel");
+        Tap(equipment, "buttons/bag", () => Visible("NewUserBagPanel"));
+        Panel bag = PanelOf("NewUserBagPanel");
+        // It opens on the weapons, of which the player holds none; the necklaces' tab lists the silver necklace.
+        Assert.Empty(Rows(bag, "list/grid"));
+        Tap(bag, "tabs/necklace", () => Rows(bag, "list/grid").Count == 1);
+        Transform row = Rows(bag, "list/grid")[0];
+        Assert.Equal("Silver necklace", Label(row, "left/name"));
+        Assert.False(row.Find("right").gameObject.activeSelf);
+
+        UICamera.Notify(row.Find("left").gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Visible("NewEquipDetailPanel"), 150));
+        Assert.Equal("Silver necklace", Text(PanelOf("NewEquipDetailPanel"), "name"));
+        Tap(PanelOf("NewEquipDetailPanel"), "close", () => !Visible("NewEquipDetailPanel"));
+        Tap(bag, "close", () => !Visible("NewUserBagPanel"));
         CloseToTheMainScreen(equipment);
     }
 }

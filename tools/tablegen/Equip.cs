@@ -6,9 +6,9 @@ static partial class Program
     // The equipment screen's (NewHeroOnLineManagerPanel) gear: strengthening opens from level 1 (FUNC_EQUIP_SOLID, the
     // function the line-up also reads to note a worn equipment still unstrengthened), so do a hero's strengthen all
     // (HERO_UPGRADE), the detail's refine (FUNC_EQUIP_REFINE) and decompose (FUNC_EQUIP_DECOMPOSE); the silver
-    // necklace's (Town.cs) strengthening curve 1: level 0 free, level 1 for 100 gold, level 2 for 2000 gold (more than a new player holds);
-    // the sound of an equipment worn or strengthened (UISound EQUIP_UPGRADE, silent); the gear selection's star filter; and
-    // the texts these name.
+    // necklace's (Town.cs) strengthening curve 1: level 0 free, level 1 for 100 gold, level 2 for 2000 gold (more than a
+    // new player holds); the sound of an equipment worn or strengthened (UISound EQUIP_UPGRADE, silent); the gear
+    // selection's star filter; decompose's texts; and the texts these name.
     static void EquipRecords()
     {
         var functions = new FunctionConfig();
@@ -35,6 +35,9 @@ static partial class Program
             { "D_STAR_ALL", "All stars" }, { "D_STAR_1", "1 star" }, { "D_STAR_2", "2 stars" }, { "D_STAR_3", "3 stars" }, { "D_STAR_4", "4 stars" },
             { "D_STAR_5", "5 stars" }, { "D_FORMATION_TIPS006", "Strengthen the equipment to raise its power" },
             { "D_MONEY_NOT_ENOUGH_TIPS", "Not enough {0}" },
+            { "D_EQUIP_DECOMPOSE_DETAIL", "Decomposed equipment gives back its materials" },
+            { "D_EQUIP_DECOMPOSE_TIPS_2", "Choose the equipment to decompose" },
+            { "D_EQUIP_DECOMPOSE_NONE_TIPS", "No equipment to add" },
         });
     }
 }
