@@ -9,9 +9,9 @@ static partial class Program
     // 1000 flourish (the guild's own screens' records: Guild.cs);
     // the island's three resets and its battle (the scene, stage and group, the guards); the world boss (activity 7; its
     // boss 1, the interact npc 1 with hero 1's model for the boss's); the blacksmith's workshop (its cast tab from vip 1)
-    // and the necklace a new character holds, which its attach page lists; the world boss's hub (interact scene 1 in battle
-    // scene 17, worldboss_hub, its environment in the scene folder "worldboss"; up to 30 players, born around 0,0; the
-    // town's music) and the players' name bars (uifx 4); and the texts these name.
+    // and the necklace a new character holds, which its attach page lists (decomposed for two iron ores); the world boss's
+    // hub (interact scene 1 in battle scene 17, worldboss_hub, its environment in the scene folder "worldboss"; up to 30
+    // players, born around 0,0; the town's music) and the players' name bars (uifx 4); and the texts these name.
     static void TownRecords()
     {
         var functions = new FunctionConfig();
@@ -46,7 +46,8 @@ static partial class Program
 
         var equips = new EquipItem();
         equips.records.Add(new EquipItemRecord { record_key = 2001, id = 2001, name = "D_EQUIP_2001", desc = "D_EQUIP_2001", icon = "necklace",
-            type = (int)EquipItemType.EQUIPITEMTYPE_NECKLACE, quality = 2, quality_level = 1, solid_rule_id = 1, refine_rule_id = 1, solid_curve_id = 1 });
+            type = (int)EquipItemType.EQUIPITEMTYPE_NECKLACE, quality = 2, quality_level = 1, solid_rule_id = 1, refine_rule_id = 1, solid_curve_id = 1,
+            decompose_material = new EquipItemStruct.Decompose_material { id = 1002, cnt = 2 } });
         Add(equips);
         // Its strengthening rule at no stars: health 50, 10 more a level.
         var solid = new EquipSolidRuleNew();
