@@ -5,6 +5,9 @@
 //   MSG_CS_MailAutoGetAttachment -> the awards of every mail of that type with one left to claim added to the items
 //                      (MSG_SC_ItemInfo with the grids they changed, when any), then MSG_SC_MailAutoGetAttachment with the
 //                      heads of the mails claimed, nothing left to claim
+//   MSG_CS_MailSend -> MSG_SC_MailSend  the mail put unread on the list of the player it is written to, from the
+//                      writer (its name, level and hero); refused for a guid no other player holds with the client's
+//                      notice of a player not found (MSG_SC_SystemTip)
 //   MSG_CS_UpdateTransformCode -> MSG_SC_UpdateTransformCode  the account's transfer code kept as the client sent it
 //                      and given back
 using System.Collections.Generic;
@@ -16,10 +19,10 @@ public static partial class GameServer
     // Each account's transfer code, as its player last set it.
     static readonly Dictionary<string, string> transform_codes = new Dictionary<string, string>();
 
-    /// <summary>The messages answered here: a mail deleted, a mail type's awards claimed at once, a transfer code.</summary>
+    /// <summary>The messages answered here: a mail deleted, a mail type's awards claimed at once, a mail sent, a transfer code.</summary>
     static bool IsMailSettings(IExtensible message)
     {
-        return message is MSG_CS_MailDelete || message is MSG_CS_MailAutoGetAttachment || message is MSG_CS_UpdateTransformCode;
+        return message is MSG_CS_MailDelete || message is MSG_CS_MailAutoGetAttachment || message is MSG_CS_MailSend || message is MSG_CS_UpdateTransformCode;
     }
 
     sealed partial class Session
@@ -37,6 +40,11 @@ public static partial class GameServer
                 return;
             }
             Player player = PlayerOf(account_);
+            if (message is MSG_CS_MailSend)
+            {
+                SendMail(player, (MSG_CS_MailSend)message, seq);
+                return;
+            }
             lock (player)
             {
                 if (message is MSG_CS_MailDelete)
@@ -80,6 +88,31 @@ public static partial class GameServer
                     Send(answer, seq);
                 }
             }
+        }
+
+        /// <summary>A mail written by the player put on the list of the player it is written to.</summary>
+        void SendMail(Player writer, MSG_CS_MailSend written, ushort seq)
+        {
+            string found = AccountOf((account, other) => account != account_ && GuidOf(account) == written.reciver_id);
+            if (found == null)
+            {
+                Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_CHAT_TIPS010" }, seq);
+                return;
+            }
+            var mail = new MailInfo { sender_id = GuidOf(account_), sender_name = writer.name, sender_level = writer.level, content = written.content,
+                sender_show_hero = new BasicUserShowHeroInfo { id = writer.main_hero, star = 1 }, send_time = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+            Player reader = PlayerOf(found);
+            lock (reader)
+            {
+                ulong id = 1;
+                foreach (MailInfo kept in reader.mail)
+                {
+                    id = System.Math.Max(id, kept.head_info.mail_id + 1);
+                }
+                mail.head_info = new MailHeadInfo { mail_id = id, type = written.type, status = MailStatus.MAIL_STATE_UNREAD };
+                reader.mail.Add(mail);
+            }
+            Send(new MSG_SC_MailSend(), seq);
         }
     }
 }

@@ -7,12 +7,20 @@
 //   MSG_CS_FriendRecommend -> MSG_SC_FriendRecommend  the other players, friends and those asked already left out
 //   MSG_CS_FriendOper (add) -> MSG_SC_FriendOper  an apply put on each target's apply list; refused (not_found) for a
 //                      guid no other player holds
+//   MSG_CS_FriendOper (agree) -> MSG_SC_FriendOper  each target's apply taken off the list and the two players made
+//                      friends of each other; refused (not_found) for a guid that sent no apply
+//   MSG_CS_FriendRecommendApplyAll -> MSG_SC_FriendRecommendApplyAll  an apply put on each target's list as an add does;
+//                      the targets applied to
+//   MSG_CS_OtherUserViewInfo -> MSG_SC_BasicUserInfo with the player asked for (name, level, hero, the line-up's
+//                      heroes), then MSG_SC_OtherUserViewInfo with its line-up's heroes; refused (not_found) for a guid
+//                      no player holds
 //   MSG_CS_ChatCacheList -> MSG_SC_ChatCacheList  the world channel's lines past the sequence the client has; the
 //                      player is on the channel from then on
 //   MSG_CS_Chat         -> MSG_SC_Chat to every player on the world channel (to the sender as the answer): the line with
 //                      its sequence, time and the sender's name and hero
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ProtoBuf;
 using proto;
 
@@ -69,15 +77,80 @@ public static partial class GameServer
         info.show_hero = new BasicUserShowHeroInfo { id = player.main_hero, star = 1 };
         info.level = player.level;
         info.guild_name = string.Empty;
+        foreach (HeroInfo hero in LineUpHeroes(player))
+        {
+            info.heros.Add(new BasicUserLineUpHeroInfo { id = hero.id, level = hero.level, star = hero.star, talent_level = hero.talent_level });
+        }
         return info;
     }
 
-    /// <summary>The messages answered here: the friend list, a search, the recommended players, an add; the chat.</summary>
+    /// <summary>The heroes of a player's line-up, in its places' order (none before the player first entered).</summary>
+    static List<HeroInfo> LineUpHeroes(Player player)
+    {
+        var placed = new List<HeroInfo>();
+        lock (player)
+        {
+            List<HeroInfo> heroes = player.HeroInfo().heros;
+            foreach (LineUpPosInfo place in player.lineup != null ? player.lineup.heros : new List<LineUpPosInfo>())
+            {
+                HeroInfo hero = heroes.Find(h => h.grid_index == (uint)place.hero_index);
+                if (hero != null)
+                {
+                    placed.Add(hero);
+                }
+            }
+        }
+        return placed;
+    }
+
+    /// <summary>The players given as the client keeps them: each as a friend's entry and as any other player's.</summary>
+    static MSG_SC_BasicUserInfo BasicUsers(IEnumerable<ulong> guids)
+    {
+        var users = new MSG_SC_BasicUserInfo();
+        foreach (ulong guid in guids)
+        {
+            string found = AccountOf((account, player) => GuidOf(account) == guid);
+            if (found != null)
+            {
+                foreach (BasicUserInfoType type in new[] { BasicUserInfoType.BUIT_OTHER, BasicUserInfoType.BUIT_FRIEND })
+                {
+                    BasicUserInfo info = BasicUser(found);
+                    info.type = type;
+                    users.info.Add(info);
+                }
+            }
+        }
+        return users;
+    }
+
+    /// <summary>
+    /// The messages answered here: the friend list, a search, the recommended players, an add, an agree, an apply to all,
+    /// another player's info; the chat.
+    /// </summary>
     static bool IsSocial(IExtensible message)
     {
         return message is MSG_CS_FriendInfo || message is MSG_CS_FriendSearch || message is MSG_CS_FriendRecommend
-            || message is MSG_CS_FriendOper && ((MSG_CS_FriendOper)message).type == FriendOperType.FOT_ADD
+            || message is MSG_CS_FriendOper && (((MSG_CS_FriendOper)message).type == FriendOperType.FOT_ADD || ((MSG_CS_FriendOper)message).type == FriendOperType.FRIEND_OPER_AGREE)
+            || message is MSG_CS_FriendRecommendApplyAll || message is MSG_CS_OtherUserViewInfo
             || message is MSG_CS_ChatCacheList || message is MSG_CS_Chat;
+    }
+
+    /// <summary>An apply from the account put on the target's apply list, once; false for a guid no other player holds.</summary>
+    static bool Apply(string from, ulong target)
+    {
+        string found = AccountOf((account, player) => account != from && GuidOf(account) == target);
+        if (found == null)
+        {
+            return false;
+        }
+        Friends theirs = FriendsOf(found);
+        if (!theirs.applies.Exists(a => a.guid == GuidOf(from)))
+        {
+            theirs.applies.Add(new FriendApplyInfo { grid_id = (uint)theirs.applies.Count + 1, guid = GuidOf(from),
+                create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), new_flag = true });
+            theirs.version++;
+        }
+        return true;
     }
 
     sealed partial class Session
@@ -116,6 +189,7 @@ public static partial class GameServer
                     {
                         info.full_black = true;
                     }
+                    Send(BasicUsers(info.friends_list.ConvertAll(f => f.guid).Concat(info.friend_apply_list.ConvertAll(a => a.guid))), 0);
                     Send(info, 0);
                     Send(new MSG_SC_FriendInfoRet { ret = ErrorCode.ERR_SUCCESS, type = type }, seq);
                 }
@@ -150,30 +224,65 @@ public static partial class GameServer
                     }
                     Send(answer, seq);
                 }
+                else if (message is MSG_CS_FriendRecommendApplyAll)
+                {
+                    var answer = new MSG_SC_FriendRecommendApplyAll { ret = ErrorCode.ERR_SUCCESS };
+                    answer.targets.AddRange(((MSG_CS_FriendRecommendApplyAll)message).targets.FindAll(target => Apply(account_, target)));
+                    Send(answer, seq);
+                }
+                else if (message is MSG_CS_OtherUserViewInfo)
+                {
+                    ulong guid = ((MSG_CS_OtherUserViewInfo)message).guid;
+                    string found = AccountOf((account, player) => GuidOf(account) == guid);
+                    var answer = new MSG_SC_OtherUserViewInfo { ret = ErrorCode.not_found, guid = guid };
+                    if (found != null)
+                    {
+                        Player player = PlayerOf(found);
+                        Send(BasicUsers(new[] { guid }), 0);
+                        answer.ret = ErrorCode.ERR_SUCCESS;
+                        answer.battle_player_data = new BattlePlayerData { guid = guid, player_name = player.name, player_level = player.level };
+                        foreach (HeroInfo hero in LineUpHeroes(player))
+                        {
+                            answer.battle_player_data.heros.Add(new BattleHeroInfo { hero = hero });
+                        }
+                    }
+                    Send(answer, seq);
+                }
                 else
                 {
                     var oper = (MSG_CS_FriendOper)message;
                     var answer = new MSG_SC_FriendOper { ret = ErrorCode.ERR_SUCCESS, type = oper.type };
                     foreach (ulong target in oper.targets)
                     {
-                        string found = AccountOf((account, player) => account != account_ && GuidOf(account) == target);
-                        if (found == null)
+                        bool done = oper.type == FriendOperType.FOT_ADD ? Apply(account_, target) : Agree(mine, target);
+                        if (!done)
                         {
                             answer.ret = ErrorCode.not_found;
                             continue;
-                        }
-                        Friends theirs = FriendsOf(found);
-                        if (!theirs.applies.Exists(a => a.guid == GuidOf(account_)))
-                        {
-                            theirs.applies.Add(new FriendApplyInfo { grid_id = (uint)theirs.applies.Count + 1, guid = GuidOf(account_),
-                                create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), new_flag = true });
-                            theirs.version++;
                         }
                         answer.target.Add(target);
                     }
                     Send(answer, seq);
                 }
             }
+        }
+
+        /// <summary>The target's apply taken off the player's list and the two made friends; false if it sent none.</summary>
+        bool Agree(Friends mine, ulong target)
+        {
+            string found = AccountOf((account, player) => account != account_ && GuidOf(account) == target);
+            if (found == null || mine.applies.RemoveAll(a => a.guid == target) == 0)
+            {
+                return false;
+            }
+            Friends theirs = FriendsOf(found);
+            uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            // A friend with no red packet yet (the client reads each friend's first one).
+            mine.friends.Add(new FriendInfo { grid_id = (uint)mine.friends.Count + 1, guid = target, create_time = now, first_red_packet = new RedPacketInfo() });
+            theirs.friends.Add(new FriendInfo { grid_id = (uint)theirs.friends.Count + 1, guid = GuidOf(account_), create_time = now, first_red_packet = new RedPacketInfo() });
+            mine.version++;
+            theirs.version++;
+            return true;
         }
 
         /// <summary>The world channel's lines past the client's sequence, and a line said on it.</summary>

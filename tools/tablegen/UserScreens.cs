@@ -18,6 +18,13 @@ public static partial class Program
             { "D_ACTIVITY_NAME_TASK", "Tasks" },
             { "D_ADD_FRIEND_TO_WORLD", "Looking for friends: add me (ID {0})" },
             { "D_FRIENDS_TIPS037", "Your call for friends was said on the world channel" },
+            { "D_GUILD_NONE", "No guild" },
+            { "D_CHAT_TIPS010", "This player cannot be found" },
+            { "D_EMAIL_TIPS09", "Your mail was sent" },
+        });
+        AddUiTexts(new Dictionary<string, string>
+        {
+            { "D_UI_OTHER_INFORMATION_PANEL_19", "Add friend" },
         });
     }
 }
