@@ -24,7 +24,9 @@ static partial class Program
             { "D_GUILD_TIPS02", "Type a guild's name or id to search" }, { "D_GUILD_TIPS14", "This guild takes players from level {0}" },
             { "D_GUILD_TIPS16", "Only the guild's leader may do that" },
             { "D_GUILD_TITLE_0", "Member" }, { "D_GUILD_TITLE_1", "Elite" }, { "D_GUILD_TITLE_2", "Elder" }, { "D_GUILD_TITLE_3", "Leader" },
-            { "D_TIME_DETAIL_6", "Online" },
+            { "D_TIME_DETAIL_6", "Online" }, { "D_GUILD_TIPS56", "A bulletin has at most 30 letters" },
+            { "D_GUILD_TIPS60", "A declaration has at most 30 letters" },
         });
+        AddUiTexts(new Dictionary<string, string> { { "D_UI_GUILD_DONATE_PANEL_6", "Donated today {0}/{1}" } });
     }
 }
