@@ -68,14 +68,17 @@ public class EquipScreensTests : MainScreenTests
     }
 
     [Fact]
-    public void Equipment_TheNecklacesWake_IsAnsweredAndRefused_AndTheConnectionStays()
+    public void Equipment_TheDetailsFunctionButtonNamesEachTab_AndTheWakeIsRefusedWithTheConnectionKept()
     {
         NewHeroOnlineEquipItem slot = OpenTheEquipmentWithTheNecklaceWorn();
         Panel equipment = PanelOf("NewHeroOnLineManagerPanel");
         UICamera.Notify(slot.gridEquip.gameObject, "OnClick", null);
         Assert.True(Program.RunUntil(() => Visible("NewEquipDetailPanel"), 150));
         Panel detail = PanelOf("NewEquipDetailPanel");
-        Tap(detail, "tabs/wake", () => true);
+        // The function button names the chosen tab's function.
+        Assert.Equal("Strengthen", Text(detail, "func/label"));
+        Tap(detail, "tabs/refine", () => Text(detail, "func/label") == "Refine");
+        Tap(detail, "tabs/wake", () => Text(detail, "func/label") == "Wake");
 
         // The necklace has no wake: the server refuses it, the loading circle goes and the client stays connected.
         sent_.Clear();

@@ -33,6 +33,10 @@ namespace DorneLix.UI
         /// Does the function of the selected tab.
         /// </summary>
         public UIButton funcBtn;
+        /// <summary>
+        /// The function button's label: the selected tab's function.
+        /// </summary>
+        public UILabel funcLabel;
         public UIButton changeBtn;
 
         private GameObject equipTemp;
@@ -171,6 +175,7 @@ namespace DorneLix.UI
         private void ShowFunc(EquipFuncType funcType)
         {
             mFuncType = funcType;
+            funcLabel.text = funcType == EquipFuncType.SOLID ? Text.s_Solid : funcType == EquipFuncType.REFINE ? Text.s_Refine : Text.s_HeroSlotBtnWake;
             for (int i = 0; i < funcTabs.Length; i++)
             {
                 UIToggle toggle = funcTabs[i].GetComponent<UIToggle>();
