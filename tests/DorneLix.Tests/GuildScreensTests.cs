@@ -8,7 +8,8 @@ using Xunit;
 
 /// <summary>
 /// The guild's own screens, from the guild screen the guild building opens (the player's guild Lions made first from the
-/// guilds' list where it has none): its members, its donation and its bulletin, as the game server stand-in answers.
+/// guilds' list where it has none): its members, its donation, its bulletin, its gather and its wars, as the game server
+/// stand-in answers.
 /// </summary>
 public class GuildScreensTests : MainScreenTests
 {
@@ -126,6 +127,36 @@ public class GuildScreensTests : MainScreenTests
         // Kept: the guild shows it when it opens again.
         guild = OpenTheGuild();
         Assert.Equal("Hunt at dusk", Text(guild, "bulletin"));
+        CloseToTheMainScreen(guild, "back");
+    }
+
+    [Fact]
+    public void Gather_ItsScreenShowsTheGuildsGatherInfo()
+    {
+        Panel guild = OpenTheGuild();
+        Tap(guild, "gather", () => Visible("GuildGatherMainPanel") && !Visible("CirclePanel"));
+        Panel gather = PanelOf("GuildGatherMainPanel");
+        Assert.Equal("0", Text(gather, "info/gathered"));
+        Assert.Equal("30", Text(gather, "info/all"));
+        Assert.Equal("0", Text(gather, "info/award"));
+        Assert.Equal("300", Text(gather, "info/all_award"));
+        Assert.Equal("1", Text(gather, "guild/level"));
+        Tap(gather, "back", () => !Visible("GuildGatherMainPanel"));
+        CloseToTheMainScreen(guild, "back");
+    }
+
+    [Fact]
+    public void Wars_ItsScreenShowsNoWarOn_TheNextForANewGuild()
+    {
+        Panel guild = OpenTheGuild();
+        Tap(guild, "expedition", () => Visible("GuildWarsMainPanel") && !Visible("CirclePanel"));
+        Panel wars = PanelOf("GuildWarsMainPanel");
+        Assert.Equal("Lions", Text(wars, "prepare/mine/name"));
+        Assert.Equal("0 vs 0", Text(wars, "prepare/vs"));
+        Assert.Equal("A new guild joins the next war", Text(wars, "prepare/no_enemy/text"));
+        Assert.True(wars.WidgetObject("prepare/coming").activeSelf);
+        Assert.False(wars.WidgetObject("prepare/enemy").activeSelf);
+        Tap(wars, "back", () => !Visible("GuildWarsMainPanel") && Visible("SmallChatPanel"));
         CloseToTheMainScreen(guild, "back");
     }
 }
