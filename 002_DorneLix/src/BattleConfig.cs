@@ -131,7 +131,7 @@ namespace DorneLix
             obj.lineupType = message.lineup_type;
             obj.demoBattle = message.demo_battle;
             // Only the cache matching the stage type is kept, and the other stays null.
-            if (message.stage_type == StageType.INFINITE) {
+            if (message.stage_type == StageType.STAGE_TYPE_INFINITE) {
                 obj.infiniteCache = message.stage_battle_param.infinite;
             }
             else if (message.stage_type == StageType.WORLD_BOSS)

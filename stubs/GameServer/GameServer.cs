@@ -37,6 +37,7 @@
 // The town's buildings (and the player's arena info sent on entering, the end of an arena battle): see Buildings.cs;
 // pvp's team, match and the end of its battle: see Pvp.cs.
 // The island's challenge and the end of its battle, the activity task's daily check: see IslandActivity.cs.
+// The world boss's challenge and the end of its battle, its rank and the hub's rooms: see WorldBoss.cs.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -508,6 +509,7 @@ public static partial class GameServer
             {
                 AnswerSocial(message, seq);
             }
+            else if (IsWorldBoss(message)) { AnswerWorldBoss(message, seq); }
             else if (message is MSG_CS_RankList || message is MSG_CS_MissionOper || message is MSG_CS_DiamondStoreBuyOrder || message is MSG_CS_DiamondStoreBuyCancel) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
             else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
             else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
@@ -600,6 +602,10 @@ public static partial class GameServer
             else if (end != null && player.battle != null && end.sequence == player.battle.sequence && player.battle.stage_type == StageType.STAGE_TYPE_DESERT_ISLAND)
             {
                 EndIslandBattle(player, end, seq);
+            }
+            else if (end != null && player.battle != null && end.sequence == player.battle.sequence && player.battle.stage_type == StageType.STAGE_TYPE_WORLD_BOSS)
+            {
+                EndWorldBossBattle(player, end, seq);
             }
             else if (end != null && player.battle != null && end.sequence == player.battle.sequence)
             {

@@ -16,8 +16,8 @@
 //                      MSG_SC_DesertIslandReset; a reset, while resets are left (G_DESERT_ISLAND_MAX_RESET_TIMES),
 //                      starts the island again
 //   on entering -> MSG_SC_ActivityInfo (not full) the world boss's activity (7): the boss out, the player's damage and
-//                      today's count; MSG_CS_ActivityOpen (7) -> MSG_SC_ActivityOpen  the boss (world_boss_config 1),
-//                      its hp and what is left of it, the players in its hub and the ranking by damage
+//                      its counters (WorldBoss.cs); MSG_CS_ActivityOpen (7) -> MSG_SC_ActivityOpen  the boss (world_boss_config 1),
+//                      its hp and what is left of it, the players in its hub and the ranking by damage (WorldBoss.cs)
 //   MSG_CS_ChangeScene (the world boss's hub) -> the player in the hub's one room, showing the hero (and weapon) it
 //                      names: MSG_SC_ChangeScene with every player in the hub (a player's robot_guid and robot_name are
 //                      its own guid and name, as the client finds and names players by them); the others get
@@ -249,8 +249,8 @@ public static partial class GameServer
         static ActivityInfo BossActivity(Player player)
         {
             var info = new ActivityInfo { id = WorldBossActivity, display = true, open = true, next_time = boss_out };
-            info.counters.AddRange(new[] { 0, 0 });
-            info.world_boss_info = new WorldBossInfo { boss_id = WorldBoss, damage = 0, total_damage = 0, boss_left_hp = boss_hp - boss_damage };
+            info.world_boss_info = new WorldBossInfo { boss_id = WorldBoss, boss_left_hp = boss_hp - boss_damage };
+            BossFighterInfo(player, info);
             return info;
         }
 
@@ -350,10 +350,7 @@ public static partial class GameServer
                 }
                 else if (message is MSG_CS_ActivityOpen)
                 {
-                    var open = new MSG_SC_ActivityOpen { activity_id = WorldBossActivity };
-                    open.world_boss_info = new MSG_SC_ActivityOpen.WorldBossInfo { boss_id = WorldBoss, total_hp = boss_hp, left_hp = boss_hp - boss_damage,
-                        join_player_count = HubCount(), rank_info = new RankListInfo(), is_async = false };
-                    Send(open, seq);
+                    Send(BossOpen(player, false), seq);
                 }
                 else if (message is MSG_CS_DesertIslandReset)
                 {
