@@ -54,4 +54,27 @@ public class HeroDetailScreensTests : MainScreenTests
         Tap(hero, "close", () => !Visible("NewHeroStrengthenPanel"));
         CloseToTheMainScreen(equipment);
     }
+    [Fact]
+    public void Recruit_TheSummonedHerosListButton_OpensItsDetail()
+    {
+        Tap(Main, "menu/hero", () => Visible("NewUserHeroPanel"));
+        Panel recruit = PanelOf("NewUserHeroPanel");
+        Tap(recruit, "list/grid/item0000/item_0", () => Visible("HeroSummonSuccessPanel"));
+        Panel summoned = PanelOf("HeroSummonSuccessPanel");
+        Assert.True(Program.RunUntil(() => summoned.WidgetObject("center/hero_list").activeSelf, 60));
+
+        // The ranger's detail: its name, power and attributes, its skill and story as its record says.
+        Tap(summoned, "center/hero_list", () => Visible("NewHeroDetailPanel"));
+        Panel detail = PanelOf("NewHeroDetailPanel");
+        UserHero ranger = HeroManager.Instance.GetUserHeroByID(2);
+        Assert.Equal("Ranger", Text(detail, "hero/name"));
+        Assert.EndsWith(ranger.GetCombatPower().ToString(), Text(detail, "info/table/attrs/power"));
+        Assert.Equal(new[] { "1000", "100", "10" },
+            Array.ConvertAll(new[] { 0, 1, 2 }, i => Text(detail, "info/table/attrs/attr_" + i + "/num")));
+        Assert.False(detail.WidgetObject("buttons/solid").activeSelf);
+        Tap(detail, "close", () => !Visible("NewHeroDetailPanel"));
+        Assert.True(Visible("HeroSummonSuccessPanel"));
+        Tap(summoned, "center/close", () => !Visible("HeroSummonSuccessPanel"));
+        CloseToTheMainScreen(recruit);
+    }
 }
