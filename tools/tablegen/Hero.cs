@@ -7,7 +7,7 @@ static partial class Program
     // the exp items the code names: use_gen_type 3, 60 exp to the hero it is used on, from level 1; used from that tab, as
     // the bag's use of it opens a screen that ships no prefab), the heroes' levels (level config 0, which the heroes'
     // records name: 100 exp to leave level 1, 100 more for each level after, up to level 5), hero 1's talent tier for its
-    // name (talent 0, which its record names) and its voice, and the texts the screen shows.
+    // name (talent 0, which its record names) and its voice, and the texts the screen shows; the potion's way to get it.
     static void HeroRecords()
     {
         var props = new PropItem();
@@ -15,6 +15,13 @@ static partial class Program
             desc = "D_ITEM_4411001_DESC", icon = "potion", quality = 1, sort_id = 4, can_use = 0, use_level = 1, use_target = 1, use_gen_type = 3,
             use_gen_param = { new PropItemStruct.Use_gen_param { id = 0, cnt = 60 } }, can_sold = 0 });
         Add(props);
+        // Where the potion comes from, as the screen of the ways to get an item lists it (its '+' on the hero's screen):
+        // the prologue's first stage.
+        var outputs = new ResourceOutput();
+        outputs.records.Add(new ResourceOutputRecord { record_key = DorneLix.TableMetaInfo.ResourceOutputMeta.get_map_key((int)AwardType.AWARD_TYPE_PROP_ITEM, 4411001),
+            type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 4411001,
+            explore_output = { new ResourceOutputStruct.Explore_output { desc = "D_OUTPUT_STAGE_1001", index = 0, map = (int)proto.ExploreMapType.ExploreMapType_Normal, section = { 0 }, stage = 0 } } });
+        Add(outputs);
 
         var levels = new HeroLevel();
         for (int level = 1; level <= 5; level++)
@@ -34,7 +41,7 @@ static partial class Program
 
         AddTexts(new Dictionary<string, string>
         {
-            { "D_ITEM_4411001", "Exp potion" }, { "D_ITEM_4411001_DESC", "Gives a hero 60 exp" },
+            { "D_ITEM_4411001", "Exp potion" }, { "D_ITEM_4411001_DESC", "Gives a hero 60 exp" }, { "D_OUTPUT_STAGE_1001", "Prologue, stage 1" },
         });
         AddUiTexts(new Dictionary<string, string>
         {

@@ -83,16 +83,24 @@ public static partial class Program
         Add(signAwards);
 
         // The treasure bay button (BarrelRank, from level 1) opens the bays' preview: bay 1, opened with a treasure map
-        // (item 1201, usable from level 1), three bays a day at VIP 0, no special bays.
+        // (item 1201, usable from level 1) or composed of its fragments (item 1202, found in the prologue's second stage, as
+        // the screen of the ways to get an item lists it from the bay's get button), three bays a day at VIP 0, no special bays.
         functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.BarrelRank, id = (int)FunctionID.BarrelRank, name = "D_FUNC_TBAY",
             icon = "tbay", open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
         var bays = new TreasureBayLevel();
-        bays.records.Add(new TreasureBayLevelRecord { record_key = 1, id = 1, name = "D_TBAY_1", need_prop_id = 1201, need_prop_frag_id = -1 });
+        bays.records.Add(new TreasureBayLevelRecord { record_key = 1, id = 1, name = "D_TBAY_1", need_prop_id = 1201, need_prop_frag_id = 1202 });
         Add(bays);
         var maps = new PropItem();
         maps.records.Add(new PropItemRecord { record_key = 1201, id = 1201, type = (int)PropItemType.PROPITEMTYPE_CONSUME, name = "D_ITEM_1201", desc = "D_ITEM_1201_DESC",
             icon = "map", quality = 3, sort_id = 20, can_use = 1, use_level = 1, use_type = "D_ITEM_USE", use_target = -1, use_gen_type = -1 });
+        maps.records.Add(new PropItemRecord { record_key = 1202, id = 1202, type = (int)proto.ItemType.ITY_FRAGMENT, sub_type = (int)proto.ItemSubType.ISUBTY_FRAGMENT_ITEM_COMPOUND,
+            name = "D_ITEM_1202", desc = "D_ITEM_1202_DESC", icon = "map", quality = 2, sort_id = 21, use_gen_type = -1 });
         Add(maps);
+        var outputs = new ResourceOutput();
+        outputs.records.Add(new ResourceOutputRecord { record_key = DorneLix.TableMetaInfo.ResourceOutputMeta.get_map_key((int)AwardType.AWARD_TYPE_PROP_ITEM, 1202),
+            type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1202,
+            explore_output = { new ResourceOutputStruct.Explore_output { desc = "D_OUTPUT_STAGE_1002", index = 0, map = (int)proto.ExploreMapType.ExploreMapType_Normal, section = { 0 }, stage = 1 } } });
+        Add(outputs);
         var vip = new VipAddition();
         vip.records.Add(new VipAdditionRecord { record_key = (int)VIPIDType.TreasureBay, title_text = "", btn_text = "", desc = "", vip = { new VipAdditionStruct.Vip { cnt = 3 } } });
         Add(vip);
@@ -156,6 +164,7 @@ public static partial class Program
             { "D_MAIN_TIME_DAY", " days " }, { "D_SEVEN_ACTIVITY_GET_AWARD", "Claim" }, { "D_SEVEN_ACTIVITY_HAS_GET_AWARD", "Claimed" },
             { "D_ACTIVITY_KFMISSION_TIPS02", "The final award opens on day 7" }, { "D_ACTIVITY_KFMISSION_TIPS03", "No mission is done yet" },
             { "D_FUNC_TBAY", "Treasure bay" }, { "D_TBAY_1", "Sunken cove" }, { "D_ITEM_1201", "Treasure map" }, { "D_ITEM_1201_DESC", "Leads to a treasure bay" },
+            { "D_ITEM_1202", "Treasure map fragment" }, { "D_ITEM_1202_DESC", "A piece of a treasure map" }, { "D_OUTPUT_STAGE_1002", "Prologue, stage 2" },
         });
         // The beginner task's tab texts: today's, a later day's opening time (month/day hour:minute) and its missions.
         AddUiTexts(new Dictionary<string, string>

@@ -196,7 +196,7 @@ public static partial class Program
         Add(heros);
         var hero = new Hero();
         hero.records.Add(new HeroRecord { record_key = 1, id = 1, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1,
-            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_1", can_output = 1, ai = 1, cv_id = 23001 });
+            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_1", can_output = 1, hero_finish = 1, ai = 1, cv_id = 23001 });
         Add(hero);
         // Hero 1 at one star: its attributes (slots 0 hp, 2 attack, 3 defence; the percentages 11-19, which a battle takes as
         // its scales /100, those a monster has: backstab 20, critical damage, attack and move speed, skill, normal, charge
