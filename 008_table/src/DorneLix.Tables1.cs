@@ -362,16 +362,12 @@ namespace table
     Count = EQUIPITEMTYPE_MAX,
     [global::ProtoBuf.ProtoEnum(Name = @"EQUIP", Value = 7)]
     EQUIP = 7,
-    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_ARMOR", Value = 8)]
-    EQUIP_TYPE_ARMOR = 8,
-    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_CAP", Value = 9)]
-    EQUIP_TYPE_CAP = 9,
-    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_BOOT", Value = 10)]
-    EQUIP_TYPE_BOOT = 10,
-    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_HORSE", Value = 11)]
-    EQUIP_TYPE_HORSE = 11,
-    [global::ProtoBuf.ProtoEnum(Name = @"EQUIP_TYPE_MEDAL", Value = 12)]
-    EQUIP_TYPE_MEDAL = 12,
+    // The line-up hero's detail names its six slots 0..5 by these (the medal the gem's slot, which has no add mark)
+    EQUIP_TYPE_ARMOR = EQUIPITEMTYPE_DIAMOND,
+    EQUIP_TYPE_CAP = EQUIPITEMTYPE_RING,
+    EQUIP_TYPE_BOOT = EQUIPITEMTYPE_BELT,
+    EQUIP_TYPE_HORSE = EQUIPITEMTYPE_NECKLACE,
+    EQUIP_TYPE_MEDAL = EQUIPITEMTYPE_MANTLE,
     // The line-up's slots (UserHeroEquipItem indexes a place's equipment by them): each a member of its own; the gem
     // (EquipPosition.GEM, 4), which has no slot there, is EquipDanyao
     EquipFist = EQUIPITEMTYPE_NECKLACE,
