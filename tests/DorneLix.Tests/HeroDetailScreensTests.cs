@@ -1,6 +1,7 @@
 using System;
 using DorneLix;
 using DorneLix.UI;
+using DorneLix.UI.DuelPrepare;
 using UnityEngine;
 using Xunit;
 
@@ -24,6 +25,16 @@ public class HeroDetailScreensTests : MainScreenTests
         Assert.True(Program.RunUntil(() => !Visible("CirclePanel"), 150));
         Tap(equipment, "heroes/hero_0/hero/new_grid_hero_square(Clone)", () => Visible("NewHeroStrengthenPanel"));
         return PanelOf("NewHeroStrengthenPanel");
+    }
+
+    /// <summary>The ways to get an item none of which is held, opened by the button tapped: its first way.</summary>
+    static Transform TheWayToGet(GameObject button, string item)
+    {
+        UICamera.Notify(button, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Visible("NeedNotEnoughPanel"), 150));
+        Panel ways = PanelOf("NeedNotEnoughPanel");
+        Assert.Equal(new[] { item, "0" }, new[] { Text(ways, "name"), Text(ways, "count") });
+        return Rows(ways, "ways/grid")[0];
     }
 
     [Fact]
@@ -51,8 +62,93 @@ public class HeroDetailScreensTests : MainScreenTests
         potion = hero.WidgetObject("items/grid").GetComponentsInChildren<ConsumableItem>()[0];
         Assert.True(Program.RunUntil(() => Level(hero) == "LV.1 60/100", 30), Level(hero));
         Assert.Equal("1", potion.num.text);
+
+        // The last one held and spent: its '+' shows the potion and its way to get it, the prologue's first stage, open.
+        UICamera.Notify(potion.gameObject, "OnPress", true);
+        Assert.True(Program.RunUntil(() => potion.num.text == "0", 10));
+        UICamera.Notify(potion.gameObject, "OnPress", false);
+        Assert.True(Program.RunUntil(() => ItemManager.Instance.GetPropItemCountByID(4411001) == 0 && potion.clickForMore.activeSelf, 60));
+        Transform way = TheWayToGet(potion.clickForMore, "Exp potion");
+        Assert.Equal("Prologue, stage 1", Label(way, "way"));
+        Assert.True(way.Find("go").gameObject.activeSelf);
+        Tap(PanelOf("NeedNotEnoughPanel"), "hit_close", () => !Visible("NeedNotEnoughPanel"));
         Tap(hero, "close", () => !Visible("NewHeroStrengthenPanel"));
         CloseToTheMainScreen(equipment);
+    }
+
+    [Fact]
+    public void TreasureBay_GetWithNoFragment_ListsTheFragmentsWay()
+    {
+        Tap(Main, "treasure_bay", () => Visible("BayPreviewPanel"));
+        Panel bay = PanelOf("BayPreviewPanel");
+        // Its way, the prologue's second stage, greyed and not open before the first is won.
+        Transform way = TheWayToGet(Rows(bay, "list/grid")[0].Find("open/get").gameObject, "Treasure map fragment");
+        Assert.Equal("Prologue, stage 2", Label(way, "way_gray"));
+        Assert.True(way.Find("not_open").gameObject.activeSelf);
+        Assert.False(way.Find("go").gameObject.activeSelf);
+        Tap(PanelOf("NeedNotEnoughPanel"), "hit_close", () => !Visible("NeedNotEnoughPanel"));
+        CloseToTheMainScreen(bay);
+    }
+
+    [Fact]
+    public void Recruit_TheMainHero_OpensItsScreen()
+    {
+        Tap(Main, "menu/hero", () => Visible("NewUserHeroPanel"));
+        Panel recruit = PanelOf("NewUserHeroPanel");
+        NewUserHeroItem main = Array.Find(recruit.GetComponentsInChildren<NewUserHeroItem>(), h => h.userHeroAdapter != null && h.userHeroAdapter.heroId == 1);
+        UICamera.Notify(main.gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Visible("NewHeroStrengthenPanel"), 150));
+        Panel hero = PanelOf("NewHeroStrengthenPanel");
+        Assert.Equal(HeroManager.Instance.GetUserHeroByID(1).Name, Text(hero, "hero/name"));
+        Tap(hero, "close", () => !Visible("NewHeroStrengthenPanel"));
+        CloseToTheMainScreen(recruit);
+    }
+
+    [Fact]
+    public void Summons_TheHeroPreview_ListsTheDrawsHeroes()
+    {
+        TapBuilding(o => o.summons, () => Visible("DrawCallPanel") && Rows(PanelOf("DrawCallPanel"), "list/grid").Count == 1);
+        Panel summons = PanelOf("DrawCallPanel");
+        UICamera.Notify(Rows(summons, "list/grid")[0].gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Visible("CallHeroPanel") && Text(PanelOf("CallHeroPanel"), "content/flip/hero/pane/name") != "", 150));
+        Panel draw = PanelOf("CallHeroPanel");
+        Tap(draw, "content/hero_preview", () => Visible("HeroesSpectrumPanel"));
+        Panel preview = PanelOf("HeroesSpectrumPanel");
+        // The draw's package: the mage alone, in its rarity's tab.
+        Transform row = Rows(preview, "list/grid")[0];
+        Assert.Equal("Mage", Label(row, "cell_0/name"));
+        Assert.False(row.Find("cell_1").gameObject.activeSelf);
+        Assert.False(preview.WidgetObject("switch").activeSelf);
+        Tap(preview, "close", () => !Visible("HeroesSpectrumPanel"));
+        Tap(draw, "back", () => !Visible("CallHeroPanel") && Visible("DrawCallPanel"));
+        CloseToTheMainScreen(summons, "close");
+    }
+
+    [Fact]
+    public void Arena_TheDuelsLineUpsHero_OpensItsDetail()
+    {
+        TapBuilding(o => o.arena, () => Visible("ArenaPanel") && Text(PanelOf("ArenaPanel"), "rivals/name") != "");
+        Panel arena = PanelOf("ArenaPanel");
+        Tap(arena, "challenge", () => Visible("DuelPreparePanel"));
+        Panel duel = PanelOf("DuelPreparePanel");
+        GridDuelHero mine = null;
+        Assert.True(Program.RunUntil(() => (mine = duel.WidgetObject("mine/pos_0").GetComponentInChildren<GridDuelHero>()) != null, 60));
+
+        // The player's hero in the line-up: its name, the line-up's power and attributes, the line-up's heroes.
+        UICamera.Notify(mine.gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Visible("NewHeroOnLineDetailPanel"), 150));
+        Panel detail = PanelOf("NewHeroOnLineDetailPanel");
+        UserHero main = HeroManager.Instance.GetUserHeroByID(1);
+        Assert.Equal(main.Name, Text(detail, "hero/name"));
+        Assert.Equal(new[] { "1000", "100", "10" }, Array.ConvertAll(new[] { 0, 1, 2 }, i => Text(detail, "attrs/attr_" + i + "/num")));
+        Assert.Equal(main, detail.WidgetObject("heroes").GetComponentsInChildren<GridHeroSquare>()[0].hero);
+
+        // Its detail button opens the hero's detail over it.
+        Tap(detail, "hero/detail", () => Visible("NewHeroDetailPanel"));
+        Tap(PanelOf("NewHeroDetailPanel"), "close", () => !Visible("NewHeroDetailPanel"));
+        Tap(detail, "close", () => !Visible("NewHeroOnLineDetailPanel"));
+        Tap(duel, "back", () => !Visible("DuelPreparePanel") && Visible("ArenaPanel"));
+        CloseToTheMainScreen(arena, "close");
     }
     [Fact]
     public void Recruit_TheSummonedHerosListButton_OpensItsDetail()
