@@ -1,6 +1,7 @@
 // Stand-in for the game server's friends and chat (part of the game server stand-in, GameServer.cs): what each player
 // keeps of its friends while the program runs, and the world chat channel every player on it hears.
-//   MSG_CS_FriendInfo -> MSG_SC_FriendInfo  the player's friend, apply, news and black lists in full (all of them for
+//   MSG_CS_FriendInfo -> MSG_SC_FriendInfo  the player's friend, apply, news and black lists in full (all of them, with
+//                      the energy its friends asked for or gave, for
 //                      the friend list's own request, type -1; else the list asked for), then MSG_SC_FriendInfoRet
 //   MSG_CS_FriendSearch -> MSG_SC_FriendSearch  the player another account holds by that name (a friend already, or a
 //                      stranger), or none (an empty player)
@@ -11,6 +12,10 @@
 //                      friends of each other; refused (not_found) for a guid that sent no apply
 //   MSG_CS_FriendRecommendApplyAll -> MSG_SC_FriendRecommendApplyAll  an apply put on each target's list as an add does;
 //                      the targets applied to
+//   MSG_CS_FriendAskForEnergy -> MSG_SC_FriendInfo with the player's friends, each asked marked so, then
+//                      MSG_SC_FriendAskForEnergy; each friend asked gets the ask on its energy list
+//   MSG_CS_FriendConfirmEnergyMsg -> MSG_SC_FriendConfirmEnergyMsg  an entry of the player's energy list taken off: an
+//                      ask answered puts the energy given on the asker's list; refused (not_found) for an entry not held
 //   MSG_CS_OtherUserViewInfo -> MSG_SC_BasicUserInfo with the player asked for (name, level, hero, the line-up's
 //                      heroes), then MSG_SC_OtherUserViewInfo with its line-up's heroes; refused (not_found) for a guid
 //                      no player holds
@@ -26,12 +31,20 @@ using proto;
 
 public static partial class GameServer
 {
-    /// <summary>A player's friends: its friends and the applies others sent it.</summary>
+    /// <summary>A player's friends: its friends, the applies others sent it and the energy its friends asked for or gave.</summary>
     sealed class Friends
     {
         public readonly List<FriendInfo> friends = new List<FriendInfo>();
         public readonly List<FriendApplyInfo> applies = new List<FriendApplyInfo>();
+        public readonly List<FriendEnergyInfo> energy = new List<FriendEnergyInfo>();
+        public uint energy_grids;
         public uint version = 1;
+
+        /// <summary>An entry put on the energy list: asked for by the friend (give) or given by it (get).</summary>
+        public void AddEnergy(FriendEnergyMsgType type, ulong friend)
+        {
+            energy.Add(new FriendEnergyInfo { type = type, grid_id = ++energy_grids, target = friend, create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() });
+        }
     }
 
     // Each account's friends, made as its player first asks for them.
@@ -132,6 +145,7 @@ public static partial class GameServer
         return message is MSG_CS_FriendInfo || message is MSG_CS_FriendSearch || message is MSG_CS_FriendRecommend
             || message is MSG_CS_FriendOper && (((MSG_CS_FriendOper)message).type == FriendOperType.FOT_ADD || ((MSG_CS_FriendOper)message).type == FriendOperType.FRIEND_OPER_AGREE)
             || message is MSG_CS_FriendRecommendApplyAll || message is MSG_CS_OtherUserViewInfo
+            || message is MSG_CS_FriendAskForEnergy || message is MSG_CS_FriendConfirmEnergyMsg
             || message is MSG_CS_ChatCacheList || message is MSG_CS_Chat;
     }
 
@@ -185,6 +199,11 @@ public static partial class GameServer
                     {
                         info.full_friend_news = true;
                     }
+                    if (type == FriendInfoType.FRIEND_INFO_INVALID)
+                    {
+                        info.full_energy = true;
+                        info.energy_msgs.AddRange(mine.energy);
+                    }
                     if (type == FriendInfoType.FRIEND_INFO_INVALID || type == FriendInfoType.FRIEND_INFO_BLACK_LIST || type == FriendInfoType.FIT_BLACK_INFOVIEW)
                     {
                         info.full_black = true;
@@ -228,6 +247,40 @@ public static partial class GameServer
                 {
                     var answer = new MSG_SC_FriendRecommendApplyAll { ret = ErrorCode.ERR_SUCCESS };
                     answer.targets.AddRange(((MSG_CS_FriendRecommendApplyAll)message).targets.FindAll(target => Apply(account_, target)));
+                    Send(answer, seq);
+                }
+                else if (message is MSG_CS_FriendAskForEnergy)
+                {
+                    foreach (ulong target in ((MSG_CS_FriendAskForEnergy)message).targets)
+                    {
+                        FriendInfo friend = mine.friends.Find(f => f.guid == target);
+                        string found = AccountOf((account, player) => GuidOf(account) == target);
+                        if (friend != null && !friend.ask_energy_flag && found != null)
+                        {
+                            friend.ask_energy_flag = true;
+                            FriendsOf(found).AddEnergy(FriendEnergyMsgType.FEMT_Relax, GuidOf(account_));
+                        }
+                    }
+                    var info = new MSG_SC_FriendInfo { version = ++mine.version, full_friend = true };
+                    info.friends_list.AddRange(mine.friends);
+                    Send(info, 0);
+                    Send(new MSG_SC_FriendAskForEnergy { ret = ErrorCode.ERR_SUCCESS }, seq);
+                }
+                else if (message is MSG_CS_FriendConfirmEnergyMsg)
+                {
+                    var confirmed = (MSG_CS_FriendConfirmEnergyMsg)message;
+                    var answer = new MSG_SC_FriendConfirmEnergyMsg { ret = ErrorCode.not_found, grid_id = confirmed.grid_id, type = confirmed.type };
+                    FriendEnergyInfo entry = mine.energy.Find(e => e.grid_id == confirmed.grid_id && e.type == confirmed.type);
+                    if (entry != null)
+                    {
+                        mine.energy.Remove(entry);
+                        string asker = AccountOf((account, player) => GuidOf(account) == entry.target);
+                        if (entry.type == FriendEnergyMsgType.FEMT_Relax && asker != null)
+                        {
+                            FriendsOf(asker).AddEnergy(FriendEnergyMsgType.FEMT_Praise, GuidOf(account_));
+                        }
+                        answer.ret = ErrorCode.ERR_SUCCESS;
+                    }
                     Send(answer, seq);
                 }
                 else if (message is MSG_CS_OtherUserViewInfo)

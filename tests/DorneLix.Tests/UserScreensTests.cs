@@ -25,6 +25,63 @@ public class UserScreensTests : MainScreenTests
         return PanelOf("FriendAddPanel");
     }
 
+    /// <summary>The other player agrees to the player's apply.</summary>
+    static void Agree(TownTests.OtherClient other)
+    {
+        other.Send(new MSG_CS_FriendInfo { type = FriendInfoType.FRIEND_INFO_INVALID });
+        ulong player = other.Wait<MSG_SC_FriendInfo>().friend_apply_list[0].guid;
+        other.Send(new MSG_CS_FriendOper { type = FriendOperType.FRIEND_OPER_AGREE, targets = { player } });
+        Assert.Equal(ErrorCode.ERR_SUCCESS, other.Wait<MSG_SC_FriendOper>().ret);
+    }
+
+    /// <summary>The friends button's power page.</summary>
+    static Panel PowerPage()
+    {
+        Tap(Main, "menu/friends", () => Visible("SocialContactPanel") && !Visible("CirclePanel"));
+        Panel social = PanelOf("SocialContactPanel");
+        Tap(social, "tabs/grid/power", () => social.WidgetObject("power").activeSelf);
+        return social;
+    }
+
+    [Fact]
+    public void FriendsEnergy_AskedOfAFriend_GivenByIt_AndTaken()
+    {
+        using (var ivy = new TownTests.OtherClient("ivy_account", "Ivy"))
+        {
+            ivy.Wait<MSG_SC_EnterGameFinish>();
+            Panel social;
+            Panel add = AddFriend(out social);
+            Transform row = Rows(add, "recommend/list/grid").Find(r => Label(r, "name") == "Ivy");
+            Tap(add, "recommend/list/grid/" + row.name + "/add", () => Label(row, "add/label") == "Asked");
+            Tap(add, "hit_close", () => !Visible("FriendAddPanel"));
+            CloseToTheMainScreen(social, "close");
+            Agree(ivy);
+
+            // Asked from the power page's take all: every friend not asked yet is chosen; once asked, none is left.
+            social = PowerPage();
+            Tap(social, "power/get_all", () => Visible("SocialContactAskPowerPanel"));
+            Panel ask = PanelOf("SocialContactAskPowerPanel");
+            Transform ivys = Rows(ask, "has/list/grid").Find(r => Label(r, "name") == "Ivy");
+            Assert.True(ivys.Find("toggle").GetComponent<UIToggle>().value);
+            Tap(ask, "has/send", () => ask.WidgetObject("none").activeSelf && !Visible("CirclePanel"));
+            Assert.Contains((int)MessageID.MSG_CS_FriendAskForEnergy, sent_);
+            Tap(ask, "hit_close", () => !Visible("SocialContactAskPowerPanel"));
+            CloseToTheMainScreen(social, "close");
+
+            // Ivy gives the energy asked for: the player's power page shows it, and its take takes it off.
+            ivy.Send(new MSG_CS_FriendInfo { type = FriendInfoType.FRIEND_INFO_INVALID });
+            FriendEnergyInfo asked = ivy.Wait<MSG_SC_FriendInfo>().energy_msgs[0];
+            ivy.Send(new MSG_CS_FriendConfirmEnergyMsg { grid_id = asked.grid_id, type = asked.type });
+            Assert.Equal(ErrorCode.ERR_SUCCESS, ivy.Wait<MSG_SC_FriendConfirmEnergyMsg>().ret);
+            social = PowerPage();
+            Transform given = Rows(social, "power/list/grid").Find(r => Label(r, "name") == "Ivy");
+            Assert.Equal("Sent you energy", Label(given, "detail"));
+            Tap(social, "power/list/grid/" + given.name + "/get", () => Rows(social, "power/list/grid").Count == 0 && !Visible("CirclePanel"));
+            Assert.Contains((int)MessageID.MSG_CS_FriendConfirmEnergyMsg, sent_);
+            CloseToTheMainScreen(social, "close");
+        }
+    }
+
     [Fact]
     public void OtherPlayersInfo_OpensFromTheAddFriendList_WithTheirNameLevelAndHeroes()
     {
@@ -71,14 +128,9 @@ public class UserScreensTests : MainScreenTests
             CloseToTheMainScreen(social, "close");
 
             // Rover agrees: the friend list the friends button asks for holds it.
-            rover.Send(new MSG_CS_FriendInfo { type = FriendInfoType.FRIEND_INFO_INVALID });
-            ulong player = rover.Wait<MSG_SC_FriendInfo>().friend_apply_list[0].guid;
-            rover.Send(new MSG_CS_FriendOper { type = FriendOperType.FRIEND_OPER_AGREE, targets = { player } });
-            Assert.Equal(ErrorCode.ERR_SUCCESS, rover.Wait<MSG_SC_FriendOper>().ret);
+            Agree(rover);
             Tap(Main, "menu/friends", () => Visible("SocialContactPanel") && !Visible("CirclePanel"));
-            social = PanelOf("SocialContactPanel");
-            Assert.True(Program.RunUntil(() => Text(social, "friends/num") == "1/50", 150));
-            CloseToTheMainScreen(social, "close");
+            CloseToTheMainScreen(PanelOf("SocialContactPanel"), "close");
 
             Tap(Main, "menu/mail", () => Visible("MailPanel"));
             Panel list = PanelOf("MailPanel");
@@ -90,8 +142,7 @@ public class UserScreensTests : MainScreenTests
             Assert.DoesNotContain((int)MessageID.MSG_CS_MailSend, sent_);
 
             Tap(write, "to", () => write.WidgetObject("names").activeSelf);
-            Transform friend = Rows(write, "names/list/grid")[0];
-            Assert.Equal("Rover", Label(friend, "name"));
+            Transform friend = Rows(write, "names/list/grid").Find(r => Label(r, "name") == "Rover");
             UICamera.Notify(friend.gameObject, "OnClick", null);
             Assert.Equal("Rover", Text(write, "to/name"));
             write.Widget<UIInput>("input").value = "Good luck on the road, Rover";

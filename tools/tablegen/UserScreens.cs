@@ -21,6 +21,9 @@ public static partial class Program
             { "D_GUILD_NONE", "No guild" },
             { "D_CHAT_TIPS010", "This player cannot be found" },
             { "D_EMAIL_TIPS09", "Your mail was sent" },
+            { "D_GET_POWER_TIPS", "Choose the friends to ask" },
+            { "D_POWER_GIVE_TIPS", "Sent you energy" },
+            { "D_POWER_GET_TIPS", "Asks you for energy" },
         });
         AddUiTexts(new Dictionary<string, string>
         {
