@@ -15,10 +15,14 @@
 //                      (the stand-in gives no player diamonds) or no donation of the kind is left today
 //   MSG_CS_GuildModifyBulletin -> MSG_SC_GuildModifyBulletin  the guild's bulletin kept; refused (the client's no-right
 //                      notice, MSG_SC_SystemTip) but from its chief
-//   MSG_CS_GuildMassInfo -> MSG_SC_GuildMassInfo  the guild's gather: none called
+//   MSG_CS_GuildMassInfo -> MSG_SC_GuildMassInfo  the guild's gather: whether the player gathered, the members gathered
+//                      (its vanguards, in their order) and when it ends
+//   MSG_CS_GuildMass -> the player gathered (the first one calls the gather, which lasts the rest of the day; its awards
+//                      are not given here): the player's guild again (MSG_SC_GuildSynInfo), MSG_SC_GuildMass; refused
+//                      with the client's notice for a player gathered already
 // The player's guild as its client keeps it (MSG_SC_GuildSynInfo, on entering and after a change): the guild's level
-// and name, the player's contribution, title, guild coins and donations today, no gather called and the wars' plain
-// state with no war on (cleared, a new guild's, the next war a week on).
+// and name, the player's contribution, title, guild coins and donations today, whether it gathered, and the wars'
+// plain state with no war on (cleared, a new guild's, the next war a week on).
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -42,6 +46,9 @@ public static partial class GameServer
         public int flourish;
         public string bulletin = string.Empty;
         public readonly List<Player> applicants = new List<Player>();
+        // The gather: the members gathered, in their order, and when it ends.
+        public readonly List<Player> gathered = new List<Player>();
+        public int gather_end;
 
         /// <summary>The member's title: the chief leads, the others are members.</summary>
         public GuildTitleType Title(Player member)
@@ -56,6 +63,14 @@ public static partial class GameServer
                 show_hero = new BasicUserShowHeroInfo { id = m.main_hero, star = 1 } });
         }
 
+        public MSG_SC_GuildMassInfo MassInfo(Player player)
+        {
+            var info = new MSG_SC_GuildMassInfo { is_mass = gathered.Contains(player), mass_num = gathered.Count, end_time = gather_end };
+            info.mass_member_list.AddRange(gathered.ConvertAll(m => new MSG_SC_GuildMassInfo.MassMemberInfo { name = m.name,
+                show_hero = new BasicUserShowHeroInfo { id = m.main_hero, star = 1 } }));
+            return info;
+        }
+
         public GuildDetail Detail()
         {
             return new GuildDetail { guild_id = id, guild_guid = (ulong)id, name = name, level = 1, flourish = flourish, declaration = declaration,
@@ -68,7 +83,7 @@ public static partial class GameServer
         static bool IsGuild(IExtensible message)
         {
             return message is MSG_CS_GuildLog || message is MSG_CS_GuildDetail || message is MSG_CS_GuildApplyJoin || message is MSG_CS_GuildDonate
-                || message is MSG_CS_GuildModifyBulletin || message is MSG_CS_GuildMassInfo;
+                || message is MSG_CS_GuildModifyBulletin || message is MSG_CS_GuildMassInfo || message is MSG_CS_GuildMass;
         }
 
         static MSG_SC_GuildSynInfo GuildSyn(Guild guild, Player player)
@@ -80,7 +95,7 @@ public static partial class GameServer
             syn.coin = player.guild_coin;
             syn.gold_donate_times = player.guild_donations[0];
             syn.diamond_donate_times = player.guild_donations[1];
-            syn.mass_info = new MSG_SC_GuildSynInfo.MassInfo { is_mass = false };
+            syn.mass_info = new MSG_SC_GuildSynInfo.MassInfo { is_mass = guild.gathered.Contains(player) };
             syn.war_info = new MSG_SC_GuildSynInfo.WarInfo { state = GuildWarState.CLEAR, condition = GuildWarCondition.GUILD_WAR_CONDITION_NONE,
                 next_start_time = (int)DateTimeOffset.UtcNow.AddDays(7).ToUnixTimeSeconds() };
             return syn;
@@ -168,7 +183,22 @@ public static partial class GameServer
                 }
                 else if (message is MSG_CS_GuildMassInfo)
                 {
-                    Send(new MSG_SC_GuildMassInfo { is_mass = false, mass_num = 0, end_time = 0 }, seq);
+                    Send(mine != null ? mine.MassInfo(player) : new MSG_SC_GuildMassInfo(), seq);
+                }
+                else if (message is MSG_CS_GuildMass)
+                {
+                    if (mine == null || mine.gathered.Contains(player))
+                    {
+                        Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_SYSTEM_SNTIPS14" }, seq);
+                        return;
+                    }
+                    if (mine.gathered.Count == 0)
+                    {
+                        mine.gather_end = (int)new DateTimeOffset(DateTime.UtcNow.Date.AddDays(1)).ToUnixTimeSeconds();
+                    }
+                    mine.gathered.Add(player);
+                    Send(GuildSyn(mine, player), 0);
+                    Send(new MSG_SC_GuildMass(), seq);
                 }
             }
         }

@@ -131,7 +131,7 @@ public class GuildScreensTests : MainScreenTests
     }
 
     [Fact]
-    public void Gather_ItsScreenShowsTheGuildsGatherInfo()
+    public void Gather_ItsScreenShowsTheGuildsGatherInfo_ThePlayerGathersOnce()
     {
         Panel guild = OpenTheGuild();
         Tap(guild, "gather", () => Visible("GuildGatherMainPanel") && !Visible("CirclePanel"));
@@ -141,6 +141,19 @@ public class GuildScreensTests : MainScreenTests
         Assert.Equal("0", Text(gather, "info/award"));
         Assert.Equal("300", Text(gather, "info/all_award"));
         Assert.Equal("1", Text(gather, "guild/level"));
+
+        // The player gathers: the first of the guild's vanguards, the gather's time running.
+        Tap(gather, "gather", () => Noticed("The guild is called to gather") && Text(gather, "info/gathered") == "1" && !Visible("CirclePanel"));
+        Assert.Equal("10", Text(gather, "info/award"));
+        Transform vanguard = Rows(gather, "vanguards")[0];
+        Assert.Equal(Text(Main, "hero_data/name"), Label(vanguard, "name"));
+        Assert.Equal("No.1", Label(vanguard, "rank"));
+        Assert.NotEqual("", Text(gather, "info/time"));
+
+        // Once a day: the second call is the client's own notice, asking the server nothing.
+        sent_.Clear();
+        Tap(gather, "gather", () => Noticed("You have gathered today"));
+        Assert.DoesNotContain((int)MessageID.MSG_CS_GuildMass, sent_);
         Tap(gather, "back", () => !Visible("GuildGatherMainPanel"));
         CloseToTheMainScreen(guild, "back");
     }

@@ -38,8 +38,9 @@ static partial class Program
             { "D_GUILD_TITLE_0", "Member" }, { "D_GUILD_TITLE_1", "Elite" }, { "D_GUILD_TITLE_2", "Elder" }, { "D_GUILD_TITLE_3", "Leader" },
             { "D_TIME_DETAIL_6", "Online" }, { "D_GUILD_TIPS56", "A bulletin has at most 30 letters" },
             { "D_GUILD_TIPS60", "A declaration has at most 30 letters" }, { "D_ACTIVITY_19", "Guild wars" },
+            { "D_SYSTEM_SNTIPS13", "The guild is called to gather" }, { "D_SYSTEM_SNTIPS14", "You have gathered today" },
             { "D_GUILD_RANK", "Rank " }, { "D_GUILD_SCORE", "Score " }, { "D_GUILD_WAR_NEW_GUILD_WILL_ADD", "A new guild joins the next war" },
         });
-        AddUiTexts(new Dictionary<string, string> { { "D_UI_GUILD_DONATE_PANEL_6", "Donated today {0}/{1}" } });
+        AddUiTexts(new Dictionary<string, string> { { "D_UI_GUILD_DONATE_PANEL_6", "Donated today {0}/{1}" }, { "D_UI_GUILD_GATHER_MAIN_PANEL_5", "No.{0}" } });
     }
 }
