@@ -33,9 +33,11 @@
 // The hero's screen (exp items used on a hero; the top hero level sent as the player's max_level): see Hero.cs.
 // The town's guild, goblin merchant, island and world boss: see Town.cs (what they show from the start goes out on
 // entering, before MSG_SC_EnterGameFinish). A new character has 1000 gold.
+// The guild's own screens (its members, detail, applies, donations, bulletin, gather, wars' state): see Guild.cs.
 // The town's buildings (and the player's arena info sent on entering, the end of an arena battle): see Buildings.cs;
 // pvp's team, match and the end of its battle: see Pvp.cs.
 // The island's challenge and the end of its battle, the activity task's daily check: see IslandActivity.cs.
+// The world boss's challenge and the end of its battle, its rank and the hub's rooms: see WorldBoss.cs.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -507,11 +509,13 @@ public static partial class GameServer
             {
                 AnswerSocial(message, seq);
             }
+            else if (IsWorldBoss(message)) { AnswerWorldBoss(message, seq); }
             else if (message is MSG_CS_RankList || message is MSG_CS_MissionOper || message is MSG_CS_DiamondStoreBuyOrder || message is MSG_CS_DiamondStoreBuyCancel) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
             else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
             else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
             else if (message is MSG_CS_PropItemOper || message is MSG_CS_PropItemOperByID) { AnswerBag(message, seq); }
             else if (IsTown(message)) { AnswerTown(message, seq); }
+            else if (IsGuild(message)) { AnswerGuild(message, seq); }
             else if (IsBuildings(message)) { AnswerBuildings(message, seq); }
             else if (IsSummons(message)) { AnswerSummons(message, seq); }
             else if (message is MSG_CS_EquipItemOper) { AnswerEquip(message, seq); }
@@ -598,6 +602,10 @@ public static partial class GameServer
             else if (end != null && player.battle != null && end.sequence == player.battle.sequence && player.battle.stage_type == StageType.STAGE_TYPE_DESERT_ISLAND)
             {
                 EndIslandBattle(player, end, seq);
+            }
+            else if (end != null && player.battle != null && end.sequence == player.battle.sequence && player.battle.stage_type == StageType.STAGE_TYPE_WORLD_BOSS)
+            {
+                EndWorldBossBattle(player, end, seq);
             }
             else if (end != null && player.battle != null && end.sequence == player.battle.sequence)
             {

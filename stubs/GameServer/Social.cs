@@ -1,29 +1,50 @@
 // Stand-in for the game server's friends and chat (part of the game server stand-in, GameServer.cs): what each player
 // keeps of its friends while the program runs, and the world chat channel every player on it hears.
-//   MSG_CS_FriendInfo -> MSG_SC_FriendInfo  the player's friend, apply, news and black lists in full (all of them for
+//   MSG_CS_FriendInfo -> MSG_SC_FriendInfo  the player's friend, apply, news and black lists in full (all of them, with
+//                      the energy its friends asked for or gave, for
 //                      the friend list's own request, type -1; else the list asked for), then MSG_SC_FriendInfoRet
 //   MSG_CS_FriendSearch -> MSG_SC_FriendSearch  the player another account holds by that name (a friend already, or a
 //                      stranger), or none (an empty player)
 //   MSG_CS_FriendRecommend -> MSG_SC_FriendRecommend  the other players, friends and those asked already left out
 //   MSG_CS_FriendOper (add) -> MSG_SC_FriendOper  an apply put on each target's apply list; refused (not_found) for a
 //                      guid no other player holds
+//   MSG_CS_FriendOper (agree) -> MSG_SC_FriendOper  each target's apply taken off the list and the two players made
+//                      friends of each other; refused (not_found) for a guid that sent no apply
+//   MSG_CS_FriendRecommendApplyAll -> MSG_SC_FriendRecommendApplyAll  an apply put on each target's list as an add does;
+//                      the targets applied to
+//   MSG_CS_FriendAskForEnergy -> MSG_SC_FriendInfo with the player's friends, each asked marked so, then
+//                      MSG_SC_FriendAskForEnergy; each friend asked gets the ask on its energy list
+//   MSG_CS_FriendConfirmEnergyMsg -> MSG_SC_FriendConfirmEnergyMsg  an entry of the player's energy list taken off: an
+//                      ask answered puts the energy given on the asker's list; refused (not_found) for an entry not held
+//   MSG_CS_OtherUserViewInfo -> MSG_SC_BasicUserInfo with the player asked for (name, level, hero, the line-up's
+//                      heroes), then MSG_SC_OtherUserViewInfo with its line-up's heroes; refused (not_found) for a guid
+//                      no player holds
 //   MSG_CS_ChatCacheList -> MSG_SC_ChatCacheList  the world channel's lines past the sequence the client has; the
 //                      player is on the channel from then on
 //   MSG_CS_Chat         -> MSG_SC_Chat to every player on the world channel (to the sender as the answer): the line with
 //                      its sequence, time and the sender's name and hero
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ProtoBuf;
 using proto;
 
 public static partial class GameServer
 {
-    /// <summary>A player's friends: its friends and the applies others sent it.</summary>
+    /// <summary>A player's friends: its friends, the applies others sent it and the energy its friends asked for or gave.</summary>
     sealed class Friends
     {
         public readonly List<FriendInfo> friends = new List<FriendInfo>();
         public readonly List<FriendApplyInfo> applies = new List<FriendApplyInfo>();
+        public readonly List<FriendEnergyInfo> energy = new List<FriendEnergyInfo>();
+        public uint energy_grids;
         public uint version = 1;
+
+        /// <summary>An entry put on the energy list: asked for by the friend (give) or given by it (get).</summary>
+        public void AddEnergy(FriendEnergyMsgType type, ulong friend)
+        {
+            energy.Add(new FriendEnergyInfo { type = type, grid_id = ++energy_grids, target = friend, create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() });
+        }
     }
 
     // Each account's friends, made as its player first asks for them.
@@ -69,15 +90,81 @@ public static partial class GameServer
         info.show_hero = new BasicUserShowHeroInfo { id = player.main_hero, star = 1 };
         info.level = player.level;
         info.guild_name = string.Empty;
+        foreach (HeroInfo hero in LineUpHeroes(player))
+        {
+            info.heros.Add(new BasicUserLineUpHeroInfo { id = hero.id, level = hero.level, star = hero.star, talent_level = hero.talent_level });
+        }
         return info;
     }
 
-    /// <summary>The messages answered here: the friend list, a search, the recommended players, an add; the chat.</summary>
+    /// <summary>The heroes of a player's line-up, in its places' order (none before the player first entered).</summary>
+    static List<HeroInfo> LineUpHeroes(Player player)
+    {
+        var placed = new List<HeroInfo>();
+        lock (player)
+        {
+            List<HeroInfo> heroes = player.HeroInfo().heros;
+            foreach (LineUpPosInfo place in player.lineup != null ? player.lineup.heros : new List<LineUpPosInfo>())
+            {
+                HeroInfo hero = heroes.Find(h => h.grid_index == (uint)place.hero_index);
+                if (hero != null)
+                {
+                    placed.Add(hero);
+                }
+            }
+        }
+        return placed;
+    }
+
+    /// <summary>The players given as the client keeps them: each as a friend's entry and as any other player's.</summary>
+    static MSG_SC_BasicUserInfo BasicUsers(IEnumerable<ulong> guids)
+    {
+        var users = new MSG_SC_BasicUserInfo();
+        foreach (ulong guid in guids)
+        {
+            string found = AccountOf((account, player) => GuidOf(account) == guid);
+            if (found != null)
+            {
+                foreach (BasicUserInfoType type in new[] { BasicUserInfoType.BUIT_OTHER, BasicUserInfoType.BUIT_FRIEND })
+                {
+                    BasicUserInfo info = BasicUser(found);
+                    info.type = type;
+                    users.info.Add(info);
+                }
+            }
+        }
+        return users;
+    }
+
+    /// <summary>
+    /// The messages answered here: the friend list, a search, the recommended players, an add, an agree, an apply to all,
+    /// another player's info; the chat.
+    /// </summary>
     static bool IsSocial(IExtensible message)
     {
         return message is MSG_CS_FriendInfo || message is MSG_CS_FriendSearch || message is MSG_CS_FriendRecommend
-            || message is MSG_CS_FriendOper && ((MSG_CS_FriendOper)message).type == FriendOperType.FOT_ADD
+            || message is MSG_CS_FriendOper && (((MSG_CS_FriendOper)message).type == FriendOperType.FOT_ADD || ((MSG_CS_FriendOper)message).type == FriendOperType.FRIEND_OPER_AGREE)
+            || message is MSG_CS_FriendRecommendApplyAll || message is MSG_CS_OtherUserViewInfo
+            || message is MSG_CS_FriendAskForEnergy || message is MSG_CS_FriendConfirmEnergyMsg
             || message is MSG_CS_ChatCacheList || message is MSG_CS_Chat;
+    }
+
+    /// <summary>An apply from the account put on the target's apply list, once; false for a guid no other player holds.</summary>
+    static bool Apply(string from, ulong target)
+    {
+        string found = AccountOf((account, player) => account != from && GuidOf(account) == target);
+        if (found == null)
+        {
+            return false;
+        }
+        Friends theirs = FriendsOf(found);
+        if (!theirs.applies.Exists(a => a.guid == GuidOf(from)))
+        {
+            theirs.applies.Add(new FriendApplyInfo { grid_id = (uint)theirs.applies.Count + 1, guid = GuidOf(from),
+                create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), new_flag = true });
+            theirs.version++;
+        }
+        return true;
     }
 
     sealed partial class Session
@@ -112,10 +199,16 @@ public static partial class GameServer
                     {
                         info.full_friend_news = true;
                     }
+                    if (type == FriendInfoType.FRIEND_INFO_INVALID)
+                    {
+                        info.full_energy = true;
+                        info.energy_msgs.AddRange(mine.energy);
+                    }
                     if (type == FriendInfoType.FRIEND_INFO_INVALID || type == FriendInfoType.FRIEND_INFO_BLACK_LIST || type == FriendInfoType.FIT_BLACK_INFOVIEW)
                     {
                         info.full_black = true;
                     }
+                    Send(BasicUsers(info.friends_list.ConvertAll(f => f.guid).Concat(info.friend_apply_list.ConvertAll(a => a.guid))), 0);
                     Send(info, 0);
                     Send(new MSG_SC_FriendInfoRet { ret = ErrorCode.ERR_SUCCESS, type = type }, seq);
                 }
@@ -150,30 +243,99 @@ public static partial class GameServer
                     }
                     Send(answer, seq);
                 }
+                else if (message is MSG_CS_FriendRecommendApplyAll)
+                {
+                    var answer = new MSG_SC_FriendRecommendApplyAll { ret = ErrorCode.ERR_SUCCESS };
+                    answer.targets.AddRange(((MSG_CS_FriendRecommendApplyAll)message).targets.FindAll(target => Apply(account_, target)));
+                    Send(answer, seq);
+                }
+                else if (message is MSG_CS_FriendAskForEnergy)
+                {
+                    foreach (ulong target in ((MSG_CS_FriendAskForEnergy)message).targets)
+                    {
+                        FriendInfo friend = mine.friends.Find(f => f.guid == target);
+                        string found = AccountOf((account, player) => GuidOf(account) == target);
+                        if (friend != null && !friend.ask_energy_flag && found != null)
+                        {
+                            friend.ask_energy_flag = true;
+                            FriendsOf(found).AddEnergy(FriendEnergyMsgType.FEMT_Relax, GuidOf(account_));
+                        }
+                    }
+                    var info = new MSG_SC_FriendInfo { version = ++mine.version, full_friend = true };
+                    info.friends_list.AddRange(mine.friends);
+                    Send(info, 0);
+                    Send(new MSG_SC_FriendAskForEnergy { ret = ErrorCode.ERR_SUCCESS }, seq);
+                }
+                else if (message is MSG_CS_FriendConfirmEnergyMsg)
+                {
+                    var confirmed = (MSG_CS_FriendConfirmEnergyMsg)message;
+                    var answer = new MSG_SC_FriendConfirmEnergyMsg { ret = ErrorCode.not_found, grid_id = confirmed.grid_id, type = confirmed.type };
+                    FriendEnergyInfo entry = mine.energy.Find(e => e.grid_id == confirmed.grid_id && e.type == confirmed.type);
+                    if (entry != null)
+                    {
+                        mine.energy.Remove(entry);
+                        string asker = AccountOf((account, player) => GuidOf(account) == entry.target);
+                        if (entry.type == FriendEnergyMsgType.FEMT_Relax && asker != null)
+                        {
+                            FriendsOf(asker).AddEnergy(FriendEnergyMsgType.FEMT_Praise, GuidOf(account_));
+                        }
+                        answer.ret = ErrorCode.ERR_SUCCESS;
+                    }
+                    Send(answer, seq);
+                }
+                else if (message is MSG_CS_OtherUserViewInfo)
+                {
+                    ulong guid = ((MSG_CS_OtherUserViewInfo)message).guid;
+                    string found = AccountOf((account, player) => GuidOf(account) == guid);
+                    var answer = new MSG_SC_OtherUserViewInfo { ret = ErrorCode.not_found, guid = guid };
+                    if (found != null)
+                    {
+                        Player player = PlayerOf(found);
+                        Send(BasicUsers(new[] { guid }), 0);
+                        answer.ret = ErrorCode.ERR_SUCCESS;
+                        answer.battle_player_data = new BattlePlayerData { guid = guid, player_name = player.name, player_level = player.level };
+                        foreach (HeroInfo hero in LineUpHeroes(player))
+                        {
+                            answer.battle_player_data.heros.Add(new BattleHeroInfo { hero = hero });
+                        }
+                    }
+                    Send(answer, seq);
+                }
                 else
                 {
                     var oper = (MSG_CS_FriendOper)message;
                     var answer = new MSG_SC_FriendOper { ret = ErrorCode.ERR_SUCCESS, type = oper.type };
                     foreach (ulong target in oper.targets)
                     {
-                        string found = AccountOf((account, player) => account != account_ && GuidOf(account) == target);
-                        if (found == null)
+                        bool done = oper.type == FriendOperType.FOT_ADD ? Apply(account_, target) : Agree(mine, target);
+                        if (!done)
                         {
                             answer.ret = ErrorCode.not_found;
                             continue;
-                        }
-                        Friends theirs = FriendsOf(found);
-                        if (!theirs.applies.Exists(a => a.guid == GuidOf(account_)))
-                        {
-                            theirs.applies.Add(new FriendApplyInfo { grid_id = (uint)theirs.applies.Count + 1, guid = GuidOf(account_),
-                                create_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), new_flag = true });
-                            theirs.version++;
                         }
                         answer.target.Add(target);
                     }
                     Send(answer, seq);
                 }
             }
+        }
+
+        /// <summary>The target's apply taken off the player's list and the two made friends; false if it sent none.</summary>
+        bool Agree(Friends mine, ulong target)
+        {
+            string found = AccountOf((account, player) => account != account_ && GuidOf(account) == target);
+            if (found == null || mine.applies.RemoveAll(a => a.guid == target) == 0)
+            {
+                return false;
+            }
+            Friends theirs = FriendsOf(found);
+            uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            // A friend with no red packet yet (the client reads each friend's first one).
+            mine.friends.Add(new FriendInfo { grid_id = (uint)mine.friends.Count + 1, guid = target, create_time = now, first_red_packet = new RedPacketInfo() });
+            theirs.friends.Add(new FriendInfo { grid_id = (uint)theirs.friends.Count + 1, guid = GuidOf(account_), create_time = now, first_red_packet = new RedPacketInfo() });
+            mine.version++;
+            theirs.version++;
+            return true;
         }
 
         /// <summary>The world channel's lines past the client's sequence, and a line said on it.</summary>

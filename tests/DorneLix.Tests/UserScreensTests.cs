@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using DorneLix;
 using DorneLix.UI;
+using proto;
 using UnityEngine;
 using Xunit;
 
@@ -13,6 +14,148 @@ public class UserScreensTests : MainScreenTests
 {
     public UserScreensTests(MainScreen start) : base(start)
     {
+    }
+
+    /// <summary>The add-friend screen from the friends button, once the recommended players are listed.</summary>
+    static Panel AddFriend(out Panel social)
+    {
+        Tap(Main, "menu/friends", () => Visible("SocialContactPanel") && !Visible("CirclePanel"));
+        social = PanelOf("SocialContactPanel");
+        Tap(social, "friends/add", () => Visible("FriendAddPanel") && !Visible("CirclePanel"));
+        return PanelOf("FriendAddPanel");
+    }
+
+    /// <summary>The other player agrees to the player's apply.</summary>
+    static void Agree(TownTests.OtherClient other)
+    {
+        other.Send(new MSG_CS_FriendInfo { type = FriendInfoType.FRIEND_INFO_INVALID });
+        ulong player = other.Wait<MSG_SC_FriendInfo>().friend_apply_list[0].guid;
+        other.Send(new MSG_CS_FriendOper { type = FriendOperType.FRIEND_OPER_AGREE, targets = { player } });
+        Assert.Equal(ErrorCode.ERR_SUCCESS, other.Wait<MSG_SC_FriendOper>().ret);
+    }
+
+    /// <summary>The friends button's power page.</summary>
+    static Panel PowerPage()
+    {
+        Tap(Main, "menu/friends", () => Visible("SocialContactPanel") && !Visible("CirclePanel"));
+        Panel social = PanelOf("SocialContactPanel");
+        Tap(social, "tabs/grid/power", () => social.WidgetObject("power").activeSelf);
+        return social;
+    }
+
+    [Fact]
+    public void FriendsEnergy_AskedOfAFriend_GivenByIt_AndTaken()
+    {
+        using (var ivy = new TownTests.OtherClient("ivy_account", "Ivy"))
+        {
+            ivy.Wait<MSG_SC_EnterGameFinish>();
+            Panel social;
+            Panel add = AddFriend(out social);
+            Transform row = Rows(add, "recommend/list/grid").Find(r => Label(r, "name") == "Ivy");
+            Tap(add, "recommend/list/grid/" + row.name + "/add", () => Label(row, "add/label") == "Asked");
+            Tap(add, "hit_close", () => !Visible("FriendAddPanel"));
+            CloseToTheMainScreen(social, "close");
+            Agree(ivy);
+
+            // Asked from the power page's take all: every friend not asked yet is chosen; once asked, none is left.
+            social = PowerPage();
+            Tap(social, "power/get_all", () => Visible("SocialContactAskPowerPanel"));
+            Panel ask = PanelOf("SocialContactAskPowerPanel");
+            Transform ivys = Rows(ask, "has/list/grid").Find(r => Label(r, "name") == "Ivy");
+            Assert.True(ivys.Find("toggle").GetComponent<UIToggle>().value);
+            Tap(ask, "has/send", () => ask.WidgetObject("none").activeSelf && !Visible("CirclePanel"));
+            Assert.Contains((int)MessageID.MSG_CS_FriendAskForEnergy, sent_);
+            Tap(ask, "hit_close", () => !Visible("SocialContactAskPowerPanel"));
+            CloseToTheMainScreen(social, "close");
+
+            // Ivy gives the energy asked for: the player's power page shows it, and its take takes it off.
+            ivy.Send(new MSG_CS_FriendInfo { type = FriendInfoType.FRIEND_INFO_INVALID });
+            FriendEnergyInfo asked = ivy.Wait<MSG_SC_FriendInfo>().energy_msgs[0];
+            ivy.Send(new MSG_CS_FriendConfirmEnergyMsg { grid_id = asked.grid_id, type = asked.type });
+            Assert.Equal(ErrorCode.ERR_SUCCESS, ivy.Wait<MSG_SC_FriendConfirmEnergyMsg>().ret);
+            social = PowerPage();
+            Transform given = Rows(social, "power/list/grid").Find(r => Label(r, "name") == "Ivy");
+            Assert.Equal("Sent you energy", Label(given, "detail"));
+            Tap(social, "power/list/grid/" + given.name + "/get", () => Rows(social, "power/list/grid").Count == 0 && !Visible("CirclePanel"));
+            Assert.Contains((int)MessageID.MSG_CS_FriendConfirmEnergyMsg, sent_);
+            CloseToTheMainScreen(social, "close");
+        }
+    }
+
+    [Fact]
+    public void OtherPlayersInfo_OpensFromTheAddFriendList_WithTheirNameLevelAndHeroes()
+    {
+        using (var other = new TownTests.OtherClient("wanderer_account", "Wanderer"))
+        {
+            other.Wait<MSG_SC_EnterGameFinish>();
+            Panel social;
+            Panel add = AddFriend(out social);
+            Transform wanderer = Rows(add, "recommend/list/grid").Find(row => Label(row, "name") == "Wanderer");
+            UICamera.Notify(wanderer.GetComponentInChildren<GridMainHeroSquare>().gameObject, "OnClick", null);
+            Assert.True(Program.RunUntil(() => Visible("OtherInformationPanel") && !Visible("CirclePanel"), 150));
+            Assert.Contains((int)MessageID.MSG_CS_OtherUserViewInfo, sent_);
+            Panel info = PanelOf("OtherInformationPanel");
+            Assert.Equal("Wanderer", Text(info, "name"));
+            Assert.Equal("1", Text(info, "level"));
+            // Its line-up: its main hero alone.
+            GridHeroSquare[] heroes = info.WidgetObject("heroes").GetComponentsInChildren<GridHeroSquare>();
+            Assert.Equal(1, heroes[0].hero.HeroId);
+            Assert.Null(heroes[1].hero);
+            Assert.Equal("No guild", Text(info, "guild/name"));
+            Assert.Equal("Add friend", Text(info, "buttons/add_friend/label"));
+            Tap(info, "hit_close", () => !Visible("OtherInformationPanel"));
+            Tap(add, "hit_close", () => !Visible("FriendAddPanel"));
+            CloseToTheMainScreen(social, "close");
+        }
+    }
+
+    [Fact]
+    public void WriteMail_AppliedToAllAndAgreed_AMailToTheNewFriendReachesTheirList()
+    {
+        using (var rover = new TownTests.OtherClient("rover_account", "Rover"))
+        {
+            rover.Wait<MSG_SC_EnterGameFinish>();
+            Panel social;
+            Panel add = AddFriend(out social);
+            // Apply to all asks each recommended player, the row of each then says so.
+            Transform row = Rows(add, "recommend/list/grid").Find(r => Label(r, "name") == "Rover");
+            Tap(add, "recommend/apply_all", () => Label(row, "add/label") == "Asked");
+            Assert.Contains((int)MessageID.MSG_CS_FriendRecommendApplyAll, sent_);
+            // The call for friends on the world channel: said, and the chat strip shows it.
+            Tap(add, "recommend/to_world", () => Noticed("Your call for friends was said on the world channel")
+                && Text(Main, "menu/chat/new_msg").Contains("Looking for friends: add me (ID "));
+            Tap(add, "hit_close", () => !Visible("FriendAddPanel"));
+            CloseToTheMainScreen(social, "close");
+
+            // Rover agrees: the friend list the friends button asks for holds it.
+            Agree(rover);
+            Tap(Main, "menu/friends", () => Visible("SocialContactPanel") && !Visible("CirclePanel"));
+            CloseToTheMainScreen(PanelOf("SocialContactPanel"), "close");
+
+            Tap(Main, "menu/mail", () => Visible("MailPanel"));
+            Panel list = PanelOf("MailPanel");
+            Tap(list, "write", () => Visible("MailWriteMailPanel"));
+            Panel write = PanelOf("MailWriteMailPanel");
+            // No friend chosen yet: the client refuses.
+            sent_.Clear();
+            Tap(write, "send", () => Noticed("Choose a friend to write to"));
+            Assert.DoesNotContain((int)MessageID.MSG_CS_MailSend, sent_);
+
+            Tap(write, "to", () => write.WidgetObject("names").activeSelf);
+            Transform friend = Rows(write, "names/list/grid").Find(r => Label(r, "name") == "Rover");
+            UICamera.Notify(friend.gameObject, "OnClick", null);
+            Assert.Equal("Rover", Text(write, "to/name"));
+            write.Widget<UIInput>("input").value = "Good luck on the road, Rover";
+            Tap(write, "send", () => Noticed("Your mail was sent") && !Visible("CirclePanel"));
+            Assert.Contains((int)MessageID.MSG_CS_MailSend, sent_);
+
+            rover.Send(new MSG_CS_MailFullList());
+            MailInfo arrived = rover.Wait<MSG_SC_MailFullList>().mail_list.Find(m => m.content == "Good luck on the road, Rover");
+            Assert.Equal(Text(Main, "hero_data/name"), arrived.sender_name);
+            Assert.Equal(MailType.MAIL_TYPE_USER, arrived.head_info.type);
+            Tap(write, "hit_close", () => !Visible("MailWriteMailPanel"));
+            CloseToTheMainScreen(list);
+        }
     }
 
     [Fact]
