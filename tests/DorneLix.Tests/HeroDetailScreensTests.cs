@@ -120,6 +120,16 @@ public class HeroDetailScreensTests : MainScreenTests
         Assert.False(row.Find("cell_1").gameObject.activeSelf);
         Assert.False(preview.WidgetObject("switch").activeSelf);
         Tap(preview, "close", () => !Visible("HeroesSpectrumPanel"));
+
+        // The showcase's hero figure: the mage's detail, a hero the player does not hold.
+        Tap(draw, "content/flip/people", () => Visible("NewHeroDetailPanel"));
+        Assert.Equal("Mage", Text(PanelOf("NewHeroDetailPanel"), "hero/name"));
+        Tap(PanelOf("NewHeroDetailPanel"), "close", () => !Visible("NewHeroDetailPanel"));
+        // The draw's cost square: gold, a new character's 1000 held.
+        UICamera.Notify(draw.WidgetObject("content/draw/cost_item").GetComponentInChildren<GridAwardSquare>().gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Visible("NeedNotEnoughPanel"), 150));
+        Assert.Equal(new[] { "Gold", "1000" }, new[] { Text(PanelOf("NeedNotEnoughPanel"), "name"), Text(PanelOf("NeedNotEnoughPanel"), "count") });
+        Tap(PanelOf("NeedNotEnoughPanel"), "hit_close", () => !Visible("NeedNotEnoughPanel"));
         Tap(draw, "back", () => !Visible("CallHeroPanel") && Visible("DrawCallPanel"));
         CloseToTheMainScreen(summons, "close");
     }
