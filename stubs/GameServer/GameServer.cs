@@ -111,7 +111,7 @@ public static partial class GameServer
             info.gender = (int)gender;
             info.level = level;
             info.main_hero_index = main_hero;
-            info.show_hero_index = main_hero;
+            info.show_hero_index = ShownHero;
             info.role_create_time = create_time;
             info.exp = exp;
             info.gold = gold;
@@ -512,6 +512,7 @@ public static partial class GameServer
             else if (IsWorldBoss(message)) { AnswerWorldBoss(message, seq); }
             else if (message is MSG_CS_RankList || message is MSG_CS_MissionOper || message is MSG_CS_DiamondStoreBuyOrder || message is MSG_CS_DiamondStoreBuyCancel) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
             else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
+            else if (IsUserScreens(message)) { AnswerUserScreens(message, seq); }
             else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }
             else if (message is MSG_CS_PropItemOper || message is MSG_CS_PropItemOperByID) { AnswerBag(message, seq); }
             else if (IsTown(message)) { AnswerTown(message, seq); }

@@ -87,7 +87,7 @@ public static partial class GameServer
         info.guid = GuidOf(account);
         info.name = player.name;
         info.gender = player.gender;
-        info.show_hero = new BasicUserShowHeroInfo { id = player.main_hero, star = 1 };
+        info.show_hero = new BasicUserShowHeroInfo { id = player.ShownHero, star = 1 };
         info.level = player.level;
         info.guild_name = string.Empty;
         foreach (HeroInfo hero in LineUpHeroes(player))

@@ -16,6 +16,18 @@ public class HeroTests : MainScreenTests
 
     static string Level(Panel hero) { return Text(hero, "tabs/levelup/level") + " " + Text(hero, "tabs/levelup/progress"); }
 
+    /// <summary>The ranger summoned from recruit with the ten souls a new player holds, and the main screen showing again.</summary>
+    internal static void SummonTheRanger()
+    {
+        Tap(Main, "menu/hero", () => Visible("NewUserHeroPanel"));
+        Panel recruit = PanelOf("NewUserHeroPanel");
+        Tap(recruit, "list/grid/item0000/item_0", () => Visible("HeroSummonSuccessPanel"));
+        Panel summoned = PanelOf("HeroSummonSuccessPanel");
+        Assert.True(Program.RunUntil(() => summoned.WidgetObject("center/close").activeSelf, 60));
+        Tap(summoned, "center/close", () => !Visible("HeroSummonSuccessPanel"));
+        Tap(recruit, "hit_close", () => !Visible("NewUserHeroPanel") && Visible("MainPanel"));
+    }
+
     [Fact]
     public void Recruit_OpensTheSummonedRangersScreen_WhereTheExpPotionsLevelItUp()
     {
@@ -26,15 +38,9 @@ public class HeroTests : MainScreenTests
         CloseToTheMainScreen(PanelOf("UserUpgradeCommonPanel"), "close");
 
         // The ranger summoned from recruit, and recruit opened again, where it is the player's.
+        SummonTheRanger();
         Tap(Main, "menu/hero", () => Visible("NewUserHeroPanel"));
         Panel recruit = PanelOf("NewUserHeroPanel");
-        Tap(recruit, "list/grid/item0000/item_0", () => Visible("HeroSummonSuccessPanel"));
-        Panel summoned = PanelOf("HeroSummonSuccessPanel");
-        Assert.True(Program.RunUntil(() => summoned.WidgetObject("center/close").activeSelf, 60));
-        Tap(summoned, "center/close", () => !Visible("HeroSummonSuccessPanel"));
-        CloseToTheMainScreen(recruit);
-        Tap(Main, "menu/hero", () => Visible("NewUserHeroPanel"));
-        recruit = PanelOf("NewUserHeroPanel");
         Assert.True(recruit.WidgetObject("list/grid/item0000/item_1/idle").activeSelf);
 
         // Its screen on the level-up tab: its name, level 1 with none of the 100 exp that leave it, its attributes; the

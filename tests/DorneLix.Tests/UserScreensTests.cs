@@ -158,6 +158,36 @@ public class UserScreensTests : MainScreenTests
         }
     }
 
+    /// <summary>The name of the texture the icon below the path shows.</summary>
+    static string Icon(Panel panel, string path) { return panel.WidgetObject(path).GetComponentInChildren<UITexture>().mainTexture.name; }
+
+    [Fact]
+    public void ChangeImage_TheRangerChosen_IsShownOnThePortrait_AndKeptForThePersonalInfo()
+    {
+        HeroTests.SummonTheRanger();
+        Assert.Equal("warrior", Icon(Main, "hero_data/head/icon"));
+
+        Tap(Main, "hero_data/head", () => Visible("UserInfoPanel"));
+        Panel info = PanelOf("UserInfoPanel");
+        Tap(info, "change_hero", () => Visible("UserChangeImagePanel"));
+        Panel change = PanelOf("UserChangeImagePanel");
+        // The player's heroes by their ids: its own, then the ranger.
+        GridHeroSquare ranger = change.WidgetObject("list/grid/item0000/hero_1/holder").GetComponentInChildren<GridHeroSquare>();
+        Assert.Equal(2, ranger.hero.HeroId);
+        UICamera.Notify(ranger.gameObject, "OnClick", null);
+        Tap(change, "change", () => !Visible("UserChangeImagePanel") && !Visible("CirclePanel") && Icon(Main, "hero_data/head/icon") == "ranger");
+        Assert.Contains((int)MessageID.MSG_CS_HeroChangeShowHero, sent_);
+
+        // The personal info: the player's own, with the ranger as its image and no buttons for another player.
+        Tap(info, "personal_info", () => Visible("OtherInformationPanel") && !Visible("CirclePanel"));
+        Panel personal = PanelOf("OtherInformationPanel");
+        Assert.Equal(Text(Main, "hero_data/name"), Text(personal, "name"));
+        Assert.Equal("ranger", Icon(personal, "hero"));
+        Assert.False(personal.WidgetObject("buttons").activeSelf);
+        Tap(personal, "hit_close", () => !Visible("OtherInformationPanel"));
+        CloseToTheMainScreen(info);
+    }
+
     [Fact]
     public void MailTabs_EachShowsTheUnreadCountOfItsOwnType()
     {

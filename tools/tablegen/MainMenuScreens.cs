@@ -4,7 +4,7 @@ using table;
 static partial class Program
 {
     // The main menu's other screens: recruit opens from level 1 (HERO_RECRUIT), where hero 2, the ranger, is summoned with
-// ten of its souls (the warrior's attributes, wake, skills and body, its own talent tier for its name); the survival skills keep level 5
+// ten of its souls (the warrior's attributes, wake, skills and body, its own icon and talent tier for its name); the survival skills keep level 5
     // (SKILL), so that below it their button shows the "not open" screen (MainTipsPanel) with the function's name, open
     // level and award; the explorer's box system (its one box, the wooden chest, holding three iron ores through random
 // package 2301 and random award 2301, and the box group of the explore map's first map); and the texts these name.
@@ -18,7 +18,7 @@ static partial class Program
         Add(functions);
 
         var hero = new Hero();
-        hero.records.Add(new HeroRecord { record_key = 2, id = 2, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1,
+        hero.records.Add(new HeroRecord { record_key = 2, id = 2, base_skill_conf_id = 1, debuff_resist = 1, icon = "ranger", exclusive_weapon = -1,
             star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_2", can_output = 1, hero_finish = 1, summon_soul_num = 10, talent_id = 2, cv_id = 23002 });
         Add(hero);
         var skills = new table.HeroSkills();
