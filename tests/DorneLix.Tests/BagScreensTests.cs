@@ -6,12 +6,55 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The equipment screen's decompose, as the game server stand-in answers it, and the tips a tapped widget shows.
+/// The bag's multi-sale from the main screen's bag and the equipment screen's decompose, as the game server stand-in
+/// answers them, and the tips a tapped widget shows.
 /// </summary>
 public class BagScreensTests : MainScreenTests
 {
     public BagScreensTests(MainScreen start) : base(start)
     {
+    }
+
+    static string Gold { get { return UIManager.Instance.moneyPanel.goldLabel.text; } }
+
+    /// <summary>The names of the sale list's rows that show.</summary>
+    static List<string> Names(Panel sale)
+    {
+        return Rows(sale, "props/grid").ConvertAll(r => Label(r, "name_area/name"));
+    }
+
+    [Fact]
+    public void MultiSale_SellsThePotionsAndTheOresChosen_TheirRowsLeave_AndTheGoldGrowsByTheirPrices()
+    {
+        Tap(Main, "menu/bag", () => Visible("UserBagPanel"));
+        Panel bag = PanelOf("UserBagPanel");
+        int gold = int.Parse(Gold);
+        Tap(bag, "sale", () => Visible("BagSalePanel"));
+        Panel sale = PanelOf("BagSalePanel");
+        // The props the records let be sold: the healing potions at 10 gold, the iron ores at 5.
+        Assert.Equal(new List<string> { "Healing potion", "Iron ore" }, Names(sale));
+        Assert.Equal("0", Text(sale, "gold/value"));
+        int price = 0;
+        foreach (Transform row in Rows(sale, "props/grid"))
+        {
+            price += (Label(row, "name_area/name") == "Healing potion" ? 10 : 5) * int.Parse(Label(row, "holder/new_grid_prop_square(Clone)/overlap/label"));
+            UICamera.Notify(row.Find("check/btn_check_box(Clone)").gameObject, "OnClick", null);
+        }
+        Assert.Equal(price.ToString(), Text(sale, "gold/value"));
+
+        // Sold once the player confirms the gold: both rows leave the list, and the money panel shows the gold.
+        PopupWindowPanel popup = UIManager.Instance.popupWindowPanel;
+        Tap(sale, "sale", () => popup.Show);
+        Assert.Equal("Sell for " + price + " gold?", popup.WidgetObject("plain/text").GetComponentInChildren<UILabel>().text);
+        sent_.Clear();
+        Tap(popup, "plain/buttons/ok", () => Names(sale).Count == 0);
+        Assert.Contains((int)MessageID.MSG_CS_PropItemOper, sent_);
+        Assert.True(Program.RunUntil(() => Gold == (gold + price).ToString(), 30), "the gold shown: " + Gold);
+        Assert.Equal("0", Text(sale, "gold/value"));
+
+        Tap(sale, "back", () => !Visible("BagSalePanel"));
+        Assert.DoesNotContain("Healing potion", Rows(bag, "props/grid").ConvertAll(r => Label(r, "name")));
+        CloseToTheMainScreen(bag);
     }
 
     [Fact]

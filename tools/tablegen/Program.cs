@@ -448,8 +448,8 @@ public static partial class Program
     }
 
     // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items
-    // the server stand-in gives a new player (a potion usable from level 20 and a material), the settings' push row (the
-    // notice when the energy is full again) and the texts these name.
+    // the server stand-in gives a new player (a potion usable from level 20 and a material, each sold for gold), the
+    // settings' push row (the notice when the energy is full again) and the texts these name.
     static void MenuRecords()
     {
         var functions = new FunctionConfig();
@@ -463,7 +463,7 @@ public static partial class Program
         props.records.Add(new PropItemRecord { record_key = 1001, id = 1001, type = (int)table.PropItemType.PROPITEMTYPE_CONSUME, name = "D_ITEM_1001", desc = "D_ITEM_1001_DESC",
             icon = "potion", quality = 1, sort_id = 1, can_use = 1, use_level = 20, use_type = "D_ITEM_USE", use_target = -1, use_gen_type = -1, can_sold = 1, sale_price = 10 });
         props.records.Add(new PropItemRecord { record_key = 1002, id = 1002, type = (int)table.PropItemType.PROPITEMTYPE_MATERIAL, name = "D_ITEM_1002", desc = "D_ITEM_1002_DESC",
-            icon = "ore", quality = 2, sort_id = 2, can_use = 0, use_target = -1, use_gen_type = -1 });
+            icon = "ore", quality = 2, sort_id = 2, can_use = 0, use_target = -1, use_gen_type = -1, can_sold = 1, sale_price = 5 });
         Add(props);
 
         var pushes = new XgNoticeRecv();
