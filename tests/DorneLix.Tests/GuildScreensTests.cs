@@ -214,4 +214,33 @@ public class GuildListTests : MainScreenTests
         Tap(detail, "back", () => !Visible("GuildDetailPanel"));
         CloseToTheMainScreen(list, "back");
     }
+
+    [Fact]
+    public void Apply_ToAGuildThatTakesNobody_IsRefused()
+    {
+        using (var bear = new TownTests.OtherClient("bear_account", "Bear"))
+        {
+            bear.Send(new MSG_CS_GuildCreate { guild_name = "Bears", declaration = "Keep out", join_condition = GuildJoinCondition.GUILD_JOIN_NOBODY,
+                join_level_limit = 1 });
+            bear.Wait<MSG_SC_MyGuildInfo>();
+        }
+        TapBuilding(town => town.guild, () => Visible("AllGuildListPanel"));
+        Panel list = PanelOf("AllGuildListPanel");
+        UICamera.Notify(Rows(list, "list/grid").Find(r => Label(r, "name") == "Bears").gameObject, "OnClick", null);
+        Assert.True(Program.RunUntil(() => Visible("GuildDetailPanel"), 150));
+        Panel detail = PanelOf("GuildDetailPanel");
+        Assert.Equal("Takes nobody", Text(detail, "condition"));
+
+        sent_.Clear();
+        Tap(detail, "apply", () => sent_.Contains((int)MessageID.MSG_CS_GuildApplyJoin) && !Visible("CirclePanel"));
+        Tap(detail, "back", () => !Visible("GuildDetailPanel"));
+        CloseToTheMainScreen(list, "back");
+
+        // The refusal, as the client tells it: a line of the chat's system channel.
+        Tap(Main, "menu/chat", () => Visible("ChatPanel"));
+        Panel chat = PanelOf("ChatPanel");
+        Tap(chat, "root/tabs/system", () => Array.Exists(chat.WidgetObject("root/list/table").GetComponentsInChildren<SlotChatItem>(),
+            l => l.label_text.text.Contains("Bears turned your apply down")));
+        CloseToTheMainScreen(chat);
+    }
 }
