@@ -156,6 +156,10 @@ public class HeroDetailScreensTests : MainScreenTests
         // Its detail button opens the hero's detail over it.
         Tap(detail, "hero/detail", () => Visible("NewHeroDetailPanel"));
         Tap(PanelOf("NewHeroDetailPanel"), "close", () => !Visible("NewHeroDetailPanel"));
+        // Its upgrade button opens the hero's screen on it.
+        Tap(detail, "hero/upgrade", () => Visible("NewHeroStrengthenPanel"));
+        Assert.Equal(main.Name, Text(PanelOf("NewHeroStrengthenPanel"), "hero/name"));
+        Tap(PanelOf("NewHeroStrengthenPanel"), "close", () => !Visible("NewHeroStrengthenPanel"));
         Tap(detail, "close", () => !Visible("NewHeroOnLineDetailPanel"));
         Tap(duel, "back", () => !Visible("DuelPreparePanel") && Visible("ArenaPanel"));
         CloseToTheMainScreen(arena, "close");
