@@ -10,8 +10,8 @@
 //                      one, its connection LeaveTimeout)
 //   MSG_CS_EndBattle (of that battle, see GameServer.cs) -> MSG_SC_TeamInfo  the match over; then MSG_SC_EndBattle with
 //                      each side's statistics (the player's result as reported, the robots' the other; a kill for the
-//                      winners, the player the mvp of a victory, which gives it 10 match points); the player's side
-//                      kept as a battle of its log
+//                      winners, the player the mvp of a victory, which gives it 10 match points, sent first as the
+//                      player's data, MSG_SC_UserInfo); the player's side kept as a battle of its log
 //   MSG_CS_PVPBattleLog -> MSG_SC_PVPBattleLog  the pvp battles the player fought, as kept at their ends
 //   MSG_CS_TeamQuit (of the player's team) -> MSG_SC_TeamInfo  the player in no team (until it makes one again), then
 //                      MSG_SC_TeamOper (Quit, no error)
@@ -161,6 +161,7 @@ public static partial class GameServer
                         delta_match_point = player.pvp_points - points, create_time = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() });
                 }
             }
+            Send(new MSG_SC_UserInfo { match_point = player.pvp_points }, 0);
             Send(answer, seq);
         }
     }

@@ -139,6 +139,18 @@ public class PvpMatchTests : MainScreenTests
     {
     }
 
+    /// <summary>The match started, fought by the AI until the robots are down; its result screen.</summary>
+    internal static PvpStatisticsPanel FightTheMatch()
+    {
+        BattleTests.AddEffectPools();
+        Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.Battle, 1f / 30f, 600));
+        List<BattlePlayer> players = BattlefieldManager.Instance.player.battlePlayers;
+        Assert.True(EngineLoop.RunUntil(() => players.Exists(p => p.allHeroDead), 1f / 30f, 30 * 60));
+        Assert.True(players[1].allHeroDead);
+        Assert.True(Program.RunUntil(() => Visible("PvpStatisticsPanel"), 600));
+        return (PvpStatisticsPanel)PanelOf("PvpStatisticsPanel");
+    }
+
     // The line-up confirmed makes the team (the player its leader, two places open); its start matches it with the
     // stand-in's robot, which the battle's loading names beside the player; the duel is won, and the result shows the
     // player on the winning side, the mvp, and the robot on the other.
@@ -168,13 +180,7 @@ public class PvpMatchTests : MainScreenTests
         string rival = frames[1];
         Assert.NotEqual("", rival);
 
-        BattleTests.AddEffectPools();
-        Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.Battle, 1f / 30f, 600));
-        List<BattlePlayer> players = BattlefieldManager.Instance.player.battlePlayers;
-        Assert.True(EngineLoop.RunUntil(() => players.Exists(p => p.allHeroDead), 1f / 30f, 30 * 60));
-        Assert.True(players[1].allHeroDead);
-        Assert.True(Program.RunUntil(() => Visible("PvpStatisticsPanel"), 600));
-        PvpStatisticsPanel result = (PvpStatisticsPanel)PanelOf("PvpStatisticsPanel");
+        PvpStatisticsPanel result = FightTheMatch();
         Assert.True(result.victoryOrLose[0].gameObject.activeSelf);
         Assert.False(result.victoryOrLose[1].gameObject.activeSelf);
         Assert.Equal(me, Text(result, "sides/win/grid/Slot0/name"));

@@ -17,7 +17,7 @@ public class RulesTeamIslandTests : MainScreenTests
     }
 
     /// <summary>From the main screen: the pvp building, its line-up confirmed, the team made.</summary>
-    static Panel MakeThePvpTeam()
+    internal static Panel MakeThePvpTeam()
     {
         TapBuilding(o => o.pvp, () => Visible("NewSmallLineUpPanel"));
         Tap(PanelOf("NewSmallLineUpPanel"), "ok", () => Visible("TeamTwoInvitePanel"));
@@ -197,5 +197,39 @@ public class IslandTreasureTests : MainScreenTests
         Assert.False(island.WidgetObject("map/stage_0/building/red").activeSelf);
         Tap(treasure, "hit_close", () => !Visible("DesertIslandRewardPanel"));
         CloseToTheMainScreen(island, "close");
+    }
+}
+
+/// <summary>The pvp battle won, then kept in the team's level (a start of its own, as the battle leaves the main scene).</summary>
+public class PvpBattleLogTests : MainScreenTests
+{
+    public PvpBattleLogTests(MainScreen start) : base(start)
+    {
+    }
+
+    // The team's level lists the battle won: its won mark, the player the mvp, a kill, no death, 10 match points.
+    [Fact]
+    public void PvpTeam_LevelShowsTheBattleWon()
+    {
+        UICamera.Notify(RulesTeamIslandTests.MakeThePvpTeam().WidgetObject("start"), "OnClick", null);
+        Assert.True(Program.RunUntil(() => BattlefieldManager.Instance != null && BattlefieldManager.Instance.battleHasStarted, 600));
+        UICamera.Notify(PvpMatchTests.FightTheMatch().closeBtn, "OnClick", null);
+        Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
+
+        Panel team = RulesTeamIslandTests.MakeThePvpTeam();
+        Tap(team, "level", () => Visible("PvpLevelPanel"));
+        Panel level = PanelOf("PvpLevelPanel");
+        Assert.Equal("10", Text(level, "points"));
+        List<Transform> battles = Rows(level, "battles/view/grid");
+        Assert.Single(battles);
+        Assert.True(battles[0].Find("won").gameObject.activeSelf);
+        Assert.False(battles[0].Find("lost").gameObject.activeSelf);
+        Assert.True(battles[0].Find("mvp").gameObject.activeSelf);
+        Assert.Equal("1", Label(battles[0], "kills"));
+        Assert.Equal("0", Label(battles[0], "deaths"));
+        Assert.Equal("+10", Label(battles[0], "points"));
+        Tap(level, "close", () => !Visible("PvpLevelPanel"));
+        Tap(team, "close", () => Visible("SinglePvePanel"));
+        CloseToTheMainScreen(PanelOf("SinglePvePanel"), "close");
     }
 }
