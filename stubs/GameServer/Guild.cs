@@ -1,7 +1,8 @@
 // Part of the game server stand-in (GameServer.cs): the guild's own screens, answered from the guilds players create
 // (kept in Town.cs) and the client's own tables:
 //   MSG_CS_MyGuildInfo (Town.cs) -> the guild's base info and its members (both data flags): each member a player with
-//                      its level, hero and the flourish it brought, the guild's chief its leader (GTT_CHAIRMAN)
+//                      its level, hero and the flourish it brought, shown online, the guild's chief its leader
+//                      (GTT_CHAIRMAN)
 //   MSG_CS_GuildLog -> MSG_SC_GuildLog  the guild's log: none is kept
 //   MSG_CS_GuildDetail -> MSG_SC_GuildDetail  the guild of that id: its name, level, flourish, chief, members, declaration
 //                      and who it takes
@@ -12,7 +13,7 @@
 //                      cost, then the guild's flourish, the player's contribution and guild coins it brings): the cost taken
 //                      (MSG_SC_UserInfo), the player's guild again (MSG_SC_GuildSynInfo), MSG_SC_GuildDonate with the guild's
 //                      flourish; refused with the client's not-enough notice (MSG_SC_SystemTip) while the money is short
-//                      (the stand-in gives no player diamonds) or no donation of the kind is left today
+//                      (the stand-in gives no player diamonds) or none of the kind is left (counted while it runs)
 //   MSG_CS_GuildModifyBulletin -> MSG_SC_GuildModifyBulletin  the guild's bulletin kept; refused (the client's no-right
 //                      notice, MSG_SC_SystemTip) but from its chief
 //   MSG_CS_GuildMassInfo -> MSG_SC_GuildMassInfo  the guild's gather: whether the player gathered, the members gathered
@@ -21,7 +22,7 @@
 //                      are not given here): the player's guild again (MSG_SC_GuildSynInfo), MSG_SC_GuildMass; refused
 //                      with the client's notice for a player gathered already
 // The player's guild as its client keeps it (MSG_SC_GuildSynInfo, on entering and after a change): the guild's level
-// and name, the player's contribution, title, guild coins and donations today, whether it gathered, and the wars'
+// and name, the player's contribution, title, guild coins and donations, whether it gathered, and the wars'
 // plain state with no war on (cleared, a new guild's, the next war a week on).
 using System;
 using System.Collections.Generic;
@@ -33,8 +34,8 @@ public static partial class GameServer
 {
     public sealed partial class Player
     {
-        // The player's part in its guild: its contribution, guild coins, the flourish it brought, its donations today
-        // (gold, diamonds).
+        // The player's part in its guild: its contribution, guild coins, the flourish it brought, its donations (gold,
+        // diamonds).
         public int guild_contribution;
         public int guild_coin;
         public int guild_flourish;

@@ -184,31 +184,29 @@ public class GuildListTests : MainScreenTests
     {
     }
 
-    [Fact]
-    public void List_AGuildsRowOpensItsDetail_WhoseApplyIsAnswered_AndAnEmptySearchIsRefused()
+    /// <summary>A guild another player's client made (the client gone again), as the list shows it.</summary>
+    static void MadeByAnotherPlayer(string account, string chief, string guild, string declaration, GuildJoinCondition takes)
     {
-        using (var raven = new TownTests.OtherClient("raven_account", "Raven"))
+        using (var other = new TownTests.OtherClient(account, chief))
         {
-            raven.Send(new MSG_CS_GuildCreate { guild_name = "Ravens", declaration = "Wings at dawn", join_condition = GuildJoinCondition.GUILD_JOIN_NEED_APPLY,
-                join_level_limit = 1 });
-            raven.Wait<MSG_SC_MyGuildInfo>();
+            other.Send(new MSG_CS_GuildCreate { guild_name = guild, declaration = declaration, join_condition = takes, join_level_limit = 1 });
+            other.Wait<MSG_SC_MyGuildInfo>();
         }
+    }
+
+    /// <summary>The guild's detail from its row in the guilds' list, which the guild building opens.</summary>
+    static Panel OpenTheDetailOf(string guild, out Panel list)
+    {
         TapBuilding(town => town.guild, () => Visible("AllGuildListPanel"));
-        Panel list = PanelOf("AllGuildListPanel");
-
-        // No name or id to search for: the list says so.
-        Tap(list, "search", () => Noticed("Type a guild's name or id to search"));
-
-        Transform ravens = Rows(list, "list/grid").Find(r => Label(r, "name") == "Ravens");
-        UICamera.Notify(ravens.gameObject, "OnClick", null);
+        list = PanelOf("AllGuildListPanel");
+        UICamera.Notify(Rows(list, "list/grid").Find(r => Label(r, "name") == guild).gameObject, "OnClick", null);
         Assert.True(Program.RunUntil(() => Visible("GuildDetailPanel"), 150));
-        Panel detail = PanelOf("GuildDetailPanel");
-        Assert.Equal("Ravens", Text(detail, "info/name"));
-        Assert.Equal("Raven", Text(detail, "info/chief"));
-        Assert.Equal("1/30", Text(detail, "info/members"));
-        Assert.Equal("Wings at dawn", Text(detail, "info/declaration"));
-        Assert.Equal("Takes players from level 1", Text(detail, "condition"));
+        return PanelOf("GuildDetailPanel");
+    }
 
+    /// <summary>The detail's apply, answered; then the detail and the list closed.</summary>
+    void ApplyAndClose(Panel detail, Panel list)
+    {
         sent_.Clear();
         Tap(detail, "apply", () => sent_.Contains((int)MessageID.MSG_CS_GuildApplyJoin) && !Visible("CirclePanel"));
         Tap(detail, "back", () => !Visible("GuildDetailPanel"));
@@ -216,25 +214,32 @@ public class GuildListTests : MainScreenTests
     }
 
     [Fact]
+    public void List_AGuildsRowOpensItsDetail_WhoseApplyIsAnswered_AndAnEmptySearchIsRefused()
+    {
+        MadeByAnotherPlayer("raven_account", "Raven", "Ravens", "Wings at dawn", GuildJoinCondition.GUILD_JOIN_NEED_APPLY);
+        Panel list;
+        Panel detail = OpenTheDetailOf("Ravens", out list);
+        Assert.Equal("Ravens", Text(detail, "info/name"));
+        Assert.Equal("Raven", Text(detail, "info/chief"));
+        Assert.Equal("1/30", Text(detail, "info/members"));
+        Assert.Equal("Wings at dawn", Text(detail, "info/declaration"));
+        Assert.Equal("Takes players from level 1", Text(detail, "condition"));
+        ApplyAndClose(detail, list);
+
+        // No name or id to search for: the list says so.
+        TapBuilding(town => town.guild, () => Visible("AllGuildListPanel"));
+        Tap(PanelOf("AllGuildListPanel"), "search", () => Noticed("Type a guild's name or id to search"));
+        CloseToTheMainScreen(PanelOf("AllGuildListPanel"), "back");
+    }
+
+    [Fact]
     public void Apply_ToAGuildThatTakesNobody_IsRefused()
     {
-        using (var bear = new TownTests.OtherClient("bear_account", "Bear"))
-        {
-            bear.Send(new MSG_CS_GuildCreate { guild_name = "Bears", declaration = "Keep out", join_condition = GuildJoinCondition.GUILD_JOIN_NOBODY,
-                join_level_limit = 1 });
-            bear.Wait<MSG_SC_MyGuildInfo>();
-        }
-        TapBuilding(town => town.guild, () => Visible("AllGuildListPanel"));
-        Panel list = PanelOf("AllGuildListPanel");
-        UICamera.Notify(Rows(list, "list/grid").Find(r => Label(r, "name") == "Bears").gameObject, "OnClick", null);
-        Assert.True(Program.RunUntil(() => Visible("GuildDetailPanel"), 150));
-        Panel detail = PanelOf("GuildDetailPanel");
+        MadeByAnotherPlayer("bear_account", "Bear", "Bears", "Keep out", GuildJoinCondition.GUILD_JOIN_NOBODY);
+        Panel list;
+        Panel detail = OpenTheDetailOf("Bears", out list);
         Assert.Equal("Takes nobody", Text(detail, "condition"));
-
-        sent_.Clear();
-        Tap(detail, "apply", () => sent_.Contains((int)MessageID.MSG_CS_GuildApplyJoin) && !Visible("CirclePanel"));
-        Tap(detail, "back", () => !Visible("GuildDetailPanel"));
-        CloseToTheMainScreen(list, "back");
+        ApplyAndClose(detail, list);
 
         // The refusal, as the client tells it: a line of the chat's system channel.
         Tap(Main, "menu/chat", () => Visible("ChatPanel"));
