@@ -373,7 +373,7 @@ namespace DorneLix
                 {
                     ProtoWriter.WriteInt32((int) num, b);
                 }
-                else if (num == ErrorCode.E_ERROR)
+                else if (num == ErrorCode.EC_SUCCESS)
                 {
                     ProtoWriter.WriteInt32((int) num, b);
                 }
@@ -516,9 +516,9 @@ namespace DorneLix
                             a = oper2;
                         }
                         int retValue = b.ReadInt32();
-                        // The wire value -1 maps to E_OK and 0 to 10 map in order to E_ERROR
-                        // through E_LEVEL_NOT_ENOUGH. Renumbering ErrorCode breaks round-tripping,
-                        // because Write emits the member's own int.
+                        // The wire value -1 maps to E_OK, 0 to EC_SUCCESS and 1 to 10 in order to
+                        // E_INNER_ERROR through E_LEVEL_NOT_ENOUGH. Renumbering ErrorCode breaks
+                        // round-tripping, because Write emits the member's own int.
                         switch (retValue)
                         {
                             case -1:
@@ -526,7 +526,7 @@ namespace DorneLix
                                 break;
 
                             case 0:
-                                e_OK = ErrorCode.E_ERROR;
+                                e_OK = ErrorCode.EC_SUCCESS;
                                 break;
 
                             case 1:

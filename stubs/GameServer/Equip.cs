@@ -15,8 +15,8 @@
 //                      taken (its grid emptied) for what its record's decompose_material names and the gold of its
 //                      strengthening (the gold it cost, solid_money) at the first G_EQUIP_DECOMPOSE_RETURN_SCALE
 //                      percentage, as the client's estimate reckons it: MSG_SC_UserInfo (when gold comes back),
-//                      MSG_SC_ItemInfo (the props given, then the equipment taken), then MSG_SC_EquipItemOper with the
-//                      awards (its ret left unset: the wire carries no success code in it); refused, nothing taken, for
+//                      MSG_SC_ItemInfo (the props given, then the equipment taken), then MSG_SC_EquipItemOper
+//                      EC_SUCCESS with the awards; refused, nothing taken, for
 //                      any other grid
 //   any other operation -> EC_ERROR_UNKNOWN, with its type when the answer's wire carries it (up to EIOT_MAX; the
 //                      wake's EIOT_SKILL_UP it does not: the equipment's wake rows are not kept, so it is refused)
@@ -166,7 +166,7 @@ public static partial class GameServer
                 gold += scale == null ? 0 : equip.solid_money * scale.r_int[0] / 100;
                 town.equips[town.equips.IndexOf(equip)] = new EquipItemInfo { grid_index = equip.grid_index, remove_flag = true };
             }
-            answer.retSpecified = false;
+            answer.ret = ErrorCode.EC_SUCCESS;
             if (gold > 0)
             {
                 player.gold += gold;

@@ -95,11 +95,17 @@ public class BagScreensTests : MainScreenTests
         Assert.Equal("Silver necklace", decompose.Widget<GridEquipSquare>("slots/00").EquipItemData.Name);
         Assert.Equal("Decomposed equipment gives back its materials", Text(decompose, "tips"));
 
-        // Decomposed: the necklace leaves the equipment bag, and its two iron ores are the player's.
+        // Decomposed: the necklace leaves the equipment bag, its two iron ores are the player's, and the success's award
+        // popup shows them (an award square with the ore's count).
         sent_.Clear();
-        Tap(decompose, "decompose", () => Rows(bag, "list/grid").Count == 0);
+        Tap(decompose, "decompose", () => Rows(bag, "list/grid").Count == 0 && Visible("RewardControlPanel"));
         Assert.Contains((int)MessageID.MSG_CS_EquipItemOper, sent_);
         Assert.Equal(ores + 2, ItemManager.Instance.GetPropItemCountByID(1002));
+        Panel award = PanelOf("RewardControlPanel");
+        GridAwardSquare ore = Assert.Single(Array.FindAll(award.WidgetObject("awards").GetComponentsInChildren<GridAwardSquare>(), a => a.gameObject.activeSelf));
+        Assert.Equal("2", ore.lb_count_.text);
+        Assert.Null(decompose.Widget<GridEquipSquare>("slots/00").EquipItemData);
+        Tap(award, "close", () => !Visible("RewardControlPanel"));
 
         Tap(decompose, "hit_close", () => !Visible("EquipDecomposePanel"));
         Tap(bag, "close", () => !Visible("NewUserBagPanel"));
