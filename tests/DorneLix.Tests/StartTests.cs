@@ -89,7 +89,8 @@ public class StartTests : IDisposable
             int login = logs_.Count;
             Assert.True(Program.EnterGame(900));
             UserHeroData hero = UnityEngine.Object.FindObjectOfType<UserHeroData>();
-            Assert.Equal(Program.CharacterName, hero.userName.text);
+            // The player's data the server sends may reach the screen a few frames after it shows.
+            Assert.True(Program.RunUntil(() => hero.userName.text == Program.CharacterName, 90), hero.userName.text);
             Assert.Equal("Lv.1", hero.userLevel.text);
 
             // The heartbeat goes out in the game state and its answer is handled.
