@@ -38,6 +38,7 @@
 // pvp's team, match and the end of its battle: see Pvp.cs.
 // The island's challenge and the end of its battle, the activity task's daily check: see IslandActivity.cs.
 // The world boss's challenge and the end of its battle, its rank and the hub's rooms: see WorldBoss.cs.
+// The exchange stores (arena, guild, island, pvp) and the money bar's buys: see Stores.cs.
 // The explore map, its stages and their evaluations, awards and scene groups are read from the client's own tables
 // (game/StreamingAssets/Tables.pak, found above the program's folder).
 // Anything else is logged and left unanswered. Usage: GameServer <port>
@@ -268,8 +269,8 @@ public static partial class GameServer
         static readonly Dictionary<Type, object> tables = new Dictionary<Type, object>();
         static readonly DorneLix.SerializerHelper serializer = new DorneLix.SerializerHelper("DorneLix.TableSerializer");
 
-        /// <summary>The records of the table whose records are of type T ("ExploreMapRecord" in explore_map.bytes).</summary>
-        public static List<T> Records<T>()
+        /// <summary>The records of the table whose records are of type T ("ExploreMapRecord" in explore_map.bytes, or the file named).</summary>
+        public static List<T> Records<T>(string name = null)
         {
             lock (tables)
             {
@@ -278,7 +279,7 @@ public static partial class GameServer
                 {
                     string table = typeof(T).Name.Substring(0, typeof(T).Name.Length - "Record".Length);
                     Type type = typeof(T).Assembly.GetType("table." + table);
-                    string file = System.Text.RegularExpressions.Regex.Replace(table, "([^_])([A-Z])", "$1_$2").ToLower() + ".bytes";
+                    string file = (name ?? System.Text.RegularExpressions.Regex.Replace(table, "([^_])([A-Z])", "$1_$2").ToLower()) + ".bytes";
                     using (var zip = new ZipFile(Pak()))
                     using (Stream stream = zip.GetInputStream(zip.GetEntry(file)))
                     {
@@ -521,6 +522,7 @@ public static partial class GameServer
             else if (message is MSG_CS_EquipItemOper) { AnswerEquip(message, seq); }
             else if (IsIslandActivity(message)) { AnswerIslandActivity(message, seq); }
             else if (message is MSG_CS_ExpUse) { AnswerHero(message, seq); }
+            else if (IsStores(message)) { AnswerStores(message, seq); }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
@@ -831,6 +833,7 @@ public static partial class GameServer
                     EnterMainMenuScreens();
                     EnterMainPanel(player);
                     EnterTown(player);
+                    EnterStores();
                     Send(ArenaSynInfo(player), 0);
                     Send(finish, 0);
                 }

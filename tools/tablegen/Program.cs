@@ -47,8 +47,13 @@ public static partial class Program
         {
             if (!files.ContainsKey(t.Key + ".bytes"))
             {
-                Console.WriteLine("not a table the start loads: " + t.Key);
-                return 1;
+                // A table TableManager holds but reads at its first use (store_island_) joins the pak.
+                if (typeof(TableManager).GetField(t.Key + "_") == null)
+                {
+                    Console.WriteLine("not a table the start loads: " + t.Key);
+                    return 1;
+                }
+                order.Add(t.Key + ".bytes");
             }
             files[t.Key + ".bytes"] = t.Value;
         }
@@ -445,6 +450,7 @@ public static partial class Program
         SummonsRecords();
         HeroRecords();
         UserScreensRecords();
+        StoresRecords();
     }
 
     // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items
