@@ -17,6 +17,8 @@ static partial class Program
         {
             functions.records.Add(new FunctionConfigRecord { record_key = (int)id, id = (int)id, open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
         }
+        // The activity hall is also the gold screen's first way (GetGoldPanel), which shows its name.
+        functions.records[1].name = "D_FUNC_ACTIVITY_HALL";
         Add(functions);
 
         var activities = new Activity();
@@ -69,6 +71,7 @@ static partial class Program
 
         AddTexts(new Dictionary<string, string>
         {
+            { "D_FUNC_ACTIVITY_HALL", "Activity hall" },
             { "D_ACTIVITY_61", "Arena rush" }, { "D_ACTIVITY_61_DESC", "Win the most arena duels this week." }, { "D_ACTIVITY_61_AWARD", "The top ten: 200 diamonds" },
             { "D_ACTIVITY_62", "Stage sprint" }, { "D_ACTIVITY_62_DESC", "Clear the most stages this week." }, { "D_ACTIVITY_62_AWARD", "The top ten: 5000 gold" },
             { "D_ACTIVITY_63", "Double gold" }, { "D_ACTIVITY_63_DESC", "Stages give twice the gold today." }, { "D_ACTIVITY_63_AWARD", "Twice the gold of each stage" },
@@ -81,5 +84,6 @@ static partial class Program
             { "D_UI_COMMON_9", "Defence" }, { "D_UI_COMMON_10", "Health" }, { "D_UI_COMMON_13", "Element attack" },
             { "D_UI_COMMON_18", "Warrior" }, { "D_UI_COMMON_54", "Male" }, { "D_UI_COMMON_50", "Fire" },
         });
+        TextsRecords();
     }
 }
