@@ -55,16 +55,90 @@ public class WorldBossTests : MainScreenTests
         return held;
     }
 
-    // The player walks up to the boss behind the open gate: within its reach, the challenge's screen opens.
+    // The player walks up to the boss behind the open gate: within its reach, the challenge's screen shows the boss, its
+    // hp and the player's damage (none yet). Its challenge starts the boss's battle, fought by the skill button until its 30 s
+    // are up: the result shows the damage dealt and the player first in the rank, and back in the hub the boss's hp is
+    // that much lower. Walking up to the boss again at once challenges nothing: the client's notice of the time limit.
     [Fact]
-    public void WalkingUpToTheBoss_ShowsItsChallenge()
+    public void TheBossChallengedFromItsHub_FoughtByTheSkillButton_ItsHpLowerAfter_AndASecondChallengeAtOnceRefused()
     {
-        Panel hub = EnterTheHub();
+        EnterTheHub();
         Transform me = PlayerManager.Instance.localPlayer.renderObject;
         Vector3 start = me.position;
         Assert.True(DragTowardTheBossUntil(() => Visible("WorldBossInfoPanel")), "the player is at " + me.position + " from " + start);
         Panel info = PanelOf("WorldBossInfoPanel");
-        Tap(info, "hit_close", () => !Visible("WorldBossInfoPanel"));
+        Assert.Equal("The Sand Wyrm", Text(info, "boss/name"));
+        Assert.Equal("1M", Text(info, "boss/hp"));
+        Assert.Equal("0", Text(info, "mine/damage"));
+        Tap(info, "challenge", () => !Visible("WorldBossInfoPanel"));
+        Assert.True(Program.RunUntil(() => BattlefieldManager.Instance.battleHasStarted, 600));
+        BattleTests.AddEffectPools();
+        Assert.True(EngineLoop.RunUntil(() => BattlefieldManager.Instance.battlePhase == BattlefieldManager.BattlePhase.Battle, 1f / 30f, 600));
+        var monsters = BattleTests.Monsters();
+        Assert.True(EngineLoop.RunUntil(() => monsters.Count == 1, 1f / 30f, 300));
+        Character boss = monsters[0];
+        int hp = boss.status.hp;
+        Assert.True(StageBattleTests.TapTheSkillButton(30 * 40, () => UIManager.Instance.IsPanelVisible<StageFailWorldBossPanel>()));
+        Assert.True(boss.status.hp < hp);
+        // The damage the player's heroes had dealt as the battle ended, shown and taken off the boss's hp.
+        Panel result = UIManager.Instance.GetPanel<StageFailWorldBossPanel>();
+        ulong dealt = ulong.Parse(Text(result, "damage/battle"));
+        Assert.InRange(dealt, 1UL, (ulong)(hp - boss.status.hp));
+        Assert.Equal(dealt.ToString(), Text(result, "damage/total"));
+        Assert.Equal("1", Text(result, "rank/now"));
+        Tap(result, "close", () => Visible("InteractPanel") && PlayerManager.Instance.localPlayer != null && PlayerManager.Instance.localPlayer.renderObject != null);
+        Panel hub = PanelOf("InteractPanel");
+        Assert.Equal(InteractUtility.FormatDamage(1000000UL - dealt) + "/1M", Text(hub, "world_boss/hp"));
+        Assert.Equal("1", Text(hub, "world_boss/rank"));
+
+        // Walking up to it again at once: the boss is not challenged again within the time limit, the notice says so.
+        Assert.True(Program.RunUntil(() => Visible("InteractMessagePanel"), 150));
+        Tap(PanelOf("InteractMessagePanel"), "buttons/cancel", () => !Visible("InteractMessagePanel"));
+        sent_.Clear();
+        Assert.True(DragTowardTheBossUntil(() => Noticed("You fought the boss a moment ago: rest a while first")));
+        Assert.False(Visible("WorldBossInfoPanel"));
+        Assert.DoesNotContain((int)MessageID.MSG_CS_ActivityCommand, sent_);
+        Tap(hub, "leave", () => Visible("MainPanel") && GlobalVars.Instance.sceneState == eSceneState.kMain);
+
+        // The world boss's rank lists the player by the damage it dealt.
+        string name = Text(Main, "hero_data/name");
+        TapBuilding(town => town.worldboss, () => Visible("WorldBossPanel"));
+        Panel bossPanel = PanelOf("WorldBossPanel");
+        Tap(bossPanel, "rank", () => Visible("WorldBossRankListPanel") && Rows(PanelOf("WorldBossRankListPanel"), "list/grid").Count == 1);
+        Panel rank = PanelOf("WorldBossRankListPanel");
+        Transform first = Rows(rank, "list/grid")[0];
+        Assert.Equal(name, Label(first, "name"));
+        Assert.Equal(InteractUtility.FormatDamage(dealt), Label(first, "damage"));
+        Assert.True(first.Find("first").gameObject.activeSelf);
+        Assert.Equal("1", Text(rank, "mine/rank"));
+        Assert.Equal(InteractUtility.FormatDamage(dealt), Text(rank, "mine/damage"));
+        Tap(rank, "hit_close", () => !Visible("WorldBossRankListPanel"));
+        CloseToTheMainScreen(bossPanel, "close");
+    }
+
+    // The world boss's help shows its rule and the rank's award tiers; in its hub, the room list shows the hub's one room
+    // with the player in it.
+    [Fact]
+    public void TheHelp_ShowsTheAwardTiers_AndTheHubsRoomListItsRoom()
+    {
+        TapBuilding(town => town.worldboss, () => Visible("WorldBossPanel"));
+        Panel boss = PanelOf("WorldBossPanel");
+        Tap(boss, "help", () => Visible("WorldBossIllustratePanel") && Rows(PanelOf("WorldBossIllustratePanel"), "list/grid").Count == 3);
+        Panel help = PanelOf("WorldBossIllustratePanel");
+        Assert.StartsWith("Every player may fight the boss", Text(help, "rule"));
+        var tiers = Rows(help, "list/grid");
+        Assert.True(tiers[0].Find("first").gameObject.activeSelf);
+        Assert.Equal("5", Label(tiers[0], "award_0/count"));
+        Assert.Equal("2-3", Label(tiers[1], "ranks"));
+        Assert.Equal("4+", Label(tiers[2], "ranks"));
+        Tap(help, "hit_close", () => !Visible("WorldBossIllustratePanel"));
+        CloseToTheMainScreen(boss, "close");
+
+        Panel hub = EnterTheHub();
+        Tap(hub, "room/list", () => Visible("InteractRoomListPanel"));
+        Panel rooms = PanelOf("InteractRoomListPanel");
+        Assert.Equal("1", Text(rooms, "rooms/room_0/id"));
+        Assert.Equal("(1/30)", Text(rooms, "rooms/room_0/count"));
         Tap(hub, "leave", () => Visible("MainPanel") && GlobalVars.Instance.sceneState == eSceneState.kMain);
         Assert.Empty(exceptions_);
     }

@@ -126,7 +126,7 @@ public static partial class Program
 
         return new Dictionary<string, Dictionary<string, byte[]>>
         {
-            { "SceneWidgets", new Dictionary<string, byte[]> { { "16.bytes", Data(root) }, { "2501.bytes", Data(ArenaScene()) }, { "2511.bytes", Data(IslandScene()) } } },
+            { "SceneWidgets", new Dictionary<string, byte[]> { { "16.bytes", Data(root) }, { "2501.bytes", Data(ArenaScene()) }, { "2511.bytes", Data(IslandScene()) }, { "2521.bytes", Data(WorldBossScene()) } } },
             { "BattleGameplay", new Dictionary<string, byte[]> { { "pve.bytes", Data(pve) } } },
         };
     }

@@ -8,7 +8,8 @@ static partial class Program
     // refresh hours (all day); a guild made from level 1 for no diamonds, its maid hero 1, a level 1 guild's 30 members and
     // 1000 flourish (the guild's own screens' records: Guild.cs);
     // the island's three resets and its battle (the scene, stage and group, the guards); the world boss (activity 7; its
-    // boss 1, the interact npc 1 with hero 1's model for the boss's); the blacksmith's workshop (its cast tab from vip 1)
+    // boss 1 fought on stage 2521 (its battle: WorldBoss.cs), the interact npc 1 with hero 1's model for the boss's); the
+    // blacksmith's workshop (its cast tab from vip 1)
     // and the necklace a new character holds, which its attach page lists (decomposed for two iron ores); the world boss's
     // hub (interact scene 1 in battle scene 17, worldboss_hub, its environment in the scene folder "worldboss"; up to 30
     // players, born around 0,0; the town's music) and the players' name bars (uifx 4); and the texts these name.
@@ -67,7 +68,7 @@ static partial class Program
             display_type = 0, config_type = -1, config_id = -1, max_times = 1 });
         Add(activities);
         var bosses = new WorldBossConfig();
-        bosses.records.Add(new WorldBossConfigRecord { record_key = 1, npc_id = 1, stage_id = -1 });
+        bosses.records.Add(new WorldBossConfigRecord { record_key = 1, npc_id = 1, stage_id = 2521 });
         Add(bosses);
         var npcs = new InteractSceneNpc();
         // The boss stands behind the hub's gate, a monster.
@@ -110,6 +111,7 @@ static partial class Program
         IslandTreasureRecords();
 
         EquipRecords();
+        WorldBossRecords();
 
         AddUiTexts(new Dictionary<string, string>
         {
