@@ -18,6 +18,12 @@
 //                      MSG_SC_ItemInfo (the props given, then the equipment taken), then MSG_SC_EquipItemOper
 //                      EC_SUCCESS with the awards; refused, nothing taken, for
 //                      any other grid
+//   MSG_CS_EquipItemOper (EIOT_REFINE, one grid) -> the equipment refined one level by the refine value it holds: the
+//                      next level's row of its refine rule (equip_refine_rule by the equipment's refine_rule_id) names
+//                      the value it costs (cost_refine_value); held, it is taken and the level raised (MSG_SC_ItemInfo
+//                      with the equipment), then MSG_SC_EquipItemOper EC_SUCCESS with the grid; while it holds less,
+//                      refused (EC_ERROR_UNKNOWN) with the client's notice to add materials (MSG_SC_SystemTip,
+//                      D_EQUIP_JLTIPS002); the request names no materials, so nothing else is taken
 //   any other operation -> EC_ERROR_UNKNOWN, with its type when the answer's wire carries it (up to EIOT_MAX; the
 //                      wake's EIOT_SKILL_UP it does not: the equipment's wake rows are not kept, so it is refused)
 using System.Collections.Generic;
@@ -52,6 +58,12 @@ public static partial class GameServer
                 if (oper.type == EquipItemOperType.EIOT_DECOMPOSE)
                 {
                     Decompose(player, town, oper.grid_ids, answer);
+                    Send(answer, seq);
+                    return;
+                }
+                if (oper.type == EquipItemOperType.EIOT_REFINE)
+                {
+                    Refine(town, oper.grid_ids, answer);
                     Send(answer, seq);
                     return;
                 }
@@ -141,6 +153,29 @@ public static partial class GameServer
             equip.solid_level++;
             equip.solid_money += next.cost_money;
             return null;
+        }
+
+        /// <summary>The equipment of the grid refined a level by the refine value it holds, the grid in the answer; refused with the client's notice while it holds less.</summary>
+        void Refine(Town town, List<uint> grids, MSG_SC_EquipItemOper answer)
+        {
+            EquipItemInfo equip = grids.Count == 1 ? town.equips.Find(e => e.grid_index == grids[0] && !e.remove_flag) : null;
+            EquipItemRecord record = equip == null ? null : Tables.Records<EquipItemRecord>().Find(r => r.id == equip.equip_item_id);
+            EquipRefineRuleRecord next = record == null ? null
+                : Tables.Records<EquipRefineRuleRecord>().Find(r => r.rule_id == record.refine_rule_id && r.refine_level == equip.refine_level + 1);
+            if (next == null)
+            {
+                return;
+            }
+            if (equip.refine_value < next.cost_refine_value)
+            {
+                Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_EQUIP_JLTIPS002" }, 0);
+                return;
+            }
+            equip.refine_value -= next.cost_refine_value;
+            equip.refine_level++;
+            Send(EquipInfo(town, new List<EquipItemInfo> { equip }), 0);
+            answer.ret = ErrorCode.EC_SUCCESS;
+            answer.success_item_indexs.Add(equip.grid_index);
         }
 
         /// <summary>The equipment of the grids decomposed for what it gives back, its awards in the answer; nothing unless every grid is such.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 /// <summary>
 /// The equipment screen's other buttons, tapped from the main menu's equipment button: a hero's strengthen all, the
-/// worn necklace's wake, and the equipment bag, as the game server stand-in answers them.
+/// worn necklace's wake and refine, and the equipment bag, as the game server stand-in answers them.
 /// </summary>
 public class EquipScreensTests : MainScreenTests
 {
@@ -56,12 +56,18 @@ public class EquipScreensTests : MainScreenTests
         CloseToTheMainScreen(equipment);
     }
 
-    /// <summary>The level the worn necklace's detail shows, the detail opened from its slot and closed again.</summary>
-    static string NecklaceLevel(NewHeroOnlineEquipItem slot)
+    /// <summary>The detail of the equipment worn in the slot, opened by a tap on it.</summary>
+    static Panel OpenTheDetail(NewHeroOnlineEquipItem slot)
     {
         UICamera.Notify(slot.gridEquip.gameObject, "OnClick", null);
         Assert.True(Program.RunUntil(() => Visible("NewEquipDetailPanel"), 150));
-        Panel detail = PanelOf("NewEquipDetailPanel");
+        return PanelOf("NewEquipDetailPanel");
+    }
+
+    /// <summary>The level the worn necklace's detail shows, the detail opened from its slot and closed again.</summary>
+    static string NecklaceLevel(NewHeroOnlineEquipItem slot)
+    {
+        Panel detail = OpenTheDetail(slot);
         string level = Text(detail, "equip/new_grid_equip_square(Clone)/level");
         Tap(detail, "close", () => !Visible("NewEquipDetailPanel"));
         return level;
@@ -72,9 +78,7 @@ public class EquipScreensTests : MainScreenTests
     {
         NewHeroOnlineEquipItem slot = OpenTheEquipmentWithTheNecklaceWorn();
         Panel equipment = PanelOf("NewHeroOnLineManagerPanel");
-        UICamera.Notify(slot.gridEquip.gameObject, "OnClick", null);
-        Assert.True(Program.RunUntil(() => Visible("NewEquipDetailPanel"), 150));
-        Panel detail = PanelOf("NewEquipDetailPanel");
+        Panel detail = OpenTheDetail(slot);
         // The function button names the chosen tab's function.
         Assert.Equal("Strengthen", Text(detail, "func/label"));
         Tap(detail, "tabs/refine", () => Text(detail, "func/label") == "Refine");
@@ -87,6 +91,33 @@ public class EquipScreensTests : MainScreenTests
         Assert.True(NetworkManager.Instance.connection.Connected);
         Assert.False(Visible("CirclePanel"));
 
+        Tap(detail, "close", () => !Visible("NewEquipDetailPanel"));
+        CloseToTheMainScreen(equipment);
+    }
+
+    [Fact]
+    public void Equipment_TheNecklacesRefineOpensFromItsDetail_AndIsRefusedWithTheNoticeWhileItHoldsNoRefineValue()
+    {
+        NewHeroOnlineEquipItem slot = OpenTheEquipmentWithTheNecklaceWorn();
+        Panel equipment = PanelOf("NewHeroOnLineManagerPanel");
+        Panel detail = OpenTheDetail(slot);
+        Tap(detail, "tabs/refine", () => Text(detail, "func/label") == "Refine");
+        Tap(detail, "func", () => Visible("EquipRefinePanel"));
+        Panel refine = PanelOf("EquipRefinePanel");
+        Assert.Equal("Silver necklace", Text(refine, "item/name"));
+        Assert.Equal("Refine Lv.0", Text(refine, "level/now"));
+        Assert.Equal("Refine Lv.1", Text(refine, "level/next"));
+        Assert.Equal("Materials: 0", Text(refine, "cost/materials"));
+
+        // Its next level costs 100 refine value, of which the necklace holds none: the server refuses with the client's
+        // notice, the level stays and the client stays connected.
+        sent_.Clear();
+        Tap(refine, "refine", () => Noticed("Add materials to refine"));
+        Assert.Contains((int)MessageID.MSG_CS_EquipItemOper, sent_);
+        Assert.Equal("Refine Lv.0", Text(refine, "level/now"));
+        Assert.True(NetworkManager.Instance.connection.Connected);
+
+        Tap(refine, "hit_close", () => !Visible("EquipRefinePanel"));
         Tap(detail, "close", () => !Visible("NewEquipDetailPanel"));
         CloseToTheMainScreen(equipment);
     }

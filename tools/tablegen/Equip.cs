@@ -7,7 +7,8 @@ static partial class Program
     // function the line-up also reads to note a worn equipment still unstrengthened), so do a hero's strengthen all
     // (HERO_UPGRADE), the detail's refine (FUNC_EQUIP_REFINE) and decompose (FUNC_EQUIP_DECOMPOSE); the silver
     // necklace's (Town.cs) strengthening curve 1: level 0 free, level 1 for 100 gold, level 2 for 2000 gold (more than a
-    // new player holds); the sound of an equipment worn or strengthened (UISound EQUIP_UPGRADE, silent); the gear
+    // new player holds); its refine rule 1: level 0, level 1 for 100 refine value (which a new player's necklace does not
+    // hold); the sound of an equipment worn or strengthened (UISound EQUIP_UPGRADE, silent); the gear
     // selection's star filter; decompose's texts; and the texts these name.
     static void EquipRecords()
     {
@@ -26,6 +27,14 @@ static partial class Program
                 cost_money = gold[level] });
         }
         Add(solid);
+        var refine = new EquipRefineRule();
+        int[] refineValue = { 0, 100 };
+        for (int level = 0; level < refineValue.Length; level++)
+        {
+            refine.records.Add(new EquipRefineRuleRecord { record_key = DorneLix.TableMetaInfo.EquipRefineRuleMeta.get_map_key(1, level), rule_id = 1,
+                refine_level = level, cost_refine_value = refineValue[level] });
+        }
+        Add(refine);
         var sounds = new SoundRes();
         sounds.records.Add(new SoundResRecord { record_key = 10053, id = 10053, prefab = "Prefabs_Sound/sound" });
         Add(sounds);
@@ -38,6 +47,8 @@ static partial class Program
             { "D_EQUIP_DECOMPOSE_DETAIL", "Decomposed equipment gives back its materials" },
             { "D_EQUIP_DECOMPOSE_TIPS_2", "Choose the equipment to decompose" },
             { "D_EQUIP_DECOMPOSE_NONE_TIPS", "No equipment to add" },
+            { "D_EQUIP_JLTIPS001", "The equipment is at its top refine level" }, { "D_EQUIP_JLTIPS002", "Add materials to refine" },
+            { "D_EQUIP_JLTIPS004", "No materials to add" },
         });
     }
 }
