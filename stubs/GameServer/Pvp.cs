@@ -13,6 +13,8 @@
 //                      winners, the player the mvp of a victory, which gives it 10 match points, sent first as the
 //                      player's data, MSG_SC_UserInfo); the player's side kept as a battle of its log
 //   MSG_CS_PVPBattleLog -> MSG_SC_PVPBattleLog  the pvp battles the player fought, as kept at their ends
+//   MSG_CS_TeamGetInviteList -> MSG_SC_BasicUserInfo with the player's friends (Social.cs), then MSG_SC_TeamGetInviteList
+//                      (the list asked for, real-time or not) with them as the players to invite
 //   MSG_CS_TeamQuit (of the player's team) -> MSG_SC_TeamInfo  the player in no team (until it makes one again), then
 //                      MSG_SC_TeamOper (Quit, no error)
 using System;
@@ -35,11 +37,11 @@ public static partial class GameServer
         public readonly List<PVPBattleLog> pvp_logs = new List<PVPBattleLog>();
     }
 
-    /// <summary>The messages answered here: a team made for pvp, its match, the team left, the battles' log.</summary>
+    /// <summary>The messages answered here: a team made for pvp, its match, the players to invite, the team left, the battles' log.</summary>
     static bool IsPvp(IExtensible message)
     {
         return message is MSG_CS_TeamCreate && ((MSG_CS_TeamCreate)message).custom != null && ((MSG_CS_TeamCreate)message).custom.activity_id == PvpActivity
-            || message is MSG_CS_TeamAutoMatch || message is MSG_CS_TeamQuit || message is MSG_CS_PVPBattleLog;
+            || message is MSG_CS_TeamAutoMatch || message is MSG_CS_TeamQuit || message is MSG_CS_PVPBattleLog || message is MSG_CS_TeamGetInviteList;
     }
 
     sealed partial class Session
@@ -69,6 +71,20 @@ public static partial class GameServer
                 var log = new MSG_SC_PVPBattleLog();
                 log.logs.AddRange(player.pvp_logs);
                 Send(log, seq);
+                return;
+            }
+            MSG_CS_TeamGetInviteList invite = message as MSG_CS_TeamGetInviteList;
+            if (invite != null)
+            {
+                List<ulong> guids;
+                lock (friends)
+                {
+                    guids = FriendsOf(account_).friends.ConvertAll(f => f.guid);
+                }
+                Send(BasicUsers(guids), 0);
+                var list = new MSG_SC_TeamGetInviteList { real_time = invite.real_time };
+                list.invite_users.AddRange(guids);
+                Send(list, seq);
                 return;
             }
             MSG_SC_TeamInfo mine = player.pvp_team;

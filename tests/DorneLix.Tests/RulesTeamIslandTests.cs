@@ -82,14 +82,19 @@ public class RulesTeamIslandTests : MainScreenTests
         LeaveTheTeam(team);
     }
 
-    // The team's invite publishes the real-time invite's link, which asks the server for the players to invite.
+    // The team's invite publishes the real-time invite's link, which asks the server for the players to invite and opens
+    // the real-time invite's list with them.
     [Fact]
     public void PvpTeam_InviteAsksForThePlayersToInvite()
     {
         Panel team = MakeThePvpTeam();
         sent_.Clear();
-        UICamera.Notify(team.WidgetObject("invite"), "OnClick", null);
+        Tap(team, "invite", () => Visible("UserInvitePanel"));
         Assert.Contains((int)MessageID.MSG_CS_TeamGetInviteList, sent_);
+        // The players to invite are the player's friends: none for a new player.
+        Panel invite = PanelOf("UserInvitePanel");
+        Assert.Empty(Rows(invite, "users/grid"));
+        Tap(invite, "hit_close", () => !Visible("UserInvitePanel") && Visible("TeamTwoInvitePanel"));
         Assert.Empty(exceptions_);
         LeaveTheTeam(team);
     }
