@@ -15,6 +15,11 @@
 //   MSG_CS_MissionOper -> a done daily or beginner mission's award added to the items (MSG_SC_ItemInfo with the grids
 //                      it changed), the mission claimed (MSG_SC_DTaskInfo or MSG_SC_BTaskInfo with it), then
 //                      MSG_SC_MissionOper; a mission not done, or claimed before, only gets MSG_SC_MissionOper
+//   MSG_CS_BuyBeginnerItem -> the beginner task's flash sale of a day up to the player's (store_beginner), once: its
+//                      price taken from the diamonds held (MSG_SC_UserInfo), its goods given (MSG_SC_ItemInfo), the day
+//                      marked bought (MSG_SC_BTaskInfo's buy_flags), MSG_SC_BuyBeginnerItem ERR_SUCCEED; refused while
+//                      the diamonds are short with the client's notice (MSG_SC_SystemTip D_DIAMOND_TIPS),
+//                      MSG_SC_BuyBeginnerItem EC_ERROR_UNKNOWN
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -35,6 +40,8 @@ public static partial class GameServer
         public List<MissionAcceptedInfo> beginner_missions;
         public uint beginner_version = 1;
         public int entries;
+        // The flash sale's days bought, a bit a day from day 1 (the client's buy_flags).
+        public int beginner_buys;
         // The treasure bays opened today (none in a bay now).
         public int bays_opened;
         // The purchase orders taken.
@@ -121,7 +128,7 @@ public static partial class GameServer
                     }
                 }
             }
-            var info = new MSG_SC_BTaskInfo { version = beginner_version, is_full = true, cur_day = BeginnerDay(), final_award = false, buy_flags = 0 };
+            var info = new MSG_SC_BTaskInfo { version = beginner_version, is_full = true, cur_day = BeginnerDay(), final_award = false, buy_flags = beginner_buys };
             info.complete_mission_num = beginner_missions.FindAll(m => m.state == MissionState.MS_REWARDED).Count;
             info.mission.AddRange(beginner_missions);
             return info;
@@ -173,9 +180,14 @@ public static partial class GameServer
             }
         }
 
-        /// <summary>The main screen's own buttons: the rankings, a daily mission claimed.</summary>
+        /// <summary>The main screen's own buttons: the rankings, a daily mission claimed, the beginner task's flash sale.</summary>
         void AnswerMainPanel(Player player, IExtensible message, ushort seq)
         {
+            if (message is MSG_CS_BuyBeginnerItem)
+            {
+                BuyBeginnerItem(player, (MSG_CS_BuyBeginnerItem)message, seq);
+                return;
+            }
             if (message is MSG_CS_MissionOper)
             {
                 ClaimMission(player, (MSG_CS_MissionOper)message, seq);
@@ -212,6 +224,26 @@ public static partial class GameServer
                 }
             }
             answer.info.score = player.level;
+            Send(answer, seq);
+        }
+
+        /// <summary>
+        /// The flash sale of a day up to the player's, not bought before, bought for its price in diamonds: its goods
+        /// given and the day marked bought; refused with the client's notice while the diamonds are short.
+        /// </summary>
+        void BuyBeginnerItem(Player player, MSG_CS_BuyBeginnerItem buy, ushort seq)
+        {
+            StoreBeginnerRecord goods = Tables.Records<StoreBeginnerRecord>().Find(r => r.day == buy.day);
+            int bought = 1 << (buy.day - 1);
+            var answer = new MSG_SC_BuyBeginnerItem { ret = ErrorCode.EC_ERROR_UNKNOWN };
+            if (goods != null && buy.day <= player.BeginnerDay() && (player.beginner_buys & bought) == 0 && Pay(ref player.diamond, goods.price, "#D_DIAMOND_TIPS"))
+            {
+                Give(player, goods.type, goods.id, goods.cnt);
+                Send(new MSG_SC_UserInfo { diamond = player.diamond }, 0);
+                player.beginner_buys |= bought;
+                Send(new MSG_SC_BTaskInfo { version = ++player.beginner_version, is_full = false, buy_flags = player.beginner_buys }, 0);
+                answer.ret = ErrorCode.ERR_SUCCEED;
+            }
             Send(answer, seq);
         }
 

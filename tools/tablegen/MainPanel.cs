@@ -108,8 +108,8 @@ public static partial class Program
         global.records.Add(new GlobalRecord { record_key = "G_TBAY_SPECIAL_ID", id = "G_TBAY_SPECIAL_ID" });
 
         // The purchase icons: charging (FUNC_CHARGE, from level 1) and the first recharge (activity 35): its two tiers
-        // (6.00 and 30.00 charged, each with potions), the first charge's awards (five potions and two iron ores) and no
-        // weapon shown.
+        // (6.00 and 30.00 charged, each with potions), the first charge's awards (five potions and two iron ores) and the
+        // equipment shown, the silver necklace (2001, no weapon models), whose tap opens its detail.
         functions.records.Add(new FunctionConfigRecord { record_key = (int)FunctionID.FUNC_CHARGE, id = (int)FunctionID.FUNC_CHARGE, name = "D_FUNC_CHARGE",
             icon = "charge", open_level = 1, open_section = -1, unopend_tips = "D_FUNC_UNOPEN" });
         activities.records.Add(new ActivityRecord { record_key = 35, id = 35, name = "D_ACTIVITY_35", open_min_level = 1, open_max_level = 999, open_section = -1,
@@ -126,7 +126,7 @@ public static partial class Program
         Add(charges);
         global.records.Add(new GlobalRecord { record_key = "G_FIRST_CHARGE", id = "G_FIRST_CHARGE",
             rst_int = { new GlobalStruct.Rst_int { value = { (int)AwardType.AWARD_TYPE_PROP_ITEM, 1001, 5 } }, new GlobalStruct.Rst_int { value = { (int)AwardType.AWARD_TYPE_PROP_ITEM, 1002, 2 } } } });
-        global.records.Add(new GlobalRecord { record_key = "G_FIRST_CHARGE_SHOW_WEAPON", id = "G_FIRST_CHARGE_SHOW_WEAPON" });
+        global.records.Add(new GlobalRecord { record_key = "G_FIRST_CHARGE_SHOW_WEAPON", id = "G_FIRST_CHARGE_SHOW_WEAPON", r_int = { 2001 } });
 
         // The beginner task (NewMission, from level 1): the seven days' missions (G_BEGINNER_MISSION, a list of mission
         // ids per day; day 1 alone holds any) and the award for all of them done (r_int: type, id, count); day 1's
