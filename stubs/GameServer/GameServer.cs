@@ -25,12 +25,14 @@
 //                      the scenes of the stage's battle scene group (the client's tables give a stage no scene group of
 //                      its own: the group with the stage's id is the stage's)
 //   MSG_CS_EndBattle -> on the victory the client reports for that battle, the stage finished with the stars its
-//                      evaluations give the reported statistics (MSG_SC_ExploreSyn), then MSG_SC_EndBattle with them and
+//                      evaluations give the reported statistics (MSG_SC_ExploreSyn; the stars added to the explore box
+//                      system's, Explore.cs), then MSG_SC_EndBattle with them and
 //                      the stage's award; on a loss or a quit MSG_SC_EndBattle with nothing won
 // The friends and the chat: see Social.cs.
 // The mail list's and the settings' other buttons: see MailSettings.cs.
 // The main menu's other screens (the equipment's line-up, the precious boxes): see MainMenuScreens.cs.
 // The hero's screen (exp items used on a hero; the top hero level sent as the player's max_level): see Hero.cs.
+// The explore map's chapter awards and the award boxes' stars: see Explore.cs.
 // The town's guild, goblin merchant, island and world boss: see Town.cs (what they show from the start goes out on
 // entering, before MSG_SC_EnterGameFinish). A new character has 1000 gold.
 // The guild's own screens (its members, detail, applies, donations, bulletin, gather, wars' state): see Guild.cs.
@@ -218,7 +220,7 @@ public static partial class GameServer
             for (int type = 0; type < stage_status.Length; type++)
             {
                 info.stage_status.Add(StageStatus(type));
-                info.map_award_flag.Add(new byte[1]);
+                info.map_award_flag.Add(MapAwardFlags(type));
                 info.section_unlock_flag.Add(SectionUnlockFlags(type));
             }
             return info;
@@ -297,14 +299,20 @@ public static partial class GameServer
         /// <summary>The stages of a section's map (normal or hard), or null where the tables have none.</summary>
         public static List<ExploreMapStruct.Stage> Stages(int type, int section)
         {
+            ExploreMapRecord found = Map(type, section);
+            return found == null ? null : found.stage;
+        }
+
+        /// <summary>A section's map (normal or hard), or null where the tables have none.</summary>
+        public static ExploreMapRecord Map(int type, int section)
+        {
             ExploreSectionRecord record = Records<ExploreSectionRecord>().Find(r => r.record_key == section);
             if (record == null || type < 0 || type > 1)
             {
                 return null;
             }
             int map = type == 0 ? record.normal_map_conf_id : record.hard_map_conf_id;
-            ExploreMapRecord found = Records<ExploreMapRecord>().Find(r => r.id == map);
-            return found == null ? null : found.stage;
+            return Records<ExploreMapRecord>().Find(r => r.id == map);
         }
 
         static string Pak()
@@ -522,6 +530,8 @@ public static partial class GameServer
             else if (message is MSG_CS_EquipItemOper) { AnswerEquip(message, seq); }
             else if (IsIslandActivity(message)) { AnswerIslandActivity(message, seq); }
             else if (message is MSG_CS_ExpUse) { AnswerHero(message, seq); }
+            else if (message is MSG_CS_ExploreMapAward) { Player player = PlayerOf(account_); lock (player) { AnswerExploreMapAward(player, (MSG_CS_ExploreMapAward)message, seq); } }
+            else if (message is MSG_CS_AwardBoxGenerate) { lock (PlayerOf(account_)) { GenerateBox((MSG_CS_AwardBoxGenerate)message, seq); } }
             else
             {
                 Console.WriteLine("not answered: " + message.GetType().Name);
@@ -683,6 +693,7 @@ public static partial class GameServer
                 int index = explore.section_index * 20 + explore.stage_index;
                 status[index] = (byte)(1 | (((status[index] >> 1) | stars) & 7) << 1);
                 answer.final_star_flag = stars;
+                AddBoxStars(BitOperations.PopCount((uint)stars));
 
                 StageAwardRecord award = stage == null ? null : Tables.Records<StageAwardRecord>().Find(r => r.id == stage.award_id);
                 if (award != null)

@@ -15,7 +15,7 @@
 //                      left), then MSG_SC_HeroSummon with the hero; else MSG_SC_HeroSummon with no hero (uint.MaxValue)
 // A new player holds the souls to summon each hero the tables offer for summoning (its summon_soul_num) but its main hero.
 // As the player enters the game it gets its boxes (MSG_SC_AwardBoxInfo): the explorer's box system, whose first place a
-// new player finds holding an unlocked box and its second a locked one (both the system's first box).
+// new player finds holding an unlocked box and its second a locked one (both the system's first box), and the 3v3's.
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -88,7 +88,7 @@ public static partial class GameServer
         return new AwardBoxInfo { id = id, idSpecified = true, state = state, stateSpecified = true };
     }
 
-    /// <summary>The explorer's box system: four places, a new player's first holding an unlocked box, its second a locked one.</summary>
+    /// <summary>The explorer's box system: four places, a new player's first holding an unlocked box, its second a locked one; the 3v3's.</summary>
     static MSG_SC_AwardBoxInfo BoxesOf(string account)
     {
         lock (boxes)
@@ -98,14 +98,12 @@ public static partial class GameServer
             {
                 found = new MSG_SC_AwardBoxInfo { version = 1 };
                 AwardBoxSystemRecord system = Tables.Records<AwardBoxSystemRecord>().Find(r => r.id == (int)AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE);
-                var explore = new AwardBoxFullData { mission_max_value = system != null && system.max_value.Count > 0 ? (uint)system.max_value[0] : 0,
-                    mission_max_valueSpecified = true, mission_cur_valueSpecified = true };
+                AwardBoxFullData explore = BoxSystem(AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE);
                 int box = system != null && system.new_box_id.Count > 0 ? system.new_box_id[0] : -1;
-                explore.boxs.Add(Box(box, AwardBoxState.ABS_OPEN_FINISH));
-                explore.boxs.Add(Box(box, AwardBoxState.ABS_NOT_OPEN));
-                explore.boxs.Add(Box(-1, AwardBoxState.ABS_NONE));
-                explore.boxs.Add(Box(-1, AwardBoxState.ABS_NONE));
+                explore.boxs[0] = Box(box, AwardBoxState.ABS_OPEN_FINISH);
+                explore.boxs[1] = Box(box, AwardBoxState.ABS_NOT_OPEN);
                 found.systems.Add(explore);
+                found.systems.Add(BoxSystem(AwardBoxSystemType.AWARDBOX_SYSTEM_3V3));
                 boxes[account] = found;
             }
             return found;

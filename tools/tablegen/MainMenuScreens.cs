@@ -64,5 +64,6 @@ static partial class Program
             { "D_AWARD_BOX_ROOT_NAME_1", "Explorer's boxes" }, { "D_AWARD_BOX_ROOT_NAME_EXP", "Explore map {0}" },
             { "D_BOX_1", "Wooden chest" }, { "D_BOX_1_QUALITY", "Common" }, { "D_BOX_1_DESC", "Three iron ores" },
         });
+        ExploreRecords();
     }
 }

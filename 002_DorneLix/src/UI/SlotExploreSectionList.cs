@@ -144,6 +144,7 @@ namespace DorneLix.UI
 
                 // 设置星星
                 starRoot.ShowAwardSliderProgress(MapInfo);
+                getAwardType = MapInfo.CanAwardGet() ? eGetAward.can_get : MapInfo.IsAllAwardGet() ? eGetAward.has_get : eGetAward.can_not_get;
                 red.gameObject.SetActive(getAwardType == eGetAward.can_get);
             }
         }

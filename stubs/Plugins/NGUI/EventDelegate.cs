@@ -1,6 +1,7 @@
 // Stand-in for the NGUI plug-in's EventDelegate: a callback (a delegate, or a method named on a script) kept in the
 // lists that buttons, toggles, inputs, popup lists and tweens execute when they fire. A prefab names one as Unity
-// serializes it, e.g. a button's onClick.0.mTarget=@panel onClick.0.mMethodName=OnOkClick (the first script of @panel).
+// serializes it, e.g. a button's onClick.0.mTarget=@panel onClick.0.mMethodName=OnOkClick (the first script of @panel);
+// a method's arguments as onChange.0.mParameters.0.obj=@path (a GameObject gives its component of the argument's type).
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -13,6 +14,14 @@ public class EventDelegate
     readonly Callback mCallback;
     [SerializeField] MonoBehaviour mTarget;
     [SerializeField] string mMethodName;
+    [SerializeField] Parameter[] mParameters;
+
+    /// <summary>An argument of the method named, as the prefab gives it.</summary>
+    [System.Serializable]
+    public class Parameter
+    {
+        public Object obj;
+    }
 
     public EventDelegate() { }
 
@@ -32,9 +41,18 @@ public class EventDelegate
             return true;
         }
         if (mTarget == null) return false;
-        MethodInfo method = mTarget.GetType().GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null);
+        int count = mParameters == null ? 0 : mParameters.Length;
+        MethodInfo method = System.Array.Find(mTarget.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic),
+            m => m.Name == mMethodName && m.GetParameters().Length == count);
         if (method == null) return false;
-        method.Invoke(mTarget, null);
+        ParameterInfo[] types = method.GetParameters();
+        object[] args = new object[count];
+        for (int i = 0; i < count; i++)
+        {
+            GameObject go = mParameters[i].obj as GameObject;
+            args[i] = go != null && typeof(Component).IsAssignableFrom(types[i].ParameterType) ? go.GetComponent(types[i].ParameterType) : mParameters[i].obj;
+        }
+        method.Invoke(mTarget, args);
         return true;
     }
 

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using table;
+
+static partial class Program
+{
+    // Called with the explorer's box system (MainMenuScreensRecords): the prologue's star awards, the award boxes of the
+    // 3v3 (its box system: 10 stars a box, as the explorer's; its group 2), the box group the explore map's draw shows,
+    // and the texts of the explore map's chapters and awards, the battle's result and the reserved boxes' notices.
+    static void ExploreRecords()
+    {
+        // The prologue's star awards (its map record is made with the explore map's in Records; the table written again):
+        // at 3 stars two iron ores and 100 gold, at 6 two healing potions.
+        ExploreMapRecord prologue = ((table.ExploreMap)added["explore_map"]).records.Find(r => r.id == 1);
+        prologue.start_award.Add(new ExploreMapStruct.Start_award { star_num = 3, award1 = { (int)AwardType.AWARD_TYPE_PROP_ITEM, 1002, 2 }, award2 = { (int)AwardType.AWARD_TYPE_GOLD, -1, 100 } });
+        prologue.start_award.Add(new ExploreMapStruct.Start_award { star_num = 6, award1 = { (int)AwardType.AWARD_TYPE_PROP_ITEM, 1001, 2 } });
+        Add(new table.ExploreMap());
+
+        var systems = new AwardBoxSystem();
+        systems.records.Add(new AwardBoxSystemRecord { record_key = (int)AwardBoxSystemType.AWARDBOX_SYSTEM_3V3, id = (int)AwardBoxSystemType.AWARDBOX_SYSTEM_3V3,
+            icon = "star", time_cost = 600, max_value = { 10 }, group_id = { 2 }, new_max_value = { 10 }, new_box_id = { 1 } });
+        Add(systems);
+        // The box group the explore map's draw of a new box shows (GetBoxAnimation: the system's id and the map the player is
+        // at, the prologue), of the explorer's wooden chest.
+        var groups = new AwardBoxGroup();
+        groups.records.Add(new AwardBoxGroupRecord { record_key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key((int)AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE, 0),
+            id = (int)AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE, index = 0, box = { new AwardBoxGroupStruct.Box { id = 1, prop = 1 } } });
+        Add(groups);
+
+        AddTexts(new Dictionary<string, string>
+        {
+            { "D_EXPLORE_SECTION_0", "Prologue" }, { "D_BATTLE_ENDING_WIN", "Victory" },
+            { "D_AWARD_BOX_TIPS_1", "Win more stars on the explore map to fill the box" },
+            { "D_AWARD_BOX_TIPS_2", "Win more 3v3 battles to fill the box" },
+            { "D_AWARD_BOX_ROOT_NAME_2", "3v3 boxes" },
+        });
+    }
+}
