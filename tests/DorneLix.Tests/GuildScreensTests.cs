@@ -194,22 +194,29 @@ public class GuildListTests : MainScreenTests
         }
     }
 
-    /// <summary>The guild's detail from its row in the guilds' list, which the guild building opens.</summary>
+    /// <summary>
+    /// The guild's detail from its row in the guilds' list, which the guild building opens: the guild searched for by its
+    /// name, as a player finds one among the many that other players made (the list shows only the rows in its view).
+    /// </summary>
     static Panel OpenTheDetailOf(string guild, out Panel list)
     {
         TapBuilding(town => town.guild, () => Visible("AllGuildListPanel"));
-        list = PanelOf("AllGuildListPanel");
-        UICamera.Notify(Rows(list, "list/grid").Find(r => Label(r, "name") == guild).gameObject, "OnClick", null);
+        Panel guilds = PanelOf("AllGuildListPanel");
+        guilds.Widget<UIInput>("search_input").value = guild;
+        Tap(guilds, "search", () => Rows(guilds, "search_list/grid").Exists(r => Label(r, "name") == guild));
+        UICamera.Notify(Rows(guilds, "search_list/grid").Find(r => Label(r, "name") == guild).gameObject, "OnClick", null);
+        list = guilds;
         Assert.True(Program.RunUntil(() => Visible("GuildDetailPanel"), 150));
         return PanelOf("GuildDetailPanel");
     }
 
-    /// <summary>The detail's apply, answered; then the detail and the list closed.</summary>
+    /// <summary>The detail's apply, answered; then the detail closed, the search stopped and the list closed.</summary>
     void ApplyAndClose(Panel detail, Panel list)
     {
         sent_.Clear();
         Tap(detail, "apply", () => sent_.Contains((int)MessageID.MSG_CS_GuildApplyJoin) && !Visible("CirclePanel"));
         Tap(detail, "back", () => !Visible("GuildDetailPanel"));
+        Tap(list, "stop_search", () => list.Widget<UIInput>("search_input").value == "" && !list.WidgetObject("search_list").activeSelf);
         CloseToTheMainScreen(list, "back");
     }
 
