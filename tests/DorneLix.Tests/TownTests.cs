@@ -145,13 +145,16 @@ public class TownTests : MainScreenTests
         TapBuilding(town => town.worldboss, () => Visible("WorldBossPanel"));
         Assert.Contains((int)MessageID.MSG_CS_ActivityOpen, sent_);
         Panel boss = PanelOf("WorldBossPanel");
-        // The boss is out: the fighting part shows its name and its hp.
+        // The boss is out: the fighting part shows its name and its hp, as much of it as the server says is left (other
+        // players may have fought it).
+        MSG_SC_ActivityOpen.WorldBossInfo sent = WorldBossManager.Instance.cacheMsg.world_boss_info;
         Assert.True(boss.WidgetObject("fighting").activeSelf);
         Assert.False(boss.WidgetObject("waiting").activeSelf);
         Assert.Equal("The Sand Wyrm", Text(boss, "fighting/name"));
         Assert.Equal("Fight", Text(boss, "go/label"));
-        Assert.Equal("0", Text(boss, "joined"));
-        Assert.Equal(1f, boss.Widget<UISlider>("fighting/blood").value);
+        Assert.Equal(sent.join_player_count.ToString(), Text(boss, "joined"));
+        Assert.Equal((float)sent.left_hp / sent.total_hp, boss.Widget<UISlider>("fighting/blood").value);
+        Assert.Equal(InteractUtility.FormatDamage(sent.left_hp) + "/" + InteractUtility.FormatDamage(sent.total_hp), Text(boss, "fighting/hp"));
         CloseToTheMainScreen(boss, "close");
     }
 
@@ -160,6 +163,7 @@ public class TownTests : MainScreenTests
     {
         string name = Text(Main, "hero_data/name");
         TapBuilding(town => town.worldboss, () => Visible("WorldBossPanel"));
+        MSG_SC_ActivityOpen.WorldBossInfo sent = WorldBossManager.Instance.cacheMsg.world_boss_info;
         Tap(PanelOf("WorldBossPanel"), "go", () => Visible("InteractPanel") && PlayerManager.Instance.localPlayer != null && PlayerManager.Instance.localPlayer.body != null);
         Assert.Contains((int)MessageID.MSG_CS_ChangeScene, sent_);
         Assert.Equal(eSceneState.kInterAct, GlobalVars.Instance.sceneState);
@@ -169,7 +173,8 @@ public class TownTests : MainScreenTests
         Panel message = PanelOf("InteractMessagePanel");
         Assert.Equal("The Sand Wyrm is out", Text(message, "title"));
         // As the boss's info had it before the player went in.
-        Assert.Equal("0 players are fighting it, 1M hp left. Fight it by yourself?", Text(message, "content"));
+        Assert.Equal(sent.join_player_count + " players are fighting it, " + InteractUtility.FormatDamage(sent.left_hp) + " hp left. Fight it by yourself?",
+            Text(message, "content"));
         Tap(message, "buttons/cancel", () => !Visible("InteractMessagePanel"));
         Assert.Equal("1", Text(hub, "room/id"));
         Assert.Equal("1/30", Text(hub, "room/players"));

@@ -4,6 +4,7 @@ using DorneLix.Adam;
 using DorneLix.Adam.XInput;
 using DorneLix.Interact;
 using DorneLix.UI;
+using proto;
 using UnityEngine;
 using Xunit;
 
@@ -56,19 +57,21 @@ public class WorldBossTests : MainScreenTests
     }
 
     // The player walks up to the boss behind the open gate: within its reach, the challenge's screen shows the boss, its
-    // hp and the player's damage (none yet). Its challenge starts the boss's battle, fought by the skill button until its 30 s
-    // are up: the result shows the damage dealt and the player first in the rank, and back in the hub the boss's hp is
-    // that much lower. Walking up to the boss again at once challenges nothing: the client's notice of the time limit.
+    // hp (as much as the server says is left: other players may have fought it) and the player's damage (none yet). Its
+    // challenge starts the boss's battle, fought by the skill button until its 30 s are up: the result shows the damage
+    // dealt and the player's place in the server's ranking, and back in the hub the boss's hp is that much lower. Walking
+    // up to the boss again at once challenges nothing: the client's notice of the time limit.
     [Fact]
     public void TheBossChallengedFromItsHub_FoughtByTheSkillButton_ItsHpLowerAfter_AndASecondChallengeAtOnceRefused()
     {
         EnterTheHub();
+        MSG_SC_ActivityOpen.WorldBossInfo before = WorldBossManager.Instance.cacheMsg.world_boss_info;
         Transform me = PlayerManager.Instance.localPlayer.renderObject;
         Vector3 start = me.position;
         Assert.True(DragTowardTheBossUntil(() => Visible("WorldBossInfoPanel")), "the player is at " + me.position + " from " + start);
         Panel info = PanelOf("WorldBossInfoPanel");
         Assert.Equal("The Sand Wyrm", Text(info, "boss/name"));
-        Assert.Equal("1M", Text(info, "boss/hp"));
+        Assert.Equal(InteractUtility.FormatDamage(before.left_hp), Text(info, "boss/hp"));
         Assert.Equal("0", Text(info, "mine/damage"));
         Tap(info, "challenge", () => !Visible("WorldBossInfoPanel"));
         Assert.True(Program.RunUntil(() => BattlefieldManager.Instance.battleHasStarted, 600));
@@ -85,11 +88,14 @@ public class WorldBossTests : MainScreenTests
         ulong dealt = ulong.Parse(Text(result, "damage/battle"));
         Assert.InRange(dealt, 1UL, (ulong)(hp - boss.status.hp));
         Assert.Equal(dealt.ToString(), Text(result, "damage/total"));
-        Assert.Equal("1", Text(result, "rank/now"));
+        // The player's place in the ranking the server sent with the boss after the battle.
+        int rank = WorldBossManager.Instance.myRank;
+        Assert.InRange(rank, 1, WorldBossManager.Instance.cacheMsg.world_boss_info.rank_info.rank_list.Count);
+        Assert.Equal(rank.ToString(), Text(result, "rank/now"));
         Tap(result, "close", () => Visible("InteractPanel") && PlayerManager.Instance.localPlayer != null && PlayerManager.Instance.localPlayer.renderObject != null);
         Panel hub = PanelOf("InteractPanel");
-        Assert.Equal(InteractUtility.FormatDamage(1000000UL - dealt) + "/1M", Text(hub, "world_boss/hp"));
-        Assert.Equal("1", Text(hub, "world_boss/rank"));
+        Assert.Equal(InteractUtility.FormatDamage(before.left_hp - dealt) + "/" + InteractUtility.FormatDamage(before.total_hp), Text(hub, "world_boss/hp"));
+        Assert.Equal(rank.ToString(), Text(hub, "world_boss/rank"));
 
         // Walking up to it again at once: the boss is not challenged again within the time limit, the notice says so.
         Assert.True(Program.RunUntil(() => Visible("InteractMessagePanel"), 150));
@@ -100,19 +106,20 @@ public class WorldBossTests : MainScreenTests
         Assert.DoesNotContain((int)MessageID.MSG_CS_ActivityCommand, sent_);
         Tap(hub, "leave", () => Visible("MainPanel") && GlobalVars.Instance.sceneState == eSceneState.kMain);
 
-        // The world boss's rank lists the player by the damage it dealt.
+        // The world boss's rank lists the players who fought it, the player among them by the damage it dealt.
         string name = Text(Main, "hero_data/name");
         TapBuilding(town => town.worldboss, () => Visible("WorldBossPanel"));
         Panel bossPanel = PanelOf("WorldBossPanel");
-        Tap(bossPanel, "rank", () => Visible("WorldBossRankListPanel") && Rows(PanelOf("WorldBossRankListPanel"), "list/grid").Count == 1);
-        Panel rank = PanelOf("WorldBossRankListPanel");
-        Transform first = Rows(rank, "list/grid")[0];
-        Assert.Equal(name, Label(first, "name"));
-        Assert.Equal(InteractUtility.FormatDamage(dealt), Label(first, "damage"));
-        Assert.True(first.Find("first").gameObject.activeSelf);
-        Assert.Equal("1", Text(rank, "mine/rank"));
-        Assert.Equal(InteractUtility.FormatDamage(dealt), Text(rank, "mine/damage"));
-        Tap(rank, "hit_close", () => !Visible("WorldBossRankListPanel"));
+        int ranked = WorldBossManager.Instance.cacheMsg.world_boss_info.rank_info.rank_list.Count;
+        Tap(bossPanel, "rank", () => Visible("WorldBossRankListPanel") && Rows(PanelOf("WorldBossRankListPanel"), "list/grid").Count == ranked);
+        Panel rankList = PanelOf("WorldBossRankListPanel");
+        Transform mine = Rows(rankList, "list/grid").Find(row => Label(row, "name") == name);
+        Assert.NotNull(mine);
+        Assert.Equal(InteractUtility.FormatDamage(dealt), Label(mine, "damage"));
+        Assert.Equal(rank == 1, mine.Find("first").gameObject.activeSelf);
+        Assert.Equal(rank.ToString(), Text(rankList, "mine/rank"));
+        Assert.Equal(InteractUtility.FormatDamage(dealt), Text(rankList, "mine/damage"));
+        Tap(rankList, "hit_close", () => !Visible("WorldBossRankListPanel"));
         CloseToTheMainScreen(bossPanel, "close");
     }
 
