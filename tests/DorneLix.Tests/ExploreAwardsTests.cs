@@ -178,4 +178,25 @@ public class ExploreAwardsTests : MainScreenTests
         }
         Assert.Empty(exceptions_);
     }
+
+    // The pause's surrender asks first; confirmed, the battle ends as lost: the failure screen shows, nothing won, and its
+    // back button returns to the main screen.
+    [Fact]
+    public void ThePause_SurrenderConfirmed_EndsTheBattleLost()
+    {
+        StageBattleTests.StartTheStage(StageBattleTests.OpenTheMap(0));
+        Tap(UIManager.Instance.GetPanel<DorneLix.UI.Battle.BattlePanel>(), "pause", () => Visible("FightSetPanel"));
+        PopupWindowPanel popup = UIManager.Instance.popupWindowPanel;
+        Tap(PanelOf("FightSetPanel"), "abandon", () => popup.Show);
+        Assert.Equal("Surrender? The battle is lost and nothing is won.", popup.WidgetObject("plain/text").GetComponentInChildren<UILabel>().text);
+        Assert.Equal(new[] { "Close", "Surrender" }, Array.ConvertAll(popup.btns_1, b => b.script_name.text));
+        Tap(popup, "plain/buttons/cancel", () => Visible("StageFailPanel"));
+        Assert.False(Visible("FightSetPanel"));
+        Assert.False(Visible("StageVictoryPanel"));
+        StageFailPanel fail = UIManager.Instance.GetPanel<StageFailPanel>();
+        Assert.Equal("Defeated", Text(fail, "title"));
+        UICamera.Notify(fail.btn_back, "OnClick", null);
+        Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
+        Assert.Empty(exceptions_);
+    }
 }
