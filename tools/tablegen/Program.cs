@@ -425,6 +425,8 @@ public static partial class Program
         AddTexts(new Dictionary<string, string>
         {
             { "D_STAGE_EVALUTE_1", "Win the battle" }, { "D_STAGE_EVALUTE_2", "No hero down" }, { "D_STAGE_EVALUTE_3", "Kill every monster" },
+            { "D_STAGE_NAME_1001", "The Shore" }, { "D_STAGE_AIM_1001", "Kill every monster within 3 minutes" },
+            { "D_STAGE_NAME_1002", "The Old Road" }, { "D_STAGE_AIM_1002", "Kill every monster within 3 minutes" },
         });
         var stages = new Stage();
         var awards = new StageAward();
@@ -432,7 +434,7 @@ public static partial class Program
         for (int i = 0; i < 2; i++)
         {
             int id = 1001 + i;
-            stages.records.Add(new StageRecord { record_key = StageMeta.get_map_key(id), id = id, award_id = id, res = "stage_point", name = "", desc_aim = "",
+            stages.records.Add(new StageRecord { record_key = StageMeta.get_map_key(id), id = id, award_id = id, res = "stage_point", name = "D_STAGE_NAME_" + id, desc_aim = "D_STAGE_AIM_" + id,
                 evalute_id = { 1, 2, 3 }, pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 });
             awards.records.Add(new StageAwardRecord { record_key = id, id = id, exp = 100 * (i + 1), gold = 100 * (i + 1), random_package_award_id = -1 });
             groups.records.Add(new BattleSceneGroupRecord { record_key = id, id = id, scene_list_id = { 16 }, spawn_index = 0, revive_enable = 0, battle_events = 3, battle_gameplay = "pve" });
