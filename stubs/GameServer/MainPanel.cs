@@ -236,7 +236,7 @@ public static partial class GameServer
             StoreBeginnerRecord goods = Tables.Records<StoreBeginnerRecord>().Find(r => r.day == buy.day);
             int bought = 1 << (buy.day - 1);
             var answer = new MSG_SC_BuyBeginnerItem { ret = ErrorCode.EC_ERROR_UNKNOWN };
-            if (goods != null && buy.day <= player.BeginnerDay() && (player.beginner_buys & bought) == 0 && Pay(ref player.diamond, goods.price, "#D_DIAMOND_TIPS"))
+            if (goods != null && buy.day <= player.BeginnerDay() && (player.beginner_buys & bought) == 0 && Pay(ref player.diamond, goods.price, "#D_DIAMOND_TIPS", seq))
             {
                 Give(player, goods.type, goods.id, goods.cnt);
                 Send(new MSG_SC_UserInfo { diamond = player.diamond }, 0);

@@ -68,7 +68,7 @@ public static partial class GameServer
                 if (message is MSG_CS_ArenaStoreBuy)
                 {
                     StoreArenaRecord goods = Tables.Records<StoreArenaRecord>().Find(r => r.id == ((MSG_CS_ArenaStoreBuy)message).id);
-                    if (goods != null && Pay(ref player.arena_coin, goods.total_price, "#D_ACTIVITY_JJCTIPS012"))
+                    if (goods != null && Pay(ref player.arena_coin, goods.total_price, "#D_ACTIVITY_JJCTIPS012", seq))
                     {
                         Give(player, goods.type, goods.store_item_id, goods.store_item_cnt);
                         MSG_SC_ArenaSynInfo arena = ArenaSynInfo(player);
@@ -80,7 +80,7 @@ public static partial class GameServer
                 {
                     Guild guild = GuildOf(player);
                     GuildStoreRecord goods = Tables.Records<GuildStoreRecord>().Find(r => r.id == ((MSG_CS_GuildStoreBuy)message).goods_index);
-                    if (guild != null && goods != null && goods.goods.Count > 0 && Pay(ref player.guild_coin, goods.goods[0].cost, "#D_MONEY_NOT_ENOUGH_TIPS@#D_MT_GUILD"))
+                    if (guild != null && goods != null && goods.goods.Count > 0 && Pay(ref player.guild_coin, goods.goods[0].cost, "#D_MONEY_NOT_ENOUGH_TIPS@#D_MT_GUILD", seq))
                     {
                         Give(player, goods.goods[0].type, goods.goods[0].id, goods.goods[0].num);
                         Send(GuildSyn(guild, player), 0);
@@ -90,7 +90,7 @@ public static partial class GameServer
                 {
                     StoreIslandRecord goods = Tables.Records<StoreIslandRecord>().Find(r => r.id == ((MSG_CS_IslandStoreBuy)message).id);
                     var answer = new MSG_SC_IslandStoreBuy { ret = ErrorCode.EC_ERROR_UNKNOWN };
-                    if (goods != null && Pay(ref player.island_coin, goods.total_price, "#D_MONEY_NOT_ENOUGH_TIPS@#D_MT_DESERTIALAND"))
+                    if (goods != null && Pay(ref player.island_coin, goods.total_price, "#D_MONEY_NOT_ENOUGH_TIPS@#D_MT_DESERTIALAND", seq))
                     {
                         Give(player, goods.type, goods.store_item_id, goods.store_item_cnt);
                         MSG_SC_DesertIslandInfo island = Island(player, TownOf(player));
@@ -103,7 +103,7 @@ public static partial class GameServer
                 else if (message is MSG_CS_3V3StoreBuy)
                 {
                     Store3v3Record goods = Tables.Records<Store3v3Record>("store_3v3").Find(r => r.id == ((MSG_CS_3V3StoreBuy)message).id);
-                    if (goods != null && Pay(ref player.token, goods.total_price, "#D_MONEY_NOT_ENOUGH_TIPS@#D_3V3_ICON_NAME"))
+                    if (goods != null && Pay(ref player.token, goods.total_price, "#D_MONEY_NOT_ENOUGH_TIPS@#D_3V3_ICON_NAME", seq))
                     {
                         Give(player, goods.type, goods.store_item_id, goods.store_item_cnt);
                         Send(new MSG_SC_UserInfo { coin_3v3 = player.token }, 0);
@@ -111,14 +111,14 @@ public static partial class GameServer
                 }
                 else if (message is MSG_CS_ClientQuickBuy)
                 {
-                    Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_DIAMOND_TIPS" }, 0);
+                    Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_DIAMOND_TIPS" }, seq);
                 }
                 else if (message is MSG_CS_MoneyStoreBuy)
                 {
                     List<StoreMoneyRecord> tiers = Tables.Records<StoreMoneyRecord>();
                     StoreMoneyRecord tier = tiers[Math.Min(player.money_buys.Count, tiers.Count - 1)];
                     var answer = new MSG_SC_MoneyStoreBuy { ret = ErrorCode.EC_ERROR_UNKNOWN };
-                    if (Pay(ref player.diamond, tier.cost_diamond, "#D_DIAMOND_TIPS"))
+                    if (Pay(ref player.diamond, tier.cost_diamond, "#D_DIAMOND_TIPS", seq))
                     {
                         player.gold += tier.get_gold;
                         player.money_buys.Add(new MoneyBuyInfo { diamond = tier.cost_diamond, gold = tier.get_gold, multiple = 1 });
@@ -133,12 +133,12 @@ public static partial class GameServer
             }
         }
 
-        /// <summary>The price taken from the coins held; while they are short, refused with the client's notice.</summary>
-        bool Pay(ref int held, int price, string notice)
+        /// <summary>The price taken from the coins held; while they are short, refused with the client's notice on the request's sequence.</summary>
+        bool Pay(ref int held, int price, string notice, ushort seq)
         {
             if (held < price)
             {
-                Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = notice }, 0);
+                Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = notice }, seq);
                 return false;
             }
             held -= price;

@@ -119,7 +119,7 @@ public class StoresTests : MainScreenTests
         Assert.True(power.WidgetObject("no_item").activeSelf);
         Assert.False(power.WidgetObject("use").activeSelf);
 
-        Tap(power, "buy", () => Noticed("Not enough diamonds"));
+        Tap(power, "buy", () => Noticed("Not enough diamonds") && !Visible("CirclePanel"));
         Assert.Contains((int)MessageID.MSG_CS_ClientQuickBuy, sent_);
         CloseToTheMainScreen(power);
     }
