@@ -52,5 +52,6 @@ static partial class Program
             { "D_UI_COMMON_33", "A hero's level can't pass yours" },
             { "D_UI_COMMON_34", "lv" },
         });
+        HeroScreensRecords();
     }
 }

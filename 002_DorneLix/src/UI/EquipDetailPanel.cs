@@ -138,7 +138,7 @@ namespace DorneLix.UI
         /// </summary>
         private void OnEquipOutputClick(GameObject go)
         {
-            UIManager.Instance.OpenNeedNotEnoughPanel(_record.id, AwardType.Item, 0, 0);
+            UIManager.Instance.OpenNeedNotEnoughPanel(_record.id, AwardType.AWARD_EQUIP, 0, 0);
         }
         private void EquipFateClick(GameObject go)
         {
