@@ -519,7 +519,8 @@ public static partial class GameServer
                 AnswerSocial(message, seq);
             }
             else if (IsWorldBoss(message)) { AnswerWorldBoss(message, seq); }
-            else if (message is MSG_CS_RankList || message is MSG_CS_MissionOper || message is MSG_CS_DiamondStoreBuyOrder || message is MSG_CS_DiamondStoreBuyCancel || message is MSG_CS_BuyBeginnerItem) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
+            else if (message is MSG_CS_RankList || message is MSG_CS_MissionOper || message is MSG_CS_DiamondStoreBuyOrder || message is MSG_CS_DiamondStoreBuyCancel || message is MSG_CS_BuyBeginnerItem
+                || message is MSG_CS_ActivityCommand && ((MSG_CS_ActivityCommand)message).id == LevelGift) { Player player = PlayerOf(account_); lock (player) { AnswerMainPanel(player, message, seq); } }
             else if (IsMailSettings(message)) { AnswerMailSettings(message, seq); }
             else if (IsUserScreens(message)) { AnswerUserScreens(message, seq); }
             else if (IsMainMenuScreens(message)) { AnswerMainMenuScreens(message, seq); }

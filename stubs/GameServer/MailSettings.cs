@@ -6,7 +6,8 @@
 //                      (MSG_SC_ItemInfo with the grids they changed, when any), then MSG_SC_MailAutoGetAttachment with the
 //                      heads of the mails claimed, nothing left to claim
 //   MSG_CS_MailSend -> MSG_SC_MailSend  the mail put unread on the list of the player it is written to, from the
-//                      writer (its name, level and hero); refused for a guid no other player holds with the client's
+//                      writer (its name, level and hero), and sent to that player's session while it is in the game
+//                      (MSG_SC_MailNewList); refused for a guid no other player holds with the client's
 //                      notice of a player not found (MSG_SC_SystemTip)
 //   MSG_CS_UpdateTransformCode -> MSG_SC_UpdateTransformCode  the account's transfer code kept as the client sent it
 //                      and given back
@@ -18,6 +19,8 @@ public static partial class GameServer
 {
     // Each account's transfer code, as its player last set it.
     static readonly Dictionary<string, string> transform_codes = new Dictionary<string, string>();
+    // The session each account last entered the game on, which a mail written to it reaches.
+    static readonly Dictionary<string, Session> in_game = new Dictionary<string, Session>();
 
     /// <summary>The messages answered here: a mail deleted, a mail type's awards claimed at once, a mail sent, a transfer code.</summary>
     static bool IsMailSettings(IExtensible message)
@@ -111,6 +114,19 @@ public static partial class GameServer
                 }
                 mail.head_info = new MailHeadInfo { mail_id = id, type = written.type, status = MailStatus.MAIL_STATE_UNREAD };
                 reader.mail.Add(mail);
+            }
+            Session online;
+            lock (in_game)
+            {
+                in_game.TryGetValue(found, out online);
+            }
+            try
+            {
+                online?.Send(new MSG_SC_MailNewList { mail_list = { mail } }, 0);
+            }
+            catch (System.Exception e)
+            {
+                System.Console.WriteLine("mail not sent on: " + e.Message);
             }
             Send(new MSG_SC_MailSend(), seq);
         }

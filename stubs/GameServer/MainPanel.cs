@@ -15,6 +15,10 @@
 //   MSG_CS_MissionOper -> a done daily or beginner mission's award added to the items (MSG_SC_ItemInfo with the grids
 //                      it changed), the mission claimed (MSG_SC_DTaskInfo or MSG_SC_BTaskInfo with it), then
 //                      MSG_SC_MissionOper; a mission not done, or claimed before, only gets MSG_SC_MissionOper
+//   MSG_CS_ActivityCommand (the level gift, activity 20) -> a tier claimed: its awards added to the items
+//                      (MSG_SC_ItemInfo), the tier marked claimed (MSG_SC_ActivityInfo: counter 0 the tiers claimed, a bit
+//                      a sub id; counter 1 the player's level, also sent on entering), MSG_SC_ActivityCommand ERR_SUCCEED;
+//                      refused (EC_ERROR_UNKNOWN) below the tier's level or claimed before
 //   MSG_CS_BuyBeginnerItem -> the beginner task's flash sale of a day up to the player's (store_beginner), once: its
 //                      price taken from the diamonds held (MSG_SC_UserInfo), its goods given (MSG_SC_ItemInfo), the day
 //                      marked bought (MSG_SC_BTaskInfo's buy_flags), MSG_SC_BuyBeginnerItem ERR_SUCCEED; refused while
@@ -30,6 +34,11 @@ public static partial class GameServer
 {
     // How many counters an activity carries (ActivityInfo.counters; the client reads them by index).
     const int ActivityCounters = 10;
+    // The level gift, the package activity's task tab (a gift activity): its counters, the tiers claimed (a bit a tier's
+    // sub id) and the level reached.
+    const int LevelGift = 20;
+    const int GiftClaimed = 0;
+    const int GiftReached = 1;
 
     public sealed partial class Player
     {
@@ -46,6 +55,8 @@ public static partial class GameServer
         public int bays_opened;
         // The purchase orders taken.
         public int orders;
+        // The level gift's tiers claimed, a bit a tier's sub id.
+        public int gift_claimed;
 
         /// <summary>The activities open at the player's level, each shown and open with its counters at 0.</summary>
         public MSG_SC_ActivityInfo ActivityInfo()
@@ -60,6 +71,11 @@ public static partial class GameServer
                     if (activity.id == DailyCheck)
                     {
                         CheckCounters(one);
+                    }
+                    if (activity.id == LevelGift)
+                    {
+                        one.counters[GiftClaimed] = gift_claimed;
+                        one.counters[GiftReached] = level;
                     }
                     info.infos.Add(one);
                 }
@@ -137,9 +153,13 @@ public static partial class GameServer
 
     sealed partial class Session
     {
-        /// <summary>What the main screen's buttons read, sent as the player enters.</summary>
+        /// <summary>What the main screen's buttons read, sent as the player enters (the session kept for the mail written to it).</summary>
         void EnterMainPanel(Player player)
         {
+            lock (in_game)
+            {
+                in_game[account_] = this;
+            }
             Send(player.ActivityInfo(), 0);
             Send(player.DailyMissions(), 0);
             Send(player.BeginnerMissions(), 0);
@@ -198,6 +218,11 @@ public static partial class GameServer
                 AnswerPurchase(player, message, seq);
                 return;
             }
+            if (message is MSG_CS_ActivityCommand)
+            {
+                ClaimLevelGift(player, (MSG_CS_ActivityCommand)message, seq);
+                return;
+            }
             var ask = (MSG_CS_RankList)message;
             var ranked = new List<KeyValuePair<string, Player>>();
             lock (players)
@@ -224,6 +249,31 @@ public static partial class GameServer
                 }
             }
             answer.info.score = player.level;
+            Send(answer, seq);
+        }
+
+        /// <summary>
+        /// A tier of the level gift claimed (its sub id the command's parameter), as the daily check's award is: its awards
+        /// given, the tier marked claimed; refused below its level or claimed before.
+        /// </summary>
+        void ClaimLevelGift(Player player, MSG_CS_ActivityCommand command, ushort seq)
+        {
+            var answer = new MSG_SC_ActivityCommand { ret = ErrorCode.EC_ERROR_UNKNOWN, id = command.id, cmd = command.cmd };
+            long sub = command.cmd != null && command.cmd.cmd_params.Count > 0 ? command.cmd.cmd_params[0] : -1;
+            ActivityGiftAwardConfigRecord tier = Tables.Records<ActivityGiftAwardConfigRecord>().Find(t => t.id == LevelGift && t.sub_id == sub);
+            if (tier != null && tier.value <= player.level && (player.gift_claimed & (1 << (int)sub)) == 0)
+            {
+                var given = new List<PropItemInfo>();
+                foreach (ActivityGiftAwardConfigStruct.Awards award in tier.awards.FindAll(a => a.type == (int)AwardType.AWARD_TYPE_PROP_ITEM))
+                {
+                    given.Add(player.Give(award.id, award.cnt));
+                }
+                player.item_version++;
+                Send(player.ItemInfo(given), 0);
+                player.gift_claimed |= 1 << (int)sub;
+                Send(new MSG_SC_ActivityInfo { version = 1, full = false, infos = { player.ActivityInfo().infos.Find(a => a.id == LevelGift) } }, 0);
+                answer.ret = ErrorCode.ERR_SUCCEED;
+            }
             Send(answer, seq);
         }
 

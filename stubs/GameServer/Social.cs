@@ -17,7 +17,7 @@
 //   MSG_CS_FriendConfirmEnergyMsg -> MSG_SC_FriendConfirmEnergyMsg  an entry of the player's energy list taken off: an
 //                      ask answered puts the energy given on the asker's list; refused (not_found) for an entry not held
 //   MSG_CS_OtherUserViewInfo -> MSG_SC_BasicUserInfo with the player asked for (name, level, hero, the line-up's
-//                      heroes), then MSG_SC_OtherUserViewInfo with its line-up's heroes; refused (not_found) for a guid
+//                      heroes with their power), then MSG_SC_OtherUserViewInfo with its line-up's heroes; refused (not_found) for a guid
 //                      no player holds
 //   MSG_CS_ChatCacheList -> MSG_SC_ChatCacheList  the world channel's lines past the sequence the client has; the
 //                      player is on the channel from then on
@@ -26,8 +26,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DorneLix.Shared;
 using ProtoBuf;
 using proto;
+using table;
 
 public static partial class GameServer
 {
@@ -92,9 +94,66 @@ public static partial class GameServer
         info.guild_name = string.Empty;
         foreach (HeroInfo hero in LineUpHeroes(player))
         {
-            info.heros.Add(new BasicUserLineUpHeroInfo { id = hero.id, level = hero.level, star = hero.star, talent_level = hero.talent_level });
+            info.heros.Add(new BasicUserLineUpHeroInfo { id = hero.id, level = hero.level, star = hero.star, talent_level = hero.talent_level, combat_power = HeroPower(hero) });
         }
         return info;
+    }
+
+    /// <summary>
+    /// A hero's power as the client computes it (UserHero's attributes, then Calculation.HeroCombatPower with the factors of
+    /// G_COMBAT_POWER_FACTOR): its record's attributes at its star (at least the record's first), their growth with its
+    /// level and each of its talent levels' increases, with their scales. The fates are left out: the tables give no hero any.
+    /// </summary>
+    static int HeroPower(HeroInfo hero)
+    {
+        HeroRecord record = Tables.Records<HeroRecord>().Find(r => r.id == hero.id);
+        int star = Math.Max(hero.star, record.star_initial);
+        HeroBattleAttrRecord attrs = Tables.Records<HeroBattleAttrRecord>().Find(r => r.id == record.battle_attr_conf_id && r.star == star);
+        HeroWakeNewRecord wake = Tables.Records<HeroWakeNewRecord>().Find(r => r.id == record.wake_conf_id && r.level == star);
+        var value = new float[20];
+        var scale = new float[20];
+        for (int i = 0; i < attrs.battle_attr.Count && i < 20; i++)
+        {
+            value[i] = attrs.battle_attr[i];
+        }
+        // The growth and the talents' increases of hp, attack, defence and element attack.
+        int[] slots = { 0, 2, 3, 8 };
+        float[] growth = { wake.hp_inc, wake.atk_inc, wake.def_inc, wake.ele_atk_inc };
+        for (int i = 0; i < slots.Length; i++)
+        {
+            value[slots[i]] += growth[i] * (hero.level - 1);
+        }
+        for (int level = hero.talent_level; level >= 0; level--)
+        {
+            HeroTalentNewRecord talent = Tables.Records<HeroTalentNewRecord>().Find(r => r.id == record.talent_id && r.talent_level == level);
+            if (talent == null)
+            {
+                break;
+            }
+            float[] increase = { talent.hp_inc, talent.atk_inc, talent.def_inc, talent.ele_atk_inc };
+            for (int i = 0; i < slots.Length; i++)
+            {
+                value[slots[i]] += increase[i];
+            }
+            foreach (HeroTalentNewStruct.Attr_inc more in talent.attr_inc.FindAll(a => a.type >= 0 && a.type < 20))
+            {
+                value[more.type] += more.value;
+                scale[more.type] += more.scale;
+            }
+        }
+        var battle = new int[20];
+        for (int i = 0; i < 20; i++)
+        {
+            battle[i] = (int)(value[i] * (1f + scale[i] / 100f));
+        }
+        GlobalRecord factors = Tables.Records<GlobalRecord>().Find(r => r.id == "G_COMBAT_POWER_FACTOR");
+        for (int i = 0; factors != null && i < factors.r_int.Count && i < Calculation.combat_power_factor.Length; i++)
+        {
+            Calculation.combat_power_factor[i] = factors.r_int[i] / 1000.0;
+        }
+        return Calculation.HeroCombatPower(battle[(int)HeroBattleAttrType.HBAT_HP], battle[(int)HeroBattleAttrType.HBAT_ATK], battle[(int)HeroBattleAttrType.HBAT_DEF],
+            battle[(int)HeroBattleAttrType.HBAT_ELE_ATK], battle[(int)HeroBattleAttrType.HBAT_CRIT_RATE_GATE] / 100f,
+            battle[(int)HeroBattleAttrType.HBAT_CRIT_RESIST] / 100f, hero.level);
     }
 
     /// <summary>The heroes of a player's line-up, in its places' order (none before the player first entered).</summary>

@@ -97,6 +97,8 @@ public class UserScreensTests : MainScreenTests
             Panel info = PanelOf("OtherInformationPanel");
             Assert.Equal("Wanderer", Text(info, "name"));
             Assert.Equal("1", Text(info, "level"));
+            // Its power, its hero's: hero 1 at level 1 has hp 1000, attack 100 and defence 10, each counted once, and 1 a level.
+            Assert.Equal("1111", Text(info, "detail/power"));
             // Its line-up: its main hero alone.
             GridHeroSquare[] heroes = info.WidgetObject("heroes").GetComponentsInChildren<GridHeroSquare>();
             Assert.Equal(1, heroes[0].hero.HeroId);
@@ -189,6 +191,30 @@ public class UserScreensTests : MainScreenTests
     }
 
     [Fact]
+    public void Mail_WrittenToThePlayerOnline_ReachesItsListWithoutAskingAgain()
+    {
+        // The mail list asked for once.
+        Tap(Main, "menu/mail", () => Visible("MailPanel") && !Visible("CirclePanel"));
+        CloseToTheMainScreen(PanelOf("MailPanel"));
+        using (var mailer = new TownTests.OtherClient("mailer_account", "Mailer"))
+        {
+            mailer.Wait<MSG_SC_EnterGameFinish>();
+            mailer.Send(new MSG_CS_FriendSearch { user_name = Text(Main, "hero_data/name") });
+            ulong player = mailer.Wait<MSG_SC_FriendSearch>().info.guid;
+            mailer.Send(new MSG_CS_MailSend { type = MailType.MAIL_TYPE_USER, reciver_id = player, content = "Hi there" });
+            mailer.Wait<MSG_SC_MailSend>();
+
+            sent_.Clear();
+            Tap(Main, "menu/mail", () => Visible("MailPanel"));
+            Panel list = PanelOf("MailPanel");
+            Tap(list, "tabs/players", () => Rows(list, "list/grid").Exists(r => Label(r, "name") == "Mailer"));
+            Assert.Equal("Hi there", Label(Rows(list, "list/grid").Find(r => Label(r, "name") == "Mailer"), "text"));
+            Assert.DoesNotContain((int)MessageID.MSG_CS_MailFullList, sent_);
+            CloseToTheMainScreen(list);
+        }
+    }
+
+    [Fact]
     public void MailTabs_EachShowsTheUnreadCountOfItsOwnType()
     {
         Tap(Main, "menu/mail", () => Visible("MailPanel"));
@@ -204,9 +230,19 @@ public class UserScreensTests : MainScreenTests
     [Fact]
     public void PackageActivity_OpensTheActivitiesOnTheirTaskTab()
     {
-        Tap(Main, "package_activity", () => Visible("ActivityNormalPanel"));
+        Tap(Main, "package_activity", () => Visible("ActivityNormalPanel") && !Visible("CirclePanel"));
         Panel activities = PanelOf("ActivityNormalPanel");
         Assert.Equal("Tasks", Text(activities, "title"));
+        // Its tab, the level gifts, on their page: the tier of level 1 claimed gives its two healing potions.
+        Assert.Equal(new[] { "Level gifts" }, Rows(activities, "tabs/grid").ConvertAll(r => Label(r, "toggle/name")));
+        List<Transform> tiers = Rows(activities, "pages/package_activity_page(Clone)/list/grid");
+        Assert.Equal(new[] { "Level 1 reached", "Level 5 reached" }, tiers.ConvertAll(r => Label(r, "condition")));
+        int potions = ItemManager.Instance.GetPropItemCountByID(1001);
+        UICamera.Notify(tiers[0].Find("get").gameObject, "OnClick", null);
+        // Claimed, the tier is listed last, marked so.
+        Assert.True(Program.RunUntil(() => !Visible("CirclePanel") && Label(tiers[1], "condition") == "Level 1 reached" && tiers[1].Find("got").gameObject.activeSelf, 150));
+        Assert.False(tiers[1].Find("get").gameObject.activeSelf);
+        Assert.Equal(potions + 2, ItemManager.Instance.GetPropItemCountByID(1001));
         CloseToTheMainScreen(activities, "close");
     }
 }

@@ -117,7 +117,21 @@ public static partial class Program
         // The opening package (activity 51), shown on its own with the default page.
         activities.records.Add(new ActivityRecord { record_key = 51, id = 51, name = "D_ACTIVITY_51", open_min_level = 1, open_max_level = 999, open_section = -1,
             display_type = 0, sort_id = 3, config_id = -1, prefab_id = "", tab_icon = "", desc = "", award_desc = "" });
+        // The package activity's task tab: the level gift (activity 20, a gift of the player's level, its page
+        // package_activity_page), whose tiers are claimed at levels 1 and 5: two healing potions, then two iron ores.
+        activities.records.Add(new ActivityRecord { record_key = 20, id = 20, name = "D_ACTIVITY_20", open_min_level = 1, open_max_level = 999, open_section = -1,
+            display_type = (int)ActivityDisplayType.ActivityTaskTab, sort_id = 1, config_type = (int)proto.ActivityType.AT_GIFT, config_id = 20,
+            prefab_id = "package_activity_page", tab_icon = "", bg = "", time_desc = "", desc = "", award_desc = "" });
         Add(activities);
+        Add(new ActivityGiftConfig { records = { new ActivityGiftConfigRecord { record_key = 20, id = 20, icon = "", type = 0, max_sub_value = 1 } } });
+        var tiers = new ActivityGiftAwardConfig();
+        for (int sub = 0; sub < 2; sub++)
+        {
+            tiers.records.Add(new ActivityGiftAwardConfigRecord { record_key = DorneLix.TableMetaInfo.ActivityGiftAwardConfigMeta.get_map_key(20, sub), id = 20, sub_id = sub,
+                value = sub == 0 ? 1 : 5, cond_open_time = "", special_award_id = -1, special_award_desc = "",
+                awards = { new ActivityGiftAwardConfigStruct.Awards { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1001 + sub, cnt = 2 } } });
+        }
+        Add(tiers);
         var charges = new ActivityChargeConfig();
         charges.records.Add(new ActivityChargeConfigRecord { record_key = 0, id = 35, index = 0, lower_limit = 600,
             award = { new ActivityChargeConfigStruct.Award { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1001, num = 5 } } });
@@ -158,7 +172,8 @@ public static partial class Program
             { "D_FUNC_RANK", "Rankings" }, { "D_RANK_LEVEL", "Level" }, { "D_RANK_LEVEL_DESC", "The players by their level" },
             { "D_FUNC_BOARD", "Announcements" },
             { "D_ACTIVITY_NAME_NORMAL", "Activities" }, { "D_ACTIVITY_12", "Daily missions" }, { "D_ACTIVITY_10", "Daily check" }, { "D_MISSION_1", "Log in today" },
-            { "D_FUNC_CHARGE", "Charge" }, { "D_ACTIVITY_35", "First recharge" }, { "D_ACTIVITY_51", "Opening package" }, { "D_ACTIVITY_PAY03", "Charge {0} in all" }, { "D_ACTIVITY_PAY04", "Charge {0} in all" },
+            { "D_FUNC_CHARGE", "Charge" }, { "D_ACTIVITY_35", "First recharge" }, { "D_ACTIVITY_51", "Opening package" },
+            { "D_ACTIVITY_20", "Level gifts" }, { "D_ACTIVITY_GIFT03", "Level " }, { "D_ACTIVITY_GIFT04", " reached" }, { "D_ACTIVITY_PAY03", "Charge {0} in all" }, { "D_ACTIVITY_PAY04", "Charge {0} in all" },
             { "D_FUNC_NEW_MISSION", "Beginner tasks" }, { "D_MISSION_101", "Log in" }, { "D_MISSION_102", "Log in three times" },
             { "D_MAIN_SEVEN_DAY_TIME", "Refreshes daily at " }, { "D_MAIN_SEVEN_DAY_SHOP", "The flash sale refreshes daily at " },
             { "D_MAIN_TIME_DAY", " days " }, { "D_SEVEN_ACTIVITY_GET_AWARD", "Claim" }, { "D_SEVEN_ACTIVITY_HAS_GET_AWARD", "Claimed" },
