@@ -21,6 +21,24 @@
 //   MSG_CS_GuildMass -> the player gathered (the first one calls the gather, which lasts the rest of the day; its awards
 //                      are not given here): the player's guild again (MSG_SC_GuildSynInfo), MSG_SC_GuildMass; refused
 //                      with the client's notice for a player gathered already
+//   MSG_CS_GuildApplyList -> MSG_SC_GuildApplyList  the players who applied to the guild (kept since their apply) and its
+//                      members' count
+//   MSG_CS_GuildApplicantAccept -> the applicant of that guid (0: every one) joins the guild's members, its apply taken
+//                      off every guild (one in a guild already only taken off): MSG_SC_GuildApplicantAccept with the
+//                      applies taken off and the guild's members
+//   MSG_CS_GuildApplicantClear -> every apply to the guild turned down: MSG_SC_GuildApplicantClear
+//   MSG_CS_GuildSetting -> MSG_SC_GuildSetting  who the guild takes and from which level, kept (a guild's detail and a
+//                      later apply follow them)
+//   MSG_CS_GuildFreeMessage -> MSG_SC_GuildFreeMessage  the free messages to the members left today (one by mail, one
+//                      by push a day)
+//   MSG_CS_GuildBroadCastMsg -> the message put in every other member's mail (a push too, the stand-in having no
+//                      push), one free send of its kind taken: MSG_SC_GuildFreeMessage with the sends left; refused with
+//                      the client's notice when none is left or the message is empty
+//   MSG_CS_GuildQuit -> MSG_SC_GuildQuit  the player out of the guild, its members' list and gather (its contribution
+//                      and flourish brought gone); the next member leads a guild its chief left, a guild left empty is
+//                      gone from the guilds' list
+//   The applies, the accept, the turn down, the settings and the messages are refused (the client's no-right notice,
+//   MSG_SC_SystemTip) but from the guild's chief.
 // The player's guild as its client keeps it (MSG_SC_GuildSynInfo, on entering and after a change): the guild's level
 // and name, the player's contribution, title, guild coins and donations, whether it gathered, and the wars'
 // plain state with no war on (cleared, a new guild's, the next war a week on).
@@ -40,6 +58,8 @@ public static partial class GameServer
         public int guild_coin;
         public int guild_flourish;
         public readonly int[] guild_donations = new int[2];
+        // The free messages to the members sent today (mail, push).
+        public readonly int[] guild_messages = new int[2];
     }
 
     sealed partial class Guild
@@ -59,7 +79,7 @@ public static partial class GameServer
 
         public List<GuildMemberInfo> Members()
         {
-            return members.ConvertAll(m => new GuildMemberInfo { player_guid = GuidOf(AccountOf((account, player) => player == m)), name = m.name,
+            return members.ConvertAll(m => new GuildMemberInfo { player_guid = GuidOf(m), name = m.name,
                 level = (uint)m.level, title = (int)Title(m), flourish_contribute = (uint)m.guild_flourish, is_online = true,
                 show_hero = new BasicUserShowHeroInfo { id = m.main_hero, star = 1 } });
         }
@@ -79,12 +99,28 @@ public static partial class GameServer
         }
     }
 
+    static ulong GuidOf(Player player)
+    {
+        return GuidOf(AccountOf((account, other) => other == player));
+    }
+
+    // The free messages to the members a day, of each kind (mail, push).
+    const int GuildFreeMessages = 1;
+
     sealed partial class Session
     {
         static bool IsGuild(IExtensible message)
         {
             return message is MSG_CS_GuildLog || message is MSG_CS_GuildDetail || message is MSG_CS_GuildApplyJoin || message is MSG_CS_GuildDonate
-                || message is MSG_CS_GuildModifyBulletin || message is MSG_CS_GuildMassInfo || message is MSG_CS_GuildMass;
+                || message is MSG_CS_GuildModifyBulletin || message is MSG_CS_GuildMassInfo || message is MSG_CS_GuildMass || message is MSG_CS_GuildApplyList
+                || message is MSG_CS_GuildApplicantAccept || message is MSG_CS_GuildApplicantClear || message is MSG_CS_GuildSetting
+                || message is MSG_CS_GuildFreeMessage || message is MSG_CS_GuildBroadCastMsg || message is MSG_CS_GuildQuit;
+        }
+
+        static MSG_SC_GuildFreeMessage FreeMessages(Player player)
+        {
+            return new MSG_SC_GuildFreeMessage { mail_remain_time = GuildFreeMessages - player.guild_messages[0],
+                push_remain_time = GuildFreeMessages - player.guild_messages[1] };
         }
 
         static MSG_SC_GuildSynInfo GuildSyn(Guild guild, Player player)
@@ -201,6 +237,104 @@ public static partial class GameServer
                     Send(GuildSyn(mine, player), 0);
                     Send(new MSG_SC_GuildMass(), seq);
                 }
+                else if (message is MSG_CS_GuildQuit)
+                {
+                    if (mine == null)
+                    {
+                        Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_GUILD_TIPS16" }, seq);
+                        return;
+                    }
+                    lock (guilds)
+                    {
+                        mine.members.Remove(player);
+                        mine.gathered.Remove(player);
+                        if (mine.members.Count == 0)
+                        {
+                            guilds.Remove(mine);
+                        }
+                    }
+                    player.guild_contribution = 0;
+                    player.guild_flourish = 0;
+                    Send(new MSG_SC_GuildQuit(), seq);
+                }
+                else if (mine == null || mine.Title(player) != GuildTitleType.GTT_CHAIRMAN)
+                {
+                    Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_GUILD_TIPS16" }, seq);
+                }
+                else
+                {
+                    AnswerChief(mine, player, message, seq);
+                }
+            }
+        }
+
+        /// <summary>What only the guild's chief may ask: the applies, their accept or turn down, the settings, the messages.</summary>
+        void AnswerChief(Guild mine, Player player, IExtensible message, ushort seq)
+        {
+            if (message is MSG_CS_GuildApplyList)
+            {
+                var list = new MSG_SC_GuildApplyList { member_count = mine.members.Count };
+                list.apply_list.AddRange(mine.applicants.ConvertAll(a => new GuildApplyInfo { player_guid = GuidOf(a), name = a.name, level = (uint)a.level,
+                    show_hero = new BasicUserShowHeroInfo { id = a.main_hero, star = 1 } }));
+                Send(list, seq);
+            }
+            else if (message is MSG_CS_GuildApplicantAccept)
+            {
+                ulong asked = ((MSG_CS_GuildApplicantAccept)message).user_guid;
+                var answer = new MSG_SC_GuildApplicantAccept();
+                lock (guilds)
+                {
+                    foreach (Player applicant in mine.applicants.FindAll(a => asked == 0 || GuidOf(a) == asked))
+                    {
+                        if (!guilds.Exists(g => g.members.Contains(applicant)))
+                        {
+                            mine.members.Add(applicant);
+                        }
+                        guilds.ForEach(g => g.applicants.Remove(applicant));
+                        answer.applicant_guid.Add(GuidOf(applicant));
+                    }
+                }
+                answer.member_info.AddRange(mine.Members());
+                Send(answer, seq);
+            }
+            else if (message is MSG_CS_GuildApplicantClear)
+            {
+                mine.applicants.Clear();
+                Send(new MSG_SC_GuildApplicantClear(), seq);
+            }
+            else if (message is MSG_CS_GuildSetting)
+            {
+                var setting = (MSG_CS_GuildSetting)message;
+                mine.join_condition = setting.join_condition;
+                mine.join_level_limit = setting.join_level_limit;
+                Send(new MSG_SC_GuildSetting { join_condition = mine.join_condition, join_level_limit = mine.join_level_limit }, seq);
+            }
+            else if (message is MSG_CS_GuildFreeMessage)
+            {
+                Send(FreeMessages(player), seq);
+            }
+            else if (message is MSG_CS_GuildBroadCastMsg)
+            {
+                var broadcast = (MSG_CS_GuildBroadCastMsg)message;
+                int kind = broadcast.type == MSG_CS_GuildBroadCastMsg.MsgType.MsgType_Push ? 1 : 0;
+                if (player.guild_messages[kind] >= GuildFreeMessages || string.IsNullOrEmpty(broadcast.msg))
+                {
+                    Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = string.IsNullOrEmpty(broadcast.msg) ? "#D_CHAT_TIPS003" : "#D_GUILD_TIPS28" }, seq);
+                    return;
+                }
+                player.guild_messages[kind]++;
+                foreach (Player member in mine.members.FindAll(m => m != player))
+                {
+                    lock (member)
+                    {
+                        ulong id = 1;
+                        member.mail.ForEach(kept => id = Math.Max(id, kept.head_info.mail_id + 1));
+                        member.mail.Add(new MailInfo { sender_id = GuidOf(account_), sender_name = player.name, sender_level = player.level, content = broadcast.msg,
+                            sender_show_hero = new BasicUserShowHeroInfo { id = player.main_hero, star = 1 }, send_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
+                            head_info = new MailHeadInfo { mail_id = id, type = MailType.MAIL_TYPE_USER, status = MailStatus.MAIL_STATE_UNREAD } });
+                    }
+                }
+                Send(FreeMessages(player), seq);
             }
         }
     }

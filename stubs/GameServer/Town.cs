@@ -335,7 +335,8 @@ public static partial class GameServer
                             Console.WriteLine("guild not created: " + create.guild_name);
                             return;
                         }
-                        guild = new Guild { id = guilds.Count + 1, name = create.guild_name, declaration = create.declaration, sign = create.sign,
+                        // Numbered past the last one made, a guild left empty being gone from the list (Guild.cs).
+                        guild = new Guild { id = guilds.Count == 0 ? 1 : guilds[guilds.Count - 1].id + 1, name = create.guild_name, declaration = create.declaration, sign = create.sign,
                             join_condition = create.join_condition, join_level_limit = create.join_level_limit };
                         guild.members.Add(player);
                         guilds.Add(guild);

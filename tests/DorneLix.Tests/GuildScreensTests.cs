@@ -172,6 +172,65 @@ public class GuildScreensTests : MainScreenTests
         Tap(wars, "back", () => !Visible("GuildWarsMainPanel") && Visible("SmallChatPanel"));
         CloseToTheMainScreen(guild, "back");
     }
+    /// <summary>
+    /// The guild's applies from the detail's management menu: a second player's apply (the guild set first to take players
+    /// on apply, as its settings keep it) listed for the chief, accepted, and that player among the members; it leaves
+    /// again, the guild as it was.
+    /// </summary>
+    [Fact]
+    public void Applies_ASecondPlayersApplyReachesTheChief_AndAcceptedItIsAMember()
+    {
+        Panel guild = OpenTheGuild();
+        Panel mine = OpenTheDetail(guild);
+        Tap(mine, "detail/manage", () => mine.WidgetObject("detail/manage_menu").activeSelf);
+        Tap(mine, "detail/manage_menu/set", () => Visible("GuildSetUpPanel"));
+        Panel set = PanelOf("GuildSetUpPanel");
+        Tap(set, "tabs/apply", () => set.Widget<UIToggle>("tabs/apply").value && !set.Widget<UIToggle>("tabs/nobody").value);
+        Tap(set, "save", () => !Visible("GuildSetUpPanel"));
+
+        using (var wolf = new TownTests.OtherClient("wolf_account", "Wolf"))
+        {
+            int id = int.Parse(Text(mine, "detail/info/id"));
+            wolf.Send(new MSG_CS_GuildApplyJoin { guild_id = id });
+            Assert.Equal(id, wolf.Wait<MSG_SC_GuildApplyJoin>().guild_id);
+
+            Tap(mine, "detail/manage_menu/applies", () => Visible("GuildApplyHandlePanel") && !Visible("CirclePanel"));
+            Panel applies = PanelOf("GuildApplyHandlePanel");
+            Assert.Equal("1/30", Text(applies, "members"));
+            Transform row = Rows(applies, "list/grid").Find(r => Label(r, "name") == "Wolf");
+            UICamera.Notify(row.Find("accept").gameObject, "OnClick", null);
+            Assert.True(Program.RunUntil(() => !Rows(applies, "list/grid").Exists(r => Label(r, "name") == "Wolf") && !Visible("CirclePanel"), 150));
+            Assert.Equal("2/30", Text(applies, "members"));
+            Tap(applies, "back", () => !Visible("GuildApplyHandlePanel"));
+            Tap(mine, "tabs/members", () => Rows(mine, "members/list/grid").Exists(r => Label(r, "name") == "Wolf"));
+
+            wolf.Send(new MSG_CS_GuildQuit());
+            wolf.Wait<MSG_SC_GuildQuit>();
+        }
+        CloseTheDetail(mine);
+        CloseToTheMainScreen(guild, "back");
+    }
+
+    /// <summary>
+    /// The player quits its guild from the detail's management menu, asked first: out of it, the guilds' list shows, as
+    /// the guild building opens it again.
+    /// </summary>
+    [Fact]
+    public void Quit_ThePlayerLeavesItsGuild_AndTheGuildBuildingOpensTheGuildsList()
+    {
+        Panel guild = OpenTheGuild();
+        Panel mine = OpenTheDetail(guild);
+        Tap(mine, "detail/manage", () => mine.WidgetObject("detail/manage_menu").activeSelf);
+        PopupWindowPanel popup = UIManager.Instance.popupWindowPanel;
+        Tap(mine, "detail/manage_menu/quit", () => popup.Show);
+        Assert.Equal("Leave the guild Lions?", popup.WidgetObject("plain/text").GetComponentInChildren<UILabel>().text);
+        Assert.Equal("OK", Text(popup, "plain/buttons/cancel/label"));
+        Tap(popup, "plain/buttons/cancel", () => !Visible("MyGuildPanel") && !Visible("GuildMainPanel") && Visible("AllGuildListPanel"));
+        CloseToTheMainScreen(PanelOf("AllGuildListPanel"), "back");
+
+        TapBuilding(town => town.guild, () => Visible("AllGuildListPanel"));
+        CloseToTheMainScreen(PanelOf("AllGuildListPanel"), "back");
+    }
 }
 
 /// <summary>
