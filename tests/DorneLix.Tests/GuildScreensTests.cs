@@ -118,7 +118,7 @@ public class GuildScreensTests : MainScreenTests
         Assert.DoesNotContain((int)MessageID.MSG_CS_GuildModifyBulletin, sent_);
 
         change.Widget<UIInput>("input").value = "Hunt at dusk";
-        Tap(change, "enter", () => !Visible("GuildChangeBulletinPanel") && Noticed("The bulletin is saved"));
+        Tap(change, "enter", () => !Visible("GuildChangeBulletinPanel") && Noticed("Saved"));
         Assert.Equal("Hunt at dusk", Text(mine, "detail/bulletin"));
         Assert.Equal("Hunt at dusk", Text(guild, "bulletin"));
         CloseTheDetail(mine);
@@ -186,7 +186,7 @@ public class GuildScreensTests : MainScreenTests
         Tap(mine, "detail/manage_menu/set", () => Visible("GuildSetUpPanel"));
         Panel set = PanelOf("GuildSetUpPanel");
         Tap(set, "tabs/apply", () => set.Widget<UIToggle>("tabs/apply").value && !set.Widget<UIToggle>("tabs/nobody").value);
-        Tap(set, "save", () => !Visible("GuildSetUpPanel"));
+        Tap(set, "save", () => !Visible("GuildSetUpPanel") && Noticed("Saved"));
 
         using (var wolf = new TownTests.OtherClient("wolf_account", "Wolf"))
         {
