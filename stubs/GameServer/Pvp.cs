@@ -17,6 +17,11 @@
 //                      (the list asked for, real-time or not) with them as the players to invite
 //   MSG_CS_TeamQuit (of the player's team) -> MSG_SC_TeamInfo  the player in no team (until it makes one again), then
 //                      MSG_SC_TeamOper (Quit, no error)
+//   MSG_CS_TeamInviteAll (of the player's team) -> the team's invite (its team link, the text D_TEAM_INVITE_ALL with the
+//                      activity's name) said by the player on the channel the invite's type names: the world's (MSG_SC_Chat
+//                      to every player on it, as a world chat line, Social.cs) or its guild's (MSG_SC_Chat of the guild
+//                      channel to each member on the chat), to the player itself as the answer; for the guild's, refused
+//                      with the client's notice for a player in no guild (MSG_SC_SystemTip D_CHAT_TIPS006)
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -37,11 +42,15 @@ public static partial class GameServer
         public readonly List<PVPBattleLog> pvp_logs = new List<PVPBattleLog>();
     }
 
-    /// <summary>The messages answered here: a team made for pvp, its match, the players to invite, the team left, the battles' log.</summary>
+    // The lines said on the guilds' channels (their sequence).
+    static uint guild_lines = 1;
+
+    /// <summary>The messages answered here: a team made for pvp, its match, the players to invite, the invite to all, the team left, the battles' log.</summary>
     static bool IsPvp(IExtensible message)
     {
         return message is MSG_CS_TeamCreate && ((MSG_CS_TeamCreate)message).custom != null && ((MSG_CS_TeamCreate)message).custom.activity_id == PvpActivity
-            || message is MSG_CS_TeamAutoMatch || message is MSG_CS_TeamQuit || message is MSG_CS_PVPBattleLog || message is MSG_CS_TeamGetInviteList;
+            || message is MSG_CS_TeamAutoMatch || message is MSG_CS_TeamQuit || message is MSG_CS_PVPBattleLog || message is MSG_CS_TeamGetInviteList
+            || message is MSG_CS_TeamInviteAll;
     }
 
     sealed partial class Session
@@ -100,6 +109,11 @@ public static partial class GameServer
                 Send(new MSG_SC_TeamOper { ret = ErrorCode.NoError, type = TeamOperType.Quit }, seq);
                 return;
             }
+            if (message is MSG_CS_TeamInviteAll)
+            {
+                InviteAll(player, mine.info, ((MSG_CS_TeamInviteAll)message).type, seq);
+                return;
+            }
             mine.match_state = AutoMatchState.AUTO_MATCH_STATE_RUNNING;
             Send(mine, seq);
             MSG_SC_StartBattle battle = PvpBattle(player, mine.info);
@@ -107,6 +121,52 @@ public static partial class GameServer
             {
                 Send(battle, 0);
             }
+        }
+
+        /// <summary>The team's invite said on the world's channel or the player's guild's, to every player on it.</summary>
+        void InviteAll(Player player, proto.TeamInfo team, ChatType type, ushort seq)
+        {
+            Guild guild = GuildOf(player);
+            if (type == ChatType.CHAT_TYPE_GUILD && guild == null)
+            {
+                Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_CHAT_TIPS006" }, seq);
+                return;
+            }
+            ActivityRecord activity = Tables.Records<ActivityRecord>().Find(r => r.id == (int)team.custom.activity_id);
+            var line = new ChatMsg { type = type == ChatType.CHAT_TYPE_GUILD ? ChatType.CHAT_UNION : ChatType.CHAT_WORLD,
+                chat_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+            line.content = string.Format("#D_TEAM_INVITE_ALL@4:1,{0},{1},{2}@#{3}", team.id, team.team_guid, team.password, activity.name);
+            line.src = new ChatUser { guid = GuidOf(account_), name = player.name, show_hero_id = player.main_hero };
+            line.dest = new ChatUser();
+            lock (world)
+            {
+                if (line.type == ChatType.CHAT_WORLD)
+                {
+                    line.sequence = (uint)world.Count + 1;
+                    world.Add(line);
+                }
+                else
+                {
+                    line.sequence = ++guild_lines;
+                }
+                foreach (Session listener in on_world.ToArray())
+                {
+                    if (listener == this || line.type == ChatType.CHAT_UNION && !guild.members.Contains(PlayerOf(listener.account_)))
+                    {
+                        continue;
+                    }
+                    try
+                    {
+                        listener.Send(new MSG_SC_Chat { msg = line }, 0);
+                    }
+                    catch (Exception e)
+                    {
+                        Console.WriteLine("left the chat: " + e.Message);
+                        on_world.Remove(listener);
+                    }
+                }
+            }
+            Send(new MSG_SC_Chat { msg = line }, seq);
         }
 
         /// <summary>

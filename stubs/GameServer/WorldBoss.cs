@@ -13,6 +13,10 @@
 //                   (MSG_SC_ActivityOpen, is_async), then MSG_SC_EndBattle
 //   MSG_CS_RankList for the world boss's rank (17) -> MSG_SC_RankList  the players who dealt it damage, the most first
 //   MSG_CS_GetRoomList -> MSG_SC_GetRoomList  the hub's one room with its players
+//   MSG_CS_RankAwardGet for the world boss's rank -> the award of the player's tier (rank_award of the rank's award id,
+//                   the tier whose ranks hold the player's place) given (MSG_SC_ItemInfo), the award marked claimed (the
+//                   activity's counters[1] 1, MSG_SC_ActivityInfo), then MSG_SC_RankAwardGet Success; refused
+//                   (EC_ERROR_UNKNOWN) for a player who dealt no damage or claimed it already
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -37,6 +41,7 @@ public static partial class GameServer
         public ulong total_damage;
         public int last_rank;
         public int battle_time;
+        public bool awarded;
     }
 
     static readonly List<BossFighter> boss_fighters = new List<BossFighter>();
@@ -95,7 +100,7 @@ public static partial class GameServer
     static void BossFighterInfo(Player player, ActivityInfo info)
     {
         BossFighter fighter = FighterOf(player);
-        info.counters.AddRange(new[] { 0, 0, 0, fighter.last_rank, BossRankOf(player), fighter.battle_time });
+        info.counters.AddRange(new[] { 0, fighter.awarded ? 1 : 0, 0, fighter.last_rank, BossRankOf(player), fighter.battle_time });
         info.world_boss_info.damage = fighter.damage;
         info.world_boss_info.total_damage = fighter.total_damage;
     }
@@ -109,12 +114,14 @@ public static partial class GameServer
         return open;
     }
 
-    /// <summary>The messages answered here: the world boss's challenge, its rank, the hub's rooms.</summary>
+    /// <summary>The messages answered here: the world boss's challenge, its rank and its award, the hub's rooms.</summary>
     static bool IsWorldBoss(IExtensible message)
     {
         var command = message as MSG_CS_ActivityCommand;
         var rank = message as MSG_CS_RankList;
-        return command != null && command.id == WorldBossActivity || rank != null && rank.rank_id == WorldBossRank || message is MSG_CS_GetRoomList;
+        var award = message as MSG_CS_RankAwardGet;
+        return command != null && command.id == WorldBossActivity || rank != null && rank.rank_id == WorldBossRank || message is MSG_CS_GetRoomList
+            || award != null && award.rank_id == WorldBossRank;
     }
 
     sealed partial class Session
@@ -132,6 +139,10 @@ public static partial class GameServer
                 {
                     var ask = (MSG_CS_RankList)message;
                     Send(new MSG_SC_RankList { rank_id = ask.rank_id, query_type = ask.query_type, info = BossRankList(player) }, seq);
+                }
+                else if (message is MSG_CS_RankAwardGet)
+                {
+                    ClaimBossAward(player, seq);
                 }
                 else
                 {
@@ -170,6 +181,34 @@ public static partial class GameServer
             Send(new MSG_SC_ActivityInfo { version = 1, full = false, infos = { BossActivity(player) } }, 0);
             answer.ret = ErrorCode.ERR_SUCCEED;
             Send(answer, seq);
+        }
+
+        /// <summary>The award of the rank's tier that holds the player's place, once, for a player who dealt damage.</summary>
+        void ClaimBossAward(Player player, ushort seq)
+        {
+            BossFighter fighter = FighterOf(player);
+            int rank = BossRankOf(player);
+            RankListRecord list = Tables.Records<RankListRecord>().Find(r => r.id == WorldBossRank);
+            RankAwardRecord tier = list == null || rank == 0 ? null : Tables.Records<RankAwardRecord>().Find(r => r.id == list.award_id
+                && r.min_rank <= rank && (r.max_rank < 0 || rank <= r.max_rank));
+            if (tier == null || fighter.awarded)
+            {
+                Send(new MSG_SC_RankAwardGet { rank_id = WorldBossRank, ret = ErrorCode.EC_ERROR_UNKNOWN }, seq);
+                return;
+            }
+            var given = new List<PropItemInfo>();
+            foreach (RankAwardStruct.Award award in tier.award)
+            {
+                if (award.type == (int)AwardType.AWARD_TYPE_PROP_ITEM)
+                {
+                    given.Add(player.Give(award.id, award.num));
+                }
+            }
+            player.item_version++;
+            Send(player.ItemInfo(given), 0);
+            fighter.awarded = true;
+            Send(new MSG_SC_ActivityInfo { version = 1, full = false, infos = { BossActivity(player) } }, 0);
+            Send(new MSG_SC_RankAwardGet { rank_id = WorldBossRank, ret = ErrorCode.Success }, seq);
         }
 
         /// <summary>The hp of the boss's monster in its battle: the monsters of the npc groups of the group's scenes.</summary>

@@ -65,6 +65,7 @@ public class RulesTeamIslandTests : MainScreenTests
         Tap(team, "level", () => Visible("PvpLevelPanel"));
         Panel level = PanelOf("PvpLevelPanel");
         Assert.Equal("0", Text(level, "points"));
+        Assert.Equal("Bronze", Text(level, "level_name"));
         Assert.Empty(Rows(level, "battles/view/grid"));
         Tap(level, "close", () => !Visible("PvpLevelPanel"));
         LeaveTheTeam(team);
@@ -79,6 +80,25 @@ public class RulesTeamIslandTests : MainScreenTests
         Panel rules = PanelOf("PvpRulePanel");
         Assert.Equal("A won battle gives match points; your points set your tier.", Text(rules, "page/detail/1"));
         Tap(rules, "hit_close", () => !Visible("PvpRulePanel"));
+        LeaveTheTeam(team);
+    }
+
+    // The team's shop: the potions, sold from the first tier (a new player's), show their buy button, the ore (from the
+    // second) does not; the potions' buy goes out and the stand-in refuses it for the honour tokens a new player lacks.
+    [Fact]
+    public void PvpTeam_TheShopsBuyShowsByTier_AndIsRefusedForTokens()
+    {
+        Panel team = MakeThePvpTeam();
+        Tap(team, "shop", () => Visible("ExchangeShopPanel") && Rows(PanelOf("ExchangeShopPanel"), "list/grid").Count == 2);
+        Panel shop = PanelOf("ExchangeShopPanel");
+        Assert.True(shop.WidgetObject("list/grid/item0000/buy").activeSelf);
+        Assert.False(shop.WidgetObject("list/grid/item0001/buy").activeSelf);
+        int potions = ItemManager.Instance.GetPropItemCountByID(1001);
+        sent_.Clear();
+        Tap(shop, "list/grid/item0000/buy", () => Noticed("Not enough honour tokens"));
+        Assert.Contains((int)MessageID.MSG_CS_3V3StoreBuy, sent_);
+        Assert.Equal(potions, ItemManager.Instance.GetPropItemCountByID(1001));
+        Tap(shop, "close", () => !Visible("ExchangeShopPanel"));
         LeaveTheTeam(team);
     }
 
@@ -99,7 +119,8 @@ public class RulesTeamIslandTests : MainScreenTests
         LeaveTheTeam(team);
     }
 
-    // The arena's rule button shows the rules and a row for each rank award tier of the tables (ranks 1, 10 and 100).
+    // The arena's rule button shows the rules and a row for each rank award tier of the tables (ranks 1, 2 and 3, then to
+    // 10 and to 100), each with its arena coins and potions.
     [Fact]
     public void Arena_ShowsItsRules_WithTheRankAwardTiers()
     {
@@ -108,11 +129,14 @@ public class RulesTeamIslandTests : MainScreenTests
         Tap(arena, "rule", () => Visible("ArenaRulePanel"));
         Panel rules = PanelOf("ArenaRulePanel");
         List<Transform> tiers = Rows(rules, "awards");
-        Assert.Equal(3, tiers.Count);
+        Assert.Equal(5, tiers.Count);
         Assert.True(tiers[0].Find("first").gameObject.activeSelf);
         Assert.False(tiers[0].Find("rank").gameObject.activeSelf);
-        Assert.True(tiers[2].Find("rank").gameObject.activeSelf);
-        Assert.Equal("100-100", Label(tiers[2], "rank"));
+        Assert.True(tiers[2].Find("third").gameObject.activeSelf);
+        Assert.Equal("4-10", Label(tiers[3], "rank"));
+        Assert.Equal("11-100", Label(tiers[4], "rank"));
+        Assert.Equal("100", Label(tiers[4], "icon_0/count"));
+        Assert.Equal("1", Label(tiers[4], "icon_1/count"));
         Tap(rules, "close", () => !Visible("ArenaRulePanel"));
         CloseToTheMainScreen(arena, "close");
     }

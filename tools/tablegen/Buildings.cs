@@ -4,9 +4,10 @@ using table;
 static partial class Program
 {
     // The town's buildings (MainPanel.OnClickBuilding): the UI click sound every tap plays, the "not open" notice of the
-    // three placeholder buildings, and the buildings' functions open from level 1 (pvp with its activity). The arena: its
-    // rank award tiers (the best rank of each), the challenges a day and its texts, with the texts of the duel's line-up
-    // before a challenge.
+    // three placeholder buildings, and the buildings' functions open from level 1 (pvp with its activity, its tiers by
+    // match points and the invite to all's chat line). The arena: its rank award tiers (the best rank of each: ranks 1,
+    // 2 and 3, then to 10 and to 100; arena coins and healing potions), the challenges a day and its texts, with the
+    // texts of the duel's line-up before a challenge.
     static void BuildingsRecords()
     {
         var functions = new FunctionConfig();
@@ -36,11 +37,24 @@ static partial class Program
         Add(sounds);
 
         var awards = new ArenaRankAward();
-        foreach (int rank in new[] { 1, 10, 100 })
+        int[][] tiers = { new[] { 1, 500, 5 }, new[] { 2, 400, 4 }, new[] { 3, 300, 3 }, new[] { 10, 200, 2 }, new[] { 100, 100, 1 } };
+        foreach (int[] tier in tiers)
         {
-            awards.records.Add(new ArenaRankAwardRecord { record_key = rank, rank = rank });
+            var award = new ArenaRankAwardRecord { record_key = tier[0], rank = tier[0], arena_coin_award = tier[1] };
+            award.award.Add(new ArenaRankAwardStruct.Award { type = (int)AwardType.AWARD_TYPE_PROP_ITEM, id = 1001, num = tier[2] });
+            awards.records.Add(award);
         }
         Add(awards);
+        // Pvp's tiers by match points (ids from 0, as PvpRulePanel takes the last id for the top one), a new player's 0
+        // points in the first.
+        var points = new MatchPointLevel();
+        int[] starts = { 0, 100, 300, 600 };
+        for (int i = 0; i < starts.Length; i++)
+        {
+            points.records.Add(new MatchPointLevelRecord { record_key = i, id = i, pvp_dan_color_index = i, pvp_dan_name = "D_PVP_DAN_" + i, pvp_dan_star_num = 1,
+                rank_min = starts[i], rank_max = i + 1 < starts.Length ? starts[i + 1] - 1 : int.MaxValue });
+        }
+        Add(points);
         // One challenge a day; each more is bought with diamonds (10).
         var global = new Global();
         global.records.Add(new GlobalRecord { record_key = "G_MAX_ARENA_CHALLENGE_TIMES", id = "G_MAX_ARENA_CHALLENGE_TIMES", r_int = { 1 } });
@@ -100,6 +114,8 @@ static partial class Program
             { "D_MAIN_FUNCTION_NOT_OPEN", "Not open yet" }, { "D_DIAMOND_TIPS", "Not enough diamonds" },
             { "D_ACTIVITY_JJCTIPS017", "No challenge left today. Buy one for {0} diamonds?" },
             { "D_ACTIVITY_18", "Battle of honour" }, { "D_ACTIVITY_18_AWARD", "Pvp points and boxes" }, { "D_HERO_POWER", "Power " },
+            { "D_PVP_DAN_0", "Bronze" }, { "D_PVP_DAN_1", "Silver" }, { "D_PVP_DAN_2", "Gold" }, { "D_PVP_DAN_3", "Champion" },
+            { "D_PVP_RULE_SCORE", "{0} and above" }, { "D_TEAM_INVITE_ALL", "[url={0}][u]Join my team: {1}[/u][/url]" },
             { "D_ACTIVITY_RANKLIST_DEC27", "Reach rank {0} for a better award" }, { "D_ACTIVITY_RANKLIST_DEC28", "The best award is yours" },
             { "D_OCCUPATION", "Occupation" }, { "D_OCCUPATION_ALL", "All" }, { "D_OCCUPATION_1", "Warrior" }, { "D_OCCUPATION_2", "Mage" },
             { "D_OCCUPATION_3", "Archer" }, { "D_OCCUPATION_4", "Priest" }, { "D_OCCUPATION_5", "Assassin" }, { "D_OCCUPATION_6", "Knight" },

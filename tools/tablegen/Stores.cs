@@ -6,8 +6,9 @@ static partial class Program
     // The exchange stores (ExchangeShopPanel): two goods each (two potions for 10, the guild coins a gold donation
     // brings; an ore for 200) of the arena's store (arena coins), the guild's (guild coins), the island's (island coins)
     // and pvp's (honour tokens), one a record from index 0 (the index the client reads their buy state by), none limited
-    // in buys, held back by rank, guild level, contribution or wins; the money bar's gold (MixingIntoPanel, FUNC_MONEYGET
-    // from level 1): diamonds turned into gold, 10 diamonds for 1000 gold, then 20 for 2000; and the texts these name.
+    // in buys, held back by rank, guild level, contribution or wins (but pvp's ore, sold from pvp's second tier on, see
+    // Buildings.cs); the money bar's gold (MixingIntoPanel, FUNC_MONEYGET from level 1): diamonds turned into gold, 10
+    // diamonds for 1000 gold, then 20 for 2000; and the texts these name.
     static void StoresRecords()
     {
         var arena = new StoreArena();
@@ -21,7 +22,7 @@ static partial class Program
             arena.records.Add(new StoreArenaRecord { record_key = i, id = i, type = type, store_item_id = id, store_item_cnt = count, total_price = price });
             guild.records.Add(new GuildStoreRecord { record_key = i, id = i, level = 1, goods = { new GuildStoreStruct.Goods { type = type, id = id, num = count, cost = price } } });
             island.records.Add(new StoreIslandRecord { record_key = i, id = i, type = type, store_item_id = id, store_item_cnt = count, total_price = price });
-            pvp.records.Add(new Store3v3Record { record_key = i, id = i, type = type, store_item_id = id, store_item_cnt = count, total_price = price });
+            pvp.records.Add(new Store3v3Record { record_key = i, id = i, type = type, store_item_id = id, store_item_cnt = count, total_price = price, mp_level_limit = i });
         }
         Add(arena);
         Add(guild);

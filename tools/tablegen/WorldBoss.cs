@@ -7,7 +7,8 @@ static partial class Program
     // ground, where the player stands at the origin and the boss (monster 2521, npc group 2521: hero 1's body, 100000 hp,
     // attack 20) comes out 2 m ahead as the scene becomes active (SceneWidgets/2521.bytes); the scene's events: a set of
     // a world boss set (its result the battle's last kill or not) of the boss killed, the player's heroes down and 30 s
-    // up; the group's own set is the arena's empty one. A challenge once in 300 s (G_WORLD_BOSS_BATTLE_TIME_LIMIT); the last kill's award, a healing potion; no
+    // up; the group's own set is the arena's empty one. A challenge costs 5 energy (the stage's stage_consume record 2521,
+    // which its challenge's screen shows). A challenge once in 300 s (G_WORLD_BOSS_BATTLE_TIME_LIMIT); the last kill's award, a healing potion; no
     // offline players shown in the hub's rooms; the rank's award tiers; the world boss's help, its challenge's and its second
     // challenge's texts.
     static void WorldBossRecords()
@@ -22,7 +23,8 @@ static partial class Program
 
         Add(new BattlesceneRes { records = { new BattlesceneResRecord { record_key = 2521, id = 2521, res_name = "battle_test", minimap_name = "", aim = "", battle_events = 2521 } } });
         Add(new Stage { records = { new StageRecord { record_key = DorneLix.TableMetaInfo.StageMeta.get_map_key(2521), id = 2521, award_id = -1, res = "", name = "",
-            desc_aim = "", pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 } } });
+            desc_aim = "", pre_story_id = -1, story_id = -1, consume_id = 2521, limit_id = -1 } } });
+        Add(new StageConsume { records = { new StageConsumeRecord { record_key = 2521, energy = 5, item_id = -1 } } });
         Add(new BattleSceneGroup { records = { new BattleSceneGroupRecord { record_key = 2521, id = 2521, scene_list_id = { 2521 }, spawn_index = 0, revive_enable = 0,
             battle_events = 2505, battle_gameplay = "pve" } } });
         var events = new BattleEvents();
