@@ -56,7 +56,8 @@ public class BagWaysTests : MainScreenTests
         UICamera.Notify(way.Find("go").gameObject, "OnClick", null);
         Assert.True(Program.RunUntil(() => Visible("StageDetailPanel"), 150));
         Panel stage = PanelOf("StageDetailPanel");
-        // The prologue's first stage: its three stars' aims, its exp and gold, no cost.
+        // The prologue's first stage: its name, its three stars' aims, its exp and gold, no cost.
+        Assert.Equal("The Shore", Text(stage, "name"));
         Assert.Equal(3, Array.FindAll(new[] { 0, 1, 2 }, i => stage.WidgetObject("stars/star_" + i).activeSelf && Text(stage, "stars/star_" + i + "/detail") != "").Length);
         Assert.Equal(new[] { "+100", "+100", "+0" }, new[] { Text(stage, "award/exp"), Text(stage, "award/coin"), Text(stage, "cost/num") });
         Assert.Equal("First clear drops", Text(stage, "drops_title"));
