@@ -325,14 +325,7 @@ public static partial class GameServer
                 player.guild_messages[kind]++;
                 foreach (Player member in mine.members.FindAll(m => m != player))
                 {
-                    lock (member)
-                    {
-                        ulong id = 1;
-                        member.mail.ForEach(kept => id = Math.Max(id, kept.head_info.mail_id + 1));
-                        member.mail.Add(new MailInfo { sender_id = GuidOf(account_), sender_name = player.name, sender_level = player.level, content = broadcast.msg,
-                            sender_show_hero = new BasicUserShowHeroInfo { id = player.main_hero, star = 1 }, send_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
-                            head_info = new MailHeadInfo { mail_id = id, type = MailType.MAIL_TYPE_USER, status = MailStatus.MAIL_STATE_UNREAD } });
-                    }
+                    Post(player, member, MailType.MAIL_TYPE_USER, broadcast.msg);
                 }
                 Send(FreeMessages(player), seq);
             }

@@ -102,19 +102,7 @@ public static partial class GameServer
                 Send(new MSG_SC_SystemTip { type = SystemTipType.kNoticeTip, content = "#D_CHAT_TIPS010" }, seq);
                 return;
             }
-            var mail = new MailInfo { sender_id = GuidOf(account_), sender_name = writer.name, sender_level = writer.level, content = written.content,
-                sender_show_hero = new BasicUserShowHeroInfo { id = writer.main_hero, star = 1 }, send_time = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
-            Player reader = PlayerOf(found);
-            lock (reader)
-            {
-                ulong id = 1;
-                foreach (MailInfo kept in reader.mail)
-                {
-                    id = System.Math.Max(id, kept.head_info.mail_id + 1);
-                }
-                mail.head_info = new MailHeadInfo { mail_id = id, type = written.type, status = MailStatus.MAIL_STATE_UNREAD };
-                reader.mail.Add(mail);
-            }
+            MailInfo mail = Post(writer, PlayerOf(found), written.type, written.content);
             Session online;
             lock (in_game)
             {
@@ -129,6 +117,24 @@ public static partial class GameServer
                 System.Console.WriteLine("mail not sent on: " + e.Message);
             }
             Send(new MSG_SC_MailSend(), seq);
+        }
+
+        /// <summary>A mail from the writer put unread on the reader's list, under the reader's next mail id.</summary>
+        MailInfo Post(Player writer, Player reader, MailType type, string content)
+        {
+            var mail = new MailInfo { sender_id = GuidOf(account_), sender_name = writer.name, sender_level = writer.level, content = content,
+                sender_show_hero = new BasicUserShowHeroInfo { id = writer.main_hero, star = 1 }, send_time = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+            lock (reader)
+            {
+                ulong id = 1;
+                foreach (MailInfo kept in reader.mail)
+                {
+                    id = System.Math.Max(id, kept.head_info.mail_id + 1);
+                }
+                mail.head_info = new MailHeadInfo { mail_id = id, type = type, status = MailStatus.MAIL_STATE_UNREAD };
+                reader.mail.Add(mail);
+            }
+            return mail;
         }
     }
 }
