@@ -42,7 +42,7 @@ public class UIToggle : MonoBehaviour
     public int group;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
-    bool mValue;
+    [SerializeField] bool mValue;
 
     public bool value
     {

@@ -21,9 +21,9 @@ public class UIPanel : UIRect
     public Vector2 clipSoftness = new Vector2(4f, 4f);
     public OnClippingMoved onClipMove;
 
-    float mAlpha = 1f;
-    Vector4 mClipRange;
-    Vector2 mClipOffset;
+    [SerializeField] float mAlpha = 1f;
+    [SerializeField] Vector4 mClipRange;
+    [SerializeField] Vector2 mClipOffset;
 
     public override float alpha { get { return mAlpha; } set { mAlpha = Mathf.Clamp01(value); } }
 
