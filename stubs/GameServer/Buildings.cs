@@ -190,7 +190,7 @@ public static partial class GameServer
 
             MSG_SC_EndBattle answer = EndBattleAnswer(player, battle, message, won);
             answer.stage_result_data.stage_battle_param.arena = new StageBattleParam.ArenaCache { old_rank = before, new_rank = after, rank_award_num = 0 };
-            answer.stage_result_data.top_finish_time = answer.finish_time;
+            answer.stage_result_data.top_finish_time = BestTime(battle, answer.finish_time, won);
             Send(answer, seq);
         }
     }

@@ -27,7 +27,8 @@
 //   MSG_CS_EndBattle -> on the victory the client reports for that battle, the stage finished with the stars its
 //                      evaluations give the reported statistics (MSG_SC_ExploreSyn; the stars added to the explore box
 //                      system's, Explore.cs), then MSG_SC_EndBattle with them and
-//                      the stage's award; on a loss or a quit MSG_SC_EndBattle with nothing won
+//                      the stage's award; on a loss or a quit MSG_SC_EndBattle with nothing won; the stage's best time
+//                      (top_finish_time, also of the arena's and the island's battles) the best of the wins seen
 // The friends and the chat: see Social.cs.
 // The mail list's and the settings' other buttons: see MailSettings.cs.
 // The main menu's other screens (the equipment's line-up, the precious boxes): see MainMenuScreens.cs.
@@ -330,6 +331,26 @@ public static partial class GameServer
         }
     }
 
+    // The best finish time of each stage (by its type and id) of the wins seen while the program runs.
+    static readonly Dictionary<string, int> best_times = new Dictionary<string, int>();
+
+    /// <summary>The stage's best finish time of the wins seen, a win's own counted; the battle's own time while none is.</summary>
+    static int BestTime(MSG_SC_StartBattle battle, int time, bool won)
+    {
+        string stage = battle.stage_type + "/" + battle.stage_battle_param.stage_id;
+        lock (best_times)
+        {
+            int best;
+            bool seen = best_times.TryGetValue(stage, out best);
+            if (won && time > 0 && (!seen || time < best))
+            {
+                best_times[stage] = best = time;
+                seen = true;
+            }
+            return seen ? best : time;
+        }
+    }
+
     /// <summary>The account's player, or null while it has created no character.</summary>
     static Player PlayerOf(string account)
     {
@@ -401,6 +422,7 @@ public static partial class GameServer
         {
             Console.WriteLine("connection ended: " + e.Message);
         }
+        session.Leave();
         client.Close();
     }
 
@@ -725,7 +747,7 @@ public static partial class GameServer
             }
             answer.stage_result_data.user_after_level = (uint)player.level;
             answer.stage_result_data.user_after_exp = (uint)player.exp;
-            answer.stage_result_data.top_finish_time = answer.finish_time;
+            answer.stage_result_data.top_finish_time = BestTime(battle, answer.finish_time, won);
             Send(answer, seq);
         }
 

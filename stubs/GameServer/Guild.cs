@@ -7,7 +7,8 @@
 //   MSG_CS_GuildDetail -> MSG_SC_GuildDetail  the guild of that id: its name, level, flourish, chief, members, declaration
 //                      and who it takes
 //   MSG_CS_GuildApplyJoin -> the apply kept on the guild, MSG_SC_GuildApplyJoin with its id; for guild id -1 on every
-//                      guild that takes the player; refused for a player in a guild already, below the guild's join level
+//                      guild that takes the player; to a guild that takes anyone (GUILD_JOIN_IMMEDIATELY) the player a
+//                      member at once (the first such guild of an apply to all); refused for a player in a guild already, below the guild's join level
 //                      or to a guild that takes nobody: MSG_SC_GuildApplyJoin with id -1 and the guild, the client's refusal
 //   MSG_CS_GuildDonate -> the donation of its kind's G_GUILD_DONATE row (gold row 0, diamonds row 1: the times a day, the
 //                      cost, then the guild's flourish, the player's contribution and guild coins it brings): the cost taken
@@ -21,11 +22,12 @@
 //   MSG_CS_GuildMass -> the player gathered (the first one calls the gather, which lasts the rest of the day; its awards
 //                      are not given here): the player's guild again (MSG_SC_GuildSynInfo), MSG_SC_GuildMass; refused
 //                      with the client's notice for a player gathered already
-//   MSG_CS_GuildApplyList -> MSG_SC_GuildApplyList  the players who applied to the guild (kept since their apply) and its
-//                      members' count
+//   MSG_CS_GuildApplyList -> MSG_SC_GuildApplyList  the players who applied to the guild (kept since their apply, each
+//                      with its power) and its members' count
 //   MSG_CS_GuildApplicantAccept -> the applicant of that guid (0: every one) joins the guild's members, its apply taken
 //                      off every guild (one in a guild already only taken off): MSG_SC_GuildApplicantAccept with the
 //                      applies taken off and the guild's members
+//   A player who joins a guild is sent its guild (MSG_SC_GuildSynInfo) while it is in the game, as on entering.
 //   MSG_CS_GuildApplicantClear -> every apply to the guild turned down: MSG_SC_GuildApplicantClear
 //   MSG_CS_GuildSetting -> MSG_SC_GuildSetting  who the guild takes and from which level, kept (a guild's detail and a
 //                      later apply follow them)
@@ -138,6 +140,17 @@ public static partial class GameServer
             return syn;
         }
 
+        /// <summary>
+        /// The player a member of the guild, its applies taken off every guild; its guild sent it (MSG_SC_GuildSynInfo) as
+        /// on entering while it is in the game.
+        /// </summary>
+        static void Join(Guild guild, Player player)
+        {
+            guild.members.Add(player);
+            guilds.ForEach(g => g.applicants.Remove(player));
+            ToInGame(AccountOf((account, other) => other == player), GuildSyn(guild, player));
+        }
+
         /// <summary>Whether the guild would take the player's apply.</summary>
         static bool TakesApply(Guild guild, Player player)
         {
@@ -168,6 +181,7 @@ public static partial class GameServer
                 {
                     var apply = (MSG_CS_GuildApplyJoin)message;
                     var answer = new MSG_SC_GuildApplyJoin { guild_id = apply.guild_id };
+                    Guild joined = null;
                     lock (guilds)
                     {
                         foreach (Guild guild in guilds.FindAll(g => apply.guild_id == -1 ? TakesApply(g, player) : g.id == apply.guild_id))
@@ -177,10 +191,18 @@ public static partial class GameServer
                                 answer.guild_id = -1;
                                 answer.guild_list.Add(guild.Info());
                             }
-                            else if (!guild.applicants.Contains(player))
+                            else if (joined == null && guild.join_condition == GuildJoinCondition.GUILD_JOIN_IMMEDIATELY)
+                            {
+                                joined = guild;
+                            }
+                            else if (joined == null && !guild.applicants.Contains(player))
                             {
                                 guild.applicants.Add(player);
                             }
+                        }
+                        if (joined != null)
+                        {
+                            Join(joined, player);
                         }
                     }
                     Send(answer, seq);
@@ -275,7 +297,7 @@ public static partial class GameServer
             {
                 var list = new MSG_SC_GuildApplyList { member_count = mine.members.Count };
                 list.apply_list.AddRange(mine.applicants.ConvertAll(a => new GuildApplyInfo { player_guid = GuidOf(a), name = a.name, level = (uint)a.level,
-                    show_hero = new BasicUserShowHeroInfo { id = a.main_hero, star = 1 } }));
+                    combat_power = PlayerPower(a), show_hero = new BasicUserShowHeroInfo { id = a.main_hero, star = 1 } }));
                 Send(list, seq);
             }
             else if (message is MSG_CS_GuildApplicantAccept)
@@ -288,7 +310,7 @@ public static partial class GameServer
                     {
                         if (!guilds.Exists(g => g.members.Contains(applicant)))
                         {
-                            mine.members.Add(applicant);
+                            Join(mine, applicant);
                         }
                         guilds.ForEach(g => g.applicants.Remove(applicant));
                         answer.applicant_guid.Add(GuidOf(applicant));

@@ -230,7 +230,7 @@ public static partial class GameServer
             }
             Send(Island(player, town), 0);
             MSG_SC_EndBattle answer = EndBattleAnswer(player, battle, message, won);
-            answer.stage_result_data.top_finish_time = answer.finish_time;
+            answer.stage_result_data.top_finish_time = BestTime(battle, answer.finish_time, won);
             Send(answer, seq);
         }
     }

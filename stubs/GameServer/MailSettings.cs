@@ -19,7 +19,7 @@ public static partial class GameServer
 {
     // Each account's transfer code, as its player last set it.
     static readonly Dictionary<string, string> transform_codes = new Dictionary<string, string>();
-    // The session each account last entered the game on, which a mail written to it reaches.
+    // The session each account is in the game on (let go as it closes), which a mail written to it reaches.
     static readonly Dictionary<string, Session> in_game = new Dictionary<string, Session>();
 
     /// <summary>The messages answered here: a mail deleted, a mail type's awards claimed at once, a mail sent, a transfer code.</summary>
@@ -103,20 +103,29 @@ public static partial class GameServer
                 return;
             }
             MailInfo mail = Post(writer, PlayerOf(found), written.type, written.content);
-            Session online;
+            ToInGame(found, new MSG_SC_MailNewList { mail_list = { mail } });
+            Send(new MSG_SC_MailSend(), seq);
+        }
+
+        /// <summary>The message sent to the account's session while its player is in the game (else kept for its next entry).</summary>
+        static void ToInGame(string account, IExtensible message)
+        {
+            Session online = null;
             lock (in_game)
             {
-                in_game.TryGetValue(found, out online);
+                if (account != null)
+                {
+                    in_game.TryGetValue(account, out online);
+                }
             }
             try
             {
-                online?.Send(new MSG_SC_MailNewList { mail_list = { mail } }, 0);
+                online?.Send(message, 0);
             }
             catch (System.Exception e)
             {
-                System.Console.WriteLine("mail not sent on: " + e.Message);
+                System.Console.WriteLine("not sent on: " + e.Message);
             }
-            Send(new MSG_SC_MailSend(), seq);
         }
 
         /// <summary>A mail from the writer put unread on the reader's list, under the reader's next mail id.</summary>

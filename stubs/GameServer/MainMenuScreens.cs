@@ -2,8 +2,9 @@
 // GameServer.cs):
 //   MSG_CS_LineUp_Set -> MSG_SC_LineUp_Set  the line-up (its places' heroes and equipment) kept when it is the player's
 //                      line-up holding only the player's heroes (summoned ones too) and equipment (Town.cs); else refused
-//                      (EC_LINEUP_EXCHANGE_FAILED) and nothing kept; the client's note (cb_msg) echoed; when the equipment
-//                      worn changed, then the player's equipment (MSG_SC_ItemInfo), on which the client redraws it
+//                      (EC_LINEUP_EXCHANGE_FAILED) and nothing kept; the client's note (cb_msg) echoed; when kept, then the
+//                      line-ups as on entering (MSG_SC_LineUpInfo, which the client takes its line-ups from); when the
+//                      equipment worn changed, then the player's equipment (MSG_SC_ItemInfo), on which the client redraws it
 //   MSG_CS_AwardBoxOpen -> for an unlocked box of the player's: the box's award (its random package's items, from the
 //                      client's tables) added to the items (MSG_SC_ItemInfo with the grids it changed), its place emptied
 //                      (MSG_SC_AwardBoxInfo), the award given shown (MSG_SC_SystemAwardTips), then MSG_SC_AwardBoxOpen; any
@@ -162,6 +163,10 @@ public static partial class GameServer
                     }
                 }
                 Send(answer, seq);
+                if (answer.ret == ErrorCode.kOk)
+                {
+                    Send(player.LineUpInfo(), 0);
+                }
                 if (worn)
                 {
                     Send(EquipInfo(TownOf(player), TownOf(player).equips), 0);

@@ -167,6 +167,19 @@ public static partial class GameServer
             Send(DiamondStore(), 0);
         }
 
+        /// <summary>The session closed: let go, a mail written to its player kept for its next entry.</summary>
+        public void Leave()
+        {
+            lock (in_game)
+            {
+                Session kept;
+                if (in_game.TryGetValue(account_, out kept) && kept == this)
+                {
+                    in_game.Remove(account_);
+                }
+            }
+        }
+
         /// <summary>The diamonds' shop: 60 diamonds for 0.99, 300 (and 30 more) for 4.99.</summary>
         static MSG_SC_DiamondStoreList DiamondStore()
         {

@@ -1,8 +1,8 @@
 // Stand-in for the game server's answers to pvp, the 3v3 activity (part of the game server stand-in, GameServer.cs; its
 // messages reach it through Buildings.cs):
-//   MSG_CS_TeamCreate (for activity 18) -> MSG_SC_TeamInfo  the player's team: the player alone (its leader, ready), the
-//                      activity and difficulty the client named, room for three, no match running; then MSG_SC_TeamOper
-//                      (Create, no error)
+//   MSG_CS_TeamCreate (for activity 18) -> MSG_SC_TeamInfo  the player's team: the player alone (its leader, ready, its
+//                      heroes with their power), the activity and difficulty the client named, room for three, no match
+//                      running; then MSG_SC_TeamOper (Create, no error)
 //   MSG_CS_TeamAutoMatch (of the player's team) -> MSG_SC_TeamInfo  the match running, then, as no other player is
 //                      matching, a team of the arena's robots (Buildings.cs) of the team's size as the rivals:
 //                      MSG_SC_StartBattle (pvp, the 3v3 stage kSTPlayer3v3 of the activity's battle config, fought in
@@ -67,7 +67,7 @@ public static partial class GameServer
                     match_point = player.pvp_points };
                 foreach (HeroInfo hero in player.HeroInfo().heros)
                 {
-                    member.heros.Add(new BasicUserLineUpHeroInfo { id = hero.id, level = hero.level, star = hero.star });
+                    member.heros.Add(new BasicUserLineUpHeroInfo { id = hero.id, level = hero.level, star = hero.star, combat_power = HeroPower(hero) });
                 }
                 team.info.members.Add(member);
                 player.pvp_team = team;

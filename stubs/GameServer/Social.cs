@@ -17,7 +17,7 @@
 //   MSG_CS_FriendConfirmEnergyMsg -> MSG_SC_FriendConfirmEnergyMsg  an entry of the player's energy list taken off: an
 //                      ask answered puts the energy given on the asker's list; refused (not_found) for an entry not held
 //   MSG_CS_OtherUserViewInfo -> MSG_SC_BasicUserInfo with the player asked for (name, level, hero, the line-up's
-//                      heroes with their power), then MSG_SC_OtherUserViewInfo with its line-up's heroes; refused (not_found) for a guid
+//                      heroes with their power, and their sum the player's power, as on every player it sends), then MSG_SC_OtherUserViewInfo with its line-up's heroes; refused (not_found) for a guid
 //                      no player holds
 //   MSG_CS_ChatCacheList -> MSG_SC_ChatCacheList  the world channel's lines past the sequence the client has; the
 //                      player is on the channel from then on
@@ -96,7 +96,14 @@ public static partial class GameServer
         {
             info.heros.Add(new BasicUserLineUpHeroInfo { id = hero.id, level = hero.level, star = hero.star, talent_level = hero.talent_level, combat_power = HeroPower(hero) });
         }
+        info.combat_power = PlayerPower(player);
         return info;
+    }
+
+    /// <summary>A player's power as the client sums its line-up's: its line-up heroes' powers.</summary>
+    static int PlayerPower(Player player)
+    {
+        return LineUpHeroes(player).Sum(HeroPower);
     }
 
     /// <summary>

@@ -81,17 +81,25 @@ public class BagWaysTests : MainScreenTests
         Assert.Empty(exceptions_);
     }
 
+    /// <summary>Decompose, from the equipment screen's bag on the necklaces' tab (the one necklace listed); the bag.</summary>
+    internal static Panel OpenTheDecompose(Panel equipment, out Panel bag)
+    {
+        Tap(equipment, "buttons/bag", () => Visible("NewUserBagPanel"));
+        Panel shown = PanelOf("NewUserBagPanel");
+        Tap(shown, "tabs/necklace", () => Rows(shown, "list/grid").Count == 1);
+        Tap(shown, "sale", () => Visible("EquipDecomposePanel"));
+        bag = shown;
+        return PanelOf("EquipDecomposePanel");
+    }
+
     [Fact]
     public void Decompose_TheNecklaceChosenInThePicker_IsDecomposed()
     {
         int ores = ItemManager.Instance.GetPropItemCountByID(1002);
         Tap(Main, "menu/equip", () => Visible("NewHeroOnLineManagerPanel"));
         Panel equipment = PanelOf("NewHeroOnLineManagerPanel");
-        Tap(equipment, "buttons/bag", () => Visible("NewUserBagPanel"));
-        Panel bag = PanelOf("NewUserBagPanel");
-        Tap(bag, "tabs/necklace", () => Rows(bag, "list/grid").Count == 1);
-        Tap(bag, "sale", () => Visible("EquipDecomposePanel"));
-        Panel decompose = PanelOf("EquipDecomposePanel");
+        Panel bag;
+        Panel decompose = OpenTheDecompose(equipment, out bag);
 
         // An empty slot opens the picker: the necklace, worn by no hero, alone in its first row.
         Tap(decompose, "slots/00", () => Visible("EquipDecomposeMaterialSelectPanel"));

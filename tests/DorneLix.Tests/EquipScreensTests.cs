@@ -7,7 +7,8 @@ using Xunit;
 
 /// <summary>
 /// The equipment screen's other buttons, tapped from the main menu's equipment button: a hero's strengthen all, the
-/// worn necklace's wake and refine, and the equipment bag, as the game server stand-in answers them.
+/// worn necklace's wake and refine, and the equipment bag (its decompose's picker shading the worn necklace), as the game
+/// server stand-in answers them.
 /// </summary>
 public class EquipScreensTests : MainScreenTests
 {
@@ -119,6 +120,24 @@ public class EquipScreensTests : MainScreenTests
 
         Tap(refine, "hit_close", () => !Visible("EquipRefinePanel"));
         Tap(detail, "close", () => !Visible("NewEquipDetailPanel"));
+        CloseToTheMainScreen(equipment);
+    }
+
+    [Fact]
+    public void Decompose_TheWornNecklace_IsShadedInThePicker()
+    {
+        OpenTheEquipmentWithTheNecklaceWorn();
+        Panel equipment = PanelOf("NewHeroOnLineManagerPanel");
+        Panel bag;
+        Panel decompose = BagWaysTests.OpenTheDecompose(equipment, out bag);
+        Tap(decompose, "slots/00", () => Visible("EquipDecomposeMaterialSelectPanel"));
+        Panel picker = PanelOf("EquipDecomposeMaterialSelectPanel");
+        EquipDecomposeMaterialItem cell = Assert.Single(Rows(picker, "list/grid")).GetComponentsInChildren<EquipDecomposeMaterialItem>()[0];
+        Assert.Equal("Silver necklace", cell.gridEquip.EquipItemData.Name);
+        Assert.True(cell.equiped.activeSelf && cell.black.activeSelf);
+        Tap(picker, "ok", () => !Visible("EquipDecomposeMaterialSelectPanel"));
+        Tap(decompose, "hit_close", () => !Visible("EquipDecomposePanel"));
+        Tap(bag, "close", () => !Visible("NewUserBagPanel"));
         CloseToTheMainScreen(equipment);
     }
 

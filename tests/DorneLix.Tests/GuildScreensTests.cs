@@ -298,6 +298,36 @@ public class GuildListTests : MainScreenTests
         CloseToTheMainScreen(PanelOf("AllGuildListPanel"), "back");
     }
 
+    /// <summary>
+    /// The player's apply accepted by the chief while the player is in the game: its guild building opens the guild,
+    /// which the player leaves again from its detail.
+    /// </summary>
+    [Fact]
+    public void Apply_Accepted_TheGuildBuildingOpensTheGuild()
+    {
+        using (var lynx = new TownTests.OtherClient("lynx_account", "Lynx"))
+        {
+            lynx.Send(new MSG_CS_GuildCreate { guild_name = "Lynxes", declaration = "Eyes in the dark", join_condition = GuildJoinCondition.GUILD_JOIN_NEED_APPLY, join_level_limit = 1 });
+            lynx.Wait<MSG_SC_MyGuildInfo>();
+            Panel list;
+            ApplyAndClose(OpenTheDetailOf("Lynxes", out list), list);
+            lynx.Send(new MSG_CS_GuildApplicantAccept());
+            lynx.Wait<MSG_SC_GuildApplicantAccept>();
+        }
+        Program.RunUntil(() => false, 30);
+        TapBuilding(town => town.guild, () => Visible("GuildMainPanel") || Visible("AllGuildListPanel"));
+        Panel guild = PanelOf("GuildMainPanel");
+        Assert.True(Visible("GuildMainPanel"));
+        Assert.Equal("Lynxes", Text(guild, "name"));
+
+        Tap(guild, "detail", () => Visible("MyGuildPanel") && !Visible("CirclePanel"));
+        Panel mine = PanelOf("MyGuildPanel");
+        Tap(mine, "detail/manage", () => mine.WidgetObject("detail/manage_menu").activeSelf);
+        Tap(mine, "detail/manage_menu/quit", () => UIManager.Instance.popupWindowPanel.Show);
+        Tap(UIManager.Instance.popupWindowPanel, "plain/buttons/cancel", () => Visible("AllGuildListPanel"));
+        CloseToTheMainScreen(PanelOf("AllGuildListPanel"), "back");
+    }
+
     [Fact]
     public void Apply_ToAGuildThatTakesNobody_IsRefused()
     {

@@ -123,7 +123,7 @@ public class UIInput : MonoBehaviour
         }
     }
 
-    /// <summary>The text the label shows while the value is empty (the label's own text at first).</summary>
+    /// <summary>The text the label shows while the value is empty (the label's own text as the input starts).</summary>
     public string defaultText
     {
         get
@@ -154,9 +154,13 @@ public class UIInput : MonoBehaviour
     public void UpdateLabel()
     {
         if (label == null) return;
-        string shown = string.IsNullOrEmpty(mValue) ? defaultText : mValue;
-        label.text = shown;
+        // The default text read before the label is written, so a value typed first does not become it.
+        string empty = defaultText;
+        label.text = string.IsNullOrEmpty(mValue) ? empty : mValue;
     }
+
+    /// <summary>As NGUI's input starts, the label's text is kept as the default text and shown while the value is empty.</summary>
+    void Start() { UpdateLabel(); }
 
     void OnSelect(bool selected) { isSelected = selected; }
 }
