@@ -79,7 +79,7 @@ static partial class Program
         foreach (int id in new[] { 2501, 2502 })
         {
             stages.records.Add(new StageRecord { record_key = DorneLix.TableMetaInfo.StageMeta.get_map_key(id), id = id, award_id = -1, res = "", name = "", desc_aim = "",
-                pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 });
+                pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1, max_fight_times = -1 });
         }
         Add(stages);
         // The arena's robots (the game server stand-in's ArenaRobots), each a warrior of hero 1 at level 1, weaker than a new

@@ -4,7 +4,7 @@ using table;
 static partial class Program
 {
     // Called with the explorer's box system (MainMenuScreensRecords): the prologue's star awards, the award boxes of the
-    // 3v3 (its box system: 10 stars a box, as the explorer's; its group 2), the box group the explore map's draw shows,
+    // 3v3 (its box system: 10 stars a box, as the explorer's; its group 2, by pvp tier), the box group the explore map's draw shows,
     // and the texts of the explore map's chapters and awards, the battle's result and the reserved boxes' notices.
     static void ExploreRecords()
     {
@@ -24,6 +24,13 @@ static partial class Program
         var groups = new AwardBoxGroup();
         groups.records.Add(new AwardBoxGroupRecord { record_key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key((int)AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE, 0),
             id = (int)AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE, index = 0, box = { new AwardBoxGroupStruct.Box { id = 1, prop = 1 } } });
+        // The 3v3's box group (2) by each pvp tier (match_point_level's ids, FutureBox: the group and the player's tier), of
+        // the wooden chest.
+        foreach (MatchPointLevelRecord tier in ((MatchPointLevel)added["match_point_level"]).records)
+        {
+            groups.records.Add(new AwardBoxGroupRecord { record_key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(2, tier.id), id = 2, index = tier.id,
+                box = { new AwardBoxGroupStruct.Box { id = 1, prop = 1 } } });
+        }
         Add(groups);
 
         AddTexts(new Dictionary<string, string>

@@ -406,7 +406,7 @@ public static partial class Program
         }
         Add(camps);
         // The prologue (explore section 0, normal map 1): two stages, each fought in scene 16 (battle scene group of the
-        // stage's id), 1002 opened by 1001; both of the form a tap challenges at once (encounter stages).
+        // stage's id), 1002 opened by 1001; both of the form a tap challenges at once (encounter stages), with no limit of fights.
         var sections = new ExploreSection();
         sections.records.Add(new ExploreSectionRecord { record_key = 0, id = 0, name = "D_EXPLORE_SECTION_0", normal_map_conf_id = 1, hard_map_conf_id = -1 });
         Add(sections);
@@ -435,7 +435,7 @@ public static partial class Program
         {
             int id = 1001 + i;
             stages.records.Add(new StageRecord { record_key = StageMeta.get_map_key(id), id = id, award_id = id, res = "stage_point", name = "D_STAGE_NAME_" + id, desc_aim = "D_STAGE_AIM_" + id,
-                evalute_id = { 1, 2, 3 }, pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 });
+                evalute_id = { 1, 2, 3 }, pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1, max_fight_times = -1 });
             awards.records.Add(new StageAwardRecord { record_key = id, id = id, exp = 100 * (i + 1), gold = 100 * (i + 1), random_package_award_id = -1 });
             groups.records.Add(new BattleSceneGroupRecord { record_key = id, id = id, scene_list_id = { 16 }, spawn_index = 0, revive_enable = 0, battle_events = 3, battle_gameplay = "pve" });
         }

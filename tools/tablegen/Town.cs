@@ -98,7 +98,7 @@ static partial class Program
         islandScenes.records.Add(new BattlesceneResRecord { record_key = 2511, id = 2511, res_name = "battle_test", minimap_name = "", aim = "", battle_events = 2505 });
         Add(islandScenes);
         Add(new Stage { records = { new StageRecord { record_key = DorneLix.TableMetaInfo.StageMeta.get_map_key(2511), id = 2511, award_id = -1, res = "", name = "",
-            desc_aim = "", pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1 } } });
+            desc_aim = "", pre_story_id = -1, story_id = -1, consume_id = -1, limit_id = -1, max_fight_times = -1 } } });
         Add(new BattleSceneGroup { records = { new BattleSceneGroupRecord { record_key = 2511, id = 2511, scene_list_id = { 2511 }, spawn_index = 0, revive_enable = 0,
             battle_events = 2501, battle_gameplay = "pve" } } });
         var guards = new StaticHeros();

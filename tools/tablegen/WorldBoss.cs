@@ -23,7 +23,7 @@ static partial class Program
 
         Add(new BattlesceneRes { records = { new BattlesceneResRecord { record_key = 2521, id = 2521, res_name = "battle_test", minimap_name = "", aim = "", battle_events = 2521 } } });
         Add(new Stage { records = { new StageRecord { record_key = DorneLix.TableMetaInfo.StageMeta.get_map_key(2521), id = 2521, award_id = -1, res = "", name = "",
-            desc_aim = "", pre_story_id = -1, story_id = -1, consume_id = 2521, limit_id = -1 } } });
+            desc_aim = "", pre_story_id = -1, story_id = -1, consume_id = 2521, limit_id = -1, max_fight_times = -1 } } });
         Add(new StageConsume { records = { new StageConsumeRecord { record_key = 2521, energy = 5, item_id = -1 } } });
         Add(new BattleSceneGroup { records = { new BattleSceneGroupRecord { record_key = 2521, id = 2521, scene_list_id = { 2521 }, spawn_index = 0, revive_enable = 0,
             battle_events = 2505, battle_gameplay = "pve" } } });
