@@ -7,12 +7,14 @@
 //                      a tier claimed before is refused (ER_ALREADY_TAKE), any other (no such tier, stars short)
 //                      with ER_NO_FIND_SECTION_CFG, nothing given
 //   MSG_CS_AwardBoxGenerate -> for a box system whose stars reach its mission_max_value, with an empty place: a box of
-//                      its group (the record of the system's group_id by its random_times, the last one past them; a box
-//                      of the group's by its weight prop) placed locked in the first empty place, the stars a box takes
-//                      spent and random_times counted (MSG_SC_AwardBoxInfo), then MSG_SC_AwardBoxGenerate with the box;
-//                      else refused (EC_ERROR_UNKNOWN)
-// A won stage's stars are added to the explore box system's (up to its mission_max_value, MSG_SC_AwardBoxInfo). The
-// player's boxes hold a place list for each box system of the client's tables: the explorer's and the 3v3's.
+//                      its group (the record of the system's group_id by its random_times, the last one past them, for
+//                      the player's pvp tier in the 3v3's, for its last open chapter in the explorer's, as the client's
+//                      draw reads it; a box of the record's by its weight prop) placed locked in the first empty place,
+//                      the stars a box takes spent and random_times counted (MSG_SC_AwardBoxInfo), then
+//                      MSG_SC_AwardBoxGenerate with the box; else refused (EC_ERROR_UNKNOWN)
+// A won stage's stars are added to the explore box system's, a won 3v3's star to the 3v3's (up to its mission_max_value,
+// MSG_SC_AwardBoxInfo). The player's boxes hold a place list for each box system of the client's tables: the explorer's
+// and the 3v3's.
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
@@ -53,12 +55,12 @@ public static partial class GameServer
 
     partial class Session
     {
-        /// <summary>The stars of a won stage added to the explore box system's, up to what a box needs.</summary>
-        void AddBoxStars(int stars)
+        /// <summary>The stars of a won battle added to a box system's (a stage's to the explorer's), up to what a box needs.</summary>
+        void AddBoxStars(int stars, AwardBoxSystemType type = AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE)
         {
             MSG_SC_AwardBoxInfo info = BoxesOf(account_);
-            AwardBoxFullData explore = info.systems[(int)AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE];
-            explore.mission_cur_value = Math.Min(explore.mission_cur_value + (uint)stars, explore.mission_max_value);
+            AwardBoxFullData system = info.systems[(int)type];
+            system.mission_cur_value = Math.Min(system.mission_cur_value + (uint)stars, system.mission_max_value);
             info.version++;
             Send(info, 0);
         }
@@ -74,7 +76,22 @@ public static partial class GameServer
             if (record != null && record.group_id.Count > 0 && place >= 0 && system.mission_cur_value >= system.mission_max_value)
             {
                 int group_id = record.group_id[Math.Min((int)system.random_times, record.group_id.Count - 1)];
-                AwardBoxGroupRecord group = Tables.Records<AwardBoxGroupRecord>().Find(g => g.id == group_id);
+                Player player = PlayerOf(account_);
+                int index = 0;
+                if (message.system_id == (int)AwardBoxSystemType.AWARDBOX_SYSTEM_3V3)
+                {
+                    MatchPointLevelRecord tier = Tables.Records<MatchPointLevelRecord>().Find(t => player.pvp_points >= t.rank_min && player.pvp_points <= t.rank_max);
+                    index = tier != null ? tier.id : -1;
+                }
+                else
+                {
+                    byte[] open = player.SectionUnlockFlags((int)ExploreMapType.EMT_DEFAULT);
+                    while ((open[(index + 1) / 8] & (1 << ((index + 1) % 8))) != 0)
+                    {
+                        index++;
+                    }
+                }
+                AwardBoxGroupRecord group = Tables.Records<AwardBoxGroupRecord>().Find(g => g.id == group_id && g.index == index);
                 int total = 0;
                 (group != null ? group.box : new List<AwardBoxGroupStruct.Box>()).ForEach(b => total += b.prop);
                 int roll = total > 0 ? RandomNumberGenerator.GetInt32(total) : -1;

@@ -5,10 +5,10 @@
 //                      (EC_LINEUP_EXCHANGE_FAILED) and nothing kept; the client's note (cb_msg) echoed; when kept, then the
 //                      line-ups as on entering (MSG_SC_LineUpInfo, which the client takes its line-ups from); when the
 //                      equipment worn changed, then the player's equipment (MSG_SC_ItemInfo), on which the client redraws it
-//   MSG_CS_AwardBoxOpen -> for an unlocked box of the player's: the box's award (its random package's items, from the
-//                      client's tables) added to the items (MSG_SC_ItemInfo with the grids it changed), its place emptied
-//                      (MSG_SC_AwardBoxInfo), the award given shown (MSG_SC_SystemAwardTips), then MSG_SC_AwardBoxOpen; any
-//                      other box is refused (EC_ERROR_UNKNOWN)
+//   MSG_CS_AwardBoxOpen -> for an unlocked box of the player's (or one whose unlocking has ended): the box's award (its
+//                      random package's items, from the client's tables) added to the items (MSG_SC_ItemInfo with the
+//                      grids it changed), its place emptied (MSG_SC_AwardBoxInfo), the award given shown
+//                      (MSG_SC_SystemAwardTips), then MSG_SC_AwardBoxOpen; any other box is refused (EC_ERROR_UNKNOWN)
 //   MSG_CS_AwardBoxBeginCounting -> for a locked box while none of its system counts: its unlocking started, to end
 //                      the box's unlock_time on (MSG_SC_AwardBoxInfo), then MSG_SC_AwardBoxBeginCounting; else refused
 //   MSG_CS_HeroSummon -> for a hero of the tables the player does not hold, whose souls it has enough of (the hero's
@@ -174,14 +174,15 @@ public static partial class GameServer
             }
         }
 
-        /// <summary>An unlocked box opened: its random package's items given, its place emptied.</summary>
+        /// <summary>An unlocked box (or one whose unlocking has ended) opened: its random package's items given, its place emptied.</summary>
         void OpenBox(Player player, MSG_CS_AwardBoxOpen message, ushort seq)
         {
             MSG_SC_AwardBoxInfo info = BoxesOf(account_);
             var answer = new MSG_SC_AwardBoxOpen { ret = ErrorCode.EC_ERROR_UNKNOWN };
             AwardBoxInfo box = message.system_id >= 0 && message.system_id < info.systems.Count && message.box_index >= 0
                 && message.box_index < info.systems[message.system_id].boxs.Count ? info.systems[message.system_id].boxs[message.box_index] : null;
-            if (box != null && box.state == AwardBoxState.ABS_OPEN_FINISH)
+            if (box != null && (box.state == AwardBoxState.ABS_OPEN_FINISH
+                || box.state == AwardBoxState.ABS_OPENING && box.open_time <= DateTimeOffset.UtcNow.ToUnixTimeSeconds()))
             {
                 AwardBoxRecord record = Tables.Records<AwardBoxRecord>().Find(r => r.id == box.id);
                 RandomPackageAwardRecord package = record == null ? null : Tables.Records<RandomPackageAwardRecord>().Find(r => r.id == record.award_id);

@@ -200,3 +200,36 @@ public class ExploreAwardsTests : MainScreenTests
         Assert.Empty(exceptions_);
     }
 }
+
+/// <summary>
+/// The 3v3's award box filled by a won 3v3 (a start of its own, as the battle leaves the main scene).
+/// </summary>
+public class PvpBoxTests : MainScreenTests
+{
+    public PvpBoxTests(MainScreen start) : base(start)
+    {
+    }
+
+    // The boxes' screen's 3v3 row counts a star more after a 3v3 fought from the pvp building's team and won.
+    [Fact]
+    public void AWon3v3_RaisesThe3v3BoxsStars()
+    {
+        const string stars = "roots/root_1/future/future_box(Clone)/star/num";
+        Tap(Main, "menu/precious_box", () => Visible("PreciousBoxPanel"));
+        Assert.Equal("0/10", Text(PanelOf("PreciousBoxPanel"), stars));
+        CloseToTheMainScreen(PanelOf("PreciousBoxPanel"));
+
+        TapBuilding(o => o.pvp, () => Visible("NewSmallLineUpPanel"));
+        Tap(PanelOf("NewSmallLineUpPanel"), "ok", () => Visible("TeamTwoInvitePanel"));
+        UICamera.Notify(PanelOf("TeamTwoInvitePanel").WidgetObject("start"), "OnClick", null);
+        Assert.True(Program.RunUntil(() => BattlefieldManager.Instance != null && BattlefieldManager.Instance.battleHasStarted, 600));
+        PvpStatisticsPanel result = PvpMatchTests.FightTheMatch();
+        Assert.True(result.victoryOrLose[0].gameObject.activeSelf);
+        UICamera.Notify(result.closeBtn, "OnClick", null);
+        Assert.True(Program.RunUntil(Program.MainScreenShown, 600));
+
+        Tap(Main, "menu/precious_box", () => Visible("PreciousBoxPanel"));
+        Assert.Equal("1/10", Text(PanelOf("PreciousBoxPanel"), stars));
+        CloseToTheMainScreen(PanelOf("PreciousBoxPanel"));
+    }
+}

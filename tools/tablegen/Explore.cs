@@ -4,8 +4,8 @@ using table;
 static partial class Program
 {
     // Called with the explorer's box system (MainMenuScreensRecords): the prologue's star awards, the award boxes of the
-    // 3v3 (its box system: 10 stars a box, as the explorer's; its group 2, by pvp tier), the box group the explore map's draw shows,
-    // and the texts of the explore map's chapters and awards, the battle's result and the reserved boxes' notices.
+    // 3v3 (its box system: 10 stars a box, as the explorer's; its group 1, its own id, by pvp tier), and the texts of the
+    // explore map's chapters and awards, the battle's result and the reserved boxes' notices.
     static void ExploreRecords()
     {
         // The prologue's star awards (its map record is made with the explore map's in Records; the table written again):
@@ -17,18 +17,14 @@ static partial class Program
 
         var systems = new AwardBoxSystem();
         systems.records.Add(new AwardBoxSystemRecord { record_key = (int)AwardBoxSystemType.AWARDBOX_SYSTEM_3V3, id = (int)AwardBoxSystemType.AWARDBOX_SYSTEM_3V3,
-            icon = "star", time_cost = 600, max_value = { 10 }, group_id = { 2 }, new_max_value = { 10 }, new_box_id = { 1 } });
+            icon = "star", time_cost = 600, max_value = { 10 }, group_id = { 1 }, new_max_value = { 10 }, new_box_id = { 1 } });
         Add(systems);
-        // The box group the explore map's draw of a new box shows (GetBoxAnimation: the system's id and the map the player is
-        // at, the prologue), of the explorer's wooden chest.
+        // The 3v3's box group (1) by each pvp tier (match_point_level's ids: FutureBox reads the system's group_id and the
+        // player's tier, GetBoxAnimation the system's id and the tier), of the wooden chest.
         var groups = new AwardBoxGroup();
-        groups.records.Add(new AwardBoxGroupRecord { record_key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key((int)AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE, 0),
-            id = (int)AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE, index = 0, box = { new AwardBoxGroupStruct.Box { id = 1, prop = 1 } } });
-        // The 3v3's box group (2) by each pvp tier (match_point_level's ids, FutureBox: the group and the player's tier), of
-        // the wooden chest.
         foreach (MatchPointLevelRecord tier in ((MatchPointLevel)added["match_point_level"]).records)
         {
-            groups.records.Add(new AwardBoxGroupRecord { record_key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(2, tier.id), id = 2, index = tier.id,
+            groups.records.Add(new AwardBoxGroupRecord { record_key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(1, tier.id), id = 1, index = tier.id,
                 box = { new AwardBoxGroupStruct.Box { id = 1, prop = 1 } } });
         }
         Add(groups);

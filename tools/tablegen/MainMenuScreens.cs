@@ -7,7 +7,8 @@ static partial class Program
 // ten of its souls (the warrior's attributes, wake, skills and body, its own icon and talent tier for its name); the survival skills keep level 5
     // (SKILL), so that below it their button shows the "not open" screen (MainTipsPanel) with the function's name, open
     // level and award; the explorer's box system (its one box, the wooden chest, holding three iron ores through random
-// package 2301 and random award 2301, and the box group of the explore map's first map); and the texts these name.
+// package 2301 and random award 2301, and its box group 0, the system's own id, which both its reserved box and its draw read, of the
+    // explore map's first map); and the texts these name.
     static void MainMenuScreensRecords()
     {
         var functions = new FunctionConfig();
@@ -43,10 +44,10 @@ static partial class Program
         Add(boxes);
         var systems = new AwardBoxSystem();
         systems.records.Add(new AwardBoxSystemRecord { record_key = (int)AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE, id = (int)AwardBoxSystemType.AWARDBOX_SYSTEM_EXPLORE,
-            icon = "star", time_cost = 600, max_value = { 10 }, group_id = { 1 }, new_max_value = { 10 }, new_box_id = { 1 } });
+            icon = "star", time_cost = 600, max_value = { 10 }, group_id = { 0 }, new_max_value = { 10 }, new_box_id = { 1 } });
         Add(systems);
         var groups = new AwardBoxGroup();
-        groups.records.Add(new AwardBoxGroupRecord { record_key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(1, 0), id = 1, index = 0,
+        groups.records.Add(new AwardBoxGroupRecord { record_key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(0, 0), id = 0, index = 0,
             box = { new AwardBoxGroupStruct.Box { id = 1, prop = 1 } } });
         Add(groups);
         var packages = new RandomPackageAward();
