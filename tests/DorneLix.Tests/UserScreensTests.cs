@@ -17,7 +17,7 @@ public class UserScreensTests : MainScreenTests
     }
 
     /// <summary>The add-friend screen from the friends button, once the recommended players are listed.</summary>
-    static Panel AddFriend(out Panel social)
+    internal static Panel AddFriend(out Panel social)
     {
         Tap(Main, "menu/friends", () => Visible("SocialContactPanel") && !Visible("CirclePanel"));
         social = PanelOf("SocialContactPanel");
@@ -26,7 +26,7 @@ public class UserScreensTests : MainScreenTests
     }
 
     /// <summary>The other player agrees to the player's apply.</summary>
-    static void Agree(TownTests.OtherClient other)
+    internal static void Agree(TownTests.OtherClient other)
     {
         other.Send(new MSG_CS_FriendInfo { type = FriendInfoType.FRIEND_INFO_INVALID });
         ulong player = other.Wait<MSG_SC_FriendInfo>().friend_apply_list[0].guid;
