@@ -27,8 +27,8 @@
 //   MSG_CS_EndBattle (of that battle, see GameServer.cs; each member's own) -> MSG_SC_TeamInfo  the match over; then
 //                      MSG_SC_EndBattle with each side's statistics (the players' camp's result as reported, the robots'
 //                      the other; a kill for the winners, the player the mvp of a victory, which gives it 10 match
-//                      points, sent first as the player's data, MSG_SC_UserInfo); the player's side kept as a battle of
-//                      its log
+//                      points, sent first as the player's data, MSG_SC_UserInfo, and a star to its 3v3 box system,
+//                      Explore.cs); the player's side kept as a battle of its log
 //   MSG_CS_PVPBattleLog -> MSG_SC_PVPBattleLog  the pvp battles the player fought, as kept at their ends
 //   MSG_CS_TeamGetInviteList -> MSG_SC_BasicUserInfo with the player's friends (Social.cs), then MSG_SC_TeamGetInviteList
 //                      (the list asked for, real-time or not) with them as the players to invite
@@ -420,6 +420,7 @@ public static partial class GameServer
             if (won)
             {
                 player.pvp_points += 10;
+                AddBoxStars(1, AwardBoxSystemType.AWARDBOX_SYSTEM_3V3);
             }
             foreach (BattlePlayerData side in battle.player_data)
             {
