@@ -6,8 +6,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The bag's list as a new player opens it from the main screen: a row for each kind held, and a finger's drag that
-/// scrolls the list.
+/// The bag's list as a new player opens it from the main screen: a row for each kind held, all in view from the first,
+/// and a finger's drag that scrolls the list.
 /// </summary>
 public class BagListTests : MainScreenTests
 {
@@ -34,21 +34,31 @@ public class BagListTests : MainScreenTests
         UICamera.currentTouch = null;
     }
 
+    /// <summary>How far the top of the widget lies below the top of the panel's clip region.</summary>
+    static float BelowClipTop(UIPanel clip, UIWidget w)
+    {
+        Vector4 region = clip.finalClipRegion;
+        return region.y + region.w * 0.5f - clip.transform.InverseTransformPoint(w.worldCorners[1]).y;
+    }
+
     [Fact]
-    public void Bag_ListsEveryKind_AndADragUpBringsTheLastKindsRowIntoView()
+    public void Bag_ListsEveryKind_InView_AndADragUpSpringsBackToTheFirstRow()
     {
         Tap(Main, "menu/bag", () => Visible("UserBagPanel"));
         Panel bag = PanelOf("UserBagPanel");
         UIPanel clip = bag.Widget<UIPanel>("props");
         Assert.Equal(new List<string> { "Healing potion", "Iron ore", "Gold pouch", "Exp potion" },
             Rows(bag, "props/grid").ConvertAll(r => Label(r, "name")));
-        // The clip shows the first kinds; the last one's row lies below it.
-        Assert.True(clip.IsVisible(bag.Widget<UIWidget>("props/grid/item0000")));
-        Assert.False(clip.IsVisible(bag.Widget<UIWidget>("props/grid/item0003")));
+        // The four rows fit the clip: the list opens with the first kind's row at the clip's top and all four in view.
+        UIWidget first = bag.Widget<UIWidget>("props/grid/item0000");
+        Assert.Equal(0f, BelowClipTop(clip, first), 2);
+        Assert.All(Rows(bag, "props/grid"), r => Assert.True(clip.IsVisible(r.GetComponent<UIWidget>())));
 
-        // A drag up on the first row scrolls the list until the last kind's row shows, bound to it.
-        Drag(bag.WidgetObject("props/grid/item0000"), new Vector2(0f, 300f));
-        Assert.True(Program.RunUntil(() => clip.IsVisible(bag.Widget<UIWidget>("props/grid/item0003")), 100));
+        // A drag up on the first row carries it above the clip; let go, the list springs back to its first row.
+        Drag(first.gameObject, new Vector2(0f, 300f));
+        Assert.False(clip.IsVisible(first));
+        Assert.True(Program.RunUntil(() => Math.Abs(BelowClipTop(clip, first)) < 0.5f, 100));
+        Assert.All(Rows(bag, "props/grid"), r => Assert.True(clip.IsVisible(r.GetComponent<UIWidget>())));
         Assert.Equal("Exp potion", Text(bag, "props/grid/item0003/name"));
         Assert.Equal("2", Text(bag, "props/grid/item0003/holder/new_grid_prop_square(Clone)/overlap/label"));
         CloseToTheMainScreen(bag);

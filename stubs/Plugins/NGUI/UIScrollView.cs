@@ -105,18 +105,20 @@ public class UIScrollView : MonoBehaviour
         return true;
     }
 
-    /// <summary>Places the content so that 0 shows its left/top end and 1 its right/bottom end.</summary>
+    /// <summary>Places the content so that 0 shows its left/top end and 1 its right/bottom end at the clip's edge
+    /// (content that fits its clip too); content with no extent stays where it is.</summary>
     public virtual void SetDragAmount(float x, float y, bool updateScrollbars)
     {
         Init();
         if (mPanel == null) return;
         Bounds b = bounds;
+        if (b.min.x == b.max.x || b.min.y == b.max.y) return;
         Vector4 clip = mPanel.finalClipRegion;
         float left = b.min.x + clip.z * 0.5f, right = b.max.x - clip.z * 0.5f;
         float top = b.max.y - clip.w * 0.5f, bottom = b.min.y + clip.w * 0.5f;
         Vector3 move = Vector3.zero;
-        if (canMoveHorizontally && right > left) move.x = clip.x - Mathf.Lerp(left, right, x);
-        if (canMoveVertically && top > bottom) move.y = clip.y - Mathf.Lerp(top, bottom, y);
+        if (canMoveHorizontally) move.x = clip.x - Mathf.Lerp(left, right, x);
+        if (canMoveVertically) move.y = clip.y - Mathf.Lerp(top, bottom, y);
         MoveRelative(move);
         if (updateScrollbars) UpdateScrollbars(false);
     }
