@@ -59,6 +59,8 @@ static partial class Program
         var global = new Global();
         global.records.Add(new GlobalRecord { record_key = "G_MAX_ARENA_CHALLENGE_TIMES", id = "G_MAX_ARENA_CHALLENGE_TIMES", r_int = { 1 } });
         global.records.Add(new GlobalRecord { record_key = "G_ARENA_BUY_RESET_TIMES_COST", id = "G_ARENA_BUY_RESET_TIMES_COST", r_int = { 10 } });
+        // How long a team invite's bubble shows, in seconds (TeamBubblePanel).
+        global.records.Add(new GlobalRecord { record_key = "G_TEAM_CONFRIM_WAIT_TIME", id = "G_TEAM_CONFRIM_WAIT_TIME", r_int = { 10 } });
         Add(global);
 
         // The arena's battle (the game server stand-in's ArenaSceneGroup, also the arena's stage; and pvp's, 2502): scene 2501, the arena's ground (the place of scene
@@ -116,6 +118,7 @@ static partial class Program
             { "D_ACTIVITY_18", "Battle of honour" }, { "D_ACTIVITY_18_AWARD", "Pvp points and boxes" }, { "D_HERO_POWER", "Power " },
             { "D_PVP_DAN_0", "Bronze" }, { "D_PVP_DAN_1", "Silver" }, { "D_PVP_DAN_2", "Gold" }, { "D_PVP_DAN_3", "Champion" },
             { "D_PVP_RULE_SCORE", "{0} and above" }, { "D_TEAM_INVITE_ALL", "[url={0}][u]Join my team: {1}[/u][/url]" },
+            { "D_TEAM_INVITE", "{0} invites you to a team for {1}" },
             { "D_ACTIVITY_RANKLIST_DEC27", "Reach rank {0} for a better award" }, { "D_ACTIVITY_RANKLIST_DEC28", "The best award is yours" },
             { "D_OCCUPATION", "Occupation" }, { "D_OCCUPATION_ALL", "All" }, { "D_OCCUPATION_1", "Warrior" }, { "D_OCCUPATION_2", "Mage" },
             { "D_OCCUPATION_3", "Archer" }, { "D_OCCUPATION_4", "Priest" }, { "D_OCCUPATION_5", "Assassin" }, { "D_OCCUPATION_6", "Knight" },
