@@ -192,17 +192,7 @@ public static partial class GameServer
                 ToMembers(mine, seq);
                 members = new List<TeamMemberInfo>(mine.info.members);
             }
-            foreach (StartBattle battle in PvpBattles(player, mine.info, members))
-            {
-                if (battle.account == account_)
-                {
-                    Send(battle.message, 0);
-                }
-                else
-                {
-                    ToInGame(battle.account, battle.message);
-                }
-            }
+            StartPvpBattles(player, mine.info, members);
         }
 
         /// <summary>The player invited, when in the game and in no team, sent the team's invite.</summary>
@@ -334,32 +324,24 @@ public static partial class GameServer
             Send(new MSG_SC_Chat { msg = line }, seq);
         }
 
-        /// <summary>A battle started for a member's account.</summary>
-        struct StartBattle
-        {
-            public string account;
-            public MSG_SC_StartBattle message;
-        }
-
         /// <summary>
         /// The 3v3 against the player's arena robots, as many as the team's members, in the scene group of the activity's
-        /// stage for the team's difficulty, for each member in the game (the player too): its own battle, the member it
-        /// goes to the host; none when the tables hold no such stage.
+        /// stage for the team's difficulty, started for each member in the game (the player too): its own battle, the
+        /// member it goes to the host; none when the tables hold no such stage.
         /// </summary>
-        List<StartBattle> PvpBattles(Player player, proto.TeamInfo team, List<TeamMemberInfo> members)
+        void StartPvpBattles(Player player, proto.TeamInfo team, List<TeamMemberInfo> members)
         {
-            var battles = new List<StartBattle>();
             ActivityRecord activity = Tables.Records<ActivityRecord>().Find(r => r.id == (int)team.custom.activity_id);
             ActivityBattleConfigRecord config = activity == null ? null : Tables.Records<ActivityBattleConfigRecord>().Find(r => r.id == activity.config_id);
             if (config == null || team.custom.diff_index >= config.diffs.Count || config.diffs[(int)team.custom.diff_index].stages.Count == 0)
             {
-                return battles;
+                return;
             }
             int stage = config.diffs[(int)team.custom.diff_index].stages[0];
             BattleSceneGroupRecord group = Tables.Records<BattleSceneGroupRecord>().Find(g => g.id == stage);
             if (group == null)
             {
-                return battles;
+                return;
             }
             List<ArenaChallengeInfo> robots = ArenaRivals(player);
             int seed = RandomNumberGenerator.GetInt32(int.MaxValue);
@@ -371,9 +353,10 @@ public static partial class GameServer
                 {
                     continue;
                 }
+                MSG_SC_StartBattle battle;
                 lock (member)
                 {
-                    MSG_SC_StartBattle battle = NewBattle(member, StageType.kSTPlayer3v3, BattleType.PVP, group, stage);
+                    battle = NewBattle(member, StageType.kSTPlayer3v3, BattleType.PVP, group, stage);
                     battle.randseed = seed;
                     battle.team_id = team.id;
                     battle.stage_battle_param.activity = new StageBattleParam.ActivityCache { activity_id = (int)team.custom.activity_id };
@@ -397,10 +380,16 @@ public static partial class GameServer
                         battle.player_data.Add(robot);
                     }
                     member.battle = battle;
-                    battles.Add(new StartBattle { account = account, message = battle });
+                }
+                if (account == account_)
+                {
+                    Send(battle, 0);
+                }
+                else
+                {
+                    ToInGame(account, battle);
                 }
             }
-            return battles;
         }
 
         /// <summary>The end of the player's 3v3 as the client reports it: the match over, each side's result.</summary>
