@@ -5,9 +5,10 @@ static partial class Program
 {
     // The town's buildings (MainPanel.OnClickBuilding): the UI click sound every tap plays, the "not open" notice of the
     // three placeholder buildings, and the buildings' functions open from level 1 (pvp with its activity, its tiers by
-    // match points and the invite to all's chat line). The arena: its rank award tiers (the best rank of each: ranks 1,
-    // 2 and 3, then to 10 and to 100; arena coins and healing potions), the challenges a day and its texts, with the
-    // texts of the duel's line-up before a challenge.
+    // match points, its result's tier title and the invite to all's chat line). The arena: its rank award tiers (the
+    // best rank of each: ranks 1, 2 and 3, then to 10 and to 100; arena coins and healing potions), the challenges a day
+    // and its texts (the arena coins' tip among them, with gold's, which shares its text), with the texts of the
+    // line-ups before a battle (the duel's and the small line-up's filters and sort, the duel's equip all).
     static void BuildingsRecords()
     {
         var functions = new FunctionConfig();
@@ -109,6 +110,7 @@ static partial class Program
             { "D_UI_ARENA_PANEL_14", "Rank {0}" }, { "D_UI_ARENA_PANEL_15", "Power {0}" },
             { "D_UI_ARENA_PANEL_0", "Arena challenge" }, { "D_UI_ARENA_PANEL_11", "Fight" }, { "D_UI_COMMON_57", "Start" },
             { "D_UI_TEAM_TWO_INVITE_PANEL_2", "Battle of honour" }, { "D_UI_TEAM_TWO_INVITE_PANEL_55", "Win to climb the pvp tiers" },
+            { "D_UI_PVP_STATISTICS_PANEL_4", "Tier" },
         });
 
         AddTexts(new Dictionary<string, string>
@@ -122,6 +124,10 @@ static partial class Program
             { "D_ACTIVITY_RANKLIST_DEC27", "Reach rank {0} for a better award" }, { "D_ACTIVITY_RANKLIST_DEC28", "The best award is yours" },
             { "D_OCCUPATION", "Occupation" }, { "D_OCCUPATION_ALL", "All" }, { "D_OCCUPATION_1", "Warrior" }, { "D_OCCUPATION_2", "Mage" },
             { "D_OCCUPATION_3", "Archer" }, { "D_OCCUPATION_4", "Priest" }, { "D_OCCUPATION_5", "Assassin" }, { "D_OCCUPATION_6", "Knight" },
+            { "D_ATTRIBUTE_ALL", "All elements" }, { "D_ATTRIBUTE_SHUI", "Water" }, { "D_ATTRIBUTE_HUO", "Fire" }, { "D_ATTRIBUTE_FENG", "Wind" },
+            { "D_ATTRIBUTE_TU", "Earth" }, { "D_SMALL_LINE_UP_SORT", "Sort" }, { "D_SMALL_LINE_UP_SORT_1", "Rarity" },
+            { "D_SMALL_LINE_UP_SORT_2", "Power" }, { "D_SMALL_LINE_UP_SORT_3", "Level" }, { "D_SYSTEM_SNTIPS11", "Equipment put on" },
+            { "D_MONEY_INFO_03", "Spend your {0} in the stores" }, { "D_MONEY_NAME_PVP", "arena coins" }, { "D_MONEY_NAME_GOLD", "gold" },
         });
     }
 

@@ -5,7 +5,8 @@ static partial class Program
 {
     // Called with the explorer's box system (MainMenuScreensRecords): the prologue's star awards, the award boxes of the
     // 3v3 (its box system: 10 stars a box, as the explorer's; its group 1, its own id, by pvp tier), and the texts of the
-    // explore map's chapters and awards, the battle's result and the reserved boxes' notices.
+    // explore map's chapters and awards, the battle's result (its time) and the reserved boxes' notices (after a win,
+    // the box places or the stars full, with the popup's one button).
     static void ExploreRecords()
     {
         // The prologue's star awards (its map record is made with the explore map's in Records; the table written again):
@@ -35,6 +36,9 @@ static partial class Program
             { "D_AWARD_BOX_TIPS_1", "Win more stars on the explore map to fill the box" },
             { "D_AWARD_BOX_TIPS_2", "Win more 3v3 battles to fill the box" },
             { "D_AWARD_BOX_ROOT_NAME_2", "3v3 boxes" },
+            { "D_VICTORY_USE_TIME", "Time: " }, { "D_KNOW_TIP", "Got it" },
+            { "D_KNOW_TIP_1", "Every box place is taken: open a box to make room for the next" },
+            { "D_KNOW_TIP_2", "The box's stars are full: draw its box to earn stars again" },
         });
     }
 }

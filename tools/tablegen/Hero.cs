@@ -7,7 +7,8 @@ static partial class Program
     // the exp items the code names: use_gen_type 3, 60 exp to the hero it is used on, from level 1; used from that tab, as
     // the bag's use of it opens a screen that ships no prefab), the heroes' levels (level config 0, which the heroes'
     // records name: 100 exp to leave level 1, 100 more for each level after, up to level 5), hero 1's talent tier for its
-    // name (talent 0, which its record names) and its voice, and the texts the screen shows; the potion's way to get it.
+    // name (talent 0, which its record names) and its voice, and the texts the screen shows (the heroes' assist skill,
+    // skill 1, with its kind on the skills tab); the potion's way to get it.
     static void HeroRecords()
     {
         var props = new PropItem();
@@ -42,6 +43,7 @@ static partial class Program
         AddTexts(new Dictionary<string, string>
         {
             { "D_ITEM_4411001", "Exp potion" }, { "D_ITEM_4411001_DESC", "Gives a hero 60 exp" }, { "D_OUTPUT_STAGE_1001", "Prologue, stage 1" },
+            { "D_ASST_SKILL_1", "Call to arms" }, { "D_ASST_SKILL_1_DESC", "Called in, the hero joins the battle beside the team" },
         });
         AddUiTexts(new Dictionary<string, string>
         {
@@ -51,6 +53,7 @@ static partial class Program
             { "D_UI_NEW_HERO_STRENGTHEN_PANEL_17", "Wake" },
             { "D_UI_COMMON_33", "A hero's level can't pass yours" },
             { "D_UI_COMMON_34", "lv" },
+            { "D_UI_COMMON_31", "Assist skill" },
         });
         HeroScreensRecords();
     }

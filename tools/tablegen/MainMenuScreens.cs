@@ -8,7 +8,8 @@ static partial class Program
     // (SKILL), so that below it their button shows the "not open" screen (MainTipsPanel) with the function's name, open
     // level and award; the explorer's box system (its one box, the wooden chest, holding three iron ores through random
 // package 2301 and random award 2301, and its box group 0, the system's own id, which both its reserved box and its draw read, of the
-    // explore map's first map); and the texts these name.
+    // explore map's first map); and the texts these name (the hero rows' power, the ranger's story, lines as leader and
+    // assist and voice, the box popup's buttons to start its unlocking and to open it now).
     static void MainMenuScreensRecords()
     {
         var functions = new FunctionConfig();
@@ -20,7 +21,8 @@ static partial class Program
 
         var hero = new Hero();
         hero.records.Add(new HeroRecord { record_key = 2, id = 2, base_skill_conf_id = 1, debuff_resist = 1, icon = "ranger", exclusive_weapon = -1,
-            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_2", can_output = 1, hero_finish = 1, summon_soul_num = 10, talent_id = 2, cv_id = 23002 });
+            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_2", can_output = 1, hero_finish = 1, summon_soul_num = 10, talent_id = 2, cv_id = 23002,
+            desc = "D_HERO_2_DESC", leader_desc = "D_HERO_2_LEADER", asst_desc = "D_HERO_2_ASST", cv = "D_HERO_2_CV" });
         Add(hero);
         var skills = new table.HeroSkills();
         skills.records.Add(new HeroSkillsRecord { record_key = 2, id = 2, leader_skill = -1, active_skill = -1, other_skill = -1, asst_skill = 1 });
@@ -60,10 +62,13 @@ static partial class Program
 
         AddTexts(new Dictionary<string, string>
         {
-            { "D_FUNC_HERO_RECRUIT", "Recruit" }, { "D_HERO_2", "Ranger" },
+            { "D_FUNC_HERO_RECRUIT", "Recruit" }, { "D_HERO_2", "Ranger" }, { "D_POWER", "Power " },
+            { "D_HERO_2_DESC", "A hunter from the northern woods." }, { "D_HERO_2_LEADER", "As leader: keeps the team moving" },
+            { "D_HERO_2_ASST", "As assist: steps in with a strike" }, { "D_HERO_2_CV", "Ivy Lark" },
             { "D_FUNC_SKILL", "Survival skills" }, { "D_FUNC_SKILL_AWARD", "Skills that strengthen the whole line-up" },
             { "D_AWARD_BOX_ROOT_NAME_1", "Explorer's boxes" }, { "D_AWARD_BOX_ROOT_NAME_EXP", "Explore map {0}" },
             { "D_BOX_1", "Wooden chest" }, { "D_BOX_1_QUALITY", "Common" }, { "D_BOX_1_DESC", "Three iron ores" },
+            { "D_AWARD_BOX_OPEN", "Start unlocking" }, { "D_AWARD_BOX_OPEN_NOW", "Open now" },
         });
         ExploreRecords();
     }

@@ -176,6 +176,7 @@ public static partial class Program
             { "D_ACTIVITY_20", "Level gifts" }, { "D_ACTIVITY_GIFT03", "Level " }, { "D_ACTIVITY_GIFT04", " reached" }, { "D_ACTIVITY_PAY03", "Charge {0} in all" }, { "D_ACTIVITY_PAY04", "Charge {0} in all" },
             { "D_FUNC_NEW_MISSION", "Beginner tasks" }, { "D_MISSION_101", "Log in" }, { "D_MISSION_102", "Log in three times" },
             { "D_MAIN_SEVEN_DAY_TIME", "Refreshes daily at " }, { "D_MAIN_SEVEN_DAY_SHOP", "The flash sale refreshes daily at " },
+            { "D_MAIN_SEVEN_DAY_REFRESH", " local time" },
             { "D_MAIN_TIME_DAY", " days " }, { "D_SEVEN_ACTIVITY_GET_AWARD", "Claim" }, { "D_SEVEN_ACTIVITY_HAS_GET_AWARD", "Claimed" },
             { "D_ACTIVITY_KFMISSION_TIPS02", "The final award opens on day 7" }, { "D_ACTIVITY_KFMISSION_TIPS03", "No mission is done yet" },
             { "D_FUNC_TBAY", "Treasure bay" }, { "D_TBAY_1", "Sunken cove" }, { "D_ITEM_1201", "Treasure map" }, { "D_ITEM_1201_DESC", "Leads to a treasure bay" },

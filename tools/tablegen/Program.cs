@@ -201,7 +201,8 @@ public static partial class Program
         Add(heros);
         var hero = new Hero();
         hero.records.Add(new HeroRecord { record_key = 1, id = 1, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1,
-            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_1", can_output = 1, hero_finish = 1, ai = 1, cv_id = 23001 });
+            star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_1", can_output = 1, hero_finish = 1, ai = 1, cv_id = 23001,
+            desc = "D_HERO_1_DESC", leader_desc = "D_HERO_1_LEADER", asst_desc = "D_HERO_1_ASST", cv = "D_HERO_1_CV" });
         Add(hero);
         // Hero 1 at one star: its attributes (slots 0 hp, 2 attack, 3 defence; the percentages 11-19, which a battle takes as
         // its scales /100, those a monster has: backstab 20, critical damage, attack and move speed, skill, normal, charge
@@ -230,7 +231,8 @@ public static partial class Program
         skills.records.Add(new HeroSkillsRecord { record_key = 1, id = 1, leader_skill = -1, active_skill = -1, other_skill = -1, asst_skill = 1 });
         Add(skills);
         var asst = new BattleAsstSkill();
-        asst.records.Add(new BattleAsstSkillRecord { record_key = BattleAsstSkillMeta.get_map_key(1, 1), id = 1, level = 1, skill = -1 });
+        asst.records.Add(new BattleAsstSkillRecord { record_key = BattleAsstSkillMeta.get_map_key(1, 1), id = 1, level = 1, skill = -1,
+            name = "D_ASST_SKILL_1", desc = "D_ASST_SKILL_1_DESC" });
         Add(asst);
         var resist = new DebuffResist();
         resist.records.Add(new DebuffResistRecord { record_key = DebuffResistMeta.get_map_key(1, 1), id = 1, level = 1 });
@@ -258,6 +260,10 @@ public static partial class Program
         var group = new BattlesceneNpcgroup();
         group.records.Add(new BattlesceneNpcgroupRecord { record_key = 1, id = 1, level = 1, hp_factor = 1, atk_factor = 1, def_factor = 1, crt_factor = 1, tou_factor = 1, npc = { 600, 600 } });
         Add(group);
+        // The names a battle gives its units (the records' name keys: the static heroes' and monster 600's), and the
+        // battle HUD's word on a partner's frame while the partner is out on the field.
+        AddTexts(new Dictionary<string, string> { { "warrior", "Warrior" }, { "monster_600", "Bandit" } });
+        AddUiTexts(new Dictionary<string, string> { { "D_UI_BATTLE_PANEL_0", "On the field" } });
 
         // Skill 100: a melee strike (motion 10) whose contact at 0.5 s selects by selector 1 and deals damage effect 1.
         var behaviour = new SkillBehaviour();
@@ -370,8 +376,13 @@ public static partial class Program
         Add(names);
         var heroDefault = new HeroDefault();
         heroDefault.records.Add(new HeroDefaultRecord { record_key = HeroDefaultMeta.get_map_key((int)proto.RoleVocation.SWORDMAN, (int)proto.RoleGender.MALE),
-            occupation = (int)proto.RoleVocation.SWORDMAN, gender = (int)proto.RoleGender.MALE, hero_id = 1, desc = "" });
+            occupation = (int)proto.RoleVocation.SWORDMAN, gender = (int)proto.RoleGender.MALE, hero_id = 1, desc = "D_HERO_DEFAULT_SWORDMAN" });
         Add(heroDefault);
+        // The creation screen's title over the vocation and the swordman's description.
+        AddTexts(new Dictionary<string, string>
+        {
+            { "D_SELECT_HERO", "Choose your hero" }, { "D_HERO_DEFAULT_SWORDMAN", "A swordman: strong up close and hard to bring down" },
+        });
 
         // The texts over a character besides its numbers (FloatingText.TextFlag bits 0-7: critical, backstab, taken aback,
         // ...): each the label of uifx_res 3, shown one second.
@@ -457,7 +468,9 @@ public static partial class Program
 
     // The main menu's screens: the bag and the line-up open from level 1 (FUNC_BAG_BUTTON, FUNC_LINEUP_BUTTON), the items
     // the server stand-in gives a new player (a potion usable from level 20 and a material, each sold for gold), the
-    // settings' push row (the notice when the energy is full again) and the texts these name.
+    // settings' push row (the notice when the energy is full again) and the texts these name, with hero 1's (its story,
+    // its lines as leader and as assist, its voice), the line-up's sort list (in eHeroSortType's order), the item
+    // detail's list of ways to get the item and the sale's return note.
     static void MenuRecords()
     {
         var functions = new FunctionConfig();
@@ -480,7 +493,9 @@ public static partial class Program
 
         AddTexts(new Dictionary<string, string>
         {
-            { "D_HERO_1", "Warrior" },
+            { "D_HERO_1", "Warrior" }, { "D_HERO_1_DESC", "A sellsword who stayed for the friends he made." },
+            { "D_HERO_1_LEADER", "As leader: holds the front line" }, { "D_HERO_1_ASST", "As assist: steps in with a strike" },
+            { "D_HERO_1_CV", "Tom Hale" }, { "D_SOTR", "Sort" },
             { "D_FUNC_UNOPEN", "Opens at level {0}" },
             { "D_BAG_TIPS011", "Usable from level {0}" },
             { "D_ITEM_1001", "Healing potion" }, { "D_ITEM_1001_DESC", "Restores health" },
@@ -488,6 +503,12 @@ public static partial class Program
             { "D_ITEM_USE", "Use" },
             { "D_MAIL_SENDER_SYSTEM", "The Council" }, { "D_MAIL_WELCOME", "Welcome! Take these potions for the road." },
             { "D_PUSH_ENERGY", "Energy refilled" },
+        });
+        AddUiTexts(new Dictionary<string, string>
+        {
+            { "D_UI_COMMON_17", "Default" }, { "D_UI_COMMON_24", "Power" }, { "D_UI_COMMON_25", "Level" }, { "D_UI_COMMON_26", "Stars" },
+            { "D_UI_COMMON_56", "Rarity" }, { "D_UI_ITEM_DETAIL_PANEL_1", "Where to get it" },
+            { "D_UI_BAG_SALE_PANEL_8", "Equipment sold gives back {0}% of the gold and {1}% of the materials spent on it" },
         });
     }
 

@@ -9,7 +9,8 @@ static partial class Program
     // activity with the default page (its text and award text, no jump); the summons' draw (activity 65, display type
     // DrawCallTab): one draw for 200 gold, ten for 1800, no free draw, whose package 1 holds the mage (hero 3, shown in
     // the showcase; the warrior's attributes, skills and body; ten souls a hero, but not offered for summoning with souls
-    // (hero_finish 0), so the summons alone deal it); the summoning's sounds; and the texts these name.
+    // (hero_finish 0), so the summons alone deal it); the summoning's sounds; and the texts these name (the mage's story,
+    // lines as leader and assist and voice among them).
     static void SummonsRecords()
     {
         var functions = new FunctionConfig();
@@ -48,7 +49,7 @@ static partial class Program
         var hero = new Hero();
         hero.records.Add(new HeroRecord { record_key = 3, id = 3, base_skill_conf_id = 1, debuff_resist = 1, icon = "warrior", exclusive_weapon = -1,
             star_initial = 1, battle_attr_conf_id = 1, wake_conf_id = 1, name = "D_HERO_3", desc = "D_HERO_3_DESC", can_output = 1, hero_finish = 0, summon_soul_num = 10, talent_id = 3,
-            cv_id = 23002, sex = 1, occupation_icon = "" });
+            cv_id = 23002, sex = 1, occupation_icon = "", leader_desc = "D_HERO_3_LEADER", asst_desc = "D_HERO_3_ASST", cv = "D_HERO_3_CV" });
         Add(hero);
         var skills = new table.HeroSkills();
         skills.records.Add(new HeroSkillsRecord { record_key = 3, id = 3, leader_skill = -1, active_skill = -1, other_skill = -1, asst_skill = 1 });
@@ -76,6 +77,7 @@ static partial class Program
             { "D_ACTIVITY_62", "Stage sprint" }, { "D_ACTIVITY_62_DESC", "Clear the most stages this week." }, { "D_ACTIVITY_62_AWARD", "The top ten: 5000 gold" },
             { "D_ACTIVITY_63", "Double gold" }, { "D_ACTIVITY_63_DESC", "Stages give twice the gold today." }, { "D_ACTIVITY_63_AWARD", "Twice the gold of each stage" },
             { "D_ACTIVITY_65", "Hero summons" }, { "D_HERO_3", "Mage" }, { "D_HERO_3_DESC", "A scholar of the old fire." },
+            { "D_HERO_3_LEADER", "As leader: steadies the team's aim" }, { "D_HERO_3_ASST", "As assist: steps in with a strike" }, { "D_HERO_3_CV", "Rowan Finch" },
             { "D_ACTIVITY_64", "Hero trial" }, { "D_ACTIVITY_64_DESC", "Each hero you summon this week counts." }, { "D_ACTIVITY_64_AWARD", "Three summons: 100 diamonds" },
         });
         AddUiTexts(new Dictionary<string, string>

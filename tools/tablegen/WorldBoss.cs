@@ -10,7 +10,7 @@ static partial class Program
     // up; the group's own set is the arena's empty one. A challenge costs 5 energy (the stage's stage_consume record 2521,
     // which its challenge's screen shows). A challenge once in 300 s (G_WORLD_BOSS_BATTLE_TIME_LIMIT); the last kill's award, a healing potion; no
     // offline players shown in the hub's rooms; the rank's award tiers; the world boss's help, its challenge's and its second
-    // challenge's texts.
+    // challenge's texts, and the boss's name in battle.
     static void WorldBossRecords()
     {
         var global = new Global();
@@ -60,7 +60,7 @@ static partial class Program
         });
         AddTexts(new Dictionary<string, string>
         {
-            { "D_NOTICE_CBT_56", "You fought the boss a moment ago: rest a while first" },
+            { "D_NOTICE_CBT_56", "You fought the boss a moment ago: rest a while first" }, { "monster_2521", "Sand Wyrm" },
             { "D_ACTIVITY_WORLDBOSS_DEPICT01", "Every player may fight the boss once in a while; the more damage dealt, the higher the rank." },
         });
     }
