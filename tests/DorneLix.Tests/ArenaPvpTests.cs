@@ -119,13 +119,15 @@ public class PvpTests : MainScreenTests
     {
     }
 
-    // The line-up of the 3v3: the player's one hero in its list, the confirm button that makes the team.
+    // The line-up of the 3v3: the player's one hero in its list, the confirm button that makes the team, the element
+    // filter's title.
     [Fact]
     public void Pvp_OpensThe3v3sLineUp_WithThePlayersHero()
     {
         TapBuilding(o => o.pvp, () => Visible("NewSmallLineUpPanel"));
         Panel lineup = PanelOf("NewSmallLineUpPanel");
         Assert.Equal("Start", Text(lineup, "ok/label"));
+        Assert.Equal("All elements", Text(lineup, "attribute/create_popup_list_up(Clone)/main/label"));
         Transform rows = lineup.WidgetObject("heroes/view/grid").transform;
         Assert.Single(rows.GetComponentsInChildren<NewSmallLineUPHeroListItem>());
         Assert.NotNull(rows.GetComponentInChildren<GridHeroSquare>());
