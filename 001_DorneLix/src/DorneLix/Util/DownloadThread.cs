@@ -196,7 +196,7 @@ namespace DorneLix.Util{
                     try
                     {
                         FileSystem.CheckTargetPath(info.path);
-                        fs = new FileStream(info.path, FileMode.OpenOrCreate);
+                        fs = new FileStream(info.path, FileMode.Create);
                         // 对自己的请求添加时间戳，防止被cdn缓存
                         request = (HttpWebRequest)HttpWebRequest.Create(info.url + "?t=" + GameClock.ClientTS.ToString("f0"));
                         request.Timeout = DownloadBase.WebRequest_Timeout;
