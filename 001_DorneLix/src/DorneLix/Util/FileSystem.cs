@@ -93,7 +93,7 @@ namespace DorneLix.Util
         {
             if (!Directory.Exists(srcPath))
                 return;
-            CheckTargetPath(distPath);
+            CheckTargetPath(distPath + "/");
             string[] files = Directory.GetFiles(srcPath);
             foreach (string file in files)
             {
@@ -118,7 +118,7 @@ namespace DorneLix.Util
         }
         public static void CopyPathFileWithDir(string srcPath, string distPath, List<string> ignoreFileEnd = null)
         {
-            CheckTargetPath(distPath);
+            CheckTargetPath(distPath + "/");
             CopyPathFile(srcPath, distPath,ignoreFileEnd);
             string[] dirs = Directory.GetDirectories(srcPath);
             foreach (string d in dirs)
@@ -312,7 +312,7 @@ namespace DorneLix.Util
         //--------------------------------------------------解压zip格式文件-------------------
         public static void DecompressDir(Stream stream, string outDir)
         {
-            FileSystem.CheckTargetPath(outDir);
+            FileSystem.CheckTargetPath(outDir + "/");
             FastZip zip = new FastZip();
             zip.RestoreAttributesOnExtract = true;
             zip.RestoreDateTimeOnExtract = true;
@@ -321,7 +321,7 @@ namespace DorneLix.Util
         }
         public static void DecompressDir(string inFile, string outDir)
         {
-            FileSystem.CheckTargetPath(outDir);
+            FileSystem.CheckTargetPath(outDir + "/");
             FastZip zip = new FastZip();
             zip.RestoreAttributesOnExtract = false;
             zip.RestoreDateTimeOnExtract = false;
