@@ -331,7 +331,7 @@ public class SDKManager : BaseSDKManager
 
     public override void JumpToUrl(string str)
     {
-        GetUnityPlayer().CallStatic("JumpToUrl");
+        GetUnityPlayer().CallStatic("JumpToUrl", str);
     }
     ShareDelegate shareDelegate;
     public override void ShareSomething(string title  ,string content ,ShareDelegate sd)
