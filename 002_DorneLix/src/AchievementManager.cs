@@ -327,7 +327,7 @@ namespace DorneLix
 					}
 					else if (to_reward_achieve_record.order == 1)
 					{
-						if ((int)(achieve_info.cnt) <= to_reward_achieve_record.cnt)
+						if ((int)(achieve_info.cnt) <= to_reward_achieve_record.cnt && achieve_info.cnt != 0)
 						{
 							return eGetAwardType.can_get;
 						}
