@@ -439,9 +439,10 @@ namespace DorneLix
                     _activities[(uint)ActivityInfo.infos[i].id] = adapter;
                     if (adapter.Record != null && adapter.Record.config_type == 5)
                     {
-                        // The list keeps the original adapter and is appended to on every parse
-                        // until CleanUp. The dictionary entry is then replaced by a new flash-sale
+                        // The list keeps one adapter per activity, replaced with the latest on
+                        // every parse. The dictionary entry is then replaced by a new flash-sale
                         // adapter.
+                        adapter_limit_store_list.RemoveAll(a => a.Record != null && a.Record.id == adapter.Record.id);
                         adapter_limit_store_list.Add(adapter);
                         ActivityAdapter tmp_adapter = new ActivityAdapterFlashSale((uint)ActivityInfo.infos[i].id);
                         _activities[(uint)ActivityInfo.infos[i].id] = tmp_adapter;
