@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using System.Globalization;
 
 using UnityEngine;
 
@@ -120,7 +121,7 @@ namespace DorneLix.Adam {
         /// </summary>
         private static Type ParseVal(string type, string val, out object obj) {
             if (0 == string.Compare(type, "f")) {
-                obj = float.Parse(val);
+                obj = float.Parse(val, CultureInfo.InvariantCulture);
             } else if (0 == string.Compare(type, "i")) {
                 obj = int.Parse(val);
             } else if (0 == string.Compare(type, "b")) {
@@ -133,6 +134,7 @@ namespace DorneLix.Adam {
                 obj = ParseV3(val);
             } else if (0 == string.Compare(type, "rig")) {
                 obj = FindRig(val);
+                return typeof(Transform);
             } else {
                 throw new Exception(string.Format("value parse error => {0}:{1}", type, val));
             }
@@ -144,7 +146,7 @@ namespace DorneLix.Adam {
             if (false == m.Success)
                 throw new Exception("vector2 parse error => " + val);
             var groups = m.Groups;
-            return new Vector2(float.Parse(groups[1].ToString()), float.Parse(groups[2].ToString()));
+            return new Vector2(float.Parse(groups[1].ToString(), CultureInfo.InvariantCulture), float.Parse(groups[2].ToString(), CultureInfo.InvariantCulture));
         }
 
         private static Vector3 ParseV3(string val) {
@@ -152,7 +154,7 @@ namespace DorneLix.Adam {
             if (false == m.Success)
                 throw new Exception("vector3 parse error => " + val);
             var groups = m.Groups;
-            return new Vector3(float.Parse(groups[1].ToString()), float.Parse(groups[2].ToString()), float.Parse(groups[3].ToString()));
+            return new Vector3(float.Parse(groups[1].ToString(), CultureInfo.InvariantCulture), float.Parse(groups[2].ToString(), CultureInfo.InvariantCulture), float.Parse(groups[3].ToString(), CultureInfo.InvariantCulture));
         }
 
         /// <summary>
