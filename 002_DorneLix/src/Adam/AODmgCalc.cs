@@ -78,6 +78,10 @@ namespace DorneLix.Adam
 			
 			// With atk 100 and def 50: 0.5 * 100 * 100 / (100 + 150) = 20. With def 0 the result
 			// is atk / 2.
+			if (atk + constant * def <= 0f)
+			{
+				return 0f;
+			}
 			return factor * atk * atk / (atk + constant * def);
 		}
 
