@@ -182,6 +182,7 @@ namespace DorneLix.Adam
         /// </summary>
         public void Add(TargetObject targetObject, float val = 1f, bool addToGroup = true)
         {
+            var rawVal = val;
             val = targetObject.aoAttr.GetFloatAttr(Attr.AggroScale) * val;
             if (val > 0f)
             {
@@ -197,7 +198,7 @@ namespace DorneLix.Adam
                         for (int i = 0; i < group.Count; i++)
                         {
                             var member = group[i];
-                            member.aggro.Add(targetObject, val, false);
+                            member.aggro.Add(targetObject, rawVal, false);
                         }
                     }
                 }
