@@ -103,6 +103,7 @@ namespace DorneLix.Adam.BattleEvents
         public void Clear()
         {
             tableId = -1;
+            Deactive();
             eventNodes.Clear();
         }
 
