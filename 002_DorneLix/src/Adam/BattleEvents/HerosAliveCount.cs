@@ -57,13 +57,13 @@ namespace DorneLix.Adam.BattleEvents
         }
 
         /// <summary>
-        /// Reacts to whichever player p[0] names while the battle is undecided. With count 2, the
+        /// Reacts only when p[0] names the local player, while the battle is undecided. With count 2, the
         /// result fires when alive heroes drop from 2 to 1.
         /// </summary>
         void OnHeroDead(int e, object[] p)
         {
             BattlePlayer player = (BattlePlayer)p[0];
-            if(inBattle && player.aliveCount < count) {
+            if(inBattle && ReferenceEquals(player, BattlefieldManager.Instance.player.mine) && player.aliveCount < count) {
                 mThisFailedReason = string.Format(StringTable.getValue("D_BATTLE_TIPS64"), count);
                 SetExpectedResult();
             }
