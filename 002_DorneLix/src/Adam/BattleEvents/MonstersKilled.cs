@@ -80,13 +80,14 @@ namespace DorneLix.Adam.BattleEvents
 
         public override void Deactive()
         {
-            if (monsterGroups.Count > 0)
+            rigRoot.ForEach<MonsterSpawnpoint>((MonsterSpawnpoint msp) =>
             {
-                rigRoot.ForEach<MonsterSpawnpoint>((MonsterSpawnpoint msp) =>
+                // An empty group list means every spawnpoint.
+                if (monsterGroups.Count == 0 || monsterGroups.Contains(msp.groupId))
                 {
                     msp.rig.InternalUnsubscribe(Rig.Event.OnMonsterDead, OnMonsterDying);
-                });
-            }
+                }
+            });
         }
 
         public override void Decode(EventNode.Parameters p)
