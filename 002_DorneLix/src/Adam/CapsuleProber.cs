@@ -78,7 +78,7 @@ namespace DorneLix.Adam
         {
             // Colliders whose objects became inactive are dropped every frame so they stop
             // blocking.
-            mCollideWith.RemoveAll(c => !c.gameObject.activeInHierarchy);
+            mCollideWith.RemoveAll(c => c == null || !c.gameObject.activeInHierarchy);
 
             NavMeshHit hit;
             // Area mask -1 accepts every nav mesh area; the search distance is the body radius.
