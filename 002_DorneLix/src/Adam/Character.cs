@@ -542,6 +542,7 @@ namespace DorneLix.Adam
 		{
 			for (int i = 0; i < m_weaponObjects.Count; i++)
 			{
+				renderers.Remove(m_weaponObjects[i].GetComponentInChildren<Renderer>());
 				SpawnPoolManager.Instance.weaponPool.DespawnToPool(m_weaponObjects[i]);
 			}
 
