@@ -257,15 +257,15 @@ namespace DorneLix.Adam
 					}
 				}
 
-				// Revive and death are detected only by crossing exactly 0. The old value had to
-				// be 0, or the new value has to be 0.
-				if (oldValue == 0 && aoStatus.hp > 0)
+				// Revive and death are detected by crossing 0. The old value had to be at or
+				// below 0, or the new value has to be at or below 0.
+				if (oldValue <= 0 && aoStatus.hp > 0)
 				{
 					int rtIndex = character.action.BehaviourRTIndex(Motion.MotionType.Idle, 0);
 					character.motion.DirectTransit(rtIndex, 1f, false, null);
 					character.events.Fire(CharacterEvents.Event.OnRevive, character.targetObject);
 				}
-				else if (oldValue > 0 && aoStatus.hp == 0)
+				else if (oldValue > 0 && aoStatus.hp <= 0)
 				{
 					var parameter = Motion.Parameter.Alloc();
 					parameter.Add(4, cause);
