@@ -31,7 +31,7 @@ namespace DorneLix.Adam
 			this.mArray = array;
 		}
 
-		public T this[int key] { get { return this.mArray[(this.mHead + key) % this.mArray.Length]; } }
+		public T this[int key] { get { return this.mArray[(this.mTail + key) % this.mArray.Length]; } }
 
 		public int length
 		{
