@@ -444,6 +444,8 @@ namespace DorneLix.Adam.Motion
                 if (nodes[i].motionType == motionType)
                 {
                     nodes.RemoveAt(i);
+                    for (var j = i; j < nodes.Count; ++j)
+                        nodes[j].index = j;
                     return true;
                 }
             }
