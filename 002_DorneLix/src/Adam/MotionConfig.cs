@@ -42,8 +42,8 @@ namespace DorneLix.Adam
         public override void Init()
         {
             CreateNodeFromTable(motionType, mGrowthRecord.motion_id);
-            // The timestamp is taken when a Skill motion starts whose node belongs to this skill.
-            character.motion.Subscribe(MotionType.Skill, MotionStage.Start, (node) =>
+            // The timestamp is taken when a motion of this skill's type starts whose node belongs to this skill.
+            character.motion.Subscribe(motionType, MotionStage.Start, (node) =>
             {
                 if (node.skill == this)
                     mCastTimestamp = BattleUpdater.time;
