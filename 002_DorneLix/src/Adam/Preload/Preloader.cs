@@ -1124,6 +1124,7 @@ namespace DorneLix.Adam.Preload
         {
             // Reset per run so global data read in a previous battle is scanned again.
             this.alreadyPreloadedGlobalDat.Clear();
+            this.monsterSpawns.Clear();
 
             var scenes = this.input.scenes;
             for(int i=0; i< scenes.Count; ++i)
