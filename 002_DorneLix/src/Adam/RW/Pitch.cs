@@ -32,8 +32,9 @@ namespace DorneLix.Adam.RW
             Vector3 right = rangedWeapon.aimRight;			
 			if (null != target)
 			{
-                // Vector3.Angle is unsigned (0 to 180) and is then clamped to the min/max range.
-                pitch = Vector3.Angle(target.position - cachedTransform.position, forward);
+                // Vector3.Angle is unsigned (0 to 180); its sign about aimRight is taken, then it is clamped to the min/max range.
+                Vector3 toTarget = target.position - cachedTransform.position;
+                pitch = Vector3.Angle(toTarget, forward) * Mathf.Sign(Vector3.Dot(Vector3.Cross(forward, toTarget), right));
                 pitch = Mathf.Clamp(pitch, minPitch, maxPitch);
 			}
             // A positive angle about aimRight turns forward toward down.
