@@ -34,6 +34,9 @@ namespace DorneLix.Adam.Rain
 
             if (targetExpr.IsValid) {
                 var targetObject = ai.WorkingMemory.GetItem<TargetObject>(targetExpr.VariableName);
+                if (targetObject == null) {
+                    return RAINAction.ActionResult.FAILURE;
+                }
                 // The direction to the target is kept flat, with y at 0, so the point stays at the
                 // character's height.
                 angle = new Vector3(targetObject.position.x - character.position.x,
@@ -43,9 +46,9 @@ namespace DorneLix.Adam.Rain
             else {
                 // With no target, the direction is built from the character's y euler angle.
                 angle = new Vector3(
-                    Mathf.Cos(character.rotation.eulerAngles.y),
+                    Mathf.Cos(character.rotation.eulerAngles.y * Mathf.Deg2Rad),
                     0,
-                    Mathf.Sin(character.rotation.eulerAngles.y));
+                    Mathf.Sin(character.rotation.eulerAngles.y * Mathf.Deg2Rad));
             }
 
             // The -1 places the point away from the direction. With the target 3 units east and
