@@ -42,11 +42,11 @@ namespace DorneLix.Adam.Rain {
       // stands.
       TargetObject target = mostAggressiveTarget;
 
-      if (null == target) {
+      if (!IsValidTarget(target)) {
         target = GroupTarget();
       }
-      // The aggro entry may be inactive or invisible; if so, the result is null without trying the
-      // group.
+      // The aggro entry may be inactive or invisible; if so, the group is tried, and the result is
+      // null when no valid target is found.
       if (!IsValidTarget(target)) {
         target = null;
       }
