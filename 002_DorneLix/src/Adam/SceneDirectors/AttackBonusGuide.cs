@@ -135,8 +135,8 @@ namespace DorneLix.Adam.SceneDirectors
 			{
 				GameObject block = mFocusAnim.transform.FindChild("block").gameObject;
 				block.GetComponent<BoxCollider>().enabled = true;
-				// This handler is the only place that undoes the start of Play (invincibility,
-				// peace, pause button, timers). It is also the only place that sets mCast.
+				// This handler undoes the start of Play (invincibility, peace, pause button,
+				// timers) and sets mCast when the focus loaded.
 				UIEventListener.Get(block).onClick = delegate
 				{
 					GuideNoticeDialogue.Close(false);
@@ -144,15 +144,7 @@ namespace DorneLix.Adam.SceneDirectors
 					GuideSquareClipMask.Close();
 					UnityEngine.Object.Destroy(mFocusAnim);
 					UnityEngine.Object.Destroy(mFingerAnim);
-					disableAtkBonusNofity = false;
-					SceneGuide.battlefield.Peace(false);
-					mMonsters.ForEach(delegate(Character m)
-					{
-						m.status.SetFlag(CharacterStatus.Flag.Invincible, false);
-					});
-					SceneGuide.enableFreeGuide = true;
-					SceneGuide.disablePauseBtn = false;
-					BattleTimeManager.Instance.pauseTimers = false;
+					EndPlayStart();
 					List<Character> heros = SceneGuide.battlefield.player.mine.heros;
 					if (heros.Count > 1)
 					{
@@ -170,7 +162,13 @@ namespace DorneLix.Adam.SceneDirectors
 			HideElementFx();
 			yield return StartCoroutine(Conclusion());
 			yield return StartCoroutine(GuideNoticeDialogue.Play(config.conclusionDialogue, true, ShowChangeHero));
-			// This waits until the block click handler above sets mCast.
+			if (mFocusAnim == null)
+			{
+				EndPlayStart();
+				mCast = true;
+			}
+			// This waits until mCast is set, by the block click handler above or directly when
+			// there is no focus.
 			while (!mCast)
 			{
 				yield return null;
@@ -178,6 +176,22 @@ namespace DorneLix.Adam.SceneDirectors
 			GuideNoticeFrame.Open(config.lightDict, -1f);
 			yield return new WaitForSeconds(config.lightDictTimeOut);
 			GuideNoticeFrame.Close();
+		}
+
+		/// <summary>
+		/// Undoes the start of Play: invincibility, peace, free guide, pause button and timers.
+		/// </summary>
+		private void EndPlayStart()
+		{
+			disableAtkBonusNofity = false;
+			SceneGuide.battlefield.Peace(false);
+			mMonsters.ForEach(delegate(Character m)
+			{
+				m.status.SetFlag(CharacterStatus.Flag.Invincible, false);
+			});
+			SceneGuide.enableFreeGuide = true;
+			SceneGuide.disablePauseBtn = false;
+			BattleTimeManager.Instance.pauseTimers = false;
 		}
 
 		private void PhaseCallback(int index)
@@ -311,7 +325,7 @@ namespace DorneLix.Adam.SceneDirectors
 		{
 			// This fires only on the last page of the conclusion dialogue. It disables the
 			// dialogue collider so the revealed focus and finger are what the player taps.
-			if (index >= 0 && index == config.conclusionDialogue.contents.Length - 1)
+			if (index >= 0 && index == config.conclusionDialogue.contents.Length - 1 && mFocusAnim != null)
 			{
 				GuideNoticeDialogue.EnableCollider(false);
 				SceneGuide.enablePartners = false;
