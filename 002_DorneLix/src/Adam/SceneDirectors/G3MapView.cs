@@ -97,7 +97,10 @@ namespace DorneLix.Adam.SceneDirectors
 			}
 			yield return StartCoroutine(GuideNoticeDialogue.Play(config.preCollectStarDialogue, true));
 			Pause(false, false);
-			SetRoutePoint(true, area.transform);
+			if (area != null)
+			{
+				SetRoutePoint(true, area.transform);
+			}
 		}
         /// <summary>
         /// Runs when the area finishes collecting. It pauses play and pushes the collect step.
