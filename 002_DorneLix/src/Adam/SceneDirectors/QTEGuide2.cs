@@ -96,6 +96,7 @@ namespace DorneLix.Adam.SceneDirectors
 
 			enableFreeGuide = true;
 			disablePauseBtn = false;
+			XInput.InputSystem.enabled = true;
 			
 			DestroyAllStoryUI();
 
