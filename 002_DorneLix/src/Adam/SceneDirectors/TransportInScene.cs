@@ -182,8 +182,9 @@ namespace DorneLix.Adam.SceneDirectors
             {
                 Character hero = mSelectedHeros[a];
 
-                // Positions repeat every four heroes, e.g. the fifth hero takes position 0.
-                Vector3 pos = mPositions[a % 4];
+                // Positions repeat every four heroes (or fewer when fewer positions are given),
+                // e.g. the fifth hero takes position 0.
+                Vector3 pos = mPositions[a % Mathf.Min(4, mPositions.Length)];
                 Quaternion rot = Quaternion.Euler(0, mFacing, 0);
                 hero.movement.Warp(pos, rot);
 
