@@ -78,6 +78,7 @@ namespace DorneLix.Adam.SceneWidgets {
             for (int i = 0; i < mWeaponObjects.Count; ++i) {
                 SpawnPoolManager.Instance.weaponPool.Despawn(mWeaponObjects[i]);
             }
+            mWeaponObjects.Clear();
         }
 
         protected override ProtoBuf.IExtensible SerializeData() {
