@@ -244,7 +244,7 @@ namespace DorneLix.Adam.SceneWidgets
 
         IExtensible FullSync()
         {
-            return Sync(new proto.MSG_CC_SyncCollectableResourceArea(), true);
+            return Sync(new proto.MSG_CC_SyncCollectableResourceArea { is_full = true }, true);
         }
 
         /// <summary>
