@@ -133,6 +133,7 @@ namespace DorneLix.Adam.SceneWidgets
                 newRes.globalState = newObj.FindChild("global_state");
                 TriggerMessageProxy proxy = newObj.GetComponent<TriggerMessageProxy>();
                 newRes.dropStar = newObj.GetComponent<DroppedCoin>();
+                proxy.onTriggerEnter -= OnContactEnter;
                 proxy.onTriggerEnter += OnContactEnter;
                 newRes.configIndex = configIndex;
 
