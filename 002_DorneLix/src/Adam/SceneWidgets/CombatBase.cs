@@ -71,7 +71,7 @@ namespace DorneLix.Adam.SceneWidgets
                     baseAttr[(int)AOAttr.EleAtk(i)] = 0;
                 }
             }
-            attr.Init(baseAttr, null, rec != null ? rec.level : 0, table.HeroClass.none, proto.ElementType.Mix);
+            attr.Init(baseAttr, dungeonAttr, rec != null ? rec.level : 0, table.HeroClass.none, proto.ElementType.Mix);
             status.Init();
         }
 
