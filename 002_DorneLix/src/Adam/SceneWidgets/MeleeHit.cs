@@ -57,7 +57,7 @@ public class MeleeHit : Widget {
 				// 0.5, an accepted target is hit again once 0.5 has elapsed.
 				if ((tgt.timer -= TUpdater.deltaTime) <= 0f) {
 					// The timer restarts from ProcessTarget: nextDamageTime after an accepted hit,
-					// otherwise 0, which makes the next step try again.
+					// otherwise float.MaxValue, which waits until the target enters again.
 					tgt.timer = ProcessTarget(tgt.targetObject);
 				}
 				++i;
@@ -120,7 +120,7 @@ public class MeleeHit : Widget {
 		}
 
 		// 如果没有损失HP, 不再进行持续损失. 需要再次进入攻击范围才会造成持续伤害.
-		return accepeted ? nextDamageTime : 0f;
+		return accepeted ? nextDamageTime : float.MaxValue;
 	}
 
 	public override void Initialize() {
