@@ -45,6 +45,8 @@ namespace DorneLix.Adam.SceneWidgets
             WidgetNotice notice = new WidgetNotice();
             for (int i = 0; i < evns.Count; ++i)
             {
+                if (evns[i].rig == null)
+                    continue;
                 notice.evns.Add(new WidgetNotice.EvNotice
                 {
                     rig_id = evns[i].rig.id,
