@@ -366,7 +366,7 @@ namespace DorneLix.Adam.SceneWidgets {
 				while (it.MoveNext()) {
 					KeyValuePair<ulong, ConflictZone2.Player> pair = it.Current;
 					ConflictZone2.Player killer = pair.Value;
-					if (killer.battlePlayer.hero != battlelayer) { continue; }
+					if (killer.battlePlayer != battlelayer) { continue; }
 
 					killer.kill += 1;
 					// A kill counts toward totalComboKill only when it is at least the second in
