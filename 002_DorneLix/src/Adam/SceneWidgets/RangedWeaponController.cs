@@ -101,6 +101,12 @@ namespace DorneLix.Adam.SceneWidgets
                 this.ApplySync,
                 this.FullSync
             );
+
+            if (enabled && gameObject.activeInHierarchy)
+            {
+                ResetTimer();
+                TUpdater.StartRoutine(rig, FireAtTarget());
+            }
         }
         #endregion
 
