@@ -1,6 +1,7 @@
 #region Namespace
 
 using System;
+using System.Globalization;
 using UnityEngine;
 using System.Text.RegularExpressions;
 #endregion
@@ -127,7 +128,7 @@ namespace DorneLix.Adam.SkillEffect
                 return string.Format("@{0}", name);
             }
             // default value
-            return string.Format("@{0}({1},{2:0.###})", name, baseValue, baseScale);
+            return string.Format(CultureInfo.InvariantCulture, "@{0}({1},{2:0.###})", name, baseValue, baseScale);
         }
 
         /// <summary>
@@ -191,7 +192,7 @@ namespace DorneLix.Adam.SkillEffect
             if (floatPattern.IsMatch(str))
             {
                 baseValue = 1;
-                baseScale = float.Parse(str);
+                baseScale = float.Parse(str, CultureInfo.InvariantCulture);
                 return true;
             }
 
@@ -224,7 +225,7 @@ namespace DorneLix.Adam.SkillEffect
                     return false;
                 }
                 baseValue = int.Parse(all.Groups[1].Value);
-                baseScale = float.Parse(all.Groups[2].Value);
+                baseScale = float.Parse(all.Groups[2].Value, CultureInfo.InvariantCulture);
             }
             return true;
         }
