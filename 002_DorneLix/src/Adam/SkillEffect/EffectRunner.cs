@@ -326,7 +326,7 @@ namespace DorneLix.Adam.SkillEffect
 				}
 				// A linger time of 0 or less means no expiry. On expiry only decStack stacks are
 				// dropped, and the rest get another full linger time.
-				if (this.lingerTime > 0f && this.mElapsedTime >= this.lingerTime)
+				if (this.lingerTime > 0f && this.mElapsedTime >= this.lingerTime && this.stack > 0)
 				{
 					this.DecreaseStack(this.decStack);
 					this.mElapsedTime = (this.mSharedTimer = 0f);
