@@ -157,7 +157,7 @@ namespace DorneLix.Adam.SkillEffect
 			{
 				// Every primitive goes through double, so long or ulong values above 2^53 lose
 				// precision.
-				return new MyJson.JsonNode_ValueNumber(Convert.ToDouble(inst));
+				return new MyJson.JsonNode_ValueNumber((inst is char) ? (double)(char)inst : Convert.ToDouble(inst));
 			}
 			if (type == typeof(EVar))
 			{
@@ -229,7 +229,7 @@ namespace DorneLix.Adam.SkillEffect
 			{
 				// Convert.ChangeType rounds to the nearest even value for integer targets (2.5
 				// becomes 2) and throws when the value is out of range.
-				return Convert.ChangeType(jsonObject.AsDouble(), type);
+				return (type == typeof(char)) ? (object)(char)jsonObject.AsDouble() : Convert.ChangeType(jsonObject.AsDouble(), type);
 			}
 			if (type == typeof(EVar))
 			{
