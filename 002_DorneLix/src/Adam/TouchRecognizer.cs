@@ -335,8 +335,8 @@ namespace DorneLix.Adam
     }
 
     /// <summary>
-    /// Maps recognizer state to a MotionType each step. Only the five continuous motions have
-    /// handlers; instant motions last a single step.
+    /// Maps recognizer state to a MotionType each step. Only Idle and the five continuous motions
+    /// have handlers; instant motions last a single step.
     /// </summary>
     public class TouchTranslator
     {
@@ -345,6 +345,7 @@ namespace DorneLix.Adam
 
         public TouchTranslator()
         {
+            mStates[(int)MotionType.Idle]                               = StartFromIdle;
             mStates[(int)MotionType.Start]                              = StartFromIdle;
             mStates[(int)MotionType.Walk]                               = UpdateMovement;
             mStates[(int)MotionType.Run]                                = UpdateMovement;
