@@ -310,10 +310,10 @@ namespace DorneLix.Adam
 
                 var direction = target.position - character.position;
                 direction.y = 0;
-                // The absolute difference between centre distance and combined radii. For radii
-                // 0.5 and 0.5 at distance 0.8, it is 0.2. Because it is absolute, a gap of 0.2
-                // (distance 1.2) gives the same value.
-                var overlappingDistance = Mathf.Abs(direction.magnitude - (target.movement.bodyRadius + movement.bodyRadius));
+                // The combined radii minus the centre distance. For radii
+                // 0.5 and 0.5 at distance 0.8, it is 0.2. A gap of 0.2
+                // (distance 1.2) gives -0.2.
+                var overlappingDistance = (target.movement.bodyRadius + movement.bodyRadius) - direction.magnitude;
                 direction = direction.normalized;
                 var velocity = movement.intendedVelocity;
                 velocity.y = 0;
