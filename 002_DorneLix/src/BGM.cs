@@ -172,7 +172,13 @@ namespace DorneLix
                 // Update. If this prefab is still in mAudios, Audio() reuses it and raises its
                 // count before it can be removed.
                 ClearImpl();
-                mStack.Push(Audio(prefab, system));
+                ar = Audio(prefab, system);
+                mStack.Push(ar);
+                if (null != ar.audio)
+                {
+                    ar.audio.mute = mMute;
+                    ar.audio.Play();
+                }
             }
         }
 
@@ -197,6 +203,7 @@ namespace DorneLix
                     {
                         // If the source isn't loaded yet, CompleteLoad starts it once it finds
                         // this entry on top.
+                        ar.audio.mute = mMute;
                         ar.audio.Play();
                     }
                     mStack.Push(ar);
@@ -442,8 +449,13 @@ namespace DorneLix
 
         static public Coroutine Play(int id, out int group)
         {
-            group = instance.mGroup++;
-            return instance.Load(id, group);
+            group = -1;
+            if (null != instance)
+            {
+                group = instance.mGroup++;
+                return instance.Load(id, group);
+            }
+            return null;
         }
 
         static public int Play(int id)
