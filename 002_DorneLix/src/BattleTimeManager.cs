@@ -155,7 +155,7 @@ namespace DorneLix
                     {
                         timer.Update();
                         // An expired timer is flagged here and unlinked on the following tick.
-                        timer.removed = timer.timeLeft <= 0;
+                        timer.removed = timer.removed || timer.timeLeft <= 0;
                     }
                     node = next_node;
                 }
