@@ -536,7 +536,7 @@ namespace DorneLix
                     }
                 }
 
-                System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(LoadResFunc));
+                System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(LoadResFunc), threadLoadLock);
             }
         }
 
@@ -548,13 +548,16 @@ namespace DorneLix
         private static void LoadResFunc(object state)
         {
             List<ThreadRefValue> loadingPool = new List<ThreadRefValue>();
+            object loadLock = state;
+            if (loadLock == null) return;
 
             while (true)
             {
                 loadingPool.Clear();
 
-                lock (threadLoadLock)
+                lock (loadLock)
                 {
+                    if (loadLock != threadLoadLock || threadLoadResDic == null) break;
                     foreach (KeyValuePair<string, ThreadRefValue> pair in threadLoadResDic)
                     {
                         if (!pair.Value.loading)
@@ -592,7 +595,15 @@ namespace DorneLix
         {
             if (threadLoadLock != null)
             {
-                threadLoadLock = null;
+                lock (threadLoadLock)
+                {
+                    if (threadLoadResDic != null)
+                    {
+                        threadLoadResDic.Clear();
+                        threadLoadResDic = null;
+                    }
+                    threadLoadLock = null;
+                }
             }
 
             if (threadLoadResDic != null)
