@@ -793,6 +793,7 @@ namespace DorneLix
 				return;
 			}
 			List<ChatMsg> msg_list = chat_channels[(int)type].msgs;
+			List<string> dic_list = chat_channels[(int)type].contents;
 			ChatMsg msg_temp = null;
 			// This sorts by chat_time ascending, oldest first, in O(n²) with swaps. Messages with
 			// equal times may change order. CutChatText relies on the oldest being at the front.
@@ -805,6 +806,12 @@ namespace DorneLix
 						msg_temp = msg_list[j];
 						msg_list[j] = msg_list[i];
 						msg_list[i] = msg_temp;
+						if (j < dic_list.Count)
+						{
+							string dic_temp = dic_list[j];
+							dic_list[j] = dic_list[i];
+							dic_list[i] = dic_temp;
+						}
 					}
 				}
 			} 
@@ -843,6 +850,8 @@ namespace DorneLix
 			// the first 7. Max(0, …) avoids a negative count when the list is shorter than the
 			// limit.
 			msg_list.RemoveRange(0, System.Math.Max(0, msg_list.Count - max_cache_chat_num));
+			List<string> dic_list = chat_channels[(int)type].contents;
+			dic_list.RemoveRange(0, System.Math.Max(0, dic_list.Count - max_cache_chat_num));
 		}
 		
 		// 是否带有非法字符
