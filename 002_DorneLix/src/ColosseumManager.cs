@@ -664,8 +664,20 @@ namespace DorneLix
 
         public IEnumerator BackToColosseum_Finished()
         {
-            // cache_param_.gate_id must be a valid DoorList index here.
-            int doorIndex = Instance.DoorList[cache_param_.gate_id].battle_phase;
+            // The cached gate id is matched against each door's gate id in DoorList.
+            int doorIndex = -1;
+            for (int d = 0; d < Instance.DoorList.Count; ++d)
+            {
+                if (Instance.DoorList[d].DoorInfo.gate_id == cache_param_.gate_id)
+                {
+                    doorIndex = Instance.DoorList[d].battle_phase;
+                    break;
+                }
+            }
+            if (doorIndex < 0)
+            {
+                yield break;
+            }
             PitPhasesRecord record = TableManager.Instance.pit_phases_.GetRecord(DorneLix.TableMetaInfo.PitPhasesMeta.get_map_key(cache_param_.gate_id, doorIndex));
             // Only phase type 0 goes on to the check point panel. Other types stop at the arena
             // panel.
