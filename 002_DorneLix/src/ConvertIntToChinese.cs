@@ -44,6 +44,7 @@ namespace DorneLix
                 // 100000.
                 numStr = numStr.Replace("零零", "零");
             }
+            numStr = numStr.TrimEnd('零');
 
             if (numStr.StartsWith("一十"))
             {
