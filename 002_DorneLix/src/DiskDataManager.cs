@@ -226,12 +226,11 @@ namespace DorneLix
         public void Delete(DiskDataType type)
         {
             string output_file_name = string.Empty;
-            // Delete has its own copy of the type-to-path routing, and LocalData is listed here.
+            // Delete has its own copy of the type-to-path routing.
             // Any routing change has to be made in Read, Save and here together.
             if (type == DiskDataType.ShareGlobal ||
                 type == DiskDataType.SystemSetting ||
-                type == DiskDataType.GuideVideo ||
-                type == DiskDataType.LocalData)
+                type == DiskDataType.GuideVideo)
             {
                 output_file_name = string.Format(LocalDiskDataShareFile, type.ToString());
             }
@@ -348,6 +347,7 @@ namespace DorneLix
                             {
                                 Debug.LogError("write disk data serialize failed " + e.ToString());
                             }
+                            throw;
                         }
                         file_stream.Flush();
                         file_stream.Close();
