@@ -799,9 +799,10 @@ namespace DorneLix
             {
                 // Every other foreground group listing the same URL gets the same result, since
                 // IsDownloading kept them from starting their own download.
-                for (int i = 0; i < m_down_group_list.Count; i++)
+                var group_snapshot = new List<DownloadFileGroup>(m_down_group_list);
+                for (int i = 0; i < group_snapshot.Count; i++)
                 {
-                    DownloadFileGroup down_group = m_down_group_list[i];
+                    DownloadFileGroup down_group = group_snapshot[i];
                     if (down_group == cbInfo.down_group)
                     {
                         continue;
