@@ -1198,7 +1198,7 @@ namespace DorneLix
         {
             get
             {
-                if (!Valid || Info.remove_flag || Record == null)
+                if (!Valid || (Info != null && Info.remove_flag) || Record == null)
                 {
                     return false;
                 }
