@@ -258,13 +258,13 @@ namespace DorneLix.Adam
         }
 
         /// <summary>
-        /// Handlers on Unity objects are reported with the object's name. Static handlers have a
-        /// null Target and fall to the second branch, which names the reflected type.
+        /// Handlers on live Unity objects are reported with the object's name. Static handlers have a
+        /// null Target and, like destroyed Unity objects, fall to the second branch, which names the reflected type.
         /// </summary>
         private static string ErrorMsg(int ev, EventHandler h, System.Exception e)
         {
             string msg;
-            if (h.Target is UnityEngine.Object) {
+            if (h.Target is UnityEngine.Object && (h.Target as UnityEngine.Object) != null) {
                 msg = string.Format("<b>{4}:</b> event handler ([{0}]{1}.[{2}]) throws exception:\n{3}",
                     h.Target.GetType().Name, (h.Target as UnityEngine.Object).name, h.Method, e, EventName(ev));
             } else {
