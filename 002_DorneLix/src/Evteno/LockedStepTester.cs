@@ -27,6 +27,7 @@ namespace DorneLix.Adam
 
         private NetClient mClient;
         private bool mConnected;
+        private bool mConnectFailed;
 
         /// <summary>
         /// When active, the network sink is added to the existing sinks, while the source is
@@ -137,6 +138,7 @@ namespace DorneLix.Adam
             {
                 // The statuses after Connected are Disconnecting and Disconnected.
                 mConnected = false;
+                mConnectFailed = true;
             }
 
             string strStatus = message.ReadString();
@@ -163,16 +165,18 @@ namespace DorneLix.Adam
         {
             // Any earlier client is shut down first, so only one connection exists at a time.
             Disconnect();
+            mConnectFailed = false;
             var config = new NetPeerConfiguration("locked-step tester")
             {
                 DefaultOutgoingMessageCapacity = 4096,
             };
             mClient = new NetClient(config);
+            NetClient client = mClient;
             mClient.Start();
             mClient.Connect(serverHost, serverPort);
             // Checks once per frame. The flag is set by HandleConnected during Update's message
-            // pump.
-            while(!mConnected)
+            // pump. Stops waiting if the connection drops or this client is replaced or shut down.
+            while(!mConnected && !mConnectFailed && mClient == client)
             {
                 yield return null;
             }
