@@ -62,6 +62,9 @@ public class ShowBoss : SceneDirector.Director {
     public override void Interrupt() {
         base.Interrupt();
         ToggleBattlePanel(true);
+        BattleTimeManager.Instance.pauseTimers = false;
+        BattlefieldManager.Instance.Peace(false);
+        BattlefieldManager.Instance.enableSkyBox = false;
     }
 } // End of ShowBoss
 } // End of namespace DorneLix.Adam.SceneDirectors
