@@ -38,6 +38,7 @@ namespace DorneLix.Adam.SceneWidgets
                 {
                     base.rig.Fire(Rig.Event.OnDeactivate, new object[0]);
                     base.enabled = false;
+                    return;
                 }
                 if ((this.mSeqIndex >= 0) && (this.mSeqIndex < this.timeSequence.Count))
                 {
