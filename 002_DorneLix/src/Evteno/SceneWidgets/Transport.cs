@@ -54,6 +54,7 @@ namespace DorneLix.Adam.SceneWidgets
                 {
                     // Slot i goes to list[i], so the formation must have at least as many
                     // positions as there are heroes.
+                    this.UpdateFormation();
                     Vector3[] vectorArray = this.formation.Positions();
                     for (int i = 0; i < list.Count; i++)
                     {
@@ -160,9 +161,9 @@ namespace DorneLix.Adam.SceneWidgets
                                 }
                                 if (base.multiplayer)
                                 {
+                                    proto.MSG_CC_SyncTransport transport = this.mSync.Build();
                                     for (int j = 0; j < collection.Count; j++)
                                     {
-                                        proto.MSG_CC_SyncTransport transport = this.mSync.Build();
                                         transport.heros.Add(collection[j].syncObject.id);
                                     }
                                 }
