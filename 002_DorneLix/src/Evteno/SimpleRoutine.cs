@@ -49,7 +49,7 @@ namespace DorneLix.Adam
                 {
                     mRoutines[i].finished = true;
                     mRoutines.RemoveAt(i);
-                    break;
+                    --i;
                 }
             }
         }
