@@ -95,6 +95,7 @@ namespace DorneLix
         public void UpdateAllStage()
         {
             // update完全替换，需要保存修改前的星级信息计算增加的星数
+            MapChangeStarNum = 0;
             for (int i = 0; i < stages.Count; ++i)
             {
                 ExploreStage stage = stages[i];
@@ -107,7 +108,7 @@ namespace DorneLix
                 int stage_array_index = ExploreHelper.GetStageArrayIndex(section_index_, i);
                 byte stage_status = status[stage_array_index];
                 stage.Update(stage_status);
-                MapChangeStarNum = (stage.StarNum - stage.PrevStarNum);
+                MapChangeStarNum += (stage.StarNum - stage.PrevStarNum);
             }
         }
 
