@@ -53,12 +53,15 @@ namespace DorneLix
 
             // Sets the baseline to the initial star count, so PrevStarNum equals StarNum until the
             // first Update.
-            prev_star_num_ = StarNum;
+            if (null != stage_)
+            {
+                prev_star_num_ = StarNum;
+            }
         }
 
         public bool IsValid()
         {
-            return stage_.IsValid();
+            return null != stage_ && stage_.IsValid();
         }
 
         public int SectionIndex { get { return raw_info_.section_index; } }
