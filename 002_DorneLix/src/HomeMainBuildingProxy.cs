@@ -139,7 +139,7 @@ namespace DorneLix
 			if(homeMainData == null)return 0;
 			uint resource_value = 0;
 			
-			if(homeBuildingBaseRecord == null)return 0;
+			if(homeBuildingBaseRecord == null || homeConfigMainRecord == null)return 0;
 			
 			TimeSpan last_span = GameClock.now - GameClock.ToDateTime(homeMainData.last_calc_time);
 			
