@@ -83,7 +83,7 @@ namespace DorneLix
 			
 			TimeSpan last_span = GameClock.now - GameClock.ToDateTime(homeResFactoryData.last_calc_time);
 			
-			return (uint)(homeResFactoryData.calc_corner_value + last_span.TotalSeconds * homeConfigResourceRecord.output_speed);
+			return (uint)(homeResFactoryData.calc_corner_value + last_span.TotalSeconds * OutResouseSpeed);
 		}
 	}
 }
