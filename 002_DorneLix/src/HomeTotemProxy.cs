@@ -162,7 +162,7 @@ namespace DorneLix
 					return false;
 				if(limit_id > -1)
 				{
-					HomeTotemLimitRecord record = homeTotemLimitRecord;
+					HomeTotemLimitRecord record = TableManager.Instance.home_totem_limit_.GetRecord (limit_id);
 					if(record != null && record.limit.Count > 0)
 					{
 						for( int i = 0; i < record.limit.Count; i++)
