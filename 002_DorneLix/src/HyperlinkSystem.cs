@@ -281,7 +281,11 @@ public class HyperlinkSystem
             }
 
             if (str_data == null)
+            {
+                if (guide_collider != null)
+                    guide_collider.Show = false;
                 yield break;
+            }
 
             string[] s_array = str_data.Split(new char[] { ',' });
 
@@ -306,7 +310,11 @@ public class HyperlinkSystem
             string[] func_array = s_array[0].Split(new char[] { ':' });
             int fun_type;
             if (!int.TryParse(func_array[func_array.Length - 1], out fun_type))
+            {
+                if (guide_collider != null)
+                    guide_collider.Show = false;
                 yield break;
+            }
 
             switch ((TypeDefine)fun_type)
             {
@@ -847,11 +855,10 @@ public class HyperlinkSystem
                 case FunctionID.NEWUI_MAINHERO:
                 case FunctionID.NEWUI_SENDHERO: {
                         LineUpType line = LineUpType.NormalMapTeam;
-                        // param is unboxed as int, so it has to be a boxed int. Unboxing a value
-                        // of any other type throws InvalidCastException. With no param the normal
-                        // map team is used.
+                        // param is converted to int, so any boxed integer type is accepted. With
+                        // no param the normal map team is used.
                         if (param != null)
-                            line = (LineUpType)(int)param;
+                            line = (LineUpType)Convert.ToInt32(param);
                         coroutine = UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<NewHeroStrengthenPanel>((p) =>
                         {
                             (p as NewHeroStrengthenPanel).Open((int)LineUpManager.Instance.GetLineUpIndexByType(line), 0, id == FunctionID.NEWUI_SENDHERO ? 2 : 1);
@@ -871,7 +878,7 @@ public class HyperlinkSystem
                         {
                             LineUpType lineup = LineUpType.NormalMapTeam;
                             if (param != null)
-                                lineup = (LineUpType)(int)param;
+                                lineup = (LineUpType)Convert.ToInt32(param);
                                     (p as NewHeroOnLineDetailPanel).Open((int)LineUpManager.Instance.GetLineUpIndexByType(lineup), 0);
                         }));
                     }
