@@ -25,6 +25,7 @@ namespace DorneLix.Init
 		}
 
 		string mWebviewUrl = string.Empty;
+		string mWebviewScheme = "http://";
 		DownloadThread mHttp = null;
 		bool mHaveSize = false;
 		
@@ -199,7 +200,8 @@ namespace DorneLix.Init
 			
 			if( show_webview && !mHaveSize )
 			{
-				mWebviewUrl = WebViewManager.Instance.url.Replace("http://", string.Empty);
+				mWebviewScheme = WebViewManager.Instance.url.StartsWith("https://") ? "https://" : "http://";
+				mWebviewUrl = WebViewManager.Instance.url.Replace(mWebviewScheme, string.Empty);
 				mHaveSize = true;
 			}
 			
@@ -207,7 +209,7 @@ namespace DorneLix.Init
 			mWebviewUrl = GUI.TextField(new Rect(Screen.width - 160 - 10, 10 + tempX++ * 50, 160, 30), mWebviewUrl);
 			if( show_webview && mWebviewUrl.Length > 0 ) 
 			{
-				WebViewManager.Instance.url = mWebviewUrl.Insert(0, "http://");
+				WebViewManager.Instance.url = mWebviewUrl.Insert(0, mWebviewScheme);
 			}
 		}
 	}
