@@ -342,6 +342,7 @@ namespace DorneLix.Init
                     if (www.error != null)
                     {
                         InitGame.Error(string.Format("Open {0} failed: {1}", pak, www.error), 7);
+                        m_ExtractFilesResult = false;
                         extract_error = true;
                         yield break;
                     }
@@ -382,6 +383,7 @@ namespace DorneLix.Init
                         FileSystem.decompressEx = null;
                         FileSystem.decompressExMsg = null;
                         DeviceInfoManager.Instance.ExcludeFilesFromiCloud();
+                        m_ExtractFilesResult = false;
                         extract_error = true;
                         yield break;
                     }
