@@ -82,6 +82,7 @@ namespace DorneLix.Interact
 					if (cacheMotion != MotionType.Num)
 					{
 						inputFrame.motion = cacheMotion;
+						cacheMotion = MotionType.Num;
 					}
 					else
 					{
