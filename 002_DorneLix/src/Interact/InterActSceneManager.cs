@@ -472,7 +472,7 @@ namespace DorneLix.Interact
             int id = -1;
             int weaponId = -1;
             // An index out of range still sends the request, with hero and weapon set to -1.
-            if (index >= 0 && index < heroList.Count)
+            if (index >= 0 && index < heroList.Count && heroList[index].Hero != null)
             {
                 LineUpPos pos = heroList[index];
                 id = pos.Hero.heroRecord.id;
@@ -563,7 +563,12 @@ namespace DorneLix.Interact
             if (mCurrentAdaper == null)
             {
                 Debug.LogError(GetType().Name + "LeaveSceneTo(): mcurrentAdapter is null");
-                LeaveToMainScene();
+                if (typeof(T) != typeof(MainScene))
+                {
+                    LeaveToMainScene();
+                    return;
+                }
+                SceneManager.Instance.Load(LoadParams.Create<T>(name, false));
                 return;
             }
             LoadParams loadParams = LoadParams.Create<T>(name, false);
