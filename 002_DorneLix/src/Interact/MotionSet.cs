@@ -110,6 +110,7 @@ namespace DorneLix.Interact
         public MotionSet()
         {
             mMotions.Add(Adam.Motion.MotionType.Idle, new Idle { motionSet = this });
+            mMotions.Add(Adam.Motion.MotionType.Walk, new Walk { motionSet = this });
             mMotions.Add(Adam.Motion.MotionType.Run, new Run { motionSet = this });
             mMotions.Add(Adam.Motion.MotionType.SwitchIn, new SwitchIn { motionSet = this });
             mMotions.Add(Adam.Motion.MotionType.SwitchOut, new SwitchOut { motionSet = this });
