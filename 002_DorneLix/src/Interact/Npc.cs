@@ -164,6 +164,12 @@ namespace DorneLix.Interact
         {
             if (null != mBody)
             {
+                SetMiniMapIcon(DorneLix.Adam.MiniMap.Icon.Num);
+                if (null != mHitObject)
+                {
+                    Destroy(mHitObject);
+                    mHitObject = null;
+                }
                 ClearModel(mBody);
             }
 			npcName = null;
