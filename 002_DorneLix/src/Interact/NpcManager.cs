@@ -38,6 +38,7 @@ namespace DorneLix.Interact
 		{
 			npcPool.DespawnAll();
 			Destroy(npcPool.gameObject);
+			npcPool = null;
 			mCurrentAdapter = null;
 			mNpcs.Clear();
 		}
