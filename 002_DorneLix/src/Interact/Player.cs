@@ -452,6 +452,7 @@ namespace DorneLix.Interact
 				mSavedPosition = mBody.xform.position;
 			}
 
+			SetMiniMapIcon( MiniMap.Icon.Num );
 			ClearModel( mBody );
 			mBodyId = -1;
 			mBody = null;
