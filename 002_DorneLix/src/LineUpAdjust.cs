@@ -894,6 +894,10 @@ namespace DorneLix
             {
                 return 1;
             }
+            if (fate_equip_id.Contains(src_equip.Record.id) && !fate_equip_id.Contains(dest_equip.Record.id))
+            {
+                return -1;
+            }
             // 品质优先
             if (src_equip.Record.quality < dest_equip.Record.quality)
             {
