@@ -67,6 +67,7 @@ namespace DorneLix
             if (touchUI)
             {
                 fingerState = FingerState.kUI;
+                lastSelectedObject = null;
             }
             else if (global::FingerGestures.Touches.Count > 0)
             {
