@@ -77,7 +77,10 @@ namespace DorneLix.Locale
         }
         void OnDestroy()
         {
-            sInstance = null;
+            if (sInstance == this)
+            {
+                sInstance = null;
+            }
         }
 
         /// <summary>
