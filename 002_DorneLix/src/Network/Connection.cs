@@ -224,7 +224,12 @@ namespace DorneLix.Network
                 // The server's packet carries the seq the request was sent with. Matching it ends
                 // the wait: the cached message, the reconnect count and the indicator are all
                 // cleared.
-                if(wait_dict_.Remove(message_info.Seq))
+                bool replied;
+                lock (wait_dict_)
+                {
+                    replied = wait_dict_.Remove(message_info.Seq);
+                }
+                if(replied)
                 {
                     CacheMessageClear();
                     NetworkManager.Instance.CleanReconnectTimes();
@@ -285,15 +290,15 @@ namespace DorneLix.Network
                 {
                     lock (send_queue_lock_)
                     {
-                        var type = message.GetType();
-                        ushort cmd = (ushort)MessageMapping.Query(type);
-                        EncryptType encrypt = LoginManager.Instance.GetEncryptType(cmd);
+                        var type = message != null ? message.GetType() : null;
+                        ushort cmd = message != null ? (ushort)MessageMapping.Query(type) : (ushort)0;
+                        EncryptType encrypt = message != null ? LoginManager.Instance.GetEncryptType(cmd) : EncryptType.Fixed;
                         var packet_info = new PacketInfo();
                         // A seq is drawn only when a reply is awaited, so unreplied sends do not
                         // use up sequence numbers.
                         packet_info.Seq = wait_replay ? NextSeq : (ushort)0;
                         packet_info.KeepAlive = message == null;                        
-                        byte[] shareKey = LoginManager.Instance.GetEncryptShareKey(cmd);
+                        byte[] shareKey = message != null ? LoginManager.Instance.GetEncryptShareKey(cmd) : null;
                         // Without a share key, the fixed-key encryption is used, whatever
                         // GetEncryptType returned.
                         if (null == shareKey)
@@ -591,7 +596,10 @@ namespace DorneLix.Network
                 {
                     // The seq is recorded when the packet goes on the wire. Indexer assignment
                     // replaces an entry left over from a wrapped seq instead of throwing.
-                    wait_dict_[packet_info.Seq] = packet_info;
+                    lock (wait_dict_)
+                    {
+                        wait_dict_[packet_info.Seq] = packet_info;
+                    }
                 }
 
                 socket_session_.sendAsyncState.sending = true;
@@ -646,9 +654,12 @@ namespace DorneLix.Network
 
                 
 
-                if (!PostAsyncSend(false, state.socketSession))
+                lock (send_queue_lock_)
                 {
-                    state.sending = false;
+                    if (!PostAsyncSend(true, state.socketSession))
+                    {
+                        state.sending = false;
+                    }
                 }
             }
             catch (Exception e)
