@@ -67,7 +67,7 @@ namespace DorneLix.Network
                 case ActivityIDDefine.AID_WORLD_BOSS:
                 // Localizes the boss ranking in place before WorldBossManager parses the message,
                 // so the stored names are already converted.
-                for (int i = 0; i < message.world_boss_info.rank_info.rank_list.Count; i++)
+                for (int i = 0; message.world_boss_info != null && i < message.world_boss_info.rank_info.rank_list.Count; i++)
                 {
                     message.world_boss_info.rank_info.rank_list[i].guild_name = Localization.Instance.ParseDic(message.world_boss_info.rank_info.rank_list[i].guild_name);
                     message.world_boss_info.rank_info.rank_list[i].name = Localization.Instance.ParseDic(message.world_boss_info.rank_info.rank_list[i].name);
