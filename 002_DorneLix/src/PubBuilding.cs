@@ -59,13 +59,13 @@ namespace DorneLix
                         else
                         {
                                 if (item.BuildState == BuildingState.LOCK) return ;
-                                // Lodging works only at a friend's home. The checks run in order:
-                                // first the tavern's capacity, then the cap on the player's own
-                                // lodged heroes. If both pass, a hero of the player's already
-                                // lodged here is withdrawn; otherwise the hero picker opens.
+                                // Lodging works only at a friend's home. A hero of the player's
+                                // already lodged here is withdrawn without further checks. Otherwise
+                                // the tavern's capacity, then the cap on the player's own lodged
+                                // heroes, is checked, and if both pass the hero picker opens.
                                 if(HomeManager.Instance.isMyFriendHome)
                                 {
-                                        if(homePubProxy.homePubData.guest_count >= homePubProxy.homeConfigPubRecord.max_pos_cnt)
+                                        if(!HomeManager.Instance.IsPubLockMyHero(HomeManager.Instance.DetailHomeGuid) && homePubProxy.homePubData.guest_count >= homePubProxy.homeConfigPubRecord.max_pos_cnt)
                                         {
                                                 UIManager.Instance.Notice(StringTable.getValue("D_HOME_PUB_FULL_TIPS"));
                                                 return ;
@@ -74,7 +74,7 @@ namespace DorneLix
                                         // The cap comes from the global constants table, and the
                                         // notice text is formatted with that same number.
                                         int ipub_hero_num = TableManager.Instance.GetGlobalInt("G_HOME_CONST_PARAMS",18);
-                                        if(HomeManager.Instance.PubLockMyHeroNum() >= ipub_hero_num)
+                                        if(!HomeManager.Instance.IsPubLockMyHero(HomeManager.Instance.DetailHomeGuid) && HomeManager.Instance.PubLockMyHeroNum() >= ipub_hero_num)
                                         {
                                                 UIManager.Instance.Notice(string.Format(StringTable.getValue("D_HOME_PUB_OUT_NUM_FULL_TIPS"),ipub_hero_num));
                                                 return ;
