@@ -34,6 +34,10 @@ public class PutParticleAtFront : MonoBehaviour
     /// </summary>
     public bool FindParentPanel(Transform t)
     {
+       if (t.parent == null)
+       {
+           return false;
+       }
        UIPanel p= t.parent.GetComponent<UIPanel>();
         
        if (t.gameObject.name.Contains("UIRoot"))//for some weird object, like DialogCamera we parented under UIROOT it will have root as parent, but it don't have UIPANEL on it, so maybe we can remove it later
