@@ -781,9 +781,9 @@ namespace DorneLix
         }
 
         /// <summary>
-        /// Fills the info registered for path. The passed info is cleared and its objects destroyed
-        /// first. When caching, info is replaced by the dictionary entry, and the passed one is
-        /// still marked finished so anything polling it stops waiting.
+        /// Fills the info registered for path. An unfinished passed info is cleared and its objects
+        /// destroyed first. When caching, info is replaced by the dictionary entry if one is still
+        /// registered, and the passed one is still marked finished so anything polling it stops waiting.
         /// </summary>
         private static void ProcessAssetBundle(string path, AssetBundle assetBundle, ref LoadInfo info, bool cache)
         {
@@ -792,9 +792,14 @@ namespace DorneLix
                 UnityEngine.Debug.LogWarning(string.Format("asset bundle is null|path={0}|[ProcessAssetBundle]", path));
             }
             LoadInfo removedInfo = info;
-            removedInfo.Release(true);
-            if (!cache || m_loadInfoDic.TryGetValue(path, out info))
+            if (!removedInfo.loadFinish)
             {
+                removedInfo.Release(true);
+            }
+            LoadInfo cachedInfo = info;
+            if (!cache || m_loadInfoDic.TryGetValue(path, out cachedInfo))
+            {
+                info = cachedInfo;
                 // Only an unfinished entry takes new contents; a finished one keeps what it has.
                 if (!info.loadFinish && assetBundle != null)
                 {
