@@ -53,6 +53,7 @@ namespace DorneLix.Scene {
 
             // Still sees the previous scene here, because SceneManager updates current only after
             // Loading returns.
+            enteredFromStart = fromStart;
             if(fromStart) {
                 MainSceneCameraController.Instance.Reset();
                 BiDisplayMainSceneEvent();
@@ -93,6 +94,8 @@ namespace DorneLix.Scene {
             }
         }
 
+        bool enteredFromStart;
+
         bool fromStart {
             get {
                 return SceneManager.current == eSceneState.kStart;
@@ -113,7 +116,7 @@ namespace DorneLix.Scene {
             MainPanel main_panel = null;
             yield return UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<MainPanel>((p) => {
                 main_panel = (MainPanel)p;
-                if(fromStart) {
+                if(enteredFromStart) {
                     main_panel.PlayRoyalStore();
                 }
 
