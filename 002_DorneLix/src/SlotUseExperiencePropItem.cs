@@ -111,7 +111,7 @@ namespace DorneLix {
 
 				if (Hero == null)			// 没有物品被记录
 				{
-					Debug.LogError(string.Format("hero null, index = {0}", HeroID));
+					Debug.LogError(string.Format("hero null, data = {0}", grid_data));
 					return false;
 				}
 
