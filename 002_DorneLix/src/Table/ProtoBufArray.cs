@@ -317,6 +317,8 @@ namespace DorneLix.Table
                 return;
             }
             load_status_ = (byte)1;
+            try
+            {
             using (Stream stream = ResourceHelper.GetRawFileStream(ResourceHelper.RawFileType.Table, filename, false))
             {
                 Type pbType = typeof(TPB);
@@ -346,7 +348,11 @@ namespace DorneLix.Table
                 }
                 FileSystem.SafeCloseStream(stream);
             }
-            load_status_ = (byte)2;
+            }
+            finally
+            {
+                load_status_ = (byte)2;
+            }
         }
         #endregion
     }
