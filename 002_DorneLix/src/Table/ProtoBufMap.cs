@@ -80,6 +80,8 @@ namespace DorneLix.Table
                 return;
             }
             load_status_ = (byte)1;
+            try
+            {
             using (Stream stream = ResourceHelper.GetRawFileStream(ResourceHelper.RawFileType.Table, filename, false))
             {
                 Type pbType = typeof(TPB);
@@ -100,6 +102,12 @@ namespace DorneLix.Table
                     map_[key] = records_[i];
                 }
                 FileSystem.SafeCloseStream(stream);
+            }
+            }
+            catch
+            {
+                load_status_ = (byte)0;
+                throw;
             }
             load_status_ = (byte)2;
         }
