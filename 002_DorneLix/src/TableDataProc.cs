@@ -430,6 +430,7 @@ namespace DorneLix
 			List<PassiveSkill> newTalentSkillData = new List<PassiveSkill>();
 			
 			UpdateBattleSkill(info, newSkillData, info.star, talent_level);
+			UpdateTalentPassiveSkill(info, newTalentSkillData, talent_level);
 			
 			return CalcCombatPower(newSkillData, newTalentSkillData, mFatePassiveSkillData);
 		}      
@@ -587,8 +588,8 @@ namespace DorneLix
 		private static int CalcCombatPower(List<ISkillData> skillData, List<PassiveSkill> talentSkillData, List<PassiveSkill> fateSkillData)
         {
 			int result = 0;
-			for(int i = 0; i < skillData.Count && skillData[i].unlocked; i++){
-				result += skillData[i].skillCombatPower;
+			for(int i = 0; i < skillData.Count; i++){
+				if(skillData[i].unlocked) result += skillData[i].skillCombatPower;
 			}			
 			// Talent and bond passives always count toward the total.
 			for(int i = 0; i < talentSkillData.Count; i++){
