@@ -32,7 +32,7 @@ namespace DorneLix
                 {
                         // Refreshed again so the totems panel opens with level data as of the tap,
                         // not as of Init.
-                        totemProxy.RefreshLevelData();
+                        if( totemProxy != null) totemProxy.RefreshLevelData();
                         UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<HomeTotemsPanel>(delegate(Panel p){
                             (p as HomeTotemsPanel).Open(this);
                         },false,false));
