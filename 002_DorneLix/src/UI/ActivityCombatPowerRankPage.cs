@@ -240,7 +240,7 @@ namespace DorneLix.UI
         private void SortactivityRank(object data, StringBuilder sb)
         {
             ActivityCombatRankItem.RankData data_ = data as ActivityCombatRankItem.RankData;
-            sb.Append(data_.rank_);
+            sb.Append(data_.rank_.ToString("D10"));
         }
         #endregion
 
