@@ -146,15 +146,9 @@ namespace DorneLix.UI
             // Assigned rather than added, so rebinding a recycled row leaves exactly one handler.
             IconClick = HeroIconClick;
                //此处改变上面的相关信息
-            if (Rank < Message.rankers.Count)
+            if (Rank < Message.rankers.Count && Message.rankers[Rank] != null && Message.rankers[Rank].guid != 0)
             {
                 RankInfo rank_info = Message.rankers[Rank];
-                if (rank_info == null || rank_info.guid == 0)
-                {
-                    obj_info.gameObject.SetActive(false);
-                    obj_none.SetActive(true);
-                    return;
-                }
                 bool is_me = rank_info.guid == NetworkManager.Instance.Guid;
                 obj_my_frame.SetActive(is_me);
                 obj_title_mine.SetActive(is_me);
@@ -200,6 +194,9 @@ namespace DorneLix.UI
             }
             else
             {
+                obj_my_frame.SetActive(false);
+                obj_title_mine.SetActive(false);
+                obj_title_other.SetActive(true);
                 obj_info.gameObject.SetActive(false);
                 obj_none.SetActive(true);
             }
