@@ -188,6 +188,7 @@ namespace DorneLix.UI
         }
         void RefreshData()
         {
+            if (activity_adapter == null) return;
             activity_texture.SetHasTextIcon(activity_adapter.Record.bg,true,true);
             string time_desc = StringTable.getValue(activity_adapter.Record.time_desc);
             if (string.IsNullOrEmpty(time_desc))
