@@ -330,7 +330,7 @@ namespace DorneLix.UI
             MSG_CS_ActivityOpen msg = new MSG_CS_ActivityOpen();
             msg.activity_id = (int)ActivityType.KING_ORDER;
             
-                        NetworkManager.Instance.SendMessage(new MSG_CS_ActivityOpen(), true);
+                        NetworkManager.Instance.SendMessage(msg, true);
         }
 
         /// <summary>
