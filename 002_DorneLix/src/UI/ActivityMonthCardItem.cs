@@ -170,7 +170,8 @@ namespace DorneLix.UI
             // The name puts the recommend flag before the id, e.g. recommended id 12 gives
             // "ActivityMonthCardItem000012". A string argument ignores D2, so the flag is one
             // character.
-            name = string.Format("{0}{1:D2}{2:D5}", "ActivityMonthCardItem", store_month_card.recommend == 1 ? "0" : "1",  store_month_card.id);
+            if (store_month_card != null)
+                name = string.Format("{0}{1:D2}{2:D5}", "ActivityMonthCardItem", store_month_card.recommend == 1 ? "0" : "1",  store_month_card.id);
             
         }
     }
