@@ -94,8 +94,15 @@ namespace DorneLix.UI
 		/// </summary>
 		public void Clear()
 		{
-			// Only the page cache is replaced. The next OnRefresh finds no cached page and loads
-			// the prefab again.
+			// The cached pages are destroyed and the page cache is replaced. The next OnRefresh
+			// finds no cached page and loads the prefab again.
+			foreach(var kvp in this.activity_page_dic_)
+			{
+				if(kvp.Value != null && kvp.Value != this.script_default_content_page)
+				{
+					UnityEngine.Object.Destroy(kvp.Value);
+				}
+			}
 			this.activity_page_dic_ = new Dictionary<string, GameObject>();
 			this.forbidTabClick = false;
 		}
@@ -665,7 +672,7 @@ namespace DorneLix.UI
 				this.obj_tab_kuang.transform.parent = tabViewer.transform;
 				this.obj_tab_kuang.transform.Reset();
 				ActivityAdapterNormal adapter = tabViewer.Data as ActivityAdapterNormal;
-				if(adapter == null) { yield break;}
+				if(adapter == null) { UIManager.Instance.HideCircleLoading( CirclePanel.MaskType.kActivity ); yield break;}
 				
 				//其他非选中活动界面隐藏
 				foreach(var kvp in this.activity_page_dic_)
