@@ -95,7 +95,14 @@ namespace DorneLix.UI
                     obj_texture = UICommon.InstantiatePrefabGameObject(obj as GameObject, tf_pos);
                 }, "Activity"));
                 yield return load_routine;
-                load_routine.CheckError();
+                try
+                {
+                    load_routine.CheckError();
+                }
+                catch (System.Exception e)
+                {
+                    Debug.LogException(e);
+                }
             }
 
             if (obj_texture != null)
