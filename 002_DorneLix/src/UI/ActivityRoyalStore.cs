@@ -97,13 +97,13 @@ namespace DorneLix.UI
             float opriceFloat = Data.display_price;
             float cpriceFloat = Data.price;
             // The ratio is the sale price in tenths of the display price. Price 30 over 60 gives
-            // 5.0; 5.0*10 % 1 is 0, so "5" is shown. Price 28 over 60 gives 4.666…; 46.66 % 1 is
+            // 5.0; 5.0 % 1 is 0, so "5" is shown. Price 28 over 60 gives 4.666…; 4.666 % 1 is
             // not 0, so "f1" shows "4.7".
             float opercent = cpriceFloat * 10 / opriceFloat;
             int percent = 0;
 
             //0.0小数点后取法的问题
-            if(opercent * 10 % 1 == 0)
+            if(opercent % 1 == 0)
             {
                 percent = (int)opercent;
                 lb_discount.text = string.Format(Text.flash_sale_diacount,percent.ToString());
