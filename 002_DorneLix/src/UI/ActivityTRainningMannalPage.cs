@@ -111,7 +111,7 @@ namespace DorneLix.UI
                 if (j<box_num)
                 {
                     this.boxList[j].gameObject.SetActive(true);
-                    this.boxList[j].SetBox(j, point_slider.foregroundWidget.width, level_record.award[j].condition_value, this.boxList.Count, true);
+                    this.boxList[j].SetBox(j, point_slider.foregroundWidget.width, level_record.award[j].condition_value, box_num, true);
                 }
                 else
                 {
