@@ -42,6 +42,9 @@ public class BuildingTests : MainScreenTests
         Assert.Equal("Ashton", Text(arena, "rivals/name"));
         Assert.Equal("Rank 1", Text(arena, "rivals/rank"));
         Assert.True(arena.Widget<UIButton>("challenge").isEnabled);
+        // Its rank button opens the ranking.
+        Tap(arena, "rank", () => Visible("RankingPanel"));
+        Tap(PanelOf("RankingPanel"), "close", () => !Visible("RankingPanel") && Visible("ArenaPanel"));
 
         // The challenge of the selected rival: the duel's line-up, the rival against the player's line-up.
         Tap(arena, "challenge", () => Visible("DuelPreparePanel"));

@@ -248,6 +248,7 @@ namespace DorneLix.UI
                 Close();
             };
             UIEventListener.Get(obj_store_btn).onClick += OnStoreClick;
+            UIEventListener.Get(obj_rank_btn).onClick += OnRankListClick;
             UIEventListener.Get(obj_refresh_list_btn).onClick += OnRrefreshListClick;
             UIEventListener.Get(obj_rule_btn).onClick += OnRuleButClick;
             obj_challenge_btn.onClick.Add(new EventDelegate(ChanllengeClick));
@@ -313,6 +314,11 @@ namespace DorneLix.UI
                         lb_cold_down_time.text = string.Format("{0:D2}:{1:D2}", interval / 60, interval % 60);
                         lb_cold_down_time.effectStyle = UILabel.Effect.Outline8;
                         can_challenge = false;
+                    }
+                    else
+                    {
+                        next_challenge_time_ = 0;
+                        continue;
                     }
                 }
                 else
@@ -467,6 +473,10 @@ namespace DorneLix.UI
                 if (record.award.Count > i - addCount)
                 {
                     mGridAwardList[i].BindData(new GridAward.AwardInfo(record.award[i - addCount].type, record.award[i - addCount].id, record.award[i - addCount].num));
+                }
+                else
+                {
+                    mGridAwardList[i].gameObject.SetActive(false);
                 }
             }
         }
