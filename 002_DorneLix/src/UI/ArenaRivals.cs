@@ -160,6 +160,10 @@ namespace DorneLix.UI
                     coroutines.Add(c);
                 }
             }
+            if (coroutines.Count == 0)
+            {
+                yield return null;
+            }
             // Waits for every avatar load before building cells, so no cell is bound to an
             // unloaded render texture.
             for (int i = 0; i < coroutines.Count; i++)
@@ -187,8 +191,9 @@ namespace DorneLix.UI
             // mLoading is already cleared, so the list cached during this load starts at once.
             if (mCacheLoad != null)
             {
-                Load(mCacheLoad);
+                List<ArenaChallengeInfo> next = mCacheLoad;
                 mCacheLoad = null;
+                Load(next);
             }
         }
 
