@@ -7,6 +7,7 @@ namespace DorneLix.UI{
         public GameObject arena_rank_award_item;
         public Transform rank_award_holder;
         private GameObject gridAward;
+        private bool awardItemsBuilt;
         protected override void OnLoadRes()
         {
             AddLoadRes("Prefabs_UI/Common/new_grid_award_square", ResourceManager.AssetType.UI);
@@ -39,6 +40,11 @@ namespace DorneLix.UI{
         }
         public void FreshAwardInfo()
         {
+            if (awardItemsBuilt)
+            {
+                return;
+            }
+            awardItemsBuilt = true;
             List<table.ArenaRankAwardRecord> awardRecord = TableManager.Instance.arena_rank_award_.RecordList;
             for (int i = 0; i < awardRecord.Count;i++){
                 ArenaRankAwardItem newItem = (UICommon.InstantiatePrefabToHolder(arena_rank_award_item, rank_award_holder, 1, 0, 0)).GetComponent<ArenaRankAwardItem>();
