@@ -318,11 +318,16 @@ namespace DorneLix.UI
                 // Removes the previous weapon models before the new ones load.
                 UIManager.Instance.Avatar.RemoveByOwner(setExchangePanel.PanelObj, true);
                 // While this routine is set, the left and right arrows are ignored.
-                loadWeaponRoutine = setExchangePanel.StartCoroutine(LoadWeapons(equip_record));
+                weaponsLoading = true;
+                Coroutine routine = UIManager.Instance.Avatar.StartCoroutine(LoadWeapons(equip_record));
+                // A load with no weapons finishes inside StartCoroutine and has already cleared the guard.
+                loadWeaponRoutine = weaponsLoading ? routine : null;
             }
         }
 
         Coroutine loadWeaponRoutine = null;
+
+        bool weaponsLoading = false;
 
         /// <summary>
         /// Loads weapons one after another. weapons[n] pairs with weapon_ui_transform[n], so the
@@ -346,6 +351,7 @@ namespace DorneLix.UI
             UIManager.Instance.Avatar.GetAvatarsByOwner(setExchangePanel.PanelObj, weaponAvatars);
             AvatarModel.RotateWeaponAvatar(weaponAvatars, weapon_anchor);
             // Clears the guard so the arrows work again.
+            weaponsLoading = false;
             loadWeaponRoutine = null;
         }
 
