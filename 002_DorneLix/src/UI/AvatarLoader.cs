@@ -130,7 +130,10 @@ namespace DorneLix.UI
                 if (null != clip)
                 {
                     mAnimation.Play( clipName );
-                    mAnimation.CrossFadeQueued( mAnimation.clip.name );
+                    if (null != mAnimation.clip)
+                    {
+                        mAnimation.CrossFadeQueued( mAnimation.clip.name );
+                    }
                     return clip.length;
                 }
             }
