@@ -189,6 +189,12 @@ namespace DorneLix.UI
                 yield break;
             }
 
+            if (null == anchor || null == owner)
+            {
+                ResourceManager.DestroyResource(gameObject);
+                yield break;
+            }
+
             //modify scale
             gameObject.transform.localScale = new Vector3(scale, scale, scale) * UIManager.Instance.WeaponModelAdaptationScale;
 
