@@ -84,6 +84,7 @@ namespace DorneLix.UI
         {
             if (null != ar)
             {
+               bool wasActive = mActiveRenderers.Contains(ar);
                RemoveActiveRenderer(ar);
 
                // Remaining renderers are repacked so slots stay contiguous after a removal.
@@ -94,7 +95,14 @@ namespace DorneLix.UI
 
                ar.Dispose();
                ar.gameObject.SetActive(false);
-               mDeactiveRenderers.Add(ar);
+               if (wasActive)
+               {
+                   mDeactiveRenderers.Add(ar);
+               }
+               else
+               {
+                   mDeactiveRenderers.Remove(ar);
+               }
                ar = null;
             }
         }
