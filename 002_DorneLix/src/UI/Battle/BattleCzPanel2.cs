@@ -361,7 +361,10 @@ namespace DorneLix.UI.Battle
 				l.habit = habit;
 			}
 
-			bossRefreshNotice = (habit == BattlePanelLayout.Habit.Right ? bossRefreshNotices[0] : bossRefreshNotices[1]);
+			if (part == (int)BattlePanelLayout.Part.Down)
+			{
+				bossRefreshNotice = (habit == BattlePanelLayout.Habit.Right ? bossRefreshNotices[0] : bossRefreshNotices[1]);
+			}
 		}
 
 		private void OnBattlePanelLayoutChanged(int e, object[] p)
