@@ -146,6 +146,7 @@ namespace DorneLix.UI.Battle
 			{
 				Reclaim();
 			}
+			showingInfo = false;
 			Show = false;
 		}
 
