@@ -56,12 +56,12 @@ namespace DorneLix.UI.Battle
 				if (cloneOnDrag) {
 					// Game input and swipe camera movement stay off during the drag.
 					// OnDragDropRelease turns them back on.
+					if (battlePanel.dragFrames.Count == 0)
+						return;
 					DorneLix.Adam.XInput.InputSystem.enabled = false;
 					DorneLix.Adam.TouchRecognizer.Instance.swipeRecognizer.canMove = false;
 					// Don't pick up the item, pick up a clone instead
 					mPressed = false;
-					if (battlePanel.dragFrames.Count == 0)
-						return;
 					mStartPosition = transform.localPosition;
 					BattleHeroFrame frame = battlePanel.dragFrames.Dequeue();
 					frame.transform.parent = battlePanel.partnerPane.partnerGrid.transform;
@@ -87,6 +87,7 @@ namespace DorneLix.UI.Battle
 					// references exist before OnDragDropStart uses them.
 					item.Start ();
 					item.OnDragDropStart();
+					item.mStartPosition = go.transform.localPosition;
 					item.gameObject.SetActive(true);
 					if (UICamera.currentTouch == null)
 						UICamera.currentTouch = mTouch;
@@ -145,9 +146,9 @@ namespace DorneLix.UI.Battle
 		{
 			enableCollider = true;
 			// This runs on the dragged clone, and mCloneFrame is the clone's own BattleHeroFrame.
-			mCloneFrame.transform.parent = battlePanel.partnerPane.framePool.transform;
 			// The offset is measured before Reset clears the position.
 			float offY = Mathf.Abs(mCloneFrame.transform.localPosition.y - mStartPosition.y);
+			mCloneFrame.transform.parent = battlePanel.partnerPane.framePool.transform;
 			mCloneFrame.transform.Reset();
 			mCloneFrame.gameObject.SetActive(false);
 			battlePanel.dragFrames.Enqueue(mCloneFrame);
