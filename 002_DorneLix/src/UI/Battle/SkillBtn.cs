@@ -131,7 +131,7 @@ namespace DorneLix.UI.Battle
                 mCD                     = Mathf.CeilToInt(activeSkill.cd - activeSkill.cdTimer);
                 countdown.text          = mCD.ToString();
                 countdown.gameObject.SetActive(isCD);
-            } else if (isCD) {
+            } else if (isCD && null != activeSkill) {
                 cd.fillAmount   = p;
                 cd.alpha        = activeSkill.enoughSp ? 0.6f : 0.45f;
 
