@@ -117,7 +117,7 @@ namespace DorneLix.UI {
         int lines_ = 0;
         for (int i = mRollingMessages.Count - 1; i >= 0; i--) {
           var cm = mRollingMessages[i];
-          if (lines_ + cm.lines > this.lines) {
+          if (lines_ > 0 && lines_ + cm.lines > this.lines) {
             break;
           }
           lines_ += cm.lines;
@@ -301,6 +301,9 @@ namespace DorneLix.UI {
       lb.text = text;
       go.name = text;
       mButtons.Add(go.GetComponent<UIButton>());
+      if (Application.isPlaying) {
+        UIEventListener.Get(go).onClick = OnBtnClick;
+      }
       grid.Reposition();
     }
   }
