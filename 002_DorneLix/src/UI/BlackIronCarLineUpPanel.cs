@@ -231,12 +231,9 @@ namespace DorneLix.UI {
 				item_grid_hero.IsSoul = false;
                 this.player_ship_name.text = string.Format(DorneLix.Locale.Text.transport_player_ship_name, rob_info_.name);
             }
-			// Rows past the hero count are hidden. With 2 heroes, rows 2 and 3 are hidden.
-			// Counting down from 3 assumes four rows.
-			if (heros.Count < 4) {
-				for (int i = 3; i > heros.Count - 1; i--) {
-					hero_detail_info [i].SetActive (false);
-				}
+			// Rows past the shown heroes are hidden and the others shown. With 2 heroes, rows 2 and 3 are hidden.
+			for (int i = 0; i < hero_detail_info.Length; i++) {
+				hero_detail_info [i].SetActive (i < index);
 			}
 		}
 		void ShowRewardDetail(){
