@@ -60,6 +60,14 @@ namespace DorneLix.UI
                 return;
             }
             List<TransportRandomAwardStruct.Item> transport_items = transport_random_award.item;
+            // Grids left from an earlier open are cleared first so the new reward set is shown.
+            for (int s = 0; s < random_items.Length; s++)
+            {
+                for (int c = random_items[s].childCount - 1; c >= 0; c--)
+                {
+                    UnityEngine.Object.DestroyImmediate(random_items[s].GetChild(c).gameObject);
+                }
+            }
             // Items go into random_items slots in table order. Index always equals i, because
             // every skip returns. So random_items needs at least as many slots as the record has
             // items.
@@ -70,12 +78,6 @@ namespace DorneLix.UI
                 {
                     // The first item with no prop record ends the fill, and later items are not
                     // shown.
-                    return;
-                }
-                if (random_items[index].childCount != 0)
-                {
-                    // A filled slot means the grid was built on an earlier open. Stopping here
-                    // keeps reopening from stacking duplicate icons.
                     return;
                 }
                 GridAward grid_equip = UICommon.InstantiatePrefabGameObject(grid_award_slot, random_items[index]).GetComponent<GridAward>();
