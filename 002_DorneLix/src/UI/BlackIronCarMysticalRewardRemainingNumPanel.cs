@@ -70,9 +70,12 @@ namespace DorneLix.UI
                 }
                 if (random_items[index].childCount != 0)
                 {
-                    // A filled slot means an earlier open already built the grid, so nothing is
-                    // rebuilt. Counts shown then are not refreshed.
-                    return;
+                    // A filled slot holds the grid from an earlier open, so it is cleared and
+                    // rebuilt with the current counts.
+                    for (int c = random_items[index].childCount - 1; c >= 0; c--)
+                    {
+                        GameObject.Destroy(random_items[index].GetChild(c).gameObject);
+                    }
                 }
                 GridAward grid_equip = UICommon.InstantiatePrefabGameObject(grid_award_slot, random_items[index]).GetComponent<GridAward>();
                 // Robbed counts line up with table items by position. For example, num 5 with 2
