@@ -281,7 +281,7 @@ namespace DorneLix.UI
             if (function != TransportFunc.ROB)
             {
                 proto.MSG_CS_TransportOpenRob message = new proto.MSG_CS_TransportOpenRob();
-                message.goods_level = package_poplist.value;
+                message.goods_level = package_poplist.value - 1;
                 message.is_refresh = false;
                 Network.NetworkManager.Instance.SendMessage(message);
             }
