@@ -622,6 +622,10 @@ namespace DorneLix.UI
         {
             for (int i = 0; i < team_hero_list.Length; i++)
             {
+                if (team_hero_list[i].equip_pos.GetComponentsInChildren<GridItemEquip>(true).Length > 0)
+                {
+                    continue;
+                }
                 // Six slots, one for each key of equip_display_pos_2_type. j is cast to
                 // EquipDisplayPosKind, so kinds 0 to 5 must all be keys.
                 for (int j = 0; j < 6; ++j)
