@@ -111,7 +111,7 @@ namespace DorneLix.UI
                     List<PVPLineUpMetaInfo.HeroInfo> lu_heros = ship1.lineup.heros;
                     if (lu_heros == null)
                     {
-                        return;
+                        lu_heros = new List<PVPLineUpMetaInfo.HeroInfo>();
                     }
                     for (int i = 0; i < lu_heros.Count; i++)
                     {
