@@ -99,7 +99,7 @@ namespace DorneLix.UI
                 BasicUserInfo basic_info = BasicUserManager.Instance.GetBasicUser(invite_list_message.invitee_list[j]);
                 if (basic_info == null|| basic_info.guid == NetworkManager.Instance.Guid)
                 {
-                    return;
+                    continue;
                 }
                 //判断在cd的好友
                 if (have_cds.Count>0)
@@ -124,8 +124,8 @@ namespace DorneLix.UI
                     element = friend_scroll_view.NewElement<BlackIronCarSelectOutHeroItem>(basic_info.guid.ToString());
                     element.ChooseClick =OnChooseClick;
                     element.name = friend_id.ToString();
+                    element.SetupPrefabGameObject(grid_hero_temp);
                 }
-                element.SetupPrefabGameObject(grid_hero_temp);
                 element.BindData(basic_info);
                
                 int combat_power = basic_info.combat_power;           
