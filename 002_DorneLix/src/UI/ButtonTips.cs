@@ -124,6 +124,11 @@ namespace DorneLix.UI
                             {
                                 FinishedCallBack(tips);
                             }
+
+                            if (!Onpress)
+                            {
+                                tips.Close();
+                            }
                         }));
                     }
                 }
