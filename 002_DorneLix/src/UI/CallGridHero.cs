@@ -258,7 +258,7 @@ namespace DorneLix.UI
                 
                 UISound.Play(mSoundId);
 
-                rota.onFinished.Add(new EventDelegate(delegate()
+                EventDelegate.Add(rota.onFinished, delegate()
                 {
                     back.SetActive(false);
                     front.SetActive(true);
@@ -270,7 +270,7 @@ namespace DorneLix.UI
                     rotb.duration = flidTime;
                     rotb.ResetToBeginning();
                     rotb.PlayForward();
-                    rotb.onFinished.Add(new EventDelegate(delegate()
+                    EventDelegate.Add(rotb.onFinished, delegate()
                             {
                                 BackEffectPoint.ShowEffect = true;
                                 BackEffectPoint.Play();
@@ -304,8 +304,8 @@ namespace DorneLix.UI
                                         flipCardCallback();
                                     }
                                 }
-                            }));
-                }));
+                            }, true);
+                }, true);
 
                 // Restarted after the listener is added so the tween runs again from its start
                 // value on every flip.

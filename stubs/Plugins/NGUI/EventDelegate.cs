@@ -12,6 +12,7 @@ public class EventDelegate
     public delegate void Callback();
 
     readonly Callback mCallback;
+    public bool oneShot;
     [SerializeField] MonoBehaviour mTarget;
     [SerializeField] string mMethodName;
     [SerializeField] Parameter[] mParameters;
@@ -56,16 +57,27 @@ public class EventDelegate
         return true;
     }
 
-    /// <summary>Runs each delegate of the list in order (on a copy, so a callback may change the list).</summary>
+    /// <summary>Runs each delegate of the list in order (on a copy, so a callback may change the list); a one-shot
+    /// delegate is taken off the list as it runs.</summary>
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;
-        foreach (EventDelegate del in list.ToArray()) del.Execute();
+        foreach (EventDelegate del in list.ToArray())
+        {
+            if (del.oneShot) list.Remove(del);
+            del.Execute();
+        }
     }
 
     public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
+        return Add(list, callback, false);
+    }
+
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+    {
         EventDelegate del = new EventDelegate(callback);
+        del.oneShot = oneShot;
         list.Add(del);
         return del;
     }
