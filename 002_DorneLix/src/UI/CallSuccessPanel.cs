@@ -61,6 +61,8 @@ namespace DorneLix.UI
 
         proto.DrawType drawType;
         bool isTen;
+        Vector3 mSlotZeroPos;
+        bool mSlotZeroMoved = false;
         int playingHeroId = -1;      // 正在播放音效的hero ID
         List<proto.DrawAward> mShowSpecialList;
         bool isFlipAll = false;
@@ -396,14 +398,24 @@ namespace DorneLix.UI
         private void ShowCard(List<proto.DrawAward> result)
         {
             // For a single card, x is set to 0 and y and z are copied from the parent's local
-            // position.
+            // position. The original position is restored for multi-card draws.
             if (result.Count == 1)
             {
+                if (!mSlotZeroMoved)
+                {
+                    mSlotZeroPos = hero_ten_position[0].transform.localPosition;
+                    mSlotZeroMoved = true;
+                }
                 var tenPosition = hero_ten_position[0].transform.parent.localPosition;
                 hero_ten_position[0].transform.localPosition = new Vector3(0, tenPosition.y, tenPosition.z);
             }
             else
             {
+                if (mSlotZeroMoved)
+                {
+                    hero_ten_position[0].transform.localPosition = mSlotZeroPos;
+                    mSlotZeroMoved = false;
+                }
                 // isTen is never set back to false in this class, so a later single draw still
                 // passes true to the cards.
                 isTen = true;
