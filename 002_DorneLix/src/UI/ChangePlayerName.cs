@@ -82,21 +82,19 @@ namespace DorneLix.UI
             // Time of day in milliseconds, 0 to 86,399,999, which fits an int.
             int seed_ = (GameClock.now.Hour * 3600 + GameClock.now.Minute * 60 + GameClock.now.Second) * 1000 + GameClock.now.Millisecond;
             System.Random ran = new System.Random(seed_);
-            // Surname first, then a given name chosen by gender: 0 is male, anything else female.
-            string result = UserNameRecordExt.LastName(TableManager.Instance.user_names_.GetRecord(ran.Next(0, last_name_end_index)));
+            string result = string.Empty;
             string last_name = input_name.value;
 
-            if (gender_index == 0)
-                result += UserNameRecordExt.MaleFirstName(TableManager.Instance.user_names_.GetRecord(ran.Next(0, male_first_name_end_index)));
-            else
-                result += UserNameRecordExt.FemaleFirstName(TableManager.Instance.user_names_.GetRecord(ran.Next(0, female_first_name_end_index)));
-
-            // Draws again when the result equals the current input, so the button always changes
-            // the name. Each retry seeds again from the clock.
-            if (last_name == result)
+            // Surname first, then a given name chosen by gender: 0 is male, anything else female.
+            // Draws once more from the same generator when the result equals the current input,
+            // so the button nearly always changes the name.
+            for (int draw = 0; draw < 2 && (draw == 0 || last_name == result); draw++)
             {
-                RandName(gender_index);
-                return;
+                result = UserNameRecordExt.LastName(TableManager.Instance.user_names_.GetRecord(ran.Next(0, last_name_end_index)));
+                if (gender_index == 0)
+                    result += UserNameRecordExt.MaleFirstName(TableManager.Instance.user_names_.GetRecord(ran.Next(0, male_first_name_end_index)));
+                else
+                    result += UserNameRecordExt.FemaleFirstName(TableManager.Instance.user_names_.GetRecord(ran.Next(0, female_first_name_end_index)));
             }
 
             if (gender_index == 0)
