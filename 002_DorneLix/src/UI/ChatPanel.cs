@@ -1002,7 +1002,8 @@ namespace DorneLix.UI
                 case ChatType.CHAT_TEAM:
                     if (chatType != ChatType.CHAT_TEAM || msg.src.guid != DorneLix.Network.NetworkManager.Instance.Guid)
                     {
-                        reds[4].gameObject.SetActive(true);
+                        if (reds.Length > 4)
+                            reds[4].gameObject.SetActive(true);
                     }
                     else if(chatType == ChatType.CHAT_TEAM)
                     {
