@@ -78,6 +78,8 @@ namespace DorneLix.UI {
         {
 			mask_list.Clear();
 			HideJuhua();
+            show_juhua_timer_ = float.MaxValue;
+            timeout_timer_ = float.MaxValue;
             CancelInvoke();
         }
 
