@@ -78,7 +78,7 @@ namespace DorneLix.UI
                 // The thumb is hidden at empty and full, using the 0.0001 and 0.9999 margins, and
                 // while grey.
                 thumb.gameObject.SetActive(!mGrey && mFill > 0.0001f && mFill < 0.9999f);
-                var p = transform.localPosition + GetPoint(mFill);
+                var p = GetPoint(mFill);
                 thumb.position = transform.TransformPoint(p);
                 // Fill 0 gives 90° and each full fill turns it one clockwise revolution, matching
                 // GetPoint's default direction.
