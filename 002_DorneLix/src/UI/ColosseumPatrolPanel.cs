@@ -280,6 +280,11 @@ namespace DorneLix.UI
         {
             base.OnVisible();
             ifAnime = true;
+            foreach (var item in patrol_item_list_)
+            {
+                item.gameObject.SetActive(false);
+                Destroy(item.gameObject);
+            }
             patrol_item_list_.Clear();
             for (int i = 0; i < message_.infos.Count;i++ )
             {
@@ -297,7 +302,10 @@ namespace DorneLix.UI
                         // Passes patrol_item_list_.Count rather than i, so the NPC alternation
                         // follows the rows actually added and skips objects without the component.
                         dlg.BindData(patrol_item_list_.Count, message_.infos[i]);
-                        patrol_item_list_.Add(dlg);
+                        if (go.activeSelf)
+                        {
+                            patrol_item_list_.Add(dlg);
+                        }
                     }
                     // Rows start hidden; PlayAwardAnim activates them one at a time.
                     go.SetActive(false);
