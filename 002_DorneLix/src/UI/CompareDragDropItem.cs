@@ -93,7 +93,7 @@ namespace DorneLix.UI
         {
             base.OnDragDropRelease(surface);
             CompareHeroLineupItem[] line_up_array = compare_island_panel.MyLineUpList;
-            CompareHeroLineupItem target_item = surface.GetComponent<CompareHeroLineupItem>();
+            CompareHeroLineupItem target_item = surface != null ? surface.GetComponent<CompareHeroLineupItem>() : null;
             bool exchange = false;
 
             if (target_item != null)
