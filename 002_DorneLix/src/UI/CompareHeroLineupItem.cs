@@ -122,8 +122,8 @@ namespace DorneLix.UI
         }
 
         /// <summary>
-        /// Starts at full (1) and persists across binds. FreshData overwrites it only for non-idle
-        /// slots that have a valid desert hero.
+        /// Starts at full (1). FreshData resets it to full for non-idle slots and overwrites it
+        /// when they have a valid desert hero.
         /// </summary>
         private float rate_ = 1;
         public float leftHpRate
@@ -214,6 +214,7 @@ namespace DorneLix.UI
                 // grid_index.
                 if (LineUpType != CompareLineUpType.IDLE)
                 {
+                    rate_ = 1;
                     DesertIslandHero ihero = DesertIslandManager.Instance.GetDesertHero(heroData.RawInfo.grid_index);
                     if (ihero.Valid())
                     {
