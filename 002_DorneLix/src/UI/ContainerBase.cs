@@ -24,7 +24,7 @@ public class ContainerBase : MonoBehaviour {
     // later by NewElement.
     set {
       foreach (ContainerElementTypeBase element in elements_.Values) {
-        element.ElementClick = value;
+        if (element != null) { element.ElementClick = value; }
       }
       element_click_ = value;
     }
