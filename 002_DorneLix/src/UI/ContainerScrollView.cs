@@ -360,6 +360,7 @@ public class ContainerScrollView : ContainerBase
                     }
                 }
             }
+            is_playing_advance = false;
         }
 
         yield return null;
@@ -612,6 +613,17 @@ public class ContainerScrollView : ContainerBase
             else
             {
                 break;
+            }
+        }
+
+        for (int p = poolCount; p < elements_.Count; p++)
+        {
+            ContainerElementTypeBase unused = GetItemFromPool(poolIndex: p);
+            if (unused != null)
+            {
+                unused.DataIndex = -1;
+                unused.PoolIndex = -1;
+                unused.gameObject.SetActive(false);
             }
         }
 
