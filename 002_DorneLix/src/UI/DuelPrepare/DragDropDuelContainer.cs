@@ -156,7 +156,7 @@ namespace DorneLix.UI.DuelPrepare
                     // false keeps it from fading out so it can move to the vacated slot.
                     GridDuelHero old = mHeros[index];
                     SetHero(duelHero, index, false);
-                    SetHero(old, pos.lineup_pos_index);
+                    SetHero(old, pos.lineup_pos_index, false);
                 }
             }
 
