@@ -59,7 +59,10 @@ namespace DorneLix.UI.DuelPrepare
             instance.transform.localPosition = item.transform.localPosition;
             instance.transform.localRotation = item.transform.localRotation;
             instance.transform.localScale = item.transform.localScale;
-            instance.hero.ShowHeroData(item.hero.hero);
+            if (null == instance.hero)
+                instance.hero = instance.GetComponentInChildren<GridHeroSquare>(true);
+            if (null != instance.hero && null != item.hero)
+                instance.hero.ShowHeroData(item.hero.hero);
             return instance;
         }
 
