@@ -40,7 +40,9 @@ namespace DorneLix.UI.DuelPrepare {
 			panel.title.text = DorneLix.Table.StringTable.getUiValue( "D_UI_DESERT_ISLAND_PANEL_0" );
 			panel.startBtnLabel.text = DorneLix.Table.StringTable.getUiValue ("D_UI_LINE_UP_COMPARE_PANEL_7");
 			
-			panel.rivalName.text = DorneLix.DesertIslandManager.Instance.EnemyLineUp.name;
+			if (null != DorneLix.DesertIslandManager.Instance.EnemyLineUp) {
+				panel.rivalName.text = DorneLix.DesertIslandManager.Instance.EnemyLineUp.name;
+			}
 			panel.candidateList.onInitializeItem = OnInitializeItem;
 			List<UserHero> deadHero = (List<UserHero>)p [3];
 			// Announces dead heroes before the line-ups are built.
