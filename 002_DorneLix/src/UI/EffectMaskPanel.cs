@@ -15,7 +15,7 @@ namespace DorneLix.UI
 		}
 
 		/// <summary>
-		/// Hides the mask before running the callback, then drops the callback so it fires once.
+		/// Hides the mask and drops the callback before running it, so it fires once.
 		/// </summary>
 		private void MaskClickEvt(GameObject go) 
 		{
@@ -23,8 +23,9 @@ namespace DorneLix.UI
 			if(mClickMaskCallback != null)
 			{
 				Show = false;
-				mClickMaskCallback();
+				Action callback = mClickMaskCallback;
 				mClickMaskCallback = null;
+				callback();
 			}
 		}
 		
