@@ -98,13 +98,24 @@ namespace DorneLix.UI
         /// <param name="pEffectName"></param>
         public void LoadEffect(string pEffectName, Action loadCallback = null)
         {
+            if (str_effect.CompareTo(pEffectName) != 0)
+                CleanResource();
             str_effect = pEffectName;
             if (!str_effect.Equals(string.Empty))
             {
+                if (obj_effect != null)
+                {
+                    if (loadCallback != null)
+                        loadCallback();
+                    return;
+                }
+                loadCompletedCallback = loadCallback;
                 IEnumerator i = GetAsyncLoadCoroutine();
                 StartCoroutine(i);
             }
         }
+
+        private Action loadCompletedCallback;
 
         /// <summary>
         /// 特效加载后会调用函数回调，继承这个类的父类可以重写这个函数以做自定义对加载结果的处理
@@ -263,6 +274,12 @@ namespace DorneLix.UI
                 SetEffectClip();
             }
             NotifyAssetLoadCompleted();
+            if (loadCompletedCallback != null)
+            {
+                Action callback = loadCompletedCallback;
+                loadCompletedCallback = null;
+                callback();
+            }
         }
 
         private void CleanResource()
