@@ -175,13 +175,14 @@ namespace DorneLix.UI
         }
 
         /// <summary>
-        /// _grid_or_item_id keeps its value from the last id-based Open, and OnItemUpdate still
-        /// looks the item up by it for all three open types.
+        /// _grid_or_item_id is taken from the adapter (its record id for Drop, its grid index
+        /// otherwise), and OnItemUpdate looks the item up by it for all three open types.
         /// </summary>
         public void Open(EquipDetailPanelOpenType type, EquipItemAdapter adapter)
         {
             _adapter = adapter;
             _open_type = type;
+            _grid_or_item_id = type == EquipDetailPanelOpenType.Drop ? (UInt32)adapter.Record.id : (UInt32)adapter.Info.grid_index;
             _record = adapter.Record;
             _info = adapter.Info;
             Show = true;
@@ -367,7 +368,7 @@ namespace DorneLix.UI
         List<EquipItemAdapter.FateSuitHeroData> datas = new List<EquipItemAdapter.FateSuitHeroData>();
         /// <summary>
         /// Reloads the item per open type. Drop builds a fresh adapter and renders it here; Bag and
-        /// LineUp only reload the fields before the shared steps below.
+        /// LineUp reload the item from ItemManager and render it as well.
         /// </summary>
         public void OnItemUpdate()
         {
@@ -411,6 +412,8 @@ namespace DorneLix.UI
                         return;
                     _record = equip_item.Record;
                     _info = equip_item.Info;
+                    equip_attr.UpdateCurrentEquip(_adapter);
+                    ShowEquipInfo();
                     break;
 
                 default:
