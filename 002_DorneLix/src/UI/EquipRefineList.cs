@@ -130,11 +130,11 @@ namespace DorneLix.UI
 				PropItemAdapter tempProp = material.prop_data;
 				if(tempProp.IsRefineFrag)
 				{
-					value_num = 90000000000 + tempProp.Record.quality * 1000000000 + tempProp.Record.id;
+					value_num = 90000000000 + tempProp.Record.quality * 1000000000L + tempProp.Record.id;
 				}
 				else 
 				{
-					value_num = 70000000000 + tempProp.Record.quality * 1000000000 + tempProp.Record.id;
+					value_num = 70000000000 + tempProp.Record.quality * 1000000000L + tempProp.Record.id;
 				}
 			}
 			else if (material.equip_data != null)
@@ -143,7 +143,7 @@ namespace DorneLix.UI
 				// In holy mode equips keep the value 0, so they sort ahead of every other band.
 				if(!refine_panel._adapter.IsHoly)
 				{
-					value_num = 80000000000 + tempEquip.Record.quality * 1000000000 + tempEquip.Record.quality_level * 10000000 + tempEquip.Record.id;
+					value_num = 80000000000 + tempEquip.Record.quality * 1000000000L + tempEquip.Record.quality_level * 10000000L + tempEquip.Record.id;
 				}					
 			}
 			else 
