@@ -74,8 +74,8 @@ namespace DorneLix.UI
                     return;
                 }
                 title_label.text = string.Format(Text.equip_refine_return_material, Data.material_id, StringTable.getValue(item.name), Data.return_cnt);
-                // Only unlisted types clear detail_label; the four listed types leave it
-                // untouched.
+                // Every material type clears detail_label.
+                detail_label.text = string.Empty;
                 switch (Data.return_type)
                 {
                     case ReturnMaterialType.refine:
