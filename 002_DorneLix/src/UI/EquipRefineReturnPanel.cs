@@ -84,6 +84,7 @@ namespace DorneLix.UI
                 var holder = container_scroll_view.GetElement<EquipRefineRetureMaterialItem>(i.ToString());
                 if (holder == null)
                     holder = container_scroll_view.NewElement<EquipRefineRetureMaterialItem>(i.ToString());
+                holder.gameObject.SetActive(true);
                 // The flags must be set before BindData, since Refresh reads them during binding.
                 holder.is_holy = is_holy_;
                 holder.has_solid_return = has_solid_add_money_;
@@ -92,6 +93,13 @@ namespace DorneLix.UI
                 holder.has_holy_refine_add_money = has_holy_refine_add_money_;
                 holder.is_refine_return = is_refine_return;
                 holder.BindData(return_materials_[i]);
+            }
+            for (int i = return_materials_.Count; ; i++)
+            {
+                var extra = container_scroll_view.GetElement<EquipRefineRetureMaterialItem>(i.ToString());
+                if (extra == null)
+                    break;
+                extra.gameObject.SetActive(false);
             }
             // Runs once after all rows are bound so the layout covers the final set.
             container_scroll_view.Reposition(true, true);
