@@ -135,6 +135,7 @@ namespace DorneLix.UI
             if (toggle_.value)
             {
                 FreshAddedList();
+                FreshPropList();
             }
         }
 
