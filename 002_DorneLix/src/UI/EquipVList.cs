@@ -92,16 +92,22 @@ namespace DorneLix.UI
         public void UpdateEquip(uint gridIndex, EquipItemAdapter equip = null)
         {
             EquipItemAdapter ret = null;
-            ItemManager.Instance.Equips.TryGetValue(gridIndex, out ret);
-            selectEquip = ret;
+            if (ItemManager.Instance.Equips.TryGetValue(gridIndex, out ret) && ret != null)
+            {
+                selectEquip = ret;
+            }
 
             EquipItemAdapter _equip = equip == null ? selectEquip : equip;
+            if (_equip == null)
+            {
+                return;
+            }
 
             for (int i = 0; i < vlist.wrapContent.transform.childCount; i++)
             {
                 Transform _child = vlist.wrapContent.transform.GetChild(i);
                 GridEquipSquare square = _child.GetComponent<GridEquipSquare>();
-                if (_equip.Info.grid_index == square.EquipItemData.Info.grid_index)
+                if (square.EquipItemData != null && _equip.Info.grid_index == square.EquipItemData.Info.grid_index)
                 {
                     square.BindData(_equip);
                     square.ShowRed = HeroShowRed(_equip);
