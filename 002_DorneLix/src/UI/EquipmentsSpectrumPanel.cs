@@ -121,7 +121,8 @@ namespace DorneLix.UI
 		#region private method
 		private void InitData()
 		{
-			// Built only on the first Open. Later Opens reuse the same list.
+			// Rebuilt on every Open from the current activity.
+			this.draw_equip_record_list.Clear();
 			if(this.draw_equip_record_list.Count ==0)
 			{
 				this.AddPkgHero(activityAdapter.DrawConfigRecord.normal_id);
