@@ -64,7 +64,8 @@ namespace DorneLix.UI.Explore
             {
                 for ( int i = 0; i < stage_point_array.Length; ++i ) 
                 {
-                    ResourceManager.DestroyResource( stage_point_array[i].gameObject );
+                    if ( stage_point_array[i] != null )
+                        ResourceManager.DestroyResource( stage_point_array[i].gameObject );
                 }
                 stage_point_array = null;
             }
