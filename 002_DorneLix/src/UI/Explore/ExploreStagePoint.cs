@@ -278,7 +278,7 @@ namespace DorneLix.UI.Explore
                     if (PreciousBoxManager.Instance.needPlayExpStar && StageData.MapType == (int)proto.ExploreMapType.EXPLORE_MAP_NORMAL)
                     {
                         proto.AwardBoxFullData boxData = PreciousBoxManager.Instance.awardBoxInfo.systems[0];
-                        if (boxData != null && StageData.StageForm != proto.ExploreStageForm.ExploreEncounterStage)
+                        if (boxData != null && explore_map_panel != null && StageData.StageForm != proto.ExploreStageForm.ExploreEncounterStage)
                         {
                             yield return StartCoroutine(explore_map_panel.PreciousBoxStarsPlay(this.transform));
                         }
