@@ -389,6 +389,10 @@ namespace DorneLix.UI{
         protected override void OnInvisible() {
             base.OnInvisible();
             CancelInvoke("RefreshEnergyTips");
+            obj_arrow.transform.parent = tf_map_container;
+            obj_arrow.SetActive(false);
+            obj_pointer.transform.parent = tf_map_container;
+            obj_pointer.SetActive(false);
             for (int i = 0; i < dic_map_view_.Length; i++) {
                 foreach (KeyValuePair<int, ExploreMapView> kv in dic_map_view_[i]) {
                     ResourceManager.DestroyResource(kv.Value.gameObject, true);
@@ -758,6 +762,10 @@ namespace DorneLix.UI{
 
             var tb_section = TableManager.Instance.explore_section_.GetRecord(section_index);
             if (tb_section == null) {
+                if(!UIManager.Instance.Loading.isActiveAndEnabled) {
+                    UIManager.Instance.screenFader.Fade(ScreenFader.Flag.Black_Clear, 0);
+                }
+                UIManager.Instance.HideCircleLoading(CirclePanel.MaskType.kLoadExploreMap);
                 if (cb != null) cb(false);
                 yield break;
             }
@@ -780,6 +788,10 @@ namespace DorneLix.UI{
             }));
 
             if (map_view == null) {
+                if(!UIManager.Instance.Loading.isActiveAndEnabled) {
+                    UIManager.Instance.screenFader.Fade(ScreenFader.Flag.Black_Clear, 0);
+                }
+                UIManager.Instance.HideCircleLoading(CirclePanel.MaskType.kLoadExploreMap);
                 if (cb != null) cb(false);
                 yield break;
             }
