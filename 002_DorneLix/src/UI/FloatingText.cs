@@ -232,14 +232,13 @@ namespace DorneLix.UI
 
             var floatingText = obj.GetComponent<FloatingText>();
             floatingText.followTarget.SetTarget(target, Vector2.zero, offset);
-            // This field is static, so the last Create call sets it for every instance, and Check
-            // compares against it.
-            mCharacter = target.GetComponent<DorneLix.Adam.Character>();
+            // Each instance keeps its own target, and Check compares against it.
+            floatingText.mCharacter = target.GetComponent<DorneLix.Adam.Character>();
 
             return floatingText;
         }
 
-        static DorneLix.Adam.Character mCharacter;
+        DorneLix.Adam.Character mCharacter;
         public void Add(Flag flag, TextFlag textFlag, int value, DorneLix.Adam.Character causeCharacter = null,
                         Vector2 direction = default(Vector2), string prefix = null)
         {
@@ -375,7 +374,7 @@ namespace DorneLix.UI
 
                     float textHeight = animation.widget.height;
                     Vector3 position = Vector3.zero;
-                    if (record.ignore_entry == 1)
+                    if (record.ignore_entry == 1 && ent != null)
                     {
                         IFloatingTextVector c = GetCalculation(textFlag);
                         if (c != null)
@@ -452,7 +451,7 @@ namespace DorneLix.UI
         }
         /// <summary>
         /// When DisableOtherPlayer is off, everything passes. When it is on, text passes only if
-        /// the last Create target is the local hero, or if the cause is the hero of a player the
+        /// this instance's Create target is the local hero, or if the cause is the hero of a player the
         /// battlefield knows. A null cause fails the second test.
         /// </summary>
         bool Check(DorneLix.Adam.Character character)
