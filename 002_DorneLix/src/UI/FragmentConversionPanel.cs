@@ -69,6 +69,8 @@ namespace DorneLix.UI
             {
                 return;
             }
+            ClearHolder(fragmentItemHolder.transform, this.fragmentItem.gameObject);
+            ClearHolder(uniFragmentItemHolder.transform, this.uniFragmentItem.gameObject);
             // Each pass adds one hero-fragment row and one universal-fragment row for the same
             // hero, so the two lists stay in the same order.
             foreach (int key in heroInfoList.Keys)
@@ -94,6 +96,20 @@ namespace DorneLix.UI
             // Repositioned once, after all rows are added, so each grid lays out the full set.
             container_scroll_view_up.Reposition();
             container_scroll_view_down.Reposition();
+        }
+
+        private static void ClearHolder(Transform holder, GameObject template)
+        {
+            for (int i = holder.childCount - 1; i >= 0; i--)
+            {
+                Transform child = holder.GetChild(i);
+                if (child.gameObject == template)
+                {
+                    continue;
+                }
+                child.SetParent(null);
+                UnityEngine.Object.Destroy(child.gameObject);
+            }
         }
 
 
