@@ -76,7 +76,8 @@ namespace DorneLix.UI
                                         TableManager.Instance.GetGlobalInt("G_DESERT_ISLAND_MAX_RESET_TIMES");
                     bool hasComplete = DesertIslandManager.Instance.NowProgressIndex == 15;
 
-                    // finished is only ever set to true here, so a later call does not clear it.
+                    // finished is recomputed on every call from the current progress.
+                    finished = false;
                     if (hasResetTime && hasComplete)
                     {
                         finished = true;
