@@ -204,9 +204,9 @@ namespace DorneLix.UI
 
         /// <summary>
         /// A last name followed by a first name matching m_gender. A result equal to the current
-        /// input is drawn again, so a click always changes the name.
+        /// input is drawn once more, so a click nearly always changes the name.
         /// </summary>
-        void RandName()
+        void RandName(int redraws = 1)
         {
             string cur_name = TableManager.Instance.user_names_.GetRecord(m_name_rand.Next(0, last_name_end_index)).LastName();
             string unchanged_name = roleNameInput.value;
@@ -224,9 +224,9 @@ namespace DorneLix.UI
             {
                 roleNameInput.activeTextColor = Color.gray;
             }
-            if (unchanged_name == cur_name)
+            if (unchanged_name == cur_name && redraws > 0)
             {
-                RandName();
+                RandName(redraws - 1);
                 return;
             }
 
