@@ -22,7 +22,7 @@ namespace DorneLix.Adam
             // Picks the charge time for chargeLevel, clamped into parameters. For example,
             // chargeLevel 3 with two parameters reads index 1. parameters must not be empty.
             int iParameter = Mathf.Clamp(skillSystem.chargeLevel - 1, 0, mGrowthRecord.parameters.Count-1);
-            chargeTime = Convert.ToSingle(mGrowthRecord.parameters[iParameter]);
+            chargeTime = Convert.ToSingle(mGrowthRecord.parameters[iParameter], System.Globalization.CultureInfo.InvariantCulture);
             skillSystem.chargeTimer.Add (this);
             if (skillSystem.chargeLevel > mGrowthRecord.level && skillSystem.Create(mRecord.id, mGrowthRecord.level + 1, character) == null)
             {
