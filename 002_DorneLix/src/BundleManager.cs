@@ -549,7 +549,6 @@ namespace DorneLix
         {
             List<ThreadRefValue> loadingPool = new List<ThreadRefValue>();
             object loadLock = state;
-            if (loadLock == null) return;
 
             while (true)
             {
@@ -557,7 +556,7 @@ namespace DorneLix
 
                 lock (loadLock)
                 {
-                    if (loadLock != threadLoadLock || threadLoadResDic == null) break;
+                    if (loadLock != threadLoadLock) break;
                     foreach (KeyValuePair<string, ThreadRefValue> pair in threadLoadResDic)
                     {
                         if (!pair.Value.loading)
@@ -597,11 +596,6 @@ namespace DorneLix
             {
                 lock (threadLoadLock)
                 {
-                    if (threadLoadResDic != null)
-                    {
-                        threadLoadResDic.Clear();
-                        threadLoadResDic = null;
-                    }
                     threadLoadLock = null;
                 }
             }

@@ -88,8 +88,7 @@ public class GuildGatherManager
         lb_time_desc.text = string.Empty;
         if (retTime.Ticks > 0)
         {
-            string[] str = new TimeSpan(retTime.Ticks - retTime.Ticks % TimeSpan.TicksPerSecond).ToString().Split(new char[] { '.' });
-            string[] sss = string.Join(":", str).Split(':');
+            string[] sss = new TimeSpan(retTime.Ticks - retTime.Ticks % TimeSpan.TicksPerSecond).ToString().Replace('.', ':').Split(':');
 
             for (int i = 0; i < sss.Length; i++)
             {

@@ -292,13 +292,13 @@ namespace DorneLix.Network
                     {
                         var type = message != null ? message.GetType() : null;
                         ushort cmd = message != null ? (ushort)MessageMapping.Query(type) : (ushort)0;
-                        EncryptType encrypt = message != null ? LoginManager.Instance.GetEncryptType(cmd) : EncryptType.Fixed;
+                        EncryptType encrypt = LoginManager.Instance.GetEncryptType(cmd);
                         var packet_info = new PacketInfo();
                         // A seq is drawn only when a reply is awaited, so unreplied sends do not
                         // use up sequence numbers.
                         packet_info.Seq = wait_replay ? NextSeq : (ushort)0;
                         packet_info.KeepAlive = message == null;                        
-                        byte[] shareKey = message != null ? LoginManager.Instance.GetEncryptShareKey(cmd) : null;
+                        byte[] shareKey = LoginManager.Instance.GetEncryptShareKey(cmd);
                         // Without a share key, the fixed-key encryption is used, whatever
                         // GetEncryptType returned.
                         if (null == shareKey)

@@ -69,12 +69,7 @@ public class EventDelegate
         }
     }
 
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback)
-    {
-        return Add(list, callback, false);
-    }
-
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot = false)
     {
         EventDelegate del = new EventDelegate(callback);
         del.oneShot = oneShot;
