@@ -54,9 +54,9 @@ namespace DorneLix.UI
             need_level.text = gold_mine_get_diamond_record.need_level.ToString() + DorneLix.Locale.Text.level;
             give_diamond_num.text = gold_mine_get_diamond_record.can_get_diamond_num.ToString();
 
-            // can_get and can_get_tomorrow both show the claim button. can_get_now shows only the
+            // can_get and can_get_now both show the claim button. can_get_now also shows the
             // red dot.
-            get_award_btn.SetActive(get_type == GoldMineAward.can_get || get_type == GoldMineAward.can_get_tomorrow);
+            get_award_btn.SetActive(get_type == GoldMineAward.can_get || get_type == GoldMineAward.can_get_now);
             can_get_red.SetActive(get_type == GoldMineAward.can_get_now);
             gray_can_not_get.SetActive(get_type == GoldMineAward.can_not_get);
             gray_get_yet.SetActive(get_type == GoldMineAward.get_yet);
