@@ -146,7 +146,7 @@ namespace DorneLix.UI
         {
             get
             {
-                return !record_null && tp_icon_.IsLoaded;
+                return !record_null && Valid && tp_icon_.IsLoaded;
             }
         }
 
