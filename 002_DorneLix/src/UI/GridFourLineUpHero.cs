@@ -289,10 +289,12 @@ namespace DorneLix.UI
         /// </summary>
         public void Init(proto.BasicUserLineUpHeroInfo info, proto.BasicUserInfo bu_info, bool offline)
         {
-            MemberGuid = bu_info.guid;
-            UserHero h = new UserHero(info, bu_info.name);
             if (bu_info != null)
+            {
+                MemberGuid = bu_info.guid;
+                UserHero h = new UserHero(info, bu_info.name);
                 inner_init(h, string.Format(DorneLix.Locale.Text.team_four_user_link, HyperLink.FormatUserInfo_Other(bu_info.guid, 1), bu_info.name), bu_info.vip_level, bu_info);
+            }
             obj_offline_flag.SetActive(offline);
 
         }
