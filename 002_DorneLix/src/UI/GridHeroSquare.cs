@@ -184,6 +184,7 @@ namespace DorneLix.UI
 
 		public void SetLevel(int level)
 		{
+			heroLevel.gameObject.SetActive(true);
 			heroLevel.text = "Lv." + level;
 		}
 
