@@ -76,7 +76,7 @@ namespace DorneLix.UI
 				}
 			}
 
-			// With DisplayPlus the label is rewritten only when value is below the count held for
+			// With DisplayPlus a "+" is appended only when value is below the count held for
 			// this record id. For example, 3 with 10 held shows "3+".
 			set
 			{
@@ -85,6 +85,10 @@ namespace DorneLix.UI
 					if (value < ItemManager.Instance.GetPropItemCountByID(this.PropItemData.Record.id))
 					{
 						script_overlap_label.text = value.ToString() + "+";
+					}
+					else
+					{
+						script_overlap_label.text = value.ToString();
 					}
 				}
 				else
