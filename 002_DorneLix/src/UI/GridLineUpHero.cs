@@ -428,10 +428,10 @@ namespace DorneLix.UI
                     List<Transform> list_ = star_list;
                     for (int i = 0; i < list_.Count; ++i)
                     {
-                        // Shows one star per hero.Star, e.g. Star 3 shows stars 0–2. Indices above
-                        // rec.star_max are hidden even if Star counts higher.
+                        // Shows one star per hero.Star, e.g. Star 3 shows stars 0–2. Indices at or
+                        // above rec.star_max are hidden even if Star counts higher.
                         list_[i].gameObject.SetActive(i < hero.Star);
-                        if (i > rec.star_max)  //如果大于武将最大星级隐藏， 如洪雯 4星
+                        if (i >= rec.star_max)  //如果大于武将最大星级隐藏， 如洪雯 4星
                         {
                             list_[i].gameObject.SetActive(false);
                         }
