@@ -50,6 +50,7 @@ namespace DorneLix.UI
 			GridData = grid_data;
             openRoot.gameObject.SetActive(this.BasicUserInfo != null);
             closeRoot.gameObject.SetActive(this.BasicUserInfo == null);
+            this.heroData = null;
             if (this.BasicUserInfo != null)
             {
                 // Builds the portrait hero from the player's show_hero and name.
