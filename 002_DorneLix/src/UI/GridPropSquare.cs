@@ -85,6 +85,10 @@ namespace DorneLix.UI
 					{
 						script_overlap_label.text = value.ToString() + "+";
 					}
+					else
+					{
+						script_overlap_label.text = value.ToString();
+					}
 				}
 				else
 				{
