@@ -205,6 +205,8 @@ namespace DorneLix.UI
 	        Empty = false;
 
 	        MemberGuid = info != null ? info.guid : DorneLix.Util.Guid.InvalidGuid;
+	        if (info == null)
+	            return;
 
 			// VIP is shown after Empty = false, because the Empty setter hides the VIP badge.
 			user_vip_level.ShowVipLevel(info.vip_level, false);
