@@ -239,7 +239,13 @@ namespace DorneLix.UI
             }
             else
             {
+                bool anyDragging = false;
                 for (int i = 0; i < script_group_drag_drop.script_elements.Count; i++)
+                {
+                    if (script_group_drag_drop.script_elements[i] != null && script_group_drag_drop.script_elements[i].isDragging)
+                        anyDragging = true;
+                }
+                for (int i = 0; !anyDragging && i < script_group_drag_drop.script_elements.Count; i++)
                 {
                     if (script_group_drag_drop.script_elements[i].script_selected_light != null)
                         script_group_drag_drop.script_elements[i].script_selected_light.gameObject.SetActive(false);
