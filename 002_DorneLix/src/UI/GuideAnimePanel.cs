@@ -51,6 +51,8 @@ namespace DorneLix.UI{
 			base.OnVisible ();
 			bc_collider.enabled = false;
 			obj_scroll.SetActive(false);
+			obj_roll_des.SetActive(false);
+			obj_long_press.SetActive(false);
 			obj_map_bg.SetActive(false);
 			obj_prestige_mission_type.SetActive(false);
 			obj_prestige_mission_state.SetActive(false);
