@@ -54,15 +54,16 @@ namespace DorneLix.UI
 		bool interrupt { get; set; }
 
 		/// <summary>
-		/// Fades the panel in only when hidden. Restarting the coroutine lets new text replace the
+		/// Fades the panel in, also while it is fading out. Restarting the coroutine lets new text replace the
 		/// old one and restarts the timer.
 		/// </summary>
 		void Run(string content, float duration) {
 			if(!Show) {
 				Show = true;
-				panelAlpha.PlayForward();
 			}
+			panelAlpha.PlayForward();
 			StopAllCoroutines();
+			interrupt = false;
 			StartCoroutine(Showing(content, duration));
 		}
 
