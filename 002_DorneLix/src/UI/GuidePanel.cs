@@ -328,6 +328,12 @@ namespace DorneLix.UI
             }
             else
             {
+                if (g == null)
+                {
+                    GuideManager.Instance.StepID++;
+                    StartCoroutine(StartGuide(false));
+                    return;
+                }
                 // Register panels the next step must wait for. InternalStartGuide waits on them.
                 GuideManager.Instance.waitForPanels.WaitFor(g.wait_timeout, g.wait_for_panels);
                 GuideRecord g1 = TableManager.Instance.guide_.GetRecord(GuideMeta.get_map_key(GuideManager.Instance.GuideID, GuideManager.Instance.StepID + 1));
@@ -502,8 +508,8 @@ namespace DorneLix.UI
                 if (g1 != null && g1.close_guide == 0)
                 {
                     GuideManager.Instance.StepID++;
-                    // Open() with no argument resets stop_game to false for the next step.
-                    UIManager.Instance.GetPanel<GuidePanel>().Open();
+                    // Open() is passed the current stop_game so it carries over to the next step.
+                    UIManager.Instance.GetPanel<GuidePanel>().Open(panel.stop_game);
                 }
                 else
                 {
