@@ -32,6 +32,7 @@ namespace DorneLix.UI
 		{
 			this.Show = true;
 			selectedTitleType = (table.GuildTitleType)info.title;
+			runOut = false;
 
 			_member_info = info;
 			loadAllToggle();
@@ -42,6 +43,15 @@ namespace DorneLix.UI
 		{
 			var titleDatas = TableManager.Instance.guild_title_.RecordList;
 			var group = GenTabGroupValue();
+			foreach(Transform child in toggleGrid.transform)
+			{
+				if(child.gameObject != toggleTemp)
+				{
+					child.gameObject.SetActive(false);
+					GameObject.Destroy(child.gameObject);
+				}
+			}
+			toggles.Clear();
 			// One toggle per title record plus a final kick-out toggle.
 			for(int i = 0;i<titleDatas.Count + 1 ;i++)
 			{
