@@ -153,6 +153,7 @@ namespace DorneLix.UI
         {
             // Every open resets the preview to the first banner, closes the picker and restores
             // the default declaration text.
+            selectedSignIndex = 0;
             SetSign(0);
             signMenu.gameObject.SetActive(false);
             SetNotice(StringTable.getValue("D_SET_DECLARATION"));
