@@ -118,8 +118,8 @@ namespace DorneLix.UI
             gatherVanguardItemList.Clear();
             UpdateGatherBtn();
             // Existing children of the holder are reused by index, and rows are only instantiated
-            // when there are more members than children. Extra children are not touched here and
-            // keep their previous state.
+            // when there are more members than children. Extra children are deactivated after the
+            // loop.
             for (int i = 0; i < GuildGatherManager.Instance.MassMemberList.Count; i++)
             {
                 GatherVanguardItem gatherVanguardItem = null;
@@ -135,6 +135,10 @@ namespace DorneLix.UI
                 gatherVanguardItemList.Add(gatherVanguardItem);
                 gatherVanguardItem.gameObject.SetActive(true);
                 
+            }
+            for (int i = GuildGatherManager.Instance.MassMemberList.Count; i < gather_vanguard_holder.childCount; i++)
+            {
+                gather_vanguard_holder.GetChild(i).gameObject.SetActive(false);
             }
             ShowGatherVanguardInfo();
             // Runs after all rows are active so the grid lays out the new count.
