@@ -89,7 +89,7 @@ namespace DorneLix.UI
 			// condition NONE or MEMBER_TOO_LITTLE.
 			bool beenDouble = GuildManager.Instance.DynamicInfo.war_info != null ? GuildManager.Instance.DynamicInfo.war_info.is_double : false;
 			bool isWarStateBattling = GuildManager.Instance.DynamicInfo.war_info == null ? false : GuildManager.Instance.DynamicInfo.war_info.state == GuildWarState.BATTLING;
-			bool canTouch = GuildManager.Instance.DynamicInfo.war_info.condition == GuildWarCondition.GUILD_WAR_CONDITION_NONE || GuildManager.Instance.DynamicInfo.war_info.condition == GuildWarCondition.GUILD_WAR_CONDITION_MEMBER_TOO_LITTLE ? false : true;
+			bool canTouch = GuildManager.Instance.DynamicInfo.war_info == null || GuildManager.Instance.DynamicInfo.war_info.condition == GuildWarCondition.GUILD_WAR_CONDITION_NONE || GuildManager.Instance.DynamicInfo.war_info.condition == GuildWarCondition.GUILD_WAR_CONDITION_MEMBER_TOO_LITTLE ? false : true;
 		    if(!isPresident)
 				return;
 			if(beenDouble)//是否已领取
@@ -140,6 +140,7 @@ namespace DorneLix.UI
 			proto.MSG_SC_GuildSynInfo synInfo = GuildManager.Instance.DynamicInfo;
 			// READY and CLEAR show the win tally, e.g. "2 vs 1"; BATTLING shows the activity's
 			// time text instead.
+			if(synInfo.war_info != null)
 			switch(synInfo.war_info.state){
 				case GuildWarState.CLEAR:
 				case GuildWarState.READY:
@@ -305,7 +306,7 @@ namespace DorneLix.UI
 		{
 			bool beenDouble = GuildManager.Instance.DynamicInfo.war_info != null ? GuildManager.Instance.DynamicInfo.war_info.is_double : false;
 			bool isWarStateBattling = GuildManager.Instance.DynamicInfo.war_info == null ? false : GuildManager.Instance.DynamicInfo.war_info.state == GuildWarState.BATTLING;
-			bool canTouch = GuildManager.Instance.DynamicInfo.war_info.condition == GuildWarCondition.GUILD_WAR_CONDITION_NONE || GuildManager.Instance.DynamicInfo.war_info.condition == GuildWarCondition.GUILD_WAR_CONDITION_MEMBER_TOO_LITTLE ? false : true;
+			bool canTouch = GuildManager.Instance.DynamicInfo.war_info == null || GuildManager.Instance.DynamicInfo.war_info.condition == GuildWarCondition.GUILD_WAR_CONDITION_NONE || GuildManager.Instance.DynamicInfo.war_info.condition == GuildWarCondition.GUILD_WAR_CONDITION_MEMBER_TOO_LITTLE ? false : true;
 			// For a leader who has not bought yet, the live button shows when battling with a
 			// usable condition, and the gray button otherwise. Non-leaders see oneScore. Once
 			// bought, only doubleScore shows.
