@@ -166,7 +166,8 @@ namespace DorneLix.UI
             RankingGuildItem item = go.GetComponentInParent<RankingGuildItem>();
             if(item!=null)
             {
-                selectedRankNum = item.Data.rank;
+                if (item.Data != null)
+                    selectedRankNum = item.Data.rank;
                 selected.SetActive(true);
                 // The highlight is reparented under the cell so it moves with it while the list
                 // scrolls.
