@@ -230,6 +230,7 @@ namespace DorneLix.UI
 					detailItem = container_scroll_view_diamond.NewElement<HeroForgetDetailItem>(index.ToString());
 			}
 			detailItem.gameObject.name = index.ToString();
+			detailItem.gameObject.SetActive(true);
 
 			ReturnThing returnThing = new ReturnThing();
 			returnThing.return_prop_type	= propType;
@@ -237,6 +238,17 @@ namespace DorneLix.UI
 			returnThing.return_scale		= return_scale;
 			returnThing.awardInfo			= awardInfo;
 			detailItem.BindData(returnThing);
+		}
+
+		private void HideUnusedRows(ContainerScrollView scroll_view, int first_unused)
+		{
+			HeroForgetDetailItem item = scroll_view.GetElement<HeroForgetDetailItem>(first_unused.ToString());
+			while (item != null)
+			{
+				item.gameObject.SetActive(false);
+				first_unused++;
+				item = scroll_view.GetElement<HeroForgetDetailItem>(first_unused.ToString());
+			}
 		}
 
 		/// <summary>
@@ -606,10 +618,12 @@ namespace DorneLix.UI
         checking_empty:
 		    if (is_gold)
 		    {
+		        HideUnusedRows(container_scroll_view_gold, entry_index + 1);
 		        container_scroll_view_gold.Reposition(true, true);
 		    }
 		    else
 		    {
+		        HideUnusedRows(container_scroll_view_diamond, entry_index + 1);
 		        container_scroll_view_diamond.Reposition(true, true);
 		    }
 	}
