@@ -118,8 +118,9 @@ namespace DorneLix.UI
 
         void InitData()
         {
-            // The pool is gathered only while the list is empty, so later opens reuse the heroes
-            // collected the first time.
+            // The pool is cleared and gathered again on each open, so it matches the current
+            // activity.
+            draw_hero_record_list.Clear();
             if (draw_hero_record_list.Count == 0)
             {
                 AddPkgHero(activityAdapter.DrawConfigRecord.normal_id);
