@@ -36,7 +36,11 @@ namespace DorneLix.UI
 			EquipItemAdapter item_equip = ItemManager.Instance.GetEquipItem(equip_gridindex);
 			if (item_equip != null)
 			{
-				// Instantiates a new grid item under hoder on every Open.
+				// Instantiates a new grid item under hoder on every Open, replacing the previous one.
+				if (this.equip_item != null)
+				{
+					Destroy(this.equip_item.gameObject);
+				}
 				this.equip_item = UICommon.InstantiatePrefabToHolder(item_equip_temp, this.hoder.transform).GetComponent<GridItemEquip>();
 				this.equip_item.DisplayLevel = false;
 				this.equip_item.DisPlayHolyIcon = false;
