@@ -418,7 +418,9 @@ namespace DorneLix.UI
 					return;
 				}
 			}
-			expedition_tips_sprite.gameObject.SetActive (false);
+			if (building == null || building.home_build_data == null || building.home_build_data.BuildType == (int)HomeBuildingType.TotemBuilding) {
+				expedition_tips_sprite.gameObject.SetActive (false);
+			}
 			ResFreshBubble();
 		}
 		public bool IsCanExpedition(){
@@ -615,6 +617,12 @@ namespace DorneLix.UI
 		void HelpOnClick(GameObject go){
 			help_tips_sprite.gameObject.SetActive (false);
 			HomeManager.Instance.Send_MSG_CS_HomeBuildingOper ((int)index,HomeBuildingOperType.HOME_BUILDING_HELP,BuildIngId);
+			//帮助添加已经帮助过建筑的id
+			HomeWorkerData hwd = HomeManager.Instance.GetHomeWorkDataByPos (BuildPosIndex);
+			if (hwd != null) {
+				HomeManager.Instance.helpedOtherTimes++;
+				hwd.help_guids.Add(NetworkManager.Instance.Guid);
+			}
 
 		}
 		
@@ -688,9 +696,6 @@ namespace DorneLix.UI
 					return false;
 				}
 			}
-			//帮助添加已经帮助过建筑的id
-			HomeManager.Instance.helpedOtherTimes++;
-			hwd.help_guids.Add(user_Id);
 			return true;	
 		}
 
