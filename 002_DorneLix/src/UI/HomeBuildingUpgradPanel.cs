@@ -124,8 +124,19 @@ namespace DorneLix.UI
 
             var record = TableManager.Instance.home_building_level_.GetRecord(building_level_id);
 
+            for (int i = 0; i < buildingUpgradDataItems.Count; i++)
+            {
+                buildingUpgradDataItems[i].gameObject.SetActive(false);
+                GameObject.Destroy(buildingUpgradDataItems[i].gameObject);
+            }
+            buildingUpgradDataItems.Clear();
+
             max_level.SetActive(false);
             send_btn.gameObject.SetActive(true);
+            resource_grid.gameObject.SetActive(true);
+            remaining_time.gameObject.SetActive(true);
+            title_need.SetActive(true);
+            title.SetActive(true);
             // No record for the next level means max level. The upgrade controls and requirement
             // rows are hidden, and the method returns before the resource list is rebuilt.
             if (record == null)  // 已满级
@@ -267,6 +278,13 @@ namespace DorneLix.UI
                 }
 
             }
+            for (int i = need_res.Count + 1; ; i++)
+            {
+                NeedResourceItem extra = container_scroll_view.GetElement<NeedResourceItem>(i.ToString());
+                if (extra == null)
+                    break;
+                extra.gameObject.SetActive(false);
+            }
             container_scroll_view.Reposition(true, true);
         }
 
@@ -400,6 +418,7 @@ namespace DorneLix.UI
             {
                 newOne.BindData(attribute, current_data, next_data);
                 newOne.gameObject.SetActive(true);
+                buildingUpgradDataItems.Add(newOne);
             }
 
         }
