@@ -153,6 +153,7 @@ namespace DorneLix.UI
             // new cap.
             buildingIndex = build_index;
             needNum = max_num;
+            selectedUserHero.Clear();
             this.Show = true;
             detail.text = string.Format(StringTable.getValue("D_HOME_EXPEDITION_LIMIT"), TableManager.Instance.GetGlobalInt("G_HOME_CONST_PARAMS", 18));
             RefreshData();
