@@ -40,6 +40,7 @@ namespace DorneLix.UI
 		int needElement = -1;
 
 		HomeTotemSelectHeroItem clickSlot;
+		HomeTotemSelectHeroItem clearSlot;
 
 		protected override void OnLoadRes()
 		{
@@ -109,10 +110,14 @@ namespace DorneLix.UI
 
 		private void RefreshMsgData(int e, object[] p)
 		{
-			// Replays the last icon click, so a hero whose lock was cleared through the popup
-			// becomes selected once the building update arrives. SelectHero toggles, so each such
-			// event flips the selection of clickSlot.
-			SelectHero();
+			// Replays the click whose lock was cleared through the popup, so that hero becomes
+			// selected once the building update arrives. Other updates leave the selection as is.
+			if (clearSlot != null)
+			{
+				clickSlot = clearSlot;
+				clearSlot = null;
+				SelectHero();
+			}
 			RefreshSelectHero();
 			RefreshData();
 		}
@@ -123,6 +128,7 @@ namespace DorneLix.UI
 			totemBuilding = totem_building;
 			heroIndex = hero_index;
 			selectedUserHero = hero;
+			clearSlot = null;
 
 			if (totemBuilding == null || totemBuilding.totemProxy == null)
 			{
@@ -274,6 +280,7 @@ namespace DorneLix.UI
 								{
 									// Selection is not made here; it happens through
 									// RefreshMsgData when the building update arrives.
+									clearSlot = slot;
 									HomeManager.Instance.Send_MSG_CS_HomeBuildingOper((int)totem.target, HomeBuildingOperType.TOTEM_HEROS_CLEAR, totem.target_index);
 								}
 							}, true));
