@@ -118,8 +118,10 @@ namespace DorneLix.UI
 		
 		void RefeshHero()
 		{
-			// Requires an earlier successful Open, since the position comes from the stored
+			// Does nothing without a stored building and proxy, since the position comes from the stored
 			// building. The panel closes if that position no longer holds a totem with a proxy.
+			if (totemBuilding == null || totemBuilding.totemProxy == null)
+				return;
 			totemBuilding = HomeManager.Instance.GetBuilding(totemBuilding.totemProxy.PosIndex) as TotemBuilding;
 			if (totemBuilding == null)
 			{
