@@ -97,6 +97,7 @@ namespace DorneLix.UI
             {
                 upperLimit = totalCount;
             }
+            visibleCount = Mathf.Min(visibleCount, upperLimit);
             for (int i = 0; i < upperLimit; ++i)
             {
                 Vector2 position = Vector2.zero;
@@ -128,7 +129,7 @@ namespace DorneLix.UI
 			mStartAt = Mathf.Clamp(startAt, 0, mTotalCount - visibleCount);
 			if(isHorizontal)
 			{
-				wrapContent.minIndex = mStartAt;
+				wrapContent.minIndex = -mStartAt;
 				wrapContent.maxIndex = mTotalCount - mStartAt - 1;
 			}
 			else
