@@ -90,8 +90,11 @@ namespace DorneLix.UI.Interact
 
 			// InitPartner moves the frames made by InitHeroFrames, so this order must be kept.
 			InitMainHero ();
-			InitHeroFrames ();
-			InitPartner ();
+			if (mFrames == null)
+			{
+				InitHeroFrames ();
+				InitPartner ();
+			}
 
 			chatPart.RefreshChat ();
 			chatPart.RefreshSocialContactRed ();
