@@ -146,6 +146,7 @@ public class WorldBossTests : MainScreenTests
         Panel rooms = PanelOf("InteractRoomListPanel");
         Assert.Equal("1", Text(rooms, "rooms/room_0/id"));
         Assert.Equal("(1/30)", Text(rooms, "rooms/room_0/count"));
+        Assert.Equal("1/1", Text(rooms, "rooms/page"));
         Tap(hub, "leave", () => Visible("MainPanel") && GlobalVars.Instance.sceneState == eSceneState.kMain);
         Assert.Empty(exceptions_);
     }

@@ -124,8 +124,8 @@ namespace DorneLix.UI.Interact
             tabGroup.SelectBtn(0);
             mCurrentPageIndex = 0;
             // Ten rooms per page. For example, room_count 40 gives last index 3 and a "/4" label.
-            // Below 10 rooms the value is -1, so the forward arrows do nothing.
-            mMaxPageIndex = message.room_count / 10 - 1;
+            // A partial last page counts as a page; with no rooms the value is -1.
+            mMaxPageIndex = (message.room_count + 9) / 10 - 1;
             if (message.room_count >= ShowQuickPageBtnLimitNum)
             {
                 for (int i = 0; i < objBigArrows.Length; i++)
@@ -218,14 +218,16 @@ namespace DorneLix.UI.Interact
             for (int i = 0; i < roomItemList.Count; i++)
             {
                 // Slot i on page p shows room p*10+i, so roomItemList is meant to hold ten items.
-                // Slots past info.Count are not updated and keep their earlier content.
+                // Slots past info.Count are hidden.
                 int index = mCurrentPageIndex * 10 + i;
-                if (index >= 0 && index < mRoomMessage.info.Count)
+                bool hasRoom = index >= 0 && index < mRoomMessage.info.Count;
+                roomItemList[i].gameObject.SetActive(hasRoom);
+                if (hasRoom)
                 {
                     roomItemList[i].UpdateInfo(index, mRoomMessage);
                 }
             }
-            lbCurrentPage.text = string.Format("{0}/{1}", mCurrentPageIndex + 1, mRoomMessage.room_count / 10);
+            lbCurrentPage.text = string.Format("{0}/{1}", mCurrentPageIndex + 1, (mRoomMessage.room_count + 9) / 10);
             mLastPageIndex = mCurrentPageIndex;
         }
 
