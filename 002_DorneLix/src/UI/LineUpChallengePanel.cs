@@ -181,10 +181,12 @@ namespace DorneLix.UI
             if (!init_data.more_callback_num)
             {
                 challenge_btn_callback_ = init_data.challange_btn_callback;
+                list_challent_callback_ = null;
             }
             else
             {
                 list_challent_callback_ = init_data.challange_btn_callback_list;
+                challenge_btn_callback_ = null;
             }
             challenge_callback_btn_go_ = init_data.btn_go;
 
@@ -320,6 +322,10 @@ namespace DorneLix.UI
         {
             for (int i = 0; i < 8; i++)
             {
+                if (bag_items[i] != null)
+                {
+                    continue;
+                }
                 ChanllengeBagItem item = UICommon.InstantiatePrefabGameObjectComponent<ChanllengeBagItem>(
                        obj_bag_item_click, grid_.transform, 1, 0, 0);
                 bag_items[i] = item;
@@ -662,6 +668,7 @@ namespace DorneLix.UI
         void OnLineUpButtonClick(GameObject go)
         {
             cache_goto_challange_flag_ = false;
+            close_panel = false;
             lineup_adjust_.Sync2Server();
         }
 
@@ -671,6 +678,7 @@ namespace DorneLix.UI
         void OnChallengeButtonClick(GameObject go)
         {
             cache_goto_challange_flag_ = true;
+            close_panel = false;
             lineup_adjust_.Sync2Server();
         }
 
