@@ -174,7 +174,7 @@ namespace DorneLix.UI
         public void FreshData(bool reset_page)
         {
             this.need_reset_page = reset_page;
-            this.SetIdleHerosData(this.current_occupation);
+            this.SetIdleHerosData(-2);
             this.FreshMyLineUp();
             this.FreshEnemy();
 
@@ -749,7 +749,7 @@ namespace DorneLix.UI
             int first_empty_pos = this.line_up_adjust.GetFirstEmptyPosIndex();
             if (first_empty_pos >= 0)
             {
-                if (this.OnHeroChangeDelegate(first_empty_pos, item.heroData.RawInfo.id))
+                if (this.OnHeroChangeDelegate(first_empty_pos, (int)item.heroData.RawInfo.grid_index))
                 {
                     this.FreshData(false);
                 }
