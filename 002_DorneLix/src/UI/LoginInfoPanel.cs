@@ -174,7 +174,7 @@ namespace DorneLix.UI
                         inputPwd.value = disk.account_history_list[i].password;
                         int num = disk.account_history_list[i].password.Length;
                         //如果是谷歌登陆的账号，密码就直接不加密
-                        if ((inputAccount.value.Contains("a"+'@')&&inputAccount.value.Length ==13)||inputAccount.value.Length ==14|| inputAccount.value.Length == 12)
+                        if (inputAccount.value.Contains("a"+'@') && (inputAccount.value.Length ==13||inputAccount.value.Length ==14|| inputAccount.value.Length == 12))
                         {
                             inputPwd.label.text = disk.account_history_list[i].password;
                         }
