@@ -85,11 +85,11 @@ namespace DorneLix.UI
 					sum_anim.sprite = tf.GetComponent<UISprite>();
 					if (sType == StepType.kPoint)
 					{
-						sum_anim.anim = go.GetComponent<Animation>();
+						sum_anim.anim = tf.GetComponent<Animation>();
 					}
 					else if (sType == StepType.kLine)
 					{
-						sum_anim.tween = go.GetComponent<TweenAlpha>();
+						sum_anim.tween = tf.GetComponent<TweenAlpha>();
 					}
 					
 					anim_data.anim_list.Add(sum_anim);
@@ -285,7 +285,7 @@ namespace DorneLix.UI
 		
 		/// <summary>
 		/// With n control points, MAX_STEP_NUM is (n-1)*step_num_per_stage. For example, n=3 gives
-		/// 12 steps and invert 1/3. Step 6 has percent 0.5, mid_index 1 and read 0.5, so its point
+		/// 12 steps and invert 1/2. Step 9 has percent 0.75, mid_index 1 and read 0.5, so its point
 		/// sits halfway between control points 1 and 2 and is filed under point 2's stage. Fewer
 		/// than two control points leaves the paths unchanged.
 		/// </summary>
@@ -315,9 +315,9 @@ namespace DorneLix.UI
 			int pc = 0;
 			int mid_index;
 			float read;
-			// Splits the 0..1 range into Count equal parts; mid_index picks the part and read is
+			// Splits the 0..1 range into Count-1 equal parts; mid_index picks the part and read is
 			// the position within it.
-			float invert = 1f / control_point_list.Count;
+			float invert = 1f / (control_point_list.Count - 1);
 			
 			for (int step = 0; step <= MAX_STEP_NUM - 2; ++step)
 			{
