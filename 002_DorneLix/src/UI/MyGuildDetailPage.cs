@@ -261,6 +261,7 @@ namespace DorneLix.UI
                     else
                     {
                         slot_date = _slot_list[last_date][0];
+                        slot_date.SetActive(true);
                     }
                     slot_date.GetComponent<SlotDate>().BindData(message.log_list[i].create_time);
                 }
@@ -278,6 +279,7 @@ namespace DorneLix.UI
                     else
                     {
                         slot_mesage = list[now_num];
+                        slot_mesage.SetActive(true);
                     }
                     now_num++;
                 }
