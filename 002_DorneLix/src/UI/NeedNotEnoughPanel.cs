@@ -161,7 +161,8 @@ namespace DorneLix.UI
                             fast_buy_need_prop_num = Math.Min(store_record.once_buy_max_num,
                                 UserManager.Instance.DynamicInfo.diamond / store_record.buy_price);
                         }
-                        fast_buy_need_prop_num = Math.Min(fast_buy_need_prop_num, max_can_buy);
+                        if (total_times != -1)
+                            fast_buy_need_prop_num = Math.Min(fast_buy_need_prop_num, max_can_buy);
                         // The quantity never drops below 1, even when nothing is affordable or no
                         // purchases remain; the diamond cost uses this clamped value.
                         fast_buy_need_prop_num = fast_buy_need_prop_num > 0 ? fast_buy_need_prop_num : 1;
