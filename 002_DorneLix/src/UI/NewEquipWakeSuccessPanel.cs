@@ -31,6 +31,10 @@ namespace DorneLix.UI
 
         private EquipItemAdapter mEquipItem;
 
+        private GameObject mBeforeSquare;
+
+        private GameObject mAfterSquare;
+
         protected override void OnEventSetup()
         {
             this.mGridEquipSquare = GetLoadRes("Prefabs_UI/Common/new_grid_equip_square");
@@ -57,7 +61,16 @@ namespace DorneLix.UI
             UISound.Play(10051);
             if (mEquipItem != null)
             {
+                if (mBeforeSquare != null)
+                {
+                    UnityEngine.Object.Destroy(mBeforeSquare);
+                }
+                if (mAfterSquare != null)
+                {
+                    UnityEngine.Object.Destroy(mAfterSquare);
+                }
                 GameObject go = (GameObject)UnityEngine.Object.Instantiate(mGridEquipSquare);
+                mBeforeSquare = go;
                 go.transform.parent = beforeEquip;
                 go.transform.Reset();
                 GridEquipSquare squareCom = go.GetComponent<GridEquipSquare>();
@@ -68,6 +81,7 @@ namespace DorneLix.UI
                 squareCom.SetStar(mEquipItem.Info.star - 1);
 
                 go = (GameObject)UnityEngine.Object.Instantiate(mGridEquipSquare);
+                mAfterSquare = go;
                 go.transform.parent = afterEquip;
                 go.transform.Reset();
                 squareCom = go.GetComponent<GridEquipSquare>();
