@@ -311,6 +311,7 @@ namespace DorneLix.UI
 
 		private void OnCancelChangeTeamButtonClick (GameObject go)
 		{
+			LineUpManager.Instance.ResetLocalLineUpProxyDic ();
 			LineUpSendCallback();
 			StopPlayingHeroSoumd ();
 		}
