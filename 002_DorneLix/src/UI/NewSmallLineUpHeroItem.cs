@@ -130,11 +130,12 @@ namespace DorneLix.UI
                         for (int i = 0; i < record.occupation.Count; i++)
                         {
                             // Entries past the end of the name table are left out of the text.
-                            if(record.occupation[i] < occupations.Length)
+                            if(record.occupation[i] >= 0 && record.occupation[i] < occupations.Length)
                                 value += StringTable.getUiValue(occupations[record.occupation[i]])+"/";
                         }
                         // Drops the trailing "/", so "A/B/" becomes "A/B".
-                        value = value.Remove(value.Length - 1);
+                        if (value.Length > 0)
+                            value = value.Remove(value.Length - 1);
                     }
                 }
 
