@@ -313,6 +313,7 @@ namespace DorneLix.UI
 			// ItemName.
 			if (isAddLimit)
 			{
+				stage_limit_list.Clear();
 				if (stage_limit != -1)
 				{
 					stage_limit_list.Add(stage_limit);
@@ -411,7 +412,7 @@ namespace DorneLix.UI
 			if(heroOnLineItems[0].is_leader)
 			{
 				LineUpPos pos0 = lineup_adjust_.GetProxy().GetLineUpPos(0);
-				if(pos0 != null)
+				if(pos0 != null && pos0.Hero != null)
 				{
 					LeaderSkill leaderSkill = pos0.Hero.skills.GetSkill<LeaderSkill>(SkillDataType.Leader);
 					if (leaderSkill != null)
