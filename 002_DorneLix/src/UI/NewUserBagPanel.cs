@@ -98,10 +98,11 @@ namespace DorneLix.UI
         /// </summary>
         public void Open(int teamIndex, int lineupIndex, int equipType = 0)
         {
-            needChangeEquip = true;
             mTeamIndex = teamIndex;
             mHeroOnLineUpIndex = lineupIndex;
             this.Open(equipType);
+            needChangeEquip = true;
+            this.FreshInfo(null);
         }
 
         /// <summary>
