@@ -192,6 +192,8 @@ namespace DorneLix.UI
             // CurrentDay is 1-based and tabs are 0-based, so opening selects today's tab; day 3
             // selects index 2.
             selected_tab_index = BeginnerMissionManager.Instance.CurrentDay - 1;
+            slot_container_.gameObject.SetActive(true);
+            flash_sale_container_.gameObject.SetActive(false);
            
             Show = true;
 
