@@ -55,11 +55,11 @@ namespace DorneLix.UI
 
         protected override void OnInvisible()
         {
-            for (int i = 0; i < this.text_label.transform.childCount; i++)
+            for (int i = this.text_label.transform.childCount - 1; i >= 0; i--)
             {
                 UnityEngine.Object.DestroyImmediate(this.text_label.transform.GetChild(i).gameObject);
             }
-            for (int j = 0; j < this.title_text_label.transform.childCount; j++)
+            for (int j = this.title_text_label.transform.childCount - 1; j >= 0; j--)
             {
                 UnityEngine.Object.DestroyImmediate(this.title_text_label.transform.GetChild(j).gameObject);
             }
