@@ -277,8 +277,8 @@ namespace DorneLix.UI
 		}
 		public void Refresh()
 		{
-			// Force rows and the line are turned on by the first Refresh only. OnVisible turns
-			// them off each time the panel becomes visible.
+			// Force rows and the line are turned on by the first Refresh after each show. OnVisible
+			// turns them off each time the panel becomes visible.
 			if (!has_open)
 			{
 				InitActiveState(true);
@@ -397,6 +397,7 @@ namespace DorneLix.UI
             GuideManager.Instance.GuideResumeCheck(GetType().Name, new List<int>());
 			
 			InitActiveState(false);
+			has_open = false;
 		}
 		
 		/// <summary>
