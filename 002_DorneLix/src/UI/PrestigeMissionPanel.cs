@@ -80,8 +80,8 @@ namespace DorneLix.UI
         }
 
         /// <summary>
-        /// The panel hides whenever this is not the mission it shows. For a match, Refresh rebuilds
-        /// the labels and makes the panel visible, and Show is then set back to false.
+        /// The panel hides whenever this is not the mission it shows. For a match, the panel hides
+        /// while the accept story plays, and Refresh then rebuilds the labels and makes it visible.
         /// </summary>
         public void OnAcceptMission(int id)
         {
@@ -96,8 +96,8 @@ namespace DorneLix.UI
                 Show = false;
                 return;
             }
-            Refresh();
             Show = false;
+            UIManager.Instance.StartCoroutine(OpenAcceptableMission());
         }
 
         public void OnGiveUpMission(int id)
