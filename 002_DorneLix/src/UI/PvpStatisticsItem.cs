@@ -122,7 +122,7 @@ namespace DorneLix.UI
             // in 3v3.
             if (pvpLevelIcon != null)
             {
-                if (is3V3)
+                if (is3V3 && playerStatistic.pvp_data != null)
                 {
                     pvpLevelIcon.gameObject.SetActive(true);
                     pvpLevelIcon.SetPvpLevelIcon(playerStatistic.pvp_data.new_match_point);
@@ -133,8 +133,8 @@ namespace DorneLix.UI
                 }
             }
 
-            table.MatchPointLevelRecord levelRecordOld = TeamManager.Instance.PvpPointRecord(playerStatistic.pvp_data.old_match_point);
-            table.MatchPointLevelRecord levelRecordNew = TeamManager.Instance.PvpPointRecord(playerStatistic.pvp_data.new_match_point);
+            table.MatchPointLevelRecord levelRecordOld = playerStatistic.pvp_data != null ? TeamManager.Instance.PvpPointRecord(playerStatistic.pvp_data.old_match_point) : null;
+            table.MatchPointLevelRecord levelRecordNew = playerStatistic.pvp_data != null ? TeamManager.Instance.PvpPointRecord(playerStatistic.pvp_data.new_match_point) : null;
 
             // Rank movement compares level record ids. If either point value has no record, both
             // arrows stay hidden.
