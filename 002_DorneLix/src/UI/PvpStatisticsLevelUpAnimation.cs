@@ -104,6 +104,11 @@ namespace DorneLix.UI
         {
             MatchPointLevelRecord recordOld = TeamManager.Instance.PvpPointRecord(playerStatistic.pvp_data.old_match_point);
             MatchPointLevelRecord recordNew = TeamManager.Instance.PvpPointRecord(playerStatistic.pvp_data.new_match_point);
+            if (recordOld == null || recordNew == null)
+            {
+                gameObject.SetActive(false);
+                return;
+            }
 
             if (recordOld.id < recordNew.id)
             {
