@@ -143,6 +143,7 @@ namespace DorneLix.UI
             message::MSG_CS_RankList r = new message::MSG_CS_RankList();
             r.rank_id = record_id_;
             r.query_type = message::RankQueryType.RQT_MY;
+            send_only_once = false;
             NetworkManager.Instance.SendMessage(r, true);
         }
 
@@ -151,7 +152,7 @@ namespace DorneLix.UI
             //只响应一条服务器的消息
             if (!send_only_once)
             {
-						// Only the first reply per panel instance is applied. A my_rank of 0 means
+						// Only the first reply per request is applied. A my_rank of 0 means
 						// not on the list.
 						lb_my_rank.text =message.info.my_rank == 0?string.Format (Text.rank_of_mine, Text.arena_not_on_ranking_list):string.Format (Text.rank_of_mine, message.info.my_rank.ToString ());
                 send_only_once = true;
