@@ -159,7 +159,7 @@ namespace DorneLix.UI
             // Marked stopped so playing turns false.
             fadeRoutine.stop = true;
 
-            if (mFadeFinishCallback != null)
+            if ((mFadeRoutine == null || mFadeRoutine == fadeRoutine) && mFadeFinishCallback != null)
             {
                 mFadeFinishCallback();
             }
