@@ -71,7 +71,7 @@ namespace DorneLix.UI
 
         public void ShowEquipMeltPage(EquipItemAdapter adapter)
         {
-            this.open_page_index_ = Page.EquipAttach;
+            this.open_page_index_ = Page.EquipMelt;
             this.Show = true;
 
             this._equip_melt_page.EquipAdapter = adapter;
