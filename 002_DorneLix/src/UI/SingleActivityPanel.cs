@@ -27,6 +27,7 @@ namespace DorneLix.UI
 
         private ActivityAdapter activityAdapter;
         private int activity_id;
+        private GameObject loadedPage;
 
         protected override void OnLoadRes()
         {
@@ -80,13 +81,18 @@ namespace DorneLix.UI
                 }
                 else
                 {
-                    
+                    if (loadedPage != null)
+                    {
+                        GameObject.Destroy(loadedPage);
+                        loadedPage = null;
+                    }
                     yield return StartCoroutine(ResourceManager.LoadAsset(
                     activityAdapter.Record.prefab_id + "_single",
                     ResourceManager.AssetType.UI,
                     delegate(string path, Object obj)
                     {
                         page = UICommon.InstantiatePrefabGameObject(obj as GameObject, script_page_holder);
+                        loadedPage = page;
                     }, "Activity"));
 
                     
