@@ -172,6 +172,7 @@ namespace DorneLix.UI
 				var consumer_power = slot.needPowerNum;
 				if(UserManager.Instance.DynamicInfo.energy < consumer_power ){
 					ItemManager.Instance.EneryBuyQuick ();
+					return;
 				}
 				else
 				{
