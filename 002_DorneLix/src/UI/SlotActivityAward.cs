@@ -29,7 +29,8 @@ namespace DorneLix.UI
             GridData = grid_data;
             // Returns false and skips the refresh when the award rejects the data or is not valid
             // after binding.
-            if (award_.BindData(new GridAward.AwardInfo(ResultAward.item_type, ResultAward.item_id, ResultAward.item_num))
+            if (ResultAward != null
+                && award_.BindData(new GridAward.AwardInfo(ResultAward.item_type, ResultAward.item_id, ResultAward.item_num))
                 && award_.Valid)
             {
                 Refresh();
