@@ -113,6 +113,10 @@ namespace DorneLix.UI
 					clockWillOpenEffect.SetScrollViewEffect(containerScrollView.scrollViewEffectData);
                     clockWillOpenEffect.Play();
                 }
+                else if (clockWillOpenEffect.transform.parent == defautClock.transform)
+                {
+                    clockWillOpenEffect.gameObject.SetActive(false);
+                }
 
                 // Used without a null check, so every SectionIndex needs a row in explore_section.
                 var sectionTable = TableManager.Instance.explore_section_.GetRecord(MapInfo.SectionIndex);
