@@ -234,9 +234,9 @@ namespace DorneLix.UI
                 if (friendNewsInfo.params_list.Count < 1) return;
                 HeroRecord heroRecord = TableManager.Instance.hero_.GetRecord(friendNewsInfo.params_list[0]);
                 string newName = heroRecord != null ? StringTable.getValue(heroRecord.name) : string.Empty;
-                // The format uses values from the hero record rather than params_list beyond the
-                // id lookup.
-                text.text = string.Format(StringTable.getValue("D_DRAWCARD_TIPS01"), new object[] { user.name, heroRecord.star_initial, heroRecord.id, newName}); 
+                // The format uses the star level from the hero record and the id from params_list.
+                // A missing hero record falls back to level 0 and an empty name.
+                text.text = string.Format(StringTable.getValue("D_DRAWCARD_TIPS01"), new object[] { user.name, heroRecord != null ? heroRecord.star_initial : 0, friendNewsInfo.params_list[0], newName}); 
             }
             else if (friendNewsInfo.type == FriendNewsType.FRIEND_NEWS_TYPE_CLASS_UP_SSR)
             {
@@ -244,7 +244,7 @@ namespace DorneLix.UI
                 EquipItemRecord equipItemRecord = TableManager.Instance.equip_item_.GetRecord(friendNewsInfo.params_list[0]);
                 string equipName = equipItemRecord != null ? StringTable.getValue(equipItemRecord.name) : string.Empty;
                 string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[(int)equipItemRecord.quality] : string.Empty; 
-                text.text = string.Format(StringTable.getValue("D_DRAWCARD_TIPS03"), new object[] { user.name, (int)AwardType.AWARD_TYPE_EQUIP,equipItemRecord.id, equipColorString, equipName});
+                text.text = string.Format(StringTable.getValue("D_DRAWCARD_TIPS03"), new object[] { user.name, (int)AwardType.AWARD_TYPE_EQUIP,friendNewsInfo.params_list[0], equipColorString, equipName});
             }
             else if (friendNewsInfo.type == FriendNewsType.FRIEND_NEWS_TYPE_ACHIEVE)
             {
