@@ -433,7 +433,10 @@ namespace DorneLix.UI
                 lb_way_gray.gameObject.SetActive(false);
                 lb_way_to_get.gameObject.SetActive(false);
                 lb_left_times.gameObject.SetActive(false);
-                sp_difficult.gameObject.SetActive(false);
+                if (sp_difficult != null)
+                {
+                    sp_difficult.gameObject.SetActive(false);
+                }
                 go_to_btn.gameObject.SetActive(false);
                 lb_normal_des.gameObject.SetActive(true);
 
