@@ -174,6 +174,7 @@ namespace DorneLix.UI
 
             militaryRank.gameObject.SetActive(false);
 
+            OfflineMember = isOffline;
             Leader = (TeamManager.Instance.leaderGuid() == Data.guid);
             Ready = (Data == null) ? false : Data.ready;
             // Add-friend shows only for someone who is neither a friend nor the local player.
