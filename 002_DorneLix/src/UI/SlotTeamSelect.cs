@@ -139,7 +139,7 @@ namespace DorneLix.UI
                 // example, with 2 of 4 members shown, cells 2 and 3 become empty seats.
                 if (activity_info.BattleConfigRecord != null && index < activity_info.BattleConfigRecord.player_cnt)
                 {
-                    for (int i = index; i < activity_info.BattleConfigRecord.player_cnt; ++i)
+                    for (int i = index; i < activity_info.BattleConfigRecord.player_cnt && i < heros.Count; ++i)
                     {
                         heros[i].gameObject.SetActive(true);
                         heros[i].BindData(null);
