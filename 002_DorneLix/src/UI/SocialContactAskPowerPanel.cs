@@ -178,6 +178,7 @@ namespace DorneLix.UI
         /// </summary>
         public void AskSuccess()
         {
+            selectedFriendGuid.Clear();
             RefreshData();
             OnToggleChange(toggle.gameObject);
         }
