@@ -612,6 +612,7 @@ namespace DorneLix.UI
                 return;
             }
             stage_ = stage;
+            explore_stage_ = null;
 
             if (stage_ == null)
             {
