@@ -116,7 +116,7 @@ namespace DorneLix.UI
             int awardPosIndex = 0;
             for (int i = 0; i < awards.Count; i++)
             {
-                if (awardPosIndex >= 0 && awardPosIndex < awards.Count)
+                if (awardPosIndex >= 0 && awardPosIndex < awardPos.Count)
                 {
                     GridAwardSquare square = UICommon.InstantiatePrefabComponent<GridAwardSquare>(awardPrefab.gameObject, awardPos[awardPosIndex]) as GridAwardSquare;
                     square.gameObject.SetActive(true);
@@ -133,7 +133,7 @@ namespace DorneLix.UI
             int awardPosIndex = 0;
             for (int i = 0; i < awards.Count; i++)
             {
-                if (awardPosIndex >= 0 && awardPosIndex < awards.Count)
+                if (awardPosIndex >= 0 && awardPosIndex < extraAwardPOS.Count)
                 {
                     GridAwardSquare square = UICommon.InstantiatePrefabComponent<GridAwardSquare>(awardPrefab.gameObject, extraAwardPOS[awardPosIndex]) as GridAwardSquare;
                     square.gameObject.SetActive(true);
