@@ -35,6 +35,7 @@ namespace DorneLix.UI
         public Transform normalEleIconsAnchor;
 
         private AOStatus m_status;
+        private AOAttr m_attr;
 
         private int m_health;
         private int m_healthTotal;
@@ -291,14 +292,15 @@ namespace DorneLix.UI
         {
             //基础数值区域开始
             this.m_status = status;
+            this.m_attr = attr;
             this.m_health = status.hp;
             this.m_healthTotal = attr.GetAttr(Attr.Health);
             this.m_spTotal = attr.GetAttr(Attr.Mana);
             this.m_updateChargeTime = 0;
 
-            // The watchers keep both totals current, so the ratios follow later attribute changes.
-            attr.AddAttrWatcher(Attr.Health, (a, c, cv) => { m_healthTotal = c; });
-            attr.AddAttrWatcher(Attr.Mana, (a, c, cv) => { m_spTotal = c; });
+            // The watchers keep both totals current while this bar is bound to attr, so the ratios follow later attribute changes.
+            attr.AddAttrWatcher(Attr.Health, (a, c, cv) => { if (object.ReferenceEquals(m_attr, attr)) m_healthTotal = c; });
+            attr.AddAttrWatcher(Attr.Mana, (a, c, cv) => { if (object.ReferenceEquals(m_attr, attr)) m_spTotal = c; });
 
             this.barColor = BarColor.Green;
 
