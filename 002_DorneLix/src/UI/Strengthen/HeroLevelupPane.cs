@@ -299,10 +299,10 @@ namespace DorneLix.UI.Strengthen
 			LevelPredict p = mLevelPredict;
 			int pExp = p.currentExp + exp;
 			int pMaxExp = Exp(p.currentLevel);
-			// Carries leftover exp through levels, up to the player-level cap. For example, exp
-			// 80/100 plus 150 gives 230, then level up with 130 against 120, then another level
-			// with 10 left.
-			while(p.currentLevel < levelLimit && pExp >= pMaxExp)
+			// Carries leftover exp through levels, up to the player-level cap and the hero's max
+			// level. For example, exp 80/100 plus 150 gives 230, then level up with 130 against
+			// 120, then another level with 10 left.
+			while(p.currentLevel < levelLimit && p.currentLevel < mHero.MaxLevel && pExp >= pMaxExp)
 			{
 				pExp = pExp - pMaxExp;
 				p.currentLevel += 1;
