@@ -160,6 +160,11 @@ namespace DorneLix.UI.Strengthen
 
 		private void OnEnable()
 		{
+			if(null != mHero)
+			{
+				Open();
+				mAvatarToLoad = mHero;
+			}
 
             StartCoroutine(AvatarWatcher());
 		}
