@@ -156,7 +156,7 @@ namespace DorneLix.UI.Strengthen
 			{
 				Transform t = vlist.wrapContent.transform.GetChild(i);
 				GridHeroSquare squre=t.GetComponent<GridHeroSquare>();
-				if(squre!=null)
+				if(squre!=null && squre.hero!=null)
 				{
 					// The red dot shows when level-up, talent or wake is available.
 					squre.ShowRed= squre.hero.CanLevelUp(false)||squre.hero.CanTalent(false)||squre.hero.CanWake(false);
@@ -188,7 +188,7 @@ namespace DorneLix.UI.Strengthen
 			{
 				Transform t = vlist.wrapContent.transform.GetChild(i);
 				GridHeroSquare squre=t.GetComponent<GridHeroSquare>();
-				if(index==squre.hero.RawInfo.grid_index )
+				if(squre!=null && squre.hero!=null && index==squre.hero.RawInfo.grid_index )
 				{
 					return squre;
 				}
