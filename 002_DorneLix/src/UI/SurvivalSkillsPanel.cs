@@ -372,7 +372,7 @@ namespace DorneLix.UI
             yield return StartCoroutine(item.BookPlayForward(hero_skill_stages[0].transform.localPosition));
             // Hidden while the open sprite plays its clip, so the same book does not show twice.
             item.gameObject.SetActive(false);
-            open_book_sprite.spriteName = Atlas.Sprite.books_open[item.stage_type_];
+            open_book_sprite.spriteName = Atlas.Sprite.books_open[skill_types[item]];
             open_book_sprite.MakePixelPerfect();
             book_open_animation.Play("animation_shengcunxunlian_shu_kai");
             book_open_effect.Play();
@@ -383,11 +383,11 @@ namespace DorneLix.UI
             }
             item.gameObject.SetActive(true);
 
-            open_stage_type = item.stage_type_;//change value!
+            open_stage_type = skill_types[item];//change value!
 
             // Slot 0 takes the chosen stage, and the chosen slot takes whatever slot 0 showed.
-            int temp = hero_skill_stages[0].stage_type_;
-            skill_types[hero_skill_stages[0]] = item.stage_type_;
+            int temp = skill_types[hero_skill_stages[0]];
+            skill_types[hero_skill_stages[0]] = open_stage_type;
             skill_types[item] = temp;
 
             ShowStageBooks();
