@@ -478,6 +478,7 @@ namespace DorneLix.UI
 		public UIGrid awardGrid;
 		private GameObject pvpLevel;
 		private GameObject award;
+		private List<PvpRuleItem> ruleItems = new List<PvpRuleItem>();
 
 		public PvpRulePanel()
 		{
@@ -515,7 +516,14 @@ namespace DorneLix.UI
 			List<MatchPointLevelRecord> list = TableManager.Instance.match_point_level_.RecordList;
 			for(int i = 0; i < list.Count; i++)
 			{
-				PvpRuleItem item = UICommon.InstantiatePrefabToHolder(awardItem, awardGrid.transform).GetComponent<PvpRuleItem>();
+				PvpRuleItem item;
+				if(i < ruleItems.Count)
+					item = ruleItems[i];
+				else
+				{
+					item = UICommon.InstantiatePrefabToHolder(awardItem, awardGrid.transform).GetComponent<PvpRuleItem>();
+					ruleItems.Add(item);
+				}
 				if(item != null)
 				{
 					item.CloneItem(pvpLevel, award);
