@@ -130,13 +130,14 @@ namespace DorneLix.UI
 					UIManager.Instance.Notice(StringTable.getValue("D_CHAT_TIPS003"));
 					return;	
 				}
-				if(team_password_.text.Length > max_chat_content_length || world_password_.text.Length > max_chat_content_length)
+				string active_text = team_chat_delegate_param_.title_ == Text.world_chat_title ? world_password_.text : team_password_.text;
+				if(active_text.Length > max_chat_content_length)
 				{
 					UIManager.Instance.Notice(StringTable.getValue("D_CHAT_TIPS002"));
 					return;	
 				}
 				
-				if(ChatManager.Instance.HasIllegalCharacter(team_password_.text) || ChatManager.Instance.HasIllegalCharacter(world_password_.text))  
+				if(ChatManager.Instance.HasIllegalCharacter(active_text))  
 				{
 					// Illegal characters block sending without a notice from this method.
 					return;
