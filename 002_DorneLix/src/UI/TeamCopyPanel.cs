@@ -66,19 +66,19 @@ namespace DorneLix.UI
         /// </summary>
         void OnEnterClick()
         {
-            if (team_password_.text == String.Empty)
+            if (team_password_input_.value == String.Empty)
             {
                 UIManager.Instance.Notice(StringTable.getValue("D_ACTIVITY_TEAMTIPS16"));
                 return;
             }
-            if (team_password_.text.Length != TeamChatPanel.password_length)
+            if (team_password_input_.value.Length != TeamChatPanel.password_length)
             {
                 UIManager.Instance.Notice(StringTable.getValue("D_ACTIVITY_TEAMTIPS15"));
                 return;
             }
             // No team id or guid is passed here (UInt32.MaxValue and InvalidGuid); only the typed
             // password is sent.
-            TeamManager.Instance.Send_MSG_CS_TeamJoin(UInt32.MaxValue, DorneLix.Util.Guid.InvalidGuid, team_password_.text, TeamManager.Instance.StartMatching);
+            TeamManager.Instance.Send_MSG_CS_TeamJoin(UInt32.MaxValue, DorneLix.Util.Guid.InvalidGuid, team_password_input_.value, TeamManager.Instance.StartMatching);
         }
 
         /// <summary>
