@@ -173,6 +173,9 @@ namespace DorneLix.UI
             scrollView.HideAll();
 
             var diff_adapter = default(ActivityDiffAdapter);
+            centerSlot2 = null;
+            GameObject firstSlot = null;
+            int firstIndex = -1;
             var localAdater = ActivityManager.Instance.GetActivity((uint)selectedActivityID);
             if (null == localAdater) yield break;
 
@@ -192,6 +195,11 @@ namespace DorneLix.UI
                 {
                     slot = scrollView.NewElement<SlotTeamCreatSelectedItem>(i.ToString());
                 }
+                if (null == firstSlot)
+                {
+                    firstSlot = slot.gameObject;
+                    firstIndex = i;
+                }
                 if (selectedDificultyIndex == diff_adapter.diff_level)
                 {
                     centerSlot2 = slot.gameObject;
@@ -204,7 +212,13 @@ namespace DorneLix.UI
             }
             scrollView.Reposition();
             yield return new WaitForSeconds(0.1f);
-            center2.CenterOn(centerSlot2.transform);
+            if (null == centerSlot2 && null != firstSlot)
+            {
+                centerSlot2 = firstSlot;
+                selectedDificultyIndex = firstIndex;
+            }
+            if (null != centerSlot2)
+                center2.CenterOn(centerSlot2.transform);
         }
 
         /// <summary>
