@@ -124,7 +124,8 @@ namespace DorneLix.UI
             {
                 ResourceManager.LoadAssetSync(txPath, ResourceManager.AssetType.UI, (path, retObj) =>
                 {
-                    LoadUICallback(use_texture_size, retObj as GameObject);
+                    if (object.ReferenceEquals(texture_path_, path_data))
+                        LoadUICallback(use_texture_size, retObj as GameObject);
                     if (CallBack != null) CallBack();
                 }, subPath);
             }
@@ -133,7 +134,8 @@ namespace DorneLix.UI
                 // StartCoroutine requires this GameObject to be active.
                 StartCoroutine(ResourceManager.LoadAsset(txPath, ResourceManager.AssetType.UI, (path, retObj) =>
                 {
-                    LoadUICallback(use_texture_size, retObj as GameObject);
+                    if (object.ReferenceEquals(texture_path_, path_data))
+                        LoadUICallback(use_texture_size, retObj as GameObject);
                     if (CallBack != null) CallBack();
                 }, subPath));
             }
