@@ -132,7 +132,7 @@ namespace DorneLix.UI
                     boxList[i].gameObject.SetActive(true);
                     // Each box sits at the end of its segment along the bar's pixel width. Passing
                     // false leaves the box animation untouched.
-                    boxList[i].SetBox(i, point_slider.foregroundWidget.width, levelRecord.award[i].condition_value, boxList.Count, false);
+                    boxList[i].SetBox(i, point_slider.foregroundWidget.width, levelRecord.award[i].condition_value, box_num, false);
                 }
                 else
                 {
