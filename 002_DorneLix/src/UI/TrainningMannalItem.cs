@@ -366,9 +366,9 @@ namespace DorneLix.UI
             // Hidden here. TimeDetail turns it back on when a time label applies.
             time_root.gameObject.SetActive(false);
 
-            new_flag.gameObject.SetActive(ActivityTaskManager.Instance.missionList_has_looked_dic[missionData.info.id]);
+            new_flag.gameObject.SetActive(missionData.info != null && ActivityTaskManager.Instance.missionList_has_looked_dic[missionData.info.id]);
 
-            bool complete = missionData.info.state >= MissionState.Achieved;
+            bool complete = missionData.info != null && missionData.info.state >= MissionState.Achieved;
             ok_sprite.gameObject.SetActive(complete);
 
             // Gray when no open level is known or the player is below it.
@@ -431,8 +431,8 @@ namespace DorneLix.UI
                 }
             }
 
-            // E.g. group 2 with mission id 1234 adds "TrainningmannalItem02001234".
-            this.name += string.Format("{0}{1:D2}{2:D6}", "TrainningmannalItem", taskType, missionData.record.id);
+            // E.g. group 2 with mission id 1234 sets the name to "TrainningmannalItem02001234".
+            this.name = string.Format("{0}{1:D2}{2:D6}", "TrainningmannalItem", taskType, missionData.record.id);
         }
     }
 }
