@@ -54,6 +54,7 @@ namespace DorneLix.UI
                 {
                     element = scrol_infomation.NewElement<TransportCombatLogItem>(i.ToString());
                 }
+                element.gameObject.SetActive(true);
                 // Result 0 uses the rob-win text with no loot. Any other result lists what was
                 // lost.
                 if (log_info.result == 0)
@@ -177,6 +178,15 @@ namespace DorneLix.UI
                 element.gameObject.name = string.Format("slot{0:D12}", sec);
             }
 
+            for (int n = log_message.log_list.Count; ; n++)
+            {
+                TransportCombatLogItem stale = scrol_infomation.GetElement<TransportCombatLogItem>(n.ToString());
+                if (stale == null)
+                {
+                    break;
+                }
+                stale.gameObject.SetActive(false);
+            }
             scrol_infomation.Reposition(true, true);
         }
     }
