@@ -1397,9 +1397,9 @@ namespace DorneLix.UI
             {
                 string checkStr = mc[i].ToString();
                 int index = text.IndexOf(checkStr);
-                // Replace drops every copy of the match; the inner text is put back only at the
-                // first copy's position.
-                text = text.Replace(checkStr, string.Empty);
+                // Only the first copy of the match is removed, and its inner text is put back at
+                // that position; a later match handles the next copy.
+                text = text.Remove(index, checkStr.Length);
                 // 8 is the length of "[rrggbb]" and 3 the length of "[/]".
                 checkStr = checkStr.Remove(0, 8);
                 checkStr = checkStr.Remove(checkStr.Length - 3);
