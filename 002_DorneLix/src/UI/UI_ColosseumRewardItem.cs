@@ -337,6 +337,16 @@ namespace DorneLix.UI
                 }
                 pit_phases_record = TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(gateId, stage));
             }
+            // Rows left over from an earlier, longer opening are hidden; BindData shows them again on reuse.
+            for (int k = index; ; k++)
+            {
+                ColosseumRewardItem extra = SlotContainer.GetElement<ColosseumRewardItem>(k.ToString());
+                if (extra == null)
+                {
+                    break;
+                }
+                extra.gameObject.SetActive(false);
+            }
             // The slider is hidden when there is exactly one phase. Example: battle_phase 2 of 5
             // phases gives a value of 0.5.
             sl_box.gameObject.SetActive(stage != 1);
