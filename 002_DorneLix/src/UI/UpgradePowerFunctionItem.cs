@@ -35,6 +35,7 @@ namespace DorneLix.UI
 
         public void SetupPrefabGameObject()
         {
+            UIEventListener.Get(tx_function_jump.gameObject).onClick -= OnJumpClick;
             UIEventListener.Get(tx_function_jump.gameObject).onClick += OnJumpClick;
         }
 
