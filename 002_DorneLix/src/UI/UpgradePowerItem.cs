@@ -66,6 +66,15 @@ namespace DorneLix.UI
                 icon.spriteName = record.icon;
                 string name = StringTable.getValue(record.name);                
                 upgrade_way.text = name;
+                for (int c = grid.transform.childCount - 1; c >= 0; c--)
+                {
+                    Transform child = grid.transform.GetChild(c);
+                    if (child.gameObject != function_normal_temp.gameObject)
+                    {
+                        child.parent = null;
+                        Destroy(child.gameObject);
+                    }
+                }
                 for (int i = 0; i < functions.Count; i++)
                 {
                     table.FunctionConfigRecord functionRecord = TableManager.Instance.function_config_.GetRecord(functions[i]);
