@@ -370,7 +370,7 @@ namespace DorneLix.UI
             ContainerTabGroup cur_scroll = script_list_radio_filters[tab_index];
             RadioBtnFilter cur_btn = cur_scroll.GetSelectedBtn<RadioBtnFilter>();
             //清除新道具红点
-            if (cur_btn != null && ItemManager.Instance.IsUserFilterRedOn(tab_index, cur_btn.FilterId) && tab_index == 0)
+            if (cur_btn != null && ItemManager.Instance.IsUserFilterRedOn(tab_index + 1, cur_btn.FilterId) && tab_index == 0)
             {
                 ItemManager.Instance.ClearPropItemNewFlagByID(cur_btn.FilterId);
             }
