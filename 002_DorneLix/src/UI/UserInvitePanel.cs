@@ -127,7 +127,7 @@ namespace DorneLix.UI
 
 
 				// In activity 19, players who are already team members are left out of the list.
-				if(TeamManager.Instance.TeamInfo.info.custom.activity_id == 19 && TeamManager.Instance.guidIsTeamMember(guid))
+				if(TeamManager.Instance.TeamInfo != null && TeamManager.Instance.TeamInfo.info != null && TeamManager.Instance.TeamInfo.info.custom.activity_id == 19 && TeamManager.Instance.guidIsTeamMember(guid))
 					continue;
 
 				var item = script_container_userlist.GetElement<SlotUser>(info.guid.ToString());
