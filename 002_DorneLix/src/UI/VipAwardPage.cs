@@ -232,14 +232,14 @@ namespace DorneLix.UI
 							{
 								VipAdditionRecord vip_addition_record=TableManager.Instance.vip_addition_.GetRecord(vip_store.addition_id);
 								
-								if(vipBuyTimesInfo[i].id==vip_store.id)
+								if(vip_addition_record!=null&&vipBuyTimesInfo[i].id==vip_store.id)
 								{									
 									can_buy_times.gameObject.SetActive(true);					
-									can_buy_times.text=string.Format(Locale.Text.vip_mall_can_buy_times,vipBuyTimesInfo[i].buy_times/vip_addition_record.vip[UserManager.Instance.DynamicInfo.vip_level].cnt);
+									can_buy_times.text=string.Format(Locale.Text.vip_mall_can_buy_times,vip_addition_record.vip[UserManager.Instance.DynamicInfo.vip_level].cnt-vipBuyTimesInfo[i].buy_times);
 									
 								}
 								
-								if(vipBuyTimesInfo[i].id==vip_store.id&&vipBuyTimesInfo[i].buy_times>=vip_addition_record.vip[UserManager.Instance.DynamicInfo.vip_level].cnt)
+								if(vip_addition_record!=null&&vipBuyTimesInfo[i].id==vip_store.id&&vipBuyTimesInfo[i].buy_times>=vip_addition_record.vip[UserManager.Instance.DynamicInfo.vip_level].cnt)
 								{
 									buy_yet.gameObject.SetActive(true);
 									
