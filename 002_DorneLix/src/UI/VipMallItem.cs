@@ -239,7 +239,7 @@ namespace DorneLix.UI
                         if (item.addition_id != -1)
                         {
                             VipAdditionRecord record = TableManager.Instance.vip_addition_.GetRecord(item.addition_id);
-                            if (vipBuyTimesInfo[i].id == item.id && vipBuyTimesInfo[i].buy_times >= record.vip[UserManager.Instance.DynamicInfo.vip_level].cnt)
+                            if (record != null && vipBuyTimesInfo[i].id == item.id && vipBuyTimesInfo[i].buy_times >= record.vip[UserManager.Instance.DynamicInfo.vip_level].cnt)
                             {
                                 buy_btn.gameObject.SetActive(false);
                                 buy_yet_btn.gameObject.SetActive(true);
