@@ -319,8 +319,8 @@ namespace DorneLix.UI {
         [HideInInspector]
         public ButtonTips tip;
         public UserFatalism(string bgNmae,string fatalismName_) {
-            bg.spriteName = bgNmae;
-            fatalisName.text = fatalismName_;
+            if (bg != null) bg.spriteName = bgNmae;
+            if (fatalisName != null) fatalisName.text = fatalismName_;
         }
         public void AddTips() {
             // Adds the tip component only once per slot. Later calls reuse it.
