@@ -245,7 +245,7 @@ namespace DorneLix.UI {
             }
             var li = lineup_adjust_.GetProxy().ListUpHeroList();
             for (int i = 0; i < li.Count; i++) {
-                if (li[i].Hero.heroRecord.id == item.hero.heroRecord.id) {
+                if (li[i].Hero != null && li[i].Hero.heroRecord.id == item.hero.heroRecord.id) {
                     // Switches to the tapped hero's position. If the hero is not found, the index
                     // stays unchanged.
                     HeroLineUpIndex = li[i].lineup_pos_index;
