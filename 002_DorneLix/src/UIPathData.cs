@@ -53,7 +53,7 @@ namespace DorneLix
             int end_group_index = full_path.IndexOf("/");
 
             // main_group/os/panel
-            if (GlobalVars.Instance.ExtractResources)
+            if (GlobalVars.Instance.ExtractResources && end_group_index >= 0)
             {
                 groupFullPath = full_path.Substring(0, end_group_index);
             }
