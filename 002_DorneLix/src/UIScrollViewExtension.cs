@@ -35,8 +35,10 @@ public static class UIScrollViewExtension {
 
     // Bounds x 0..1000 with a 400-wide clip: centre 200 gives 0, centre 800 gives 1. For y, 0 is
     // the top end and 1 the bottom end.
-    click_dragger_pos.x = ((clip.x) - bxma) / (bxmi - bxma);
-    click_dragger_pos.y = (clip.y - bxmy) / (bxym - bxmy);
+    float spanX = bxmi - bxma;
+    float spanY = bxym - bxmy;
+    click_dragger_pos.x = spanX == 0f ? 0f : ((clip.x) - bxma) / spanX;
+    click_dragger_pos.y = spanY == 0f ? 0f : (clip.y - bxmy) / spanY;
     return click_dragger_pos;
   }
 }
