@@ -349,10 +349,14 @@ namespace DorneLix
                     else if (cache_use_target_hero.Level > level_limit)
                     {
                         UIManager.Instance.Notice(string.Format(DorneLix.Table.StringTable.getValue("D_BAG_TIPS013")));
+                        CancelInvoke("FakeUse");
+                        return true;
                     }
                     else if (cache_use_target_hero.Level >= cache_use_target_hero.MaxLevel)
                     {
                         UIManager.Instance.Notice(string.Format(DorneLix.Table.StringTable.getValue("D_BAG_TIPS014")));
+                        CancelInvoke("FakeUse");
+                        return true;
                     }
                     else
                     {
