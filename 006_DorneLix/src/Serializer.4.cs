@@ -43,7 +43,7 @@ namespace DorneLix
                     }
                 case 0x5:
                     {
-                        result = (proto.ActivityCounterDefine)0x3;
+                        result = (proto.ActivityCounterDefine)0x5;
                         break;
                     }
                 case 0x6:
