@@ -204,9 +204,10 @@ namespace DorneLix.UI
 
         /// <summary>
         /// A last name followed by a first name matching m_gender. A result equal to the current
-        /// input is drawn once more, so a click nearly always changes the name.
+        /// input is drawn again while the gender has another combination, so a click always
+        /// changes the name.
         /// </summary>
-        void RandName(int redraws = 1)
+        void RandName()
         {
             string cur_name = TableManager.Instance.user_names_.GetRecord(m_name_rand.Next(0, last_name_end_index)).LastName();
             string unchanged_name = roleNameInput.value;
@@ -224,9 +225,10 @@ namespace DorneLix.UI
             {
                 roleNameInput.activeTextColor = Color.gray;
             }
-            if (unchanged_name == cur_name && redraws > 0)
+            int first_name_end_index = m_gender == RoleGender.MALE ? male_first_name_end_index : female_first_name_end_index;
+            if (unchanged_name == cur_name && (last_name_end_index > 1 || first_name_end_index > 1))
             {
-                RandName(redraws - 1);
+                RandName();
                 return;
             }
 
