@@ -78,7 +78,9 @@ namespace DorneLix.UI
             title_name.text = is_holy_ ? Text.holy + Text.holy_refine : Text.refine_label;
             detail_equip.gameObject.SetActive(!is_holy_);
             detail_holy.gameObject.SetActive(is_holy_);
-            // Rows are keyed by their index string and reused when the panel opens again.
+            // Rows are keyed by their index string and reused when the panel opens again; rows
+            // left over from a longer list stay hidden.
+            container_scroll_view.HideAll();
             for (int i = 0; i < return_materials_.Count; i++)
             {
                 var holder = container_scroll_view.GetElement<EquipRefineRetureMaterialItem>(i.ToString());
@@ -93,13 +95,6 @@ namespace DorneLix.UI
                 holder.has_holy_refine_add_money = has_holy_refine_add_money_;
                 holder.is_refine_return = is_refine_return;
                 holder.BindData(return_materials_[i]);
-            }
-            for (int i = return_materials_.Count; ; i++)
-            {
-                var extra = container_scroll_view.GetElement<EquipRefineRetureMaterialItem>(i.ToString());
-                if (extra == null)
-                    break;
-                extra.gameObject.SetActive(false);
             }
             // Runs once after all rows are bound so the layout covers the final set.
             container_scroll_view.Reposition(true, true);

@@ -240,17 +240,6 @@ namespace DorneLix.UI
 			detailItem.BindData(returnThing);
 		}
 
-		private void HideUnusedRows(ContainerScrollView scroll_view, int first_unused)
-		{
-			HeroForgetDetailItem item = scroll_view.GetElement<HeroForgetDetailItem>(first_unused.ToString());
-			while (item != null)
-			{
-				item.gameObject.SetActive(false);
-				first_unused++;
-				item = scroll_view.GetElement<HeroForgetDetailItem>(first_unused.ToString());
-			}
-		}
-
 		/// <summary>
 		/// Builds one return list. Gold below the level threshold in rst_int[0].value[0] uses row
 		/// 1, gold at or above it uses row 2, and diamond always uses row 3. The row's columns are
@@ -296,6 +285,7 @@ namespace DorneLix.UI
 		    level_coefficient = 100;
 			//响应端拆下的消耗系数
 
+		    (is_gold ? container_scroll_view_gold : container_scroll_view_diamond).HideAll();
 		    int entry_index = -1;
 
 			// 经验
@@ -618,12 +608,10 @@ namespace DorneLix.UI
         checking_empty:
 		    if (is_gold)
 		    {
-		        HideUnusedRows(container_scroll_view_gold, entry_index + 1);
 		        container_scroll_view_gold.Reposition(true, true);
 		    }
 		    else
 		    {
-		        HideUnusedRows(container_scroll_view_diamond, entry_index + 1);
 		        container_scroll_view_diamond.Reposition(true, true);
 		    }
 	}

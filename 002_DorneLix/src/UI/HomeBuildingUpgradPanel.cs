@@ -246,6 +246,7 @@ namespace DorneLix.UI
 			
             List<HomeBuildingLevelStruct.Resources_need> need_res = record.resources_need;
             needResourceItems.Clear();
+            container_scroll_view.HideAll();
             // There is one more slot than requirements. Slot 0 gets null data, and slots 1..n show
             // need_res[0..n-1]. Slots are reused by key i and created only when missing.
             for (int i = 0; i < need_res.Count + 1; i++)
@@ -277,13 +278,6 @@ namespace DorneLix.UI
                     needResourceItems.Add(itemPoint);
                 }
 
-            }
-            for (int i = need_res.Count + 1; ; i++)
-            {
-                NeedResourceItem extra = container_scroll_view.GetElement<NeedResourceItem>(i.ToString());
-                if (extra == null)
-                    break;
-                extra.gameObject.SetActive(false);
             }
             container_scroll_view.Reposition(true, true);
         }

@@ -36,6 +36,7 @@ namespace DorneLix.UI
         private void FreshLogData()
         {
             //战报消息
+            scrol_infomation.HideAll();
             for (int i = 0; i < log_message.log_list.Count; i++)
             {
                 proto.MSG_SC_TransportLog.LogInfo log_info = log_message.log_list[i];
@@ -178,15 +179,6 @@ namespace DorneLix.UI
                 element.gameObject.name = string.Format("slot{0:D12}", sec);
             }
 
-            for (int n = log_message.log_list.Count; ; n++)
-            {
-                TransportCombatLogItem stale = scrol_infomation.GetElement<TransportCombatLogItem>(n.ToString());
-                if (stale == null)
-                {
-                    break;
-                }
-                stale.gameObject.SetActive(false);
-            }
             scrol_infomation.Reposition(true, true);
         }
     }

@@ -285,6 +285,8 @@ namespace DorneLix.UI
             {
                 tf_boxs[j].gameObject.SetActive(false);
             }
+            // Rows left over from an earlier, longer opening stay hidden; BindData shows the rows used.
+            SlotContainer.HideAll();
             int stage = 0, index = 0;
             bool jump = false;
             PitPhasesRecord pit_phases_record = TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(gateId,stage)) ;
@@ -336,16 +338,6 @@ namespace DorneLix.UI
                     hight = index * SlotContainer.script_grid.cellHeight;
                 }
                 pit_phases_record = TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(gateId, stage));
-            }
-            // Rows left over from an earlier, longer opening are hidden; BindData shows them again on reuse.
-            for (int k = index; ; k++)
-            {
-                ColosseumRewardItem extra = SlotContainer.GetElement<ColosseumRewardItem>(k.ToString());
-                if (extra == null)
-                {
-                    break;
-                }
-                extra.gameObject.SetActive(false);
             }
             // The slider is hidden when there is exactly one phase. Example: battle_phase 2 of 5
             // phases gives a value of 0.5.
