@@ -1,205 +1,200 @@
-using UnityEngine;
 using System.Collections.Generic;
-
+using UnityEngine;
 using DorneLix.Locale;
-using DorneLix.Network;
-using DorneLix.Table;
-using static DorneLix.Serializer;
-using DorneLix.Util;
-using FunctionID = table.FunctionID;
-using DorneLix.Performance;
-using proto;
 using table;
 
 namespace DorneLix.UI
 {
     /// <summary>
-    /// Row data for one hero; is_check is the selection state, read through the panel's heros
-    /// dictionary.
+    /// Soul extraction: the owned heroes (a hero in the main line-up can't be picked) and the
+    /// souls of heroes not owned, each with its soul essence per hero or per soul from
+    /// hero_soul_money_. The player ticks heroes and souls (for a soul, how many with plus and
+    /// minus); heros and heroSouls hold the selection, keyed by hero record id and by grid index,
+    /// and the total essence is shown. Opening with a hero id picks all souls of that hero.
     /// </summary>
-    public class HeroAdapter
+    public class ExtractSoulEssencePanel : Panel
     {
-        public UserHero user_hero = null;
-        public bool is_check = false;
-        public int soul_out_once = 0;
-        public CanNotExtractSoulType type = CanNotExtractSoulType.is_ok;
-    }
+        public ContainerScrollView hero_list;
+        public GameObject obj_hero_item;
+        public ContainerScrollView soul_list;
+        public GameObject obj_soul_item;
+        public UILabel lb_total;
 
-    public class ExtractSoulEssenceHeroItem : SlotTypeBase
-    {
-        [HideInInspector] public ExtractSoulEssencePanel extractPanel;
+        [HideInInspector]
+        public Dictionary<uint, HeroAdapter> heros = new Dictionary<uint, HeroAdapter>();
+        [HideInInspector]
+        public Dictionary<uint, SoulAdapter> heroSouls = new Dictionary<uint, SoulAdapter>();
 
-        //主界面格子
-        public GridHero grid_hero;
-
-        //星级
-        public UIGrid star_guid;
-        public List<UIToggle> star_show;
-
-        //职业图标
-        public UISprite occupation;
-
-        public UILabel name_hero;
-        public UILabel lb_wake_level;
-
-        public UIToggle toggle;
-        [HideInInspector] public int soulOutOnce = 0;
-        [HideInInspector] public bool isAwake = false;
-        [HideInInspector] public bool hasTalent = false;
-        public UILabel can_not_select_tips;
-
-        public UILabel levelNum;
-        public UILabel forceNum;
-
-        public override UIWidget ElementBG { get { return script_widget_bg_; } }
-
-        public UIWidget script_widget_bg_;
-
-        public UIEventListener.VoidDelegate ToggleClick { set { UIEventListener.Get(toggle.gameObject).onClick = value; } }
-
-        public HeroAdapter Data { get { return GridData as HeroAdapter; } }
-
-        public override bool BindData(object grid_data)
+        protected override void OnEventSetup()
         {
-            GridData = grid_data;
-
-            // The slot is hidden first and only shown again by Refresh, so invalid data leaves it
-            // hidden.
-            this.gameObject.SetActive(false);
-            if (!Valid)
-            {
-                return false;
-            }
-
-            Refresh();
-
-            return true;
+            hero_list.Init(obj_hero_item, 1f);
+            soul_list.Init(obj_soul_item, 1f);
         }
 
-        void Refresh()
+        public void Open(int hero_id)
         {
-            this.gameObject.SetActive(true);
+            Show = true;
+            heros.Clear();
+            heroSouls.Clear();
+            FreshHeros();
+            FreshSouls(hero_id);
+            FreshTotal();
+        }
 
-            if (Data.type == CanNotExtractSoulType.is_ok)
+        void FreshHeros()
+        {
+            hero_list.HideAll();
+            int index = 0;
+            foreach (UserHero hero in HeroManager.Instance.AllUserHero)
             {
-                toggle.gameObject.SetActive(true);
-                can_not_select_tips.gameObject.SetActive(false);
+                if (!hero.IsActive)
+                {
+                    continue;
+                }
+                HeroAdapter adapter = new HeroAdapter();
+                adapter.user_hero = hero;
+                HeroSoulMoneyRecord money = TableManager.Instance.hero_soul_money_.GetRecord(hero.Aptitude);
+                adapter.soul_out_once = money != null ? money.hero_money : 0;
+                adapter.type = LineUpManager.Instance.isHeroOnLineUp(proto.LineUpType.LINUPTYPE_MAIN, hero.RawInfo.grid_index)
+                    ? CanNotExtractSoulType.is_on_line : CanNotExtractSoulType.is_ok;
+                ExtractSoulEssenceHeroItem item = hero_list.GetElement<ExtractSoulEssenceHeroItem>(index.ToString());
+                if (item == null)
+                {
+                    item = hero_list.NewElement<ExtractSoulEssenceHeroItem>(index.ToString());
+                    item.ToggleClick = OnHeroToggle;
+                }
+                item.BindData(adapter);
+                index++;
             }
-            else
+            hero_list.Reposition(true, true);
+        }
+
+        void FreshSouls(int select_hero_id)
+        {
+            soul_list.HideAll();
+            int index = 0;
+            foreach (UserHero hero in HeroManager.Instance.AllUserHero)
             {
-                toggle.gameObject.SetActive(false);
-                can_not_select_tips.gameObject.SetActive(true);
-                if (Data.type == CanNotExtractSoulType.is_on_line || Data.type == CanNotExtractSoulType.is_on_assist)
+                if (hero.IsActive || hero.SoulCnt <= 0)
                 {
-                    // Online and assist types index the tips array by their enum value, guild task
-                    // uses index 2 and any other type uses 0, so the array order must follow these
-                    // values.
-                    can_not_select_tips.text = DorneLix.Locale.Text.soul_out_can_not_extract_tips[(int)Data.type];
+                    continue;
                 }
-                else if (Data.type == CanNotExtractSoulType.is_guild_task)
+                HeroRecord record = TableManager.Instance.hero_.GetRecord((int)hero.RawInfo.grid_index);
+                if (record == null)
                 {
-                    can_not_select_tips.text = DorneLix.Locale.Text.soul_out_can_not_extract_tips[2];
+                    continue;
                 }
-                else
+                SoulAdapter adapter = new SoulAdapter();
+                adapter.user_hero = hero;
+                adapter.hero_record = record;
+                HeroSoulMoneyRecord money = TableManager.Instance.hero_soul_money_.GetRecord(record.aptitude);
+                adapter.soul_out_once = money != null ? money.soul_money : 0;
+                if (record.id == select_hero_id)
                 {
-                    can_not_select_tips.text = DorneLix.Locale.Text.soul_out_can_not_extract_tips[0];
+                    adapter.is_check = true;
+                    adapter.soul_num = hero.SoulCnt;
+                    heroSouls[hero.RawInfo.grid_index] = adapter;
                 }
+                ExtractSoulEssenceSoulItem item = soul_list.GetElement<ExtractSoulEssenceSoulItem>(index.ToString());
+                if (item == null)
+                {
+                    item = soul_list.NewElement<ExtractSoulEssenceSoulItem>(index.ToString());
+                    item.ToggleClick = OnSoulToggle;
+                    item.PlusBtnClick = OnPlusPress;
+                    item.MinusBtnClick = OnMinusPress;
+                }
+                item.BindData(adapter);
+                index++;
             }
+            soul_list.Reposition(true, true);
+        }
 
-            // Slots are reused, so the check state is reset before it is looked up; if no parent
-            // panel is found it stays unchecked.
-            toggle.value = false;
-
-            ExtractSoulEssencePanel panel = this.gameObject.GetComponentInParent<ExtractSoulEssencePanel>();
-
-            if (panel == null)
+        void OnHeroToggle(GameObject go)
+        {
+            ExtractSoulEssenceHeroItem item = go.GetComponentInParent<ExtractSoulEssenceHeroItem>();
+            if (item == null || item.Data == null)
             {
                 return;
             }
-            // Selection is keyed by hero record id, so heroes sharing a record id share one check
-            // state.
-            if (panel.heros.ContainsKey((uint)Data.user_hero.heroRecord.id)
-                && panel.heros[(uint)Data.user_hero.heroRecord.id].is_check == true)
+            uint key = (uint)item.Data.user_hero.heroRecord.id;
+            item.Data.is_check = item.toggle.value;
+            if (item.Data.is_check)
             {
-                toggle.value = true;
+                heros[key] = item.Data;
             }
             else
             {
-                toggle.value = false;
+                heros.Remove(key);
             }
-            HeroRecord hero_record_data = TableManager.Instance.hero_.GetRecord(Data.user_hero.RawInfo.id);
+            FreshTotal();
+        }
 
-            UserHero hero = Data.user_hero;
-            if (hero == null)
+        void OnSoulToggle(GameObject go)
+        {
+            ExtractSoulEssenceSoulItem item = go.GetComponentInParent<ExtractSoulEssenceSoulItem>();
+            if (item == null || item.Data == null)
             {
                 return;
             }
-            grid_hero.DisplayElement = true;
-            grid_hero.DisplayTalentLevel = true;
-            grid_hero.BindHero(hero);
-            grid_hero.DisplayStar = false;
-            occupation.spriteName = hero_record_data.occupation_icon;
+            SetSoul(item, item.toggle.value, item.toggle.value && item.number <= 0 ? item.limit.y : item.number);
+        }
 
-            HeroWakeRecord wake_record_data = TableManager.Instance.hero_wake_.GetRecord(TableMetaInfo.HeroWakeMeta.get_map_key
-                (hero_record_data.wake_conf_id,hero.RawInfo.star));
-            // Returning here skips name, level, power, stars and the awake and talent flags, so
-            // those keep whatever the slot showed before.
-            if (wake_record_data == null)
+        void OnPlusPress(GameObject go, bool pressed)
+        {
+            ChangeSoul(go, pressed, 1);
+        }
+
+        void OnMinusPress(GameObject go, bool pressed)
+        {
+            ChangeSoul(go, pressed, -1);
+        }
+
+        void ChangeSoul(GameObject go, bool pressed, int step)
+        {
+            if (!pressed)
             {
                 return;
             }
-
-            name_hero.text = Data.user_hero.Name;
-            UICommon.SetHeroNameAddColor(name_hero,hero.heroRecord,hero.RawInfo.talent_level);
-            UICommon.SetWakeNum(hero, lb_wake_level);
-
-            levelNum.text = Data.user_hero.RawInfo.level.ToString();
-
-            forceNum.text = Data.user_hero.GetLineUpCombatPower(0).ToString();
-
-            this.gameObject.name += Data.user_hero.heroRecord.id;
-            Data.user_hero.heroRecord.star_initial = hero_record_data.star_initial;
-
-            HeroSoulMoneyRecord soul_record_data = TableManager.Instance.hero_soul_money_.GetRecord
-                (Data.user_hero.Aptitude);
-            // The soul amount per extraction comes from the table keyed by the hero's aptitude.
-            soulOutOnce = soul_record_data.hero_money;
-
-            for (int i = 0; i < star_show.Count; i++)
+            ExtractSoulEssenceSoulItem item = go.GetComponentInParent<ExtractSoulEssenceSoulItem>();
+            if (item == null || item.Data == null)
             {
-                // Stars below Star are shown; with Star 3 and five toggles, the first three are
-                // visible.
-                if (i < Data.user_hero.Star)
-                {
-                    star_show[i].gameObject.SetActive(true);
-                }
-                else
-                {
-                    star_show[i].gameObject.SetActive(false);
-                }
+                return;
             }
+            float number = Mathf.Clamp(item.number + step, item.limit.x, item.limit.y);
+            SetSoul(item, number > 0, number);
+        }
 
-            // Reposition after toggling visibility so the visible stars close up in the grid.
-            star_guid.repositionNow = true;
-            star_guid.Reposition();
-
-            // isAwake is based on RawInfo.star, not on the Star value used for the star display
-            // above.
-            if (Data.user_hero.RawInfo.star > 0)
+        void SetSoul(ExtractSoulEssenceSoulItem item, bool check, float number)
+        {
+            uint key = item.Data.user_hero.RawInfo.grid_index;
+            item.number = number;
+            item.numberLabel.text = ((int)number).ToString();
+            item.toggle.value = check;
+            item.Data.is_check = check;
+            item.Data.soul_num = (int)number;
+            if (check)
             {
-                isAwake = true;
+                heroSouls[key] = item.Data;
             }
             else
             {
-                isAwake = false;
+                heroSouls.Remove(key);
             }
+            FreshTotal();
+        }
 
-            if (Data.user_hero.RawInfo.talent_level > 0)
+        void FreshTotal()
+        {
+            int total = 0;
+            foreach (HeroAdapter hero in heros.Values)
             {
-                hasTalent = true;
+                total += hero.soul_out_once;
             }
-            else
-            { hasTalent = false; }
+            foreach (SoulAdapter soul in heroSouls.Values)
+            {
+                total += soul.soul_out_once * soul.soul_num;
+            }
+            lb_total.text = string.Format("{0}{1}", Text.soul_essence, total);
         }
     }
 }
