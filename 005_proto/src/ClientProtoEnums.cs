@@ -104,7 +104,7 @@ namespace proto
     }
 
     /// <summary>
-    /// Game event ids, the numbers of DorneLix.Evteno.GameEvent.
+    /// Game event ids, the numbers of DorneLix.Adam.GameEvent.
     /// </summary>
     [global::ProtoBuf.ProtoContract(Name=@"GameEventType")]
     public enum GameEventType
