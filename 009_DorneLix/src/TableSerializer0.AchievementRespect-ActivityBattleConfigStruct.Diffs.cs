@@ -40,17 +40,15 @@ namespace DorneLix
             }
             if (a.serialize_typeSpecified)
             {
-                uint serialize_type = a.serialize_type;
                 // A uint is written as a varint, so small values take one byte. For example, 3
                 // encodes as 0x03 and 300 as 0xAC 0x02.
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(serialize_type, b);
+                ProtoWriter.WriteUInt32(a.serialize_type, b);
             }
             if (a.max_indexSpecified)
             {
-                uint max_index = a.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(max_index, b);
+                ProtoWriter.WriteUInt32(a.max_index, b);
             }
             // A null list writes nothing, and so does an empty one. On read, both come back with
             // no field 4 present.
@@ -220,35 +218,30 @@ namespace DorneLix
             }
             if (a.record_keySpecified)
             {
-                int record_key = a.record_key;
                 // A negative int32 is sign-extended to 64 bits as a varint, so it always takes ten
                 // bytes. For example, -1 is written as nine 0xFF bytes followed by 0x01.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(record_key, b);
+                ProtoWriter.WriteInt32(a.record_key, b);
             }
             if (a.timesSpecified)
             {
-                int times = a.times;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(times, b);
+                ProtoWriter.WriteInt32(a.times, b);
             }
             if (a.award_typeSpecified)
             {
-                int award_type = a.award_type;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteInt32(award_type, b);
+                ProtoWriter.WriteInt32(a.award_type, b);
             }
             if (a.award_idSpecified)
             {
-                int award_id = a.award_id;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-                ProtoWriter.WriteInt32(award_id, b);
+                ProtoWriter.WriteInt32(a.award_id, b);
             }
             if (a.award_cntSpecified)
             {
-                int award_cnt = a.award_cnt;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-                ProtoWriter.WriteInt32(award_cnt, b);
+                ProtoWriter.WriteInt32(a.award_cnt, b);
             }
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -458,15 +451,13 @@ namespace DorneLix
             }
             if (a.serialize_typeSpecified)
             {
-                uint serialize_type = a.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(serialize_type, b);
+                ProtoWriter.WriteUInt32(a.serialize_type, b);
             }
             if (a.max_indexSpecified)
             {
-                uint max_index = a.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(max_index, b);
+                ProtoWriter.WriteUInt32(a.max_index, b);
             }
             List<table.ActivityRecord> records = a.records;
             if (records != null)
@@ -621,15 +612,13 @@ namespace DorneLix
             }
             if (a.serialize_typeSpecified)
             {
-                uint serialize_type = a.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(serialize_type, b);
+                ProtoWriter.WriteUInt32(a.serialize_type, b);
             }
             if (a.max_indexSpecified)
             {
-                uint max_index = a.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(max_index, b);
+                ProtoWriter.WriteUInt32(a.max_index, b);
             }
             // Null and empty record lists both produce no field 4.
             List<table.ActivityBattleConfigRecord> records = a.records;
@@ -772,45 +761,38 @@ namespace DorneLix
             }
             if (a.record_keySpecified)
             {
-                int record_key = a.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(record_key, b);
+                ProtoWriter.WriteInt32(a.record_key, b);
             }
             if (a.idSpecified)
             {
-                int id = a.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(id, b);
+                ProtoWriter.WriteInt32(a.id, b);
             }
             if (a.player_cntSpecified)
             {
-                int player_cnt = a.player_cnt;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteInt32(player_cnt, b);
+                ProtoWriter.WriteInt32(a.player_cnt, b);
             }
             if (a.team_cntSpecified)
             {
-                int team_cnt = a.team_cnt;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-                ProtoWriter.WriteInt32(team_cnt, b);
+                ProtoWriter.WriteInt32(a.team_cnt, b);
             }
             if (a.team_logic_idSpecified)
             {
-                int team_logic_id = a.team_logic_id;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-                ProtoWriter.WriteInt32(team_logic_id, b);
+                ProtoWriter.WriteInt32(a.team_logic_id, b);
             }
             if (a.lineup_typeSpecified)
             {
-                int lineup_type = a.lineup_type;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
-                ProtoWriter.WriteInt32(lineup_type, b);
+                ProtoWriter.WriteInt32(a.lineup_type, b);
             }
             if (a.team_typeSpecified)
             {
-                int team_type = a.team_type;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-                ProtoWriter.WriteInt32(team_type, b);
+                ProtoWriter.WriteInt32(a.team_type, b);
             }
             // progess_desc is written only when it is both flagged and non-null.
             if (a.progess_descSpecified)
@@ -1095,9 +1077,8 @@ namespace DorneLix
             }
             if (a.level_requireSpecified)
             {
-                int level_require = a.level_require;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(level_require, b);
+                ProtoWriter.WriteInt32(a.level_require, b);
             }
             // Stages are written unpacked. Each value gets its own field-3 header, so three stages
             // produce three header/value pairs rather than one length-prefixed block. A null list
@@ -1110,10 +1091,9 @@ namespace DorneLix
                 {
                     while (enumerator.MoveNext())
                     {
-                        int current = enumerator.Current;
                         // A negative stage value takes ten bytes as a sign-extended varint.
                         ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                        ProtoWriter.WriteInt32(current, b);
+                        ProtoWriter.WriteInt32(enumerator.Current, b);
                     }
                 }
                 finally

@@ -141,17 +141,15 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                uint x = instance.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 // Unsigned values are written as plain varints. For example, 300 takes two bytes,
                 // 0xAC 0x02.
-                ProtoWriter.WriteUInt32(x, dest);
+                ProtoWriter.WriteUInt32(instance.serialize_type, dest);
             }
             if (instance.max_indexSpecified)
             {
-                uint x = instance.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(x, dest);
+                ProtoWriter.WriteUInt32(instance.max_index, dest);
             }
             if (instance.records != null)
             {
@@ -261,29 +259,25 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                int x = instance.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // WriteInt32 sign-extends negative values, so for example -1 takes ten bytes on
                 // the wire. Non-negative values stay short.
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.record_key, dest);
             }
             if (instance.idSpecified)
             {
-                int x = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.indexSpecified)
             {
-                int x = instance.index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.index, dest);
             }
             if (instance.lower_limitSpecified)
             {
-                int x = instance.lower_limit;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.lower_limit, dest);
             }
             // Awards are written as nested messages under field 5, one entry per list element, in
             // list order.
@@ -437,21 +431,18 @@ namespace DorneLix
             }
             if (instance.typeSpecified)
             {
-                int x = instance.type;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.type, dest);
             }
             if (instance.idSpecified)
             {
-                int x = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.numSpecified)
             {
-                int x = instance.num;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.num, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -531,15 +522,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                uint x = instance.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(x, dest);
+                ProtoWriter.WriteUInt32(instance.serialize_type, dest);
             }
             if (instance.max_indexSpecified)
             {
-                uint x = instance.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(x, dest);
+                ProtoWriter.WriteUInt32(instance.max_index, dest);
             }
             if (instance.records != null)
             {
@@ -641,15 +630,13 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                int x = instance.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.record_key, dest);
             }
             if (instance.idSpecified)
             {
-                int x = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.sprite_nameSpecified)
             {
@@ -662,33 +649,28 @@ namespace DorneLix
             }
             if (instance.normal_idSpecified)
             {
-                int x = instance.normal_id;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.normal_id, dest);
             }
             if (instance.medium_idSpecified)
             {
-                int x = instance.medium_id;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.medium_id, dest);
             }
             if (instance.high_idSpecified)
             {
-                int x = instance.high_id;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.high_id, dest);
             }
             if (instance.cost_typeSpecified)
             {
-                int x = instance.cost_type;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.cost_type, dest);
             }
             if (instance.cost_idSpecified)
             {
-                int x = instance.cost_id;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.cost_id, dest);
             }
             // The repeated int lists are written unpacked, with one header per element. For
             // example, field 9 as Varint gives the tag (9 << 3) | 0 = 72, and a list of three
@@ -708,9 +690,8 @@ namespace DorneLix
             }
             if (instance.free_intervalSpecified)
             {
-                int x = instance.free_interval;
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.free_interval, dest);
             }
             if (instance.new_pkg != null)
             {
@@ -750,9 +731,8 @@ namespace DorneLix
             }
             if (instance.point_idSpecified)
             {
-                int x = instance.point_id;
                 ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(x, dest);
+                ProtoWriter.WriteInt32(instance.point_id, dest);
             }
             // Common awards are nested messages under field 15, whose tag is (15 << 3) | 2 = 122,
             // one per element in list order.

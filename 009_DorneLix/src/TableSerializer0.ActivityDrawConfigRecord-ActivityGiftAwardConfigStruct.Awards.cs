@@ -361,19 +361,17 @@ namespace DorneLix {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ActivityDrawConfigStruct.Common_award), a.GetType());
             }
             if (a.idSpecified) {
-                int value = a.id;
                 // Field number and wire type must match the reader: 1 is read with ReadInt32,
                 // which expects Variant.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                 // Negative int32 values take ten bytes as varints under the protobuf encoding,
                 // while small positive ones take one or two.
-                global::ProtoBuf.ProtoWriter.WriteInt32(value, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.id, b);
             }
             // cnt is field 2 and follows the same Specified rule as id.
             if (a.cntSpecified) {
-                int value2 = a.cnt;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value2, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.cnt, b);
             }
             // Unknown fields read earlier are written last, after the known ones.
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
@@ -444,14 +442,12 @@ namespace DorneLix {
             if (a.serialize_typeSpecified) {
                 // serialize_type and max_index are unsigned. They are written with WriteUInt32 and
                 // must be read with ReadUInt32 to keep values above int.MaxValue.
-                uint value2 = a.serialize_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(value2, b);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(a.serialize_type, b);
             }
             if (a.max_indexSpecified) {
-                uint value3 = a.max_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(value3, b);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(a.max_index, b);
             }
             // A null list and an empty list both write nothing, and a reader cannot tell them
             // apart. Records are written in list order.
@@ -578,24 +574,20 @@ namespace DorneLix {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ActivityGiftAwardConfigRecord), a.GetType());
             }
             if (a.record_keySpecified) {
-                int value = a.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.record_key, b);
             }
             if (a.idSpecified) {
-                int value2 = a.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value2, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.id, b);
             }
             if (a.sub_idSpecified) {
-                int value3 = a.sub_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value3, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.sub_id, b);
             }
             if (a.valueSpecified) {
-                int value4 = a.value;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value4, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.value, b);
             }
             // Like version, a specified but null cond_open_time is skipped, so it reads back as
             // unspecified.
@@ -622,9 +614,8 @@ namespace DorneLix {
                 }
             }
             if (a.special_award_idSpecified) {
-                int value6 = a.special_award_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value6, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.special_award_id, b);
             }
             // A null description is skipped even when flagged, just as cond_open_time is.
             if (a.special_award_descSpecified) {
@@ -635,14 +626,12 @@ namespace DorneLix {
                 }
             }
             if (a.show_hero_idSpecified) {
-                int value8 = a.show_hero_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value8, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.show_hero_id, b);
             }
             if (a.level_requiredSpecified) {
-                int value9 = a.level_required;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value9, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.level_required, b);
             }
             // Kept unknown fields are appended after the known ones.
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
@@ -848,24 +837,20 @@ namespace DorneLix {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ActivityGiftAwardConfigStruct.Awards), a.GetType());
             }
             if (a.typeSpecified) {
-                int value = a.type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.type, b);
             }
             if (a.idSpecified) {
-                int value2 = a.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value2, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.id, b);
             }
             if (a.cntSpecified) {
-                int value3 = a.cnt;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value3, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.cnt, b);
             }
             if (a.vipSpecified) {
-                int value4 = a.vip;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-                global::ProtoBuf.ProtoWriter.WriteInt32(value4, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(a.vip, b);
             }
             // Extension data is written last, as in every other writer here.
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);

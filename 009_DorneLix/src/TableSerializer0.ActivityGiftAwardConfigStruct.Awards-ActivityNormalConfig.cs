@@ -106,14 +106,12 @@ namespace DorneLix {
         }
       }
       if (obj.serialize_typeSpecified) {
-        uint serializeType = obj.serialize_type;
         pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteUInt32(serializeType, writer);
+        pb::ProtoWriter.WriteUInt32(obj.serialize_type, writer);
       }
       if (obj.max_indexSpecified) {
-        uint maxIndex = obj.max_index;
         pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteUInt32(maxIndex, writer);
+        pb::ProtoWriter.WriteUInt32(obj.max_index, writer);
       }
       scg::List<table.ActivityGiftConfigRecord> records = obj.records;
       if (records != null) {
@@ -228,14 +226,12 @@ namespace DorneLix {
         ThrowUnexpectedSubtype(typeof(table.ActivityGiftConfigRecord), obj.GetType());
       }
       if (obj.record_keySpecified) {
-        int recordKey = obj.record_key;
         pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteInt32(recordKey, writer);
+        pb::ProtoWriter.WriteInt32(obj.record_key, writer);
       }
       if (obj.idSpecified) {
-        int id = obj.id;
         pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteInt32(id, writer);
+        pb::ProtoWriter.WriteInt32(obj.id, writer);
       }
       if (obj.iconSpecified) {
         string icon = obj.icon;
@@ -245,14 +241,12 @@ namespace DorneLix {
         }
       }
       if (obj.typeSpecified) {
-        int type = obj.type;
         pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteInt32(type, writer);
+        pb::ProtoWriter.WriteInt32(obj.type, writer);
       }
       if (obj.max_sub_valueSpecified) {
-        int maxSubValue = obj.max_sub_value;
         pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteInt32(maxSubValue, writer);
+        pb::ProtoWriter.WriteInt32(obj.max_sub_value, writer);
       }
       pb::ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -392,14 +386,12 @@ namespace DorneLix {
         }
       }
       if (obj.serialize_typeSpecified) {
-        uint serializeType = obj.serialize_type;
         pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteUInt32(serializeType, writer);
+        pb::ProtoWriter.WriteUInt32(obj.serialize_type, writer);
       }
       if (obj.max_indexSpecified) {
-        uint maxIndex = obj.max_index;
         pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteUInt32(maxIndex, writer);
+        pb::ProtoWriter.WriteUInt32(obj.max_index, writer);
       }
       scg::List<table.ActivityInfiniteConfigRecord> records = obj.records;
       if (records != null) {
@@ -499,14 +491,12 @@ namespace DorneLix {
         ThrowUnexpectedSubtype(typeof(table.ActivityInfiniteConfigRecord), obj.GetType());
       }
       if (obj.record_keySpecified) {
-        int recordKey = obj.record_key;
         pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteInt32(recordKey, writer);
+        pb::ProtoWriter.WriteInt32(obj.record_key, writer);
       }
       if (obj.idSpecified) {
-        int id = obj.id;
         pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteInt32(id, writer);
+        pb::ProtoWriter.WriteInt32(obj.id, writer);
       }
       scg::List<table.ActivityInfiniteConfigStruct.Diffs> diffs = obj.diffs;
       if (diffs != null) {
@@ -636,19 +626,16 @@ namespace DorneLix {
         }
       }
       if (obj.score_factorSpecified) {
-        int scoreFactor = obj.score_factor;
         pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteInt32(scoreFactor, writer);
+        pb::ProtoWriter.WriteInt32(obj.score_factor, writer);
       }
       if (obj.score_award_idSpecified) {
-        int scoreAwardId = obj.score_award_id;
         pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteInt32(scoreAwardId, writer);
+        pb::ProtoWriter.WriteInt32(obj.score_award_id, writer);
       }
       if (obj.level_requireSpecified) {
-        int levelRequire = obj.level_require;
         pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteInt32(levelRequire, writer);
+        pb::ProtoWriter.WriteInt32(obj.level_require, writer);
       }
       scg::List<int> stages = obj.stages;
       if (stages != null) {
@@ -802,14 +789,12 @@ namespace DorneLix {
         }
       }
       if (obj.serialize_typeSpecified) {
-        uint serializeType = obj.serialize_type;
         pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteUInt32(serializeType, writer);
+        pb::ProtoWriter.WriteUInt32(obj.serialize_type, writer);
       }
       if (obj.max_indexSpecified) {
-        uint maxIndex = obj.max_index;
         pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, writer);
-        pb::ProtoWriter.WriteUInt32(maxIndex, writer);
+        pb::ProtoWriter.WriteUInt32(obj.max_index, writer);
       }
       scg::List<table.ActivityNormalConfigRecord> records = obj.records;
       if (records != null) {

@@ -106,18 +106,16 @@ namespace DorneLix
             if ((object)obj.GetType() != typeof(table.ActivityNormalConfigRecord)) ThrowUnexpectedSubtype(typeof(table.ActivityNormalConfigRecord), obj.GetType());
             if (obj.record_keySpecified)
             {
-                int val = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 // Int32 values go out as plain varints. Under the protobuf wire rules a negative
                 // value such as -1 takes 10 bytes, while a small positive value such as 5 takes 1
                 // byte.
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, dest);
             }
             if (obj.idSpecified)
             {
-                int val = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.iconSpecified)
             {
@@ -132,15 +130,13 @@ namespace DorneLix
             }
             if (obj.typeSpecified)
             {
-                int val = obj.type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.type, dest);
             }
             if (obj.display_levelSpecified)
             {
-                int val = obj.display_level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.display_level, dest);
             }
             if (obj.unopen_descSpecified)
             {
@@ -353,15 +349,13 @@ namespace DorneLix
             // 5 bytes as a varint.
             if (obj.serialize_typeSpecified)
             {
-                uint val = obj.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, dest);
             }
             if (obj.max_indexSpecified)
             {
-                uint val = obj.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, dest);
             }
             // A null records list writes nothing, and an empty list also writes nothing. A reader
             // cannot tell the two apart.
@@ -465,29 +459,25 @@ namespace DorneLix
             if ((object)obj.GetType() != typeof(table.ActivityPayConfigRecord)) ThrowUnexpectedSubtype(typeof(table.ActivityPayConfigRecord), obj.GetType());
             if (obj.record_keySpecified)
             {
-                int val = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, dest);
             }
             if (obj.idSpecified)
             {
-                int val = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.indexSpecified)
             {
-                int val = obj.index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.index, dest);
             }
             if (obj.lower_limitSpecified)
             {
                 // lower_limit is signed, so a negative limit is legal on the wire and costs 10
                 // bytes as a varint.
-                int val = obj.lower_limit;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.lower_limit, dest);
             }
             // Awards follow the same unpacked, one-header-per-element rule as records. A null or
             // empty award list emits no field 5.
@@ -631,23 +621,20 @@ namespace DorneLix
             if ((object)obj.GetType() != typeof(table.ActivityPayConfigStruct.Award)) ThrowUnexpectedSubtype(typeof(table.ActivityPayConfigStruct.Award), obj.GetType());
             if (obj.typeSpecified)
             {
-                int val = obj.type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.type, dest);
             }
             if (obj.idSpecified)
             {
-                int val = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.numSpecified)
             {
                 // num is signed Int32. For example, 100 encodes in 1 byte and 1000 in 2 bytes,
                 // while a negative count takes 10 bytes.
-                int val = obj.num;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.num, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -723,15 +710,13 @@ namespace DorneLix
             }
             if (obj.serialize_typeSpecified)
             {
-                uint val = obj.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, dest);
             }
             if (obj.max_indexSpecified)
             {
-                uint val = obj.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, dest);
             }
             var tmp = obj.records;
             if (tmp != null)

@@ -22,21 +22,19 @@ namespace DorneLix
             // back with its flag false.
             if (record.record_keySpecified)
             {
-                int record_key = record.record_key;
                 // The field header combines the field number with the wire type. For example, (1
                 // << 3) | 0 = 8, which is a single byte. Fields 1 to 15 always take one header
                 // byte.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // Int32 values are varint-encoded. Small non-negative values take 1 to 5 bytes,
                 // while any negative value, for example -1, is sign-extended to 10 bytes.
-                ProtoWriter.WriteInt32(record_key, writer);
+                ProtoWriter.WriteInt32(record.record_key, writer);
             }
 
             if (record.idSpecified)
             {
-                int id = record.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(record.id, writer);
             }
 
             if (record.nameSpecified)
@@ -54,86 +52,74 @@ namespace DorneLix
 
             if (record.open_min_levelSpecified)
             {
-                int open_min_level = record.open_min_level;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(open_min_level, writer);
+                ProtoWriter.WriteInt32(record.open_min_level, writer);
             }
 
             if (record.open_max_levelSpecified)
             {
-                int open_max_level = record.open_max_level;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(open_max_level, writer);
+                ProtoWriter.WriteInt32(record.open_max_level, writer);
             }
 
             if (record.open_sectionSpecified)
             {
-                int open_section = record.open_section;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(open_section, writer);
+                ProtoWriter.WriteInt32(record.open_section, writer);
             }
 
             if (record.open_section_modeSpecified)
             {
-                int open_section_mode = record.open_section_mode;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(open_section_mode, writer);
+                ProtoWriter.WriteInt32(record.open_section_mode, writer);
             }
 
             if (record.display_typeSpecified)
             {
-                int display_type = record.display_type;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(display_type, writer);
+                ProtoWriter.WriteInt32(record.display_type, writer);
             }
 
             if (record.sort_idSpecified)
             {
-                int sort_id = record.sort_id;
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(sort_id, writer);
+                ProtoWriter.WriteInt32(record.sort_id, writer);
             }
 
             if (record.config_typeSpecified)
             {
-                int config_type = record.config_type;
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(config_type, writer);
+                ProtoWriter.WriteInt32(record.config_type, writer);
             }
 
             if (record.config_idSpecified)
             {
-                int config_id = record.config_id;
                 ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(config_id, writer);
+                ProtoWriter.WriteInt32(record.config_id, writer);
             }
 
             if (record.logic_typeSpecified)
             {
-                int logic_type = record.logic_type;
                 ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(logic_type, writer);
+                ProtoWriter.WriteInt32(record.logic_type, writer);
             }
 
             if (record.counter_typeSpecified)
             {
-                int counter_type = record.counter_type;
                 ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(counter_type, writer);
+                ProtoWriter.WriteInt32(record.counter_type, writer);
             }
 
             if (record.last_timeSpecified)
             {
-                int last_time = record.last_time;
                 ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(last_time, writer);
+                ProtoWriter.WriteInt32(record.last_time, writer);
             }
 
             if (record.last_time_triggerSpecified)
             {
-                int last_time_trigger = record.last_time_trigger;
                 ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(last_time_trigger, writer);
+                ProtoWriter.WriteInt32(record.last_time_trigger, writer);
             }
 
             if (record.npcSpecified)
@@ -218,9 +204,8 @@ namespace DorneLix
 
             if (record.max_timesSpecified)
             {
-                int max_times = record.max_times;
                 ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(max_times, writer);
+                ProtoWriter.WriteInt32(record.max_times, writer);
             }
 
             if (record.complete_tipSpecified)
@@ -265,23 +250,20 @@ namespace DorneLix
 
             if (record.has_luaSpecified)
             {
-                int has_lua = record.has_lua;
                 ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(has_lua, writer);
+                ProtoWriter.WriteInt32(record.has_lua, writer);
             }
 
             if (record.achieve_idSpecified)
             {
-                int achieve_id = record.achieve_id;
                 ProtoWriter.WriteFieldHeader(30, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(achieve_id, writer);
+                ProtoWriter.WriteInt32(record.achieve_id, writer);
             }
 
             if (record.rank_idSpecified)
             {
-                int rank_id = record.rank_id;
                 ProtoWriter.WriteFieldHeader(31, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(rank_id, writer);
+                ProtoWriter.WriteInt32(record.rank_id, writer);
             }
 
             // A null list writes nothing, and so does an empty list. After a read, both cases look
@@ -840,18 +822,16 @@ namespace DorneLix
             {
                 // serialize_type is an unsigned 32-bit varint, so values up to 4294967295 take at
                 // most 5 bytes and never need sign extension.
-                uint serialize_type = config.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(serialize_type, writer);
+                ProtoWriter.WriteUInt32(config.serialize_type, writer);
             }
 
             if (config.max_indexSpecified)
             {
                 // max_index is written exactly as stored. Nothing here checks it against the
                 // number of records.
-                uint max_index = config.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(max_index, writer);
+                ProtoWriter.WriteUInt32(config.max_index, writer);
             }
 
             List<table.ActivityStoreConfigRecord> records = config.records;
@@ -1000,30 +980,26 @@ namespace DorneLix
 
             if (record.record_keySpecified)
             {
-                int record_key = record.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(record_key, writer);
+                ProtoWriter.WriteInt32(record.record_key, writer);
             }
 
             if (record.idSpecified)
             {
-                int id = record.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(record.id, writer);
             }
 
             if (record.refreshSpecified)
             {
-                int refresh = record.refresh;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(refresh, writer);
+                ProtoWriter.WriteInt32(record.refresh, writer);
             }
 
             if (record.reset_daily_24Specified)
             {
-                int reset_daily_24 = record.reset_daily_24;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(reset_daily_24, writer);
+                ProtoWriter.WriteInt32(record.reset_daily_24, writer);
             }
 
             // refresh_diamond has no Specified flag. A null or empty list writes nothing, and
@@ -1038,12 +1014,11 @@ namespace DorneLix
                     {
                         // The order of the elements on the wire follows the order of the list, and
                         // a reader rebuilds them in the same order.
-                        int current = enumerator.Current;
                         // Each integer gets its own header under field 5 with the varint wire
                         // type, so the list is not packed. For example, three elements produce
                         // three header bytes plus their values.
                         ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                        ProtoWriter.WriteInt32(current, writer);
+                        ProtoWriter.WriteInt32(enumerator.Current, writer);
                     }
                 }
                 finally
@@ -1056,16 +1031,14 @@ namespace DorneLix
             // accepts fields in any order, so their position here affects only the bytes produced.
             if (record.refresh_addition_idSpecified)
             {
-                int refresh_addition_id = record.refresh_addition_id;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(refresh_addition_id, writer);
+                ProtoWriter.WriteInt32(record.refresh_addition_id, writer);
             }
 
             if (record.refresh_intervalSpecified)
             {
-                int refresh_interval = record.refresh_interval;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(refresh_interval, writer);
+                ProtoWriter.WriteInt32(record.refresh_interval, writer);
             }
 
             // A null items list writes nothing. Each entry is a nested length-delimited item under

@@ -208,9 +208,8 @@ namespace DorneLix
       }
       if (obj.max_indexSpecified)
       {
-        uint value = obj.max_index;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
       }
       global::System.Collections.Generic.List<global::table.AnimRecord> records = obj.records;
       if (records != null)
@@ -329,17 +328,15 @@ namespace DorneLix
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.AnimRecord), obj.GetType());
       if (obj.record_keySpecified)
       {
-        int value = obj.record_key;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         // WriteInt32 sign-extends negative values, so -1 takes ten varint bytes while 150 takes
         // two (0x96 0x01). Small non-negative keys are the compact case.
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
       }
       if (obj.idSpecified)
       {
-        int value = obj.id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
       }
       if (obj.prefabSpecified)
       {
@@ -360,27 +357,23 @@ namespace DorneLix
       }
       if (obj.body_heightSpecified)
       {
-        float value = obj.body_height;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, writer);
-        global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.body_height, writer);
       }
       if (obj.body_radiusSpecified)
       {
-        float value = obj.body_radius;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed32, writer);
-        global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.body_radius, writer);
       }
       if (obj.collider_y_offsetSpecified)
       {
-        float value = obj.collider_y_offset;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed32, writer);
-        global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.collider_y_offset, writer);
       }
       if (obj.strike_factorSpecified)
       {
-        float value = obj.strike_factor;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Fixed32, writer);
-        global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.strike_factor, writer);
       }
       if (obj.anim_prefixSpecified)
       {
@@ -393,9 +386,8 @@ namespace DorneLix
       }
       if (obj.perceptionSpecified)
       {
-        int value = obj.perception;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.perception, writer);
       }
       global::table.AnimStruct.Bubble_offset bubbleOffset = obj.bubble_offset;
       if (bubbleOffset != null)
@@ -419,9 +411,8 @@ namespace DorneLix
       }
       if (obj.exhibit_scaleSpecified)
       {
-        float value = obj.exhibit_scale;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Fixed32, writer);
-        global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.exhibit_scale, writer);
       }
       global::System.Collections.Generic.List<string> exhibitClips = obj.exhibit_clips;
       if (exhibitClips != null)
@@ -690,15 +681,13 @@ namespace DorneLix
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.AnimStruct.Bubble_offset), obj.GetType());
       if (obj.xSpecified)
       {
-        float value = obj.x;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, writer);
-        global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.x, writer);
       }
       if (obj.ySpecified)
       {
-        float value = obj.y;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, writer);
-        global::ProtoBuf.ProtoWriter.WriteSingle(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.y, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
     }
@@ -775,15 +764,13 @@ namespace DorneLix
       }
       if (obj.serialize_typeSpecified)
       {
-        uint value = obj.serialize_type;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, writer);
       }
       if (obj.max_indexSpecified)
       {
-        uint value = obj.max_index;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
       }
       global::System.Collections.Generic.List<global::table.AnnouncementRecord> records = obj.records;
       if (records != null)
@@ -897,15 +884,13 @@ namespace DorneLix
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.AnnouncementRecord), obj.GetType());
       if (obj.record_keySpecified)
       {
-        int value = obj.record_key;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
       }
       if (obj.idSpecified)
       {
-        int value = obj.id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
       }
       global::System.Collections.Generic.List<int> openFlags = obj.open_flags;
       if (openFlags != null)

@@ -144,15 +144,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                uint serialize_type = instance.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(serialize_type, writer);
+                ProtoWriter.WriteUInt32(instance.serialize_type, writer);
             }
             if (instance.max_indexSpecified)
             {
-                uint max_index = instance.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(max_index, writer);
+                ProtoWriter.WriteUInt32(instance.max_index, writer);
             }
             // A null records list writes nothing. An empty list also writes nothing, so the two
             // cases cannot be told apart once the data has been read back.
@@ -273,21 +271,18 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                int record_key = instance.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(record_key, writer);
+                ProtoWriter.WriteInt32(instance.record_key, writer);
             }
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(instance.id, writer);
             }
             if (instance.indexSpecified)
             {
-                int index = instance.index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(index, writer);
+                ProtoWriter.WriteInt32(instance.index, writer);
             }
             // Boxes are written in list order, and each Box is a separate length-delimited entry
             // under tag 4.
@@ -428,15 +423,13 @@ namespace DorneLix
             }
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(instance.id, writer);
             }
             if (instance.propSpecified)
             {
-                int prop = instance.prop;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(prop, writer);
+                ProtoWriter.WriteInt32(instance.prop, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -499,15 +492,13 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                int record_key = instance.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(record_key, writer);
+                ProtoWriter.WriteInt32(instance.record_key, writer);
             }
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(instance.id, writer);
             }
             if (instance.nameSpecified)
             {
@@ -547,17 +538,15 @@ namespace DorneLix
             }
             if (instance.award_idSpecified)
             {
-                int award_id = instance.award_id;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(award_id, writer);
+                ProtoWriter.WriteInt32(instance.award_id, writer);
             }
             // unlock_time is written as a raw int32 with no unit conversion. The value is stored
             // exactly as held.
             if (instance.unlock_timeSpecified)
             {
-                int unlock_time = instance.unlock_time;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(unlock_time, writer);
+                ProtoWriter.WriteInt32(instance.unlock_time, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -748,15 +737,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                uint serialize_type = instance.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(serialize_type, writer);
+                ProtoWriter.WriteUInt32(instance.serialize_type, writer);
             }
             if (instance.max_indexSpecified)
             {
-                uint max_index = instance.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(max_index, writer);
+                ProtoWriter.WriteUInt32(instance.max_index, writer);
             }
             if (instance.records != null)
             {
@@ -865,15 +852,13 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                int record_key = instance.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(record_key, writer);
+                ProtoWriter.WriteInt32(instance.record_key, writer);
             }
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(instance.id, writer);
             }
             if (instance.iconSpecified)
             {
@@ -886,21 +871,18 @@ namespace DorneLix
             }
             if (instance.win_valueSpecified)
             {
-                int win_value = instance.win_value;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(win_value, writer);
+                ProtoWriter.WriteInt32(instance.win_value, writer);
             }
             if (instance.fail_valueSpecified)
             {
-                int fail_value = instance.fail_value;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(fail_value, writer);
+                ProtoWriter.WriteInt32(instance.fail_value, writer);
             }
             if (instance.time_costSpecified)
             {
-                int time_cost = instance.time_cost;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(time_cost, writer);
+                ProtoWriter.WriteInt32(instance.time_cost, writer);
             }
             // Repeated ints are written unpacked, with one header per value. For example,
             // max_value {5, 9} produces two tag-7 varint entries rather than one length-delimited

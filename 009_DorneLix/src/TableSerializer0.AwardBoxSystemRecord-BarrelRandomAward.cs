@@ -111,16 +111,14 @@ namespace DorneLix
 
             if (obj.serialize_typeSpecified)
             {
-                uint field0 = obj.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(field0, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
 
             if (obj.max_indexSpecified)
             {
-                uint field1 = obj.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(field1, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
 
             // A null list and an empty list both write nothing, so the output cannot tell them
@@ -184,30 +182,26 @@ namespace DorneLix
             // Same rule as the table fields: only flagged values are written.
             if (obj.record_keySpecified)
             {
-                int field0 = obj.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(field0, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
 
             if (obj.idSpecified)
             {
-                int field1 = obj.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(field1, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
 
             if (obj.typeSpecified)
             {
-                int field2 = obj.type;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(field2, writer);
+                ProtoWriter.WriteInt32(obj.type, writer);
             }
 
             if (obj.countSpecified)
             {
-                int field3 = obj.count;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(field3, writer);
+                ProtoWriter.WriteInt32(obj.count, writer);
             }
             ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
         }
@@ -273,16 +267,14 @@ namespace DorneLix
 
             if (obj.serialize_typeSpecified)
             {
-                uint field0 = obj.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(field0, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
 
             if (obj.max_indexSpecified)
             {
-                uint field1 = obj.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(field1, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
 
             // A null or empty records list writes no field 4 entries.
@@ -333,30 +325,26 @@ namespace DorneLix
 
             if (obj.record_keySpecified)
             {
-                int field0 = obj.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(field0, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
 
             if (obj.idSpecified)
             {
-                int field1 = obj.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(field1, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
 
             if (obj.max_barrel_countSpecified)
             {
-                int field2 = obj.max_barrel_count;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(field2, writer);
+                ProtoWriter.WriteInt32(obj.max_barrel_count, writer);
             }
 
             if (obj.award_group_idSpecified)
             {
-                int field3 = obj.award_group_id;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(field3, writer);
+                ProtoWriter.WriteInt32(obj.award_group_id, writer);
             }
             ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
         }
@@ -421,16 +409,14 @@ namespace DorneLix
 
             if (obj.serialize_typeSpecified)
             {
-                uint field0 = obj.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(field0, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
 
             if (obj.max_indexSpecified)
             {
-                uint field1 = obj.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(field1, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
 
             // A null or empty records list writes no field 4 entries.

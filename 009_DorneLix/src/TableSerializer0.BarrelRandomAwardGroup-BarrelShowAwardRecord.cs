@@ -35,15 +35,13 @@ namespace DorneLix
                 // serialize_type and max_index are unsigned. A value above int.MaxValue takes five
                 // bytes with no sign extension. The reader must use ReadUInt32 to get back the
                 // same value.
-                uint serializeType = obj.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(serializeType, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if (obj.max_indexSpecified)
             {
-                uint maxIndex = obj.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(maxIndex, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             System.Collections.Generic.List<table.BarrelRandomAwardGroupRecord> records = obj.records;
             if (records != null)
@@ -202,60 +200,51 @@ namespace DorneLix
             }
             if (obj.record_keySpecified)
             {
-                int recordKey = obj.record_key;
                 // Signed int fields are written as plain varints, not zigzag-encoded. For example,
                 // 300 takes two bytes (0xAC 0x02). A negative value is sign-extended to 64 bits
                 // and always takes ten bytes.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(recordKey, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.select_db_indexSpecified)
             {
-                int selectDbIndex = obj.select_db_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(selectDbIndex, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.select_db_index, writer);
             }
             if (obj.select_initial_probSpecified)
             {
-                int selectInitialProb = obj.select_initial_prob;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(selectInitialProb, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.select_initial_prob, writer);
             }
             if (obj.select_add_probSpecified)
             {
-                int selectAddProb = obj.select_add_prob;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(selectAddProb, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.select_add_prob, writer);
             }
             if (obj.fake_award_idSpecified)
             {
-                int fakeAwardId = obj.fake_award_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(fakeAwardId, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.fake_award_id, writer);
             }
             if (obj.award_db_indexSpecified)
             {
-                int awardDbIndex = obj.award_db_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(awardDbIndex, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.award_db_index, writer);
             }
             if (obj.award_initial_probSpecified)
             {
-                int awardInitialProb = obj.award_initial_prob;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(awardInitialProb, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.award_initial_prob, writer);
             }
             if (obj.award_add_probSpecified)
             {
-                int awardAddProb = obj.award_add_prob;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(awardAddProb, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.award_add_prob, writer);
             }
             // Awards are written in list order as repeated field 10, after the nine scalar fields.
             // An empty list writes nothing.
@@ -502,15 +491,13 @@ namespace DorneLix
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.weightSpecified)
             {
-                int weight = obj.weight;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(weight, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.weight, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
         }
@@ -581,39 +568,33 @@ namespace DorneLix
             }
             if (obj.record_keySpecified)
             {
-                int recordKey = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(recordKey, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.typeSpecified)
             {
-                int type = obj.type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(type, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.type, writer);
             }
             if (obj.item_idSpecified)
             {
-                int itemId = obj.item_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(itemId, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.item_id, writer);
             }
             if (obj.countSpecified)
             {
-                int count = obj.count;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(count, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.count, writer);
             }
             if (obj.best_award_flagSpecified)
             {
-                int bestAwardFlag = obj.best_award_flag;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(bestAwardFlag, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.best_award_flag, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
         }
@@ -778,15 +759,13 @@ namespace DorneLix
             }
             if (obj.serialize_typeSpecified)
             {
-                uint serializeType = obj.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(serializeType, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if (obj.max_indexSpecified)
             {
-                uint maxIndex = obj.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(maxIndex, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             System.Collections.Generic.List<table.BarrelShowAwardRecord> records = obj.records;
             if (records != null)
@@ -911,33 +890,28 @@ namespace DorneLix
             }
             if (obj.record_keySpecified)
             {
-                int recordKey = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(recordKey, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.typeSpecified)
             {
-                int type = obj.type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(type, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.type, writer);
             }
             if (obj.item_idSpecified)
             {
-                int itemId = obj.item_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(itemId, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.item_id, writer);
             }
             if (obj.countSpecified)
             {
-                int count = obj.count;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(count, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.count, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
         }

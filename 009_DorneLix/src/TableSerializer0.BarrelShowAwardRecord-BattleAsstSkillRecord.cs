@@ -158,17 +158,15 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                uint serializeType = instance.serialize_type;
                 // Field 2 as a varint gives the header (2 << 3) | 0 = 16. The uint then takes 1 to
                 // 5 bytes; for example, 300 takes 2 bytes.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(serializeType, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, dest);
             }
             if (instance.max_indexSpecified)
             {
-                uint maxIndex = instance.max_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(maxIndex, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, dest);
             }
             // A null list writes nothing, and an empty list writes nothing either.
             List<global::table.BattleAiRecord> records = instance.records;
@@ -321,15 +319,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                uint serializeType = instance.serialize_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(serializeType, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, dest);
             }
             if (instance.max_indexSpecified)
             {
-                uint maxIndex = instance.max_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(maxIndex, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, dest);
             }
             List<global::table.BattleAiDefaultParamsRecord> records = instance.records;
             if (records != null)
@@ -453,17 +449,15 @@ namespace DorneLix
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.BattleAiDefaultParamsRecord), instance.GetType());
             if (instance.record_keySpecified)
             {
-                int recordKey = instance.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // WriteInt32 into a varint field: a negative value such as -1 is sign-extended and
                 // takes 10 bytes, while 0 to 127 take 1 byte.
-                global::ProtoBuf.ProtoWriter.WriteInt32(recordKey, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, dest);
             }
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.default_paramsSpecified)
             {
@@ -586,15 +580,13 @@ namespace DorneLix
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.BattleAiRecord), instance.GetType());
             if (instance.record_keySpecified)
             {
-                int recordKey = instance.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(recordKey, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, dest);
             }
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.prefabSpecified)
             {
@@ -608,9 +600,8 @@ namespace DorneLix
             // default_params here is an int sent as a varint in field 4, header (4 << 3) | 0 = 32.
             if (instance.default_paramsSpecified)
             {
-                int defaultParams = instance.default_params;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(defaultParams, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.default_params, dest);
             }
             if (instance.override_paramsSpecified)
             {
@@ -766,15 +757,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                uint serializeType = instance.serialize_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(serializeType, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, dest);
             }
             if (instance.max_indexSpecified)
             {
-                uint maxIndex = instance.max_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(maxIndex, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, dest);
             }
             List<global::table.BattleAsstSkillRecord> records = instance.records;
             if (records != null)
@@ -896,21 +885,18 @@ namespace DorneLix
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.BattleAsstSkillRecord), instance.GetType());
             if (instance.record_keySpecified)
             {
-                int recordKey = instance.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(recordKey, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, dest);
             }
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.levelSpecified)
             {
-                int level = instance.level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(level, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.level, dest);
             }
             if (instance.nameSpecified)
             {
@@ -941,15 +927,13 @@ namespace DorneLix
             }
             if (instance.combat_powerSpecified)
             {
-                int combatPower = instance.combat_power;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(combatPower, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.combat_power, dest);
             }
             if (instance.skillSpecified)
             {
-                int skill = instance.skill;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(skill, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.skill, dest);
             }
             // add_bufs is written unpacked, with a header before every element. For [3, 7] the
             // bytes are 0x48 0x03 0x48 0x07, since (9 << 3) | 0 = 72 = 0x48.
@@ -964,9 +948,8 @@ namespace DorneLix
                 {
                     while (enumerator.MoveNext())
                     {
-                        int addBuf = enumerator.Current;
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-                        global::ProtoBuf.ProtoWriter.WriteInt32(addBuf, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(enumerator.Current, dest);
                         continue;
                     }
                 }
@@ -986,9 +969,8 @@ namespace DorneLix
                 {
                     while (enumerator.MoveNext())
                     {
-                        int removeBuf = enumerator.Current;
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
-                        global::ProtoBuf.ProtoWriter.WriteInt32(removeBuf, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(enumerator.Current, dest);
                         continue;
                     }
                 }
@@ -1007,16 +989,14 @@ namespace DorneLix
             }
             if (instance.consume_spSpecified)
             {
-                int consumeSp = instance.consume_sp;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(consumeSp, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.consume_sp, dest);
             }
             // cd is the last known field. Any extension data follows it.
             if (instance.cdSpecified)
             {
-                int cd = instance.cd;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(cd, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.cd, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
         }

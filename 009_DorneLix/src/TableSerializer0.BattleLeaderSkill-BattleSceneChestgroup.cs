@@ -40,20 +40,18 @@ namespace DorneLix
             {
                 // WriteUInt32 never sign-extends, so this value takes at most five varint bytes;
                 // 0xFFFFFFFF takes exactly five.
-                uint __tmp = obj.serialize_type;
 
                 // The header is (2 << 3) | 0 = 0x10. Values up to 127 take one varint byte; 300
                 // takes two (0xAC 0x02).
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(__tmp, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
 
             if(obj.max_indexSpecified)
             {
-                uint __tmp = obj.max_index;
 
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(__tmp, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
 
             List<table.BattleLeaderSkillRecord> __list4 = obj.records;
@@ -236,28 +234,25 @@ namespace DorneLix
 			
             if(obj.record_keySpecified)
             {
-                int __tmp = obj.record_key;
 
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // WriteInt32 sign-extends negatives to 64 bits, so any negative value costs ten
                 // bytes. A record_key of -1 takes the header plus 10 bytes.
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
 
             if(obj.idSpecified)
             {
-                int __tmp = obj.id;
 
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
 
             if(obj.levelSpecified)
             {
-                int __tmp = obj.level;
 
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.level, writer);
             }
 
             if(obj.nameSpecified)
@@ -284,26 +279,23 @@ namespace DorneLix
 
             if(obj.desc_intSpecified)
             {
-                int __tmp = obj.desc_int;
 
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.desc_int, writer);
             }
 
             if(obj.desc_typeSpecified)
             {
-                int __tmp = obj.desc_type;
 
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.desc_type, writer);
             }
 
             if(obj.desc_type_sexSpecified)
             {
-                int __tmp = obj.desc_type_sex;
 
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.desc_type_sex, writer);
             }
 
             if(obj.iconSpecified)
@@ -330,10 +322,9 @@ namespace DorneLix
 
             if(obj.combat_powerSpecified)
             {
-                int __tmp = obj.combat_power;
 
                 ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.combat_power, writer);
             }
 
             List<int> __list17 = obj.skill_effects;
@@ -693,18 +684,16 @@ namespace DorneLix
 
             if(obj.serialize_typeSpecified)
             {
-                uint __tmp = obj.serialize_type;
 
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(__tmp, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
 
             if(obj.max_indexSpecified)
             {
-                uint __tmp = obj.max_index;
 
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(__tmp, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
 
             List<table.BattlePassiveSkillRecord> __list4 = obj.records;
@@ -854,26 +843,23 @@ namespace DorneLix
 			
             if(obj.record_keySpecified)
             {
-                int __tmp = obj.record_key;
 
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
 
             if(obj.idSpecified)
             {
-                int __tmp = obj.id;
 
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
 
             if(obj.levelSpecified)
             {
-                int __tmp = obj.level;
 
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.level, writer);
             }
 
             if(obj.nameSpecified)
@@ -922,10 +908,9 @@ namespace DorneLix
 
             if(obj.combat_powerSpecified)
             {
-                int __tmp = obj.combat_power;
 
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(__tmp, writer);
+                ProtoWriter.WriteInt32(obj.combat_power, writer);
             }
 
             List<int> __list17 = obj.skill_effects;
@@ -1228,18 +1213,16 @@ namespace DorneLix
 
             if(obj.serialize_typeSpecified)
             {
-                uint __tmp = obj.serialize_type;
 
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(__tmp, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
 
             if(obj.max_indexSpecified)
             {
-                uint __tmp = obj.max_index;
 
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(__tmp, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
 
             List<table.BattleSceneChestgroupRecord> __list4 = obj.records;

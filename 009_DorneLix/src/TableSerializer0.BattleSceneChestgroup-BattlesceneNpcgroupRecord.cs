@@ -556,59 +556,50 @@ namespace DorneLix
             }
             if(obj.record_keySpecified)
             {
-                int val_2 = obj.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val_2, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if(obj.idSpecified)
             {
-                int val_4 = obj.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val_4, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
             if(obj.levelSpecified)
             {
-                int val_6 = obj.level;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val_6, writer);
+                ProtoWriter.WriteInt32(obj.level, writer);
             }
             if(obj.hp_factorSpecified)
             {
-                float val_8 = obj.hp_factor;
                 // Fixed32 must match WriteSingle; a float written with a varint header would be
                 // misread by any decoder.
                 ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(val_8, writer);
+                ProtoWriter.WriteSingle(obj.hp_factor, writer);
             }
             if(obj.atk_factorSpecified)
             {
-                float val_10 = obj.atk_factor;
                 ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(val_10, writer);
+                ProtoWriter.WriteSingle(obj.atk_factor, writer);
             }
             if(obj.def_factorSpecified)
             {
-                float val_12 = obj.def_factor;
                 ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(val_12, writer);
+                ProtoWriter.WriteSingle(obj.def_factor, writer);
             }
             if(obj.crt_factorSpecified)
             {
-                float val_14 = obj.crt_factor;
                 ProtoWriter.WriteFieldHeader(7, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(val_14, writer);
+                ProtoWriter.WriteSingle(obj.crt_factor, writer);
             }
             if(obj.tou_factorSpecified)
             {
-                float val_16 = obj.tou_factor;
                 ProtoWriter.WriteFieldHeader(8, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(val_16, writer);
+                ProtoWriter.WriteSingle(obj.tou_factor, writer);
             }
             if(obj.ai_groupSpecified)
             {
-                int val_18 = obj.ai_group;
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val_18, writer);
+                ProtoWriter.WriteInt32(obj.ai_group, writer);
             }
             // The npc ids come last as unpacked field-10 entries, one header per id; for example,
             // three ids produce three separate field-10 entries.

@@ -159,17 +159,15 @@ namespace DorneLix
       }
       if (obj.serialize_typeSpecified)
       {
-        uint serializeType = obj.serialize_type;
         // As a varint, field 2 gets the header byte (2 << 3) | 0 = 16, followed by the value. For
         // example, serialize_type 300 takes the two bytes 0xAC 0x02.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(serializeType, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, dest);
       }
       if (obj.max_indexSpecified)
       {
-        uint maxIndex = obj.max_index;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(maxIndex, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, dest);
       }
       // A null records list writes nothing. An empty list also writes nothing, so both read back
       // the same way.
@@ -296,33 +294,28 @@ namespace DorneLix
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (table.BattleSkillGrowthRecord), type);
       if (obj.record_keySpecified)
       {
-        int recordKey = obj.record_key;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(recordKey, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, dest);
       }
       if (obj.idSpecified)
       {
-        int id = obj.id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
       }
       if (obj.levelSpecified)
       {
-        int level = obj.level;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(level, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.level, dest);
       }
       if (obj.combat_powerSpecified)
       {
-        int combatPower = obj.combat_power;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(combatPower, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.combat_power, dest);
       }
       if (obj.spSpecified)
       {
-        int sp = obj.sp;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(sp, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.sp, dest);
       }
       if (obj.cdSpecified)
       {
@@ -352,21 +345,18 @@ namespace DorneLix
       }
       if (obj.damage_revise_rateSpecified)
       {
-        float reviseRate = obj.damage_revise_rate;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(reviseRate, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.damage_revise_rate, dest);
       }
       if (obj.element_damage_switchSpecified)
       {
-        int damageSwitch = obj.element_damage_switch;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(damageSwitch, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.element_damage_switch, dest);
       }
       if (obj.element_damage_factorSpecified)
       {
-        float damageFactor = obj.element_damage_factor;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(damageFactor, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.element_damage_factor, dest);
       }
       // motion_id is written unpacked, with one header per element. The reader accepts this form
       // as well as the packed form.
@@ -684,21 +674,18 @@ namespace DorneLix
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (table.BattleSkillRecord), type);
       if (obj.record_keySpecified)
       {
-        int recordKey = obj.record_key;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(recordKey, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, dest);
       }
       if (obj.idSpecified)
       {
-        int id = obj.id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
       }
       if (obj.levelSpecified)
       {
-        int level = obj.level;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(level, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.level, dest);
       }
       if (obj.typeSpecified)
       {
@@ -711,9 +698,8 @@ namespace DorneLix
       }
       if (obj.rangeSpecified)
       {
-        float range = obj.range;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(range, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.range, dest);
       }
       if (obj.nameSpecified)
       {
@@ -924,15 +910,13 @@ namespace DorneLix
       }
       if (obj.serialize_typeSpecified)
       {
-        uint serializeType = obj.serialize_type;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(serializeType, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, dest);
       }
       if (obj.max_indexSpecified)
       {
-        uint maxIndex = obj.max_index;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(maxIndex, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, dest);
       }
       System.Collections.Generic.List<table.BattleStaticPassiveSkillRecord> records1 = obj.records;
       if (records1 != null)

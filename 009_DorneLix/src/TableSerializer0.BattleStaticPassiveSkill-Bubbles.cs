@@ -123,19 +123,16 @@ namespace DorneLix {
             // layout and lose its extra members, so it throws instead.
             if (obj.GetType() != typeof(global::table.BattleStaticPassiveSkillRecord)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.BattleStaticPassiveSkillRecord), obj.GetType());
             if (obj.record_keySpecified) {
-               int record_key = obj.record_key;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteInt32(record_key, writer);
+               global::ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified) {
-               int id = obj.id;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+               global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.levelSpecified) {
-               int level = obj.level;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteInt32(level, writer);
+               global::ProtoBuf.ProtoWriter.WriteInt32(obj.level, writer);
             }
             if (obj.nameSpecified) {
                // A field flagged as specified but holding null is silently omitted. On the next
@@ -377,14 +374,12 @@ namespace DorneLix {
          {
             if (obj.GetType() != typeof(global::table.BattleStaticPassiveSkillStruct.Attr_add)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.BattleStaticPassiveSkillStruct.Attr_add), obj.GetType());
             if (obj.idSpecified) {
-               int id = obj.id;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+               global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.valueSpecified) {
-               int value = obj.value;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+               global::ProtoBuf.ProtoWriter.WriteInt32(obj.value, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
          }
@@ -460,14 +455,12 @@ namespace DorneLix {
                }
             }
             if (obj.serialize_typeSpecified) {
-               uint serialize_type = obj.serialize_type;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteUInt32(serialize_type, writer);
+               global::ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if (obj.max_indexSpecified) {
-               uint max_index = obj.max_index;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteUInt32(max_index, writer);
+               global::ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             {
                global::System.Collections.Generic.List<global::table.BlockingEffectRecord> records = obj.records;
@@ -579,19 +572,16 @@ namespace DorneLix {
          {
             if (obj.GetType() != typeof(global::table.BlockingEffectRecord)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.BlockingEffectRecord), obj.GetType());
             if (obj.record_keySpecified) {
-               int record_key = obj.record_key;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteInt32(record_key, writer);
+               global::ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified) {
-               int id = obj.id;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+               global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.break_fxSpecified) {
-               int break_fx = obj.break_fx;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteInt32(break_fx, writer);
+               global::ProtoBuf.ProtoWriter.WriteInt32(obj.break_fx, writer);
             }
             {
                global::System.Collections.Generic.List<global::table.BlockingEffectStruct.Data> data = obj.data;
@@ -746,9 +736,8 @@ namespace DorneLix {
                global::ProtoBuf.ProtoWriter.WriteSingle(range, writer);
             }
             if (obj.fxSpecified) {
-               int fx = obj.fx;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteInt32(fx, writer);
+               global::ProtoBuf.ProtoWriter.WriteInt32(obj.fx, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
          }
@@ -823,14 +812,12 @@ namespace DorneLix {
                }
             }
             if (obj.serialize_typeSpecified) {
-               uint serialize_type = obj.serialize_type;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteUInt32(serialize_type, writer);
+               global::ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if (obj.max_indexSpecified) {
-               uint max_index = obj.max_index;
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-               global::ProtoBuf.ProtoWriter.WriteUInt32(max_index, writer);
+               global::ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             {
                global::System.Collections.Generic.List<global::table.BubblesRecord> records = obj.records;

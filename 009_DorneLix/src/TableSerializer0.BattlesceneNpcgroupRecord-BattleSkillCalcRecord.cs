@@ -243,15 +243,13 @@ namespace DorneLix
 			{
 				// serialize_type is a varint. For example, 300 takes two bytes (0xAC 0x02), and
 				// values below 128 take one.
-				uint num = battlesceneRes.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(num, dest);
+				ProtoWriter.WriteUInt32(battlesceneRes.serialize_type, dest);
 			}
 			if (battlesceneRes.max_indexSpecified)
 			{
-				uint num2 = battlesceneRes.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(num2, dest);
+				ProtoWriter.WriteUInt32(battlesceneRes.max_index, dest);
 			}
 			List<BattlesceneResRecord> list = battlesceneRes.records;
 			if (list != null)
@@ -374,17 +372,15 @@ namespace DorneLix
 			}
 			if (obj.record_keySpecified)
 			{
-				int num = obj.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				// WriteInt32 encodes a negative value as a 10-byte varint, so -1 costs ten bytes
 				// while 1 costs one.
-				ProtoWriter.WriteInt32(num, dest);
+				ProtoWriter.WriteInt32(obj.record_key, dest);
 			}
 			if (obj.idSpecified)
 			{
-				int num2 = obj.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(num2, dest);
+				ProtoWriter.WriteInt32(obj.id, dest);
 			}
 			if (obj.res_nameSpecified)
 			{
@@ -397,33 +393,28 @@ namespace DorneLix
 			}
 			if (obj.res_optionalSpecified)
 			{
-				int num3 = obj.res_optional;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(num3, dest);
+				ProtoWriter.WriteInt32(obj.res_optional, dest);
 			}
 			if (obj.is_bosssceneSpecified)
 			{
-				int num4 = obj.is_bossscene;
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(num4, dest);
+				ProtoWriter.WriteInt32(obj.is_bossscene, dest);
 			}
 			if (obj.skyweather_idSpecified)
 			{
-				int num5 = obj.skyweather_id;
 				ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(num5, dest);
+				ProtoWriter.WriteInt32(obj.skyweather_id, dest);
 			}
 			if (obj.battle_eventsSpecified)
 			{
-				int num6 = obj.battle_events;
 				ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(num6, dest);
+				ProtoWriter.WriteInt32(obj.battle_events, dest);
 			}
 			if (obj.chest_group_idSpecified)
 			{
-				int num7 = obj.chest_group_id;
 				ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(num7, dest);
+				ProtoWriter.WriteInt32(obj.chest_group_id, dest);
 			}
 			if (obj.minimap_nameSpecified)
 			{
@@ -639,15 +630,13 @@ namespace DorneLix
 			}
 			if (obj.serialize_typeSpecified)
 			{
-				uint num = obj.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(num, dest);
+				ProtoWriter.WriteUInt32(obj.serialize_type, dest);
 			}
 			if (obj.max_indexSpecified)
 			{
-				uint num2 = obj.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(num2, dest);
+				ProtoWriter.WriteUInt32(obj.max_index, dest);
 			}
 			List<BattleSkillRecord> list = obj.records;
 			if (list != null)
@@ -774,15 +763,13 @@ namespace DorneLix
 			}
 			if (obj.serialize_typeSpecified)
 			{
-				uint num = obj.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(num, dest);
+				ProtoWriter.WriteUInt32(obj.serialize_type, dest);
 			}
 			if (obj.max_indexSpecified)
 			{
-				uint num2 = obj.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(num2, dest);
+				ProtoWriter.WriteUInt32(obj.max_index, dest);
 			}
 			List<BattleSkillCalcRecord> list = obj.records;
 			if (list != null)
@@ -893,35 +880,30 @@ namespace DorneLix
 			}
 			if (obj.record_keySpecified)
 			{
-				int num = obj.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(num, dest);
+				ProtoWriter.WriteInt32(obj.record_key, dest);
 			}
 			if (obj.idSpecified)
 			{
-				int num2 = obj.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(num2, dest);
+				ProtoWriter.WriteInt32(obj.id, dest);
 			}
 			if (obj.skill_multiSpecified)
 			{
-				float num3 = obj.skill_multi;
 				// Floats go out as Fixed32, which is always 4 bytes whatever the value. The
 				// reading side must read them with ReadSingle.
 				ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
-				ProtoWriter.WriteSingle(num3, dest);
+				ProtoWriter.WriteSingle(obj.skill_multi, dest);
 			}
 			if (obj.element_multiSpecified)
 			{
-				float num4 = obj.element_multi;
 				ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
-				ProtoWriter.WriteSingle(num4, dest);
+				ProtoWriter.WriteSingle(obj.element_multi, dest);
 			}
 			if (obj.static_valueSpecified)
 			{
-				float num5 = obj.static_value;
 				ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
-				ProtoWriter.WriteSingle(num5, dest);
+				ProtoWriter.WriteSingle(obj.static_value, dest);
 			}
 			// Extension data is appended last here as well, so unknown fields survive a read and
 			// write cycle.

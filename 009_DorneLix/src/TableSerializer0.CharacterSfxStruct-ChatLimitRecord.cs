@@ -52,18 +52,16 @@ namespace DorneLix
             }
             if (instance.weightSpecified)
             {
-                global::System.Int32 pbX_V = instance.weight;
                 // The header byte is (field << 3) | wire type, so field 1 as a varint gives 0x08.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Int32 values are written as plain varints, not zigzag. Example: 5 takes one
                 // byte, but -1 sign-extends to ten bytes.
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.weight, dest);
             }
             if (instance.idSpecified)
             {
-                global::System.Int32 pbX_V = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             // Unknown fields are appended after the known ones. A round trip keeps their bytes,
             // but their position relative to the known fields can change.
@@ -141,15 +139,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                global::System.UInt32 pbX_V = instance.serialize_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, dest);
             }
             if (instance.max_indexSpecified)
             {
-                global::System.UInt32 pbX_V = instance.max_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, dest);
             }
             // A null records list and an empty one produce identical output, because no field 4 is
             // written in either case.
@@ -276,15 +272,13 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                global::System.Int32 pbX_V = instance.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, dest);
             }
             if (instance.idSpecified)
             {
-                global::System.Int32 pbX_V = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             // Data entries are written in list order. The reader appends them in the order they
             // are read, so the order survives a round trip.
@@ -414,27 +408,23 @@ namespace DorneLix
             }
             if (instance.charging_effectSpecified)
             {
-                global::System.Int32 pbX_V = instance.charging_effect;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.charging_effect, dest);
             }
             if (instance.charged_effectSpecified)
             {
-                global::System.Int32 pbX_V = instance.charged_effect;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.charged_effect, dest);
             }
             if (instance.charging_soundSpecified)
             {
-                global::System.Int32 pbX_V = instance.charging_sound;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.charging_sound, dest);
             }
             if (instance.charged_soundSpecified)
             {
-                global::System.Int32 pbX_V = instance.charged_sound;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.charged_sound, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -523,15 +513,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                global::System.UInt32 pbX_V = instance.serialize_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, dest);
             }
             if (instance.max_indexSpecified)
             {
-                global::System.UInt32 pbX_V = instance.max_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, dest);
             }
             if (instance.records != null)
             {
@@ -790,15 +778,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                global::System.UInt32 pbX_V = instance.serialize_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, dest);
             }
             if (instance.max_indexSpecified)
             {
-                global::System.UInt32 pbX_V = instance.max_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, dest);
             }
             if (instance.records != null)
             {
@@ -903,21 +889,18 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                global::System.Int32 pbX_V = instance.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, dest);
             }
             if (instance.idSpecified)
             {
-                global::System.Int32 pbX_V = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.levelSpecified)
             {
-                global::System.Int32 pbX_V = instance.level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(pbX_V, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.level, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }

@@ -200,16 +200,14 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                uint serialize_type = instance.serialize_type;
                 // Unsigned varint: values below 128 take one byte, and 300 takes two (0xAC 0x02).
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteUInt32(serialize_type, protoWriter);
+                ProtoWriter.WriteUInt32(instance.serialize_type, protoWriter);
             }
             if (instance.max_indexSpecified)
             {
-                uint max_index = instance.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-                ProtoWriter.WriteUInt32(max_index, protoWriter);
+                ProtoWriter.WriteUInt32(instance.max_index, protoWriter);
             }
             List<table.DesertIslandAwardRecord> records = instance.records;
             if (records != null)
@@ -347,9 +345,8 @@ namespace DorneLix
             }
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(id, protoWriter);
+                ProtoWriter.WriteInt32(instance.id, protoWriter);
             }
             List<table.DesertIslandAwardStruct.Award> award = instance.award;
             if (award != null)
@@ -544,21 +541,18 @@ namespace DorneLix
             }
             if (instance.typeSpecified)
             {
-                int type = instance.type;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(type, protoWriter);
+                ProtoWriter.WriteInt32(instance.type, protoWriter);
             }
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(id, protoWriter);
+                ProtoWriter.WriteInt32(instance.id, protoWriter);
             }
             if (instance.numSpecified)
             {
-                int num = instance.num;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num, protoWriter);
+                ProtoWriter.WriteInt32(instance.num, protoWriter);
             }
             ProtoWriter.AppendExtensionData(instance, protoWriter);
         }
@@ -649,15 +643,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                uint serialize_type = instance.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteUInt32(serialize_type, protoWriter);
+                ProtoWriter.WriteUInt32(instance.serialize_type, protoWriter);
             }
             if (instance.max_indexSpecified)
             {
-                uint max_index = instance.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-                ProtoWriter.WriteUInt32(max_index, protoWriter);
+                ProtoWriter.WriteUInt32(instance.max_index, protoWriter);
             }
             List<table.DesertIslandLevelRecord> records = instance.records;
             if (records != null)
@@ -777,29 +769,25 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                int record_key = instance.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(record_key, protoWriter);
+                ProtoWriter.WriteInt32(instance.record_key, protoWriter);
             }
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(id, protoWriter);
+                ProtoWriter.WriteInt32(instance.id, protoWriter);
             }
             // min_level and max_level are written independently. Nothing here checks that
             // min_level is not above max_level, so a bracket is emitted exactly as stored.
             if (instance.min_levelSpecified)
             {
-                int min_level = instance.min_level;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(min_level, protoWriter);
+                ProtoWriter.WriteInt32(instance.min_level, protoWriter);
             }
             if (instance.max_levelSpecified)
             {
-                int max_level = instance.max_level;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(max_level, protoWriter);
+                ProtoWriter.WriteInt32(instance.max_level, protoWriter);
             }
             // stage ids go out unpacked under field 5 (header byte 40), one header per value. An
             // empty or null list writes no header.

@@ -39,9 +39,8 @@ namespace DorneLix
 			}
 			if (value.max_indexSpecified)
 			{
-				uint max_index = value.max_index;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt32(max_index, dest);
+				ProtoBuf.ProtoWriter.WriteUInt32(value.max_index, dest);
 			}
 			// A null list and an empty list both write no field 4, and a reader cannot tell them
 			// apart.
@@ -192,29 +191,25 @@ namespace DorneLix
 			}
 			if (value.record_keySpecified)
 			{
-				int record_key = value.record_key;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				// WriteInt32 uses plain varint encoding, not zigzag. A negative value such as -1
 				// therefore takes 10 bytes, while 0 to 127 take one.
-				ProtoBuf.ProtoWriter.WriteInt32(record_key, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value.record_key, dest);
 			}
 			if (value.levelSpecified)
 			{
-				int level = value.level;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(level, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value.level, dest);
 			}
 			if (value.min_paramSpecified)
 			{
-				int min_param = value.min_param;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(min_param, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value.min_param, dest);
 			}
 			if (value.max_paramSpecified)
 			{
-				int max_param = value.max_param;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(max_param, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value.max_param, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 		}
@@ -359,15 +354,13 @@ namespace DorneLix
 			}
 			if (value.serialize_typeSpecified)
 			{
-				uint serialize_type = value.serialize_type;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt32(serialize_type, dest);
+				ProtoBuf.ProtoWriter.WriteUInt32(value.serialize_type, dest);
 			}
 			if (value.max_indexSpecified)
 			{
-				uint max_index = value.max_index;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt32(max_index, dest);
+				ProtoBuf.ProtoWriter.WriteUInt32(value.max_index, dest);
 			}
 			if (value.records != null)
 			{
@@ -483,15 +476,13 @@ namespace DorneLix
 			}
 			if (value.record_keySpecified)
 			{
-				int record_key = value.record_key;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(record_key, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value.record_key, dest);
 			}
 			if (value.idSpecified)
 			{
-				int id = value.id;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value.id, dest);
 			}
 			// Field 3 repeats, one length-delimited motion entry per element. A null list writes
 			// nothing.
@@ -639,29 +630,25 @@ namespace DorneLix
 			}
 			if (value.startSpecified)
 			{
-				float start = value.start;
 				// Field 1 with wire type Fixed32 gives tag byte (1 << 3) | 5 = 0x0D. The reader
 				// must use ReadSingle for the same field.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Fixed32, dest);
-				ProtoBuf.ProtoWriter.WriteSingle(start, dest);
+				ProtoBuf.ProtoWriter.WriteSingle(value.start, dest);
 			}
 			if (value.lengthSpecified)
 			{
-				float length = value.length;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, dest);
-				ProtoBuf.ProtoWriter.WriteSingle(length, dest);
+				ProtoBuf.ProtoWriter.WriteSingle(value.length, dest);
 			}
 			if (value.speedSpecified)
 			{
-				float speed = value.speed;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, dest);
-				ProtoBuf.ProtoWriter.WriteSingle(speed, dest);
+				ProtoBuf.ProtoWriter.WriteSingle(value.speed, dest);
 			}
 			if (value.forward_rotationSpecified)
 			{
-				float forward_rotation = value.forward_rotation;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, dest);
-				ProtoBuf.ProtoWriter.WriteSingle(forward_rotation, dest);
+				ProtoBuf.ProtoWriter.WriteSingle(value.forward_rotation, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 		}
@@ -769,15 +756,13 @@ namespace DorneLix
 			}
 			if (value.serialize_typeSpecified)
 			{
-				uint serialize_type = value.serialize_type;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt32(serialize_type, dest);
+				ProtoBuf.ProtoWriter.WriteUInt32(value.serialize_type, dest);
 			}
 			if (value.max_indexSpecified)
 			{
-				uint max_index = value.max_index;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt32(max_index, dest);
+				ProtoBuf.ProtoWriter.WriteUInt32(value.max_index, dest);
 			}
 			if (value.records != null)
 			{
@@ -897,15 +882,13 @@ namespace DorneLix
 			}
 			if (value.record_keySpecified)
 			{
-				int record_key = value.record_key;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(record_key, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value.record_key, dest);
 			}
 			if (value.idSpecified)
 			{
-				int id = value.id;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value.id, dest);
 			}
 			if (value.selectorSpecified)
 			{
@@ -917,35 +900,30 @@ namespace DorneLix
 			}
 			if (value.startSpecified)
 			{
-				float start = value.start;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, dest);
-				ProtoBuf.ProtoWriter.WriteSingle(start, dest);
+				ProtoBuf.ProtoWriter.WriteSingle(value.start, dest);
 			}
 			if (value.durationSpecified)
 			{
-				float duration = value.duration;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, dest);
-				ProtoBuf.ProtoWriter.WriteSingle(duration, dest);
+				ProtoBuf.ProtoWriter.WriteSingle(value.duration, dest);
 			}
 			if (value.speedSpecified)
 			{
-				float speed = value.speed;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Fixed32, dest);
-				ProtoBuf.ProtoWriter.WriteSingle(speed, dest);
+				ProtoBuf.ProtoWriter.WriteSingle(value.speed, dest);
 			}
 			if (value.soundSpecified)
 			{
-				int sound = value.sound;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(sound, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value.sound, dest);
 			}
 			if (value.valid_weightSpecified)
 			{
-				float valid_weight = value.valid_weight;
 				// Field 8 with wire type Fixed32 gives tag byte (8 << 3) | 5 = 0x45, which still
 				// fits in one byte. Field numbers from 16 up would need two-byte tags.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Fixed32, dest);
-				ProtoBuf.ProtoWriter.WriteSingle(valid_weight, dest);
+				ProtoBuf.ProtoWriter.WriteSingle(value.valid_weight, dest);
 			}
 			// Unknown fields kept from an earlier read are written last, after field 8.
 			ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);

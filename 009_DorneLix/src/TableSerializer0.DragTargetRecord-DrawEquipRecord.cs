@@ -248,17 +248,15 @@ namespace DorneLix
             }
             if (value.serialize_typeSpecified)
             {
-                uint serialize_type = value.serialize_type;
                 // The header for field 2, wire type Variant, is the byte 0x10, that is (2 << 3) |
                 // 0. The value is a base-128 varint, so 300 is written as the two bytes 0xAC 0x02.
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(serialize_type, writer);
+                ProtoWriter.WriteUInt32(value.serialize_type, writer);
             }
             if (value.max_indexSpecified)
             {
-                uint max_index = value.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(max_index, writer);
+                ProtoWriter.WriteUInt32(value.max_index, writer);
             }
             // A null list writes nothing, and so does an empty list. A reader cannot tell the two
             // cases apart.
@@ -412,29 +410,25 @@ namespace DorneLix
             }
             if (value.record_keySpecified)
             {
-                int record_key = value.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // WriteInt32 encodes negatives by sign extension, so -1 takes ten bytes on the
                 // wire while 1 takes one. Negative ids and keys are valid but costly in size.
-                ProtoWriter.WriteInt32(record_key, writer);
+                ProtoWriter.WriteInt32(value.record_key, writer);
             }
             if (value.idSpecified)
             {
-                int id = value.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(value.id, writer);
             }
             if (value.function_idSpecified)
             {
-                int function_id = value.function_id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(function_id, writer);
+                ProtoWriter.WriteInt32(value.function_id, writer);
             }
             if (value.show_flagSpecified)
             {
-                int show_flag = value.show_flag;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(show_flag, writer);
+                ProtoWriter.WriteInt32(value.show_flag, writer);
             }
             if (value.sprite_nameSpecified)
             {
@@ -615,15 +609,13 @@ namespace DorneLix
             }
             if (value.serialize_typeSpecified)
             {
-                uint serialize_type = value.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(serialize_type, writer);
+                ProtoWriter.WriteUInt32(value.serialize_type, writer);
             }
             if (value.max_indexSpecified)
             {
-                uint max_index = value.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(max_index, writer);
+                ProtoWriter.WriteUInt32(value.max_index, writer);
             }
             // Each DrawEquipRecord becomes a separate length-delimited field-4 entry. A null or
             // empty list writes nothing.
@@ -772,15 +764,13 @@ namespace DorneLix
             }
             if (value.serialize_typeSpecified)
             {
-                uint serialize_type = value.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(serialize_type, writer);
+                ProtoWriter.WriteUInt32(value.serialize_type, writer);
             }
             if (value.max_indexSpecified)
             {
-                uint max_index = value.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(max_index, writer);
+                ProtoWriter.WriteUInt32(value.max_index, writer);
             }
             // Records are written as repeated, unpacked sub-messages. A null list and an empty
             // list both produce no field-4 bytes.
@@ -917,23 +907,20 @@ namespace DorneLix
             }
             if (value.record_keySpecified)
             {
-                int record_key = value.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(record_key, writer);
+                ProtoWriter.WriteInt32(value.record_key, writer);
             }
             if (value.pkg_idSpecified)
             {
-                int pkg_id = value.pkg_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(pkg_id, writer);
+                ProtoWriter.WriteInt32(value.pkg_id, writer);
             }
             if (value.weightSpecified)
             {
-                int weight = value.weight;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 // Negative weights are legal but take ten bytes as varints. For example, -5 costs
                 // ten bytes where 5 costs one.
-                ProtoWriter.WriteInt32(weight, writer);
+                ProtoWriter.WriteInt32(value.weight, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -1059,33 +1046,28 @@ namespace DorneLix
             }
             if (value.record_keySpecified)
             {
-                int record_key = value.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(record_key, writer);
+                ProtoWriter.WriteInt32(value.record_key, writer);
             }
             if (value.pkg_idSpecified)
             {
-                int pkg_id = value.pkg_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(pkg_id, writer);
+                ProtoWriter.WriteInt32(value.pkg_id, writer);
             }
             if (value.index_in_pkgSpecified)
             {
-                int index_in_pkg = value.index_in_pkg;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(index_in_pkg, writer);
+                ProtoWriter.WriteInt32(value.index_in_pkg, writer);
             }
             if (value.equip_idSpecified)
             {
-                int equip_id = value.equip_id;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(equip_id, writer);
+                ProtoWriter.WriteInt32(value.equip_id, writer);
             }
             if (value.frag_idSpecified)
             {
-                int frag_id = value.frag_id;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(frag_id, writer);
+                ProtoWriter.WriteInt32(value.frag_id, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }

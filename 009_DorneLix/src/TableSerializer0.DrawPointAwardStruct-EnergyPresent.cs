@@ -64,15 +64,13 @@ namespace DorneLix
             }
             if (value.idSpecified)
             {
-                int number = value.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(number, writer);
+                ProtoWriter.WriteInt32(value.id, writer);
             }
             if (value.cntSpecified)
             {
-                int number = value.cnt;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(number, writer);
+                ProtoWriter.WriteInt32(value.cnt, writer);
             }
             // Unknown fields captured while reading are appended after the known ones, so a read
             // followed by a write keeps data this model does not map.
@@ -179,17 +177,15 @@ namespace DorneLix
             }
             if (value.serialize_typeSpecified)
             {
-                uint number = value.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 // serialize_type and max_index are unsigned and use WriteUInt32; values at or
                 // above 2^31 still fit in five varint bytes with no sign extension.
-                ProtoWriter.WriteUInt32(number, writer);
+                ProtoWriter.WriteUInt32(value.serialize_type, writer);
             }
             if (value.max_indexSpecified)
             {
-                uint number = value.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(number, writer);
+                ProtoWriter.WriteUInt32(value.max_index, writer);
             }
             List<global::table.EffectRecord> records = value.records;
             // A null record list writes nothing and an empty one writes nothing as well; on the
@@ -329,15 +325,13 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::table.EffectRecord), value.GetType());
             if (value.record_keySpecified)
             {
-                int number = value.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(number, writer);
+                ProtoWriter.WriteInt32(value.record_key, writer);
             }
             if (value.idSpecified)
             {
-                int number = value.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(number, writer);
+                ProtoWriter.WriteInt32(value.id, writer);
             }
             List<global::table.EffectStruct.Data> data = value.data;
             // As with records above, a null or empty timing list produces no output.
@@ -486,29 +480,25 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::table.EffectStruct.Data), value.GetType());
             if (value.timeSpecified)
             {
-                float single = value.time;
                 ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, writer);
                 // Fixed32 is required here because ReadSingle on the reading side expects that
                 // wire type for a float.
-                ProtoWriter.WriteSingle(single, writer);
+                ProtoWriter.WriteSingle(value.time, writer);
             }
             if (value.intervalSpecified)
             {
-                float single = value.interval;
                 ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(single, writer);
+                ProtoWriter.WriteSingle(value.interval, writer);
             }
             if (value.detach_when_motion_endSpecified)
             {
-                float single = value.detach_when_motion_end;
                 ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(single, writer);
+                ProtoWriter.WriteSingle(value.detach_when_motion_end, writer);
             }
             if (value.idSpecified)
             {
-                int number = value.id;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(number, writer);
+                ProtoWriter.WriteInt32(value.id, writer);
             }
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -621,15 +611,13 @@ namespace DorneLix
             }
             if (value.serialize_typeSpecified)
             {
-                uint number = value.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(number, writer);
+                ProtoWriter.WriteUInt32(value.serialize_type, writer);
             }
             if (value.max_indexSpecified)
             {
-                uint number = value.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(number, writer);
+                ProtoWriter.WriteUInt32(value.max_index, writer);
             }
             List<global::table.ElementVsChartRecord> records = value.records;
             if (records != null)
@@ -752,15 +740,13 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ElementVsChartRecord), value.GetType());
             if (value.record_keySpecified)
             {
-                int number = value.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(number, writer);
+                ProtoWriter.WriteInt32(value.record_key, writer);
             }
             if (value.idSpecified)
             {
-                int number = value.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(number, writer);
+                ProtoWriter.WriteInt32(value.id, writer);
             }
             List<float> elements = value.ele;
             // A null ele list writes nothing, which reads back the same as an empty list.
@@ -937,15 +923,13 @@ namespace DorneLix
             }
             if (value.serialize_typeSpecified)
             {
-                uint number = value.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(number, writer);
+                ProtoWriter.WriteUInt32(value.serialize_type, writer);
             }
             if (value.max_indexSpecified)
             {
-                uint number = value.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(number, writer);
+                ProtoWriter.WriteUInt32(value.max_index, writer);
             }
             // A null or empty record list produces no field-4 entries.
             List<global::table.EnergyPresentRecord> records = value.records;

@@ -32,39 +32,33 @@ namespace DorneLix
             }
             if (instance.idSpecified)
             {
-                int value = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.id, writer);
             }
             if (instance.start_hourSpecified)
             {
-                int value = instance.start_hour;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.start_hour, writer);
             }
             if (instance.start_minSpecified)
             {
-                int value = instance.start_min;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.start_min, writer);
             }
             if (instance.end_hourSpecified)
             {
-                int value = instance.end_hour;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.end_hour, writer);
             }
             if (instance.end_minSpecified)
             {
-                int value = instance.end_min;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.end_min, writer);
             }
             if (instance.energySpecified)
             {
-                int value = instance.energy;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.energy, writer);
             }
             if (instance.time_descSpecified)
             {
@@ -273,15 +267,13 @@ namespace DorneLix
             {
                 // serialize_type and max_index are unsigned, so they are written with WriteUInt32
                 // and are never sign-extended on the wire.
-                uint value = instance.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(value, writer);
+                ProtoWriter.WriteUInt32(instance.serialize_type, writer);
             }
             if (instance.max_indexSpecified)
             {
-                uint value = instance.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(value, writer);
+                ProtoWriter.WriteUInt32(instance.max_index, writer);
             }
             // A null records list writes nothing, and so does an empty one, so the reader cannot
             // tell a null list from an empty one.
@@ -416,15 +408,13 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                int value = instance.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.record_key, writer);
             }
             if (instance.idSpecified)
             {
-                int value = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.id, writer);
             }
             if (instance.nameSpecified)
             {
@@ -446,21 +436,18 @@ namespace DorneLix
             }
             if (instance.occupationSpecified)
             {
-                int value = instance.occupation;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.occupation, writer);
             }
             if (instance.qualitySpecified)
             {
-                int value = instance.quality;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.quality, writer);
             }
             if (instance.quality_levelSpecified)
             {
-                int value = instance.quality_level;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.quality_level, writer);
             }
             // Active skills are written in list order, each one as its own field-8 sub-message.
             if (instance.active_skills != null)
@@ -663,21 +650,18 @@ namespace DorneLix
             // an empty sub-message.
             if (instance.numSpecified)
             {
-                int value = instance.num;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.num, writer);
             }
             if (instance.typeSpecified)
             {
-                int value = instance.type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.type, writer);
             }
             if (instance.idSpecified)
             {
-                int value = instance.id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.id, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -764,15 +748,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                uint value = instance.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(value, writer);
+                ProtoWriter.WriteUInt32(instance.serialize_type, writer);
             }
             if (instance.max_indexSpecified)
             {
-                uint value = instance.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(value, writer);
+                ProtoWriter.WriteUInt32(instance.max_index, writer);
             }
             if (instance.records != null)
             {
@@ -891,15 +873,13 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                int value = instance.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.record_key, writer);
             }
             if (instance.idSpecified)
             {
-                int value = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.id, writer);
             }
             if (instance.nameSpecified)
             {
@@ -940,17 +920,15 @@ namespace DorneLix
             }
             if (instance.cost_goldSpecified)
             {
-                int value = instance.cost_gold;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.cost_gold, writer);
             }
             // Here the icon is an integer written as a varint, while the attachment record stores
             // its icon as a string; the two are not interchangeable.
             if (instance.iconSpecified)
             {
-                int value = instance.icon;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(value, writer);
+                ProtoWriter.WriteInt32(instance.icon, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
         }

@@ -191,15 +191,13 @@ using global::ProtoBuf.Meta;
 			// is distinguishable from an absent field on the next read.
 			if(obj.idSpecified)
 			{
-				int val1 = obj.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val1, dest);
+				ProtoWriter.WriteInt32(obj.id, dest);
 			}
 			if(obj.cntSpecified)
 			{
-				int val2 = obj.cnt;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val2, dest);
+				ProtoWriter.WriteInt32(obj.cnt, dest);
 			}
 			// Unknown fields read earlier are appended after the known ones, keeping round trips
 			// lossless.
@@ -260,15 +258,13 @@ using global::ProtoBuf.Meta;
 			if(((object)obj).GetType() != typeof(table.EquipAttachSubtypesStruct.Magic_ids)) TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipAttachSubtypesStruct.Magic_ids), ((object)obj).GetType());
 			if(obj.idSpecified)
 			{
-				int val1 = obj.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val1, dest);
+				ProtoWriter.WriteInt32(obj.id, dest);
 			}
 			if(obj.weightSpecified)
 			{
-				int val2 = obj.weight;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val2, dest);
+				ProtoWriter.WriteInt32(obj.weight, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -337,15 +333,13 @@ using global::ProtoBuf.Meta;
 			{
 				// serialize_type and max_index are unsigned and use WriteUInt32, so they must be
 				// read back with ReadUInt32 to round-trip values above int.MaxValue.
-				uint val2 = obj.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val2, dest);
+				ProtoWriter.WriteUInt32(obj.serialize_type, dest);
 			}
 			if(obj.max_indexSpecified)
 			{
-				uint val3 = obj.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val3, dest);
+				ProtoWriter.WriteUInt32(obj.max_index, dest);
 			}
 			// A null records list writes nothing; an empty list also writes nothing, so both read
 			// back the same way.
@@ -454,21 +448,18 @@ using global::ProtoBuf.Meta;
 			if(((object)obj).GetType() != typeof(table.EquipAttachTypesRecord)) TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipAttachTypesRecord), ((object)obj).GetType());
 			if(obj.record_keySpecified)
 			{
-				int val1 = obj.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val1, dest);
+				ProtoWriter.WriteInt32(obj.record_key, dest);
 			}
 			if(obj.qualitySpecified)
 			{
-				int val2 = obj.quality;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val2, dest);
+				ProtoWriter.WriteInt32(obj.quality, dest);
 			}
 			if(obj.open_levelSpecified)
 			{
-				int val3 = obj.open_level;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val3, dest);
+				ProtoWriter.WriteInt32(obj.open_level, dest);
 			}
 			if(obj.sub_ids != null)
 			{
@@ -620,15 +611,13 @@ using global::ProtoBuf.Meta;
 			}
 			if(obj.serialize_typeSpecified)
 			{
-				uint val2 = obj.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val2, dest);
+				ProtoWriter.WriteUInt32(obj.serialize_type, dest);
 			}
 			if(obj.max_indexSpecified)
 			{
-				uint val3 = obj.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val3, dest);
+				ProtoWriter.WriteUInt32(obj.max_index, dest);
 			}
 			// Records are written in list order, one length-delimited entry per element under
 			// field 4.
@@ -735,57 +724,48 @@ using global::ProtoBuf.Meta;
 			// protobuf readers expect but do not require.
 			if(obj.record_keySpecified)
 			{
-				int val1 = obj.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val1, dest);
+				ProtoWriter.WriteInt32(obj.record_key, dest);
 			}
 			if(obj.idSpecified)
 			{
-				int val2 = obj.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val2, dest);
+				ProtoWriter.WriteInt32(obj.id, dest);
 			}
 			if(obj.equip_idSpecified)
 			{
-				int val3 = obj.equip_id;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val3, dest);
+				ProtoWriter.WriteInt32(obj.equip_id, dest);
 			}
 			if(obj.cost_equip_idSpecified)
 			{
-				int val4 = obj.cost_equip_id;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val4, dest);
+				ProtoWriter.WriteInt32(obj.cost_equip_id, dest);
 			}
 			if(obj.cost_equip_cntSpecified)
 			{
-				int val5 = obj.cost_equip_cnt;
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val5, dest);
+				ProtoWriter.WriteInt32(obj.cost_equip_cnt, dest);
 			}
 			if(obj.cost_prop_idSpecified)
 			{
-				int val6 = obj.cost_prop_id;
 				ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val6, dest);
+				ProtoWriter.WriteInt32(obj.cost_prop_id, dest);
 			}
 			if(obj.cost_prop_cntSpecified)
 			{
-				int val7 = obj.cost_prop_cnt;
 				ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val7, dest);
+				ProtoWriter.WriteInt32(obj.cost_prop_cnt, dest);
 			}
 			if(obj.cost_money_typeSpecified)
 			{
-				int val8 = obj.cost_money_type;
 				ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val8, dest);
+				ProtoWriter.WriteInt32(obj.cost_money_type, dest);
 			}
 			if(obj.cost_money_cntSpecified)
 			{
-				int val9 = obj.cost_money_cnt;
 				ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val9, dest);
+				ProtoWriter.WriteInt32(obj.cost_money_cnt, dest);
 			}
 			// stages is written as unpacked repeated varints under field 10, one header per
 			// element; a null list writes nothing.

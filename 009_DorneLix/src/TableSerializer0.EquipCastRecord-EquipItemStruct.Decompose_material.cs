@@ -195,14 +195,12 @@ namespace DorneLix {
         }
       }
       if ((instance.serialize_typeSpecified)) {
-        uint tmpValue = instance.serialize_type;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(tmpValue, dest);
+        ProtoWriter.WriteUInt32(instance.serialize_type, dest);
       }
       if ((instance.max_indexSpecified)) {
-        uint tmpValue = instance.max_index;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(tmpValue, dest);
+        ProtoWriter.WriteUInt32(instance.max_index, dest);
       }
       {
         List<table.EquipItemRecord> tmpValue = instance.records;
@@ -314,14 +312,12 @@ namespace DorneLix {
         TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipItemRecord), (instance).GetType());
       }
       if ((instance.record_keySpecified)) {
-        int tmpValue = instance.record_key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.record_key, dest);
       }
       if ((instance.idSpecified)) {
-        int tmpValue = instance.id;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.id, dest);
       }
       if ((instance.nameSpecified)) {
         string tmpValue = instance.name;
@@ -362,16 +358,14 @@ namespace DorneLix {
         }
       }
       if ((instance.optionalSpecified)) {
-        int tmpValue = instance.optional;
         ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.optional, dest);
       }
       // The UI scale is written as a fixed 32-bit float, so it always takes four bytes regardless
       // of value.
       if ((instance.weapon_ui_scaleSpecified)) {
-        float tmpValue = instance.weapon_ui_scale;
         ProtoWriter.WriteFieldHeader(8, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(tmpValue, dest);
+        ProtoWriter.WriteSingle(instance.weapon_ui_scale, dest);
       }
       {
         List<table.EquipItemStruct.Weapon_ui_transform> tmpValue = instance.weapon_ui_transform;
@@ -391,24 +385,20 @@ namespace DorneLix {
         }
       }
       if ((instance.typeSpecified)) {
-        int tmpValue = instance.type;
         ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.type, dest);
       }
       if ((instance.occupationSpecified)) {
-        int tmpValue = instance.occupation;
         ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.occupation, dest);
       }
       if ((instance.qualitySpecified)) {
-        int tmpValue = instance.quality;
         ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.quality, dest);
       }
       if ((instance.quality_levelSpecified)) {
-        int tmpValue = instance.quality_level;
         ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.quality_level, dest);
       }
       if ((instance.sourceSpecified)) {
         string tmpValue = instance.source;
@@ -418,54 +408,44 @@ namespace DorneLix {
         }
       }
       if ((instance.sold_priceSpecified)) {
-        int tmpValue = instance.sold_price;
         ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.sold_price, dest);
       }
       if ((instance.solid_curve_idSpecified)) {
-        int tmpValue = instance.solid_curve_id;
         ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.solid_curve_id, dest);
       }
       if ((instance.solid_rule_idSpecified)) {
-        int tmpValue = instance.solid_rule_id;
         ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.solid_rule_id, dest);
       }
       if ((instance.refine_rule_idSpecified)) {
-        int tmpValue = instance.refine_rule_id;
         ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.refine_rule_id, dest);
       }
       if ((instance.wake_idSpecified)) {
-        int tmpValue = instance.wake_id;
         ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.wake_id, dest);
       }
       if ((instance.suit_idSpecified)) {
-        int tmpValue = instance.suit_id;
         ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.suit_id, dest);
       }
       if ((instance.tree_indexSpecified)) {
-        int tmpValue = instance.tree_index;
         ProtoWriter.WriteFieldHeader(21, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.tree_index, dest);
       }
       if ((instance.star_initialSpecified)) {
-        int tmpValue = instance.star_initial;
         ProtoWriter.WriteFieldHeader(22, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.star_initial, dest);
       }
       if ((instance.raritySpecified)) {
-        int tmpValue = instance.rarity;
         ProtoWriter.WriteFieldHeader(23, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.rarity, dest);
       }
       if ((instance.fate_idSpecified)) {
-        int tmpValue = instance.fate_id;
         ProtoWriter.WriteFieldHeader(24, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.fate_id, dest);
       }
       {
         // Dismantling material has no Specified flag; it is written whenever the object is
@@ -793,14 +773,12 @@ namespace DorneLix {
         TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipItemStruct.Decompose_material), (instance).GetType());
       }
       if ((instance.idSpecified)) {
-        int tmpValue = instance.id;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.id, dest);
       }
       if ((instance.cntSpecified)) {
-        int tmpValue = instance.cnt;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(tmpValue, dest);
+        ProtoWriter.WriteInt32(instance.cnt, dest);
       }
       ProtoWriter.AppendExtensionData(instance, dest);
     }

@@ -63,36 +63,30 @@ namespace DorneLix {
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipItemStruct.Weapon_ui_transform), ((object)instance).GetType());
 			}
 			if (instance.pxSpecified) {
-				float num = instance.px;
 				// Each float uses Fixed32, which is always 4 bytes plus its header. For field 1
 				// the header byte is (1 << 3) | 5 = 13.
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.px, writer);
 			}
 			if (instance.pySpecified) {
-				float num = instance.py;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.py, writer);
 			}
 			if (instance.pzSpecified) {
-				float num = instance.pz;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.pz, writer);
 			}
 			if (instance.rxSpecified) {
-				float num = instance.rx;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.rx, writer);
 			}
 			if (instance.rySpecified) {
-				float num = instance.ry;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.ry, writer);
 			}
 			if (instance.rzSpecified) {
-				float num = instance.rz;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.rz, writer);
 			}
 			// Unknown fields captured on read are re-emitted after all known fields. Readers
 			// accept fields in any order, so this placement does not change the decoded values.
@@ -269,16 +263,14 @@ namespace DorneLix {
 				}
 			}
 			if (instance.serialize_typeSpecified) {
-				uint num = instance.serialize_type;
 				// Varint header for field 2: (2 << 3) | 0 = 16. A uint of 300 takes two payload
 				// bytes, 0xAC 0x02.
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, writer);
 			}
 			if (instance.max_indexSpecified) {
-				uint num = instance.max_index;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, writer);
 			}
 			// A null record list writes nothing, and so does an empty one. Neither case can be
 			// told apart from the other on read.
@@ -400,14 +392,12 @@ namespace DorneLix {
 				}
 			}
 			if (instance.serialize_typeSpecified) {
-				uint num = instance.serialize_type;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, writer);
 			}
 			if (instance.max_indexSpecified) {
-				uint num = instance.max_index;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, writer);
 			}
 			global::System.Collections.Generic.List<table.EquipMeltLimitRecord> records = instance.records;
 			if (records != null) {
@@ -514,26 +504,22 @@ namespace DorneLix {
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMeltLimitRecord), ((object)instance).GetType());
 			}
 			if (instance.record_keySpecified) {
-				int num = instance.record_key;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				// A negative int32 written as a varint is sign-extended to 64 bits and takes 10
 				// bytes. A value of 0 to 127 takes 1 byte.
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, writer);
 			}
 			if (instance.levelSpecified) {
-				int num = instance.level;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.level, writer);
 			}
 			if (instance.qualitySpecified) {
-				int num = instance.quality;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.quality, writer);
 			}
 			if (instance.max_element_levelSpecified) {
-				int num = instance.max_element_level;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.max_element_level, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
 		}
@@ -642,35 +628,29 @@ namespace DorneLix {
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMeltRecord), ((object)instance).GetType());
 			}
 			if (instance.record_keySpecified) {
-				int num = instance.record_key;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, writer);
 			}
 			if (instance.indexSpecified) {
-				int num = instance.index;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.index, writer);
 			}
 			if (instance.melt_valueSpecified) {
-				int num = instance.melt_value;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.melt_value, writer);
 			}
 			if (instance.cost_gold_valueSpecified) {
-				int num = instance.cost_gold_value;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.cost_gold_value, writer);
 			}
 			if (instance.add_value_percentSpecified) {
 				// Field 5 header: (5 << 3) | 5 = 45, followed by 4 bytes for the float.
-				float num = instance.add_value_percent;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.add_value_percent, writer);
 			}
 			if (instance.base_probSpecified) {
-				int num = instance.base_prob;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.base_prob, writer);
 			}
 			// Each base_item entry is written as its own field 7 sub-message, in list order. A
 			// null list writes nothing.
@@ -698,14 +678,12 @@ namespace DorneLix {
 			// Fields 9 and 10 come after the repeated fields 7 and 8. Field order on the wire does
 			// not affect decoding.
 			if (instance.change_cost_goldSpecified) {
-				int num = instance.change_cost_gold;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.change_cost_gold, writer);
 			}
 			if (instance.extra_cost_cntSpecified) {
-				int num = instance.extra_cost_cnt;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.extra_cost_cnt, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
 		}

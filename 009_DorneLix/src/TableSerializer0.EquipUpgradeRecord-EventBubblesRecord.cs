@@ -249,14 +249,12 @@ namespace DorneLix
 				}
 			}
 			if (value.serialize_typeSpecified) {
-				uint serialize_type = value.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(serialize_type, dest);
+				ProtoWriter.WriteUInt32(value.serialize_type, dest);
 			}
 			if (value.max_indexSpecified) {
-				uint max_index = value.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(max_index, dest);
+				ProtoWriter.WriteUInt32(value.max_index, dest);
 			}
 			List<table.EquipWakeRecord> records = value.records;
 			if (records != null) {
@@ -367,19 +365,16 @@ namespace DorneLix
 				TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipWakeRecord), value.GetType());
 			}
 			if (value.record_keySpecified) {
-				int record_key = value.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(record_key, dest);
+				ProtoWriter.WriteInt32(value.record_key, dest);
 			}
 			if (value.idSpecified) {
-				int id = value.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(id, dest);
+				ProtoWriter.WriteInt32(value.id, dest);
 			}
 			if (value.starSpecified) {
-				int star = value.star;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(star, dest);
+				ProtoWriter.WriteInt32(value.star, dest);
 			}
 			table.EquipWakeStruct.Materials materials = value.materials;
 			// materials has no Specified flag, so its presence is decided by null alone.
@@ -534,14 +529,12 @@ namespace DorneLix
 				TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipWakeStruct.Materials), value.GetType());
 			}
 			if (value.idSpecified) {
-				int id = value.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(id, dest);
+				ProtoWriter.WriteInt32(value.id, dest);
 			}
 			if (value.cntSpecified) {
-				int cnt = value.cnt;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(cnt, dest);
+				ProtoWriter.WriteInt32(value.cnt, dest);
 			}
 			ProtoWriter.AppendExtensionData(value, dest);
 		}
@@ -595,14 +588,12 @@ namespace DorneLix
 				TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipWakeStruct.Return_materials), value.GetType());
 			}
 			if (value.idSpecified) {
-				int id = value.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(id, dest);
+				ProtoWriter.WriteInt32(value.id, dest);
 			}
 			if (value.cntSpecified) {
-				int cnt = value.cnt;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(cnt, dest);
+				ProtoWriter.WriteInt32(value.cnt, dest);
 			}
 			ProtoWriter.AppendExtensionData(value, dest);
 		}
@@ -661,14 +652,12 @@ namespace DorneLix
 				}
 			}
 			if (value.serialize_typeSpecified) {
-				uint serialize_type = value.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(serialize_type, dest);
+				ProtoWriter.WriteUInt32(value.serialize_type, dest);
 			}
 			if (value.max_indexSpecified) {
-				uint max_index = value.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(max_index, dest);
+				ProtoWriter.WriteUInt32(value.max_index, dest);
 			}
 			List<table.EventBubblesRecord> records = value.records;
 			if (records != null) {
@@ -765,14 +754,12 @@ namespace DorneLix
 				TypeModel.ThrowUnexpectedSubtype(typeof(table.EventBubblesRecord), value.GetType());
 			}
 			if (value.record_keySpecified) {
-				int record_key = value.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(record_key, dest);
+				ProtoWriter.WriteInt32(value.record_key, dest);
 			}
 			if (value.idSpecified) {
-				int id = value.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(id, dest);
+				ProtoWriter.WriteInt32(value.id, dest);
 			}
 			if (value.evSpecified) {
 				string ev = value.ev;
@@ -783,11 +770,10 @@ namespace DorneLix
 				}
 			}
 			if (value.probSpecified) {
-				float prob = value.prob;
 				// The Fixed32 wire type is needed for a float. A reader expecting a varint here
 				// would misparse every field that follows.
 				ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
-				ProtoWriter.WriteSingle(prob, dest);
+				ProtoWriter.WriteSingle(value.prob, dest);
 			}
 			List<int> rnd_bubble_list = value.rnd_bubble_list;
 			if (rnd_bubble_list != null) {
@@ -802,9 +788,8 @@ namespace DorneLix
 			// trigger_count is field 6 and comes after the list, which keeps the output in
 			// ascending field order.
 			if (value.trigger_countSpecified) {
-				int trigger_count = value.trigger_count;
 				ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(trigger_count, dest);
+				ProtoWriter.WriteInt32(value.trigger_count, dest);
 			}
 			ProtoWriter.AppendExtensionData(value, dest);
 		}

@@ -143,15 +143,13 @@ private static void Write(global::table.ExploreMap obj, ProtoBuf.ProtoWriter des
     {
         // Unsigned values are written as plain varints. For example, 300 takes two bytes, 0xAC
         // 0x02.
-        uint val4 = obj.serialize_type;
     ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-    ProtoBuf.ProtoWriter.WriteUInt32(val4, dest);
+    ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, dest);
     }
     if (obj.max_indexSpecified)
     {
-        uint val5 = obj.max_index;
     ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-    ProtoBuf.ProtoWriter.WriteUInt32(val5, dest);
+    ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, dest);
     }
     // A null collection writes nothing. An empty list also writes nothing, so after a round trip
     // the two cannot be told apart.
@@ -242,15 +240,13 @@ private static void Write(global::table.ExploreMapRecord obj, ProtoBuf.ProtoWrit
     // flag or null check.
     if (obj.record_keySpecified)
     {
-        int val40 = obj.record_key;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-    ProtoBuf.ProtoWriter.WriteInt32(val40, dest);
+    ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, dest);
     }
     if (obj.idSpecified)
     {
-        int val41 = obj.id;
     ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-    ProtoBuf.ProtoWriter.WriteInt32(val41, dest);
+    ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
     }
     var obj42 = obj.unlock_limits;
     if(obj42 != null) {
@@ -293,9 +289,8 @@ private static void Write(global::table.ExploreMapRecord obj, ProtoBuf.ProtoWrit
     }
     if (obj.story_idSpecified)
     {
-        int val46 = obj.story_id;
     ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-    ProtoBuf.ProtoWriter.WriteInt32(val46, dest);
+    ProtoBuf.ProtoWriter.WriteInt32(obj.story_id, dest);
     }
     var obj47 = obj.stage;
     if(obj47 != null) {
@@ -481,27 +476,23 @@ private static void Write(global::table.ExploreMapStruct.Stage obj, ProtoBuf.Pro
     }
     if (obj.idSpecified)
     {
-        int val17 = obj.id;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-    ProtoBuf.ProtoWriter.WriteInt32(val17, dest);
+    ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
     }
     if (obj.typeSpecified)
     {
-        int val18 = obj.type;
     ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-    ProtoBuf.ProtoWriter.WriteInt32(val18, dest);
+    ProtoBuf.ProtoWriter.WriteInt32(obj.type, dest);
     }
     if (obj.formSpecified)
     {
-        int val19 = obj.form;
     ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-    ProtoBuf.ProtoWriter.WriteInt32(val19, dest);
+    ProtoBuf.ProtoWriter.WriteInt32(obj.form, dest);
     }
     if (obj.prevSpecified)
     {
-        int val20 = obj.prev;
     ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-    ProtoBuf.ProtoWriter.WriteInt32(val20, dest);
+    ProtoBuf.ProtoWriter.WriteInt32(obj.prev, dest);
     }
     ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
@@ -550,9 +541,8 @@ private static void Write(global::table.ExploreMapStruct.Start_award obj, ProtoB
     }
     if (obj.star_numSpecified)
     {
-        int val24 = obj.star_num;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-    ProtoBuf.ProtoWriter.WriteInt32(val24, dest);
+    ProtoBuf.ProtoWriter.WriteInt32(obj.star_num, dest);
     }
     // The reward lists are written unpacked, with one header per number. The reader accepts this
     // form and also packed blocks.

@@ -148,42 +148,36 @@ namespace DorneLix
 			}
 			if (fake_award.db_indexSpecified)
 			{
-				int db_index = fake_award.db_index;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
 				// Int32 values use the varint encoding. For example, 300 takes two bytes (0xAC
 				// 0x02), and any negative value such as -1 takes ten bytes because it is
 				// sign-extended to 64 bits.
-				ProtoWriter.WriteInt32(db_index, protoWriter);
+				ProtoWriter.WriteInt32(fake_award.db_index, protoWriter);
 			}
 			if (fake_award.initial_probSpecified)
 			{
-				int initial_prob = fake_award.initial_prob;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-				ProtoWriter.WriteInt32(initial_prob, protoWriter);
+				ProtoWriter.WriteInt32(fake_award.initial_prob, protoWriter);
 			}
 			if (fake_award.add_probSpecified)
 			{
-				int add_prob = fake_award.add_prob;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-				ProtoWriter.WriteInt32(add_prob, protoWriter);
+				ProtoWriter.WriteInt32(fake_award.add_prob, protoWriter);
 			}
 			if (fake_award.item_typeSpecified)
 			{
-				int item_type = fake_award.item_type;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
-				ProtoWriter.WriteInt32(item_type, protoWriter);
+				ProtoWriter.WriteInt32(fake_award.item_type, protoWriter);
 			}
 			if (fake_award.item_idSpecified)
 			{
-				int item_id = fake_award.item_id;
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
-				ProtoWriter.WriteInt32(item_id, protoWriter);
+				ProtoWriter.WriteInt32(fake_award.item_id, protoWriter);
 			}
 			if (fake_award.item_numSpecified)
 			{
-				int item_num = fake_award.item_num;
 				ProtoWriter.WriteFieldHeader(6, WireType.Variant, protoWriter);
-				ProtoWriter.WriteInt32(item_num, protoWriter);
+				ProtoWriter.WriteInt32(fake_award.item_num, protoWriter);
 			}
 			// Preserved unknown fields go after the known ones. Readers accept fields in any
 			// order, so this placement does not change the decoded result.
@@ -311,17 +305,15 @@ namespace DorneLix
 			}
 			if (fateAndCallAsstLevel.serialize_typeSpecified)
 			{
-				uint serialize_type = fateAndCallAsstLevel.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
 				// The unsigned values are written as plain varints. For example, max_index 1 takes
 				// one byte and 128 takes two bytes.
-				ProtoWriter.WriteUInt32(serialize_type, protoWriter);
+				ProtoWriter.WriteUInt32(fateAndCallAsstLevel.serialize_type, protoWriter);
 			}
 			if (fateAndCallAsstLevel.max_indexSpecified)
 			{
-				uint max_index = fateAndCallAsstLevel.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-				ProtoWriter.WriteUInt32(max_index, protoWriter);
+				ProtoWriter.WriteUInt32(fateAndCallAsstLevel.max_index, protoWriter);
 			}
 			List<FateAndCallAsstLevelRecord> records;
 			// A null list writes no entries, and so does an empty one. Both read back as no field
@@ -449,21 +441,18 @@ namespace DorneLix
 			// set is written with an empty body of length 0.
 			if (fateAndCallAsstLevelRecord.record_keySpecified)
 			{
-				int record_key = fateAndCallAsstLevelRecord.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-				ProtoWriter.WriteInt32(record_key, protoWriter);
+				ProtoWriter.WriteInt32(fateAndCallAsstLevelRecord.record_key, protoWriter);
 			}
 			if (fateAndCallAsstLevelRecord.fate_activeSpecified)
 			{
-				int fate_active = fateAndCallAsstLevelRecord.fate_active;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-				ProtoWriter.WriteInt32(fate_active, protoWriter);
+				ProtoWriter.WriteInt32(fateAndCallAsstLevelRecord.fate_active, protoWriter);
 			}
 			if (fateAndCallAsstLevelRecord.call_asst_levelSpecified)
 			{
-				int call_asst_level = fateAndCallAsstLevelRecord.call_asst_level;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-				ProtoWriter.WriteInt32(call_asst_level, protoWriter);
+				ProtoWriter.WriteInt32(fateAndCallAsstLevelRecord.call_asst_level, protoWriter);
 			}
 			ProtoWriter.AppendExtensionData(fateAndCallAsstLevelRecord, protoWriter);
 		}
@@ -592,15 +581,13 @@ namespace DorneLix
 			}
 			if (filter.serialize_typeSpecified)
 			{
-				uint serialize_type = filter.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-				ProtoWriter.WriteUInt32(serialize_type, protoWriter);
+				ProtoWriter.WriteUInt32(filter.serialize_type, protoWriter);
 			}
 			if (filter.max_indexSpecified)
 			{
-				uint max_index = filter.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-				ProtoWriter.WriteUInt32(max_index, protoWriter);
+				ProtoWriter.WriteUInt32(filter.max_index, protoWriter);
 			}
 			List<FilterRecord> records;
 			if ((records = filter.records) != null)
@@ -718,15 +705,13 @@ namespace DorneLix
 			}
 			if (filterRecord.record_keySpecified)
 			{
-				int record_key = filterRecord.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-				ProtoWriter.WriteInt32(record_key, protoWriter);
+				ProtoWriter.WriteInt32(filterRecord.record_key, protoWriter);
 			}
 			if (filterRecord.idSpecified)
 			{
-				int id = filterRecord.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-				ProtoWriter.WriteInt32(id, protoWriter);
+				ProtoWriter.WriteInt32(filterRecord.id, protoWriter);
 			}
 			// The word is written only when flagged and non-null. An empty string is still
 			// written, as a length-0 field.
@@ -869,15 +854,13 @@ namespace DorneLix
 			}
 			if (floatingText.serialize_typeSpecified)
 			{
-				uint serialize_type = floatingText.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-				ProtoWriter.WriteUInt32(serialize_type, protoWriter);
+				ProtoWriter.WriteUInt32(floatingText.serialize_type, protoWriter);
 			}
 			if (floatingText.max_indexSpecified)
 			{
-				uint max_index = floatingText.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-				ProtoWriter.WriteUInt32(max_index, protoWriter);
+				ProtoWriter.WriteUInt32(floatingText.max_index, protoWriter);
 			}
 			List<FloatingTextRecord> records;
 			if ((records = floatingText.records) != null)

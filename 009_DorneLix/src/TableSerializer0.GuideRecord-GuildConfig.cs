@@ -23,27 +23,23 @@ namespace DorneLix
 
             if (obj.record_keySpecified)
             {
-                int @int = obj.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(@int, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int int2 = obj.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(int2, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.stepSpecified)
             {
-                int int3 = obj.step;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(int3, writer);
+                ProtoWriter.WriteInt32(obj.step, writer);
             }
             if (obj.restart_stepSpecified)
             {
-                int int4 = obj.restart_step;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(int4, writer);
+                ProtoWriter.WriteInt32(obj.restart_step, writer);
             }
             if (obj.guide_uiSpecified)
             {
@@ -71,21 +67,18 @@ namespace DorneLix
             }
             if (obj.close_guideSpecified)
             {
-                int int5 = obj.close_guide;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(int5, writer);
+                ProtoWriter.WriteInt32(obj.close_guide, writer);
             }
             if (obj.show_stepSpecified)
             {
-                int int6 = obj.show_step;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(int6, writer);
+                ProtoWriter.WriteInt32(obj.show_step, writer);
             }
             if (obj.mirror_guideSpecified)
             {
-                int int7 = obj.mirror_guide;
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(int7, writer);
+                ProtoWriter.WriteInt32(obj.mirror_guide, writer);
             }
             List<int> light_area = obj.light_area;
             if (light_area != null)
@@ -108,9 +101,8 @@ namespace DorneLix
             }
             if (obj.cover_alphaSpecified)
             {
-                int int8 = obj.cover_alpha;
                 ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(int8, writer);
+                ProtoWriter.WriteInt32(obj.cover_alpha, writer);
             }
             List<int> click_pos = obj.click_pos;
             if (click_pos != null)
@@ -124,15 +116,13 @@ namespace DorneLix
             }
             if (obj.click_coverSpecified)
             {
-                int int9 = obj.click_cover;
                 ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(int9, writer);
+                ProtoWriter.WriteInt32(obj.click_cover, writer);
             }
             if (obj.dialog_posSpecified)
             {
-                int int10 = obj.dialog_pos;
                 ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(int10, writer);
+                ProtoWriter.WriteInt32(obj.dialog_pos, writer);
             }
             if (obj.dialogue_textSpecified)
             {
@@ -202,9 +192,8 @@ namespace DorneLix
             {
                 // Written as Fixed32 so the float keeps its exact bits, four bytes regardless of
                 // value.
-                float single = obj.fx_life_time;
                 ProtoWriter.WriteFieldHeader(23, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(single, writer);
+                ProtoWriter.WriteSingle(obj.fx_life_time, writer);
             }
             List<string> wait_for_panels = obj.wait_for_panels;
             List<string> stringList;
@@ -221,15 +210,13 @@ namespace DorneLix
             }
             if (obj.wait_timeoutSpecified)
             {
-                float single2 = obj.wait_timeout;
                 ProtoWriter.WriteFieldHeader(25, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(single2, writer);
+                ProtoWriter.WriteSingle(obj.wait_timeout, writer);
             }
             if (obj.special_jumpSpecified)
             {
-                int int11 = obj.special_jump;
                 ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(int11, writer);
+                ProtoWriter.WriteInt32(obj.special_jump, writer);
             }
             List<string> keep_closing_panels = obj.keep_closing_panels;
             if (keep_closing_panels != null)
@@ -882,15 +869,13 @@ namespace DorneLix
                 // Unsigned fields go through WriteUInt32, so values above int.MaxValue encode
                 // without sign extension, for example 3000000000 takes five varint bytes instead
                 // of ten.
-                uint @uint = obj.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(@uint, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if (obj.max_indexSpecified)
             {
-                uint uint2 = obj.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(uint2, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             List<table.GuildConfigRecord> records = obj.records;
             if (records != null)

@@ -24,43 +24,37 @@ namespace DorneLix
 			// every field it meets.
 			if (obj.record_keySpecified)
 			{
-				int oldValue19 = obj.record_key;
 				// The field number must stay in step with case 1 in Read. Data written under any
 				// other number would only be kept as extension data.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				// Int32 goes out as a varint. 300 takes two bytes (0xAC 0x02), but a negative
 				// value such as -1 is sign-extended and always takes ten bytes.
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue19, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, dest);
 			}
 			if (obj.levelSpecified)
 			{
-				int oldValue22 = obj.level;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue22, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.level, dest);
 			}
 			if (obj.max_flourishSpecified)
 			{
-				int oldValue25 = obj.max_flourish;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue25, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.max_flourish, dest);
 			}
 			if (obj.max_memberSpecified)
 			{
-				int oldValue28 = obj.max_member;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue28, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.max_member, dest);
 			}
 			if (obj.expedition_supplySpecified)
 			{
-				int oldValue31 = obj.expedition_supply;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue31, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.expedition_supply, dest);
 			}
 			if (obj.max_energy_add_flourishSpecified)
 			{
-				int oldValue34 = obj.max_energy_add_flourish;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue34, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.max_energy_add_flourish, dest);
 			}
 			// A null list and an empty list both write nothing, so both read back the same way,
 			// with field 7 simply absent.
@@ -269,23 +263,20 @@ namespace DorneLix
 			}
 			if (obj.typeSpecified)
 			{
-				int oldValue56 = obj.type;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue56, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.type, dest);
 			}
 			if (obj.valueSpecified)
 			{
-				float oldValue59 = obj.value;
 				// Floats use Fixed32, which always takes four bytes regardless of value. Read must
 				// use ReadSingle on the same field number.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, dest);
-				ProtoBuf.ProtoWriter.WriteSingle(oldValue59, dest);
+				ProtoBuf.ProtoWriter.WriteSingle(obj.value, dest);
 			}
 			if (obj.scaleSpecified)
 			{
-				float oldValue62 = obj.scale;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, dest);
-				ProtoBuf.ProtoWriter.WriteSingle(oldValue62, dest);
+				ProtoBuf.ProtoWriter.WriteSingle(obj.scale, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -370,15 +361,13 @@ namespace DorneLix
 			{
 				// Unsigned values use WriteUInt32, so 4294967295 fits in a five-byte varint
 				// instead of being treated as negative.
-				uint oldValue64 = obj.serialize_type;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt32(oldValue64, dest);
+				ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, dest);
 			}
 			if (obj.max_indexSpecified)
 			{
-				uint oldValue67 = obj.max_index;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt32(oldValue67, dest);
+				ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, dest);
 			}
 			List<table.GuildMissionRecord> list59 = obj.records;
 			if (list59 != null)
@@ -499,15 +488,13 @@ namespace DorneLix
 			}
 			if (obj.serialize_typeSpecified)
 			{
-				uint oldValue65 = obj.serialize_type;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt32(oldValue65, dest);
+				ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, dest);
 			}
 			if (obj.max_indexSpecified)
 			{
-				uint oldValue68 = obj.max_index;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt32(oldValue68, dest);
+				ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, dest);
 			}
 			List<table.GuildMissionAwardRecord> list69 = obj.records;
 			if (list69 != null)
@@ -621,15 +608,13 @@ namespace DorneLix
 			}
 			if (obj.record_keySpecified)
 			{
-				int oldValue66 = obj.record_key;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue66, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, dest);
 			}
 			if (obj.idSpecified)
 			{
-				int oldValue69 = obj.id;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue69, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
 			}
 			List<table.GuildMissionAwardStruct.Award> list2 = obj.award;
 			if (list2 != null)
@@ -655,9 +640,8 @@ namespace DorneLix
 			}
 			if (obj.flourish_awardSpecified)
 			{
-				int oldValue71 = obj.flourish_award;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue71, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.flourish_award, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -819,21 +803,18 @@ namespace DorneLix
 			}
 			if (obj.typeSpecified)
 			{
-				int oldValue72 = obj.type;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue72, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.type, dest);
 			}
 			if (obj.idSpecified)
 			{
-				int oldValue75 = obj.id;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue75, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
 			}
 			if (obj.numSpecified)
 			{
-				int oldValue78 = obj.num;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue78, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.num, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -904,21 +885,18 @@ namespace DorneLix
 			}
 			if (obj.typeSpecified)
 			{
-				int oldValue73 = obj.type;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue73, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.type, dest);
 			}
 			if (obj.idSpecified)
 			{
-				int oldValue76 = obj.id;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue76, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
 			}
 			if (obj.numSpecified)
 			{
-				int oldValue79 = obj.num;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(oldValue79, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.num, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}

@@ -108,15 +108,13 @@ namespace DorneLix
             }
             if (obj.record_keySpecified)
             {
-                int record_key = obj.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(record_key, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
             // Both conditions are required for a string to be written: the Specified flag must be
             // set and the value must be non-null. A name marked specified but null writes nothing
@@ -141,39 +139,33 @@ namespace DorneLix
             }
             if (obj.guild_level_minSpecified)
             {
-                int guild_level_min = obj.guild_level_min;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(guild_level_min, writer);
+                ProtoWriter.WriteInt32(obj.guild_level_min, writer);
             }
             if (obj.guild_level_maxSpecified)
             {
-                int guild_level_max = obj.guild_level_max;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(guild_level_max, writer);
+                ProtoWriter.WriteInt32(obj.guild_level_max, writer);
             }
             if (obj.typeSpecified)
             {
-                int type = obj.type;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(type, writer);
+                ProtoWriter.WriteInt32(obj.type, writer);
             }
             if (obj.levelSpecified)
             {
-                int level = obj.level;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(level, writer);
+                ProtoWriter.WriteInt32(obj.level, writer);
             }
             if (obj.durationSpecified)
             {
-                int duration = obj.duration;
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(duration, writer);
+                ProtoWriter.WriteInt32(obj.duration, writer);
             }
             if (obj.special_condition_idSpecified)
             {
-                int special_condition_id = obj.special_condition_id;
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(special_condition_id, writer);
+                ProtoWriter.WriteInt32(obj.special_condition_id, writer);
             }
             if (obj.special_condition_descSpecified)
             {
@@ -186,9 +178,8 @@ namespace DorneLix
             }
             if (obj.hero_num_limitSpecified)
             {
-                int hero_num_limit = obj.hero_num_limit;
                 ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(hero_num_limit, writer);
+                ProtoWriter.WriteInt32(obj.hero_num_limit, writer);
             }
             // Events has no Specified flag. A null list writes nothing, and each element is
             // written as its own length-delimited field 13.
@@ -497,15 +488,13 @@ namespace DorneLix
             {
                 // serialize_type is unsigned, so it is written with WriteUInt32. Read uses
                 // ReadUInt32 to match.
-                uint value = obj.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(value, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if (obj.max_indexSpecified)
             {
-                uint value = obj.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(value, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             // Records are nested messages written one per field-4 entry. A null list writes no
             // records.
@@ -645,21 +634,18 @@ namespace DorneLix
             }
             if (obj.record_keySpecified)
             {
-                int record_key = obj.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(record_key, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.condition_typeSpecified)
             {
-                int condition_type = obj.condition_type;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(condition_type, writer);
+                ProtoWriter.WriteInt32(obj.condition_type, writer);
             }
             List<int> condition_id = obj.condition_id;
             if (condition_id != null)
@@ -958,11 +944,10 @@ namespace DorneLix
             // rate is written only when rateSpecified is set.
             if (obj.rateSpecified)
             {
-                float value = obj.rate;
                 // A float uses the Fixed32 wire type: always four little-endian bytes, no varint.
                 // The reader must use ReadSingle to match.
                 ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(value, writer);
+                ProtoWriter.WriteSingle(obj.rate, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }

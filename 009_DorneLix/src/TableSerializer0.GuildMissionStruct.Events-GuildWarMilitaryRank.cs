@@ -21,10 +21,9 @@ namespace DorneLix
             {
                 // Int32 values go out as plain varints, not zigzag. A value of 1 takes one byte,
                 // but any negative value such as -1 always takes ten bytes.
-                int num = a.trigger_time;
                 // Field 1 with the Variant wire type gives the header byte (1 << 3) | 0 = 0x08.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.trigger_time, b);
             }
             if (a.descSpecified)
             {
@@ -41,15 +40,13 @@ namespace DorneLix
             }
             if (a.requireSpecified)
             {
-                int num = a.require;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.require, b);
             }
             if (a.award_idSpecified)
             {
-                int num = a.award_id;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.award_id, b);
             }
             // Unknown fields captured on read are written after the known ones. This keeps data
             // from newer schemas when a table is re-saved.
@@ -166,15 +163,13 @@ namespace DorneLix
             {
                 // Unsigned values are plain varints. For example, 300 encodes as the two bytes
                 // 0xAC 0x02.
-                uint num = a.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(num, b);
+                ProtoWriter.WriteUInt32(a.serialize_type, b);
             }
             if (a.max_indexSpecified)
             {
-                uint num = a.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(num, b);
+                ProtoWriter.WriteUInt32(a.max_index, b);
             }
             // A null records list writes nothing, and so does an empty one. Both read back the
             // same way.
@@ -299,21 +294,18 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildStoreRecord), ((object) a).GetType());
             if (a.record_keySpecified)
             {
-                int num = a.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.record_key, b);
             }
             if (a.idSpecified)
             {
-                int num = a.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.id, b);
             }
             if (a.levelSpecified)
             {
-                int num = a.level;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.level, b);
             }
             // Each goods entry becomes a separate length-prefixed field 4 item. A null list emits
             // none.
@@ -332,9 +324,8 @@ namespace DorneLix
             }
             if (a.contribution_limitSpecified)
             {
-                int num = a.contribution_limit;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.contribution_limit, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -485,27 +476,23 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildStoreStruct.Goods), ((object) a).GetType());
             if (a.typeSpecified)
             {
-                int num = a.type;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.type, b);
             }
             if (a.idSpecified)
             {
-                int num = a.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.id, b);
             }
             if (a.numSpecified)
             {
-                int num = a.num;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.num, b);
             }
             if (a.costSpecified)
             {
-                int num = a.cost;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.cost, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -606,15 +593,13 @@ namespace DorneLix
             }
             if (a.serialize_typeSpecified)
             {
-                uint num = a.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(num, b);
+                ProtoWriter.WriteUInt32(a.serialize_type, b);
             }
             if (a.max_indexSpecified)
             {
-                uint num = a.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(num, b);
+                ProtoWriter.WriteUInt32(a.max_index, b);
             }
             List<table.GuildTitleRecord> recordses = a.records;
             if (recordses != null)
@@ -726,15 +711,13 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildTitleRecord), ((object) a).GetType());
             if (a.record_keySpecified)
             {
-                int num = a.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.record_key, b);
             }
             if (a.idSpecified)
             {
-                int num = a.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.id, b);
             }
             if (a.title_nameSpecified)
             {
@@ -751,11 +734,10 @@ namespace DorneLix
                 List<int>.Enumerator enumerator = auth.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
-                    int num = enumerator.Current;
                     // Each permission takes the header byte 0x20, (4 << 3) | 0, followed by its
                     // varint. Three values therefore cost three header bytes.
                     ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-                    ProtoWriter.WriteInt32(num, b);
+                    ProtoWriter.WriteInt32(enumerator.Current, b);
                 }
             }
             ProtoWriter.AppendExtensionData(a, b);
@@ -917,15 +899,13 @@ namespace DorneLix
             }
             if (a.serialize_typeSpecified)
             {
-                uint num = a.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(num, b);
+                ProtoWriter.WriteUInt32(a.serialize_type, b);
             }
             if (a.max_indexSpecified)
             {
-                uint num = a.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(num, b);
+                ProtoWriter.WriteUInt32(a.max_index, b);
             }
             // Each rank record is written as a separate length-prefixed field 4 entry. A null list
             // writes none.

@@ -54,16 +54,14 @@ namespace DorneLix
         }
       }
       if(value.serialize_typeSpecified) {
-        uint serializeType = value.serialize_type;
         // Field numbers 1 to 4 define the wire format. Renumbering them makes existing table data
         // unreadable or misread.
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(serializeType, writer);
+        ProtoWriter.WriteUInt32(value.serialize_type, writer);
       }
       if(value.max_indexSpecified) {
-        uint maxIndex = value.max_index;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(maxIndex, writer);
+        ProtoWriter.WriteUInt32(value.max_index, writer);
       }
       {
         // A null list writes nothing. An empty list also writes nothing, so after a read both come
@@ -373,14 +371,12 @@ namespace DorneLix
         }
       }
       if(value.serialize_typeSpecified) {
-        uint serializeType = value.serialize_type;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(serializeType, writer);
+        ProtoWriter.WriteUInt32(value.serialize_type, writer);
       }
       if(value.max_indexSpecified) {
-        uint maxIndex = value.max_index;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(maxIndex, writer);
+        ProtoWriter.WriteUInt32(value.max_index, writer);
       }
       {
         List<table.HeroBattleAttrRecord> records = value.records;
@@ -627,14 +623,12 @@ namespace DorneLix
         }
       }
       if(value.serialize_typeSpecified) {
-        uint serializeType = value.serialize_type;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(serializeType, writer);
+        ProtoWriter.WriteUInt32(value.serialize_type, writer);
       }
       if(value.max_indexSpecified) {
-        uint maxIndex = value.max_index;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-        ProtoWriter.WriteUInt32(maxIndex, writer);
+        ProtoWriter.WriteUInt32(value.max_index, writer);
       }
       {
         List<table.HeroBubblesRecord> records = value.records;

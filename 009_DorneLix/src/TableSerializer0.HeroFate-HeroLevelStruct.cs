@@ -19,16 +19,14 @@ public sealed partial class TableSerializer0 : TypeModel {
             }
         }
         if (obj.serialize_typeSpecified) {
-            uint val = obj.serialize_type;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, writer);
         }
         if (obj.max_indexSpecified) {
-            uint val = obj.max_index;
             // UInt32 varints take 7 bits per byte. For example, max_index 300 takes 2 bytes and
             // 127 takes 1.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
         }
         List<table.HeroFateRecord> recordsList = obj.records;
         if (recordsList != null) {
@@ -129,16 +127,14 @@ public sealed partial class TableSerializer0 : TypeModel {
         if (obj.GetType() != typeof(table.HeroFateRecord))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroFateRecord), obj.GetType());
         if (obj.record_keySpecified) {
-            int val = obj.record_key;
             // Int32 values go out as plain varints, not zigzag. A negative key such as -1 takes 10
             // bytes, while 1 takes a single byte.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
         }
         if (obj.idSpecified) {
-            int val = obj.id;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
         }
         if (obj.nameSpecified) {
             string val = obj.name;
@@ -169,9 +165,8 @@ public sealed partial class TableSerializer0 : TypeModel {
 
         }
         if (obj.equip_fateSpecified) {
-            int val = obj.equip_fate;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.equip_fate, writer);
         }
         List<table.HeroFateStruct.Fix_attr> fix_attrList = obj.fix_attr;
         if (fix_attrList != null) {
@@ -190,9 +185,8 @@ public sealed partial class TableSerializer0 : TypeModel {
 
         }
         if (obj.passive_skill_idSpecified) {
-            int val = obj.passive_skill_id;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.passive_skill_id, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -339,21 +333,18 @@ public sealed partial class TableSerializer0 : TypeModel {
         if (obj.GetType() != typeof(table.HeroFateStruct.Fix_attr))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroFateStruct.Fix_attr), obj.GetType());
         if (obj.typeSpecified) {
-            int val = obj.type;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.type, writer);
         }
         if (obj.valueSpecified) {
-            float val = obj.value;
             // Floats use Fixed32, always 4 bytes no matter the value. For example, 1.5f costs 4
             // bytes plus a one-byte header.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, writer);
-            global::ProtoBuf.ProtoWriter.WriteSingle(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteSingle(obj.value, writer);
         }
         if (obj.scaleSpecified) {
-            float val = obj.scale;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, writer);
-            global::ProtoBuf.ProtoWriter.WriteSingle(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteSingle(obj.scale, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -407,14 +398,12 @@ public sealed partial class TableSerializer0 : TypeModel {
             }
         }
         if (obj.serialize_typeSpecified) {
-            uint val = obj.serialize_type;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, writer);
         }
         if (obj.max_indexSpecified) {
-            uint val = obj.max_index;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
         }
         List<table.HeroLevelRecord> recordsList = obj.records;
         if (recordsList != null) {
@@ -492,27 +481,23 @@ public sealed partial class TableSerializer0 : TypeModel {
         if (obj.GetType() != typeof(table.HeroLevelRecord))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroLevelRecord), obj.GetType());
         if (obj.record_keySpecified) {
-            int val = obj.record_key;
             // Negative int32 values encode as 10-byte varints, because zigzag is not used.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
         }
         if (obj.idSpecified) {
-            int val = obj.id;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
         }
         if (obj.levelSpecified) {
-            int val = obj.level;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.level, writer);
         }
         if (obj.max_expSpecified) {
             // Values are written only when flagged specified. An unflagged max_exp of 0 and a
             // missing one read back the same.
-            int val = obj.max_exp;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.max_exp, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }

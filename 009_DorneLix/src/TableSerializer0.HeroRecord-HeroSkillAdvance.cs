@@ -22,17 +22,15 @@ namespace DorneLix
             // 0x00 byte. An unflagged non-zero value is dropped.
             if(obj.record_keySpecified)
             {
-                int tmp9 = obj.record_key;
                 // Int32 values go out as plain varints. A small value such as 300 takes two bytes,
                 // but any negative value, such as -1, is sign-extended and takes ten bytes.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp9, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if(obj.idSpecified)
             {
-                int tmp16 = obj.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp16, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
             if(obj.nameSpecified)
             {
@@ -66,15 +64,13 @@ namespace DorneLix
             }
             if(obj.cv_idSpecified)
             {
-                int tmp41 = obj.cv_id;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp41, writer);
+                ProtoWriter.WriteInt32(obj.cv_id, writer);
             }
             if(obj.slogan_cv_idSpecified)
             {
-                int tmp48 = obj.slogan_cv_id;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp48, writer);
+                ProtoWriter.WriteInt32(obj.slogan_cv_id, writer);
             }
             if(obj.leader_descSpecified)
             {
@@ -96,15 +92,13 @@ namespace DorneLix
             }
             if(obj.can_outputSpecified)
             {
-                int tmp67 = obj.can_output;
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp67, writer);
+                ProtoWriter.WriteInt32(obj.can_output, writer);
             }
             if(obj.hero_finishSpecified)
             {
-                int tmp74 = obj.hero_finish;
                 ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp74, writer);
+                ProtoWriter.WriteInt32(obj.hero_finish, writer);
             }
             if(obj.output_descSpecified)
             {
@@ -117,39 +111,33 @@ namespace DorneLix
             }
             if(obj.star_initialSpecified)
             {
-                int tmp87 = obj.star_initial;
                 ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp87, writer);
+                ProtoWriter.WriteInt32(obj.star_initial, writer);
             }
             if(obj.star_maxSpecified)
             {
-                int tmp94 = obj.star_max;
                 ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp94, writer);
+                ProtoWriter.WriteInt32(obj.star_max, writer);
             }
             if(obj.aptitudeSpecified)
             {
-                int tmp101 = obj.aptitude;
                 ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp101, writer);
+                ProtoWriter.WriteInt32(obj.aptitude, writer);
             }
             if(obj.factionSpecified)
             {
-                int tmp108 = obj.faction;
                 ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp108, writer);
+                ProtoWriter.WriteInt32(obj.faction, writer);
             }
             if(obj.raceSpecified)
             {
-                int tmp115 = obj.race;
                 ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp115, writer);
+                ProtoWriter.WriteInt32(obj.race, writer);
             }
             if(obj.occupationSpecified)
             {
-                int tmp122 = obj.occupation;
                 ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp122, writer);
+                ProtoWriter.WriteInt32(obj.occupation, writer);
             }
             if(obj.occupation_iconSpecified)
             {
@@ -162,9 +150,8 @@ namespace DorneLix
             }
             if(obj.sexSpecified)
             {
-                int tmp135 = obj.sex;
                 ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp135, writer);
+                ProtoWriter.WriteInt32(obj.sex, writer);
             }
             if(obj.iconSpecified)
             {
@@ -177,81 +164,68 @@ namespace DorneLix
             }
             if(obj.exclusive_weaponSpecified)
             {
-                int tmp148 = obj.exclusive_weapon;
                 ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp148, writer);
+                ProtoWriter.WriteInt32(obj.exclusive_weapon, writer);
             }
             if(obj.aiSpecified)
             {
-                int tmp155 = obj.ai;
                 ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp155, writer);
+                ProtoWriter.WriteInt32(obj.ai, writer);
             }
             if(obj.levelup_conf_idSpecified)
             {
-                int tmp162 = obj.levelup_conf_id;
                 ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp162, writer);
+                ProtoWriter.WriteInt32(obj.levelup_conf_id, writer);
             }
             if(obj.battle_attr_conf_idSpecified)
             {
-                int tmp169 = obj.battle_attr_conf_id;
                 ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp169, writer);
+                ProtoWriter.WriteInt32(obj.battle_attr_conf_id, writer);
             }
             if(obj.debuff_resistSpecified)
             {
-                int tmp176 = obj.debuff_resist;
                 ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp176, writer);
+                ProtoWriter.WriteInt32(obj.debuff_resist, writer);
             }
             if(obj.wake_conf_idSpecified)
             {
-                int tmp183 = obj.wake_conf_id;
                 ProtoWriter.WriteFieldHeader(27, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp183, writer);
+                ProtoWriter.WriteInt32(obj.wake_conf_id, writer);
             }
             if(obj.talent_idSpecified)
             {
-                int tmp190 = obj.talent_id;
                 ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp190, writer);
+                ProtoWriter.WriteInt32(obj.talent_id, writer);
             }
             if(obj.base_skill_conf_idSpecified)
             {
-                int tmp197 = obj.base_skill_conf_id;
                 ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp197, writer);
+                ProtoWriter.WriteInt32(obj.base_skill_conf_id, writer);
             }
             if(obj.combo_skill_levelSpecified)
             {
-                int tmp204 = obj.combo_skill_level;
                 ProtoWriter.WriteFieldHeader(30, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp204, writer);
+                ProtoWriter.WriteInt32(obj.combo_skill_level, writer);
             }
             if(obj.charge_skill_levelSpecified)
             {
-                int tmp211 = obj.charge_skill_level;
                 ProtoWriter.WriteFieldHeader(31, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp211, writer);
+                ProtoWriter.WriteInt32(obj.charge_skill_level, writer);
             }
             if(obj.summon_soul_numSpecified)
             {
-                int tmp218 = obj.summon_soul_num;
                 ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp218, writer);
+                ProtoWriter.WriteInt32(obj.summon_soul_num, writer);
             }
             if(obj.clone_soul_numSpecified)
             {
-                int tmp225 = obj.clone_soul_num;
                 ProtoWriter.WriteFieldHeader(33, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp225, writer);
+                ProtoWriter.WriteInt32(obj.clone_soul_num, writer);
             }
             if(obj.clone_soul_priceSpecified)
             {
-                int tmp232 = obj.clone_soul_price;
                 ProtoWriter.WriteFieldHeader(34, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp232, writer);
+                ProtoWriter.WriteInt32(obj.clone_soul_price, writer);
             }
             // Repeated ints are written unpacked, with one header per element. A list of three ids
             // costs three one-byte headers plus the varints. A null or empty list writes nothing
@@ -278,21 +252,18 @@ namespace DorneLix
             }
             if(obj.tree_indexSpecified)
             {
-                int tmp250 = obj.tree_index;
                 ProtoWriter.WriteFieldHeader(37, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp250, writer);
+                ProtoWriter.WriteInt32(obj.tree_index, writer);
             }
             if(obj.element_typeSpecified)
             {
-                int tmp257 = obj.element_type;
                 ProtoWriter.WriteFieldHeader(38, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp257, writer);
+                ProtoWriter.WriteInt32(obj.element_type, writer);
             }
             if(obj.ratitySpecified)
             {
-                int tmp264 = obj.ratity;
                 ProtoWriter.WriteFieldHeader(39, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp264, writer);
+                ProtoWriter.WriteInt32(obj.ratity, writer);
             }
             // A null common_frag is skipped entirely, with no header written. Field 40 needs no
             // Specified flag because null already means absent.
@@ -1075,15 +1046,13 @@ namespace DorneLix
             {
                 // serialize_type and max_index are unsigned and written with WriteUInt32. They
                 // never take the ten-byte negative encoding, and values below 128 fit in one byte.
-                uint tmp12 = obj.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(tmp12, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if(obj.max_indexSpecified)
             {
-                uint tmp17 = obj.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(tmp17, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             // Each record is written as its own length-prefixed sub-message under field 4, in list
             // order. A null entry inside the list would reach the Write overload for

@@ -119,33 +119,28 @@ namespace DorneLix
             }
             if (record.hero_aptitudeSpecified)
             {
-                int value = record.hero_aptitude;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.hero_aptitude, dest);
             }
             if (record.active_skill_indexSpecified)
             {
-                int value = record.active_skill_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.active_skill_index, dest);
             }
             if (record.active_skill_levelSpecified)
             {
-                int value = record.active_skill_level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.active_skill_level, dest);
             }
             if (record.advance_require_levelSpecified)
             {
-                int value = record.advance_require_level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.advance_require_level, dest);
             }
             if (record.advance_require_star_totalSpecified)
             {
-                int value = record.advance_require_star_total;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.advance_require_star_total, dest);
             }
             if (record.advance_stage != null)
             {
@@ -161,15 +156,13 @@ namespace DorneLix
             }
             if (record.advance_prop_numSpecified)
             {
-                int value = record.advance_prop_num;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.advance_prop_num, dest);
             }
             if (record.advance_goldSpecified)
             {
-                int value = record.advance_gold;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.advance_gold, dest);
             }
             // Unknown fields kept from an earlier read are written after all known fields. This
             // keeps them in the output without mixing them into the declared field order.
@@ -368,15 +361,13 @@ namespace DorneLix
             // up to five bytes, for example 4294967295 is written as five bytes.
             if (x.serialize_typeSpecified)
             {
-                uint value = x.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(x.serialize_type, dest);
             }
             if (x.max_indexSpecified)
             {
-                uint value = x.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(x.max_index, dest);
             }
             if (x.records != null)
             {
@@ -485,39 +476,33 @@ namespace DorneLix
             if (record.GetType() != typeof(global::table.HeroSkillsRecord)) ThrowUnexpectedSubtype(typeof(global::table.HeroSkillsRecord), record.GetType());
             if (record.record_keySpecified)
             {
-                int value = record.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.record_key, dest);
             }
             if (record.idSpecified)
             {
-                int value = record.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.id, dest);
             }
             if (record.active_skillSpecified)
             {
-                int value = record.active_skill;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.active_skill, dest);
             }
             if (record.other_skillSpecified)
             {
-                int value = record.other_skill;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.other_skill, dest);
             }
             if (record.leader_skillSpecified)
             {
-                int value = record.leader_skill;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.leader_skill, dest);
             }
             if (record.asst_skillSpecified)
             {
-                int value = record.asst_skill;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.asst_skill, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(record, dest);
         }
@@ -656,15 +641,13 @@ namespace DorneLix
             }
             if (x.serialize_typeSpecified)
             {
-                uint value = x.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(x.serialize_type, dest);
             }
             if (x.max_indexSpecified)
             {
-                uint value = x.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(x.max_index, dest);
             }
             if (x.records != null)
             {
@@ -761,27 +744,23 @@ namespace DorneLix
             if (record.GetType() != typeof(global::table.HeroSoulMoneyRecord)) ThrowUnexpectedSubtype(typeof(global::table.HeroSoulMoneyRecord), record.GetType());
             if (record.record_keySpecified)
             {
-                int value = record.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.record_key, dest);
             }
             if (record.aptitudeSpecified)
             {
-                int value = record.aptitude;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.aptitude, dest);
             }
             if (record.hero_moneySpecified)
             {
-                int value = record.hero_money;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.hero_money, dest);
             }
             if (record.soul_moneySpecified)
             {
-                int value = record.soul_money;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(record.soul_money, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(record, dest);
         }

@@ -102,18 +102,16 @@ namespace DorneLix
 			// value.
 			if (idSpecified)
 			{
-				int num = a.id;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 				// WriteInt32 sign-extends negative values, so any negative id takes ten bytes on
 				// the wire.
-				ProtoBuf.ProtoWriter.WriteInt32(num, b);
+				ProtoBuf.ProtoWriter.WriteInt32(a.id, b);
 			}
 			bool cntSpecified = a.cntSpecified;
 			if (cntSpecified)
 			{
-				int num2 = a.cnt;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-				ProtoBuf.ProtoWriter.WriteInt32(num2, b);
+				ProtoBuf.ProtoWriter.WriteInt32(a.cnt, b);
 			}
 			// Unknown fields are appended after the known ones so data from newer tables survives
 			// a round trip.
@@ -209,16 +207,14 @@ namespace DorneLix
             bool serialize_typeSpecified = a.serialize_typeSpecified;
             if (serialize_typeSpecified)
             {
-                uint serialize_type = a.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteUInt32(serialize_type, b);
+                ProtoBuf.ProtoWriter.WriteUInt32(a.serialize_type, b);
             }
             bool max_indexSpecified = a.max_indexSpecified;
             if (max_indexSpecified)
             {
-                uint max_index = a.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteUInt32(max_index, b);
+                ProtoBuf.ProtoWriter.WriteUInt32(a.max_index, b);
             }
             List<table.HeroTalentRecord> records = a.records;
             bool flag3 = records != null;
@@ -385,16 +381,14 @@ namespace DorneLix
             bool serialize_typeSpecified = a.serialize_typeSpecified;
             if (serialize_typeSpecified)
             {
-                uint serialize_type = a.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteUInt32(serialize_type, b);
+                ProtoBuf.ProtoWriter.WriteUInt32(a.serialize_type, b);
             }
             bool max_indexSpecified = a.max_indexSpecified;
             if (max_indexSpecified)
             {
-                uint max_index = a.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteUInt32(max_index, b);
+                ProtoBuf.ProtoWriter.WriteUInt32(a.max_index, b);
             }
             List<table.HeroTalentFactorRecord> records = a.records;
             bool flag3 = records != null;
@@ -539,16 +533,14 @@ namespace DorneLix
             bool record_keySpecified = a.record_keySpecified;
             if (record_keySpecified)
             {
-                int record_key = a.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(record_key, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.record_key, b);
             }
             bool idSpecified = a.idSpecified;
             if (idSpecified)
             {
-                int id = a.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(id, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.id, b);
             }
             List<float> factor = a.factor;
             bool flag3 = factor != null;
@@ -559,11 +551,10 @@ namespace DorneLix
                 {
                     while (enumerator.MoveNext())
                     {
-                        float num = enumerator.Current;
                         // The floats are written unpacked, with a header per value. Each takes
                         // five bytes: the header (3<<3|5 = 29) plus four bytes of IEEE single.
                         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, b);
-                        ProtoBuf.ProtoWriter.WriteSingle(num, b);
+                        ProtoBuf.ProtoWriter.WriteSingle(enumerator.Current, b);
                     }
                 }
             }
@@ -743,16 +734,14 @@ namespace DorneLix
             bool serialize_typeSpecified = a.serialize_typeSpecified;
             if (serialize_typeSpecified)
             {
-                uint serialize_type = a.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteUInt32(serialize_type, b);
+                ProtoBuf.ProtoWriter.WriteUInt32(a.serialize_type, b);
             }
             bool max_indexSpecified = a.max_indexSpecified;
             if (max_indexSpecified)
             {
-                uint max_index = a.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteUInt32(max_index, b);
+                ProtoBuf.ProtoWriter.WriteUInt32(a.max_index, b);
             }
             List<table.HeroTalentNewRecord> records = a.records;
             bool flag3 = records != null;
@@ -895,51 +884,44 @@ namespace DorneLix
             bool record_keySpecified = a.record_keySpecified;
             if (record_keySpecified)
             {
-                int record_key = a.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(record_key, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.record_key, b);
             }
             bool idSpecified = a.idSpecified;
             if (idSpecified)
             {
-                int id = a.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(id, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.id, b);
             }
             bool talent_levelSpecified = a.talent_levelSpecified;
             if (talent_levelSpecified)
             {
-                int talent_level = a.talent_level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(talent_level, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.talent_level, b);
             }
             bool qualitySpecified = a.qualitySpecified;
             if (qualitySpecified)
             {
-                int quality = a.quality;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(quality, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.quality, b);
             }
             bool quality_levelSpecified = a.quality_levelSpecified;
             if (quality_levelSpecified)
             {
-                int quality_level = a.quality_level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(quality_level, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.quality_level, b);
             }
             bool level_requiredSpecified = a.level_requiredSpecified;
             if (level_requiredSpecified)
             {
-                int level_required = a.level_required;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(level_required, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.level_required, b);
             }
             bool gold_consumeSpecified = a.gold_consumeSpecified;
             if (gold_consumeSpecified)
             {
-                int gold_consume = a.gold_consume;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(gold_consume, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.gold_consume, b);
             }
             // Each materials entry is written as a length-prefixed field 8, and elements with
             // equal values are still written one by one. The list sits between the scalar fields,
@@ -964,48 +946,42 @@ namespace DorneLix
             bool hp_incSpecified = a.hp_incSpecified;
             if (hp_incSpecified)
             {
-                float hp_inc = a.hp_inc;
                 // The stat increments are fixed32 floats in fields 9 to 12, so each one that is
                 // set costs exactly five bytes.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Fixed32, b);
-                ProtoBuf.ProtoWriter.WriteSingle(hp_inc, b);
+                ProtoBuf.ProtoWriter.WriteSingle(a.hp_inc, b);
             }
             bool atk_incSpecified = a.atk_incSpecified;
             if (atk_incSpecified)
             {
-                float atk_inc = a.atk_inc;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Fixed32, b);
-                ProtoBuf.ProtoWriter.WriteSingle(atk_inc, b);
+                ProtoBuf.ProtoWriter.WriteSingle(a.atk_inc, b);
             }
             bool def_incSpecified = a.def_incSpecified;
             if (def_incSpecified)
             {
-                float def_inc = a.def_inc;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Fixed32, b);
-                ProtoBuf.ProtoWriter.WriteSingle(def_inc, b);
+                ProtoBuf.ProtoWriter.WriteSingle(a.def_inc, b);
             }
             bool ele_atk_incSpecified = a.ele_atk_incSpecified;
             if (ele_atk_incSpecified)
             {
-                float ele_atk_inc = a.ele_atk_inc;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Fixed32, b);
-                ProtoBuf.ProtoWriter.WriteSingle(ele_atk_inc, b);
+                ProtoBuf.ProtoWriter.WriteSingle(a.ele_atk_inc, b);
             }
             // skill_unlocked (13) and passive_skill_unlocked (14) are varints and follow the same
             // Specified rule as the other scalar fields.
             bool skill_unlockedSpecified = a.skill_unlockedSpecified;
             if (skill_unlockedSpecified)
             {
-                int skill_unlocked = a.skill_unlocked;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(skill_unlocked, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.skill_unlocked, b);
             }
             bool passive_skill_unlockedSpecified = a.passive_skill_unlockedSpecified;
             if (passive_skill_unlockedSpecified)
             {
-                int passive_skill_unlocked = a.passive_skill_unlocked;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, b);
-                ProtoBuf.ProtoWriter.WriteInt32(passive_skill_unlocked, b);
+                ProtoBuf.ProtoWriter.WriteInt32(a.passive_skill_unlocked, b);
             }
             List<table.HeroTalentNewStruct.Attr_inc> attr_inc = a.attr_inc;
             bool flag11 = attr_inc != null;

@@ -25,26 +25,23 @@ namespace DorneLix
             bool record_keySpecified = obj.record_keySpecified;
             if (record_keySpecified)
             {
-                int num = obj.record_key;
                 // Field 1 with wire type Varint gives the tag byte (1 << 3) | 0 = 0x08.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // Int32 is written as a plain varint, not zigzag. 300 takes two bytes (0xAC 0x02),
                 // while any negative value such as -1 takes ten.
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(obj.record_key, dest);
             }
             bool idSpecified = obj.idSpecified;
             if (idSpecified)
             {
-                int num2 = obj.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num2, dest);
+                ProtoWriter.WriteInt32(obj.id, dest);
             }
             bool levelSpecified = obj.levelSpecified;
             if (levelSpecified)
             {
-                int num3 = obj.level;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num3, dest);
+                ProtoWriter.WriteInt32(obj.level, dest);
             }
             bool descSpecified = obj.descSpecified;
             if (descSpecified)
@@ -62,16 +59,14 @@ namespace DorneLix
             bool need_hero_levelSpecified = obj.need_hero_levelSpecified;
             if (need_hero_levelSpecified)
             {
-                int num4 = obj.need_hero_level;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num4, dest);
+                ProtoWriter.WriteInt32(obj.need_hero_level, dest);
             }
             bool need_goldSpecified = obj.need_goldSpecified;
             if (need_goldSpecified)
             {
-                int num5 = obj.need_gold;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num5, dest);
+                ProtoWriter.WriteInt32(obj.need_gold, dest);
             }
             List<table.HeroTalentStruct.Need_material> need_material = obj.need_material;
             // A null or empty list writes nothing. Each entry gets its own header rather than
@@ -106,9 +101,8 @@ namespace DorneLix
             bool talent_point_layoutSpecified = obj.talent_point_layoutSpecified;
             if (talent_point_layoutSpecified)
             {
-                int num6 = obj.talent_point_layout;
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num6, dest);
+                ProtoWriter.WriteInt32(obj.talent_point_layout, dest);
             }
             List<table.HeroTalentStruct.Talent_point> talent_point = obj.talent_point;
             if (talent_point != null)
@@ -383,16 +377,14 @@ namespace DorneLix
             {
                 // UInt32 is written as a varint of at most five bytes. For example, 4294967295
                 // takes five bytes, and values from 0 to 127 take one.
-                uint num = obj.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(num, dest);
+                ProtoWriter.WriteUInt32(obj.serialize_type, dest);
             }
             bool max_indexSpecified = obj.max_indexSpecified;
             if (max_indexSpecified)
             {
-                uint num2 = obj.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(num2, dest);
+                ProtoWriter.WriteUInt32(obj.max_index, dest);
             }
             List<table.HeroTalentSkillRecord> records = obj.records;
             // A null or empty records list emits no field 4 at all, so a reader cannot tell it
@@ -532,58 +524,50 @@ namespace DorneLix
             bool record_keySpecified = obj.record_keySpecified;
             if (record_keySpecified)
             {
-                int num = obj.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(obj.record_key, dest);
             }
             bool idSpecified = obj.idSpecified;
             if (idSpecified)
             {
-                int num2 = obj.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num2, dest);
+                ProtoWriter.WriteInt32(obj.id, dest);
             }
             bool levelSpecified = obj.levelSpecified;
             if (levelSpecified)
             {
-                int num3 = obj.level;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num3, dest);
+                ProtoWriter.WriteInt32(obj.level, dest);
             }
             bool mana_regenerationSpecified = obj.mana_regenerationSpecified;
             if (mana_regenerationSpecified)
             {
-                int num4 = obj.mana_regeneration;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num4, dest);
+                ProtoWriter.WriteInt32(obj.mana_regeneration, dest);
             }
             bool passive_skill_idSpecified = obj.passive_skill_idSpecified;
             if (passive_skill_idSpecified)
             {
-                int num5 = obj.passive_skill_id;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num5, dest);
+                ProtoWriter.WriteInt32(obj.passive_skill_id, dest);
             }
             bool passive_skill_levelSpecified = obj.passive_skill_levelSpecified;
             if (passive_skill_levelSpecified)
             {
-                int num6 = obj.passive_skill_level;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num6, dest);
+                ProtoWriter.WriteInt32(obj.passive_skill_level, dest);
             }
             bool combo_skill_levelSpecified = obj.combo_skill_levelSpecified;
             if (combo_skill_levelSpecified)
             {
-                int num7 = obj.combo_skill_level;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num7, dest);
+                ProtoWriter.WriteInt32(obj.combo_skill_level, dest);
             }
             bool charge_skill_levelSpecified = obj.charge_skill_levelSpecified;
             if (charge_skill_levelSpecified)
             {
-                int num8 = obj.charge_skill_level;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num8, dest);
+                ProtoWriter.WriteInt32(obj.charge_skill_level, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -823,17 +807,15 @@ namespace DorneLix
             bool idSpecified = obj.idSpecified;
             if (idSpecified)
             {
-                int num = obj.id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(obj.id, dest);
             }
             bool valueSpecified = obj.valueSpecified;
             if (valueSpecified)
             {
                 // A negative value is legal, but as a non-zigzag varint it costs ten bytes.
-                int num2 = obj.value;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num2, dest);
+                ProtoWriter.WriteInt32(obj.value, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -910,16 +892,14 @@ namespace DorneLix
             bool idSpecified = obj.idSpecified;
             if (idSpecified)
             {
-                int num = obj.id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(obj.id, dest);
             }
             bool numSpecified = obj.numSpecified;
             if (numSpecified)
             {
-                int num2 = obj.num;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num2, dest);
+                ProtoWriter.WriteInt32(obj.num, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -997,23 +977,20 @@ namespace DorneLix
             bool idSpecified = obj.idSpecified;
             if (idSpecified)
             {
-                int num = obj.id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(obj.id, dest);
             }
             bool prevSpecified = obj.prevSpecified;
             if (prevSpecified)
             {
-                int num2 = obj.prev;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num2, dest);
+                ProtoWriter.WriteInt32(obj.prev, dest);
             }
             bool posSpecified = obj.posSpecified;
             if (posSpecified)
             {
-                int num3 = obj.pos;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num3, dest);
+                ProtoWriter.WriteInt32(obj.pos, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
         }

@@ -669,15 +669,13 @@ namespace DorneLix
             // 4294967295 takes five.
             if (obj.serialize_typeSpecified)
             {
-                uint serialize_type = obj.serialize_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(serialize_type, writer);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if (obj.max_indexSpecified)
             {
-                uint max_index = obj.max_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(max_index, writer);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             {
                 List<table.HolyRandomRecord> records = obj.records;

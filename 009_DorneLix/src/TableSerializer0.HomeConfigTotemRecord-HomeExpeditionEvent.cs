@@ -106,9 +106,8 @@ namespace DorneLix {
             // therefore still emitted, while an unset one is left out entirely, and the reader
             // restores the same flag.
             if ((obj.typeSpecified)) {
-                int type = obj.type;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(type, writer);
+                ProtoWriter.WriteInt32(obj.type, writer);
             }
             if ((obj.valueSpecified)) {
                 float value = obj.value;
@@ -118,19 +117,16 @@ namespace DorneLix {
                 ProtoWriter.WriteSingle(value, writer);
             }
             if ((obj.scaleSpecified)) {
-                float scale = obj.scale;
                 ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(scale, writer);
+                ProtoWriter.WriteSingle(obj.scale, writer);
             }
             if ((obj.target_typeSpecified)) {
-                int targetType = obj.target_type;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(targetType, writer);
+                ProtoWriter.WriteInt32(obj.target_type, writer);
             }
             if ((obj.target_valueSpecified)) {
-                int targetValue = obj.target_value;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(targetValue, writer);
+                ProtoWriter.WriteInt32(obj.target_value, writer);
             }
             // Extension data is appended after the known fields, so unknown fields captured on
             // read come back out after fields 1 to 5.
@@ -200,14 +196,12 @@ namespace DorneLix {
                 }
             }
             if ((obj.serialize_typeSpecified)) {
-                UInt32 serializeType = obj.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(serializeType, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if ((obj.max_indexSpecified)) {
-                UInt32 maxIndex = obj.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(maxIndex, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             {
                 List<table.HomeConfigWarehouseRecord> records = obj.records;
@@ -294,26 +288,22 @@ namespace DorneLix {
         private static void Write(table.HomeConfigWarehouseRecord obj, ProtoWriter writer) {
             if (obj.GetType() != typeof(table.HomeConfigWarehouseRecord)) { ThrowUnexpectedSubtype(typeof(table.HomeConfigWarehouseRecord), obj.GetType()); }
             if ((obj.record_keySpecified)) {
-                int recordKey = obj.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(recordKey, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if ((obj.config_idSpecified)) {
-                int configId = obj.config_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(configId, writer);
+                ProtoWriter.WriteInt32(obj.config_id, writer);
             }
             if ((obj.levelSpecified)) {
-                int level = obj.level;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(level, writer);
+                ProtoWriter.WriteInt32(obj.level, writer);
             }
             // capacity is a signed Int32 written as a plain varint, so a negative capacity takes
             // ten bytes on the wire instead of failing.
             if ((obj.capacitySpecified)) {
-                int capacity = obj.capacity;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(capacity, writer);
+                ProtoWriter.WriteInt32(obj.capacity, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -392,14 +382,12 @@ namespace DorneLix {
                 }
             }
             if ((obj.serialize_typeSpecified)) {
-                UInt32 serializeType = obj.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(serializeType, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if ((obj.max_indexSpecified)) {
-                UInt32 maxIndex = obj.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(maxIndex, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             {
                 List<table.HomeDefaultRecord> records = obj.records;
@@ -474,31 +462,26 @@ namespace DorneLix {
         private static void Write(table.HomeDefaultRecord obj, ProtoWriter writer) {
             if (obj.GetType() != typeof(table.HomeDefaultRecord)) { ThrowUnexpectedSubtype(typeof(table.HomeDefaultRecord), obj.GetType()); }
             if ((obj.record_keySpecified)) {
-                int recordKey = obj.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(recordKey, writer);
+                ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if ((obj.idSpecified)) {
-                int id = obj.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
             if ((obj.building_idSpecified)) {
-                int buildingId = obj.building_id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(buildingId, writer);
+                ProtoWriter.WriteInt32(obj.building_id, writer);
             }
             if ((obj.building_levelSpecified)) {
-                int buildingLevel = obj.building_level;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(buildingLevel, writer);
+                ProtoWriter.WriteInt32(obj.building_level, writer);
             }
             if ((obj.pos_indexSpecified)) {
                 // A negative int here is written as a ten-byte varint, because WriteInt32
                 // sign-extends it to 64 bits.
-                int posIndex = obj.pos_index;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(posIndex, writer);
+                ProtoWriter.WriteInt32(obj.pos_index, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -583,14 +566,12 @@ namespace DorneLix {
                 }
             }
             if ((obj.serialize_typeSpecified)) {
-                UInt32 serializeType = obj.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(serializeType, writer);
+                ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
             if ((obj.max_indexSpecified)) {
-                UInt32 maxIndex = obj.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(maxIndex, writer);
+                ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
             {
                 List<table.HomeExpeditionEventRecord> records = obj.records;

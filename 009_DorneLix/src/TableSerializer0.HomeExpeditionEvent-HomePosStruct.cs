@@ -154,15 +154,13 @@ namespace DorneLix
             }
             if (homeExpeditionEventRecord.record_keySpecified)
             {
-                int num = homeExpeditionEventRecord.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num, protoWriter);
+                ProtoWriter.WriteInt32(homeExpeditionEventRecord.record_key, protoWriter);
             }
             if (homeExpeditionEventRecord.idSpecified)
             {
-                int num2 = homeExpeditionEventRecord.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num2, protoWriter);
+                ProtoWriter.WriteInt32(homeExpeditionEventRecord.id, protoWriter);
             }
             if (homeExpeditionEventRecord.descSpecified)
             {
@@ -177,9 +175,8 @@ namespace DorneLix
             }
             if (homeExpeditionEventRecord.typeSpecified)
             {
-                int num3 = homeExpeditionEventRecord.type;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num3, protoWriter);
+                ProtoWriter.WriteInt32(homeExpeditionEventRecord.type, protoWriter);
             }
             {
                 // The award has no Specified flag. Its presence is decided purely by non-null. It
@@ -195,9 +192,8 @@ namespace DorneLix
                 }
                 if (homeExpeditionEventRecord.die_countSpecified)
                 {
-                    int num4 = homeExpeditionEventRecord.die_count;
                     ProtoWriter.WriteFieldHeader(6, WireType.Variant, protoWriter);
-                    ProtoWriter.WriteInt32(num4, protoWriter);
+                    ProtoWriter.WriteInt32(homeExpeditionEventRecord.die_count, protoWriter);
                 }
                 // Extension data is appended last, after all known fields. The reader accepts
                 // fields in any order, so this placement only affects byte layout, not decoding.
@@ -407,21 +403,18 @@ namespace DorneLix
             }
             if (award.typeSpecified)
             {
-                int num = award.type;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num, protoWriter);
+                ProtoWriter.WriteInt32(award.type, protoWriter);
             }
             if (award.idSpecified)
             {
-                int num2 = award.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num2, protoWriter);
+                ProtoWriter.WriteInt32(award.id, protoWriter);
             }
             if (award.cntSpecified)
             {
-                int num3 = award.cnt;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num3, protoWriter);
+                ProtoWriter.WriteInt32(award.cnt, protoWriter);
             }
             ProtoWriter.AppendExtensionData(award, protoWriter);
         }
@@ -528,15 +521,13 @@ namespace DorneLix
             }
             if (homePopularityLevel.serialize_typeSpecified)
             {
-                uint num = homePopularityLevel.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteUInt32(num, protoWriter);
+                ProtoWriter.WriteUInt32(homePopularityLevel.serialize_type, protoWriter);
             }
             if (homePopularityLevel.max_indexSpecified)
             {
-                uint num2 = homePopularityLevel.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-                ProtoWriter.WriteUInt32(num2, protoWriter);
+                ProtoWriter.WriteUInt32(homePopularityLevel.max_index, protoWriter);
             }
             {
                 List<table.HomePopularityLevelRecord> list = homePopularityLevel.records;
@@ -683,33 +674,28 @@ namespace DorneLix
             }
             if (homePopularityLevelRecord.record_keySpecified)
             {
-                int num = homePopularityLevelRecord.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num, protoWriter);
+                ProtoWriter.WriteInt32(homePopularityLevelRecord.record_key, protoWriter);
             }
             if (homePopularityLevelRecord.idSpecified)
             {
-                int num2 = homePopularityLevelRecord.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num2, protoWriter);
+                ProtoWriter.WriteInt32(homePopularityLevelRecord.id, protoWriter);
             }
             if (homePopularityLevelRecord.value_minSpecified)
             {
-                int num3 = homePopularityLevelRecord.value_min;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num3, protoWriter);
+                ProtoWriter.WriteInt32(homePopularityLevelRecord.value_min, protoWriter);
             }
             if (homePopularityLevelRecord.value_maxSpecified)
             {
-                int num4 = homePopularityLevelRecord.value_max;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num4, protoWriter);
+                ProtoWriter.WriteInt32(homePopularityLevelRecord.value_max, protoWriter);
             }
             if (homePopularityLevelRecord.dec_valueSpecified)
             {
-                int num5 = homePopularityLevelRecord.dec_value;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num5, protoWriter);
+                ProtoWriter.WriteInt32(homePopularityLevelRecord.dec_value, protoWriter);
             }
             ProtoWriter.AppendExtensionData(homePopularityLevelRecord, protoWriter);
         }
@@ -889,15 +875,13 @@ namespace DorneLix
             }
             if (homePos.serialize_typeSpecified)
             {
-                uint num = homePos.serialize_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteUInt32(num, protoWriter);
+                ProtoWriter.WriteUInt32(homePos.serialize_type, protoWriter);
             }
             if (homePos.max_indexSpecified)
             {
-                uint num2 = homePos.max_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
-                ProtoWriter.WriteUInt32(num2, protoWriter);
+                ProtoWriter.WriteUInt32(homePos.max_index, protoWriter);
             }
             {
                 List<table.HomePosRecord> list = homePos.records;
@@ -1040,15 +1024,13 @@ namespace DorneLix
             }
             if (homePosRecord.record_keySpecified)
             {
-                int num = homePosRecord.record_key;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num, protoWriter);
+                ProtoWriter.WriteInt32(homePosRecord.record_key, protoWriter);
             }
             if (homePosRecord.indexSpecified)
             {
-                int num2 = homePosRecord.index;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num2, protoWriter);
+                ProtoWriter.WriteInt32(homePosRecord.index, protoWriter);
             }
             if (homePosRecord.descSpecified)
             {
@@ -1070,9 +1052,8 @@ namespace DorneLix
             }
             if (homePosRecord.level_limitSpecified)
             {
-                int num3 = homePosRecord.level_limit;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(num3, protoWriter);
+                ProtoWriter.WriteInt32(homePosRecord.level_limit, protoWriter);
             }
             ProtoWriter.AppendExtensionData(homePosRecord, protoWriter);
         }
