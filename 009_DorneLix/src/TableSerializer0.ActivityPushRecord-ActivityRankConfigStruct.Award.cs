@@ -20,36 +20,31 @@ namespace DorneLix
 
             if (obj.record_keySpecified)
             {
-                int val = obj.record_key;
                 // The header packs the field number and wire type: (1 << 3) | 0 = 0x08. As a
                 // varint, a negative int32 takes ten bytes, so negative ids cost more space than
                 // small positive ones.
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int val = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.activity_idSpecified)
             {
-                int val = obj.activity_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.activity_id, writer);
             }
             if (obj.sort_idSpecified)
             {
-                int val = obj.sort_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.sort_id, writer);
             }
             if (obj.open_levelSpecified)
             {
-                int val = obj.open_level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.open_level, writer);
             }
             if (obj.texture_pathSpecified)
             {
@@ -65,9 +60,8 @@ namespace DorneLix
             }
             if (obj.is_openSpecified)
             {
-                int val = obj.is_open;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)7, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.is_open, writer);
             }
             // Unknown fields kept from an earlier read are appended after the known ones. Their
             // bytes come back unchanged, but they now sit after the known fields rather than where
@@ -318,45 +312,38 @@ namespace DorneLix
 
             if (obj.record_keySpecified)
             {
-                int val = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int val = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.indexSpecified)
             {
-                int val = obj.index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.index, writer);
             }
             if (obj.sub_idSpecified)
             {
-                int val = obj.sub_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.sub_id, writer);
             }
             if (obj.condition_minSpecified)
             {
-                int val = obj.condition_min;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.condition_min, writer);
             }
             if (obj.condition_maxSpecified)
             {
-                int val = obj.condition_max;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)6, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.condition_max, writer);
             }
             if (obj.max_countSpecified)
             {
-                int val = obj.max_count;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)7, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.max_count, writer);
             }
             List<table.ActivityRankConfigStruct.Award> list = obj.award;
             if (list != null)
@@ -506,21 +493,18 @@ namespace DorneLix
 
             if (obj.typeSpecified)
             {
-                int val = obj.type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.type, writer);
             }
             if (obj.idSpecified)
             {
-                int val = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.numSpecified)
             {
-                int val = obj.num;
                 ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.num, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
         }

@@ -981,11 +981,10 @@ namespace DorneLix
             }
             if (instance.timeoutSpecified)
             {
-                float timeout = instance.timeout;
                 // timeout is a 32-bit float with a fixed 4-byte payload after the header (11 << 3)
                 // | 5 = 93, whatever its value.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(timeout, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.timeout, dest);
             }
             if (instance.consume_spSpecified)
             {

@@ -225,13 +225,11 @@ namespace DorneLix
             }
             if (ivar.serialize_typeSpecified)
             {
-                uint serializeType = ivar.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteUInt32(serializeType, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteUInt32(ivar.serialize_type, dest);
             }
             if (ivar.max_indexSpecified)
             {
-                uint num = ivar.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteUInt32(num, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteUInt32(ivar.max_index, dest);
             }
             // Records are written non-packed, one length-prefixed field 4 entry per element, in
             // list order. A null list writes nothing, and a null list reads back the same as an
@@ -330,13 +328,11 @@ namespace DorneLix
             if ((object)ivar.GetType() != (object)typeof(BattleCampsRecord)) TypeModel.ThrowUnexpectedSubtype(typeof(BattleCampsRecord), ivar.GetType());
             if (ivar.record_keySpecified)
             {
-                int num = ivar.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(ivar.record_key, dest);
             }
             if (ivar.idSpecified)
             {
-                int id = ivar.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(id, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(ivar.id, dest);
             }
             // A null relation list writes nothing, and an empty list writes nothing as well, so
             // both read back as absent.
@@ -455,13 +451,11 @@ namespace DorneLix
             }
             if (ivar.serialize_typeSpecified)
             {
-                uint serializeType = ivar.serialize_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteUInt32(serializeType, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteUInt32(ivar.serialize_type, dest);
             }
             if (ivar.max_indexSpecified)
             {
-                uint num = ivar.max_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteUInt32(num, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteUInt32(ivar.max_index, dest);
             }
             System.Collections.Generic.List<BattleEventsRecord> tbl = ivar.records;
             if (tbl != null)
@@ -549,13 +543,11 @@ namespace DorneLix
             if ((object)ivar.GetType() != (object)typeof(BattleEventsRecord)) TypeModel.ThrowUnexpectedSubtype(typeof(BattleEventsRecord), ivar.GetType());
             if (ivar.record_keySpecified)
             {
-                int num = ivar.record_key;
-                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(ivar.record_key, dest);
             }
             if (ivar.idSpecified)
             {
-                int id = ivar.id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(id, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(ivar.id, dest);
             }
             if (ivar.typeSpecified)
             {

@@ -319,11 +319,10 @@ namespace DorneLix
       }
       if (obj.cdSpecified)
       {
-        float cd = obj.cd;
         // The float fields cd, damage_revise_rate and element_damage_factor are Fixed32. This
         // matches ReadSingle in the reader.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(cd, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.cd, dest);
       }
       if (obj.skill_descSpecified)
       {

@@ -729,11 +729,10 @@ namespace DorneLix {
          {
             if (obj.GetType() != typeof(global::table.BlockingEffectStruct.Data)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.BlockingEffectStruct.Data), obj.GetType());
             if (obj.rangeSpecified) {
-               float range = obj.range;
                // The wire type must match what ReadSingle expects. Writing range as a varint would
                // make Read mis-parse field 1.
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, writer);
-               global::ProtoBuf.ProtoWriter.WriteSingle(range, writer);
+               global::ProtoBuf.ProtoWriter.WriteSingle(obj.range, writer);
             }
             if (obj.fxSpecified) {
                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);

@@ -336,12 +336,11 @@ namespace DorneLix
             }
             if (instance.record_keySpecified)
             {
-                int record_key = instance.record_key;
                 // record_key is a signed int32 varint. Non-negative values below 128 take one
                 // byte, 300 takes two, and any negative value takes ten because protobuf
                 // sign-extends int32 to 64 bits.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
-                ProtoWriter.WriteInt32(record_key, protoWriter);
+                ProtoWriter.WriteInt32(instance.record_key, protoWriter);
             }
             if (instance.idSpecified)
             {

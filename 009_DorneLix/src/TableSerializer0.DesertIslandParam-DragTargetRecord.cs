@@ -31,11 +31,10 @@ namespace DorneLix
 			}
 			if (value.serialize_typeSpecified)
 			{
-				uint serialize_type = value.serialize_type;
 				// Variant encoding makes small values short: a serialize_type of 1 takes one byte
 				// and 300 takes two.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt32(serialize_type, dest);
+				ProtoBuf.ProtoWriter.WriteUInt32(value.serialize_type, dest);
 			}
 			if (value.max_indexSpecified)
 			{
@@ -892,11 +891,10 @@ namespace DorneLix
 			}
 			if (value.selectorSpecified)
 			{
-				int selector = value.selector;
 				// selector is signed and varint-encoded, so a negative selector takes 10 bytes on
 				// the wire.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(selector, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value.selector, dest);
 			}
 			if (value.startSpecified)
 			{

@@ -58,13 +58,11 @@ namespace DorneLix
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.String,writer);
 			ProtoBuf.ProtoWriter.WriteString(s,writer);}}
 			if(obj.serialize_typeSpecified){
-			uint u=obj.serialize_type;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteUInt32(u,writer);}
+			ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type,writer);}
 			if(obj.max_indexSpecified){
-			uint u=obj.max_index;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteUInt32(u,writer);}
+			ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index,writer);}
 			// A null list writes nothing, and so does an empty one; each element becomes its own
 			// length-prefixed field 4 entry.
 			if(obj.records!=null){
@@ -178,23 +176,19 @@ namespace DorneLix
 		{
 			if(((object)obj).GetType()!=typeof(table.DrawHeroRecord)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.DrawHeroRecord),((object)obj).GetType());
 			if(obj.record_keySpecified){
-			int t=obj.record_key;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
 			// WriteInt32 on a negative value uses the full ten-byte varint form, because the sign
 			// is extended to 64 bits.
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.record_key,writer);}
 			if(obj.pkg_idSpecified){
-			int t=obj.pkg_id;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.pkg_id,writer);}
 			if(obj.index_in_pkgSpecified){
-			int t=obj.index_in_pkg;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.index_in_pkg,writer);}
 			if(obj.hero_idSpecified){
-			int t=obj.hero_id;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.hero_id,writer);}
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
 		}
 		/// <summary>
@@ -308,13 +302,11 @@ namespace DorneLix
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.String,writer);
 			ProtoBuf.ProtoWriter.WriteString(s,writer);}}
 			if(obj.serialize_typeSpecified){
-			uint u=obj.serialize_type;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteUInt32(u,writer);}
+			ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type,writer);}
 			if(obj.max_indexSpecified){
-			uint u=obj.max_index;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteUInt32(u,writer);}
+			ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index,writer);}
 			if(obj.records!=null){
 			System.Collections.Generic.List<table.DrawPkgRecord> list=obj.records;
 			foreach(table.DrawPkgRecord item in list){
@@ -404,33 +396,26 @@ namespace DorneLix
 		{
 			if(((object)obj).GetType()!=typeof(table.DrawPkgRecord)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.DrawPkgRecord),((object)obj).GetType());
 			if(obj.record_keySpecified){
-			int t=obj.record_key;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.record_key,writer);}
 			if(obj.pkg_idSpecified){
-			int t=obj.pkg_id;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.pkg_id,writer);}
 			if(obj.index_in_pkgSpecified){
-			int t=obj.index_in_pkg;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.index_in_pkg,writer);}
 			if(obj.award_typeSpecified){
-			int t=obj.award_type;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.award_type,writer);}
 			if(obj.award_idSpecified){
-			int t=obj.award_id;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.award_id,writer);}
 			if(obj.award_cntSpecified){
-			int t=obj.award_cnt;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(6,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.award_cnt,writer);}
 			if(obj.isdisplaySpecified){
-			int t=obj.isdisplay;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(7,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.isdisplay,writer);}
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
 		}
 		/// <summary>
@@ -571,13 +556,11 @@ namespace DorneLix
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.String,writer);
 			ProtoBuf.ProtoWriter.WriteString(s,writer);}}
 			if(obj.serialize_typeSpecified){
-			uint u=obj.serialize_type;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteUInt32(u,writer);}
+			ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type,writer);}
 			if(obj.max_indexSpecified){
-			uint u=obj.max_index;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteUInt32(u,writer);}
+			ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index,writer);}
 			if(obj.records!=null){
 			System.Collections.Generic.List<table.DrawPointAwardRecord> list=obj.records;
 			foreach(table.DrawPointAwardRecord item in list){
@@ -668,17 +651,14 @@ namespace DorneLix
 		{
 			if(((object)obj).GetType()!=typeof(table.DrawPointAwardRecord)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.DrawPointAwardRecord),((object)obj).GetType());
 			if(obj.record_keySpecified){
-			int t=obj.record_key;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.record_key,writer);}
 			if(obj.idSpecified){
-			int t=obj.id;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.id,writer);}
 			if(obj.sub_idSpecified){
-			int t=obj.sub_id;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.sub_id,writer);}
 			// award has no Specified flag; a null or empty list writes nothing, and each element
 			// is its own length-prefixed entry.
 			if(obj.award!=null){
@@ -689,9 +669,8 @@ namespace DorneLix
 			Write((table.DrawPointAwardStruct.Award)item, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token,writer);}}
 			if(obj.conditionSpecified){
-			int t=obj.condition;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Variant,writer);
-			ProtoBuf.ProtoWriter.WriteInt32(t,writer);}
+			ProtoBuf.ProtoWriter.WriteInt32(obj.condition,writer);}
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
 		}
 		/// <summary>

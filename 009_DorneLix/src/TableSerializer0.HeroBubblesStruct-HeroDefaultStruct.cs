@@ -66,18 +66,16 @@ namespace DorneLix
       // numbers
         if (a.serialize_typeSpecified)
         {
-            var __value = a.serialize_type;
             // serialize_type is unsigned, so values above int.MaxValue are encoded as plain
             // varints without sign extension.
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteUInt32(__value, b);
+            ProtoWriter.WriteUInt32(a.serialize_type, b);
         }
         
         if (a.max_indexSpecified)
         {
-            var __value = a.max_index;
             ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteUInt32(__value, b);
+            ProtoWriter.WriteUInt32(a.max_index, b);
         }
         
         
@@ -249,24 +247,21 @@ namespace DorneLix
       // numbers
         if (a.record_keySpecified)
         {
-            var __value = a.record_key;
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             // record_key is signed. Negative keys take the ten-byte varint form, not zigzag.
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.record_key, b);
         }
         
         if (a.idSpecified)
         {
-            var __value = a.id;
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.id, b);
         }
         
         if (a.indexSpecified)
         {
-            var __value = a.index;
             ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.index, b);
         }
         
       {
@@ -286,9 +281,8 @@ namespace DorneLix
       // numbers
         if (a.prioritySpecified)
         {
-            var __value = a.priority;
             ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.priority, b);
         }
         
         
@@ -513,16 +507,14 @@ namespace DorneLix
         {
             // weight is written as a signed varint. No range check is made here, so zero or
             // negative weights pass through unchanged.
-            var __value = a.weight;
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.weight, b);
         }
         
         if (a.idSpecified)
         {
-            var __value = a.id;
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.id, b);
         }
         
           ProtoWriter.AppendExtensionData(a, b);
@@ -612,16 +604,14 @@ namespace DorneLix
       // numbers
         if (a.serialize_typeSpecified)
         {
-            var __value = a.serialize_type;
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteUInt32(__value, b);
+            ProtoWriter.WriteUInt32(a.serialize_type, b);
         }
         
         if (a.max_indexSpecified)
         {
-            var __value = a.max_index;
             ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteUInt32(__value, b);
+            ProtoWriter.WriteUInt32(a.max_index, b);
         }
         
         
@@ -771,23 +761,20 @@ namespace DorneLix
       // numbers
         if (a.record_keySpecified)
         {
-            var __value = a.record_key;
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.record_key, b);
         }
         
         if (a.occupationSpecified)
         {
-            var __value = a.occupation;
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.occupation, b);
         }
         
         if (a.genderSpecified)
         {
-            var __value = a.gender;
             ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.gender, b);
         }
         
       {
@@ -805,23 +792,20 @@ namespace DorneLix
       // numbers
         if (a.hero_idSpecified)
         {
-            var __value = a.hero_id;
             ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.hero_id, b);
         }
         
         if (a.flagSpecified)
         {
-            var __value = a.flag;
             ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.flag, b);
         }
         
         if (a.modelSpecified)
         {
-            var __value = a.model;
             ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.model, b);
         }
         
       {
@@ -853,30 +837,26 @@ namespace DorneLix
       // numbers
         if (a.guide_equipSpecified)
         {
-            var __value = a.guide_equip;
             ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.guide_equip, b);
         }
         
         if (a.first_draw_equipSpecified)
         {
-            var __value = a.first_draw_equip;
             ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.first_draw_equip, b);
         }
         
         if (a.first_draw_hero_weaponSpecified)
         {
-            var __value = a.first_draw_hero_weapon;
             ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.first_draw_hero_weapon, b);
         }
         
         if (a.default_weapon_idSpecified)
         {
-            var __value = a.default_weapon_id;
             ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, b);
-            ProtoWriter.WriteInt32(__value, b);
+            ProtoWriter.WriteInt32(a.default_weapon_id, b);
         }
         
         

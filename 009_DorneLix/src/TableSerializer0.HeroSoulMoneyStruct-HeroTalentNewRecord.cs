@@ -19,8 +19,7 @@ namespace DorneLix
             {
                 // The object is made only when the first field arrives, so a caller-supplied
                 // instance is filled in place rather than replaced.
-                bool flag = a == null;
-                if (flag)
+                if (a == null)
                 {
                     table.HeroSoulMoneyStruct heroSoulMoneyStruct = new table.HeroSoulMoneyStruct();
                     // NoteObject registers the new instance with the reader before any field is
@@ -32,10 +31,9 @@ namespace DorneLix
                 // object. Without this call the field's payload would not be skipped.
                 b.AppendExtensionData(a);
             }
-            bool flag2 = a == null;
             // An empty message never enters the loop. This still returns a non-null, empty object,
             // so callers never get null back.
-            if (flag2)
+            if (a == null)
             {
                 table.HeroSoulMoneyStruct heroSoulMoneyStruct2 = new table.HeroSoulMoneyStruct();
                 ProtoBuf.ProtoReader.NoteObject(heroSoulMoneyStruct2, b);
@@ -52,8 +50,7 @@ namespace DorneLix
         {
             // Only the exact type is accepted. A subclass would carry fields this writer cannot
             // see, so it throws instead of silently dropping them.
-            bool flag = a.GetType() != typeof(table.HeroStruct);
-            if (flag)
+            if (a.GetType() != typeof(table.HeroStruct))
             {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroStruct), a.GetType());
             }
@@ -67,8 +64,7 @@ namespace DorneLix
             int num;
             while ((num = b.ReadFieldHeader()) > 0)
             {
-                bool flag = a == null;
-                if (flag)
+                if (a == null)
                 {
                     table.HeroStruct heroStruct = new table.HeroStruct();
                     ProtoBuf.ProtoReader.NoteObject(heroStruct, b);
@@ -76,8 +72,7 @@ namespace DorneLix
                 }
                 b.AppendExtensionData(a);
             }
-            bool flag2 = a == null;
-            if (flag2)
+            if (a == null)
             {
                 table.HeroStruct heroStruct2 = new table.HeroStruct();
                 ProtoBuf.ProtoReader.NoteObject(heroStruct2, b);
@@ -131,8 +126,7 @@ namespace DorneLix
 				{
 					if (num2 != 2)
 					{
-						bool flag = a == null;
-						if (flag)
+						if (a == null)
 						{
 							table.HeroStruct.Common_frag common_frag = new table.HeroStruct.Common_frag();
 							ProtoBuf.ProtoReader.NoteObject(common_frag, b);
@@ -144,8 +138,7 @@ namespace DorneLix
 					}
 					else
 					{
-						bool flag2 = a == null;
-						if (flag2)
+						if (a == null)
 						{
 							table.HeroStruct.Common_frag common_frag2 = new table.HeroStruct.Common_frag();
 							ProtoBuf.ProtoReader.NoteObject(common_frag2, b);
@@ -159,8 +152,7 @@ namespace DorneLix
 				}
 				else
 				{
-					bool flag3 = a == null;
-					if (flag3)
+					if (a == null)
 					{
 						table.HeroStruct.Common_frag common_frag3 = new table.HeroStruct.Common_frag();
 						ProtoBuf.ProtoReader.NoteObject(common_frag3, b);
@@ -170,8 +162,7 @@ namespace DorneLix
 					a.idSpecified = true;
 				}
 			}
-			bool flag4 = a == null;
-			if (flag4)
+			if (a == null)
 			{
 				table.HeroStruct.Common_frag common_frag4 = new table.HeroStruct.Common_frag();
 				ProtoBuf.ProtoReader.NoteObject(common_frag4, b);
@@ -186,8 +177,7 @@ namespace DorneLix
 		/// </summary>
 		private static void Write(table.HeroTalent a, ProtoBuf.ProtoWriter b)
         {
-            bool flag = a.GetType() != typeof(table.HeroTalent);
-            if (flag)
+            if (a.GetType() != typeof(table.HeroTalent))
             {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalent), a.GetType());
             }
@@ -197,8 +187,7 @@ namespace DorneLix
                 string version = a.version;
                 // Both conditions are needed for version to be written: the flag must be set and
                 // the string must be non-null.
-                bool flag2 = version != null;
-                if (flag2)
+                if (version != null)
                 {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
                     ProtoBuf.ProtoWriter.WriteString(version, b);
@@ -217,8 +206,7 @@ namespace DorneLix
                 ProtoBuf.ProtoWriter.WriteUInt32(a.max_index, b);
             }
             List<table.HeroTalentRecord> records = a.records;
-            bool flag3 = records != null;
-            if (flag3)
+            if (records != null)
             {
                 List<table.HeroTalentRecord> list = records;
                 // Each list element gets its own field-4 header. An empty list and a null list
@@ -259,8 +247,7 @@ namespace DorneLix
                         {
                             if (num2 != 4)
                             {
-                                bool flag = a == null;
-                                if (flag)
+                                if (a == null)
                                 {
                                     table.HeroTalent heroTalent = new table.HeroTalent();
                                     ProtoBuf.ProtoReader.NoteObject(heroTalent, b);
@@ -270,16 +257,14 @@ namespace DorneLix
                             }
                             else
                             {
-                                bool flag2 = a == null;
-                                if (flag2)
+                                if (a == null)
                                 {
                                     table.HeroTalent heroTalent2 = new table.HeroTalent();
                                     ProtoBuf.ProtoReader.NoteObject(heroTalent2, b);
                                     a = heroTalent2;
                                 }
                                 List<table.HeroTalentRecord> list = a.records;
-                                bool flag3 = list == null;
-                                if (flag3)
+                                if (list == null)
                                 {
                                     list = new List<table.HeroTalentRecord>();
                                 }
@@ -303,8 +288,7 @@ namespace DorneLix
                         }
                         else
                         {
-                            bool flag4 = a == null;
-                            if (flag4)
+                            if (a == null)
                             {
                                 table.HeroTalent heroTalent3 = new table.HeroTalent();
                                 ProtoBuf.ProtoReader.NoteObject(heroTalent3, b);
@@ -316,8 +300,7 @@ namespace DorneLix
                     }
                     else
                     {
-                        bool flag5 = a == null;
-                        if (flag5)
+                        if (a == null)
                         {
                             table.HeroTalent heroTalent4 = new table.HeroTalent();
                             ProtoBuf.ProtoReader.NoteObject(heroTalent4, b);
@@ -329,8 +312,7 @@ namespace DorneLix
                 }
                 else
                 {
-                    bool flag6 = a == null;
-                    if (flag6)
+                    if (a == null)
                     {
                         table.HeroTalent heroTalent5 = new table.HeroTalent();
                         ProtoBuf.ProtoReader.NoteObject(heroTalent5, b);
@@ -346,8 +328,7 @@ namespace DorneLix
                     a.versionSpecified = true;
                 }
             }
-            bool flag7 = a == null;
-            if (flag7)
+            if (a == null)
             {
                 table.HeroTalent heroTalent6 = new table.HeroTalent();
                 ProtoBuf.ProtoReader.NoteObject(heroTalent6, b);
@@ -362,8 +343,7 @@ namespace DorneLix
 		/// </summary>
 		private static void Write(table.HeroTalentFactor a, ProtoBuf.ProtoWriter b)
         {
-            bool flag = a.GetType() != typeof(table.HeroTalentFactor);
-            if (flag)
+            if (a.GetType() != typeof(table.HeroTalentFactor))
             {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentFactor), a.GetType());
             }
@@ -371,8 +351,7 @@ namespace DorneLix
             if (versionSpecified)
             {
                 string version = a.version;
-                bool flag2 = version != null;
-                if (flag2)
+                if (version != null)
                 {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
                     ProtoBuf.ProtoWriter.WriteString(version, b);
@@ -391,8 +370,7 @@ namespace DorneLix
                 ProtoBuf.ProtoWriter.WriteUInt32(a.max_index, b);
             }
             List<table.HeroTalentFactorRecord> records = a.records;
-            bool flag3 = records != null;
-            if (flag3)
+            if (records != null)
             {
                 List<table.HeroTalentFactorRecord> list = records;
                 using (List<table.HeroTalentFactorRecord>.Enumerator enumerator = list.GetEnumerator())
@@ -428,8 +406,7 @@ namespace DorneLix
                         {
                             if (num2 != 4)
                             {
-                                bool flag = a == null;
-                                if (flag)
+                                if (a == null)
                                 {
                                     table.HeroTalentFactor heroTalentFactor = new table.HeroTalentFactor();
                                     ProtoBuf.ProtoReader.NoteObject(heroTalentFactor, b);
@@ -439,16 +416,14 @@ namespace DorneLix
                             }
                             else
                             {
-                                bool flag2 = a == null;
-                                if (flag2)
+                                if (a == null)
                                 {
                                     table.HeroTalentFactor heroTalentFactor2 = new table.HeroTalentFactor();
                                     ProtoBuf.ProtoReader.NoteObject(heroTalentFactor2, b);
                                     a = heroTalentFactor2;
                                 }
                                 List<table.HeroTalentFactorRecord> list = a.records;
-                                bool flag3 = list == null;
-                                if (flag3)
+                                if (list == null)
                                 {
                                     list = new List<table.HeroTalentFactorRecord>();
                                 }
@@ -468,8 +443,7 @@ namespace DorneLix
                         }
                         else
                         {
-                            bool flag4 = a == null;
-                            if (flag4)
+                            if (a == null)
                             {
                                 table.HeroTalentFactor heroTalentFactor3 = new table.HeroTalentFactor();
                                 ProtoBuf.ProtoReader.NoteObject(heroTalentFactor3, b);
@@ -481,8 +455,7 @@ namespace DorneLix
                     }
                     else
                     {
-                        bool flag5 = a == null;
-                        if (flag5)
+                        if (a == null)
                         {
                             table.HeroTalentFactor heroTalentFactor4 = new table.HeroTalentFactor();
                             ProtoBuf.ProtoReader.NoteObject(heroTalentFactor4, b);
@@ -494,8 +467,7 @@ namespace DorneLix
                 }
                 else
                 {
-                    bool flag6 = a == null;
-                    if (flag6)
+                    if (a == null)
                     {
                         table.HeroTalentFactor heroTalentFactor5 = new table.HeroTalentFactor();
                         ProtoBuf.ProtoReader.NoteObject(heroTalentFactor5, b);
@@ -509,8 +481,7 @@ namespace DorneLix
                     a.versionSpecified = true;
                 }
             }
-            bool flag7 = a == null;
-            if (flag7)
+            if (a == null)
             {
                 table.HeroTalentFactor heroTalentFactor6 = new table.HeroTalentFactor();
                 ProtoBuf.ProtoReader.NoteObject(heroTalentFactor6, b);
@@ -525,8 +496,7 @@ namespace DorneLix
 		/// </summary>
 		private static void Write(table.HeroTalentFactorRecord a, ProtoBuf.ProtoWriter b)
         {
-            bool flag = a.GetType() != typeof(table.HeroTalentFactorRecord);
-            if (flag)
+            if (a.GetType() != typeof(table.HeroTalentFactorRecord))
             {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentFactorRecord), a.GetType());
             }
@@ -543,8 +513,7 @@ namespace DorneLix
                 ProtoBuf.ProtoWriter.WriteInt32(a.id, b);
             }
             List<float> factor = a.factor;
-            bool flag3 = factor != null;
-            if (flag3)
+            if (factor != null)
             {
                 List<float> list = factor;
                 using (List<float>.Enumerator enumerator = list.GetEnumerator())
@@ -577,8 +546,7 @@ namespace DorneLix
                     {
                         if (num2 != 3)
                         {
-                            bool flag = a == null;
-                            if (flag)
+                            if (a == null)
                             {
                                 table.HeroTalentFactorRecord heroTalentFactorRecord = new table.HeroTalentFactorRecord();
                                 ProtoBuf.ProtoReader.NoteObject(heroTalentFactorRecord, b);
@@ -588,24 +556,21 @@ namespace DorneLix
                         }
                         else
                         {
-                            bool flag2 = a == null;
-                            if (flag2)
+                            if (a == null)
                             {
                                 table.HeroTalentFactorRecord heroTalentFactorRecord2 = new table.HeroTalentFactorRecord();
                                 ProtoBuf.ProtoReader.NoteObject(heroTalentFactorRecord2, b);
                                 a = heroTalentFactorRecord2;
                             }
                             List<float> list = a.factor;
-                            bool flag3 = list == null;
-                            if (flag3)
+                            if (list == null)
                             {
                                 list = new List<float>();
                             }
                             // A wire type of String means a packed block: one length prefix
                             // followed by back-to-back 4-byte floats. Any other wire type means
                             // one float per header.
-                            bool flag4 = b.WireType != ProtoBuf.WireType.String;
-                            if (flag4)
+                            if (b.WireType != ProtoBuf.WireType.String)
                             {
                                 int fieldNumber = b.FieldNumber;
                                 do
@@ -634,8 +599,7 @@ namespace DorneLix
                     }
                     else
                     {
-                        bool flag5 = a == null;
-                        if (flag5)
+                        if (a == null)
                         {
                             table.HeroTalentFactorRecord heroTalentFactorRecord3 = new table.HeroTalentFactorRecord();
                             ProtoBuf.ProtoReader.NoteObject(heroTalentFactorRecord3, b);
@@ -647,8 +611,7 @@ namespace DorneLix
                 }
                 else
                 {
-                    bool flag6 = a == null;
-                    if (flag6)
+                    if (a == null)
                     {
                         table.HeroTalentFactorRecord heroTalentFactorRecord4 = new table.HeroTalentFactorRecord();
                         ProtoBuf.ProtoReader.NoteObject(heroTalentFactorRecord4, b);
@@ -660,8 +623,7 @@ namespace DorneLix
                     a.record_keySpecified = true;
                 }
             }
-            bool flag7 = a == null;
-            if (flag7)
+            if (a == null)
             {
                 table.HeroTalentFactorRecord heroTalentFactorRecord5 = new table.HeroTalentFactorRecord();
                 ProtoBuf.ProtoReader.NoteObject(heroTalentFactorRecord5, b);
@@ -675,8 +637,7 @@ namespace DorneLix
 		/// </summary>
 		private static void Write(table.HeroTalentFactorStruct a, ProtoBuf.ProtoWriter b)
         {
-            bool flag = a.GetType() != typeof(table.HeroTalentFactorStruct);
-            if (flag)
+            if (a.GetType() != typeof(table.HeroTalentFactorStruct))
             {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentFactorStruct), a.GetType());
             }
@@ -690,8 +651,7 @@ namespace DorneLix
             int num;
             while ((num = b.ReadFieldHeader()) > 0)
             {
-                bool flag = a == null;
-                if (flag)
+                if (a == null)
                 {
                     table.HeroTalentFactorStruct heroTalentFactorStruct = new table.HeroTalentFactorStruct();
                     ProtoBuf.ProtoReader.NoteObject(heroTalentFactorStruct, b);
@@ -699,8 +659,7 @@ namespace DorneLix
                 }
                 b.AppendExtensionData(a);
             }
-            bool flag2 = a == null;
-            if (flag2)
+            if (a == null)
             {
                 table.HeroTalentFactorStruct heroTalentFactorStruct2 = new table.HeroTalentFactorStruct();
                 ProtoBuf.ProtoReader.NoteObject(heroTalentFactorStruct2, b);
@@ -715,8 +674,7 @@ namespace DorneLix
 		/// </summary>
 		private static void Write(table.HeroTalentNew a, ProtoBuf.ProtoWriter b)
         {
-            bool flag = a.GetType() != typeof(table.HeroTalentNew);
-            if (flag)
+            if (a.GetType() != typeof(table.HeroTalentNew))
             {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentNew), a.GetType());
             }
@@ -724,8 +682,7 @@ namespace DorneLix
             if (versionSpecified)
             {
                 string version = a.version;
-                bool flag2 = version != null;
-                if (flag2)
+                if (version != null)
                 {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
                     ProtoBuf.ProtoWriter.WriteString(version, b);
@@ -744,8 +701,7 @@ namespace DorneLix
                 ProtoBuf.ProtoWriter.WriteUInt32(a.max_index, b);
             }
             List<table.HeroTalentNewRecord> records = a.records;
-            bool flag3 = records != null;
-            if (flag3)
+            if (records != null)
             {
                 List<table.HeroTalentNewRecord> list = records;
                 using (List<table.HeroTalentNewRecord>.Enumerator enumerator = list.GetEnumerator())
@@ -780,8 +736,7 @@ namespace DorneLix
                         {
                             if (num2 != 4)
                             {
-                                bool flag = a == null;
-                                if (flag)
+                                if (a == null)
                                 {
                                     table.HeroTalentNew heroTalentNew = new table.HeroTalentNew();
                                     ProtoBuf.ProtoReader.NoteObject(heroTalentNew, b);
@@ -791,16 +746,14 @@ namespace DorneLix
                             }
                             else
                             {
-                                bool flag2 = a == null;
-                                if (flag2)
+                                if (a == null)
                                 {
                                     table.HeroTalentNew heroTalentNew2 = new table.HeroTalentNew();
                                     ProtoBuf.ProtoReader.NoteObject(heroTalentNew2, b);
                                     a = heroTalentNew2;
                                 }
                                 List<table.HeroTalentNewRecord> list = a.records;
-                                bool flag3 = list == null;
-                                if (flag3)
+                                if (list == null)
                                 {
                                     list = new List<table.HeroTalentNewRecord>();
                                 }
@@ -819,8 +772,7 @@ namespace DorneLix
                         }
                         else
                         {
-                            bool flag4 = a == null;
-                            if (flag4)
+                            if (a == null)
                             {
                                 table.HeroTalentNew heroTalentNew3 = new table.HeroTalentNew();
                                 ProtoBuf.ProtoReader.NoteObject(heroTalentNew3, b);
@@ -832,8 +784,7 @@ namespace DorneLix
                     }
                     else
                     {
-                        bool flag5 = a == null;
-                        if (flag5)
+                        if (a == null)
                         {
                             table.HeroTalentNew heroTalentNew4 = new table.HeroTalentNew();
                             ProtoBuf.ProtoReader.NoteObject(heroTalentNew4, b);
@@ -845,8 +796,7 @@ namespace DorneLix
                 }
                 else
                 {
-                    bool flag6 = a == null;
-                    if (flag6)
+                    if (a == null)
                     {
                         table.HeroTalentNew heroTalentNew5 = new table.HeroTalentNew();
                         ProtoBuf.ProtoReader.NoteObject(heroTalentNew5, b);
@@ -860,8 +810,7 @@ namespace DorneLix
                     a.versionSpecified = true;
                 }
             }
-            bool flag7 = a == null;
-            if (flag7)
+            if (a == null)
             {
                 table.HeroTalentNew heroTalentNew6 = new table.HeroTalentNew();
                 ProtoBuf.ProtoReader.NoteObject(heroTalentNew6, b);
@@ -876,8 +825,7 @@ namespace DorneLix
 		/// </summary>
 		private static void Write(table.HeroTalentNewRecord a, ProtoBuf.ProtoWriter b)
         {
-            bool flag = a.GetType() != typeof(table.HeroTalentNewRecord);
-            if (flag)
+            if (a.GetType() != typeof(table.HeroTalentNewRecord))
             {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentNewRecord), a.GetType());
             }
@@ -927,8 +875,7 @@ namespace DorneLix
             // equal values are still written one by one. The list sits between the scalar fields,
             // but that order only sets the byte order; readers match by field number.
             List<table.HeroTalentNewStruct.Materials> materials = a.materials;
-            bool flag9 = materials != null;
-            if (flag9)
+            if (materials != null)
             {
                 List<table.HeroTalentNewStruct.Materials> list = materials;
                 using (List<table.HeroTalentNewStruct.Materials>.Enumerator enumerator = list.GetEnumerator())
@@ -984,8 +931,7 @@ namespace DorneLix
                 ProtoBuf.ProtoWriter.WriteInt32(a.passive_skill_unlocked, b);
             }
             List<table.HeroTalentNewStruct.Attr_inc> attr_inc = a.attr_inc;
-            bool flag11 = attr_inc != null;
-            if (flag11)
+            if (attr_inc != null)
             {
                 List<table.HeroTalentNewStruct.Attr_inc> list2 = attr_inc;
                 using (List<table.HeroTalentNewStruct.Attr_inc>.Enumerator enumerator2 = list2.GetEnumerator())

@@ -15,8 +15,7 @@ namespace DorneLix
         {
             // Only the exact type is accepted. No subtypes are mapped, so a derived instance
             // throws rather than being written with its extra members silently left out.
-            bool flag = obj.GetType() != typeof(table.HeroTalentRecord);
-            if (flag)
+            if (obj.GetType() != typeof(table.HeroTalentRecord))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentRecord), obj.GetType());
             }
@@ -49,8 +48,7 @@ namespace DorneLix
                 string text = obj.desc;
                 // A set flag with a null desc writes nothing, so the flag alone does not guarantee
                 // the field appears in the output.
-                bool flag2 = text != null;
-                if (flag2)
+                if (text != null)
                 {
                     ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
                     ProtoWriter.WriteString(text, dest);
@@ -71,8 +69,7 @@ namespace DorneLix
             List<table.HeroTalentStruct.Need_material> need_material = obj.need_material;
             // A null or empty list writes nothing. Each entry gets its own header rather than
             // being packed, and list order is kept on the wire.
-            bool flag3 = need_material != null;
-            if (flag3)
+            if (need_material != null)
             {
                 foreach (table.HeroTalentStruct.Need_material need_material3 in need_material)
                 {
@@ -138,8 +135,7 @@ namespace DorneLix
                             // The record is created lazily on the first field seen. A
                             // caller-supplied instance is filled in place, and its existing values
                             // stay for any field absent from the input.
-                            bool flag = obj == null;
-                            if (flag)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 // This registers the new instance with the reader before any
@@ -157,8 +153,7 @@ namespace DorneLix
                         }
                     case 2:
                         {
-                            bool flag2 = obj == null;
-                            if (flag2)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -170,8 +165,7 @@ namespace DorneLix
                         }
                     case 3:
                         {
-                            bool flag3 = obj == null;
-                            if (flag3)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -183,15 +177,13 @@ namespace DorneLix
                         }
                     case 4:
                         {
-                            bool flag4 = obj == null;
-                            if (flag4)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
                             string text = source.ReadString();
-                            bool flag5 = text != null;
-                            if (flag5)
+                            if (text != null)
                             {
                                 obj.desc = text;
                             }
@@ -202,8 +194,7 @@ namespace DorneLix
                         }
                     case 5:
                         {
-                            bool flag6 = obj == null;
-                            if (flag6)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -215,8 +206,7 @@ namespace DorneLix
                         }
                     case 6:
                         {
-                            bool flag7 = obj == null;
-                            if (flag7)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -228,15 +218,13 @@ namespace DorneLix
                         }
                     case 7:
                         {
-                            bool flag8 = obj == null;
-                            if (flag8)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
                             List<table.HeroTalentStruct.Need_material> need_material = obj.need_material;
-                            bool flag9 = need_material == null;
-                            if (flag9)
+                            if (need_material == null)
                             {
                                 need_material = new List<table.HeroTalentStruct.Need_material>();
                             }
@@ -262,15 +250,13 @@ namespace DorneLix
                         }
                     case 8:
                         {
-                            bool flag10 = obj == null;
-                            if (flag10)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
                             List<table.HeroTalentStruct.Battle_attr_fix_add> battle_attr_fix_add = obj.battle_attr_fix_add;
-                            bool flag11 = battle_attr_fix_add == null;
-                            if (flag11)
+                            if (battle_attr_fix_add == null)
                             {
                                 battle_attr_fix_add = new List<table.HeroTalentStruct.Battle_attr_fix_add>();
                             }
@@ -287,8 +273,7 @@ namespace DorneLix
                         }
                     case 9:
                         {
-                            bool flag12 = obj == null;
-                            if (flag12)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -300,15 +285,13 @@ namespace DorneLix
                         }
                     case 10:
                         {
-                            bool flag13 = obj == null;
-                            if (flag13)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
                             List<table.HeroTalentStruct.Talent_point> talent_point = obj.talent_point;
-                            bool flag14 = talent_point == null;
-                            if (flag14)
+                            if (talent_point == null)
                             {
                                 talent_point = new List<table.HeroTalentStruct.Talent_point>();
                             }
@@ -325,8 +308,7 @@ namespace DorneLix
                         }
                     default:
                         {
-                            bool flag15 = obj == null;
-                            if (flag15)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -341,8 +323,7 @@ namespace DorneLix
             }
             // An empty message, where ReadFieldHeader returns 0 at once, still yields a new
             // record, so this method never returns null.
-            bool flag16 = obj == null;
-            if (flag16)
+            if (obj == null)
             {
                 obj = new table.HeroTalentRecord();
                 ProtoReader.NoteObject(obj, source);
@@ -356,8 +337,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(table.HeroTalentSkill obj, ProtoWriter dest)
         {
-            bool flag = obj.GetType() != typeof(table.HeroTalentSkill);
-            if (flag)
+            if (obj.GetType() != typeof(table.HeroTalentSkill))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentSkill), obj.GetType());
             }
@@ -365,8 +345,7 @@ namespace DorneLix
             if (versionSpecified)
             {
                 string text = obj.version;
-                bool flag2 = text != null;
-                if (flag2)
+                if (text != null)
                 {
                     ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
                     ProtoWriter.WriteString(text, dest);
@@ -416,15 +395,13 @@ namespace DorneLix
                 {
                     case 1:
                         {
-                            bool flag = obj == null;
-                            if (flag)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkill();
                                 ProtoReader.NoteObject(obj, source);
                             }
                             string text = source.ReadString();
-                            bool flag2 = text != null;
-                            if (flag2)
+                            if (text != null)
                             {
                                 obj.version = text;
                             }
@@ -435,8 +412,7 @@ namespace DorneLix
                         }
                     case 2:
                         {
-                            bool flag3 = obj == null;
-                            if (flag3)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkill();
                                 ProtoReader.NoteObject(obj, source);
@@ -448,8 +424,7 @@ namespace DorneLix
                         }
                     case 3:
                         {
-                            bool flag4 = obj == null;
-                            if (flag4)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkill();
                                 ProtoReader.NoteObject(obj, source);
@@ -461,15 +436,13 @@ namespace DorneLix
                         }
                     case 4:
                         {
-                            bool flag5 = obj == null;
-                            if (flag5)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkill();
                                 ProtoReader.NoteObject(obj, source);
                             }
                             List<table.HeroTalentSkillRecord> records = obj.records;
-                            bool flag6 = records == null;
-                            if (flag6)
+                            if (records == null)
                             {
                                 records = new List<table.HeroTalentSkillRecord>();
                             }
@@ -490,8 +463,7 @@ namespace DorneLix
                         }
                     default:
                         {
-                            bool flag7 = obj == null;
-                            if (flag7)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkill();
                                 ProtoReader.NoteObject(obj, source);
@@ -501,8 +473,7 @@ namespace DorneLix
                         }
                 }
             }
-            bool flag8 = obj == null;
-            if (flag8)
+            if (obj == null)
             {
                 obj = new table.HeroTalentSkill();
                 ProtoReader.NoteObject(obj, source);
@@ -516,8 +487,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(table.HeroTalentSkillRecord obj, ProtoWriter dest)
         {
-            bool flag = obj.GetType() != typeof(table.HeroTalentSkillRecord);
-            if (flag)
+            if (obj.GetType() != typeof(table.HeroTalentSkillRecord))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentSkillRecord), obj.GetType());
             }
@@ -585,8 +555,7 @@ namespace DorneLix
                 {
                     case 1:
                         {
-                            bool flag = obj == null;
-                            if (flag)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -598,8 +567,7 @@ namespace DorneLix
                         }
                     case 2:
                         {
-                            bool flag2 = obj == null;
-                            if (flag2)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -611,8 +579,7 @@ namespace DorneLix
                         }
                     case 3:
                         {
-                            bool flag3 = obj == null;
-                            if (flag3)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -624,8 +591,7 @@ namespace DorneLix
                         }
                     case 4:
                         {
-                            bool flag4 = obj == null;
-                            if (flag4)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -637,8 +603,7 @@ namespace DorneLix
                         }
                     case 5:
                         {
-                            bool flag5 = obj == null;
-                            if (flag5)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -650,8 +615,7 @@ namespace DorneLix
                         }
                     case 6:
                         {
-                            bool flag6 = obj == null;
-                            if (flag6)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -663,8 +627,7 @@ namespace DorneLix
                         }
                     case 7:
                         {
-                            bool flag7 = obj == null;
-                            if (flag7)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -676,8 +639,7 @@ namespace DorneLix
                         }
                     case 8:
                         {
-                            bool flag8 = obj == null;
-                            if (flag8)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -689,8 +651,7 @@ namespace DorneLix
                         }
                     default:
                         {
-                            bool flag9 = obj == null;
-                            if (flag9)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
@@ -700,8 +661,7 @@ namespace DorneLix
                         }
                 }
             }
-            bool flag10 = obj == null;
-            if (flag10)
+            if (obj == null)
             {
                 obj = new table.HeroTalentSkillRecord();
                 ProtoReader.NoteObject(obj, source);
@@ -715,8 +675,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(table.HeroTalentSkillStruct obj, ProtoWriter dest)
         {
-            bool flag = obj.GetType() != typeof(table.HeroTalentSkillStruct);
-            if (flag)
+            if (obj.GetType() != typeof(table.HeroTalentSkillStruct))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentSkillStruct), obj.GetType());
             }
@@ -734,8 +693,7 @@ namespace DorneLix
             int fieldNumber;
             while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                bool flag = obj == null;
-                if (flag)
+                if (obj == null)
                 {
                     obj = new table.HeroTalentSkillStruct();
                     ProtoReader.NoteObject(obj, source);
@@ -744,8 +702,7 @@ namespace DorneLix
                 source.AppendExtensionData(obj);
             }
             // An empty input still produces an instance, never null.
-            bool flag2 = obj == null;
-            if (flag2)
+            if (obj == null)
             {
                 obj = new table.HeroTalentSkillStruct();
                 ProtoReader.NoteObject(obj, source);
@@ -759,8 +716,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(table.HeroTalentStruct obj, ProtoWriter dest)
         {
-            bool flag = obj.GetType() != typeof(table.HeroTalentStruct);
-            if (flag)
+            if (obj.GetType() != typeof(table.HeroTalentStruct))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentStruct), obj.GetType());
             }
@@ -776,16 +732,14 @@ namespace DorneLix
             int fieldNumber;
             while ((fieldNumber = source.ReadFieldHeader()) > 0)
             {
-                bool flag = obj == null;
-                if (flag)
+                if (obj == null)
                 {
                     obj = new table.HeroTalentStruct();
                     ProtoReader.NoteObject(obj, source);
                 }
                 source.AppendExtensionData(obj);
             }
-            bool flag2 = obj == null;
-            if (flag2)
+            if (obj == null)
             {
                 obj = new table.HeroTalentStruct();
                 ProtoReader.NoteObject(obj, source);
@@ -799,8 +753,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(table.HeroTalentStruct.Battle_attr_fix_add obj, ProtoWriter dest)
         {
-            bool flag = obj.GetType() != typeof(table.HeroTalentStruct.Battle_attr_fix_add);
-            if (flag)
+            if (obj.GetType() != typeof(table.HeroTalentStruct.Battle_attr_fix_add))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentStruct.Battle_attr_fix_add), obj.GetType());
             }
@@ -833,8 +786,7 @@ namespace DorneLix
                 {
                     case 1:
                         {
-                            bool flag = obj == null;
-                            if (flag)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentStruct.Battle_attr_fix_add();
                                 ProtoReader.NoteObject(obj, source);
@@ -846,8 +798,7 @@ namespace DorneLix
                         }
                     case 2:
                         {
-                            bool flag2 = obj == null;
-                            if (flag2)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentStruct.Battle_attr_fix_add();
                                 ProtoReader.NoteObject(obj, source);
@@ -859,8 +810,7 @@ namespace DorneLix
                         }
                     default:
                         {
-                            bool flag3 = obj == null;
-                            if (flag3)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentStruct.Battle_attr_fix_add();
                                 ProtoReader.NoteObject(obj, source);
@@ -870,8 +820,7 @@ namespace DorneLix
                         }
                 }
             }
-            bool flag4 = obj == null;
-            if (flag4)
+            if (obj == null)
             {
                 obj = new table.HeroTalentStruct.Battle_attr_fix_add();
                 ProtoReader.NoteObject(obj, source);
@@ -884,8 +833,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(table.HeroTalentStruct.Need_material obj, ProtoWriter dest)
         {
-            bool flag = obj.GetType() != typeof(table.HeroTalentStruct.Need_material);
-            if (flag)
+            if (obj.GetType() != typeof(table.HeroTalentStruct.Need_material))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentStruct.Need_material), obj.GetType());
             }
@@ -917,8 +865,7 @@ namespace DorneLix
                 {
                     case 1:
                         {
-                            bool flag = obj == null;
-                            if (flag)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentStruct.Need_material();
                                 ProtoReader.NoteObject(obj, source);
@@ -930,8 +877,7 @@ namespace DorneLix
                         }
                     case 2:
                         {
-                            bool flag2 = obj == null;
-                            if (flag2)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentStruct.Need_material();
                                 ProtoReader.NoteObject(obj, source);
@@ -943,8 +889,7 @@ namespace DorneLix
                         }
                     default:
                         {
-                            bool flag3 = obj == null;
-                            if (flag3)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentStruct.Need_material();
                                 ProtoReader.NoteObject(obj, source);
@@ -954,8 +899,7 @@ namespace DorneLix
                         }
                 }
             }
-            bool flag4 = obj == null;
-            if (flag4)
+            if (obj == null)
             {
                 obj = new table.HeroTalentStruct.Need_material();
                 ProtoReader.NoteObject(obj, source);
@@ -969,8 +913,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(table.HeroTalentStruct.Talent_point obj, ProtoWriter dest)
         {
-            bool flag = obj.GetType() != typeof(table.HeroTalentStruct.Talent_point);
-            if (flag)
+            if (obj.GetType() != typeof(table.HeroTalentStruct.Talent_point))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroTalentStruct.Talent_point), obj.GetType());
             }
@@ -1008,8 +951,7 @@ namespace DorneLix
                 {
                     case 1:
                         {
-                            bool flag = obj == null;
-                            if (flag)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentStruct.Talent_point();
                                 ProtoReader.NoteObject(obj, source);
@@ -1021,8 +963,7 @@ namespace DorneLix
                         }
                     case 2:
                         {
-                            bool flag2 = obj == null;
-                            if (flag2)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentStruct.Talent_point();
                                 ProtoReader.NoteObject(obj, source);
@@ -1034,8 +975,7 @@ namespace DorneLix
                         }
                     case 3:
                         {
-                            bool flag3 = obj == null;
-                            if (flag3)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentStruct.Talent_point();
                                 ProtoReader.NoteObject(obj, source);
@@ -1047,8 +987,7 @@ namespace DorneLix
                         }
                     default:
                         {
-                            bool flag4 = obj == null;
-                            if (flag4)
+                            if (obj == null)
                             {
                                 obj = new table.HeroTalentStruct.Talent_point();
                                 ProtoReader.NoteObject(obj, source);
@@ -1058,8 +997,7 @@ namespace DorneLix
                         }
                 }
             }
-            bool flag5 = obj == null;
-            if (flag5)
+            if (obj == null)
             {
                 obj = new table.HeroTalentStruct.Talent_point();
                 ProtoReader.NoteObject(obj, source);

@@ -93,15 +93,13 @@ if(instance.versionSpecified)
       }
       if(instance.serialize_typeSpecified)
       {
-        var tmp22 = instance.serialize_type;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(tmp22, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, dest);
       }
       if(instance.max_indexSpecified)
       {
-        var tmp27 = instance.max_index;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(tmp27, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, dest);
       }
       var tmp13 = instance.records;
       if(tmp13 != null)
@@ -220,53 +218,45 @@ if(instance.versionSpecified)
       if(instance.GetType() != typeof(global::table.HolySlotRecord)) ThrowUnexpectedSubtype(typeof(global::table.HolySlotRecord), instance.GetType());
 if(instance.record_keySpecified)
       {
-        var tmp35 = instance.record_key;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp35, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, dest);
       }
       if(instance.idSpecified)
       {
-        var tmp40 = instance.id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp40, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
       }
       if(instance.stypeSpecified)
       {
-        var tmp45 = instance.stype;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp45, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.stype, dest);
       }
       if(instance.sidSpecified)
       {
-        var tmp50 = instance.sid;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp50, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.sid, dest);
       }
       if(instance.fixSpecified)
       {
-        var tmp55 = instance.fix;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp55, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.fix, dest);
       }
       if(instance.base_valueSpecified)
       {
-        var tmp60 = instance.base_value;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp60, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.base_value, dest);
       }
       if(instance.growthSpecified)
       {
-        var tmp65 = instance.growth;
         // growth is a float and uses the Fixed32 wire type, always 4 bytes. Every other scalar in
         // this record is a varint, so a negative int32 such as -1 costs 10 bytes.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(tmp65, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(instance.growth, dest);
       }
       if(instance.scoreSpecified)
       {
-        var tmp70 = instance.score;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp70, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.score, dest);
       }
       // solid_level_add carries no Specified flag. A null list and an empty list both write
       // nothing.
@@ -468,15 +458,13 @@ if(instance.versionSpecified)
       }
       if(instance.serialize_typeSpecified)
       {
-        var tmp10 = instance.serialize_type;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(tmp10, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, dest);
       }
       if(instance.max_indexSpecified)
       {
-        var tmp15 = instance.max_index;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(tmp15, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, dest);
       }
       var tmp1 = instance.records;
       if(tmp1 != null)
@@ -586,15 +574,13 @@ if(instance.versionSpecified)
       if(instance.GetType() != typeof(global::table.HomeBuildingBaseRecord)) ThrowUnexpectedSubtype(typeof(global::table.HomeBuildingBaseRecord), instance.GetType());
 if(instance.record_keySpecified)
       {
-        var tmp35 = instance.record_key;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp35, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, dest);
       }
       if(instance.idSpecified)
       {
-        var tmp40 = instance.id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp40, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
       }
       // String fields are omitted when null even if Specified is true, so name, desc, icon and
       // icon_totem can come back as unset after a round trip.
@@ -618,27 +604,23 @@ if(instance.record_keySpecified)
       }
       if(instance.can_destorySpecified)
       {
-        var tmp55 = instance.can_destory;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp55, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.can_destory, dest);
       }
       if(instance.typeSpecified)
       {
-        var tmp60 = instance.type;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp60, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.type, dest);
       }
       if(instance.level_limitSpecified)
       {
-        var tmp65 = instance.level_limit;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp65, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.level_limit, dest);
       }
       if(instance.build_typeSpecified)
       {
-        var tmp70 = instance.build_type;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp70, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.build_type, dest);
       }
       if(instance.iconSpecified)
       {
@@ -660,9 +642,8 @@ if(instance.record_keySpecified)
       }
       if(instance.count_limitSpecified)
       {
-        var tmp85 = instance.count_limit;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp85, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.count_limit, dest);
       }
       var tmp87 = instance.common_param;
       if(tmp87 != null)
@@ -677,15 +658,13 @@ if(instance.record_keySpecified)
       }
       if(instance.config_idSpecified)
       {
-        var tmp95 = instance.config_id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp95, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.config_id, dest);
       }
       if(instance.level_idSpecified)
       {
-        var tmp100 = instance.level_id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(tmp100, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.level_id, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }

@@ -28,20 +28,18 @@ namespace DorneLix
 
 			if (a.serialize_typeSpecified)
 			{
-				var bb = a.serialize_type;
 				// The field header packs the number and wire type into a varint key, for example
 				// field 2 as a Variant gives (2 << 3) | 0 = 0x10.
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(bb, b);
+				ProtoWriter.WriteUInt32(a.serialize_type, b);
 			}
 
 			if (a.max_indexSpecified)
 			{
-				var bb = a.max_index;
 				// Unsigned varint, for example a max_index of 300 is written as the two bytes 0xAC
 				// 0x02 after the key 0x18.
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(bb, b);
+				ProtoWriter.WriteUInt32(a.max_index, b);
 			}
 
 			if (a.records != null)
@@ -209,27 +207,24 @@ namespace DorneLix
 			if (a.record_keySpecified)
 			{
 				
-				var bb = a.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				// Signed Int32 values are written as plain varints. A negative number such as -1
 				// therefore takes ten bytes instead of being zigzag-encoded.
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.record_key, b);
 			}
 
 			if (a.idSpecified)
 			{
 				
-				var bb = a.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.id, b);
 			}
 
 			if (a.levelSpecified)
 			{
 				
-				var bb = a.level;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.level, b);
 			}
 
 			if (a.resources_need != null)
@@ -249,9 +244,8 @@ namespace DorneLix
 			if (a.use_timeSpecified)
 			{
 				
-				var bb = a.use_time;
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.use_time, b);
 			}
 
 			ProtoWriter.AppendExtensionData(a, b);
@@ -443,17 +437,15 @@ namespace DorneLix
 			if (a.typeSpecified)
 			{
 				
-				var bb = a.type;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.type, b);
 			}
 
 			if (a.idSpecified)
 			{
 				
-				var bb = a.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.id, b);
 			}
 
 			// A cnt of zero is still written when cntSpecified is set; the value alone never
@@ -461,9 +453,8 @@ namespace DorneLix
 			if (a.cntSpecified)
 			{
 				
-				var bb = a.cnt;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.cnt, b);
 			}
 
 			ProtoWriter.AppendExtensionData(a, b);
@@ -571,16 +562,14 @@ namespace DorneLix
 			// intact.
 			if (a.serialize_typeSpecified)
 			{
-				var bb = a.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(bb, b);
+				ProtoWriter.WriteUInt32(a.serialize_type, b);
 			}
 
 			if (a.max_indexSpecified)
 			{
-				var bb = a.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(bb, b);
+				ProtoWriter.WriteUInt32(a.max_index, b);
 			}
 
 			if (a.records != null)
@@ -719,42 +708,37 @@ namespace DorneLix
 			if (a.record_keySpecified)
 			{
 				
-				var bb = a.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.record_key, b);
 			}
 
 			if (a.config_idSpecified)
 			{
 				
-				var bb = a.config_id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.config_id, b);
 			}
 
 			if (a.levelSpecified)
 			{
 				
-				var bb = a.level;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.level, b);
 			}
 
 			if (a.max_hero_countSpecified)
 			{
 				
-				var bb = a.max_hero_count;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.max_hero_count, b);
 			}
 
 			// last_time is a signed int32 varint, so a negative value costs ten bytes on the wire.
 			if (a.last_timeSpecified)
 			{
 				
-				var bb = a.last_time;
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.last_time, b);
 			}
 
 			ProtoWriter.AppendExtensionData(a, b);
@@ -933,16 +917,14 @@ namespace DorneLix
 
 			if (a.serialize_typeSpecified)
 			{
-				var bb = a.serialize_type;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(bb, b);
+				ProtoWriter.WriteUInt32(a.serialize_type, b);
 			}
 
 			if (a.max_indexSpecified)
 			{
-				var bb = a.max_index;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(bb, b);
+				ProtoWriter.WriteUInt32(a.max_index, b);
 			}
 
 			if (a.records != null)
@@ -1079,25 +1061,22 @@ namespace DorneLix
 			if (a.record_keySpecified)
 			{
 				
-				var bb = a.record_key;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.record_key, b);
 			}
 
 			if (a.config_idSpecified)
 			{
 				
-				var bb = a.config_id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.config_id, b);
 			}
 
 			if (a.levelSpecified)
 			{
 				
-				var bb = a.level;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.level, b);
 			}
 
 			// output_speed and capacity are written only when flagged, so an unflagged zero and an
@@ -1105,17 +1084,15 @@ namespace DorneLix
 			if (a.output_speedSpecified)
 			{
 				
-				var bb = a.output_speed;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.output_speed, b);
 			}
 
 			if (a.capacitySpecified)
 			{
 				
-				var bb = a.capacity;
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-				ProtoWriter.WriteInt32(bb, b);
+				ProtoWriter.WriteInt32(a.capacity, b);
 			}
 
 			ProtoWriter.AppendExtensionData(a, b);

@@ -110,11 +110,10 @@ namespace DorneLix {
                 ProtoWriter.WriteInt32(obj.type, writer);
             }
             if ((obj.valueSpecified)) {
-                float value = obj.value;
                 // Floats go out as Fixed32, which is always four bytes whatever the value. The
                 // reader must use ReadSingle for fields 2 and 3 to match this wire type.
                 ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(value, writer);
+                ProtoWriter.WriteSingle(obj.value, writer);
             }
             if ((obj.scaleSpecified)) {
                 ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);

@@ -69,17 +69,15 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                global::System.UInt32 tmp9 = instance.serialize_type;
                 // A uint32 is written as a varint of 1 to 5 bytes. For example, 300 takes two
                 // bytes.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(tmp9, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, dest);
             }
             if (instance.max_indexSpecified)
             {
-                global::System.UInt32 tmp10 = instance.max_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(tmp10, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, dest);
             }
             // A null list writes nothing, and so does an empty list. Both read back as no
             // elements.
@@ -210,15 +208,13 @@ namespace DorneLix
             }
             if (instance.serialize_typeSpecified)
             {
-                global::System.UInt32 tmp9 = instance.serialize_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(tmp9, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.serialize_type, dest);
             }
             if (instance.max_indexSpecified)
             {
-                global::System.UInt32 tmp10 = instance.max_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(tmp10, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.max_index, dest);
             }
             // Each module record is written as its own field 7 sub-message, with no packing.
             if (instance.records != null)
@@ -319,15 +315,13 @@ namespace DorneLix
             if ((object)instance.GetType() != (object)typeof(table.AchievementModulesRecord)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.AchievementModulesRecord), instance.GetType());
             if (instance.record_keySpecified)
             {
-                global::System.Int32 tmp8 = instance.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp8, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, dest);
             }
             if (instance.idSpecified)
             {
-                global::System.Int32 tmp9 = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp9, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             string tmp10 = default(string);
             // The name and icon fields share one temp string. Each is checked for null separately,
@@ -352,15 +346,13 @@ namespace DorneLix
             }
             if (instance.pointSpecified)
             {
-                global::System.Int32 tmp11 = instance.point;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp11, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.point, dest);
             }
             if (instance.package_idSpecified)
             {
-                global::System.Int32 tmp12 = instance.package_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp12, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.package_id, dest);
             }
             // Awards are nested messages in field 7, one header per award. An empty or null list
             // writes nothing.
@@ -532,21 +524,18 @@ namespace DorneLix
             if ((object)instance.GetType() != (object)typeof(table.AchievementModulesStruct.Award)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.AchievementModulesStruct.Award), instance.GetType());
             if (instance.typeSpecified)
             {
-                global::System.Int32 tmp8 = instance.type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp8, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.type, dest);
             }
             if (instance.idSpecified)
             {
-                global::System.Int32 tmp9 = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp9, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.cntSpecified)
             {
-                global::System.Int32 tmp10 = instance.cnt;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp10, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.cnt, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -618,27 +607,23 @@ namespace DorneLix
             if ((object)instance.GetType() != (object)typeof(table.AchievementRecord)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.AchievementRecord), instance.GetType());
             if (instance.record_keySpecified)
             {
-                global::System.Int32 tmp8 = instance.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp8, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.record_key, dest);
             }
             if (instance.idSpecified)
             {
-                global::System.Int32 tmp9 = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp9, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.sub_idSpecified)
             {
-                global::System.Int32 tmp10 = instance.sub_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp10, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.sub_id, dest);
             }
             if (instance.module_idSpecified)
             {
-                global::System.Int32 tmp11 = instance.module_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp11, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.module_id, dest);
             }
             // A string is written only when its flag is set and its value is non-null.
             string tmp12 = default(string);
@@ -662,39 +647,33 @@ namespace DorneLix
             }
             if (instance.orderSpecified)
             {
-                global::System.Int32 tmp13 = instance.order;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp13, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.order, dest);
             }
             if (instance.cntSpecified)
             {
-                global::System.Int32 tmp14 = instance.cnt;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp14, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.cnt, dest);
             }
             if (instance.pointSpecified)
             {
-                global::System.Int32 tmp15 = instance.point;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp15, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.point, dest);
             }
             if (instance.award_typeSpecified)
             {
-                global::System.Int32 tmp16 = instance.award_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp16, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.award_type, dest);
             }
             if (instance.award_idSpecified)
             {
-                global::System.Int32 tmp17 = instance.award_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp17, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.award_id, dest);
             }
             if (instance.award_cntSpecified)
             {
-                global::System.Int32 tmp18 = instance.award_cnt;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp18, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.award_cnt, dest);
             }
             if (instance.linkSpecified)
             {
@@ -709,9 +688,8 @@ namespace DorneLix
             }
             if (instance.wait_stateSpecified)
             {
-                global::System.Int32 tmp19 = instance.wait_state;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, (global::ProtoBuf.WireType)0, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(tmp19, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.wait_state, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
