@@ -223,7 +223,7 @@ namespace DorneLix
                             // Consecutive field-4 entries are read in one loop. Each one is a
                             // length-delimited record read into a fresh object, because passing
                             // null makes the nested Read create one.
-                            int num = source.FieldNumber;
+                            int fieldNumber = source.FieldNumber;
                             do {
                                 List<table.ActivityChargeConfigRecord> required = list;
                                 SubItemToken token = ProtoReader.StartSubItem(source);
@@ -233,7 +233,7 @@ namespace DorneLix
                                 ProtoReader.EndSubItem(token, source);
                                 required.Add(newObj);
                             }
-                            while (source.TryReadFieldHeader(num));
+                            while (source.TryReadFieldHeader(fieldNumber));
                         }
                         break;
                     default:
@@ -357,7 +357,7 @@ namespace DorneLix
                             List<table.ActivityChargeConfigStruct.Award> list = instance.award;
                             if (list == null) list = new List<table.ActivityChargeConfigStruct.Award>();
 
-                            int num = source.FieldNumber;
+                            int fieldNumber = source.FieldNumber;
                             do {
                                 List<table.ActivityChargeConfigStruct.Award> required = list;
                                 SubItemToken token = ProtoReader.StartSubItem(source);
@@ -365,7 +365,7 @@ namespace DorneLix
                                 ProtoReader.EndSubItem(token, source);
                                 required.Add(newObj);
                             }
-                            while (source.TryReadFieldHeader(num));
+                            while (source.TryReadFieldHeader(fieldNumber));
                         }
                         break;
                     default:
@@ -592,7 +592,7 @@ namespace DorneLix
                             List<table.ActivityDrawConfigRecord> list = instance.records;
                             if (list == null) list = new List<table.ActivityDrawConfigRecord>();
 
-                            int num = source.FieldNumber;
+                            int fieldNumber = source.FieldNumber;
                             do {
                                 List<table.ActivityDrawConfigRecord> required = list;
                                 SubItemToken token = ProtoReader.StartSubItem(source);
@@ -600,7 +600,7 @@ namespace DorneLix
                                 ProtoReader.EndSubItem(token, source);
                                 required.Add(newObj);
                             }
-                            while (source.TryReadFieldHeader(num));
+                            while (source.TryReadFieldHeader(fieldNumber));
                         }
                         break;
                     default:

@@ -53,7 +53,7 @@ public sealed partial class TableSerializer0 : TypeModel {
 		// Consecutive entries with field number 4 are read in one pass. TryReadFieldHeader
 		// consumes the next header only if it repeats g, so three records in a row take one branch
 		// entry. A record after another field re-enters this branch and appends again.
-		int g = b.FieldNumber; do { var m = f; var h = ProtoReader.StartSubItem(b); var n = Read((table.ActivityTaskLevelRecord) null, b); ProtoReader.EndSubItem(h, b); m.Add(n); } while (b.TryReadFieldHeader(g));
+		int fieldNumber = b.FieldNumber; do { var m = f; var h = ProtoReader.StartSubItem(b); var n = Read((table.ActivityTaskLevelRecord) null, b); ProtoReader.EndSubItem(h, b); m.Add(n); } while (b.TryReadFieldHeader(fieldNumber));
 		continue;
 	} else {
 		if(a == null) {var o = new table.ActivityTaskLevel(); ProtoReader.NoteObject(o, b); a = o; }
@@ -132,7 +132,7 @@ public sealed partial class TableSerializer0 : TypeModel {
 		var e = a.award ?? new List<table.ActivityTaskLevelStruct.Award>();
 		// The same repeated-field pattern as the records list. Each Award is a length-delimited
 		// sub-item read with a fresh instance (null passed in).
-		int d = b.FieldNumber; do { var k = e; var f = ProtoReader.StartSubItem(b); var l = Read((table.ActivityTaskLevelStruct.Award) null, b); ProtoReader.EndSubItem(f, b); k.Add(l); } while (b.TryReadFieldHeader(d));
+		int fieldNumber = b.FieldNumber; do { var k = e; var f = ProtoReader.StartSubItem(b); var l = Read((table.ActivityTaskLevelStruct.Award) null, b); ProtoReader.EndSubItem(f, b); k.Add(l); } while (b.TryReadFieldHeader(fieldNumber));
 		continue;
 	} else {
 		if(a == null) {var m = new table.ActivityTaskLevelRecord(); ProtoReader.NoteObject(m, b); a = m; }
@@ -245,7 +245,7 @@ public sealed partial class TableSerializer0 : TypeModel {
 		var f = a.records ?? new List<table.ActivityTaskMissionRefreshRecord>();
 		// Records are read with null so each gets its own new instance registered through
 		// NoteObject.
-		int g = b.FieldNumber; do { var m = f; var h = ProtoReader.StartSubItem(b); var n = Read((table.ActivityTaskMissionRefreshRecord) null, b); ProtoReader.EndSubItem(h, b); m.Add(n); } while (b.TryReadFieldHeader(g));
+		int fieldNumber = b.FieldNumber; do { var m = f; var h = ProtoReader.StartSubItem(b); var n = Read((table.ActivityTaskMissionRefreshRecord) null, b); ProtoReader.EndSubItem(h, b); m.Add(n); } while (b.TryReadFieldHeader(fieldNumber));
 		continue;
 	} else {
 		if(a == null) {var o = new table.ActivityTaskMissionRefresh(); ProtoReader.NoteObject(o, b); a = o; }
@@ -439,7 +439,7 @@ public sealed partial class TableSerializer0 : TypeModel {
 		var f = a.records ?? new List<table.AdjustConfigRecord>();
 		// The same consecutive repeated-field read as the other tables. Each AdjustConfigRecord is
 		// read into a fresh instance.
-		int g = b.FieldNumber; do { var m = f; var h = ProtoReader.StartSubItem(b); var n = Read((table.AdjustConfigRecord) null, b); ProtoReader.EndSubItem(h, b); m.Add(n); } while (b.TryReadFieldHeader(g));
+		int fieldNumber = b.FieldNumber; do { var m = f; var h = ProtoReader.StartSubItem(b); var n = Read((table.AdjustConfigRecord) null, b); ProtoReader.EndSubItem(h, b); m.Add(n); } while (b.TryReadFieldHeader(fieldNumber));
 		continue;
 	} else {
 		if(a == null) {var o = new table.AdjustConfig(); ProtoReader.NoteObject(o, b); a = o; }

@@ -173,7 +173,7 @@ namespace DorneLix
 						// TryReadFieldHeader(num) takes the next header only if it has this same
 						// field number, so adjacent records are read in one pass. A later field 4
 						// that is not adjacent re-enters this case and appends again.
-						int num = reader.FieldNumber;
+						int fieldNumber = reader.FieldNumber;
 
 						do
 						{
@@ -193,7 +193,7 @@ namespace DorneLix
 
 							__list.Add(__newItem);
 						}
-						while(reader.TryReadFieldHeader(num));
+						while(reader.TryReadFieldHeader(fieldNumber));
 
 						break;
 					}
@@ -564,7 +564,7 @@ namespace DorneLix
 						// wire type String, which other protobuf writers may produce.
 						if(reader.WireType != WireType.String)
 						{
-							int num = reader.FieldNumber;
+							int fieldNumber = reader.FieldNumber;
 
 							do
 							{
@@ -575,7 +575,7 @@ namespace DorneLix
 
 								__list.Add(__newItem);
 							}
-							while(reader.TryReadFieldHeader(num));
+							while(reader.TryReadFieldHeader(fieldNumber));
 						}
 						else
 						{
@@ -791,7 +791,7 @@ namespace DorneLix
 
 						SubItemToken token = default(SubItemToken);
 
-						int num = reader.FieldNumber;
+						int fieldNumber = reader.FieldNumber;
 
 						do
 						{
@@ -806,7 +806,7 @@ namespace DorneLix
 
 							__list.Add(__newItem);
 						}
-						while(reader.TryReadFieldHeader(num));
+						while(reader.TryReadFieldHeader(fieldNumber));
 
 						break;
 					}
@@ -1098,7 +1098,7 @@ namespace DorneLix
 						// length-delimited block are accepted.
 						if(reader.WireType != WireType.String)
 						{
-							int num = reader.FieldNumber;
+							int fieldNumber = reader.FieldNumber;
 
 							do
 							{
@@ -1109,7 +1109,7 @@ namespace DorneLix
 
 								__list.Add(__newItem);
 							}
-							while(reader.TryReadFieldHeader(num));
+							while(reader.TryReadFieldHeader(fieldNumber));
 						}
 						else
 						{

@@ -295,7 +295,7 @@ namespace DorneLix {
                         if (val2 == null) val2 = new global::System.Collections.Generic.List<global::table.BattleStaticPassiveSkillStruct.Attr_add>();
                         // As with records, the header is captured so that consecutive field-8
                         // entries are read in a single pass.
-                        int num2 = reader.FieldNumber;
+                        int fieldNumber = reader.FieldNumber;
                         do {
                            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                            // Each Attr_add element is always a distinct new instance, because null
@@ -303,7 +303,7 @@ namespace DorneLix {
                            global::table.BattleStaticPassiveSkillStruct.Attr_add item = Read((global::table.BattleStaticPassiveSkillStruct.Attr_add)null, reader);
                            global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                            val2.Add(item);
-                        } while (reader.TryReadFieldHeader(num2));
+                        } while (reader.TryReadFieldHeader(fieldNumber));
                         continue;
                      }
                   default:
@@ -535,13 +535,13 @@ namespace DorneLix {
                         }
                         global::System.Collections.Generic.List<global::table.BlockingEffectRecord> val2 = obj.records;
                         if (val2 == null) val2 = new global::System.Collections.Generic.List<global::table.BlockingEffectRecord>();
-                        int num3 = reader.FieldNumber;
+                        int fieldNumber = reader.FieldNumber;
                         do {
                            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                            global::table.BlockingEffectRecord item = Read((global::table.BlockingEffectRecord)null, reader);
                            global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                            val2.Add(item);
-                        } while (reader.TryReadFieldHeader(num3));
+                        } while (reader.TryReadFieldHeader(fieldNumber));
                         continue;
                      }
                   default:
@@ -654,13 +654,13 @@ namespace DorneLix {
                         }
                         global::System.Collections.Generic.List<global::table.BlockingEffectStruct.Data> val2 = obj.data;
                         if (val2 == null) val2 = new global::System.Collections.Generic.List<global::table.BlockingEffectStruct.Data>();
-                        int num3 = reader.FieldNumber;
+                        int fieldNumber = reader.FieldNumber;
                         do {
                            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                            global::table.BlockingEffectStruct.Data item = Read((global::table.BlockingEffectStruct.Data)null, reader);
                            global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                            val2.Add(item);
-                        } while (reader.TryReadFieldHeader(num3));
+                        } while (reader.TryReadFieldHeader(fieldNumber));
                         continue;
                      }
                   default:
@@ -891,13 +891,13 @@ namespace DorneLix {
                         if (val2 == null) val2 = new global::System.Collections.Generic.List<global::table.BubblesRecord>();
                         // Consecutive field-4 headers are read in this loop. An interleaved
                         // different field ends it, and the outer switch handles that field.
-                        int num3 = reader.FieldNumber;
+                        int fieldNumber = reader.FieldNumber;
                         do {
                            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                            global::table.BubblesRecord item = Read((global::table.BubblesRecord)null, reader);
                            global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                            val2.Add(item);
-                        } while (reader.TryReadFieldHeader(num3));
+                        } while (reader.TryReadFieldHeader(fieldNumber));
                         continue;
                      }
                   default:

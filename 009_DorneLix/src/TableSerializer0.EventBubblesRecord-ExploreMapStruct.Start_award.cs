@@ -52,11 +52,11 @@ private static global::table.EventBubblesRecord Read(global::table.EventBubblesR
                 {
                     // The field number is kept so the loop stops at the first header belonging to
                     // a different field. That header is left for the outer switch.
-                    int arrSize13 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         x13.Add(source.ReadInt32());
-                    } while (source.TryReadFieldHeader(arrSize13));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                 }
                 else
                 {
@@ -210,7 +210,7 @@ private static global::table.ExploreMap Read(global::table.ExploreMap obj, Proto
                 {
                     // Each element is its own length-delimited message. The loop keeps reading
                     // while the next header repeats field 4.
-                    int arrSize16 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         var token16 = ProtoBuf.ProtoReader.StartSubItem(source);
@@ -218,7 +218,7 @@ private static global::table.ExploreMap Read(global::table.ExploreMap obj, Proto
                         // element.
                         x16.Add(Read((global::table.ExploreMapRecord)null, source));
                         ProtoBuf.ProtoReader.EndSubItem(token16, source);
-                    } while (source.TryReadFieldHeader(arrSize16));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                 }
                 break;
             default:
@@ -353,13 +353,13 @@ private static global::table.ExploreMapRecord Read(global::table.ExploreMapRecor
                 var x42 = obj.unlock_limits;
                 if (x42 == null) x42 = new global::System.Collections.Generic.List<global::table.ExploreMapStruct.Unlock_limits>();
                 {
-                    int arrSize42 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         var token42 = ProtoBuf.ProtoReader.StartSubItem(source);
                         x42.Add(Read((global::table.ExploreMapStruct.Unlock_limits)null, source));
                         ProtoBuf.ProtoReader.EndSubItem(token42, source);
-                    } while (source.TryReadFieldHeader(arrSize42));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                 }
                 break;
             case 4:
@@ -390,13 +390,13 @@ private static global::table.ExploreMapRecord Read(global::table.ExploreMapRecor
                 var x47 = obj.stage;
                 if (x47 == null) x47 = new global::System.Collections.Generic.List<global::table.ExploreMapStruct.Stage>();
                 {
-                    int arrSize47 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         var token47 = ProtoBuf.ProtoReader.StartSubItem(source);
                         x47.Add(Read((global::table.ExploreMapStruct.Stage)null, source));
                         ProtoBuf.ProtoReader.EndSubItem(token47, source);
-                    } while (source.TryReadFieldHeader(arrSize47));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                 }
                 break;
             case 9:
@@ -404,13 +404,13 @@ private static global::table.ExploreMapRecord Read(global::table.ExploreMapRecor
                 var x48 = obj.start_award;
                 if (x48 == null) x48 = new global::System.Collections.Generic.List<global::table.ExploreMapStruct.Start_award>();
                 {
-                    int arrSize48 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         var token48 = ProtoBuf.ProtoReader.StartSubItem(source);
                         x48.Add(Read((global::table.ExploreMapStruct.Start_award)null, source));
                         ProtoBuf.ProtoReader.EndSubItem(token48, source);
-                    } while (source.TryReadFieldHeader(arrSize48));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                 }
                 break;
             case 10:
@@ -418,13 +418,13 @@ private static global::table.ExploreMapRecord Read(global::table.ExploreMapRecor
                 var x49 = obj.advance_desc;
                 if (x49 == null) x49 = new global::System.Collections.Generic.List<string>();
                 {
-                    int arrSize49 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         // Each repeated string header adds one entry in the order it arrives.
                         // Duplicates are kept.
                         x49.Add(source.ReadString());
-                    } while (source.TryReadFieldHeader(arrSize49));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                 }
                 break;
             default:
@@ -614,11 +614,11 @@ private static global::table.ExploreMapStruct.Start_award Read(global::table.Exp
                 // list unchanged.
                 if (source.WireType != ProtoBuf.WireType.String)
                 {
-                    int arrSize25 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         x25.Add(source.ReadInt32());
-                    } while (source.TryReadFieldHeader(arrSize25));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                 }
                 else
                 {
@@ -638,11 +638,11 @@ private static global::table.ExploreMapStruct.Start_award Read(global::table.Exp
                 if (x26 == null) x26 = new global::System.Collections.Generic.List<int>();
                 if (source.WireType != ProtoBuf.WireType.String)
                 {
-                    int arrSize26 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         x26.Add(source.ReadInt32());
-                    } while (source.TryReadFieldHeader(arrSize26));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                 }
                 else
                 {
@@ -660,11 +660,11 @@ private static global::table.ExploreMapStruct.Start_award Read(global::table.Exp
                 if (x27 == null) x27 = new global::System.Collections.Generic.List<int>();
                 if (source.WireType != ProtoBuf.WireType.String)
                 {
-                    int arrSize27 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         x27.Add(source.ReadInt32());
-                    } while (source.TryReadFieldHeader(arrSize27));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                 }
                 else
                 {
@@ -682,11 +682,11 @@ private static global::table.ExploreMapStruct.Start_award Read(global::table.Exp
                 if (x28 == null) x28 = new global::System.Collections.Generic.List<int>();
                 if (source.WireType != ProtoBuf.WireType.String)
                 {
-                    int arrSize28 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         x28.Add(source.ReadInt32());
-                    } while (source.TryReadFieldHeader(arrSize28));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                 }
                 else
                 {

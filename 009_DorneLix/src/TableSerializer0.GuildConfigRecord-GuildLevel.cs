@@ -324,13 +324,13 @@ namespace DorneLix
                                 int ___pbi_t;
                                 // The current field number is kept so that runs of the same tag
                                 // can be consumed in one go.
-                                int exptectedField = reader.FieldNumber;
+                                int fieldNumber = reader.FieldNumber;
                                 do
                                 {
                                     ___pbi_t = reader.ReadInt32();
                                     __newValueList.Add(___pbi_t);
                                 }
-                                while (reader.TryReadFieldHeader(exptectedField));
+                                while (reader.TryReadFieldHeader(fieldNumber));
                             }
                             break;
                         }
@@ -364,7 +364,7 @@ namespace DorneLix
                             // later, separate run of field 11 re-enters this case and appends to
                             // the same list variable.
                             string ___pbi_t;  
-                            int exptectedField = reader.FieldNumber;
+                            int fieldNumber = reader.FieldNumber;
                             do
                             {
                                 // Strings are read as UTF-8 with a length prefix. An empty string
@@ -372,7 +372,7 @@ namespace DorneLix
                                 ___pbi_t = reader.ReadString();
                                 __newValueList.Add(___pbi_t);
                             }
-                            while (reader.TryReadFieldHeader(exptectedField));
+                            while (reader.TryReadFieldHeader(fieldNumber));
                             break;
                         }
                     case 12:
@@ -389,13 +389,13 @@ namespace DorneLix
                                 __newValueList = new System.Collections.Generic.List<string>();
                             }
                             string ___pbi_t;  
-                            int exptectedField = reader.FieldNumber;
+                            int fieldNumber = reader.FieldNumber;
                             do
                             {
                                 ___pbi_t = reader.ReadString();
                                 __newValueList.Add(___pbi_t);
                             }
-                            while (reader.TryReadFieldHeader(exptectedField));
+                            while (reader.TryReadFieldHeader(fieldNumber));
                             break;
                         }
                     case 13:
@@ -412,13 +412,13 @@ namespace DorneLix
                                 __newValueList = new System.Collections.Generic.List<string>();
                             }
                             string ___pbi_t;  
-                            int exptectedField = reader.FieldNumber;
+                            int fieldNumber = reader.FieldNumber;
                             do
                             {
                                 ___pbi_t = reader.ReadString();
                                 __newValueList.Add(___pbi_t);
                             }
-                            while (reader.TryReadFieldHeader(exptectedField));
+                            while (reader.TryReadFieldHeader(fieldNumber));
                             break;
                         }
                     case 14:
@@ -435,13 +435,13 @@ namespace DorneLix
                                 __newValueList = new System.Collections.Generic.List<string>();
                             }
                             string ___pbi_t;  
-                            int exptectedField = reader.FieldNumber;
+                            int fieldNumber = reader.FieldNumber;
                             do
                             {
                                 ___pbi_t = reader.ReadString();
                                 __newValueList.Add(___pbi_t);
                             }
-                            while (reader.TryReadFieldHeader(exptectedField));
+                            while (reader.TryReadFieldHeader(fieldNumber));
                             break;
                         }
                     case 15:
@@ -458,13 +458,13 @@ namespace DorneLix
                                 __newValueList = new System.Collections.Generic.List<string>();
                             }
                             string ___pbi_t;  
-                            int exptectedField = reader.FieldNumber;
+                            int fieldNumber = reader.FieldNumber;
                             do
                             {
                                 ___pbi_t = reader.ReadString();
                                 __newValueList.Add(___pbi_t);
                             }
-                            while (reader.TryReadFieldHeader(exptectedField));
+                            while (reader.TryReadFieldHeader(fieldNumber));
                             break;
                         }
                     // Any field number not listed above is stored as extension data on the record
@@ -662,7 +662,7 @@ namespace DorneLix
                             table.GuildExpeditionStageRecord ___pbi_t;
                             // Each consecutive field-4 entry is a separate length-delimited
                             // record, read in a loop until a different field number appears.
-                            int exptectedField = reader.FieldNumber;
+                            int fieldNumber = reader.FieldNumber;
                             do
                             {
                                 // Resetting to null makes the nested Read create a fresh record
@@ -678,7 +678,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.EndSubItem(__stoken, reader);
                                 __newValueList.Add(___pbi_t);
                             }
-                            while (reader.TryReadFieldHeader(exptectedField));
+                            while (reader.TryReadFieldHeader(fieldNumber));
                             break;
                         }
                     default:
@@ -1057,7 +1057,7 @@ namespace DorneLix
                             table.GuildLevelRecord ___pbi_t;
                             // Consecutive field-4 headers are consumed together. Each iteration
                             // reads one nested GuildLevelRecord.
-                            int exptectedField = reader.FieldNumber;
+                            int fieldNumber = reader.FieldNumber;
                             do
                             {
                                 // Cleared so the nested Read always builds a new record rather
@@ -1071,7 +1071,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.EndSubItem(__stoken, reader);
                                 __newValueList.Add(___pbi_t);
                             }
-                            while (reader.TryReadFieldHeader(exptectedField));
+                            while (reader.TryReadFieldHeader(fieldNumber));
                             break;
                         }
                     default:

@@ -166,7 +166,7 @@ namespace DorneLix
 					}
 					// The field number is saved before the loop because reading the nested element
 					// changes FieldNumber. TryReadFieldHeader must compare against field 7 itself.
-					int field14 = source.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					// This is a do-while because ReadFieldHeader has already consumed the first
 					// element's header. TryReadFieldHeader takes the next header only if it
 					// carries the same field number. A run of adjacent field-7 entries is read
@@ -185,7 +185,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.EndSubItem(token43, source);
 						list16.Add(item23);
 					}
-					while (source.TryReadFieldHeader(field14));
+					while (source.TryReadFieldHeader(fieldNumber));
 					break;
 				}
 				// Unrecognised field numbers are kept on obj as extension data so that Write can
@@ -440,7 +440,7 @@ namespace DorneLix
 					}
 					// This is the same repeated-field pattern as attr_inc. Each GuildMissionRecord
 					// is a length-prefixed field 4, and adjacent ones are read in this loop.
-					int field60 = source.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					do
 					{
 						List<table.GuildMissionRecord> list61 = list60;
@@ -449,7 +449,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.EndSubItem(token72, source);
 						list61.Add(item69);
 					}
-					while (source.TryReadFieldHeader(field60));
+					while (source.TryReadFieldHeader(fieldNumber));
 					break;
 				}
 				default:
@@ -565,7 +565,7 @@ namespace DorneLix
 					{
 						list70 = new List<table.GuildMissionAwardRecord>();
 					}
-					int field61 = source.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					do
 					{
 						List<table.GuildMissionAwardRecord> list71 = list70;
@@ -574,7 +574,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.EndSubItem(token80, source);
 						list71.Add(item71);
 					}
-					while (source.TryReadFieldHeader(field61));
+					while (source.TryReadFieldHeader(fieldNumber));
 					break;
 				}
 				default:
@@ -710,7 +710,7 @@ namespace DorneLix
 					{
 						list6 = new List<table.GuildMissionAwardStruct.Add_award>();
 					}
-					int field2 = source.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					do
 					{
 						List<table.GuildMissionAwardStruct.Add_award> list7 = list6;
@@ -719,7 +719,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.EndSubItem(token6, source);
 						list7.Add(item6);
 					}
-					while (source.TryReadFieldHeader(field2));
+					while (source.TryReadFieldHeader(fieldNumber));
 					break;
 				}
 				case 5:

@@ -866,12 +866,12 @@ namespace DorneLix
                                 // number. For example, fields 35, 35, 35, 36 are read as three
                                 // items, then the loop stops and leaves field 36 for the outer
                                 // switch.
-                                int tmp519 = reader.FieldNumber;
+                                int fieldNumber = reader.FieldNumber;
                                 do
                                 {
                                     int tmp522 = reader.ReadInt32();
                                     tmp514.Add(tmp522);
-                                } while(reader.TryReadFieldHeader(tmp519));
+                                } while(reader.TryReadFieldHeader(fieldNumber));
                             }
                             else
                             {
@@ -904,12 +904,12 @@ namespace DorneLix
                             }
                             if(reader.WireType != WireType.String)
                             {
-                                int tmp553 = reader.FieldNumber;
+                                int fieldNumber = reader.FieldNumber;
                                 do
                                 {
                                     int tmp556 = reader.ReadInt32();
                                     tmp548.Add(tmp556);
-                                } while(reader.TryReadFieldHeader(tmp553));
+                                } while(reader.TryReadFieldHeader(fieldNumber));
                             }
                             else
                             {

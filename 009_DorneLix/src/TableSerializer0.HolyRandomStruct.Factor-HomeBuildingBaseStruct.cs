@@ -178,7 +178,7 @@ if(instance.versionSpecified)
             // The field number is captured so the do/while keeps consuming consecutive field-4
             // entries in one pass. The first entry is always read because its header was already
             // consumed by the outer loop.
-            int _fieldProto = source.FieldNumber;
+            int fieldNumber = source.FieldNumber;
             do
             {
               var tmp15 = tmp14;
@@ -188,7 +188,7 @@ if(instance.versionSpecified)
               var tmp16_ = Read((global::table.HolySlotRecord)null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(tmp16, source);
               tmp15.Add(tmp16_);
-            } while (source.TryReadFieldHeader(_fieldProto));
+            } while (source.TryReadFieldHeader(fieldNumber));
           }
           break;
         default:
@@ -374,8 +374,8 @@ if(instance.record_keySpecified)
             // means one varint per field header, repeated while the next header has the same field
             // number.
             if ((global::ProtoBuf.WireType)source.WireType != global::ProtoBuf.WireType.String) {
-              int _fieldProto = source.FieldNumber;
-              do {tmp73.Add((int)source.ReadInt32());} while(source.TryReadFieldHeader(_fieldProto));
+              int fieldNumber = source.FieldNumber;
+              do {tmp73.Add((int)source.ReadInt32());} while(source.TryReadFieldHeader(fieldNumber));
             } else {
               var tmp74 = global::ProtoBuf.ProtoReader.StartSubItem(source);
               while (global::ProtoBuf.ProtoReader.HasSubValue((global::ProtoBuf.WireType)  global::ProtoBuf.WireType.Variant, source)) {tmp73.Add((int)source.ReadInt32());}
@@ -534,7 +534,7 @@ if(instance.versionSpecified)
             // When records is null, the new list is not stored on the instance.
             var tmp2 = instance.records;
             if(tmp2 == null) tmp2 = new global::System.Collections.Generic.List<global::table.HomeBuildingBaseRecord>();
-            int _fieldProto = source.FieldNumber;
+            int fieldNumber = source.FieldNumber;
             do
             {
               var tmp3 = tmp2;
@@ -544,7 +544,7 @@ if(instance.versionSpecified)
               var tmp4_ = Read((global::table.HomeBuildingBaseRecord)null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(tmp4, source);
               tmp3.Add(tmp4_);
-            } while (source.TryReadFieldHeader(_fieldProto));
+            } while (source.TryReadFieldHeader(fieldNumber));
           }
           break;
         default:
@@ -808,8 +808,8 @@ if(instance.record_keySpecified)
             // separate field-9-style entries under field 12 ends up appended to common_param in
             // wire order.
             if ((global::ProtoBuf.WireType)source.WireType != global::ProtoBuf.WireType.String) {
-              int _fieldProto = source.FieldNumber;
-              do {tmp88.Add((int)source.ReadInt32());} while(source.TryReadFieldHeader(_fieldProto));
+              int fieldNumber = source.FieldNumber;
+              do {tmp88.Add((int)source.ReadInt32());} while(source.TryReadFieldHeader(fieldNumber));
             } else {
               var tmp89 = global::ProtoBuf.ProtoReader.StartSubItem(source);
               while (global::ProtoBuf.ProtoReader.HasSubValue((global::ProtoBuf.WireType)  global::ProtoBuf.WireType.Variant, source)) {tmp88.Add((int)source.ReadInt32());}

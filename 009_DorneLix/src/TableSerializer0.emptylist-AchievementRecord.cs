@@ -158,7 +158,7 @@ namespace DorneLix
                     if (tmp7 == null) tmp7 = new global::System.Collections.Generic.List<table.AchievementRecord>();
             // The current field number is captured so that consecutive elements with the same
             // number are read in one pass.
-            int tmp8 = source.FieldNumber;
+            int fieldNumber = source.FieldNumber;
                     do {
                     global::ProtoBuf.SubItemToken tmp10 = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     // Passing default makes each element read into a new record instead of merging
@@ -166,7 +166,7 @@ namespace DorneLix
                     table.AchievementRecord tmp11 = Read(default(table.AchievementRecord), source);
                     global::ProtoBuf.ProtoReader.EndSubItem(tmp10, source);
                     tmp7.Add(tmp11);
-                    } while (source.TryReadFieldHeader(tmp8));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 default:
                     if (instance == null)
@@ -280,13 +280,13 @@ namespace DorneLix
                     System.Collections.Generic.List<global::table.AchievementModulesRecord> tmp7 = instance.records;
                     if (tmp7 == null) tmp7 = new global::System.Collections.Generic.List<table.AchievementModulesRecord>();
             // The field number is held so that runs of field 4 elements are read together.
-            int tmp8 = source.FieldNumber;
+            int fieldNumber = source.FieldNumber;
                     do {
                     global::ProtoBuf.SubItemToken tmp10 = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     table.AchievementModulesRecord tmp11 = Read(default(table.AchievementModulesRecord), source);
                     global::ProtoBuf.ProtoReader.EndSubItem(tmp10, source);
                     tmp7.Add(tmp11);
-                    } while (source.TryReadFieldHeader(tmp8));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 default:
                     if (instance == null)
