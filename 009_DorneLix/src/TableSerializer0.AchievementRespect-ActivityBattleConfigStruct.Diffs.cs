@@ -70,7 +70,7 @@ namespace DorneLix
                         // StartSubItem reserves room for the length prefix, and EndSubItem fills
                         // it in once the nested bytes are known. Every StartSubItem must be
                         // matched by an EndSubItem, or the prefix stays unresolved.
-                        SubItemToken token = ProtoWriter.StartSubItem((object)current, b);
+                        SubItemToken token = ProtoWriter.StartSubItem(current, b);
                         TableSerializer0.Write(current, b);
                         ProtoWriter.EndSubItem(token, b);
                     }
@@ -82,7 +82,7 @@ namespace DorneLix
             }
             // Extension data is written last. Any bytes captured from unknown fields on read are
             // re-emitted unchanged, so values from newer schemas survive a round trip.
-            ProtoWriter.AppendExtensionData((IExtensible)a, b);
+            ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -111,23 +111,23 @@ namespace DorneLix
                                     table.AchievementRespect achievementRespect = new table.AchievementRespect();
                                     // NoteObject registers the new instance with the reader as
                                     // soon as it exists, before any of its fields are read.
-                                    ProtoReader.NoteObject((object)achievementRespect, b);
+                                    ProtoReader.NoteObject(achievementRespect, b);
                                     a = achievementRespect;
                                 }
-                                b.AppendExtensionData((IExtensible)a);
+                                b.AppendExtensionData(a);
                             }
                             else
                             {
                                 if (a == null)
                                 {
                                     table.AchievementRespect achievementRespect = new table.AchievementRespect();
-                                    ProtoReader.NoteObject((object)achievementRespect, b);
+                                    ProtoReader.NoteObject(achievementRespect, b);
                                     a = achievementRespect;
                                 }
                                 IList<table.AchievementRespectRecord> records = a.records;
                                 if (records == null)
                                 {
-                                    records = (IList<table.AchievementRespectRecord>)new List<table.AchievementRespectRecord>();
+                                    records = new List<table.AchievementRespectRecord>();
                                 }
                                 // The field number is captured so the loop can consume consecutive
                                 // entries of the same repeated field in one pass.
@@ -155,7 +155,7 @@ namespace DorneLix
                             if (a == null)
                             {
                                 table.AchievementRespect achievementRespect = new table.AchievementRespect();
-                                ProtoReader.NoteObject((object)achievementRespect, b);
+                                ProtoReader.NoteObject(achievementRespect, b);
                                 a = achievementRespect;
                             }
                             // When the field appears more than once, the later value overwrites
@@ -170,7 +170,7 @@ namespace DorneLix
                         if (a == null)
                         {
                             table.AchievementRespect achievementRespect = new table.AchievementRespect();
-                            ProtoReader.NoteObject((object)achievementRespect, b);
+                            ProtoReader.NoteObject(achievementRespect, b);
                             a = achievementRespect;
                         }
                         uint uint32 = b.ReadUInt32();
@@ -183,7 +183,7 @@ namespace DorneLix
                     if (a == null)
                     {
                         table.AchievementRespect achievementRespect = new table.AchievementRespect();
-                        ProtoReader.NoteObject((object)achievementRespect, b);
+                        ProtoReader.NoteObject(achievementRespect, b);
                         a = achievementRespect;
                     }
                     // A null result leaves any previous version in place, but the flag is still
@@ -200,7 +200,7 @@ namespace DorneLix
             if (a == null)
             {
                 table.AchievementRespect achievementRespect = new table.AchievementRespect();
-                ProtoReader.NoteObject((object)achievementRespect, b);
+                ProtoReader.NoteObject(achievementRespect, b);
                 a = achievementRespect;
             }
             return a;
@@ -243,7 +243,7 @@ namespace DorneLix
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
                 ProtoWriter.WriteInt32(a.award_cnt, b);
             }
-            ProtoWriter.AppendExtensionData((IExtensible)a, b);
+            ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -271,17 +271,17 @@ namespace DorneLix
                                     if (a == null)
                                     {
                                         table.AchievementRespectRecord respectRecord = new table.AchievementRespectRecord();
-                                        ProtoReader.NoteObject((object)respectRecord, b);
+                                        ProtoReader.NoteObject(respectRecord, b);
                                         a = respectRecord;
                                     }
-                                    b.AppendExtensionData((IExtensible)a);
+                                    b.AppendExtensionData(a);
                                 }
                                 else
                                 {
                                     if (a == null)
                                     {
                                         table.AchievementRespectRecord respectRecord = new table.AchievementRespectRecord();
-                                        ProtoReader.NoteObject((object)respectRecord, b);
+                                        ProtoReader.NoteObject(respectRecord, b);
                                         a = respectRecord;
                                     }
                                     int int32 = b.ReadInt32();
@@ -294,7 +294,7 @@ namespace DorneLix
                                 if (a == null)
                                 {
                                     table.AchievementRespectRecord respectRecord = new table.AchievementRespectRecord();
-                                    ProtoReader.NoteObject((object)respectRecord, b);
+                                    ProtoReader.NoteObject(respectRecord, b);
                                     a = respectRecord;
                                 }
                                 int int32 = b.ReadInt32();
@@ -307,7 +307,7 @@ namespace DorneLix
                             if (a == null)
                             {
                                 table.AchievementRespectRecord respectRecord = new table.AchievementRespectRecord();
-                                ProtoReader.NoteObject((object)respectRecord, b);
+                                ProtoReader.NoteObject(respectRecord, b);
                                 a = respectRecord;
                             }
                             int int32 = b.ReadInt32();
@@ -320,7 +320,7 @@ namespace DorneLix
                         if (a == null)
                         {
                             table.AchievementRespectRecord respectRecord = new table.AchievementRespectRecord();
-                            ProtoReader.NoteObject((object)respectRecord, b);
+                            ProtoReader.NoteObject(respectRecord, b);
                             a = respectRecord;
                         }
                         int int32 = b.ReadInt32();
@@ -333,7 +333,7 @@ namespace DorneLix
                     if (a == null)
                     {
                         table.AchievementRespectRecord respectRecord = new table.AchievementRespectRecord();
-                        ProtoReader.NoteObject((object)respectRecord, b);
+                        ProtoReader.NoteObject(respectRecord, b);
                         a = respectRecord;
                     }
                     int int32 = b.ReadInt32();
@@ -344,7 +344,7 @@ namespace DorneLix
             if (a == null)
             {
                 table.AchievementRespectRecord respectRecord = new table.AchievementRespectRecord();
-                ProtoReader.NoteObject((object)respectRecord, b);
+                ProtoReader.NoteObject(respectRecord, b);
                 a = respectRecord;
             }
             return a;
@@ -360,7 +360,7 @@ namespace DorneLix
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.AchievementRespectStruct), a.GetType());
             }
-            ProtoWriter.AppendExtensionData((IExtensible)a, b);
+            ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -375,15 +375,15 @@ namespace DorneLix
                 if (a == null)
                 {
                     table.AchievementRespectStruct respectStruct = new table.AchievementRespectStruct();
-                    ProtoReader.NoteObject((object)respectStruct, b);
+                    ProtoReader.NoteObject(respectStruct, b);
                     a = respectStruct;
                 }
-                b.AppendExtensionData((IExtensible)a);
+                b.AppendExtensionData(a);
             }
             if (a == null)
             {
                 table.AchievementRespectStruct respectStruct = new table.AchievementRespectStruct();
-                ProtoReader.NoteObject((object)respectStruct, b);
+                ProtoReader.NoteObject(respectStruct, b);
                 a = respectStruct;
             }
             return a;
@@ -398,7 +398,7 @@ namespace DorneLix
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.AchievementStruct), a.GetType());
             }
-            ProtoWriter.AppendExtensionData((IExtensible)a, b);
+            ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -412,15 +412,15 @@ namespace DorneLix
                 if (a == null)
                 {
                     table.AchievementStruct achievementStruct = new table.AchievementStruct();
-                    ProtoReader.NoteObject((object)achievementStruct, b);
+                    ProtoReader.NoteObject(achievementStruct, b);
                     a = achievementStruct;
                 }
-                b.AppendExtensionData((IExtensible)a);
+                b.AppendExtensionData(a);
             }
             if (a == null)
             {
                 table.AchievementStruct achievementStruct = new table.AchievementStruct();
-                ProtoReader.NoteObject((object)achievementStruct, b);
+                ProtoReader.NoteObject(achievementStruct, b);
                 a = achievementStruct;
             }
             return a;
@@ -470,7 +470,7 @@ namespace DorneLix
                         table.ActivityRecord current = enumerator.Current;
                         // One length-delimited field-4 entry is written per record, in list order.
                         ProtoWriter.WriteFieldHeader(4, WireType.String, b);
-                        SubItemToken token = ProtoWriter.StartSubItem((object)current, b);
+                        SubItemToken token = ProtoWriter.StartSubItem(current, b);
                         TableSerializer0.Write(current, b);
                         ProtoWriter.EndSubItem(token, b);
                     }
@@ -481,7 +481,7 @@ namespace DorneLix
                     enumerator.Dispose();
                 }
             }
-            ProtoWriter.AppendExtensionData((IExtensible)a, b);
+            ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -504,23 +504,23 @@ namespace DorneLix
                                 if (a == null)
                                 {
                                     table.Activity activity = new table.Activity();
-                                    ProtoReader.NoteObject((object)activity, b);
+                                    ProtoReader.NoteObject(activity, b);
                                     a = activity;
                                 }
-                                b.AppendExtensionData((IExtensible)a);
+                                b.AppendExtensionData(a);
                             }
                             else
                             {
                                 if (a == null)
                                 {
                                     table.Activity activity = new table.Activity();
-                                    ProtoReader.NoteObject((object)activity, b);
+                                    ProtoReader.NoteObject(activity, b);
                                     a = activity;
                                 }
                                 IList<table.ActivityRecord> records = a.records;
                                 if (records == null)
                                 {
-                                    records = (IList<table.ActivityRecord>)new List<table.ActivityRecord>();
+                                    records = new List<table.ActivityRecord>();
                                 }
                                 // Consecutive field-4 entries are read in one loop. An entry that
                                 // comes later, after another field, re-enters through this branch.
@@ -541,7 +541,7 @@ namespace DorneLix
                             if (a == null)
                             {
                                 table.Activity activity = new table.Activity();
-                                ProtoReader.NoteObject((object)activity, b);
+                                ProtoReader.NoteObject(activity, b);
                                 a = activity;
                             }
                             uint uint32 = b.ReadUInt32();
@@ -554,7 +554,7 @@ namespace DorneLix
                         if (a == null)
                         {
                             table.Activity activity = new table.Activity();
-                            ProtoReader.NoteObject((object)activity, b);
+                            ProtoReader.NoteObject(activity, b);
                             a = activity;
                         }
                         uint uint32 = b.ReadUInt32();
@@ -567,7 +567,7 @@ namespace DorneLix
                     if (a == null)
                     {
                         table.Activity activity = new table.Activity();
-                        ProtoReader.NoteObject((object)activity, b);
+                        ProtoReader.NoteObject(activity, b);
                         a = activity;
                     }
                     // If the string is null, the previous version is kept, but the flag is still
@@ -583,7 +583,7 @@ namespace DorneLix
             if (a == null)
             {
                 table.Activity activity = new table.Activity();
-                ProtoReader.NoteObject((object)activity, b);
+                ProtoReader.NoteObject(activity, b);
                 a = activity;
             }
             return a;
@@ -633,7 +633,7 @@ namespace DorneLix
                         ProtoWriter.WriteFieldHeader(4, WireType.String, b);
                         // The length prefix is fixed up in EndSubItem once the record's size is
                         // known.
-                        SubItemToken token = ProtoWriter.StartSubItem((object)current, b);
+                        SubItemToken token = ProtoWriter.StartSubItem(current, b);
                         TableSerializer0.Write(current, b);
                         ProtoWriter.EndSubItem(token, b);
                     }
@@ -643,7 +643,7 @@ namespace DorneLix
                     enumerator.Dispose();
                 }
             }
-            ProtoWriter.AppendExtensionData((IExtensible)a, b);
+            ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -665,23 +665,23 @@ namespace DorneLix
                                 if (a == null)
                                 {
                                     table.ActivityBattleConfig activityBattleConfig = new table.ActivityBattleConfig();
-                                    ProtoReader.NoteObject((object)activityBattleConfig, b);
+                                    ProtoReader.NoteObject(activityBattleConfig, b);
                                     a = activityBattleConfig;
                                 }
-                                b.AppendExtensionData((IExtensible)a);
+                                b.AppendExtensionData(a);
                             }
                             else
                             {
                                 if (a == null)
                                 {
                                     table.ActivityBattleConfig activityBattleConfig = new table.ActivityBattleConfig();
-                                    ProtoReader.NoteObject((object)activityBattleConfig, b);
+                                    ProtoReader.NoteObject(activityBattleConfig, b);
                                     a = activityBattleConfig;
                                 }
                                 IList<table.ActivityBattleConfigRecord> records = a.records;
                                 if (records == null)
                                 {
-                                    records = (IList<table.ActivityBattleConfigRecord>)new List<table.ActivityBattleConfigRecord>();
+                                    records = new List<table.ActivityBattleConfigRecord>();
                                 }
                                 // Subsequent entries that carry the same field number are read
                                 // inside this loop.
@@ -703,7 +703,7 @@ namespace DorneLix
                             if (a == null)
                             {
                                 table.ActivityBattleConfig activityBattleConfig = new table.ActivityBattleConfig();
-                                ProtoReader.NoteObject((object)activityBattleConfig, b);
+                                ProtoReader.NoteObject(activityBattleConfig, b);
                                 a = activityBattleConfig;
                             }
                             uint uint32 = b.ReadUInt32();
@@ -716,7 +716,7 @@ namespace DorneLix
                         if (a == null)
                         {
                             table.ActivityBattleConfig activityBattleConfig = new table.ActivityBattleConfig();
-                            ProtoReader.NoteObject((object)activityBattleConfig, b);
+                            ProtoReader.NoteObject(activityBattleConfig, b);
                             a = activityBattleConfig;
                         }
                         uint uint32 = b.ReadUInt32();
@@ -729,7 +729,7 @@ namespace DorneLix
                     if (a == null)
                     {
                         table.ActivityBattleConfig activityBattleConfig = new table.ActivityBattleConfig();
-                        ProtoReader.NoteObject((object)activityBattleConfig, b);
+                        ProtoReader.NoteObject(activityBattleConfig, b);
                         a = activityBattleConfig;
                     }
                     string str = b.ReadString();
@@ -743,7 +743,7 @@ namespace DorneLix
             if (a == null)
             {
                 table.ActivityBattleConfig activityBattleConfig = new table.ActivityBattleConfig();
-                ProtoReader.NoteObject((object)activityBattleConfig, b);
+                ProtoReader.NoteObject(activityBattleConfig, b);
                 a = activityBattleConfig;
             }
             return a;
@@ -821,7 +821,7 @@ namespace DorneLix
                         // The type nested under ActivityBattleConfigStruct is written here through
                         // its own Write overload.
                         ProtoWriter.WriteFieldHeader(9, WireType.String, b);
-                        SubItemToken token = ProtoWriter.StartSubItem((object)current, b);
+                        SubItemToken token = ProtoWriter.StartSubItem(current, b);
                         TableSerializer0.Write(current, b);
                         ProtoWriter.EndSubItem(token, b);
                     }
@@ -831,7 +831,7 @@ namespace DorneLix
                     enumerator.Dispose();
                 }
             }
-            ProtoWriter.AppendExtensionData((IExtensible)a, b);
+            ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -864,23 +864,23 @@ namespace DorneLix
                                                     if (a == null)
                                                     {
                                                         table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                                                        ProtoReader.NoteObject((object)battleConfigRecord, b);
+                                                        ProtoReader.NoteObject(battleConfigRecord, b);
                                                         a = battleConfigRecord;
                                                     }
-                                                    b.AppendExtensionData((IExtensible)a);
+                                                    b.AppendExtensionData(a);
                                                 }
                                                 else
                                                 {
                                                     if (a == null)
                                                     {
                                                         table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                                                        ProtoReader.NoteObject((object)battleConfigRecord, b);
+                                                        ProtoReader.NoteObject(battleConfigRecord, b);
                                                         a = battleConfigRecord;
                                                     }
                                                     IList<table.ActivityBattleConfigStruct.Diffs> diffs = a.diffs;
                                                     if (diffs == null)
                                                     {
-                                                        diffs = (IList<table.ActivityBattleConfigStruct.Diffs>)new List<table.ActivityBattleConfigStruct.Diffs>();
+                                                        diffs = new List<table.ActivityBattleConfigStruct.Diffs>();
                                                     }
                                                     // Consecutive field-9 entries are consumed in one
                                                     // loop, and each one is read as a separate sub-item.
@@ -903,7 +903,7 @@ namespace DorneLix
                                                 if (a == null)
                                                 {
                                                     table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                                                    ProtoReader.NoteObject((object)battleConfigRecord, b);
+                                                    ProtoReader.NoteObject(battleConfigRecord, b);
                                                     a = battleConfigRecord;
                                                 }
                                                 // A null string keeps the previous progess_desc,
@@ -921,7 +921,7 @@ namespace DorneLix
                                             if (a == null)
                                             {
                                                 table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                                                ProtoReader.NoteObject((object)battleConfigRecord, b);
+                                                ProtoReader.NoteObject(battleConfigRecord, b);
                                                 a = battleConfigRecord;
                                             }
                                             int int32 = b.ReadInt32();
@@ -934,7 +934,7 @@ namespace DorneLix
                                         if (a == null)
                                         {
                                             table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                                            ProtoReader.NoteObject((object)battleConfigRecord, b);
+                                            ProtoReader.NoteObject(battleConfigRecord, b);
                                             a = battleConfigRecord;
                                         }
                                         int int32 = b.ReadInt32();
@@ -947,7 +947,7 @@ namespace DorneLix
                                     if (a == null)
                                     {
                                         table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                                        ProtoReader.NoteObject((object)battleConfigRecord, b);
+                                        ProtoReader.NoteObject(battleConfigRecord, b);
                                         a = battleConfigRecord;
                                     }
                                     int int32 = b.ReadInt32();
@@ -960,7 +960,7 @@ namespace DorneLix
                                 if (a == null)
                                 {
                                     table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                                    ProtoReader.NoteObject((object)battleConfigRecord, b);
+                                    ProtoReader.NoteObject(battleConfigRecord, b);
                                     a = battleConfigRecord;
                                 }
                                 int int32 = b.ReadInt32();
@@ -973,7 +973,7 @@ namespace DorneLix
                             if (a == null)
                             {
                                 table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                                ProtoReader.NoteObject((object)battleConfigRecord, b);
+                                ProtoReader.NoteObject(battleConfigRecord, b);
                                 a = battleConfigRecord;
                             }
                             int int32 = b.ReadInt32();
@@ -986,7 +986,7 @@ namespace DorneLix
                         if (a == null)
                         {
                             table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                            ProtoReader.NoteObject((object)battleConfigRecord, b);
+                            ProtoReader.NoteObject(battleConfigRecord, b);
                             a = battleConfigRecord;
                         }
                         int int32 = b.ReadInt32();
@@ -999,7 +999,7 @@ namespace DorneLix
                     if (a == null)
                     {
                         table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                        ProtoReader.NoteObject((object)battleConfigRecord, b);
+                        ProtoReader.NoteObject(battleConfigRecord, b);
                         a = battleConfigRecord;
                     }
                     int int32 = b.ReadInt32();
@@ -1010,7 +1010,7 @@ namespace DorneLix
             if (a == null)
             {
                 table.ActivityBattleConfigRecord battleConfigRecord = new table.ActivityBattleConfigRecord();
-                ProtoReader.NoteObject((object)battleConfigRecord, b);
+                ProtoReader.NoteObject(battleConfigRecord, b);
                 a = battleConfigRecord;
             }
             return a;
@@ -1025,7 +1025,7 @@ namespace DorneLix
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(table.ActivityBattleConfigStruct), a.GetType());
             }
-            ProtoWriter.AppendExtensionData((IExtensible)a, b);
+            ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -1039,15 +1039,15 @@ namespace DorneLix
                 if (a == null)
                 {
                     table.ActivityBattleConfigStruct configStruct = new table.ActivityBattleConfigStruct();
-                    ProtoReader.NoteObject((object)configStruct, b);
+                    ProtoReader.NoteObject(configStruct, b);
                     a = configStruct;
                 }
-                b.AppendExtensionData((IExtensible)a);
+                b.AppendExtensionData(a);
             }
             if (a == null)
             {
                 table.ActivityBattleConfigStruct configStruct = new table.ActivityBattleConfigStruct();
-                ProtoReader.NoteObject((object)configStruct, b);
+                ProtoReader.NoteObject(configStruct, b);
                 a = configStruct;
             }
             return a;
@@ -1115,7 +1115,7 @@ namespace DorneLix
                 }
             }
             // Unknown fields preserved on read go out after the known ones.
-            ProtoWriter.AppendExtensionData((IExtensible)a, b);
+            ProtoWriter.AppendExtensionData(a, b);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace DorneLix {
                     // again in the stream.
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord, b);
                         a = activityDrawConfigRecord;
                     }
                     // This is read as a signed 32-bit varint, so the writer must use the Variant
@@ -38,7 +38,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord2 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord2, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord2, b);
                         a = activityDrawConfigRecord2;
                     }
                     num2 = b.ReadInt32();
@@ -50,7 +50,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord3 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord3, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord3, b);
                         a = activityDrawConfigRecord3;
                     }
                     // The flag below is set even when the text is null, so a present but unusable
@@ -67,7 +67,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord4 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord4, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord4, b);
                         a = activityDrawConfigRecord4;
                     }
                     num2 = b.ReadInt32();
@@ -79,7 +79,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord5 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord5, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord5, b);
                         a = activityDrawConfigRecord5;
                     }
                     num2 = b.ReadInt32();
@@ -91,7 +91,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord6 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord6, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord6, b);
                         a = activityDrawConfigRecord6;
                     }
                     num2 = b.ReadInt32();
@@ -103,7 +103,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord7 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord7, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord7, b);
                         a = activityDrawConfigRecord7;
                     }
                     num2 = b.ReadInt32();
@@ -115,7 +115,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord8 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord8, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord8, b);
                         a = activityDrawConfigRecord8;
                     }
                     num2 = b.ReadInt32();
@@ -130,7 +130,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord9 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord9, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord9, b);
                         a = activityDrawConfigRecord9;
                     }
                     // An existing list is appended to, not replaced. Reading into an object that
@@ -169,7 +169,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord10 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord10, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord10, b);
                         a = activityDrawConfigRecord10;
                     }
                     num2 = b.ReadInt32();
@@ -181,7 +181,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord11 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord11, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord11, b);
                         a = activityDrawConfigRecord11;
                     }
                     // new_pkg follows the same packed-or-unpacked rule as cost_cnt. A stream may
@@ -208,7 +208,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord12 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord12, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord12, b);
                         a = activityDrawConfigRecord12;
                     }
                     // second_pkg follows the same packed-or-unpacked rule as cost_cnt.
@@ -234,7 +234,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord13 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord13, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord13, b);
                         a = activityDrawConfigRecord13;
                     }
                     // award_point follows the same packed-or-unpacked rule as cost_cnt.
@@ -260,7 +260,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord14 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord14, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord14, b);
                         a = activityDrawConfigRecord14;
                     }
                     num2 = b.ReadInt32();
@@ -272,7 +272,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigRecord activityDrawConfigRecord15 = new global::table.ActivityDrawConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord15, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord15, b);
                         a = activityDrawConfigRecord15;
                     }
                     // Entries are appended in stream order, which keeps the list order the writer
@@ -301,18 +301,18 @@ namespace DorneLix {
                 // still created so the raw field has somewhere to be kept.
                 if (a == null) {
                     global::table.ActivityDrawConfigRecord activityDrawConfigRecord16 = new global::table.ActivityDrawConfigRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord16, b);
+                    global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord16, b);
                     a = activityDrawConfigRecord16;
                 }
                 // The unknown field's bytes are stored on the object, and the writer appends them
                 // again on save. This is how newer fields survive a load and save by older code.
-                b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                b.AppendExtensionData(a);
             }
             // An empty message, with no fields at all, still yields a record with nothing
             // specified, never null.
             if (a == null) {
                 global::table.ActivityDrawConfigRecord activityDrawConfigRecord17 = new global::table.ActivityDrawConfigRecord();
-                global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigRecord17, b);
+                global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigRecord17, b);
                 a = activityDrawConfigRecord17;
             }
             return a;
@@ -329,7 +329,7 @@ namespace DorneLix {
             }
             // Extension data goes after all known fields, so kept unknown fields are re-emitted
             // unchanged.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
         /// <summary>
         /// Every field of ActivityDrawConfigStruct is unknown here. Each one is kept as extension
@@ -340,14 +340,14 @@ namespace DorneLix {
             while ((num = b.ReadFieldHeader()) > 0) {
                 if (a == null) {
                     global::table.ActivityDrawConfigStruct activityDrawConfigStruct = new global::table.ActivityDrawConfigStruct();
-                    global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigStruct, b);
+                    global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigStruct, b);
                     a = activityDrawConfigStruct;
                 }
-                b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                b.AppendExtensionData(a);
             }
             if (a == null) {
                 global::table.ActivityDrawConfigStruct activityDrawConfigStruct2 = new global::table.ActivityDrawConfigStruct();
-                global::ProtoBuf.ProtoReader.NoteObject((object)activityDrawConfigStruct2, b);
+                global::ProtoBuf.ProtoReader.NoteObject(activityDrawConfigStruct2, b);
                 a = activityDrawConfigStruct2;
             }
             return a;
@@ -374,7 +374,7 @@ namespace DorneLix {
                 global::ProtoBuf.ProtoWriter.WriteInt32(a.cnt, b);
             }
             // Unknown fields read earlier are written last, after the known ones.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
         /// <summary>
         /// Reads one award entry inside the sub-item its caller opened. The loop stops at that
@@ -388,7 +388,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigStruct.Common_award common_award = new global::table.ActivityDrawConfigStruct.Common_award();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)common_award, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(common_award, b);
                         a = common_award;
                     }
                     num2 = b.ReadInt32();
@@ -400,7 +400,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityDrawConfigStruct.Common_award common_award2 = new global::table.ActivityDrawConfigStruct.Common_award();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)common_award2, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(common_award2, b);
                         a = common_award2;
                     }
                     num2 = b.ReadInt32();
@@ -411,14 +411,14 @@ namespace DorneLix {
                 // Fields other than 1 and 2 are kept for round-tripping, not discarded.
                 if (a == null) {
                     global::table.ActivityDrawConfigStruct.Common_award common_award3 = new global::table.ActivityDrawConfigStruct.Common_award();
-                    global::ProtoBuf.ProtoReader.NoteObject((object)common_award3, b);
+                    global::ProtoBuf.ProtoReader.NoteObject(common_award3, b);
                     a = common_award3;
                 }
-                b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                b.AppendExtensionData(a);
             }
             if (a == null) {
                 global::table.ActivityDrawConfigStruct.Common_award common_award4 = new global::table.ActivityDrawConfigStruct.Common_award();
-                global::ProtoBuf.ProtoReader.NoteObject((object)common_award4, b);
+                global::ProtoBuf.ProtoReader.NoteObject(common_award4, b);
                 a = common_award4;
             }
             return a;
@@ -462,7 +462,7 @@ namespace DorneLix {
                         // StartSubItem reserves room for the length prefix, and EndSubItem fills
                         // it in once the record is written. The pair must not be split or
                         // reordered.
-                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object)activityGiftAwardConfigRecord, b);
+                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(activityGiftAwardConfigRecord, b);
                         // This resolves to the ActivityGiftAwardConfigRecord writer, which in turn
                         // rejects subclasses.
                         Write(activityGiftAwardConfigRecord, b);
@@ -470,7 +470,7 @@ namespace DorneLix {
                     }
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
         /// <summary>
         /// Reads the gift-award table and merges it into `a` when one is passed. Records are
@@ -484,7 +484,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfig activityGiftAwardConfig = new global::table.ActivityGiftAwardConfig();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfig, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfig, b);
                         a = activityGiftAwardConfig;
                     }
                     // As with other strings, a null result leaves the old version in place but
@@ -501,7 +501,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfig activityGiftAwardConfig2 = new global::table.ActivityGiftAwardConfig();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfig2, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfig2, b);
                         a = activityGiftAwardConfig2;
                     }
                     // This is read unsigned to match the writer's WriteUInt32, so a large value
@@ -515,7 +515,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfig activityGiftAwardConfig3 = new global::table.ActivityGiftAwardConfig();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfig3, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfig3, b);
                         a = activityGiftAwardConfig3;
                     }
                     num2 = b.ReadUInt32();
@@ -527,7 +527,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfig activityGiftAwardConfig4 = new global::table.ActivityGiftAwardConfig();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfig4, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfig4, b);
                         a = activityGiftAwardConfig4;
                     }
                     System.Collections.Generic.List<global::table.ActivityGiftAwardConfigRecord> list = a.records;
@@ -551,16 +551,16 @@ namespace DorneLix {
                 // Unknown top-level fields are kept on the table object itself.
                 if (a == null) {
                     global::table.ActivityGiftAwardConfig activityGiftAwardConfig5 = new global::table.ActivityGiftAwardConfig();
-                    global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfig5, b);
+                    global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfig5, b);
                     a = activityGiftAwardConfig5;
                 }
-                b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                b.AppendExtensionData(a);
             }
             // An empty stream still gives a table object, with every header field unspecified and
             // no records added.
             if (a == null) {
                 global::table.ActivityGiftAwardConfig activityGiftAwardConfig6 = new global::table.ActivityGiftAwardConfig();
-                global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfig6, b);
+                global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfig6, b);
                 a = activityGiftAwardConfig6;
             }
             return a;
@@ -607,7 +607,7 @@ namespace DorneLix {
                         global::table.ActivityGiftAwardConfigStruct.Awards awards2 = enumerator.Current;
                         // Each award entry is framed as its own length-delimited sub-item.
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, b);
-                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object)awards2, b);
+                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(awards2, b);
                         Write(awards2, b);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
                     }
@@ -634,7 +634,7 @@ namespace DorneLix {
                 global::ProtoBuf.ProtoWriter.WriteInt32(a.level_required, b);
             }
             // Kept unknown fields are appended after the known ones.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
         /// <summary>
         /// Reads one record within the sub-item the table reader opened. Every known field sets its
@@ -648,7 +648,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord = new global::table.ActivityGiftAwardConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord, b);
                         a = activityGiftAwardConfigRecord;
                     }
                     num2 = b.ReadInt32();
@@ -660,7 +660,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord2 = new global::table.ActivityGiftAwardConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord2, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord2, b);
                         a = activityGiftAwardConfigRecord2;
                     }
                     num2 = b.ReadInt32();
@@ -672,7 +672,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord3 = new global::table.ActivityGiftAwardConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord3, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord3, b);
                         a = activityGiftAwardConfigRecord3;
                     }
                     num2 = b.ReadInt32();
@@ -684,7 +684,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord4 = new global::table.ActivityGiftAwardConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord4, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord4, b);
                         a = activityGiftAwardConfigRecord4;
                     }
                     num2 = b.ReadInt32();
@@ -697,7 +697,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord5 = new global::table.ActivityGiftAwardConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord5, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord5, b);
                         a = activityGiftAwardConfigRecord5;
                     }
                     text = b.ReadString();
@@ -711,7 +711,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord6 = new global::table.ActivityGiftAwardConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord6, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord6, b);
                         a = activityGiftAwardConfigRecord6;
                     }
                     // Awards read here are appended to any already on the record.
@@ -735,7 +735,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord7 = new global::table.ActivityGiftAwardConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord7, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord7, b);
                         a = activityGiftAwardConfigRecord7;
                     }
                     num2 = b.ReadInt32();
@@ -747,7 +747,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord8 = new global::table.ActivityGiftAwardConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord8, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord8, b);
                         a = activityGiftAwardConfigRecord8;
                     }
                     text = b.ReadString();
@@ -761,7 +761,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord9 = new global::table.ActivityGiftAwardConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord9, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord9, b);
                         a = activityGiftAwardConfigRecord9;
                     }
                     num2 = b.ReadInt32();
@@ -773,7 +773,7 @@ namespace DorneLix {
                 } else {
                     if (a == null) {
                         global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord10 = new global::table.ActivityGiftAwardConfigRecord();
-                        global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord10, b);
+                        global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord10, b);
                         a = activityGiftAwardConfigRecord10;
                     }
                     num2 = b.ReadInt32();
@@ -785,16 +785,16 @@ namespace DorneLix {
                 // here.
                 if (a == null) {
                     global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord11 = new global::table.ActivityGiftAwardConfigRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord11, b);
+                    global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord11, b);
                     a = activityGiftAwardConfigRecord11;
                 }
-                b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                b.AppendExtensionData(a);
             }
             // A zero-length record still gives an object, so the records list never gets a null
             // entry from the stream.
             if (a == null) {
                 global::table.ActivityGiftAwardConfigRecord activityGiftAwardConfigRecord12 = new global::table.ActivityGiftAwardConfigRecord();
-                global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigRecord12, b);
+                global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigRecord12, b);
                 a = activityGiftAwardConfigRecord12;
             }
             return a;
@@ -806,7 +806,7 @@ namespace DorneLix {
             if (a.GetType() != typeof(global::table.ActivityGiftAwardConfigStruct)) {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ActivityGiftAwardConfigStruct), a.GetType());
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
         /// <summary>
         /// Every field is kept as extension data, so a round trip reproduces them unchanged.
@@ -816,14 +816,14 @@ namespace DorneLix {
             while ((num = b.ReadFieldHeader()) > 0) {
                 if (a == null) {
                     global::table.ActivityGiftAwardConfigStruct activityGiftAwardConfigStruct = new global::table.ActivityGiftAwardConfigStruct();
-                    global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigStruct, b);
+                    global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigStruct, b);
                     a = activityGiftAwardConfigStruct;
                 }
-                b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                b.AppendExtensionData(a);
             }
             if (a == null) {
                 global::table.ActivityGiftAwardConfigStruct activityGiftAwardConfigStruct2 = new global::table.ActivityGiftAwardConfigStruct();
-                global::ProtoBuf.ProtoReader.NoteObject((object)activityGiftAwardConfigStruct2, b);
+                global::ProtoBuf.ProtoReader.NoteObject(activityGiftAwardConfigStruct2, b);
                 a = activityGiftAwardConfigStruct2;
             }
             return a;
@@ -853,7 +853,7 @@ namespace DorneLix {
                 global::ProtoBuf.ProtoWriter.WriteInt32(a.vip, b);
             }
             // Extension data is written last, as in every other writer here.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
     }
 }

@@ -23,27 +23,27 @@ namespace DorneLix
                 // The header packs the field number and wire type: (1 << 3) | 0 = 0x08. As a
                 // varint, a negative int32 takes ten bytes, so negative ids cost more space than
                 // small positive ones.
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.activity_idSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.activity_id, writer);
             }
             if (obj.sort_idSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.sort_id, writer);
             }
             if (obj.open_levelSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)5, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.open_level, writer);
             }
             if (obj.texture_pathSpecified)
@@ -54,19 +54,19 @@ namespace DorneLix
                 // survive the round trip.
                 if (val != null)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader((int)6, ProtoBuf.WireType.String, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
                     ProtoBuf.ProtoWriter.WriteString(val, writer);
                 }
             }
             if (obj.is_openSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)7, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.is_open, writer);
             }
             // Unknown fields kept from an earlier read are appended after the known ones. Their
             // bytes come back unchanged, but they now sit after the known fields rather than where
             // they first appeared.
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         /// <summary>
         /// Reads fields until the end of the current message or sub-message. Later duplicates of a
@@ -89,7 +89,7 @@ namespace DorneLix
                         // registers the new instance with the reader before any data is stored on
                         // it.
                         if (obj == null) { table.ActivityPushRecord __newItem = new table.ActivityPushRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                        reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                        reader.AppendExtensionData(obj);
                         break;
                     case 1:
                         {
@@ -164,7 +164,7 @@ namespace DorneLix
         {
             if (obj.GetType() != typeof(table.ActivityPushStruct)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.ActivityPushStruct), obj.GetType());
 
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         /// <summary>
         /// Every field number lands in the default branch, so the whole content is kept as
@@ -180,7 +180,7 @@ namespace DorneLix
                 {
                     default:
                         if (obj == null) { table.ActivityPushStruct __newItem = new table.ActivityPushStruct(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                        reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                        reader.AppendExtensionData(obj);
                         break;
                 }
             }
@@ -200,7 +200,7 @@ namespace DorneLix
                 string val = obj.version;
                 if (val != null)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, ProtoBuf.WireType.String, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
                     ProtoBuf.ProtoWriter.WriteString(val, writer);
                 }
             }
@@ -209,13 +209,13 @@ namespace DorneLix
                 // Unsigned values use the same varint encoding as signed ones. Values above
                 // int.MaxValue stay at five bytes rather than the ten a negative int32 would take.
                 uint val = obj.serialize_type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32((uint)val, writer);
             }
             if (obj.max_indexSpecified)
             {
                 uint val = obj.max_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32((uint)val, writer);
             }
             // A null list writes nothing, and so does an empty one. The reader cannot tell these
@@ -235,7 +235,7 @@ namespace DorneLix
                     ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         /// <summary>
         /// Reads a ranking setup. Records come back in the same order they appear in the stream.
@@ -250,7 +250,7 @@ namespace DorneLix
                 {
                     default:
                         if (obj == null) { table.ActivityRankConfig __newItem = new table.ActivityRankConfig(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                        reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                        reader.AppendExtensionData(obj);
                         break;
                     case 1:
                         {
@@ -263,7 +263,7 @@ namespace DorneLix
                     case 2:
                         {
                             if (obj == null) { table.ActivityRankConfig __newItem = new table.ActivityRankConfig(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            uint val = (uint)reader.ReadUInt32();
+                            uint val = reader.ReadUInt32();
                             obj.serialize_type = val;
                             obj.serialize_typeSpecified = true;
                         }
@@ -271,7 +271,7 @@ namespace DorneLix
                     case 3:
                         {
                             if (obj == null) { table.ActivityRankConfig __newItem = new table.ActivityRankConfig(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            uint val = (uint)reader.ReadUInt32();
+                            uint val = reader.ReadUInt32();
                             obj.max_index = val;
                             obj.max_indexSpecified = true;
                         }
@@ -312,37 +312,37 @@ namespace DorneLix
 
             if (obj.record_keySpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.indexSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.index, writer);
             }
             if (obj.sub_idSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.sub_id, writer);
             }
             if (obj.condition_minSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)5, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.condition_min, writer);
             }
             if (obj.condition_maxSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)6, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.condition_max, writer);
             }
             if (obj.max_countSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)7, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.max_count, writer);
             }
             List<table.ActivityRankConfigStruct.Award> list = obj.award;
@@ -358,7 +358,7 @@ namespace DorneLix
                     ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         /// <summary>
         /// Reads one tier. The prize list under field 8 is read the same way as the records list in
@@ -374,7 +374,7 @@ namespace DorneLix
                 {
                     default:
                         if (obj == null) { table.ActivityRankConfigRecord __newItem = new table.ActivityRankConfigRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                        reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                        reader.AppendExtensionData(obj);
                         break;
                     case 1:
                         {
@@ -462,7 +462,7 @@ namespace DorneLix
         {
             if (obj.GetType() != typeof(table.ActivityRankConfigStruct)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.ActivityRankConfigStruct), obj.GetType());
 
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         /// <summary>
         /// Every field is unknown to this type, so each one is kept as extension data.
@@ -477,7 +477,7 @@ namespace DorneLix
                 {
                     default:
                         if (obj == null) { table.ActivityRankConfigStruct __newItem = new table.ActivityRankConfigStruct(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                        reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                        reader.AppendExtensionData(obj);
                         break;
                 }
             }
@@ -493,20 +493,20 @@ namespace DorneLix
 
             if (obj.typeSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.type, writer);
             }
             if (obj.idSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.numSpecified)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, ProtoBuf.WireType.Variant, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.num, writer);
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         /// <summary>
         /// Reads one prize. Fields missing from the stream keep their Specified flag false.
@@ -521,7 +521,7 @@ namespace DorneLix
                 {
                     default:
                         if (obj == null) { table.ActivityRankConfigStruct.Award __newItem = new table.ActivityRankConfigStruct.Award(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                        reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                        reader.AppendExtensionData(obj);
                         break;
                     case 1:
                         {

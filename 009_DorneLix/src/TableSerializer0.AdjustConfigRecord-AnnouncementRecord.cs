@@ -54,7 +54,7 @@ namespace DorneLix
       }
       // Unknown fields kept from an earlier read are written back after the known ones. This lets
       // a record round-trip through an older build without losing fields added by a newer one.
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
@@ -76,7 +76,7 @@ namespace DorneLix
               // The new instance is registered with the reader as soon as it exists, before any
               // field is assigned. This lets reference tracking resolve the object while its
               // fields are still being read.
-              global::ProtoBuf.ProtoReader.NoteObject((object) adjustConfigRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(adjustConfigRecord, reader);
               obj = adjustConfigRecord;
             }
             string recordKey = reader.ReadString();
@@ -91,7 +91,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AdjustConfigRecord adjustConfigRecord = new global::table.AdjustConfigRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) adjustConfigRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(adjustConfigRecord, reader);
               obj = adjustConfigRecord;
             }
             string tokenEvent = reader.ReadString();
@@ -103,7 +103,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AdjustConfigRecord adjustConfigRecord = new global::table.AdjustConfigRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) adjustConfigRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(adjustConfigRecord, reader);
               obj = adjustConfigRecord;
             }
             string tokenAndroid = reader.ReadString();
@@ -115,7 +115,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AdjustConfigRecord adjustConfigRecord = new global::table.AdjustConfigRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) adjustConfigRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(adjustConfigRecord, reader);
               obj = adjustConfigRecord;
             }
             string tokenIos = reader.ReadString();
@@ -129,17 +129,17 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AdjustConfigRecord adjustConfigRecord = new global::table.AdjustConfigRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) adjustConfigRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(adjustConfigRecord, reader);
               obj = adjustConfigRecord;
             }
-            reader.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+            reader.AppendExtensionData(obj);
             break;
         }
       }
       if (obj == null)
       {
         global::table.AdjustConfigRecord adjustConfigRecord = new global::table.AdjustConfigRecord();
-        global::ProtoBuf.ProtoReader.NoteObject((object) adjustConfigRecord, reader);
+        global::ProtoBuf.ProtoReader.NoteObject(adjustConfigRecord, reader);
         obj = adjustConfigRecord;
       }
       return obj;
@@ -152,7 +152,7 @@ namespace DorneLix
     {
       if ((object) obj.GetType() != typeof (global::table.AdjustConfigStruct))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.AdjustConfigStruct), obj.GetType());
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
@@ -167,15 +167,15 @@ namespace DorneLix
         if (obj == null)
         {
           global::table.AdjustConfigStruct adjustConfigStruct = new global::table.AdjustConfigStruct();
-          global::ProtoBuf.ProtoReader.NoteObject((object) adjustConfigStruct, reader);
+          global::ProtoBuf.ProtoReader.NoteObject(adjustConfigStruct, reader);
           obj = adjustConfigStruct;
         }
-        reader.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+        reader.AppendExtensionData(obj);
       }
       if (obj == null)
       {
         global::table.AdjustConfigStruct adjustConfigStruct = new global::table.AdjustConfigStruct();
-        global::ProtoBuf.ProtoReader.NoteObject((object) adjustConfigStruct, reader);
+        global::ProtoBuf.ProtoReader.NoteObject(adjustConfigStruct, reader);
         obj = adjustConfigStruct;
       }
       return obj;
@@ -222,12 +222,12 @@ namespace DorneLix
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
           // StartSubItem and EndSubItem frame the nested record with its length prefix. They must
           // stay paired around the nested Write, or the following bytes are misframed.
-          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) animRecord, writer);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(animRecord, writer);
           global::DorneLix.TableSerializer0.Write(animRecord, writer);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     private static global::table.Anim Read(global::table.Anim obj, global::ProtoBuf.ProtoReader reader)
@@ -241,7 +241,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.Anim anim = new global::table.Anim();
-              global::ProtoBuf.ProtoReader.NoteObject((object) anim, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(anim, reader);
               obj = anim;
             }
             string version = reader.ReadString();
@@ -253,7 +253,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.Anim anim = new global::table.Anim();
-              global::ProtoBuf.ProtoReader.NoteObject((object) anim, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(anim, reader);
               obj = anim;
             }
             uint serializeType = reader.ReadUInt32();
@@ -264,7 +264,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.Anim anim = new global::table.Anim();
-              global::ProtoBuf.ProtoReader.NoteObject((object) anim, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(anim, reader);
               obj = anim;
             }
             uint maxIndex = reader.ReadUInt32();
@@ -275,7 +275,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.Anim anim = new global::table.Anim();
-              global::ProtoBuf.ProtoReader.NoteObject((object) anim, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(anim, reader);
               obj = anim;
             }
             global::System.Collections.Generic.List<global::table.AnimRecord> animRecordList = obj.records;
@@ -302,17 +302,17 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.Anim anim = new global::table.Anim();
-              global::ProtoBuf.ProtoReader.NoteObject((object) anim, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(anim, reader);
               obj = anim;
             }
-            reader.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+            reader.AppendExtensionData(obj);
             break;
         }
       }
       if (obj == null)
       {
         global::table.Anim anim = new global::table.Anim();
-        global::ProtoBuf.ProtoReader.NoteObject((object) anim, reader);
+        global::ProtoBuf.ProtoReader.NoteObject(anim, reader);
         obj = anim;
       }
       return obj;
@@ -396,7 +396,7 @@ namespace DorneLix
         // is flagged. In that case it is an empty nested message. Its header byte is (11 << 3) | 2
         // = 90.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer);
-        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) bubbleOffset, writer);
+        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(bubbleOffset, writer);
         global::DorneLix.TableSerializer0.Write(bubbleOffset, writer);
         global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
@@ -426,7 +426,7 @@ namespace DorneLix
           global::ProtoBuf.ProtoWriter.WriteString(clip, writer);
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
@@ -444,7 +444,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             int recordKey = reader.ReadInt32();
@@ -455,7 +455,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             int id = reader.ReadInt32();
@@ -466,7 +466,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             string prefab = reader.ReadString();
@@ -478,7 +478,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             float bodyScale = reader.ReadSingle();
@@ -489,7 +489,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             float bodyHeight = reader.ReadSingle();
@@ -500,7 +500,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             float bodyRadius = reader.ReadSingle();
@@ -511,7 +511,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             float colliderYOffset = reader.ReadSingle();
@@ -522,7 +522,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             float strikeFactor = reader.ReadSingle();
@@ -533,7 +533,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             string animPrefix = reader.ReadString();
@@ -545,7 +545,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             int perception = reader.ReadInt32();
@@ -556,7 +556,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             // The existing offset is handed to the nested Read, so a second field-11 occurrence
@@ -576,7 +576,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             string exhibitPrefab = reader.ReadString();
@@ -588,7 +588,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             float exhibitScale = reader.ReadSingle();
@@ -599,7 +599,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
             global::System.Collections.Generic.List<string> stringList = obj.exhibit_clips;
@@ -619,17 +619,17 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimRecord animRecord = new global::table.AnimRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
-            reader.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+            reader.AppendExtensionData(obj);
             break;
         }
       }
       if (obj == null)
       {
         global::table.AnimRecord animRecord = new global::table.AnimRecord();
-        global::ProtoBuf.ProtoReader.NoteObject((object) animRecord, reader);
+        global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
         obj = animRecord;
       }
       return obj;
@@ -642,7 +642,7 @@ namespace DorneLix
     {
       if ((object) obj.GetType() != typeof (global::table.AnimStruct))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.AnimStruct), obj.GetType());
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
@@ -657,15 +657,15 @@ namespace DorneLix
         if (obj == null)
         {
           global::table.AnimStruct animStruct = new global::table.AnimStruct();
-          global::ProtoBuf.ProtoReader.NoteObject((object) animStruct, reader);
+          global::ProtoBuf.ProtoReader.NoteObject(animStruct, reader);
           obj = animStruct;
         }
-        reader.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+        reader.AppendExtensionData(obj);
       }
       if (obj == null)
       {
         global::table.AnimStruct animStruct = new global::table.AnimStruct();
-        global::ProtoBuf.ProtoReader.NoteObject((object) animStruct, reader);
+        global::ProtoBuf.ProtoReader.NoteObject(animStruct, reader);
         obj = animStruct;
       }
       return obj;
@@ -689,7 +689,7 @@ namespace DorneLix
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, writer);
         global::ProtoBuf.ProtoWriter.WriteSingle(obj.y, writer);
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
@@ -707,7 +707,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimStruct.Bubble_offset bubbleOffset = new global::table.AnimStruct.Bubble_offset();
-              global::ProtoBuf.ProtoReader.NoteObject((object) bubbleOffset, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(bubbleOffset, reader);
               obj = bubbleOffset;
             }
             float x = reader.ReadSingle();
@@ -718,7 +718,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimStruct.Bubble_offset bubbleOffset = new global::table.AnimStruct.Bubble_offset();
-              global::ProtoBuf.ProtoReader.NoteObject((object) bubbleOffset, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(bubbleOffset, reader);
               obj = bubbleOffset;
             }
             float y = reader.ReadSingle();
@@ -729,17 +729,17 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.AnimStruct.Bubble_offset bubbleOffset = new global::table.AnimStruct.Bubble_offset();
-              global::ProtoBuf.ProtoReader.NoteObject((object) bubbleOffset, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(bubbleOffset, reader);
               obj = bubbleOffset;
             }
-            reader.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+            reader.AppendExtensionData(obj);
             break;
         }
       }
       if (obj == null)
       {
         global::table.AnimStruct.Bubble_offset bubbleOffset = new global::table.AnimStruct.Bubble_offset();
-        global::ProtoBuf.ProtoReader.NoteObject((object) bubbleOffset, reader);
+        global::ProtoBuf.ProtoReader.NoteObject(bubbleOffset, reader);
         obj = bubbleOffset;
       }
       return obj;
@@ -781,12 +781,12 @@ namespace DorneLix
           // Each announcement record is written as its own length-delimited field-4 entry, in list
           // order.
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
-          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) announcementRecord, writer);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(announcementRecord, writer);
           global::DorneLix.TableSerializer0.Write(announcementRecord, writer);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     private static global::table.Announcement Read(global::table.Announcement obj, global::ProtoBuf.ProtoReader reader)
@@ -800,7 +800,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.Announcement announcement = new global::table.Announcement();
-              global::ProtoBuf.ProtoReader.NoteObject((object) announcement, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(announcement, reader);
               obj = announcement;
             }
             string version = reader.ReadString();
@@ -812,7 +812,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.Announcement announcement = new global::table.Announcement();
-              global::ProtoBuf.ProtoReader.NoteObject((object) announcement, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(announcement, reader);
               obj = announcement;
             }
             uint serializeType = reader.ReadUInt32();
@@ -823,7 +823,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.Announcement announcement = new global::table.Announcement();
-              global::ProtoBuf.ProtoReader.NoteObject((object) announcement, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(announcement, reader);
               obj = announcement;
             }
             uint maxIndex = reader.ReadUInt32();
@@ -834,7 +834,7 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.Announcement announcement = new global::table.Announcement();
-              global::ProtoBuf.ProtoReader.NoteObject((object) announcement, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(announcement, reader);
               obj = announcement;
             }
             global::System.Collections.Generic.List<global::table.AnnouncementRecord> announcementRecordList = obj.records;
@@ -857,17 +857,17 @@ namespace DorneLix
             if (obj == null)
             {
               global::table.Announcement announcement = new global::table.Announcement();
-              global::ProtoBuf.ProtoReader.NoteObject((object) announcement, reader);
+              global::ProtoBuf.ProtoReader.NoteObject(announcement, reader);
               obj = announcement;
             }
-            reader.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+            reader.AppendExtensionData(obj);
             break;
         }
       }
       if (obj == null)
       {
         global::table.Announcement announcement = new global::table.Announcement();
-        global::ProtoBuf.ProtoReader.NoteObject((object) announcement, reader);
+        global::ProtoBuf.ProtoReader.NoteObject(announcement, reader);
         obj = announcement;
       }
       return obj;
@@ -968,7 +968,7 @@ namespace DorneLix
           global::ProtoBuf.ProtoWriter.WriteString(text, writer);
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
   }
 }

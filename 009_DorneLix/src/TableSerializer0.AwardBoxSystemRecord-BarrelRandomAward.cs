@@ -26,7 +26,7 @@ namespace DorneLix
                 case 1: if (obj == null) { global::table.AwardBoxSystemRecord recField = new global::table.AwardBoxSystemRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } { int _val = source.ReadInt32(); obj.record_key = (int) _val; }obj.record_keySpecified = true; continue;
                 case 2: if (obj == null) { global::table.AwardBoxSystemRecord recField = new global::table.AwardBoxSystemRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } { int _val = source.ReadInt32(); obj.id = (int) _val; }obj.idSpecified = true; continue;
                 // The null check only guards the assignment; iconSpecified is set either way.
-                case 3: if (obj == null) { global::table.AwardBoxSystemRecord recField = new global::table.AwardBoxSystemRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } { string _val = source.ReadString(); if (_val != null) obj.icon = (string) _val; }obj.iconSpecified = true; continue;
+                case 3: if (obj == null) { global::table.AwardBoxSystemRecord recField = new global::table.AwardBoxSystemRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } { string _val = source.ReadString(); if (_val != null) obj.icon = _val; }obj.iconSpecified = true; continue;
                 case 4: if (obj == null) { global::table.AwardBoxSystemRecord recField = new global::table.AwardBoxSystemRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } { int _val = source.ReadInt32(); obj.win_value = (int) _val; }obj.win_valueSpecified = true; continue;
                 case 5: if (obj == null) { global::table.AwardBoxSystemRecord recField = new global::table.AwardBoxSystemRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } { int _val = source.ReadInt32(); obj.fail_value = (int) _val; }obj.fail_valueSpecified = true; continue;
                 case 6: if (obj == null) { global::table.AwardBoxSystemRecord recField = new global::table.AwardBoxSystemRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } { int _val = source.ReadInt32(); obj.time_cost = (int) _val; }obj.time_costSpecified = true; continue;
@@ -46,7 +46,7 @@ namespace DorneLix
             // Any field number without a case is kept in the object's extension data, so writing
             // the object back reproduces fields this code has no case for. The object is created
             // first because the extension data has to be attached to an instance.
-            if (obj == null) { global::table.AwardBoxSystemRecord recField = new global::table.AwardBoxSystemRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData((global::ProtoBuf.IExtensible)obj); continue;}if (obj == null)
+            if (obj == null) { global::table.AwardBoxSystemRecord recField = new global::table.AwardBoxSystemRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData(obj); continue;}if (obj == null)
             {
                 // Reached with obj still null only when the input had no fields at all. An empty
                 // message still yields a fresh record, never null, with every Specified flag left
@@ -67,8 +67,8 @@ namespace DorneLix
             // Only the exact type is accepted. A subclass could carry members this writer cannot
             // encode, so it is rejected rather than written partially.
             if ((object) ((object) obj).GetType() != (object) typeof (table.AwardBoxSystemStruct))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.AwardBoxSystemStruct), ((object) obj).GetType());
-            ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.AwardBoxSystemStruct), obj.GetType());
+            ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace DorneLix
         {
             while (source.ReadFieldHeader() > 0)
             {
-                if (obj == null) { global::table.AwardBoxSystemStruct recField = new global::table.AwardBoxSystemStruct(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                if (obj == null) { global::table.AwardBoxSystemStruct recField = new global::table.AwardBoxSystemStruct(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData(obj);
             }
 
             // Empty input still produces an instance, never null.
@@ -94,7 +94,7 @@ namespace DorneLix
         private static void Write(table.BarrelAwardCost obj, ProtoWriter writer)
         {
             if ((object) ((object) obj).GetType() != (object) typeof (table.BarrelAwardCost))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.BarrelAwardCost), ((object) obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.BarrelAwardCost), obj.GetType());
             // A field is written only when its Specified flag is set. An unflagged value is left
             // out even if it is nonzero, and a flagged zero is still written.
             if (obj.versionSpecified)
@@ -135,14 +135,14 @@ namespace DorneLix
                     ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
                     // StartSubItem and EndSubItem frame the nested record, so its length prefix
                     // covers exactly the bytes the nested Write produces.
-                    SubItemToken token = ProtoWriter.StartSubItem((object) item, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
                     Write(item, writer);
                     ProtoWriter.EndSubItem(token, writer);
                 }
             }
             // Unknown fields kept from reading are appended after the known ones, so their
             // position in the output can differ from the input.
-            ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
+            ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace DorneLix
             int num;
             while ((num = source.ReadFieldHeader()) > 0) { switch (num)
             {
-                case 1: if (obj == null) { global::table.BarrelAwardCost recField = new global::table.BarrelAwardCost(); ProtoReader.NoteObject(recField, source); obj = recField; } { string _val = source.ReadString(); if (_val != null) obj.version = (string) _val; }obj.versionSpecified = true; continue;
+                case 1: if (obj == null) { global::table.BarrelAwardCost recField = new global::table.BarrelAwardCost(); ProtoReader.NoteObject(recField, source); obj = recField; } { string _val = source.ReadString(); if (_val != null) obj.version = _val; }obj.versionSpecified = true; continue;
                 // serialize_type and max_index are unsigned and read with ReadUInt32, mirroring
                 // WriteUInt32 in Write.
                 case 2: if (obj == null) { global::table.BarrelAwardCost recField = new global::table.BarrelAwardCost(); ProtoReader.NoteObject(recField, source); obj = recField; } { uint _val = source.ReadUInt32(); obj.serialize_type = (uint) _val; }obj.serialize_typeSpecified = true; continue;
@@ -167,7 +167,7 @@ namespace DorneLix
 
             // Unknown field numbers are kept as extension data. The trailing null check covers an
             // empty message.
-            if (obj == null) { global::table.BarrelAwardCost recField = new global::table.BarrelAwardCost(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData((global::ProtoBuf.IExtensible)obj); continue;}if (obj == null) { global::table.BarrelAwardCost recField = new global::table.BarrelAwardCost(); ProtoReader.NoteObject(recField, source); obj = recField; }
+            if (obj == null) { global::table.BarrelAwardCost recField = new global::table.BarrelAwardCost(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData(obj); continue;}if (obj == null) { global::table.BarrelAwardCost recField = new global::table.BarrelAwardCost(); ProtoReader.NoteObject(recField, source); obj = recField; }
             return obj;
         }
 
@@ -177,7 +177,7 @@ namespace DorneLix
         private static void Write(table.BarrelAwardCostRecord obj, ProtoWriter writer)
         {
             if ((object) ((object) obj).GetType() != (object) typeof(table.BarrelAwardCostRecord))
-                TypeModel.ThrowUnexpectedSubtype(typeof(table.BarrelAwardCostRecord), ((object) obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(table.BarrelAwardCostRecord), obj.GetType());
 
             // Same rule as the table fields: only flagged values are written.
             if (obj.record_keySpecified)
@@ -203,7 +203,7 @@ namespace DorneLix
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(obj.count, writer);
             }
-            ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
+            ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace DorneLix
                 case 4: if (obj == null) { global::table.BarrelAwardCostRecord recField = new global::table.BarrelAwardCostRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } { int _val = source.ReadInt32(); obj.count = (int) _val; }obj.countSpecified = true; continue;
             }
 
-            if (obj == null) { global::table.BarrelAwardCostRecord recField = new global::table.BarrelAwardCostRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData((global::ProtoBuf.IExtensible)obj); continue;}if (obj == null) { global::table.BarrelAwardCostRecord recField = new global::table.BarrelAwardCostRecord(); ProtoReader.NoteObject(recField, source); obj = recField; }
+            if (obj == null) { global::table.BarrelAwardCostRecord recField = new global::table.BarrelAwardCostRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData(obj); continue;}if (obj == null) { global::table.BarrelAwardCostRecord recField = new global::table.BarrelAwardCostRecord(); ProtoReader.NoteObject(recField, source); obj = recField; }
             return obj;
         }
 
@@ -231,15 +231,15 @@ namespace DorneLix
         private static void Write(table.BarrelAwardCostStruct obj, ProtoWriter writer)
         {
             if ((object) ((object) obj).GetType() != (object) typeof (table.BarrelAwardCostStruct))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.BarrelAwardCostStruct), ((object) obj).GetType());
-            ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.BarrelAwardCostStruct), obj.GetType());
+            ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         private static table.BarrelAwardCostStruct Read(table.BarrelAwardCostStruct obj, ProtoReader source)
         {
             // Every field is unknown here and goes to extension data. An instance is created on
             // the first field so the data has somewhere to go.
-            while (source.ReadFieldHeader() > 0) { if (obj == null) { global::table.BarrelAwardCostStruct recField = new global::table.BarrelAwardCostStruct(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData((global::ProtoBuf.IExtensible)obj); }
+            while (source.ReadFieldHeader() > 0) { if (obj == null) { global::table.BarrelAwardCostStruct recField = new global::table.BarrelAwardCostStruct(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData(obj); }
 
             if (obj == null) { global::table.BarrelAwardCostStruct recField = new global::table.BarrelAwardCostStruct(); ProtoReader.NoteObject(recField, source); obj = recField; }
             return obj;
@@ -252,7 +252,7 @@ namespace DorneLix
         private static void Write(table.BarrelLevel obj, ProtoWriter writer)
         {
             if ((object) ((object) obj).GetType() != (object) typeof (table.BarrelLevel))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.BarrelLevel), ((object) obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.BarrelLevel), obj.GetType());
 
             if (obj.versionSpecified)
             {
@@ -286,12 +286,12 @@ namespace DorneLix
                 {
                     table.BarrelLevelRecord item = enumerator.Current;
                     ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
-                    SubItemToken token = ProtoWriter.StartSubItem((object) item, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
                     Write(item, writer);
                     ProtoWriter.EndSubItem(token, writer);
                 }
             }
-            ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
+            ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace DorneLix
             int num;
             while ((num = source.ReadFieldHeader()) > 0) { switch (num)
             {
-                case 1: if (obj == null) { global::table.BarrelLevel recField = new global::table.BarrelLevel(); ProtoReader.NoteObject(recField, source); obj = recField; } { string _val = source.ReadString(); if (_val != null) obj.version = (string) _val; }obj.versionSpecified = true; continue;
+                case 1: if (obj == null) { global::table.BarrelLevel recField = new global::table.BarrelLevel(); ProtoReader.NoteObject(recField, source); obj = recField; } { string _val = source.ReadString(); if (_val != null) obj.version = _val; }obj.versionSpecified = true; continue;
                 case 2: if (obj == null) { global::table.BarrelLevel recField = new global::table.BarrelLevel(); ProtoReader.NoteObject(recField, source); obj = recField; } { uint _val = source.ReadUInt32(); obj.serialize_type = (uint) _val; }obj.serialize_typeSpecified = true; continue;
                 case 3: if (obj == null) { global::table.BarrelLevel recField = new global::table.BarrelLevel(); ProtoReader.NoteObject(recField, source); obj = recField; } { uint _val = source.ReadUInt32(); obj.max_index = (uint) _val; }obj.max_indexSpecified = true; continue;
                 // Each level record is read into a fresh instance inside its own sub-item.
@@ -310,7 +310,7 @@ namespace DorneLix
                 case 4: if (obj == null) { global::table.BarrelLevel recField = new global::table.BarrelLevel(); ProtoReader.NoteObject(recField, source); obj = recField; } { List<table.BarrelLevelRecord> list = obj.records; if (list == null) { List<table.BarrelLevelRecord> _val = new List<table.BarrelLevelRecord>(); list = _val; } int fieldNum = source.FieldNumber; do { { SubItemToken innerToken = ProtoReader.StartSubItem(source); table.BarrelLevelRecord listValue = Read((table.BarrelLevelRecord) null, source); ProtoReader.EndSubItem(innerToken, source); list.Add(listValue); } } while (source.TryReadFieldHeader(fieldNum)); }continue;
             }
 
-            if (obj == null) { global::table.BarrelLevel recField = new global::table.BarrelLevel(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData((global::ProtoBuf.IExtensible)obj); continue;}if (obj == null) { global::table.BarrelLevel recField = new global::table.BarrelLevel(); ProtoReader.NoteObject(recField, source); obj = recField; }
+            if (obj == null) { global::table.BarrelLevel recField = new global::table.BarrelLevel(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData(obj); continue;}if (obj == null) { global::table.BarrelLevel recField = new global::table.BarrelLevel(); ProtoReader.NoteObject(recField, source); obj = recField; }
             return obj;
         }
 
@@ -321,7 +321,7 @@ namespace DorneLix
         private static void Write(table.BarrelLevelRecord obj, ProtoWriter writer)
         {
             if ((object) ((object) obj).GetType() != (object) typeof(table.BarrelLevelRecord))
-                TypeModel.ThrowUnexpectedSubtype(typeof(table.BarrelLevelRecord), ((object) obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(table.BarrelLevelRecord), obj.GetType());
 
             if (obj.record_keySpecified)
             {
@@ -346,7 +346,7 @@ namespace DorneLix
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(obj.award_group_id, writer);
             }
-            ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
+            ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace DorneLix
                 case 4: if (obj == null) { global::table.BarrelLevelRecord recField = new global::table.BarrelLevelRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } { int _val = source.ReadInt32(); obj.award_group_id = (int) _val; }obj.award_group_idSpecified = true; continue;
             }
 
-            if (obj == null) { global::table.BarrelLevelRecord recField = new global::table.BarrelLevelRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData((global::ProtoBuf.IExtensible)obj); continue;}if (obj == null) { global::table.BarrelLevelRecord recField = new global::table.BarrelLevelRecord(); ProtoReader.NoteObject(recField, source); obj = recField; }
+            if (obj == null) { global::table.BarrelLevelRecord recField = new global::table.BarrelLevelRecord(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData(obj); continue;}if (obj == null) { global::table.BarrelLevelRecord recField = new global::table.BarrelLevelRecord(); ProtoReader.NoteObject(recField, source); obj = recField; }
             return obj;
         }
 
@@ -373,8 +373,8 @@ namespace DorneLix
         private static void Write(table.BarrelLevelStruct obj, ProtoWriter writer)
         {
             if ((object) ((object) obj).GetType() != (object) typeof (table.BarrelLevelStruct))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.BarrelLevelStruct), ((object) obj).GetType());
-            ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.BarrelLevelStruct), obj.GetType());
+            ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -382,7 +382,7 @@ namespace DorneLix
         /// </summary>
         private static table.BarrelLevelStruct Read(table.BarrelLevelStruct obj, ProtoReader source)
         {
-            while (source.ReadFieldHeader() > 0) { if (obj == null) { global::table.BarrelLevelStruct recField = new global::table.BarrelLevelStruct(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData((global::ProtoBuf.IExtensible)obj); }
+            while (source.ReadFieldHeader() > 0) { if (obj == null) { global::table.BarrelLevelStruct recField = new global::table.BarrelLevelStruct(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData(obj); }
 
             if (obj == null) { global::table.BarrelLevelStruct recField = new global::table.BarrelLevelStruct(); ProtoReader.NoteObject(recField, source); obj = recField; }
             return obj;
@@ -395,7 +395,7 @@ namespace DorneLix
         private static void Write(table.BarrelRandomAward obj, ProtoWriter writer)
         {
             if ((object) ((object) obj).GetType() != (object) typeof (table.BarrelRandomAward))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.BarrelRandomAward), ((object) obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.BarrelRandomAward), obj.GetType());
 
             if (obj.versionSpecified)
             {
@@ -428,12 +428,12 @@ namespace DorneLix
                 {
                     table.BarrelRandomAwardRecord item = enumerator.Current;
                     ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
-                    SubItemToken token = ProtoWriter.StartSubItem((object) item, writer);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, writer);
                     Write(item, writer);
                     ProtoWriter.EndSubItem(token, writer);
                 }
             }
-            ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
+            ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace DorneLix
             int num;
             while ((num = source.ReadFieldHeader()) > 0) { switch (num)
             {
-                case 1: if (obj == null) { global::table.BarrelRandomAward recField = new global::table.BarrelRandomAward(); ProtoReader.NoteObject(recField, source); obj = recField; } { string _val = source.ReadString(); if (_val != null) obj.version = (string) _val; }obj.versionSpecified = true; continue;
+                case 1: if (obj == null) { global::table.BarrelRandomAward recField = new global::table.BarrelRandomAward(); ProtoReader.NoteObject(recField, source); obj = recField; } { string _val = source.ReadString(); if (_val != null) obj.version = _val; }obj.versionSpecified = true; continue;
                 case 2: if (obj == null) { global::table.BarrelRandomAward recField = new global::table.BarrelRandomAward(); ProtoReader.NoteObject(recField, source); obj = recField; } { uint _val = source.ReadUInt32(); obj.serialize_type = (uint) _val; }obj.serialize_typeSpecified = true; continue;
                 case 3: if (obj == null) { global::table.BarrelRandomAward recField = new global::table.BarrelRandomAward(); ProtoReader.NoteObject(recField, source); obj = recField; } { uint _val = source.ReadUInt32(); obj.max_index = (uint) _val; }obj.max_indexSpecified = true; continue;
                 // Each element is read by the BarrelRandomAwardRecord overload with obj null, so
@@ -454,7 +454,7 @@ namespace DorneLix
                 case 4: if (obj == null) { global::table.BarrelRandomAward recField = new global::table.BarrelRandomAward(); ProtoReader.NoteObject(recField, source); obj = recField; } { List<table.BarrelRandomAwardRecord> list = obj.records; if (list == null) { List<table.BarrelRandomAwardRecord> _val = new List<table.BarrelRandomAwardRecord>(); list = _val; } int fieldNum = source.FieldNumber; do { { SubItemToken innerToken = ProtoReader.StartSubItem(source); table.BarrelRandomAwardRecord listValue = Read((table.BarrelRandomAwardRecord) null, source); ProtoReader.EndSubItem(innerToken, source); list.Add(listValue); } } while (source.TryReadFieldHeader(fieldNum)); }continue;
             }
 
-            if (obj == null) { global::table.BarrelRandomAward recField = new global::table.BarrelRandomAward(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData((global::ProtoBuf.IExtensible)obj); continue;}if (obj == null) { global::table.BarrelRandomAward recField = new global::table.BarrelRandomAward(); ProtoReader.NoteObject(recField, source); obj = recField; }
+            if (obj == null) { global::table.BarrelRandomAward recField = new global::table.BarrelRandomAward(); ProtoReader.NoteObject(recField, source); obj = recField; } source.AppendExtensionData(obj); continue;}if (obj == null) { global::table.BarrelRandomAward recField = new global::table.BarrelRandomAward(); ProtoReader.NoteObject(recField, source); obj = recField; }
             return obj;
         }
     }

@@ -63,7 +63,7 @@ namespace DorneLix
             // Unknown fields kept by Read are emitted after all known fields. A round trip
             // therefore keeps their bytes, although their position relative to the known fields
             // may move.
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace DorneLix
                 // Any field number not handled above is stored raw on the object instead of being
                 // discarded. This includes field numbers added to the schema later. Write can then
                 // emit it again unchanged.
-                reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                reader.AppendExtensionData(obj);
             }
 
             // A message with no fields still yields a fresh, empty instance. A zero-length
@@ -263,7 +263,7 @@ namespace DorneLix
                 }
             }
             // Unknown fields are written last in the record, after the nested awards.
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace DorneLix
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;
                 }
-                reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                reader.AppendExtensionData(obj);
             }
 
             if (obj == null)
@@ -451,7 +451,7 @@ namespace DorneLix
             }
             // This type declares no fields of its own. Everything it carries lives in extension
             // data, so writing it consists of this single call.
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         private static table.BarrelRandomAwardGroupStruct Read(table.BarrelRandomAwardGroupStruct obj, ProtoBuf.ProtoReader reader)
@@ -467,7 +467,7 @@ namespace DorneLix
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;
                 }
-                reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                reader.AppendExtensionData(obj);
             }
             if (obj == null)
             {
@@ -499,7 +499,7 @@ namespace DorneLix
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.weight, writer);
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -544,7 +544,7 @@ namespace DorneLix
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;
                 }
-                reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                reader.AppendExtensionData(obj);
             }
 
             if (obj == null)
@@ -596,7 +596,7 @@ namespace DorneLix
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.best_award_flag, writer);
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -693,7 +693,7 @@ namespace DorneLix
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;
                 }
-                reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                reader.AppendExtensionData(obj);
             }
 
             if (obj == null)
@@ -711,7 +711,7 @@ namespace DorneLix
             {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.BarrelRandomAwardStruct), obj.GetType());
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         private static table.BarrelRandomAwardStruct Read(table.BarrelRandomAwardStruct obj, ProtoBuf.ProtoReader reader)
@@ -727,7 +727,7 @@ namespace DorneLix
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;
                 }
-                reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                reader.AppendExtensionData(obj);
             }
             if (obj == null)
             {
@@ -778,7 +778,7 @@ namespace DorneLix
                     ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
 
         /// <summary>
@@ -866,7 +866,7 @@ namespace DorneLix
                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                     obj = created;
                 }
-                reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+                reader.AppendExtensionData(obj);
             }
 
             if (obj == null)
@@ -913,7 +913,7 @@ namespace DorneLix
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(obj.count, writer);
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BarrelShowAwardRecord tmp = new global::table.BarrelShowAwardRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 int recordKey = source.ReadInt32();
@@ -40,7 +40,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BarrelShowAwardRecord tmp = new global::table.BarrelShowAwardRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 int id = source.ReadInt32();
@@ -51,7 +51,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BarrelShowAwardRecord tmp = new global::table.BarrelShowAwardRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 int type = source.ReadInt32();
@@ -62,7 +62,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BarrelShowAwardRecord tmp = new global::table.BarrelShowAwardRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 // The value read is stored as is; no range is checked here.
@@ -74,7 +74,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BarrelShowAwardRecord tmp = new global::table.BarrelShowAwardRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 // A count of 0 is stored and flagged like any other value.
@@ -88,16 +88,16 @@ namespace DorneLix
             if (instance == null)
             {
                 global::table.BarrelShowAwardRecord tmp = new global::table.BarrelShowAwardRecord();
-                global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                 instance = tmp;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) instance);
+            source.AppendExtensionData(instance);
         }
         // A message with no fields at all still produces a new record, so Read never returns null.
         if (instance == null)
         {
             global::table.BarrelShowAwardRecord tmp = new global::table.BarrelShowAwardRecord();
-            global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+            global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
             instance = tmp;
         }
             return instance;
@@ -112,7 +112,7 @@ namespace DorneLix
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.BarrelShowAwardStruct), instance.GetType());
             // This type has no known fields. Its whole content is the extension data gathered by
             // Read, written back unchanged.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
 
         private static global::table.BarrelShowAwardStruct Read(global::table.BarrelShowAwardStruct instance, global::ProtoBuf.ProtoReader source)
@@ -125,15 +125,15 @@ namespace DorneLix
             if (instance == null)
             {
                 global::table.BarrelShowAwardStruct tmp = new global::table.BarrelShowAwardStruct();
-                global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                 instance = tmp;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) instance);
+            source.AppendExtensionData(instance);
         }
         if (instance == null)
         {
             global::table.BarrelShowAwardStruct tmp = new global::table.BarrelShowAwardStruct();
-            global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+            global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
             instance = tmp;
         }
             return instance;
@@ -184,7 +184,7 @@ namespace DorneLix
                         // length and bytes. StartSubItem and EndSubItem supply that length around
                         // the nested Write.
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) next, dest);
+                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(next, dest);
                         global::DorneLix.TableSerializer0.Write(next, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                         continue;
@@ -197,7 +197,7 @@ namespace DorneLix
             }
             // Extension data is written last, after all known fields, so unknown fields collected
             // by Read are sent out again.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAi tmp = new global::table.BattleAi();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 // A later occurrence of field 1 replaces the earlier string.
@@ -231,7 +231,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAi tmp = new global::table.BattleAi();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 // ReadUInt32 takes the varint written by WriteUInt32. Its flag makes an explicit 0
@@ -244,7 +244,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAi tmp = new global::table.BattleAi();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 uint maxIndex = source.ReadUInt32();
@@ -255,7 +255,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAi tmp = new global::table.BattleAi();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 List<global::table.BattleAiRecord> list = instance.records;
@@ -287,10 +287,10 @@ namespace DorneLix
             if (instance == null)
             {
                 global::table.BattleAi tmp = new global::table.BattleAi();
-                global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                 instance = tmp;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) instance);
+            source.AppendExtensionData(instance);
             break;
         }
         }
@@ -298,7 +298,7 @@ namespace DorneLix
         if (instance == null)
         {
             global::table.BattleAi tmp = new global::table.BattleAi();
-            global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+            global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
             instance = tmp;
         }
             return instance;
@@ -337,7 +337,7 @@ namespace DorneLix
                     {
                         global::table.BattleAiDefaultParamsRecord next = enumerator.Current;
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) next, dest);
+                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(next, dest);
                         global::DorneLix.TableSerializer0.Write(next, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                         continue;
@@ -349,7 +349,7 @@ namespace DorneLix
                 }
             }
             // Extension data is appended after the known fields, mirroring the BattleAi writer.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiDefaultParams tmp = new global::table.BattleAiDefaultParams();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 string version = source.ReadString();
@@ -378,7 +378,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiDefaultParams tmp = new global::table.BattleAiDefaultParams();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 uint serializeType = source.ReadUInt32();
@@ -389,7 +389,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiDefaultParams tmp = new global::table.BattleAiDefaultParams();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 uint maxIndex = source.ReadUInt32();
@@ -400,7 +400,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiDefaultParams tmp = new global::table.BattleAiDefaultParams();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 List<global::table.BattleAiDefaultParamsRecord> list = instance.records;
@@ -423,17 +423,17 @@ namespace DorneLix
             if (instance == null)
             {
                 global::table.BattleAiDefaultParams tmp = new global::table.BattleAiDefaultParams();
-                global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                 instance = tmp;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) instance);
+            source.AppendExtensionData(instance);
             break;
         }
         }
         if (instance == null)
         {
             global::table.BattleAiDefaultParams tmp = new global::table.BattleAiDefaultParams();
-            global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+            global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
             instance = tmp;
         }
             return instance;
@@ -470,7 +470,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoWriter.WriteString(defaultParams, dest);
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
 
         /// <summary>
@@ -487,7 +487,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiDefaultParamsRecord tmp = new global::table.BattleAiDefaultParamsRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 int recordKey = source.ReadInt32();
@@ -498,7 +498,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiDefaultParamsRecord tmp = new global::table.BattleAiDefaultParamsRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 int id = source.ReadInt32();
@@ -509,7 +509,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiDefaultParamsRecord tmp = new global::table.BattleAiDefaultParamsRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 // As with version, a null result leaves the old value in place while the flag is
@@ -524,15 +524,15 @@ namespace DorneLix
             if (instance == null)
             {
                 global::table.BattleAiDefaultParamsRecord tmp = new global::table.BattleAiDefaultParamsRecord();
-                global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                 instance = tmp;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) instance);
+            source.AppendExtensionData(instance);
         }
         if (instance == null)
         {
             global::table.BattleAiDefaultParamsRecord tmp = new global::table.BattleAiDefaultParamsRecord();
-            global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+            global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
             instance = tmp;
         }
             return instance;
@@ -542,7 +542,7 @@ namespace DorneLix
         {
             if (instance.GetType() != typeof (global::table.BattleAiDefaultParamsStruct))
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.BattleAiDefaultParamsStruct), instance.GetType());
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
 
         /// <summary>
@@ -556,15 +556,15 @@ namespace DorneLix
             if (instance == null)
             {
                 global::table.BattleAiDefaultParamsStruct tmp = new global::table.BattleAiDefaultParamsStruct();
-                global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                 instance = tmp;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) instance);
+            source.AppendExtensionData(instance);
         }
         if (instance == null)
         {
             global::table.BattleAiDefaultParamsStruct tmp = new global::table.BattleAiDefaultParamsStruct();
-            global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+            global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
             instance = tmp;
         }
             return instance;
@@ -612,7 +612,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoWriter.WriteString(overrideParams, dest);
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
 
         /// <summary>
@@ -630,7 +630,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiRecord tmp = new global::table.BattleAiRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 int recordKey = source.ReadInt32();
@@ -641,7 +641,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiRecord tmp = new global::table.BattleAiRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 int id = source.ReadInt32();
@@ -652,7 +652,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiRecord tmp = new global::table.BattleAiRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 string prefab = source.ReadString();
@@ -664,7 +664,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiRecord tmp = new global::table.BattleAiRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 // Field 4 is read as an int here, not as the string used by
@@ -677,7 +677,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAiRecord tmp = new global::table.BattleAiRecord();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 string overrideParams = source.ReadString();
@@ -691,15 +691,15 @@ namespace DorneLix
             if (instance == null)
             {
                 global::table.BattleAiRecord tmp = new global::table.BattleAiRecord();
-                global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                 instance = tmp;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) instance);
+            source.AppendExtensionData(instance);
         }
         if (instance == null)
         {
             global::table.BattleAiRecord tmp = new global::table.BattleAiRecord();
-            global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+            global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
             instance = tmp;
         }
             return instance;
@@ -709,7 +709,7 @@ namespace DorneLix
         {
             if (instance.GetType() != typeof (global::table.BattleAiStruct))
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::table.BattleAiStruct), instance.GetType());
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
 
         /// <summary>
@@ -724,15 +724,15 @@ namespace DorneLix
             if (instance == null)
             {
                 global::table.BattleAiStruct tmp = new global::table.BattleAiStruct();
-                global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                 instance = tmp;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) instance);
+            source.AppendExtensionData(instance);
         }
         if (instance == null)
         {
             global::table.BattleAiStruct tmp = new global::table.BattleAiStruct();
-            global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+            global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
             instance = tmp;
         }
             return instance;
@@ -775,7 +775,7 @@ namespace DorneLix
                     {
                         global::table.BattleAsstSkillRecord next = enumerator.Current;
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) next, dest);
+                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(next, dest);
                         global::DorneLix.TableSerializer0.Write(next, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                         continue;
@@ -786,7 +786,7 @@ namespace DorneLix
                     enumerator.Dispose();
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
 
         /// <summary>
@@ -803,7 +803,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAsstSkill tmp = new global::table.BattleAsstSkill();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 string version = source.ReadString();
@@ -815,7 +815,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAsstSkill tmp = new global::table.BattleAsstSkill();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 uint serializeType = source.ReadUInt32();
@@ -826,7 +826,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAsstSkill tmp = new global::table.BattleAsstSkill();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 uint maxIndex = source.ReadUInt32();
@@ -837,7 +837,7 @@ namespace DorneLix
                 if (instance == null)
                 {
                     global::table.BattleAsstSkill tmp = new global::table.BattleAsstSkill();
-                    global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                    global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
                 List<global::table.BattleAsstSkillRecord> list = instance.records;
@@ -859,17 +859,17 @@ namespace DorneLix
             if (instance == null)
             {
                 global::table.BattleAsstSkill tmp = new global::table.BattleAsstSkill();
-                global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+                global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                 instance = tmp;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) instance);
+            source.AppendExtensionData(instance);
             break;
         }
         }
         if (instance == null)
         {
             global::table.BattleAsstSkill tmp = new global::table.BattleAsstSkill();
-            global::ProtoBuf.ProtoReader.NoteObject((object) tmp, source);
+            global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
             instance = tmp;
         }
             return instance;
@@ -997,7 +997,7 @@ namespace DorneLix
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.cd, dest);
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
     }
 }

@@ -89,7 +89,7 @@ namespace DorneLix
                         // A repeated int can arrive in two encodings, and both must be accepted. A
                         // non-packed list is a run of separate Variant fields that share this
                         // field number. A packed list is a single length-delimited block.
-                        System.Collections.Generic.List<int> list = (System.Collections.Generic.List<int>)ivar.add_bufs; if (list == null) list = new System.Collections.Generic.List<int>();
+                        System.Collections.Generic.List<int> list = ivar.add_bufs; if (list == null) list = new System.Collections.Generic.List<int>();
                         int parentKey;
                         if (source.WireType != WireType.String)
                         {
@@ -118,7 +118,7 @@ namespace DorneLix
                         if(( ivar ) == null) {
                             global::table.BattleAsstSkillRecord newVar = new global::table.BattleAsstSkillRecord(); ProtoReader.NoteObject(newVar, source); ivar = newVar;
                         }
-                        list = (System.Collections.Generic.List<int>)ivar.remove_bufs; if (list == null) list = new System.Collections.Generic.List<int>();
+                        list = ivar.remove_bufs; if (list == null) list = new System.Collections.Generic.List<int>();
                         if (source.WireType != WireType.String)
                         {
                             parentKey = source.FieldNumber;
@@ -288,7 +288,7 @@ namespace DorneLix
                     case 4:
                         if(( ivar ) == null) {
                             global::table.BattleCamps newVar = new global::table.BattleCamps(); ProtoReader.NoteObject(newVar, source); ivar = newVar;
-                        }global::System.Collections.Generic.List<BattleCampsRecord> list = (global::System.Collections.Generic.List<BattleCampsRecord>)ivar.records; if (list == null) list = new global::System.Collections.Generic.List<BattleCampsRecord>();
+                        }global::System.Collections.Generic.List<BattleCampsRecord> list = ivar.records; if (list == null) list = new global::System.Collections.Generic.List<BattleCampsRecord>();
                         // Consecutive field 4 entries are read in one loop. A field 4 entry that
                         // appears later, after other fields, re-enters this case and is added to
                         // the same list.
@@ -375,7 +375,7 @@ namespace DorneLix
                         if(( ivar ) == null) {
                             global::table.BattleCampsRecord newVar = new global::table.BattleCampsRecord(); ProtoReader.NoteObject(newVar, source); ivar = newVar;
                         }
-                        System.Collections.Generic.List<int> list = (System.Collections.Generic.List<int>)ivar.relation; if (list == null) list = new System.Collections.Generic.List<int>();
+                        System.Collections.Generic.List<int> list = ivar.relation; if (list == null) list = new System.Collections.Generic.List<int>();
                         int parentKey;
                         if (source.WireType != WireType.String)
                         {
@@ -506,7 +506,7 @@ namespace DorneLix
                     case 4:
                         if(( ivar ) == null) {
                             global::table.BattleEvents newVar = new global::table.BattleEvents(); ProtoReader.NoteObject(newVar, source); ivar = newVar;
-                        }global::System.Collections.Generic.List<BattleEventsRecord> list = (global::System.Collections.Generic.List<BattleEventsRecord>)ivar.records; if (list == null) list = new global::System.Collections.Generic.List<BattleEventsRecord>();
+                        }global::System.Collections.Generic.List<BattleEventsRecord> list = ivar.records; if (list == null) list = new global::System.Collections.Generic.List<BattleEventsRecord>();
                         // Consecutive field 4 records are read together. The first header with a
                         // different number is left for the outer loop.
                         int fieldNumber = source.FieldNumber;
@@ -655,7 +655,7 @@ namespace DorneLix
                         if(( ivar ) == null) {
                             global::table.BattleEventsRecord newVar = new global::table.BattleEventsRecord(); ProtoReader.NoteObject(newVar, source); ivar = newVar;
                         }
-                        System.Collections.Generic.List<int> list = (System.Collections.Generic.List<int>)ivar.int_params; if (list == null) list = new System.Collections.Generic.List<int>();
+                        System.Collections.Generic.List<int> list = ivar.int_params; if (list == null) list = new System.Collections.Generic.List<int>();
                         int parentKey;
                         if (source.WireType != WireType.String)
                         {
@@ -677,7 +677,7 @@ namespace DorneLix
                         if(( ivar ) == null) {
                             global::table.BattleEventsRecord newVar = new global::table.BattleEventsRecord(); ProtoReader.NoteObject(newVar, source); ivar = newVar;
                         }
-                        System.Collections.Generic.List<float> floatList = (System.Collections.Generic.List<float>)ivar.float_params; if (floatList == null) floatList = new System.Collections.Generic.List<float>();
+                        System.Collections.Generic.List<float> floatList = ivar.float_params; if (floatList == null) floatList = new System.Collections.Generic.List<float>();
                         // Non-packed floats are separate Fixed32 fields. The packed form is one
                         // block whose length is a multiple of 4 bytes.
                         if (source.WireType != WireType.String)
@@ -702,7 +702,7 @@ namespace DorneLix
                         if(( ivar ) == null) {
                             global::table.BattleEventsRecord newVar = new global::table.BattleEventsRecord(); ProtoReader.NoteObject(newVar, source); ivar = newVar;
                         }
-                        System.Collections.Generic.List<string> stringList = (System.Collections.Generic.List<string>)ivar.string_params; if (stringList == null) stringList = new System.Collections.Generic.List<string>();
+                        System.Collections.Generic.List<string> stringList = ivar.string_params; if (stringList == null) stringList = new System.Collections.Generic.List<string>();
                         // Strings are length-delimited by themselves, so they have no packed form.
                         // Each element is its own field 8 entry.
                         parentKey = source.FieldNumber;

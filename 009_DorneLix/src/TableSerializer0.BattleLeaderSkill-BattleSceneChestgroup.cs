@@ -16,7 +16,7 @@ namespace DorneLix
 			// fields. A null obj throws NullReferenceException here, so callers must pass an
 			// instance.
 			if (((object)obj).GetType() != typeof(table.BattleLeaderSkill))
-				ThrowUnexpectedSubtype(typeof(table.BattleLeaderSkill), ((object)obj).GetType());
+				ThrowUnexpectedSubtype(typeof(table.BattleLeaderSkill), obj.GetType());
 			
             // A field is written only when its Specified flag is set, so a value with the flag
             // false is dropped even if it is not the default. Reading sets the flag again for
@@ -230,7 +230,7 @@ namespace DorneLix
         private static void Write(table.BattleLeaderSkillRecord obj, ProtoWriter writer)
         {
 			if (((object)obj).GetType() != typeof(table.BattleLeaderSkillRecord))
-				ThrowUnexpectedSubtype(typeof(table.BattleLeaderSkillRecord), ((object)obj).GetType());
+				ThrowUnexpectedSubtype(typeof(table.BattleLeaderSkillRecord), obj.GetType());
 			
             if(obj.record_keySpecified)
             {
@@ -625,7 +625,7 @@ namespace DorneLix
 			// BattleLeaderSkillStruct has no known fields, so its whole content is extension data,
 			// written back as it was read.
 			if (((object)obj).GetType() != typeof(table.BattleLeaderSkillStruct))
-				ThrowUnexpectedSubtype(typeof(table.BattleLeaderSkillStruct), ((object)obj).GetType());
+				ThrowUnexpectedSubtype(typeof(table.BattleLeaderSkillStruct), obj.GetType());
 			
             ProtoWriter.AppendExtensionData(obj, writer);
 
@@ -669,7 +669,7 @@ namespace DorneLix
         private static void Write(table.BattlePassiveSkill obj, ProtoWriter writer)
         {
 			if (((object)obj).GetType() != typeof(table.BattlePassiveSkill))
-				ThrowUnexpectedSubtype(typeof(table.BattlePassiveSkill), ((object)obj).GetType());
+				ThrowUnexpectedSubtype(typeof(table.BattlePassiveSkill), obj.GetType());
 			
             if(obj.versionSpecified)
             {
@@ -839,7 +839,7 @@ namespace DorneLix
         private static void Write(table.BattlePassiveSkillRecord obj, ProtoWriter writer)
         {
 			if (((object)obj).GetType() != typeof(table.BattlePassiveSkillRecord))
-				ThrowUnexpectedSubtype(typeof(table.BattlePassiveSkillRecord), ((object)obj).GetType());
+				ThrowUnexpectedSubtype(typeof(table.BattlePassiveSkillRecord), obj.GetType());
 			
             if(obj.record_keySpecified)
             {
@@ -1158,7 +1158,7 @@ namespace DorneLix
         private static void Write(table.BattlePassiveSkillStruct obj, ProtoWriter writer)
         {
 			if (((object)obj).GetType() != typeof(table.BattlePassiveSkillStruct))
-				ThrowUnexpectedSubtype(typeof(table.BattlePassiveSkillStruct), ((object)obj).GetType());
+				ThrowUnexpectedSubtype(typeof(table.BattlePassiveSkillStruct), obj.GetType());
 			
             ProtoWriter.AppendExtensionData(obj, writer);
 
@@ -1198,7 +1198,7 @@ namespace DorneLix
         private static void Write(table.BattleSceneChestgroup obj, ProtoWriter writer)
         {
 			if (((object)obj).GetType() != typeof(table.BattleSceneChestgroup))
-				ThrowUnexpectedSubtype(typeof(table.BattleSceneChestgroup), ((object)obj).GetType());
+				ThrowUnexpectedSubtype(typeof(table.BattleSceneChestgroup), obj.GetType());
 			
             if(obj.versionSpecified)
             {

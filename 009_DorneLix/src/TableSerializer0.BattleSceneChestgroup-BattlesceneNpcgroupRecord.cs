@@ -91,7 +91,7 @@ namespace DorneLix
             // Only the exact type is supported; a derived type would carry members this writer
             // knows nothing about, so it is rejected rather than written partially.
             if(((object)obj).GetType() != typeof(global::table.BattleSceneChestgroupRecord)){
-                ThrowUnexpectedSubtype(typeof(global::table.BattleSceneChestgroupRecord), ((object)obj).GetType());
+                ThrowUnexpectedSubtype(typeof(global::table.BattleSceneChestgroupRecord), obj.GetType());
             }
             if(obj.record_keySpecified)
             {
@@ -181,7 +181,7 @@ namespace DorneLix
         private static void Write(global::table.BattleSceneChestgroupStruct obj, ProtoWriter writer)
         {
             if(((object)obj).GetType() != typeof(global::table.BattleSceneChestgroupStruct)){
-                ThrowUnexpectedSubtype(typeof(global::table.BattleSceneChestgroupStruct), ((object)obj).GetType());
+                ThrowUnexpectedSubtype(typeof(global::table.BattleSceneChestgroupStruct), obj.GetType());
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -203,7 +203,7 @@ namespace DorneLix
         private static void Write(global::table.BattleSceneGroup obj, ProtoWriter writer)
         {
             if(((object)obj).GetType() != typeof(global::table.BattleSceneGroup)){
-                ThrowUnexpectedSubtype(typeof(global::table.BattleSceneGroup), ((object)obj).GetType());
+                ThrowUnexpectedSubtype(typeof(global::table.BattleSceneGroup), obj.GetType());
             }
             // Both the Specified flag and a non-null value are needed; a flagged but null version
             // is skipped, since a null string cannot be written.
@@ -299,7 +299,7 @@ namespace DorneLix
         private static void Write(global::table.BattleSceneGroupRecord obj, ProtoWriter writer)
         {
             if(((object)obj).GetType() != typeof(global::table.BattleSceneGroupRecord)){
-                ThrowUnexpectedSubtype(typeof(global::table.BattleSceneGroupRecord), ((object)obj).GetType());
+                ThrowUnexpectedSubtype(typeof(global::table.BattleSceneGroupRecord), obj.GetType());
             }
             if(obj.record_keySpecified)
             {
@@ -435,7 +435,7 @@ namespace DorneLix
         private static void Write(global::table.BattleSceneGroupStruct obj, ProtoWriter writer)
         {
             if(((object)obj).GetType() != typeof(global::table.BattleSceneGroupStruct)){
-                ThrowUnexpectedSubtype(typeof(global::table.BattleSceneGroupStruct), ((object)obj).GetType());
+                ThrowUnexpectedSubtype(typeof(global::table.BattleSceneGroupStruct), obj.GetType());
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -458,7 +458,7 @@ namespace DorneLix
         private static void Write(global::table.BattlesceneNpcgroup obj, ProtoWriter writer)
         {
             if(((object)obj).GetType() != typeof(global::table.BattlesceneNpcgroup)){
-                ThrowUnexpectedSubtype(typeof(global::table.BattlesceneNpcgroup), ((object)obj).GetType());
+                ThrowUnexpectedSubtype(typeof(global::table.BattlesceneNpcgroup), obj.GetType());
             }
             if(obj.versionSpecified)
             {
@@ -552,7 +552,7 @@ namespace DorneLix
         private static void Write(global::table.BattlesceneNpcgroupRecord obj, ProtoWriter writer)
         {
             if(((object)obj).GetType() != typeof(global::table.BattlesceneNpcgroupRecord)){
-                ThrowUnexpectedSubtype(typeof(global::table.BattlesceneNpcgroupRecord), ((object)obj).GetType());
+                ThrowUnexpectedSubtype(typeof(global::table.BattlesceneNpcgroupRecord), obj.GetType());
             }
             if(obj.record_keySpecified)
             {

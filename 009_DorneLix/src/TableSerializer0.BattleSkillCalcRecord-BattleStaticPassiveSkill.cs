@@ -21,7 +21,7 @@ namespace DorneLix
               // NoteObject registers the new instance with the reader before any field is set.
               // This has to happen before reading continues, so that reference tracking in the
               // reader sees this object.
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num1 = source.ReadInt32();
@@ -32,7 +32,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillCalcRecord instance = new table.BattleSkillCalcRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num2 = source.ReadInt32();
@@ -43,7 +43,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillCalcRecord instance = new table.BattleSkillCalcRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             // Fields 3 to 5 are floats read as Fixed32, always four bytes each. This must match
@@ -56,7 +56,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillCalcRecord instance = new table.BattleSkillCalcRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             float num4 = source.ReadSingle();
@@ -67,7 +67,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillCalcRecord instance = new table.BattleSkillCalcRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             float num5 = source.ReadSingle();
@@ -80,10 +80,10 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillCalcRecord instance = new table.BattleSkillCalcRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) value);
+            source.AppendExtensionData(value);
             continue;
         }
       // This is reached when no field header was read at all. An empty message still produces a
@@ -91,7 +91,7 @@ namespace DorneLix
       if (value == null)
       {
         table.BattleSkillCalcRecord instance = new table.BattleSkillCalcRecord();
-        global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         value = instance;
       }
       return value;
@@ -106,7 +106,7 @@ namespace DorneLix
       System.Type type = obj.GetType();
       if ((object) type != (object) typeof (table.BattleSkillCalcStruct))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (table.BattleSkillCalcStruct), type);
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -121,15 +121,15 @@ namespace DorneLix
         if (value == null)
         {
           table.BattleSkillCalcStruct instance = new table.BattleSkillCalcStruct();
-          global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+          global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           value = instance;
         }
-        source.AppendExtensionData((global::ProtoBuf.IExtensible) value);
+        source.AppendExtensionData(value);
       }
       if (value == null)
       {
         table.BattleSkillCalcStruct instance = new table.BattleSkillCalcStruct();
-        global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         value = instance;
       }
       return value;
@@ -183,14 +183,14 @@ namespace DorneLix
           // StartSubItem and EndSubItem must stay paired around the nested Write. The token is
           // what lets the writer fill in the record's length prefix once the record has been
           // written.
-          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) obj1, dest);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(obj1, dest);
           Write(obj1, dest);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
       }
       // Unknown fields are appended after all known fields. As a result, their position relative
       // to known fields is not kept across a round trip.
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     private static table.BattleSkillGrowth Read(table.BattleSkillGrowth value, global::ProtoBuf.ProtoReader source)
@@ -203,7 +203,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowth instance = new table.BattleSkillGrowth();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             // A null result leaves any earlier version in place, but versionSpecified is still set
@@ -217,7 +217,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowth instance = new table.BattleSkillGrowth();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             uint num1 = source.ReadUInt32();
@@ -228,7 +228,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowth instance = new table.BattleSkillGrowth();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             uint num2 = source.ReadUInt32();
@@ -239,7 +239,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowth instance = new table.BattleSkillGrowth();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             System.Collections.Generic.List<table.BattleSkillGrowthRecord> records = value.records;
@@ -267,16 +267,16 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowth instance = new table.BattleSkillGrowth();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) value);
+            source.AppendExtensionData(value);
             continue;
         }
       if (value == null)
       {
         table.BattleSkillGrowth instance = new table.BattleSkillGrowth();
-        global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         value = instance;
       }
       return value;
@@ -393,7 +393,7 @@ namespace DorneLix
           global::ProtoBuf.ProtoWriter.WriteString(str, dest);
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -411,7 +411,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num1 = source.ReadInt32();
@@ -422,7 +422,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num2 = source.ReadInt32();
@@ -433,7 +433,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num3 = source.ReadInt32();
@@ -444,7 +444,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num4 = source.ReadInt32();
@@ -455,7 +455,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num5 = source.ReadInt32();
@@ -466,7 +466,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             float num6 = source.ReadSingle();
@@ -477,7 +477,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             // A null string from the reader keeps the previous skill_desc, but still marks
@@ -491,7 +491,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             string str2 = source.ReadString();
@@ -503,7 +503,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             float num7 = source.ReadSingle();
@@ -514,7 +514,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num8 = source.ReadInt32();
@@ -525,7 +525,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             float num9 = source.ReadSingle();
@@ -536,7 +536,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             System.Collections.Generic.List<int> motionId = value.motion_id;
@@ -571,7 +571,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             System.Collections.Generic.List<string> skillEffects = value.skill_effects;
@@ -591,7 +591,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             System.Collections.Generic.List<string> parameters = value.parameters;
@@ -609,16 +609,16 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) value);
+            source.AppendExtensionData(value);
             continue;
         }
       if (value == null)
       {
         table.BattleSkillGrowthRecord instance = new table.BattleSkillGrowthRecord();
-        global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         value = instance;
       }
       return value;
@@ -633,7 +633,7 @@ namespace DorneLix
       System.Type type = obj.GetType();
       if ((object) type != (object) typeof (table.BattleSkillGrowthStruct))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (table.BattleSkillGrowthStruct), type);
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -648,15 +648,15 @@ namespace DorneLix
         if (value == null)
         {
           table.BattleSkillGrowthStruct instance = new table.BattleSkillGrowthStruct();
-          global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+          global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           value = instance;
         }
-        source.AppendExtensionData((global::ProtoBuf.IExtensible) value);
+        source.AppendExtensionData(value);
       }
       if (value == null)
       {
         table.BattleSkillGrowthStruct instance = new table.BattleSkillGrowthStruct();
-        global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         value = instance;
       }
       return value;
@@ -727,7 +727,7 @@ namespace DorneLix
           global::ProtoBuf.ProtoWriter.WriteString(icon, dest);
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -744,7 +744,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillRecord instance = new table.BattleSkillRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num1 = source.ReadInt32();
@@ -755,7 +755,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillRecord instance = new table.BattleSkillRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num2 = source.ReadInt32();
@@ -766,7 +766,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillRecord instance = new table.BattleSkillRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             int num3 = source.ReadInt32();
@@ -777,7 +777,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillRecord instance = new table.BattleSkillRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             // A null string keeps the prior value while still setting typeSpecified. The same
@@ -791,7 +791,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillRecord instance = new table.BattleSkillRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             float num4 = source.ReadSingle();
@@ -802,7 +802,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillRecord instance = new table.BattleSkillRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             string str2 = source.ReadString();
@@ -814,7 +814,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillRecord instance = new table.BattleSkillRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             string str3 = source.ReadString();
@@ -826,7 +826,7 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillRecord instance = new table.BattleSkillRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
             string str4 = source.ReadString();
@@ -838,16 +838,16 @@ namespace DorneLix
             if (value == null)
             {
               table.BattleSkillRecord instance = new table.BattleSkillRecord();
-              global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+              global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) value);
+            source.AppendExtensionData(value);
             continue;
         }
       if (value == null)
       {
         table.BattleSkillRecord instance = new table.BattleSkillRecord();
-        global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         value = instance;
       }
       return value;
@@ -861,7 +861,7 @@ namespace DorneLix
       System.Type type = obj.GetType();
       if ((object) type != (object) typeof (table.BattleSkillStruct))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (table.BattleSkillStruct), type);
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
 
     /// <summary>
@@ -875,15 +875,15 @@ namespace DorneLix
         if (value == null)
         {
           table.BattleSkillStruct instance = new table.BattleSkillStruct();
-          global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+          global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           value = instance;
         }
-        source.AppendExtensionData((global::ProtoBuf.IExtensible) value);
+        source.AppendExtensionData(value);
       }
       if (value == null)
       {
         table.BattleSkillStruct instance = new table.BattleSkillStruct();
-        global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
+        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         value = instance;
       }
       return value;
@@ -928,12 +928,12 @@ namespace DorneLix
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
           // The token pairs this StartSubItem with the EndSubItem after the nested Write. Without
           // that pairing, the record's length prefix cannot be completed.
-          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) obj1, dest);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(obj1, dest);
           Write(obj1, dest);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
   }
 }

@@ -21,14 +21,14 @@ namespace DorneLix
             // as zero.
             if (obj.record_keySpecified)
             {
-                var value = (System.Int32)obj.record_key;
+                var value = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
 
             if (obj.idSpecified)
             {
-                var value = (System.Int32)obj.id;
+                var value = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
@@ -37,14 +37,14 @@ namespace DorneLix
             // read it comes back with the flag cleared.
             if ((obj.textSpecified && (obj.text != null)))
             {
-                var value = (System.String)obj.text;
+                var value = obj.text;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString(value, writer);
             }
 
             if (obj.sfxSpecified)
             {
-                var value = (System.Int32)obj.sfx;
+                var value = obj.sfx;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
@@ -74,7 +74,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.BubblesRecord(), reader);
                         {
-                            var value = (System.Int32)reader.ReadInt32();
+                            var value = reader.ReadInt32();
                             obj.record_key = value;
                             obj.record_keySpecified = true;
                         }
@@ -87,7 +87,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.BubblesRecord(), reader);
                         {
-                            var value = (System.Int32)reader.ReadInt32();
+                            var value = reader.ReadInt32();
                             obj.id = value;
                             obj.idSpecified = true;
                         }
@@ -102,7 +102,7 @@ namespace DorneLix
                         {
                             // A null string leaves the old text in place, yet the field is still
                             // marked as present.
-                            var value = (System.String)reader.ReadString();
+                            var value = reader.ReadString();
                             if (value != null)
                                 obj.text = value;
                             obj.textSpecified = true;
@@ -116,7 +116,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.BubblesRecord(), reader);
                         {
-                            var value = (System.Int32)reader.ReadInt32();
+                            var value = reader.ReadInt32();
                             obj.sfx = value;
                             obj.sfxSpecified = true;
                         }
@@ -180,21 +180,21 @@ namespace DorneLix
             // Version is written only when flagged and non-null; a flagged null is dropped.
             if ((obj.versionSpecified && (obj.version != null)))
             {
-                var value = (System.String)obj.version;
+                var value = obj.version;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString(value, writer);
             }
 
             if (obj.serialize_typeSpecified)
             {
-                var value = (System.UInt32)obj.serialize_type;
+                var value = obj.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
             }
 
             if (obj.max_indexSpecified)
             {
-                var value = (System.UInt32)obj.max_index;
+                var value = obj.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
             }
@@ -233,7 +233,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.Catch(), reader);
                         {
-                            var value = (System.String)reader.ReadString();
+                            var value = reader.ReadString();
                             if (value != null)
                                 obj.version = value;
                             obj.versionSpecified = true;
@@ -247,7 +247,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.Catch(), reader);
                         {
-                            var value = (System.UInt32)reader.ReadUInt32();
+                            var value = reader.ReadUInt32();
                             obj.serialize_type = value;
                             obj.serialize_typeSpecified = true;
                         }
@@ -260,7 +260,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.Catch(), reader);
                         {
-                            var value = (System.UInt32)reader.ReadUInt32();
+                            var value = reader.ReadUInt32();
                             obj.max_index = value;
                             obj.max_indexSpecified = true;
                         }
@@ -318,28 +318,28 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.CatchRecord), obj.GetType());
             if (obj.record_keySpecified)
             {
-                var value = (System.Int32)obj.record_key;
+                var value = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
 
             if (obj.idSpecified)
             {
-                var value = (System.Int32)obj.id;
+                var value = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
 
             if ((obj.attach_pointSpecified && (obj.attach_point != null)))
             {
-                var value = (System.String)obj.attach_point;
+                var value = obj.attach_point;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString(value, writer);
             }
 
             if (obj.selectorSpecified)
             {
-                var value = (System.Int32)obj.selector;
+                var value = obj.selector;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
@@ -399,7 +399,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CatchRecord(), reader);
                         {
-                            var value = (System.Int32)reader.ReadInt32();
+                            var value = reader.ReadInt32();
                             obj.record_key = value;
                             obj.record_keySpecified = true;
                         }
@@ -412,7 +412,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CatchRecord(), reader);
                         {
-                            var value = (System.Int32)reader.ReadInt32();
+                            var value = reader.ReadInt32();
                             obj.id = value;
                             obj.idSpecified = true;
                         }
@@ -425,7 +425,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CatchRecord(), reader);
                         {
-                            var value = (System.String)reader.ReadString();
+                            var value = reader.ReadString();
                             if (value != null)
                                 obj.attach_point = value;
                             obj.attach_pointSpecified = true;
@@ -439,7 +439,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CatchRecord(), reader);
                         {
-                            var value = (System.Int32)reader.ReadInt32();
+                            var value = reader.ReadInt32();
                             obj.selector = value;
                             obj.selectorSpecified = true;
                         }
@@ -593,7 +593,7 @@ namespace DorneLix
 
             if (obj.hit_soundSpecified)
             {
-                var value = (System.Int32)obj.hit_sound;
+                var value = obj.hit_sound;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
@@ -639,7 +639,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CatchStruct.Data(), reader);
                         {
-                            var value = (System.Int32)reader.ReadInt32();
+                            var value = reader.ReadInt32();
                             obj.hit_sound = value;
                             obj.hit_soundSpecified = true;
                         }
@@ -705,21 +705,21 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.CharacterSfx), obj.GetType());
             if ((obj.versionSpecified && (obj.version != null)))
             {
-                var value = (System.String)obj.version;
+                var value = obj.version;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString(value, writer);
             }
 
             if (obj.serialize_typeSpecified)
             {
-                var value = (System.UInt32)obj.serialize_type;
+                var value = obj.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
             }
 
             if (obj.max_indexSpecified)
             {
-                var value = (System.UInt32)obj.max_index;
+                var value = obj.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
             }
@@ -755,7 +755,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfx(), reader);
                         {
-                            var value = (System.String)reader.ReadString();
+                            var value = reader.ReadString();
                             if (value != null)
                                 obj.version = value;
                             obj.versionSpecified = true;
@@ -769,7 +769,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfx(), reader);
                         {
-                            var value = (System.UInt32)reader.ReadUInt32();
+                            var value = reader.ReadUInt32();
                             obj.serialize_type = value;
                             obj.serialize_typeSpecified = true;
                         }
@@ -782,7 +782,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfx(), reader);
                         {
-                            var value = (System.UInt32)reader.ReadUInt32();
+                            var value = reader.ReadUInt32();
                             obj.max_index = value;
                             obj.max_indexSpecified = true;
                         }
@@ -837,21 +837,21 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.CharacterSfxRecord), obj.GetType());
             if (obj.record_keySpecified)
             {
-                var value = (System.Int32)obj.record_key;
+                var value = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
 
             if (obj.featureSpecified)
             {
-                var value = (System.Int32)obj.feature;
+                var value = obj.feature;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
 
             if (obj.idSpecified)
             {
-                var value = (System.Int32)obj.id;
+                var value = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
@@ -859,7 +859,7 @@ namespace DorneLix
             // The event name needs both its flag and a non-null value to be written.
             if ((obj.evSpecified && (obj.ev != null)))
             {
-                var value = (System.String)obj.ev;
+                var value = obj.ev;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString(value, writer);
             }
@@ -894,7 +894,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfxRecord(), reader);
                         {
-                            var value = (System.Int32)reader.ReadInt32();
+                            var value = reader.ReadInt32();
                             obj.record_key = value;
                             obj.record_keySpecified = true;
                         }
@@ -907,7 +907,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfxRecord(), reader);
                         {
-                            var value = (System.Int32)reader.ReadInt32();
+                            var value = reader.ReadInt32();
                             obj.feature = value;
                             obj.featureSpecified = true;
                         }
@@ -920,7 +920,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfxRecord(), reader);
                         {
-                            var value = (System.Int32)reader.ReadInt32();
+                            var value = reader.ReadInt32();
                             obj.id = value;
                             obj.idSpecified = true;
                         }
@@ -933,7 +933,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfxRecord(), reader);
                         {
-                            var value = (System.String)reader.ReadString();
+                            var value = reader.ReadString();
                             if (value != null)
                                 obj.ev = value;
                             obj.evSpecified = true;

@@ -48,7 +48,7 @@ namespace DorneLix
             // adds would otherwise be silently dropped from the output.
             if (((object)instance).GetType() != typeof(global::table.CharacterSfxStruct.Sfx))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.CharacterSfxStruct.Sfx), ((object)instance).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.CharacterSfxStruct.Sfx), instance.GetType());
             }
             if (instance.weightSpecified)
             {
@@ -123,7 +123,7 @@ namespace DorneLix
         {
             if (((object)instance).GetType() != typeof(global::table.ChargeTimer))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChargeTimer), ((object)instance).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChargeTimer), instance.GetType());
             }
             if (instance.versionSpecified)
             {
@@ -268,7 +268,7 @@ namespace DorneLix
         {
             if (((object)instance).GetType() != typeof(global::table.ChargeTimerRecord))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChargeTimerRecord), ((object)instance).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChargeTimerRecord), instance.GetType());
             }
             if (instance.record_keySpecified)
             {
@@ -370,7 +370,7 @@ namespace DorneLix
         {
             if (((object)instance).GetType() != typeof(global::table.ChargeTimerStruct))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChargeTimerStruct), ((object)instance).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChargeTimerStruct), instance.GetType());
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -404,7 +404,7 @@ namespace DorneLix
         {
             if (((object)instance).GetType() != typeof(global::table.ChargeTimerStruct.Data))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChargeTimerStruct.Data), ((object)instance).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChargeTimerStruct.Data), instance.GetType());
             }
             if (instance.charging_effectSpecified)
             {
@@ -500,7 +500,7 @@ namespace DorneLix
         {
             if (((object)instance).GetType() != typeof(global::table.ChatColorChange))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChatColorChange), ((object)instance).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChatColorChange), instance.GetType());
             }
             if (instance.versionSpecified)
             {
@@ -620,7 +620,7 @@ namespace DorneLix
         {
             if (((object)instance).GetType() != typeof(global::table.ChatColorChangeRecord))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChatColorChangeRecord), ((object)instance).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChatColorChangeRecord), instance.GetType());
             }
             // A flagged null key writes nothing, so the record is read back with
             // record_keySpecified false.
@@ -732,7 +732,7 @@ namespace DorneLix
         {
             if (((object)instance).GetType() != typeof(global::table.ChatColorChangeStruct))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChatColorChangeStruct), ((object)instance).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChatColorChangeStruct), instance.GetType());
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -765,7 +765,7 @@ namespace DorneLix
         {
             if (((object)instance).GetType() != typeof(global::table.ChatLimit))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChatLimit), ((object)instance).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChatLimit), instance.GetType());
             }
             if (instance.versionSpecified)
             {
@@ -885,7 +885,7 @@ namespace DorneLix
         {
             if (((object)instance).GetType() != typeof(global::table.ChatLimitRecord))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChatLimitRecord), ((object)instance).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.ChatLimitRecord), instance.GetType());
             }
             if (instance.record_keySpecified)
             {

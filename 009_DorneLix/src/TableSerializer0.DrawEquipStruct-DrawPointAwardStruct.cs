@@ -12,7 +12,7 @@ namespace DorneLix
 			if(((object)obj).GetType()!=typeof(table.DrawEquipStruct)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.DrawEquipStruct),((object)obj).GetType());
 			// This type has no known fields, so its whole body on the wire is whatever extension
 			// data it carries.
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
 		}
 		/// <summary>
 		/// Every field header is unknown to this type, so each one goes into extension data and a
@@ -29,7 +29,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)obj);}
+			reader.AppendExtensionData(obj);}
 			// An empty message still yields a fresh default instance; this method never returns
 			// null.
 			if(obj==null){
@@ -71,12 +71,12 @@ namespace DorneLix
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.String,writer);
 			// StartSubItem and EndSubItem must bracket the nested Write so its length prefix
 			// covers exactly that record's bytes.
-			ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem((object)(table.DrawHeroRecord)item,writer);
-			Write((table.DrawHeroRecord)item, writer);
+			ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem(item,writer);
+			Write(item, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token,writer);}}
 			// Unknown fields kept from an earlier read go after the known ones, so a
 			// read-then-write keeps data this model does not define.
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
 		}
 		/// <summary>
 		/// Fields may come in any order; a field seen twice keeps its last value, except records,
@@ -155,7 +155,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			reader.AppendExtensionData(obj);
 			break;}
 			}
 			}
@@ -189,7 +189,7 @@ namespace DorneLix
 			if(obj.hero_idSpecified){
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Variant,writer);
 			ProtoBuf.ProtoWriter.WriteInt32(obj.hero_id,writer);}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
 		}
 		/// <summary>
 		/// Each case creates the object on demand, so a record whose only content is unknown fields
@@ -249,7 +249,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			reader.AppendExtensionData(obj);
 			break;}
 			}
 			}
@@ -267,7 +267,7 @@ namespace DorneLix
 		private static void Write(table.DrawHeroStruct obj,ProtoBuf.ProtoWriter writer)
 		{
 			if(((object)obj).GetType()!=typeof(table.DrawHeroStruct)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.DrawHeroStruct),((object)obj).GetType());
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
 		}
 		/// <summary>
 		/// Every field goes into extension data; an empty message returns a new default instance.
@@ -281,7 +281,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)obj);}
+			reader.AppendExtensionData(obj);}
 			if(obj==null){
 			table.DrawHeroStruct mi=new table.DrawHeroStruct();
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
@@ -311,10 +311,10 @@ namespace DorneLix
 			System.Collections.Generic.List<table.DrawPkgRecord> list=obj.records;
 			foreach(table.DrawPkgRecord item in list){
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.String,writer);
-			ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem((object)(table.DrawPkgRecord)item,writer);
-			Write((table.DrawPkgRecord)item, writer);
+			ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem(item,writer);
+			Write(item, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token,writer);}}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
 		}
 		/// <summary>
 		/// Mirrors the DrawHero reader; only the record element type differs.
@@ -377,7 +377,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			reader.AppendExtensionData(obj);
 			break;}
 			}
 			}
@@ -416,7 +416,7 @@ namespace DorneLix
 			if(obj.isdisplaySpecified){
 			ProtoBuf.ProtoWriter.WriteFieldHeader(7,ProtoBuf.WireType.Variant,writer);
 			ProtoBuf.ProtoWriter.WriteInt32(obj.isdisplay,writer);}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
 		}
 		/// <summary>
 		/// Every known field sets its Specified flag when read, so a read-then-write emits exactly
@@ -504,7 +504,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			reader.AppendExtensionData(obj);
 			break;}
 			}
 			}
@@ -521,7 +521,7 @@ namespace DorneLix
 		private static void Write(table.DrawPkgStruct obj,ProtoBuf.ProtoWriter writer)
 		{
 			if(((object)obj).GetType()!=typeof(table.DrawPkgStruct)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.DrawPkgStruct),((object)obj).GetType());
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
 		}
 		/// <summary>
 		/// All content of this type is kept as extension data.
@@ -535,7 +535,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)obj);}
+			reader.AppendExtensionData(obj);}
 			if(obj==null){
 			table.DrawPkgStruct mi=new table.DrawPkgStruct();
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
@@ -565,10 +565,10 @@ namespace DorneLix
 			System.Collections.Generic.List<table.DrawPointAwardRecord> list=obj.records;
 			foreach(table.DrawPointAwardRecord item in list){
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.String,writer);
-			ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem((object)(table.DrawPointAwardRecord)item,writer);
-			Write((table.DrawPointAwardRecord)item, writer);
+			ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem(item,writer);
+			Write(item, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token,writer);}}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
 		}
 		/// <summary>
 		/// Mirrors the other table readers: lazy creation, flags set per field, and unknown fields
@@ -632,7 +632,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			reader.AppendExtensionData(obj);
 			break;}
 			}
 			}
@@ -665,13 +665,13 @@ namespace DorneLix
 			System.Collections.Generic.List<table.DrawPointAwardStruct.Award> list=obj.award;
 			foreach(table.DrawPointAwardStruct.Award item in list){
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.String,writer);
-			ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem((object)(table.DrawPointAwardStruct.Award)item,writer);
-			Write((table.DrawPointAwardStruct.Award)item, writer);
+			ProtoBuf.SubItemToken token=ProtoBuf.ProtoWriter.StartSubItem(item,writer);
+			Write(item, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token,writer);}}
 			if(obj.conditionSpecified){
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Variant,writer);
 			ProtoBuf.ProtoWriter.WriteInt32(obj.condition,writer);}
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
 		}
 		/// <summary>
 		/// award entries from several field 4 runs are read through the same case, one nested Award
@@ -747,7 +747,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			reader.AppendExtensionData(obj);
 			break;}
 			}
 			}
@@ -764,7 +764,7 @@ namespace DorneLix
 		private static void Write(table.DrawPointAwardStruct obj,ProtoBuf.ProtoWriter writer)
 		{
 			if(((object)obj).GetType()!=typeof(table.DrawPointAwardStruct)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.DrawPointAwardStruct),((object)obj).GetType());
-			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj,writer);
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
 		}
     }
 }

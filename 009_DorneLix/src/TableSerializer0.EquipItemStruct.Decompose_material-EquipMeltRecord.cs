@@ -60,7 +60,7 @@ namespace DorneLix {
 			// The type check is exact, so a subclass instance throws instead of being written as
 			// its base type and silently losing its extra members.
 			if ((object)((object)instance).GetType() != (object)typeof(table.EquipItemStruct.Weapon_ui_transform)) {
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipItemStruct.Weapon_ui_transform), ((object)instance).GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipItemStruct.Weapon_ui_transform), instance.GetType());
 			}
 			if (instance.pxSpecified) {
 				// Each float uses Fixed32, which is always 4 bytes plus its header. For field 1
@@ -178,7 +178,7 @@ namespace DorneLix {
 		/// </summary>
 		private static void Write(table.EquipItemStruct.Weapons instance, global::ProtoBuf.ProtoWriter writer) {
 			if ((object)((object)instance).GetType() != (object)typeof(table.EquipItemStruct.Weapons)) {
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipItemStruct.Weapons), ((object)instance).GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipItemStruct.Weapons), instance.GetType());
 			}
 			if (instance.apSpecified) {
 				string text = instance.ap;
@@ -253,7 +253,7 @@ namespace DorneLix {
 		/// </summary>
 		private static void Write(table.EquipMelt instance, global::ProtoBuf.ProtoWriter writer) {
 			if ((object)((object)instance).GetType() != (object)typeof(table.EquipMelt)) {
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMelt), ((object)instance).GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMelt), instance.GetType());
 			}
 			if (instance.versionSpecified) {
 				string text = instance.version;
@@ -382,7 +382,7 @@ namespace DorneLix {
 		/// </summary>
 		private static void Write(table.EquipMeltLimit instance, global::ProtoBuf.ProtoWriter writer) {
 			if ((object)((object)instance).GetType() != (object)typeof(table.EquipMeltLimit)) {
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMeltLimit), ((object)instance).GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMeltLimit), instance.GetType());
 			}
 			if (instance.versionSpecified) {
 				string text = instance.version;
@@ -501,7 +501,7 @@ namespace DorneLix {
 		/// </summary>
 		private static void Write(table.EquipMeltLimitRecord instance, global::ProtoBuf.ProtoWriter writer) {
 			if ((object)((object)instance).GetType() != (object)typeof(table.EquipMeltLimitRecord)) {
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMeltLimitRecord), ((object)instance).GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMeltLimitRecord), instance.GetType());
 			}
 			if (instance.record_keySpecified) {
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -591,7 +591,7 @@ namespace DorneLix {
 		/// </summary>
 		private static void Write(table.EquipMeltLimitStruct instance, global::ProtoBuf.ProtoWriter writer) {
 			if ((object)((object)instance).GetType() != (object)typeof(table.EquipMeltLimitStruct)) {
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMeltLimitStruct), ((object)instance).GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMeltLimitStruct), instance.GetType());
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
 		}
@@ -625,7 +625,7 @@ namespace DorneLix {
 		/// </summary>
 		private static void Write(table.EquipMeltRecord instance, global::ProtoBuf.ProtoWriter writer) {
 			if ((object)((object)instance).GetType() != (object)typeof(table.EquipMeltRecord)) {
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMeltRecord), ((object)instance).GetType());
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipMeltRecord), instance.GetType());
 			}
 			if (instance.record_keySpecified) {
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);

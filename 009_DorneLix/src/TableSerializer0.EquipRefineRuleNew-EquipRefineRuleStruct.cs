@@ -112,7 +112,7 @@ namespace DorneLix
 			// Only the exact type is accepted. A subclass would throw here, because this Write
 			// knows only this type's fields.
 			if (((object)@object).GetType() != typeof(table.EquipRefineRuleNewRecord)) {
-				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleNewRecord), ((object)@object).GetType());
+				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleNewRecord), @object.GetType());
 			}
 			if (@object.record_keySpecified) {
 				var val = @object.record_key;
@@ -153,7 +153,7 @@ namespace DorneLix
 				// missing field.
 				var val = @object.materials;
 				if (val != null) {
-					foreach (var valitem in (global::System.Collections.Generic.List<table.EquipRefineRuleNewStruct.Materials>)val) {
+					foreach (var valitem in val) {
 						// Each element is written unpacked, with its own header and the
 						// length-delimited wire type. This is the shape that the repeated-read
 						// loop in Read expects.
@@ -196,7 +196,7 @@ namespace DorneLix
 			{
 				var val = @object.attr_inc;
 				if (val != null) {
-					foreach (var valitem in (global::System.Collections.Generic.List<table.EquipRefineRuleNewStruct.Attr_inc>)val) {
+					foreach (var valitem in val) {
 						pb::ProtoWriter.WriteFieldHeader(13, pb::WireType.String, dest);
 						pb::SubItemToken token = pb::ProtoWriter.StartSubItem(valitem, dest);
 						Write(valitem, dest);
@@ -404,7 +404,7 @@ namespace DorneLix
 		/// </summary>
 		static void Write(table.EquipRefineRuleNewStruct @object, pb::ProtoWriter dest) {
 			if (((object)@object).GetType() != typeof(table.EquipRefineRuleNewStruct)) {
-				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleNewStruct), ((object)@object).GetType());
+				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleNewStruct), @object.GetType());
 			}
 			pb::ProtoWriter.AppendExtensionData(@object, dest);
 		}
@@ -439,7 +439,7 @@ namespace DorneLix
 		/// </summary>
 		static void Write(table.EquipRefineRuleNewStruct.Attr_inc @object, pb::ProtoWriter dest) {
 			if (((object)@object).GetType() != typeof(table.EquipRefineRuleNewStruct.Attr_inc)) {
-				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleNewStruct.Attr_inc), ((object)@object).GetType());
+				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleNewStruct.Attr_inc), @object.GetType());
 			}
 			if (@object.typeSpecified) {
 				var val = @object.type;
@@ -521,7 +521,7 @@ namespace DorneLix
 		/// </summary>
 		static void Write(table.EquipRefineRuleNewStruct.Materials @object, pb::ProtoWriter dest) {
 			if (((object)@object).GetType() != typeof(table.EquipRefineRuleNewStruct.Materials)) {
-				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleNewStruct.Materials), ((object)@object).GetType());
+				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleNewStruct.Materials), @object.GetType());
 			}
 			if (@object.typeSpecified) {
 				var val = @object.type;
@@ -601,7 +601,7 @@ namespace DorneLix
 		/// </summary>
 		static void Write(table.EquipRefineRuleRecord @object, pb::ProtoWriter dest) {
 			if (((object)@object).GetType() != typeof(table.EquipRefineRuleRecord)) {
-				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleRecord), ((object)@object).GetType());
+				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleRecord), @object.GetType());
 			}
 			if (@object.record_keySpecified) {
 				var val = @object.record_key;
@@ -812,7 +812,7 @@ namespace DorneLix
 		/// </summary>
 		static void Write(table.EquipRefineRuleStruct @object, pb::ProtoWriter dest) {
 			if (((object)@object).GetType() != typeof(table.EquipRefineRuleStruct)) {
-				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleStruct), ((object)@object).GetType());
+				pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.EquipRefineRuleStruct), @object.GetType());
 			}
 			pb::ProtoWriter.AppendExtensionData(@object, dest);
 		}

@@ -18,17 +18,17 @@ namespace DorneLix {
       global::System.Int32 val;
       global::System.Single val2;
       if(obj.record_keySpecified) {
-        val = (global::System.Int32)(obj.record_key);
+        val = obj.record_key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.idSpecified) {
-        val = (global::System.Int32)(obj.id);
+        val = obj.id;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.prefabSpecified) {
-        val = (global::System.Int32)(obj.prefab);
+        val = obj.prefab;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
@@ -39,20 +39,20 @@ namespace DorneLix {
       }
       // A null list and an empty list both emit nothing, so a reader cannot tell them apart.
       if (obj.offset != null) {
-        foreach (global::System.Single item in ((global::System.Collections.Generic.List<global::System.Single>)obj.offset)) {
+        foreach (global::System.Single item in obj.offset) {
           val2 = (global::System.Single)(item);
           ProtoWriter.WriteFieldHeader(5, WireType.Fixed32,writer);
           ProtoWriter.WriteSingle(val2,writer);
         }
       }
       if(obj.ignore_entrySpecified) {
-        val = (global::System.Int32)(obj.ignore_entry);
+        val = obj.ignore_entry;
         ProtoWriter.WriteFieldHeader(6, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       // Unknown fields captured while reading are written back last, so data from newer schemas
       // survives a read/write round trip.
-      ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+      ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Reads fields until the end of the current message or sub-item. When obj is null, the
@@ -69,21 +69,21 @@ namespace DorneLix {
           if(obj==null) { var __newObj = new global::table.FloatingTextRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
           // fieldNumber is reused as the value holder. This is harmless because the loop condition
           // reassigns it before the next switch.
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.record_key = fieldNumber;
           obj.record_keySpecified = true;
           break;
         }
         case 2: {
           if(obj==null) { var __newObj = new global::table.FloatingTextRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.id = fieldNumber;
           obj.idSpecified = true;
           break;
         }
         case 3: {
           if(obj==null) { var __newObj = new global::table.FloatingTextRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.prefab = fieldNumber;
           obj.prefabSpecified = true;
           break;
@@ -120,7 +120,7 @@ namespace DorneLix {
         }
         case 6: {
           if(obj==null) { var __newObj = new global::table.FloatingTextRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.ignore_entry = fieldNumber;
           obj.ignore_entrySpecified = true;
           break;
@@ -129,7 +129,7 @@ namespace DorneLix {
         // that Write can emit them again.
         default:
           if(obj==null) { var __newObj = new global::table.FloatingTextRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          reader.AppendExtensionData((IExtensible)obj);
+          reader.AppendExtensionData(obj);
           break;
       } }
       // Covers input with no fields at all, so the caller still gets a new, registered object.
@@ -141,7 +141,7 @@ namespace DorneLix {
     /// </summary>
     private static void Write(table.FloatingTextStruct obj, ProtoWriter writer) {
       if(obj.GetType()!=typeof(table.FloatingTextStruct)) TypeModel.ThrowUnexpectedSubtype(typeof(table.FloatingTextStruct),obj.GetType());
-      ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+      ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Every field is unknown to this type, so all of them go into extension data.
@@ -151,7 +151,7 @@ namespace DorneLix {
       while ((fieldNumber =reader.ReadFieldHeader()) > 0) { switch (fieldNumber) {
         default:
           if(obj==null) { var __newObj = new global::table.FloatingTextStruct(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          reader.AppendExtensionData((IExtensible)obj);
+          reader.AppendExtensionData(obj);
           break;
       } }
       if(obj==null) { var __newObj = new global::table.FloatingTextStruct(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
@@ -167,7 +167,7 @@ namespace DorneLix {
       global::System.UInt32 val2;
       global::System.Collections.Generic.List<table.FunctionConfigRecord> list;
       if(obj.versionSpecified) {
-        val = (global::System.String)(obj.version);
+        val = obj.version;
         // The version string is written only when both its flag is set and it is non-null. A
         // flagged null string produces no field.
         if(val!=null) {
@@ -176,18 +176,18 @@ namespace DorneLix {
         }
       }
       if(obj.serialize_typeSpecified) {
-        val2 = (global::System.UInt32)(obj.serialize_type);
+        val2 = obj.serialize_type;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant,writer);
         ProtoWriter.WriteUInt32(val2,writer);
       }
       if(obj.max_indexSpecified) {
-        val2 = (global::System.UInt32)(obj.max_index);
+        val2 = obj.max_index;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant,writer);
         ProtoWriter.WriteUInt32(val2,writer);
       }
       list = obj.records;
       if (list != null) {
-        foreach (global::table.FunctionConfigRecord item in ((global::System.Collections.Generic.List<global::table.FunctionConfigRecord>)list)) {
+        foreach (global::table.FunctionConfigRecord item in list) {
           ProtoWriter.WriteFieldHeader(4, WireType.String,writer);
           // StartSubItem/EndSubItem wrap the nested record so its length prefix can be set. The
           // nested Write must run between the two calls.
@@ -196,7 +196,7 @@ namespace DorneLix {
           ProtoWriter.EndSubItem(token,writer);
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+      ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Records keep their wire order. Each field-4 occurrence becomes one nested
@@ -207,7 +207,7 @@ namespace DorneLix {
       while ((fieldNumber =reader.ReadFieldHeader()) > 0) { switch (fieldNumber) {
         case 1: {
           if(obj==null) { var __newObj = new global::table.FunctionConfig(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.String value = (global::System.String)(reader.ReadString());
+          global::System.String value = reader.ReadString();
           // A null read leaves the existing version in place, but the Specified flag is still set.
           if(value!=null) obj.version = value;
           obj.versionSpecified = true;
@@ -215,14 +215,14 @@ namespace DorneLix {
         }
         case 2: {
           if(obj==null) { var __newObj = new global::table.FunctionConfig(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.UInt32 val = (global::System.UInt32)(reader.ReadUInt32());
+          global::System.UInt32 val = reader.ReadUInt32();
           obj.serialize_type = val;
           obj.serialize_typeSpecified = true;
           break;
         }
         case 3: {
           if(obj==null) { var __newObj = new global::table.FunctionConfig(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.UInt32 val2 = (global::System.UInt32)(reader.ReadUInt32());
+          global::System.UInt32 val2 = reader.ReadUInt32();
           obj.max_index = val2;
           obj.max_indexSpecified = true;
           break;
@@ -243,7 +243,7 @@ namespace DorneLix {
         }
         default:
           if(obj==null) { var __newObj = new global::table.FunctionConfig(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          reader.AppendExtensionData((IExtensible)obj);
+          reader.AppendExtensionData(obj);
           break;
       } }
       if(obj==null) { var __newObj = new global::table.FunctionConfig(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
@@ -259,31 +259,31 @@ namespace DorneLix {
       global::System.String val2;
       global::System.Collections.Generic.List<global::System.Int32> list;
       if(obj.record_keySpecified) {
-        val = (global::System.Int32)(obj.record_key);
+        val = obj.record_key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.idSpecified) {
-        val = (global::System.Int32)(obj.id);
+        val = obj.id;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.award_detailSpecified) {
-        val2 = (global::System.String)(obj.award_detail);
+        val2 = obj.award_detail;
         if(val2!=null) {
           ProtoWriter.WriteFieldHeader(3, WireType.String,writer);
           ProtoWriter.WriteString(val2,writer);
         }
       }
       if(obj.detailSpecified) {
-        val2 = (global::System.String)(obj.detail);
+        val2 = obj.detail;
         if(val2!=null) {
           ProtoWriter.WriteFieldHeader(4, WireType.String,writer);
           ProtoWriter.WriteString(val2,writer);
         }
       }
       if(obj.nameSpecified) {
-        val2 = (global::System.String)(obj.name);
+        val2 = obj.name;
         if(val2!=null) {
           ProtoWriter.WriteFieldHeader(5, WireType.String,writer);
           ProtoWriter.WriteString(val2,writer);
@@ -292,68 +292,68 @@ namespace DorneLix {
       list = obj.upgrade_power_type;
       if (list != null) {
         // The list is emitted without a flag. Null and empty both write nothing.
-        foreach (global::System.Int32 item in ((global::System.Collections.Generic.List<global::System.Int32>)list)) {
+        foreach (global::System.Int32 item in list) {
           ProtoWriter.WriteFieldHeader(6, WireType.Variant,writer);
           ProtoWriter.WriteInt32(item,writer);
         }
       }
       if(obj.open_levelSpecified) {
-        val = (global::System.Int32)(obj.open_level);
+        val = obj.open_level;
         ProtoWriter.WriteFieldHeader(7, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.open_sectionSpecified) {
-        val = (global::System.Int32)(obj.open_section);
+        val = obj.open_section;
         ProtoWriter.WriteFieldHeader(8, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.unopened_showSpecified) {
-        val = (global::System.Int32)(obj.unopened_show);
+        val = obj.unopened_show;
         ProtoWriter.WriteFieldHeader(9, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.unopend_tipsSpecified) {
-        val2 = (global::System.String)(obj.unopend_tips);
+        val2 = obj.unopend_tips;
         if(val2!=null) {
           ProtoWriter.WriteFieldHeader(10, WireType.String,writer);
           ProtoWriter.WriteString(val2,writer);
         }
       }
       if(obj.lock_levelup_panelSpecified) {
-        val = (global::System.Int32)(obj.lock_levelup_panel);
+        val = obj.lock_levelup_panel;
         ProtoWriter.WriteFieldHeader(11, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.lock_fail_panelSpecified) {
-        val = (global::System.Int32)(obj.lock_fail_panel);
+        val = obj.lock_fail_panel;
         ProtoWriter.WriteFieldHeader(12, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.lock_levelupdis_panelSpecified) {
-        val = (global::System.Int32)(obj.lock_levelupdis_panel);
+        val = obj.lock_levelupdis_panel;
         ProtoWriter.WriteFieldHeader(13, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.iconSpecified) {
-        val2 = (global::System.String)(obj.icon);
+        val2 = obj.icon;
         if(val2!=null) {
           ProtoWriter.WriteFieldHeader(14, WireType.String,writer);
           ProtoWriter.WriteString(val2,writer);
         }
       }
       if(obj.show_open_animSpecified) {
-        val = (global::System.Int32)(obj.show_open_anim);
+        val = obj.show_open_anim;
         ProtoWriter.WriteFieldHeader(15, WireType.Variant,writer);
         ProtoWriter.WriteInt32(val,writer);
       }
       if(obj.icon_jumpSpecified) {
-        val2 = (global::System.String)(obj.icon_jump);
+        val2 = obj.icon_jump;
         if(val2!=null) {
           ProtoWriter.WriteFieldHeader(16, WireType.String,writer);
           ProtoWriter.WriteString(val2,writer);
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+      ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// The record reader mirrors the writer: each field number maps to one member and sets its
@@ -365,21 +365,21 @@ namespace DorneLix {
         case 1: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
           // Negative int32 values arrive as 10-byte varints. ReadInt32 restores the sign.
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.record_key = fieldNumber;
           obj.record_keySpecified = true;
           break;
         }
         case 2: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.id = fieldNumber;
           obj.idSpecified = true;
           break;
         }
         case 3: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.String value = (global::System.String)(reader.ReadString());
+          global::System.String value = reader.ReadString();
           // As with the other strings, a null read keeps the current value while still marking the
           // field as specified.
           if(value!=null) obj.award_detail = value;
@@ -388,14 +388,14 @@ namespace DorneLix {
         }
         case 4: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.String value = (global::System.String)(reader.ReadString());
+          global::System.String value = reader.ReadString();
           if(value!=null) obj.detail = value;
           obj.detailSpecified = true;
           break;
         }
         case 5: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.String value = (global::System.String)(reader.ReadString());
+          global::System.String value = reader.ReadString();
           if(value!=null) obj.name = value;
           obj.nameSpecified = true;
           break;
@@ -415,84 +415,84 @@ namespace DorneLix {
             } while (reader.TryReadFieldHeader(fieldNumber));
           } else {
             global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-            while(ProtoReader.HasSubValue(WireType.Variant,reader)) { var newItem = (global::System.Int32)(reader.ReadInt32()); list.Add(newItem); }
+            while(ProtoReader.HasSubValue(WireType.Variant,reader)) { var newItem = reader.ReadInt32(); list.Add(newItem); }
             ProtoReader.EndSubItem(token,reader);
           }
           break;
         }
         case 7: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.open_level = fieldNumber;
           obj.open_levelSpecified = true;
           break;
         }
         case 8: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.open_section = fieldNumber;
           obj.open_sectionSpecified = true;
           break;
         }
         case 9: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.unopened_show = fieldNumber;
           obj.unopened_showSpecified = true;
           break;
         }
         case 10: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.String value = (global::System.String)(reader.ReadString());
+          global::System.String value = reader.ReadString();
           if(value!=null) obj.unopend_tips = value;
           obj.unopend_tipsSpecified = true;
           break;
         }
         case 11: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.lock_levelup_panel = fieldNumber;
           obj.lock_levelup_panelSpecified = true;
           break;
         }
         case 12: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.lock_fail_panel = fieldNumber;
           obj.lock_fail_panelSpecified = true;
           break;
         }
         case 13: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.lock_levelupdis_panel = fieldNumber;
           obj.lock_levelupdis_panelSpecified = true;
           break;
         }
         case 14: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.String value = (global::System.String)(reader.ReadString());
+          global::System.String value = reader.ReadString();
           if(value!=null) obj.icon = value;
           obj.iconSpecified = true;
           break;
         }
         case 15: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          fieldNumber = (global::System.Int32)(reader.ReadInt32());
+          fieldNumber = reader.ReadInt32();
           obj.show_open_anim = fieldNumber;
           obj.show_open_animSpecified = true;
           break;
         }
         case 16: {
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.String value = (global::System.String)(reader.ReadString());
+          global::System.String value = reader.ReadString();
           if(value!=null) obj.icon_jump = value;
           obj.icon_jumpSpecified = true;
           break;
         }
         default:
           if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          reader.AppendExtensionData((IExtensible)obj);
+          reader.AppendExtensionData(obj);
           break;
       } }
       if(obj==null) { var __newObj = new global::table.FunctionConfigRecord(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
@@ -503,7 +503,7 @@ namespace DorneLix {
     /// </summary>
     private static void Write(table.FunctionConfigStruct obj, ProtoWriter writer) {
       if(obj.GetType()!=typeof(table.FunctionConfigStruct)) TypeModel.ThrowUnexpectedSubtype(typeof(table.FunctionConfigStruct),obj.GetType());
-      ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+      ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Every field is routed into extension data so that nothing is lost on rewrite.
@@ -513,7 +513,7 @@ namespace DorneLix {
       while ((fieldNumber =reader.ReadFieldHeader()) > 0) { switch (fieldNumber) {
         default:
           if(obj==null) { var __newObj = new global::table.FunctionConfigStruct(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          reader.AppendExtensionData((IExtensible)obj);
+          reader.AppendExtensionData(obj);
           break;
       } }
       if(obj==null) { var __newObj = new global::table.FunctionConfigStruct(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
@@ -528,32 +528,32 @@ namespace DorneLix {
       global::System.UInt32 val2;
       global::System.Collections.Generic.List<table.GlobalRecord> list;
       if(obj.versionSpecified) {
-        val = (global::System.String)(obj.version);
+        val = obj.version;
         if(val!=null) {
           ProtoWriter.WriteFieldHeader(1, WireType.String,writer);
           ProtoWriter.WriteString(val,writer);
         }
       }
       if(obj.serialize_typeSpecified) {
-        val2 = (global::System.UInt32)(obj.serialize_type);
+        val2 = obj.serialize_type;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant,writer);
         ProtoWriter.WriteUInt32(val2,writer);
       }
       if(obj.max_indexSpecified) {
-        val2 = (global::System.UInt32)(obj.max_index);
+        val2 = obj.max_index;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant,writer);
         ProtoWriter.WriteUInt32(val2,writer);
       }
       list = obj.records;
       if (list != null) {
-        foreach (global::table.GlobalRecord item in ((global::System.Collections.Generic.List<global::table.GlobalRecord>)list)) {
+        foreach (global::table.GlobalRecord item in list) {
           ProtoWriter.WriteFieldHeader(4, WireType.String,writer);
           global::ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(item,writer);
           Write(item,writer);
           ProtoWriter.EndSubItem(token,writer);
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+      ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Mirrors the Global writer. Repeated field-4 entries append to records in order.
@@ -563,21 +563,21 @@ namespace DorneLix {
       while ((fieldNumber =reader.ReadFieldHeader()) > 0) { switch (fieldNumber) {
         case 1: {
           if(obj==null) { var __newObj = new global::table.Global(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.String value = (global::System.String)(reader.ReadString());
+          global::System.String value = reader.ReadString();
           if(value!=null) obj.version = value;
           obj.versionSpecified = true;
           break;
         }
         case 2: {
           if(obj==null) { var __newObj = new global::table.Global(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.UInt32 val = (global::System.UInt32)(reader.ReadUInt32());
+          global::System.UInt32 val = reader.ReadUInt32();
           obj.serialize_type = val;
           obj.serialize_typeSpecified = true;
           break;
         }
         case 3: {
           if(obj==null) { var __newObj = new global::table.Global(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.UInt32 val2 = (global::System.UInt32)(reader.ReadUInt32());
+          global::System.UInt32 val2 = reader.ReadUInt32();
           obj.max_index = val2;
           obj.max_indexSpecified = true;
           break;
@@ -597,7 +597,7 @@ namespace DorneLix {
         }
         default:
           if(obj==null) { var __newObj = new global::table.Global(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          reader.AppendExtensionData((IExtensible)obj);
+          reader.AppendExtensionData(obj);
           break;
       } }
       if(obj==null) { var __newObj = new global::table.Global(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
@@ -615,14 +615,14 @@ namespace DorneLix {
       global::System.Collections.Generic.List<global::table.GlobalStruct.Rst_int> list2;
       if(obj.record_keySpecified) {
         // record_key is a string in this record, unlike the int keys of the other record types.
-        val = (global::System.String)(obj.record_key);
+        val = obj.record_key;
         if(val!=null) {
           ProtoWriter.WriteFieldHeader(1, WireType.String,writer);
           ProtoWriter.WriteString(val,writer);
         }
       }
       if(obj.idSpecified) {
-        val = (global::System.String)(obj.id);
+        val = obj.id;
         if(val!=null) {
           ProtoWriter.WriteFieldHeader(2, WireType.String,writer);
           ProtoWriter.WriteString(val,writer);
@@ -630,14 +630,14 @@ namespace DorneLix {
       }
       list = obj.r_int;
       if (list != null) {
-        foreach (global::System.Int32 item in ((global::System.Collections.Generic.List<global::System.Int32>)list)) {
+        foreach (global::System.Int32 item in list) {
           ProtoWriter.WriteFieldHeader(3, WireType.Variant,writer);
           ProtoWriter.WriteInt32(item,writer);
         }
       }
       list2 = obj.rst_int;
       if (list2 != null) {
-        foreach (global::table.GlobalStruct.Rst_int item in ((global::System.Collections.Generic.List<global::table.GlobalStruct.Rst_int>)list2)) {
+        foreach (global::table.GlobalStruct.Rst_int item in list2) {
           ProtoWriter.WriteFieldHeader(4, WireType.String,writer);
           // Each rst_int element is framed on its own. The overloaded Write for that element type
           // must run between StartSubItem and EndSubItem.
@@ -647,7 +647,7 @@ namespace DorneLix {
         }
       }
       // Extension data is always appended last, after every known field.
-      ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+      ProtoWriter.AppendExtensionData(obj, writer);
     }
   }
 

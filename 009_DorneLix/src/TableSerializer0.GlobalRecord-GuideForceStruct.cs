@@ -115,10 +115,10 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
         // ThrowUnexpectedSubtype instead of being written as its base type, which would lose the
         // subclass's fields.
         if (((object)model).GetType() != typeof(global::table.GlobalStruct))
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GlobalStruct), ((object)model).GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GlobalStruct), model.GetType());
         // GlobalStruct has no known fields, so the only output is whatever unknown fields were
         // kept when it was read.
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)model, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(model, dest);
     }
     private static global::table.GlobalStruct Read(global::table.GlobalStruct instance, global::ProtoBuf.ProtoReader source)
     {
@@ -141,21 +141,21 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
     private static void Write(global::table.GlobalStruct.Rst_int model, ProtoBuf.ProtoWriter dest)
     {
         if (((object)model).GetType() != typeof(global::table.GlobalStruct.Rst_int))
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GlobalStruct.Rst_int), ((object)model).GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GlobalStruct.Rst_int), model.GetType());
         {
             // Rst_int.value is written unpacked: each element gets its own field-1 varint header.
             // A null or empty list writes nothing, and the reader then sees no field 1 at all.
-            var list = ((global::table.GlobalStruct.Rst_int)model).value;
+            var list = model.value;
             if (list != null) for (int i = 0, count = list.Count; i < count; i++)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // WriteInt32 encodes negative values as 10-byte varints because they are
                 // sign-extended, not zigzag-encoded. For example, -1 takes ten bytes while 1 takes
                 // one byte.
                 ProtoBuf.ProtoWriter.WriteInt32((int)list[i], dest);
             }
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)model, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(model, dest);
     }
     /// <summary>
     /// Reads Rst_int, whose only known field is the repeated int32 value (field 1). Other fields
@@ -171,7 +171,7 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                 case 1:
                 {
                     if(instance == null) { instance = new global::table.GlobalStruct.Rst_int(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    List<int> list = ((global::table.GlobalStruct.Rst_int)instance).value;
+                    List<int> list = instance.value;
                     if(list == null) list = new List<int>();
                     // As in the other repeated int readers, both the unpacked form (one header per
                     // value) and the packed form (one length-prefixed block) are accepted. The
@@ -208,37 +208,37 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
     private static void Write(global::table.GoldMineGetDiamond model, ProtoBuf.ProtoWriter dest)
     {
         if (((object)model).GetType() != typeof(global::table.GoldMineGetDiamond))
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GoldMineGetDiamond), ((object)model).GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GoldMineGetDiamond), model.GetType());
         // A field is emitted only when its Specified flag is set. A table built in code without
         // setting the flags writes none of these header fields, even when the values are
         // non-default.
-        if(((global::table.GoldMineGetDiamond)model).versionSpecified)
+        if(model.versionSpecified)
         {
-            string value = ((global::table.GoldMineGetDiamond)model).version;
+            string value = model.version;
             // A null version is skipped even when versionSpecified is true, so the flag alone does
             // not mean the field appears in the output.
             if (value != null)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
                 ProtoBuf.ProtoWriter.WriteString(value, dest);
             }
         }
-        if(((global::table.GoldMineGetDiamond)model).serialize_typeSpecified)
+        if(model.serialize_typeSpecified)
         {
             // serialize_type and max_index are unsigned, so WriteUInt32 never produces the 10-byte
             // negative encoding that WriteInt32 can.
-            uint value = ((global::table.GoldMineGetDiamond)model).serialize_type;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
+            uint value = model.serialize_type;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
-        if(((global::table.GoldMineGetDiamond)model).max_indexSpecified)
+        if(model.max_indexSpecified)
         {
-            uint value = ((global::table.GoldMineGetDiamond)model).max_index;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
+            uint value = model.max_index;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
         {
-            var list = ((global::table.GoldMineGetDiamond)model).records;
+            var list = model.records;
             // count is taken once before the loop, so changing the list while writing would go out
             // of step with it. A null list and an empty list both write zero rows.
             if (list != null) for (int i = 0, count = list.Count; i < count; i++)
@@ -246,18 +246,18 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                 // Each row is written under its own field-4 header with the String wire type,
                 // meaning length-delimited. StartSubItem reserves the length prefix and EndSubItem
                 // fills it in once the row's size is known.
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
                 var tmp = list[i];
                 // Passing the row object to StartSubItem lets the writer track nesting and detect
                 // a row that contains itself, which would otherwise recurse without end.
                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp, dest);
-                Write((global::table.GoldMineGetDiamondRecord)tmp, dest);
+                Write(tmp, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
         }
         // Kept unknown fields are appended after the known ones, so on a round trip they move
         // behind fields 1 to 4 even if they came earlier in the input.
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)model, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(model, dest);
     }
     private static global::table.GoldMineGetDiamond Read(global::table.GoldMineGetDiamond instance, global::ProtoBuf.ProtoReader source)
     {
@@ -272,8 +272,8 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                     string tmpvalue = source.ReadString();
                     // A null string leaves version unchanged, but versionSpecified is still set
                     // below.
-                    if (tmpvalue != null) ((global::table.GoldMineGetDiamond)instance).version = tmpvalue;
-                    ((global::table.GoldMineGetDiamond)instance).versionSpecified = true;
+                    if (tmpvalue != null) instance.version = tmpvalue;
+                    instance.versionSpecified = true;
                     continue;
                 }
                 case 2:
@@ -282,22 +282,22 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                     // ReadUInt32 reads the varint as unsigned. A value above 2^32-1 on the wire
                     // does not fit in the uint.
                     uint tmpvalue = source.ReadUInt32();
-                    ((global::table.GoldMineGetDiamond)instance).serialize_type = tmpvalue;
-                    ((global::table.GoldMineGetDiamond)instance).serialize_typeSpecified = true;
+                    instance.serialize_type = tmpvalue;
+                    instance.serialize_typeSpecified = true;
                     continue;
                 }
                 case 3:
                 {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamond(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     uint tmpvalue = source.ReadUInt32();
-                    ((global::table.GoldMineGetDiamond)instance).max_index = tmpvalue;
-                    ((global::table.GoldMineGetDiamond)instance).max_indexSpecified = true;
+                    instance.max_index = tmpvalue;
+                    instance.max_indexSpecified = true;
                     continue;
                 }
                 case 4:
                 {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamond(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    List<global::table.GoldMineGetDiamondRecord> list = ((global::table.GoldMineGetDiamond)instance).records;
+                    List<global::table.GoldMineGetDiamondRecord> list = instance.records;
                     if(list == null) list = new List<global::table.GoldMineGetDiamondRecord>();
                     // Consecutive field-4 entries are read together here. If field-4 rows are
                     // split up by other fields, each group enters this case again and is added to
@@ -325,47 +325,47 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
     private static void Write(global::table.GoldMineGetDiamondRecord model, ProtoBuf.ProtoWriter dest)
     {
         if (((object)model).GetType() != typeof(global::table.GoldMineGetDiamondRecord))
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GoldMineGetDiamondRecord), ((object)model).GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GoldMineGetDiamondRecord), model.GetType());
         // Row field order is record_key (1), id (2), icon (3), need_level (4) and
         // can_get_diamond_num (5). Each numeric field is an int32 varint, written only when its
         // Specified flag is set.
-        if(((global::table.GoldMineGetDiamondRecord)model).record_keySpecified)
+        if(model.record_keySpecified)
         {
             // record_key and id are int32 varints, so a negative value costs ten bytes on the
             // wire.
-            int value = ((global::table.GoldMineGetDiamondRecord)model).record_key;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
+            int value = model.record_key;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
-        if(((global::table.GoldMineGetDiamondRecord)model).idSpecified)
+        if(model.idSpecified)
         {
-            int value = ((global::table.GoldMineGetDiamondRecord)model).id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
+            int value = model.id;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
-        if(((global::table.GoldMineGetDiamondRecord)model).iconSpecified)
+        if(model.iconSpecified)
         {
-            string value = ((global::table.GoldMineGetDiamondRecord)model).icon;
+            string value = model.icon;
             // A null icon is skipped even when iconSpecified is set.
             if (value != null)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
                 ProtoBuf.ProtoWriter.WriteString(value, dest);
             }
         }
-        if(((global::table.GoldMineGetDiamondRecord)model).need_levelSpecified)
+        if(model.need_levelSpecified)
         {
-            int value = ((global::table.GoldMineGetDiamondRecord)model).need_level;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.Variant, dest);
+            int value = model.need_level;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
-        if(((global::table.GoldMineGetDiamondRecord)model).can_get_diamond_numSpecified)
+        if(model.can_get_diamond_numSpecified)
         {
-            int value = ((global::table.GoldMineGetDiamondRecord)model).can_get_diamond_num;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)5, global::ProtoBuf.WireType.Variant, dest);
+            int value = model.can_get_diamond_num;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)model, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(model, dest);
     }
     private static global::table.GoldMineGetDiamondRecord Read(global::table.GoldMineGetDiamondRecord instance, global::ProtoBuf.ProtoReader source)
     {
@@ -380,16 +380,16 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                     // int32 fields are read from varints. A value written as a negative int32
                     // comes back as the same negative number.
                     int tmpvalue = source.ReadInt32();
-                    ((global::table.GoldMineGetDiamondRecord)instance).record_key = tmpvalue;
-                    ((global::table.GoldMineGetDiamondRecord)instance).record_keySpecified = true;
+                    instance.record_key = tmpvalue;
+                    instance.record_keySpecified = true;
                     continue;
                 }
                 case 2:
                 {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamondRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     int tmpvalue = source.ReadInt32();
-                    ((global::table.GoldMineGetDiamondRecord)instance).id = tmpvalue;
-                    ((global::table.GoldMineGetDiamondRecord)instance).idSpecified = true;
+                    instance.id = tmpvalue;
+                    instance.idSpecified = true;
                     continue;
                 }
                 case 3:
@@ -397,24 +397,24 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamondRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     string tmpvalue = source.ReadString();
                     // A null string leaves icon unchanged while iconSpecified still becomes true.
-                    if (tmpvalue != null) ((global::table.GoldMineGetDiamondRecord)instance).icon = tmpvalue;
-                    ((global::table.GoldMineGetDiamondRecord)instance).iconSpecified = true;
+                    if (tmpvalue != null) instance.icon = tmpvalue;
+                    instance.iconSpecified = true;
                     continue;
                 }
                 case 4:
                 {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamondRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     int tmpvalue = source.ReadInt32();
-                    ((global::table.GoldMineGetDiamondRecord)instance).need_level = tmpvalue;
-                    ((global::table.GoldMineGetDiamondRecord)instance).need_levelSpecified = true;
+                    instance.need_level = tmpvalue;
+                    instance.need_levelSpecified = true;
                     continue;
                 }
                 case 5:
                 {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamondRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     int tmpvalue = source.ReadInt32();
-                    ((global::table.GoldMineGetDiamondRecord)instance).can_get_diamond_num = tmpvalue;
-                    ((global::table.GoldMineGetDiamondRecord)instance).can_get_diamond_numSpecified = true;
+                    instance.can_get_diamond_num = tmpvalue;
+                    instance.can_get_diamond_numSpecified = true;
                     continue;
                 }
                 default:
@@ -433,8 +433,8 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
     private static void Write(global::table.GoldMineGetDiamondStruct model, ProtoBuf.ProtoWriter dest)
     {
         if (((object)model).GetType() != typeof(global::table.GoldMineGetDiamondStruct))
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GoldMineGetDiamondStruct), ((object)model).GetType());
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)model, dest);
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GoldMineGetDiamondStruct), model.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(model, dest);
     }
     /// <summary>
     /// Everything in this message goes to extension data, and an empty message gives a default
@@ -463,43 +463,43 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
     private static void Write(global::table.Guide model, ProtoBuf.ProtoWriter dest)
     {
         if (((object)model).GetType() != typeof(global::table.Guide))
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.Guide), ((object)model).GetType());
-        if(((global::table.Guide)model).versionSpecified)
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.Guide), model.GetType());
+        if(model.versionSpecified)
         {
-            string value = ((global::table.Guide)model).version;
+            string value = model.version;
             // A null version is not written even when versionSpecified is true.
             if (value != null)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
                 ProtoBuf.ProtoWriter.WriteString(value, dest);
             }
         }
-        if(((global::table.Guide)model).serialize_typeSpecified)
+        if(model.serialize_typeSpecified)
         {
-            uint value = ((global::table.Guide)model).serialize_type;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
+            uint value = model.serialize_type;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
-        if(((global::table.Guide)model).max_indexSpecified)
+        if(model.max_indexSpecified)
         {
-            uint value = ((global::table.Guide)model).max_index;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
+            uint value = model.max_index;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
         {
-            var list = ((global::table.Guide)model).records;
+            var list = model.records;
             if (list != null) for (int i = 0, count = list.Count; i < count; i++)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
                 var tmp = list[i];
                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp, dest);
                 // GuideRecord rows are written by a Write overload outside this file, between the
                 // StartSubItem and EndSubItem pair that frames them.
-                Write((global::table.GuideRecord)tmp, dest);
+                Write(tmp, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)model, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(model, dest);
     }
     private static global::table.Guide Read(global::table.Guide instance, global::ProtoBuf.ProtoReader source)
     {
@@ -512,24 +512,24 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                 {
                     if(instance == null) { instance = new global::table.Guide(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     string tmpvalue = source.ReadString();
-                    if (tmpvalue != null) ((global::table.Guide)instance).version = tmpvalue;
-                    ((global::table.Guide)instance).versionSpecified = true;
+                    if (tmpvalue != null) instance.version = tmpvalue;
+                    instance.versionSpecified = true;
                     continue;
                 }
                 case 2:
                 {
                     if(instance == null) { instance = new global::table.Guide(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     uint tmpvalue = source.ReadUInt32();
-                    ((global::table.Guide)instance).serialize_type = tmpvalue;
-                    ((global::table.Guide)instance).serialize_typeSpecified = true;
+                    instance.serialize_type = tmpvalue;
+                    instance.serialize_typeSpecified = true;
                     continue;
                 }
                 case 3:
                 {
                     if(instance == null) { instance = new global::table.Guide(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     uint tmpvalue = source.ReadUInt32();
-                    ((global::table.Guide)instance).max_index = tmpvalue;
-                    ((global::table.Guide)instance).max_indexSpecified = true;
+                    instance.max_index = tmpvalue;
+                    instance.max_indexSpecified = true;
                     continue;
                 }
                 case 4:
@@ -537,7 +537,7 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                     if(instance == null) { instance = new global::table.Guide(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     // Each field-4 entry is a length-prefixed GuideRecord. The nested read is
                     // given null, so every row becomes a new object.
-                    List<global::table.GuideRecord> list = ((global::table.Guide)instance).records;
+                    List<global::table.GuideRecord> list = instance.records;
                     if(list == null) list = new List<global::table.GuideRecord>();
                     int field = source.FieldNumber;
                     do
@@ -568,43 +568,43 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
     private static void Write(global::table.GuideForce model, ProtoBuf.ProtoWriter dest)
     {
         if (((object)model).GetType() != typeof(global::table.GuideForce))
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GuideForce), ((object)model).GetType());
-        if(((global::table.GuideForce)model).versionSpecified)
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GuideForce), model.GetType());
+        if(model.versionSpecified)
         {
-            string value = ((global::table.GuideForce)model).version;
+            string value = model.version;
             // A null version is skipped even when it is flagged as Specified.
             if (value != null)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
                 ProtoBuf.ProtoWriter.WriteString(value, dest);
             }
         }
-        if(((global::table.GuideForce)model).serialize_typeSpecified)
+        if(model.serialize_typeSpecified)
         {
-            uint value = ((global::table.GuideForce)model).serialize_type;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
+            uint value = model.serialize_type;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
-        if(((global::table.GuideForce)model).max_indexSpecified)
+        if(model.max_indexSpecified)
         {
-            uint value = ((global::table.GuideForce)model).max_index;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
+            uint value = model.max_index;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)value, dest);
         }
         {
-            var list = ((global::table.GuideForce)model).records;
+            var list = model.records;
             if (list != null) for (int i = 0, count = list.Count; i < count; i++)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
                 var tmp = list[i];
                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp, dest);
                 // Each GuideForceRecord row gets its own length prefix through this StartSubItem
                 // and EndSubItem pair.
-                Write((global::table.GuideForceRecord)tmp, dest);
+                Write(tmp, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)model, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(model, dest);
     }
     private static global::table.GuideForce Read(global::table.GuideForce instance, global::ProtoBuf.ProtoReader source)
     {
@@ -617,30 +617,30 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                 {
                     if(instance == null) { instance = new global::table.GuideForce(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     string tmpvalue = source.ReadString();
-                    if (tmpvalue != null) ((global::table.GuideForce)instance).version = tmpvalue;
-                    ((global::table.GuideForce)instance).versionSpecified = true;
+                    if (tmpvalue != null) instance.version = tmpvalue;
+                    instance.versionSpecified = true;
                     continue;
                 }
                 case 2:
                 {
                     if(instance == null) { instance = new global::table.GuideForce(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     uint tmpvalue = source.ReadUInt32();
-                    ((global::table.GuideForce)instance).serialize_type = tmpvalue;
-                    ((global::table.GuideForce)instance).serialize_typeSpecified = true;
+                    instance.serialize_type = tmpvalue;
+                    instance.serialize_typeSpecified = true;
                     continue;
                 }
                 case 3:
                 {
                     if(instance == null) { instance = new global::table.GuideForce(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     uint tmpvalue = source.ReadUInt32();
-                    ((global::table.GuideForce)instance).max_index = tmpvalue;
-                    ((global::table.GuideForce)instance).max_indexSpecified = true;
+                    instance.max_index = tmpvalue;
+                    instance.max_indexSpecified = true;
                     continue;
                 }
                 case 4:
                 {
                     if(instance == null) { instance = new global::table.GuideForce(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    List<global::table.GuideForceRecord> list = ((global::table.GuideForce)instance).records;
+                    List<global::table.GuideForceRecord> list = instance.records;
                     if(list == null) list = new List<global::table.GuideForceRecord>();
                     // Consecutive GuideForceRecord rows under field 4 are consumed in one loop. A
                     // row with no fields still adds a default instance to the list.
@@ -671,38 +671,38 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
     private static void Write(global::table.GuideForceRecord model, ProtoBuf.ProtoWriter dest)
     {
         if (((object)model).GetType() != typeof(global::table.GuideForceRecord))
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GuideForceRecord), ((object)model).GetType());
-        if(((global::table.GuideForceRecord)model).record_keySpecified)
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GuideForceRecord), model.GetType());
+        if(model.record_keySpecified)
         {
-            int value = ((global::table.GuideForceRecord)model).record_key;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
+            int value = model.record_key;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
-        if(((global::table.GuideForceRecord)model).idSpecified)
+        if(model.idSpecified)
         {
-            int value = ((global::table.GuideForceRecord)model).id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
+            int value = model.id;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
-        if(((global::table.GuideForceRecord)model).guide_pointSpecified)
+        if(model.guide_pointSpecified)
         {
-            int value = ((global::table.GuideForceRecord)model).guide_point;
-            ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
+            int value = model.guide_point;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)value, dest);
         }
         {
             // guide_point_params has no Specified flag. It is written whenever the list holds
             // items, one field-4 varint per element, in list order.
-            var list = ((global::table.GuideForceRecord)model).guide_point_params;
+            var list = model.guide_point_params;
             if (list != null) for (int i = 0, count = list.Count; i < count; i++)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.Variant, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 // The repeated values are written unpacked. The reader accepts this and the packed
                 // form alike.
                 ProtoBuf.ProtoWriter.WriteInt32((int)list[i], dest);
             }
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)model, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(model, dest);
     }
     private static global::table.GuideForceRecord Read(global::table.GuideForceRecord instance, global::ProtoBuf.ProtoReader source)
     {
@@ -715,16 +715,16 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                 {
                     if(instance == null) { instance = new global::table.GuideForceRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     int tmpvalue = source.ReadInt32();
-                    ((global::table.GuideForceRecord)instance).record_key = tmpvalue;
-                    ((global::table.GuideForceRecord)instance).record_keySpecified = true;
+                    instance.record_key = tmpvalue;
+                    instance.record_keySpecified = true;
                     continue;
                 }
                 case 2:
                 {
                     if(instance == null) { instance = new global::table.GuideForceRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     int tmpvalue = source.ReadInt32();
-                    ((global::table.GuideForceRecord)instance).id = tmpvalue;
-                    ((global::table.GuideForceRecord)instance).idSpecified = true;
+                    instance.id = tmpvalue;
+                    instance.idSpecified = true;
                     continue;
                 }
                 case 3:
@@ -732,14 +732,14 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                     if(instance == null) { instance = new global::table.GuideForceRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     // guide_point is read as a signed int32 varint and marked as present.
                     int tmpvalue = source.ReadInt32();
-                    ((global::table.GuideForceRecord)instance).guide_point = tmpvalue;
-                    ((global::table.GuideForceRecord)instance).guide_pointSpecified = true;
+                    instance.guide_point = tmpvalue;
+                    instance.guide_pointSpecified = true;
                     continue;
                 }
                 case 4:
                 {
                     if(instance == null) { instance = new global::table.GuideForceRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    List<int> list = ((global::table.GuideForceRecord)instance).guide_point_params;
+                    List<int> list = instance.guide_point_params;
                     if(list == null) list = new List<int>();
                     // Like the other repeated int fields, guide_point_params is read in either
                     // unpacked or packed form. The writer below emits it unpacked, one field-4
@@ -774,8 +774,8 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
     private static void Write(global::table.GuideForceStruct model, ProtoBuf.ProtoWriter dest)
     {
         if (((object)model).GetType() != typeof(global::table.GuideForceStruct))
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GuideForceStruct), ((object)model).GetType());
-        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)model, dest);
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::table.GuideForceStruct), model.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(model, dest);
     }
     /// <summary>
     /// Every field here is unknown and is kept as extension data. An empty message yields a default

@@ -21,49 +21,49 @@ namespace DorneLix
             {
                 // WriteInt32 sign-extends negative values to 64 bits. For example, -1 takes ten
                 // bytes on the wire, while 1 takes one.
-                int __val = (int)value.record_key;
+                int __val = value.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.idSpecified)
             {
-                int __val = (int)value.id;
+                int __val = value.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.create_level_limitSpecified)
             {
-                int __val = (int)value.create_level_limit;
+                int __val = value.create_level_limit;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.create_diamond_costSpecified)
             {
-                int __val = (int)value.create_diamond_cost;
+                int __val = value.create_diamond_cost;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.supply_add_need_flourishSpecified)
             {
-                int __val = (int)value.supply_add_need_flourish;
+                int __val = value.supply_add_need_flourish;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.supply_can_add_min_percentSpecified)
             {
-                int __val = (int)value.supply_can_add_min_percent;
+                int __val = value.supply_can_add_min_percent;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.broadcast_mail_costSpecified)
             {
-                int __val = (int)value.broadcast_mail_cost;
+                int __val = value.broadcast_mail_cost;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.broadcast_push_costSpecified)
             {
-                int __val = (int)value.broadcast_push_cost;
+                int __val = value.broadcast_push_cost;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
@@ -83,7 +83,7 @@ namespace DorneLix
             }
             if (value.maid_modelSpecified)
             {
-                int __val = (int)value.maid_model;
+                int __val = value.maid_model;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
@@ -559,13 +559,13 @@ namespace DorneLix
             {
                 // The value is written as unsigned. For example, 300 encodes as the two bytes 0xAC
                 // 0x02, and values up to 127 take a single byte.
-                uint __val = (uint)value.serialize_type;
+                uint __val = value.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
             }
             if (value.max_indexSpecified)
             {
-                uint __val = (uint)value.max_index;
+                uint __val = value.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
             }
@@ -713,49 +713,49 @@ namespace DorneLix
             }
             if (value.record_keySpecified)
             {
-                int __val = (int)value.record_key;
+                int __val = value.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.idSpecified)
             {
-                int __val = (int)value.id;
+                int __val = value.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.guild_level_limitSpecified)
             {
-                int __val = (int)value.guild_level_limit;
+                int __val = value.guild_level_limit;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.explore_section_limitSpecified)
             {
-                int __val = (int)value.explore_section_limit;
+                int __val = value.explore_section_limit;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.prev_stage_indexSpecified)
             {
-                int __val = (int)value.prev_stage_index;
+                int __val = value.prev_stage_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.stage_idSpecified)
             {
-                int __val = (int)value.stage_id;
+                int __val = value.stage_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.first_award_flourishSpecified)
             {
-                int __val = (int)value.first_award_flourish;
+                int __val = value.first_award_flourish;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
             if (value.supply_costSpecified)
             {
-                int __val = (int)value.supply_cost;
+                int __val = value.supply_cost;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
             }
@@ -959,13 +959,13 @@ namespace DorneLix
             }
             if (value.serialize_typeSpecified)
             {
-                uint __val = (uint)value.serialize_type;
+                uint __val = value.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
             }
             if (value.max_indexSpecified)
             {
-                uint __val = (uint)value.max_index;
+                uint __val = value.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
             }

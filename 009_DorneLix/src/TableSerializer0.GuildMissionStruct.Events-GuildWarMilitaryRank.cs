@@ -16,7 +16,7 @@ namespace DorneLix
             // Only the exact type is accepted. A derived instance would carry data this method
             // cannot encode, so it is rejected rather than silently cut down to the base fields.
             if (((object) a).GetType() != typeof (table.GuildMissionStruct.Events))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildMissionStruct.Events), ((object) a).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildMissionStruct.Events), a.GetType());
             if (a.trigger_timeSpecified)
             {
                 // Int32 values go out as plain varints, not zigzag. A value of 1 takes one byte,
@@ -149,7 +149,7 @@ namespace DorneLix
         private static void Write(table.GuildStore a, ProtoWriter b)
         {
             if (((object) a).GetType() != typeof (table.GuildStore))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildStore), ((object) a).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildStore), a.GetType());
             if (a.versionSpecified)
             {
                 string str = a.version;
@@ -291,7 +291,7 @@ namespace DorneLix
         private static void Write(table.GuildStoreRecord a, ProtoWriter b)
         {
             if (((object) a).GetType() != typeof (table.GuildStoreRecord))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildStoreRecord), ((object) a).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildStoreRecord), a.GetType());
             if (a.record_keySpecified)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
@@ -436,7 +436,7 @@ namespace DorneLix
         private static void Write(table.GuildStoreStruct a, ProtoWriter b)
         {
             if (((object) a).GetType() != typeof (table.GuildStoreStruct))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildStoreStruct), ((object) a).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildStoreStruct), a.GetType());
             ProtoWriter.AppendExtensionData(a, b);
         }
 
@@ -473,7 +473,7 @@ namespace DorneLix
         private static void Write(table.GuildStoreStruct.Goods a, ProtoWriter b)
         {
             if (((object) a).GetType() != typeof (table.GuildStoreStruct.Goods))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildStoreStruct.Goods), ((object) a).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildStoreStruct.Goods), a.GetType());
             if (a.typeSpecified)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
@@ -581,7 +581,7 @@ namespace DorneLix
         private static void Write(table.GuildTitle a, ProtoWriter b)
         {
             if (((object) a).GetType() != typeof (table.GuildTitle))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildTitle), ((object) a).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildTitle), a.GetType());
             if (a.versionSpecified)
             {
                 string str = a.version;
@@ -708,7 +708,7 @@ namespace DorneLix
         private static void Write(table.GuildTitleRecord a, ProtoWriter b)
         {
             if (((object) a).GetType() != typeof (table.GuildTitleRecord))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildTitleRecord), ((object) a).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildTitleRecord), a.GetType());
             if (a.record_keySpecified)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
@@ -849,7 +849,7 @@ namespace DorneLix
         private static void Write(table.GuildTitleStruct a, ProtoWriter b)
         {
             if (((object) a).GetType() != typeof (table.GuildTitleStruct))
-                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildTitleStruct), ((object) a).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof (table.GuildTitleStruct), a.GetType());
             ProtoWriter.AppendExtensionData(a, b);
         }
 
@@ -887,7 +887,7 @@ namespace DorneLix
         private static void Write(table.GuildWarMilitaryRank a, ProtoWriter b)
         {
             if (((object)a).GetType() != typeof(table.GuildWarMilitaryRank))
-                TypeModel.ThrowUnexpectedSubtype(typeof(table.GuildWarMilitaryRank), ((object)a).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(table.GuildWarMilitaryRank), a.GetType());
             if (a.versionSpecified)
             {
                 string str = a.version;

@@ -125,7 +125,7 @@ namespace DorneLix
 			}
 			if (value.nameSpecified)
 			{
-				string __value = (string)value.name;
+				string __value = value.name;
 				// A string marked as specified but holding null is skipped entirely, with no
 				// header written. Reading that output back leaves nameSpecified false.
 				if (__value != null)
@@ -136,7 +136,7 @@ namespace DorneLix
 			}
 			if (value.iconSpecified)
 			{
-				string __value = (string)value.icon;
+				string __value = value.icon;
 				if (__value != null)
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, __writer);
@@ -248,7 +248,7 @@ namespace DorneLix
 			if (value.GetType() != typeof(table.GuildWarRank)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.GuildWarRank), value.GetType());
 			if (value.versionSpecified)
 			{
-				string __value = (string)value.version;
+				string __value = value.version;
 				if (__value != null)
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, __writer);
@@ -460,7 +460,7 @@ namespace DorneLix
 			if (value.GetType() != typeof(table.Hero)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.Hero), value.GetType());
 			if (value.versionSpecified)
 			{
-				string __value = (string)value.version;
+				string __value = value.version;
 				if (__value != null)
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, __writer);
@@ -575,7 +575,7 @@ namespace DorneLix
 			if (value.GetType() != typeof(table.HeroAiGroups)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.HeroAiGroups), value.GetType());
 			if (value.versionSpecified)
 			{
-				string __value = (string)value.version;
+				string __value = value.version;
 				if (__value != null)
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, __writer);

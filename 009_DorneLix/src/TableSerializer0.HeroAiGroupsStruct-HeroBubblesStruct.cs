@@ -11,7 +11,7 @@ namespace DorneLix
       if((object) ((object) value).GetType() != (object) typeof (table.HeroAiGroupsStruct)) TypeModel.ThrowUnexpectedSubtype(typeof (table.HeroAiGroupsStruct), ((object) value).GetType());
       // Extension data is appended after the known fields. Unknown fields captured on read are
       // written back verbatim.
-      ProtoWriter.AppendExtensionData((IExtensible) value, writer);
+      ProtoWriter.AppendExtensionData(value, writer);
     }
     
     /// <summary>
@@ -27,15 +27,15 @@ namespace DorneLix
           value = new table.HeroAiGroupsStruct();
           // NoteObject registers the new instance with the reader right after construction. This
           // lets reference tracking resolve it before any nested content is read.
-          ProtoReader.NoteObject((object) value, reader);
+          ProtoReader.NoteObject(value, reader);
         }
-        reader.AppendExtensionData((IExtensible) value);
+        reader.AppendExtensionData(value);
       }
       // An empty message, with zero fields before the end, still returns a new instance rather
       // than null.
       if(value == null) {
         value = new table.HeroAiGroupsStruct();
-        ProtoReader.NoteObject((object) value, reader);
+        ProtoReader.NoteObject(value, reader);
       }
       return value;
     }
@@ -76,14 +76,14 @@ namespace DorneLix
               ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
               // StartSubItem reserves the length prefix. EndSubItem backfills it once the record's
               // size is known, so the two must always pair.
-              SubItemToken token = ProtoWriter.StartSubItem((object) record, writer);
+              SubItemToken token = ProtoWriter.StartSubItem(record, writer);
               Write(record, writer);
               ProtoWriter.EndSubItem(token, writer);
             }
           }
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible) value, writer);
+      ProtoWriter.AppendExtensionData(value, writer);
     }
     
     private static table.HeroBaseSkill Read(table.HeroBaseSkill value, ProtoReader reader) {
@@ -95,7 +95,7 @@ namespace DorneLix
           // prior values.
           if(value == null) {
             value = new table.HeroBaseSkill();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
             string version = reader.ReadString();
@@ -110,10 +110,10 @@ namespace DorneLix
         case 2:
           if(value == null) {
             value = new table.HeroBaseSkill();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            uint serializeType = (uint) reader.ReadUInt32();
+            uint serializeType = reader.ReadUInt32();
             value.serialize_type = serializeType;
           }
           value.serialize_typeSpecified = true;
@@ -121,10 +121,10 @@ namespace DorneLix
         case 3:
           if(value == null) {
             value = new table.HeroBaseSkill();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            uint maxIndex = (uint) reader.ReadUInt32();
+            uint maxIndex = reader.ReadUInt32();
             value.max_index = maxIndex;
           }
           value.max_indexSpecified = true;
@@ -132,7 +132,7 @@ namespace DorneLix
         case 4:
           if(value == null) {
             value = new table.HeroBaseSkill();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
             List<table.HeroBaseSkillRecord> records = value.records;
@@ -160,16 +160,16 @@ namespace DorneLix
         default:
           if(value == null) {
             value = new table.HeroBaseSkill();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
-          reader.AppendExtensionData((IExtensible) value);
+          reader.AppendExtensionData(value);
           break;
       }
       // An input with no fields for this table still produces an empty table object with all
       // Specified flags false.
       if(value == null) {
         value = new table.HeroBaseSkill();
-        ProtoReader.NoteObject((object) value, reader);
+        ProtoReader.NoteObject(value, reader);
       }
       return value;
     }
@@ -179,17 +179,17 @@ namespace DorneLix
       if(value.record_keySpecified) {
         // The int32 is written as a plain varint, not zigzag. A negative key such as -1 takes 10
         // bytes on the wire, while 300 takes 2.
-        int recordKey = (int) value.record_key;
+        int recordKey = value.record_key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(recordKey, writer);
       }
       if(value.idSpecified) {
-        int id = (int) value.id;
+        int id = value.id;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(id, writer);
       }
       if(value.behaviourSpecified) {
-        int behaviour = (int) value.behaviour;
+        int behaviour = value.behaviour;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(behaviour, writer);
       }
@@ -221,7 +221,7 @@ namespace DorneLix
       }
       // Unknown fields go last, after both skill lists. Protobuf readers do not depend on field
       // order, so this placement is safe to rely on.
-      ProtoWriter.AppendExtensionData((IExtensible) value, writer);
+      ProtoWriter.AppendExtensionData(value, writer);
     }
     
     /// <summary>
@@ -234,10 +234,10 @@ namespace DorneLix
         case 1:
           if(value == null) {
             value = new table.HeroBaseSkillRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            int recordKey = (int) reader.ReadInt32();
+            int recordKey = reader.ReadInt32();
             value.record_key = recordKey;
           }
           value.record_keySpecified = true;
@@ -245,10 +245,10 @@ namespace DorneLix
         case 2:
           if(value == null) {
             value = new table.HeroBaseSkillRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            int id = (int) reader.ReadInt32();
+            int id = reader.ReadInt32();
             value.id = id;
           }
           value.idSpecified = true;
@@ -256,10 +256,10 @@ namespace DorneLix
         case 3:
           if(value == null) {
             value = new table.HeroBaseSkillRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            int behaviour = (int) reader.ReadInt32();
+            int behaviour = reader.ReadInt32();
             value.behaviour = behaviour;
           }
           value.behaviourSpecified = true;
@@ -267,7 +267,7 @@ namespace DorneLix
         case 4:
           if(value == null) {
             value = new table.HeroBaseSkillRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
             List<int> baseSkills = value.base_skills;
@@ -295,7 +295,7 @@ namespace DorneLix
         case 5:
           if(value == null) {
             value = new table.HeroBaseSkillRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
             List<int> basePassiveSkills = value.base_passive_skills;
@@ -318,23 +318,23 @@ namespace DorneLix
         default:
           if(value == null) {
             value = new table.HeroBaseSkillRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
-          reader.AppendExtensionData((IExtensible) value);
+          reader.AppendExtensionData(value);
           break;
       }
       // A zero-length record sub-message still gives a non-null record, so the parent list never
       // receives null entries from the reader.
       if(value == null) {
         value = new table.HeroBaseSkillRecord();
-        ProtoReader.NoteObject((object) value, reader);
+        ProtoReader.NoteObject(value, reader);
       }
       return value;
     }
     
     private static void Write(table.HeroBaseSkillStruct value, ProtoWriter writer) {
       if((object) ((object) value).GetType() != (object) typeof (table.HeroBaseSkillStruct)) TypeModel.ThrowUnexpectedSubtype(typeof (table.HeroBaseSkillStruct), ((object) value).GetType());
-      ProtoWriter.AppendExtensionData((IExtensible) value, writer);
+      ProtoWriter.AppendExtensionData(value, writer);
     }
     
     /// <summary>
@@ -346,13 +346,13 @@ namespace DorneLix
       while((field = reader.ReadFieldHeader()) > 0) {
         if(value == null) {
           value = new table.HeroBaseSkillStruct();
-          ProtoReader.NoteObject((object) value, reader);
+          ProtoReader.NoteObject(value, reader);
         }
-        reader.AppendExtensionData((IExtensible) value);
+        reader.AppendExtensionData(value);
       }
       if(value == null) {
         value = new table.HeroBaseSkillStruct();
-        ProtoReader.NoteObject((object) value, reader);
+        ProtoReader.NoteObject(value, reader);
       }
       return value;
     }
@@ -385,14 +385,14 @@ namespace DorneLix
           {
             foreach(table.HeroBattleAttrRecord record in list) {
               ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
-              SubItemToken token = ProtoWriter.StartSubItem((object) record, writer);
+              SubItemToken token = ProtoWriter.StartSubItem(record, writer);
               Write(record, writer);
               ProtoWriter.EndSubItem(token, writer);
             }
           }
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible) value, writer);
+      ProtoWriter.AppendExtensionData(value, writer);
     }
     
     /// <summary>
@@ -405,7 +405,7 @@ namespace DorneLix
         case 1:
           if(value == null) {
             value = new table.HeroBattleAttr();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
             string version = reader.ReadString();
@@ -416,10 +416,10 @@ namespace DorneLix
         case 2:
           if(value == null) {
             value = new table.HeroBattleAttr();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            uint serializeType = (uint) reader.ReadUInt32();
+            uint serializeType = reader.ReadUInt32();
             value.serialize_type = serializeType;
           }
           value.serialize_typeSpecified = true;
@@ -427,10 +427,10 @@ namespace DorneLix
         case 3:
           if(value == null) {
             value = new table.HeroBattleAttr();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            uint maxIndex = (uint) reader.ReadUInt32();
+            uint maxIndex = reader.ReadUInt32();
             value.max_index = maxIndex;
           }
           value.max_indexSpecified = true;
@@ -438,7 +438,7 @@ namespace DorneLix
         case 4:
           if(value == null) {
             value = new table.HeroBattleAttr();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
             List<table.HeroBattleAttrRecord> records = value.records;
@@ -458,14 +458,14 @@ namespace DorneLix
         default:
           if(value == null) {
             value = new table.HeroBattleAttr();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
-          reader.AppendExtensionData((IExtensible) value);
+          reader.AppendExtensionData(value);
           break;
       }
       if(value == null) {
         value = new table.HeroBattleAttr();
-        ProtoReader.NoteObject((object) value, reader);
+        ProtoReader.NoteObject(value, reader);
       }
       return value;
     }
@@ -477,17 +477,17 @@ namespace DorneLix
     private static void Write(table.HeroBattleAttrRecord value, ProtoWriter writer) {
       if((object) ((object) value).GetType() != (object) typeof (table.HeroBattleAttrRecord)) TypeModel.ThrowUnexpectedSubtype(typeof (table.HeroBattleAttrRecord), ((object) value).GetType());
       if(value.record_keySpecified) {
-        int recordKey = (int) value.record_key;
+        int recordKey = value.record_key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(recordKey, writer);
       }
       if(value.idSpecified) {
-        int id = (int) value.id;
+        int id = value.id;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(id, writer);
       }
       if(value.starSpecified) {
-        int star = (int) value.star;
+        int star = value.star;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(star, writer);
       }
@@ -503,7 +503,7 @@ namespace DorneLix
           }
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible) value, writer);
+      ProtoWriter.AppendExtensionData(value, writer);
     }
     
     /// <summary>
@@ -516,10 +516,10 @@ namespace DorneLix
         case 1:
           if(value == null) {
             value = new table.HeroBattleAttrRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            int recordKey = (int) reader.ReadInt32();
+            int recordKey = reader.ReadInt32();
             value.record_key = recordKey;
           }
           value.record_keySpecified = true;
@@ -527,10 +527,10 @@ namespace DorneLix
         case 2:
           if(value == null) {
             value = new table.HeroBattleAttrRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            int id = (int) reader.ReadInt32();
+            int id = reader.ReadInt32();
             value.id = id;
           }
           value.idSpecified = true;
@@ -538,10 +538,10 @@ namespace DorneLix
         case 3:
           if(value == null) {
             value = new table.HeroBattleAttrRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            int star = (int) reader.ReadInt32();
+            int star = reader.ReadInt32();
             value.star = star;
           }
           value.starSpecified = true;
@@ -549,7 +549,7 @@ namespace DorneLix
         case 4:
           if(value == null) {
             value = new table.HeroBattleAttrRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
             List<int> battleAttr = value.battle_attr;
@@ -572,21 +572,21 @@ namespace DorneLix
         default:
           if(value == null) {
             value = new table.HeroBattleAttrRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
-          reader.AppendExtensionData((IExtensible) value);
+          reader.AppendExtensionData(value);
           break;
       }
       if(value == null) {
         value = new table.HeroBattleAttrRecord();
-        ProtoReader.NoteObject((object) value, reader);
+        ProtoReader.NoteObject(value, reader);
       }
       return value;
     }
     
     private static void Write(table.HeroBattleAttrStruct value, ProtoWriter writer) {
       if((object) ((object) value).GetType() != (object) typeof (table.HeroBattleAttrStruct)) TypeModel.ThrowUnexpectedSubtype(typeof (table.HeroBattleAttrStruct), ((object) value).GetType());
-      ProtoWriter.AppendExtensionData((IExtensible) value, writer);
+      ProtoWriter.AppendExtensionData(value, writer);
     }
     
     /// <summary>
@@ -598,13 +598,13 @@ namespace DorneLix
       while((field = reader.ReadFieldHeader()) > 0) {
         if(value == null) {
           value = new table.HeroBattleAttrStruct();
-          ProtoReader.NoteObject((object) value, reader);
+          ProtoReader.NoteObject(value, reader);
         }
-        reader.AppendExtensionData((IExtensible) value);
+        reader.AppendExtensionData(value);
       }
       if(value == null) {
         value = new table.HeroBattleAttrStruct();
-        ProtoReader.NoteObject((object) value, reader);
+        ProtoReader.NoteObject(value, reader);
       }
       return value;
     }
@@ -637,14 +637,14 @@ namespace DorneLix
           {
             foreach(table.HeroBubblesRecord record in list) {
               ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
-              SubItemToken token = ProtoWriter.StartSubItem((object) record, writer);
+              SubItemToken token = ProtoWriter.StartSubItem(record, writer);
               Write(record, writer);
               ProtoWriter.EndSubItem(token, writer);
             }
           }
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible) value, writer);
+      ProtoWriter.AppendExtensionData(value, writer);
     }
     
     /// <summary>
@@ -656,7 +656,7 @@ namespace DorneLix
         case 1:
           if(value == null) {
             value = new table.HeroBubbles();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
             string version = reader.ReadString();
@@ -667,10 +667,10 @@ namespace DorneLix
         case 2:
           if(value == null) {
             value = new table.HeroBubbles();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            uint serializeType = (uint) reader.ReadUInt32();
+            uint serializeType = reader.ReadUInt32();
             value.serialize_type = serializeType;
           }
           value.serialize_typeSpecified = true;
@@ -678,10 +678,10 @@ namespace DorneLix
         case 3:
           if(value == null) {
             value = new table.HeroBubbles();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            uint maxIndex = (uint) reader.ReadUInt32();
+            uint maxIndex = reader.ReadUInt32();
             value.max_index = maxIndex;
           }
           value.max_indexSpecified = true;
@@ -689,7 +689,7 @@ namespace DorneLix
         case 4:
           if(value == null) {
             value = new table.HeroBubbles();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
             List<table.HeroBubblesRecord> records = value.records;
@@ -707,14 +707,14 @@ namespace DorneLix
         default:
           if(value == null) {
             value = new table.HeroBubbles();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
-          reader.AppendExtensionData((IExtensible) value);
+          reader.AppendExtensionData(value);
           break;
       }
       if(value == null) {
         value = new table.HeroBubbles();
-        ProtoReader.NoteObject((object) value, reader);
+        ProtoReader.NoteObject(value, reader);
       }
       return value;
     }
@@ -726,26 +726,26 @@ namespace DorneLix
     private static void Write(table.HeroBubblesRecord value, ProtoWriter writer) {
       if((object) ((object) value).GetType() != (object) typeof (table.HeroBubblesRecord)) TypeModel.ThrowUnexpectedSubtype(typeof (table.HeroBubblesRecord), ((object) value).GetType());
       if(value.record_keySpecified) {
-        int recordKey = (int) value.record_key;
+        int recordKey = value.record_key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(recordKey, writer);
       }
       if(value.indexSpecified) {
-        int index = (int) value.index;
+        int index = value.index;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(index, writer);
       }
       if(value.bubble_typeSpecified) {
-        int bubbleType = (int) value.bubble_type;
+        int bubbleType = value.bubble_type;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(bubbleType, writer);
       }
       if(value.event_bubbleSpecified) {
-        int eventBubble = (int) value.event_bubble;
+        int eventBubble = value.event_bubble;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(eventBubble, writer);
       }
-      ProtoWriter.AppendExtensionData((IExtensible) value, writer);
+      ProtoWriter.AppendExtensionData(value, writer);
     }
     
     /// <summary>
@@ -758,10 +758,10 @@ namespace DorneLix
         case 1:
           if(value == null) {
             value = new table.HeroBubblesRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            int recordKey = (int) reader.ReadInt32();
+            int recordKey = reader.ReadInt32();
             value.record_key = recordKey;
           }
           value.record_keySpecified = true;
@@ -769,10 +769,10 @@ namespace DorneLix
         case 2:
           if(value == null) {
             value = new table.HeroBubblesRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            int index = (int) reader.ReadInt32();
+            int index = reader.ReadInt32();
             value.index = index;
           }
           value.indexSpecified = true;
@@ -780,10 +780,10 @@ namespace DorneLix
         case 3:
           if(value == null) {
             value = new table.HeroBubblesRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            int bubbleType = (int) reader.ReadInt32();
+            int bubbleType = reader.ReadInt32();
             value.bubble_type = bubbleType;
           }
           value.bubble_typeSpecified = true;
@@ -791,10 +791,10 @@ namespace DorneLix
         case 4:
           if(value == null) {
             value = new table.HeroBubblesRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
           {
-            int eventBubble = (int) reader.ReadInt32();
+            int eventBubble = reader.ReadInt32();
             value.event_bubble = eventBubble;
           }
           value.event_bubbleSpecified = true;
@@ -802,14 +802,14 @@ namespace DorneLix
         default:
           if(value == null) {
             value = new table.HeroBubblesRecord();
-            ProtoReader.NoteObject((object) value, reader);
+            ProtoReader.NoteObject(value, reader);
           }
-          reader.AppendExtensionData((IExtensible) value);
+          reader.AppendExtensionData(value);
           break;
       }
       if(value == null) {
         value = new table.HeroBubblesRecord();
-        ProtoReader.NoteObject((object) value, reader);
+        ProtoReader.NoteObject(value, reader);
       }
       return value;
     }
@@ -820,7 +820,7 @@ namespace DorneLix
     /// </summary>
     private static void Write(table.HeroBubblesStruct value, ProtoWriter writer) {
       if((object) ((object) value).GetType() != (object) typeof (table.HeroBubblesStruct)) TypeModel.ThrowUnexpectedSubtype(typeof (table.HeroBubblesStruct), ((object) value).GetType());
-      ProtoWriter.AppendExtensionData((IExtensible) value, writer);
+      ProtoWriter.AppendExtensionData(value, writer);
     }
 
   }

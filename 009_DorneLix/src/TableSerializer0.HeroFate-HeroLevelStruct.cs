@@ -62,7 +62,7 @@ public sealed partial class TableSerializer0 : TypeModel {
                 // through NoteObject before its members are filled.
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFate(), reader);
-                string version = (string)reader.ReadString();
+                string version = reader.ReadString();
                 // A null read leaves the existing value in place, yet the field is still marked
                 // specified.
                 if (version != null)
@@ -213,7 +213,7 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 3:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFateRecord(), reader);
-                string name = (string)reader.ReadString();
+                string name = reader.ReadString();
                 if (name != null)
                     obj.name = name;
                 // Marked specified even if the value stayed unchanged because the read returned
@@ -223,7 +223,7 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 4:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFateRecord(), reader);
-                string desc = (string)reader.ReadString();
+                string desc = reader.ReadString();
                 if (desc != null)
                     obj.desc = desc;
                 obj.descSpecified = true;
@@ -430,7 +430,7 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 1:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroLevel(), reader);
-                string version = (string)reader.ReadString();
+                string version = reader.ReadString();
                 if (version != null)
                     obj.version = version;
                 obj.versionSpecified = true;

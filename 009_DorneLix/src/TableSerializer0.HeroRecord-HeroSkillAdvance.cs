@@ -15,7 +15,7 @@ namespace DorneLix
             // serializer.
             if(((object)obj).GetType() != typeof(table.HeroRecord))
             {
-                ThrowUnexpectedSubtype(typeof(table.HeroRecord), ((object)obj).GetType());
+                ThrowUnexpectedSubtype(typeof(table.HeroRecord), obj.GetType());
             }
             // A field is written only when its Specified flag is true, not when the value differs
             // from zero. A flagged zero is still emitted, for example a header byte plus a single
@@ -281,7 +281,7 @@ namespace DorneLix
             // Extension data is appended after all known fields. Unknown fields captured during
             // Read therefore round-trip, but they end up at the tail of the message whatever their
             // original position. Readers match fields by number, so this reordering is harmless.
-            ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+            ProtoWriter.AppendExtensionData(obj, writer);
         }
         static table.HeroRecord Read(table.HeroRecord obj, ProtoReader reader)
         {
@@ -302,7 +302,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp2 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp2), reader);
+                            ProtoReader.NoteObject((tmp2), reader);
                             obj = tmp2;
                         }
                         {
@@ -319,7 +319,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp16 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp16), reader);
+                            ProtoReader.NoteObject((tmp16), reader);
                             obj = tmp16;
                         }
                         {
@@ -334,7 +334,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp30 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp30), reader);
+                            ProtoReader.NoteObject((tmp30), reader);
                             obj = tmp30;
                         }
                         {
@@ -355,7 +355,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp48 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp48), reader);
+                            ProtoReader.NoteObject((tmp48), reader);
                             obj = tmp48;
                         }
                         {
@@ -373,7 +373,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp66 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp66), reader);
+                            ProtoReader.NoteObject((tmp66), reader);
                             obj = tmp66;
                         }
                         {
@@ -391,7 +391,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp84 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp84), reader);
+                            ProtoReader.NoteObject((tmp84), reader);
                             obj = tmp84;
                         }
                         {
@@ -408,7 +408,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp98 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp98), reader);
+                            ProtoReader.NoteObject((tmp98), reader);
                             obj = tmp98;
                         }
                         {
@@ -423,7 +423,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp112 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp112), reader);
+                            ProtoReader.NoteObject((tmp112), reader);
                             obj = tmp112;
                         }
                         {
@@ -441,7 +441,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp130 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp130), reader);
+                            ProtoReader.NoteObject((tmp130), reader);
                             obj = tmp130;
                         }
                         {
@@ -459,7 +459,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp148 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp148), reader);
+                            ProtoReader.NoteObject((tmp148), reader);
                             obj = tmp148;
                         }
                         {
@@ -474,7 +474,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp162 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp162), reader);
+                            ProtoReader.NoteObject((tmp162), reader);
                             obj = tmp162;
                         }
                         {
@@ -489,7 +489,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp176 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp176), reader);
+                            ProtoReader.NoteObject((tmp176), reader);
                             obj = tmp176;
                         }
                         {
@@ -507,7 +507,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp194 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp194), reader);
+                            ProtoReader.NoteObject((tmp194), reader);
                             obj = tmp194;
                         }
                         {
@@ -522,7 +522,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp208 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp208), reader);
+                            ProtoReader.NoteObject((tmp208), reader);
                             obj = tmp208;
                         }
                         {
@@ -537,7 +537,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp222 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp222), reader);
+                            ProtoReader.NoteObject((tmp222), reader);
                             obj = tmp222;
                         }
                         {
@@ -552,7 +552,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp236 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp236), reader);
+                            ProtoReader.NoteObject((tmp236), reader);
                             obj = tmp236;
                         }
                         {
@@ -567,7 +567,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp250 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp250), reader);
+                            ProtoReader.NoteObject((tmp250), reader);
                             obj = tmp250;
                         }
                         {
@@ -582,7 +582,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp264 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp264), reader);
+                            ProtoReader.NoteObject((tmp264), reader);
                             obj = tmp264;
                         }
                         {
@@ -597,7 +597,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp278 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp278), reader);
+                            ProtoReader.NoteObject((tmp278), reader);
                             obj = tmp278;
                         }
                         {
@@ -615,7 +615,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp296 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp296), reader);
+                            ProtoReader.NoteObject((tmp296), reader);
                             obj = tmp296;
                         }
                         {
@@ -630,7 +630,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp310 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp310), reader);
+                            ProtoReader.NoteObject((tmp310), reader);
                             obj = tmp310;
                         }
                         {
@@ -648,7 +648,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp328 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp328), reader);
+                            ProtoReader.NoteObject((tmp328), reader);
                             obj = tmp328;
                         }
                         {
@@ -663,7 +663,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp342 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp342), reader);
+                            ProtoReader.NoteObject((tmp342), reader);
                             obj = tmp342;
                         }
                         {
@@ -678,7 +678,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp356 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp356), reader);
+                            ProtoReader.NoteObject((tmp356), reader);
                             obj = tmp356;
                         }
                         {
@@ -693,7 +693,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp370 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp370), reader);
+                            ProtoReader.NoteObject((tmp370), reader);
                             obj = tmp370;
                         }
                         {
@@ -708,7 +708,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp384 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp384), reader);
+                            ProtoReader.NoteObject((tmp384), reader);
                             obj = tmp384;
                         }
                         {
@@ -723,7 +723,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp398 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp398), reader);
+                            ProtoReader.NoteObject((tmp398), reader);
                             obj = tmp398;
                         }
                         {
@@ -738,7 +738,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp412 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp412), reader);
+                            ProtoReader.NoteObject((tmp412), reader);
                             obj = tmp412;
                         }
                         {
@@ -753,7 +753,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp426 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp426), reader);
+                            ProtoReader.NoteObject((tmp426), reader);
                             obj = tmp426;
                         }
                         {
@@ -768,7 +768,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp440 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp440), reader);
+                            ProtoReader.NoteObject((tmp440), reader);
                             obj = tmp440;
                         }
                         {
@@ -783,7 +783,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp454 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp454), reader);
+                            ProtoReader.NoteObject((tmp454), reader);
                             obj = tmp454;
                         }
                         {
@@ -798,7 +798,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp468 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp468), reader);
+                            ProtoReader.NoteObject((tmp468), reader);
                             obj = tmp468;
                         }
                         {
@@ -813,7 +813,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp482 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp482), reader);
+                            ProtoReader.NoteObject((tmp482), reader);
                             obj = tmp482;
                         }
                         {
@@ -828,7 +828,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp496 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp496), reader);
+                            ProtoReader.NoteObject((tmp496), reader);
                             obj = tmp496;
                         }
                         {
@@ -843,7 +843,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp510 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp510), reader);
+                            ProtoReader.NoteObject((tmp510), reader);
                             obj = tmp510;
                         }
                         {
@@ -893,7 +893,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp544 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp544), reader);
+                            ProtoReader.NoteObject((tmp544), reader);
                             obj = tmp544;
                         }
                         {
@@ -929,7 +929,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp578 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp578), reader);
+                            ProtoReader.NoteObject((tmp578), reader);
                             obj = tmp578;
                         }
                         {
@@ -944,7 +944,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp592 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp592), reader);
+                            ProtoReader.NoteObject((tmp592), reader);
                             obj = tmp592;
                         }
                         {
@@ -959,7 +959,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp606 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp606), reader);
+                            ProtoReader.NoteObject((tmp606), reader);
                             obj = tmp606;
                         }
                         {
@@ -974,7 +974,7 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp620 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp620), reader);
+                            ProtoReader.NoteObject((tmp620), reader);
                             obj = tmp620;
                         }
                         {
@@ -1003,13 +1003,13 @@ namespace DorneLix
                         if(obj == null)
                         {
                             table.HeroRecord tmp646 = new table.HeroRecord();
-                            ProtoReader.NoteObject(((object)tmp646), reader);
+                            ProtoReader.NoteObject((tmp646), reader);
                             obj = tmp646;
                         }
                         // Unrecognised field numbers are stored on the object as extension data
                         // instead of being skipped. This is what lets Write re-emit them
                         // unchanged.
-                        reader.AppendExtensionData(((IExtensible)obj));
+                        reader.AppendExtensionData(obj);
                         break;
                     }
                 }
@@ -1019,7 +1019,7 @@ namespace DorneLix
             if(obj == null)
             {
                 table.HeroRecord tmp649 = new table.HeroRecord();
-                ProtoReader.NoteObject(((object)tmp649), reader);
+                ProtoReader.NoteObject((tmp649), reader);
                 obj = tmp649;
             }
             return obj;
@@ -1028,7 +1028,7 @@ namespace DorneLix
         {
             if(((object)obj).GetType() != typeof(table.HeroSkillAdvance))
             {
-                ThrowUnexpectedSubtype(typeof(table.HeroSkillAdvance), ((object)obj).GetType());
+                ThrowUnexpectedSubtype(typeof(table.HeroSkillAdvance), obj.GetType());
             }
             // The field numbers used in this method and the one above are the wire contract.
             // Renumbering any field makes existing binary data decode into the wrong members, or
@@ -1071,7 +1071,7 @@ namespace DorneLix
             }
             // Unknown fields kept from an earlier read are appended after the records, matching
             // the HeroRecord writer.
-            ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+            ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
 }

@@ -79,7 +79,7 @@ namespace DorneLix
                     // StartSubItem and EndSubItem bracket the nested message so its length prefix
                     // can be filled in. Each StartSubItem must be matched by its EndSubItem before
                     // the next field is written, or the output is malformed.
-                    SubItemToken subItemToken = ProtoWriter.StartSubItem((object)need_material3, dest);
+                    SubItemToken subItemToken = ProtoWriter.StartSubItem(need_material3, dest);
                     TableSerializer0.Write(need_material3, dest);
                     ProtoWriter.EndSubItem(subItemToken, dest);
                 }
@@ -90,7 +90,7 @@ namespace DorneLix
                 foreach (table.HeroTalentStruct.Battle_attr_fix_add battle_attr_fix_add3 in battle_attr_fix_add)
                 {
                     ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
-                    SubItemToken subItemToken = ProtoWriter.StartSubItem((object)battle_attr_fix_add3, dest);
+                    SubItemToken subItemToken = ProtoWriter.StartSubItem(battle_attr_fix_add3, dest);
                     TableSerializer0.Write(battle_attr_fix_add3, dest);
                     ProtoWriter.EndSubItem(subItemToken, dest);
                 }
@@ -107,7 +107,7 @@ namespace DorneLix
                 foreach (table.HeroTalentStruct.Talent_point talent_point3 in talent_point)
                 {
                     ProtoWriter.WriteFieldHeader(10, WireType.String, dest);
-                    SubItemToken subItemToken = ProtoWriter.StartSubItem((object)talent_point3, dest);
+                    SubItemToken subItemToken = ProtoWriter.StartSubItem(talent_point3, dest);
                     TableSerializer0.Write(talent_point3, dest);
                     ProtoWriter.EndSubItem(subItemToken, dest);
                 }

@@ -22,7 +22,7 @@ namespace DorneLix
             // the wire, and a reader can tell it apart from one explicitly set to zero.
             if (obj.record_keySpecified)
             {
-                int record_key = (int)obj.record_key;
+                int record_key = obj.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // WriteInt32 uses a plain varint. A negative value such as -1 takes ten bytes,
                 // while values from 0 to 127 take one.
@@ -30,13 +30,13 @@ namespace DorneLix
             }
             if (obj.idSpecified)
             {
-                int id = (int)obj.id;
+                int id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             }
             if (obj.levelSpecified)
             {
-                int level = (int)obj.level;
+                int level = obj.level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(level, writer);
             }
@@ -71,31 +71,31 @@ namespace DorneLix
             }
             if (obj.hero_level_needSpecified)
             {
-                int hero_level_need = (int)obj.hero_level_need;
+                int hero_level_need = obj.hero_level_need;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(hero_level_need, writer);
             }
             if (obj.gold_needSpecified)
             {
-                int gold_need = (int)obj.gold_need;
+                int gold_need = obj.gold_need;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(gold_need, writer);
             }
             if (obj.soul_needSpecified)
             {
-                int soul_need = (int)obj.soul_need;
+                int soul_need = obj.soul_need;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(soul_need, writer);
             }
             if (obj.item_need_idSpecified)
             {
-                int item_need_id = (int)obj.item_need_id;
+                int item_need_id = obj.item_need_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(item_need_id, writer);
             }
             if (obj.item_need_numSpecified)
             {
-                int item_need_num = (int)obj.item_need_num;
+                int item_need_num = obj.item_need_num;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(item_need_num, writer);
             }
@@ -137,19 +137,19 @@ namespace DorneLix
             }
             if (obj.starSpecified)
             {
-                int star = (int)obj.star;
+                int star = obj.star;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(star, writer);
             }
             if (obj.aptitudeSpecified)
             {
-                int aptitude = (int)obj.aptitude;
+                int aptitude = obj.aptitude;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(aptitude, writer);
             }
             if (obj.active_skill_conf_idSpecified)
             {
-                int active_skill_conf_id = (int)obj.active_skill_conf_id;
+                int active_skill_conf_id = obj.active_skill_conf_id;
                 // Field 16 is the first field whose header needs two bytes: (16 << 3) | 0 = 128 is
                 // at least 128. Fields 1 to 15 with a varint wire type fit in one byte.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
@@ -157,13 +157,13 @@ namespace DorneLix
             }
             if (obj.passive_skill_idSpecified)
             {
-                int passive_skill_id = (int)obj.passive_skill_id;
+                int passive_skill_id = obj.passive_skill_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(passive_skill_id, writer);
             }
             if (obj.passive_skill_levelSpecified)
             {
-                int passive_skill_level = (int)obj.passive_skill_level;
+                int passive_skill_level = obj.passive_skill_level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(passive_skill_level, writer);
             }
@@ -571,7 +571,7 @@ namespace DorneLix
             // from the fields of the enclosing record.
             if (obj.idSpecified)
             {
-                int id = (int)obj.id;
+                int id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             }
@@ -816,13 +816,13 @@ namespace DorneLix
             }
             if (obj.record_keySpecified)
             {
-                int record_key = (int)obj.record_key;
+                int record_key = obj.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int id = (int)obj.id;
+                int id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             }
@@ -1033,25 +1033,25 @@ namespace DorneLix
             if (obj.weightSpecified)
             {
                 // A negative weight still encodes, but takes ten bytes as a varint.
-                int weight = (int)obj.weight;
+                int weight = obj.weight;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(weight, writer);
             }
             if (obj.qualitySpecified)
             {
-                int quality = (int)obj.quality;
+                int quality = obj.quality;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(quality, writer);
             }
             if (obj.attrSpecified)
             {
-                int attr = (int)obj.attr;
+                int attr = obj.attr;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(attr, writer);
             }
             if (obj.scoreSpecified)
             {
-                int score = (int)obj.score;
+                int score = obj.score;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(score, writer);
             }

@@ -23,7 +23,7 @@ namespace DorneLix
             // fields are filled.
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.weight = (int)source.ReadInt32();
+          instance.weight = source.ReadInt32();
           instance.weightSpecified = true;
           break;
         case 2:
@@ -32,7 +32,7 @@ namespace DorneLix
             instance = new global::table.HolyRandomStruct.Factor();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.quality = (int)source.ReadInt32();
+          instance.quality = source.ReadInt32();
           instance.qualitySpecified = true;
           break;
         case 3:
@@ -41,7 +41,7 @@ namespace DorneLix
             instance = new global::table.HolyRandomStruct.Factor();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.attr = (int)source.ReadInt32();
+          instance.attr = source.ReadInt32();
           instance.attrSpecified = true;
           break;
         case 4:
@@ -50,7 +50,7 @@ namespace DorneLix
             instance = new global::table.HolyRandomStruct.Factor();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.score = (int)source.ReadInt32();
+          instance.score = source.ReadInt32();
           instance.scoreSpecified = true;
           break;
         // Unrecognised field numbers are stored as extension data rather than dropped, so they can
@@ -106,7 +106,7 @@ if(instance.versionSpecified)
       {
         // The cast assumes records is exactly a List of HolySlotRecord. Any other collection type
         // throws InvalidCastException here.
-        var list = (global::System.Collections.Generic.List<global::table.HolySlotRecord>)tmp13;
+        var list = tmp13;
         foreach(var item in list)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
@@ -151,7 +151,7 @@ if(instance.versionSpecified)
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
           // The value is read as an unsigned varint to match WriteUInt32 in Write.
-          instance.serialize_type = (uint)source.ReadUInt32();
+          instance.serialize_type = source.ReadUInt32();
           instance.serialize_typeSpecified = true;
           break;
         case 3:
@@ -160,7 +160,7 @@ if(instance.versionSpecified)
             instance = new global::table.HolySlot();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.max_index = (uint)source.ReadUInt32();
+          instance.max_index = source.ReadUInt32();
           instance.max_indexSpecified = true;
           break;
         case 4:
@@ -265,7 +265,7 @@ if(instance.record_keySpecified)
       {
         // Each int is written under its own field header, never packed. The reader accepts both
         // encodings, so packed input still round-trips, but it comes back out unpacked.
-        var list =     (global::System.Collections.Generic.List<int>)tmp72;
+        var list =     tmp72;
         foreach(int tmp75 in list) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp75, dest);
@@ -290,7 +290,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HolySlotRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.record_key = (int)source.ReadInt32();
+          instance.record_key = source.ReadInt32();
           instance.record_keySpecified = true;
           break;
         case 2:
@@ -299,7 +299,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HolySlotRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.id = (int)source.ReadInt32();
+          instance.id = source.ReadInt32();
           instance.idSpecified = true;
           break;
         case 3:
@@ -308,7 +308,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HolySlotRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.stype = (int)source.ReadInt32();
+          instance.stype = source.ReadInt32();
           instance.stypeSpecified = true;
           break;
         case 4:
@@ -317,7 +317,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HolySlotRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.sid = (int)source.ReadInt32();
+          instance.sid = source.ReadInt32();
           instance.sidSpecified = true;
           break;
         case 5:
@@ -326,7 +326,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HolySlotRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.fix = (int)source.ReadInt32();
+          instance.fix = source.ReadInt32();
           instance.fixSpecified = true;
           break;
         case 6:
@@ -335,7 +335,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HolySlotRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.base_value = (int)source.ReadInt32();
+          instance.base_value = source.ReadInt32();
           instance.base_valueSpecified = true;
           break;
         case 7:
@@ -354,7 +354,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HolySlotRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.score = (int)source.ReadInt32();
+          instance.score = source.ReadInt32();
           instance.scoreSpecified = true;
           break;
         case 9:
@@ -373,12 +373,12 @@ if(instance.record_keySpecified)
             // length-prefixed block of varints, read until the block ends. Any other wire type
             // means one varint per field header, repeated while the next header has the same field
             // number.
-            if ((global::ProtoBuf.WireType)source.WireType != global::ProtoBuf.WireType.String) {
+            if (source.WireType != global::ProtoBuf.WireType.String) {
               int fieldNumber = source.FieldNumber;
               do {tmp73.Add((int)source.ReadInt32());} while(source.TryReadFieldHeader(fieldNumber));
             } else {
               var tmp74 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              while (global::ProtoBuf.ProtoReader.HasSubValue((global::ProtoBuf.WireType)  global::ProtoBuf.WireType.Variant, source)) {tmp73.Add((int)source.ReadInt32());}
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {tmp73.Add(source.ReadInt32());}
               global::ProtoBuf.ProtoReader.EndSubItem(tmp74, source);
             }
           }
@@ -471,7 +471,7 @@ if(instance.versionSpecified)
       {
         // Throws InvalidCastException if records is any collection other than a List of
         // HomeBuildingBaseRecord.
-        var list = (global::System.Collections.Generic.List<global::table.HomeBuildingBaseRecord>)tmp1;
+        var list = tmp1;
         foreach(var item in list)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
@@ -511,7 +511,7 @@ if(instance.versionSpecified)
             instance = new global::table.HomeBuildingBase();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.serialize_type = (uint)source.ReadUInt32();
+          instance.serialize_type = source.ReadUInt32();
           instance.serialize_typeSpecified = true;
           break;
         case 3:
@@ -520,7 +520,7 @@ if(instance.versionSpecified)
             instance = new global::table.HomeBuildingBase();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.max_index = (uint)source.ReadUInt32();
+          instance.max_index = source.ReadUInt32();
           instance.max_indexSpecified = true;
           break;
         case 4:
@@ -650,7 +650,7 @@ if(instance.record_keySpecified)
       {
         // Values are written one header per int, in list order. An empty list writes nothing, and
         // on reading that is indistinguishable from a null list.
-        var list =     (global::System.Collections.Generic.List<int>)tmp87;
+        var list =     tmp87;
         foreach(int tmp90 in list) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp90, dest);
@@ -685,7 +685,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HomeBuildingBaseRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.record_key = (int)source.ReadInt32();
+          instance.record_key = source.ReadInt32();
           instance.record_keySpecified = true;
           break;
         case 2:
@@ -694,7 +694,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HomeBuildingBaseRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.id = (int)source.ReadInt32();
+          instance.id = source.ReadInt32();
           instance.idSpecified = true;
           break;
         case 3:
@@ -729,7 +729,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HomeBuildingBaseRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.can_destory = (int)source.ReadInt32();
+          instance.can_destory = source.ReadInt32();
           instance.can_destorySpecified = true;
           break;
         case 6:
@@ -738,7 +738,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HomeBuildingBaseRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.type = (int)source.ReadInt32();
+          instance.type = source.ReadInt32();
           instance.typeSpecified = true;
           break;
         case 7:
@@ -747,7 +747,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HomeBuildingBaseRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.level_limit = (int)source.ReadInt32();
+          instance.level_limit = source.ReadInt32();
           instance.level_limitSpecified = true;
           break;
         case 8:
@@ -756,7 +756,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HomeBuildingBaseRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.build_type = (int)source.ReadInt32();
+          instance.build_type = source.ReadInt32();
           instance.build_typeSpecified = true;
           break;
         case 9:
@@ -789,7 +789,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HomeBuildingBaseRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.count_limit = (int)source.ReadInt32();
+          instance.count_limit = source.ReadInt32();
           instance.count_limitSpecified = true;
           break;
         case 12:
@@ -807,12 +807,12 @@ if(instance.record_keySpecified)
             // The same dual path as for solid_level_add applies. Either a packed block or a run of
             // separate field-9-style entries under field 12 ends up appended to common_param in
             // wire order.
-            if ((global::ProtoBuf.WireType)source.WireType != global::ProtoBuf.WireType.String) {
+            if (source.WireType != global::ProtoBuf.WireType.String) {
               int fieldNumber = source.FieldNumber;
               do {tmp88.Add((int)source.ReadInt32());} while(source.TryReadFieldHeader(fieldNumber));
             } else {
               var tmp89 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              while (global::ProtoBuf.ProtoReader.HasSubValue((global::ProtoBuf.WireType)  global::ProtoBuf.WireType.Variant, source)) {tmp88.Add((int)source.ReadInt32());}
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {tmp88.Add(source.ReadInt32());}
               global::ProtoBuf.ProtoReader.EndSubItem(tmp89, source);
             }
           }
@@ -823,7 +823,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HomeBuildingBaseRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.config_id = (int)source.ReadInt32();
+          instance.config_id = source.ReadInt32();
           instance.config_idSpecified = true;
           break;
         case 14:
@@ -832,7 +832,7 @@ if(instance.record_keySpecified)
             instance = new global::table.HomeBuildingBaseRecord();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
           }
-          instance.level_id = (int)source.ReadInt32();
+          instance.level_id = source.ReadInt32();
           instance.level_idSpecified = true;
           break;
         default:

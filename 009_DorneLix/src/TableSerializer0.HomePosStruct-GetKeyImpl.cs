@@ -24,7 +24,7 @@ namespace DorneLix
 					ProtoBuf.ProtoReader.NoteObject(newInstance, source);
 					value = newInstance;
 				}
-				source.AppendExtensionData((ProtoBuf.IExtensible)value);
+				source.AppendExtensionData(value);
 			}
 			if ((object)value == null)
 			{
