@@ -21,32 +21,28 @@ namespace DorneLix
             // as zero.
             if (obj.record_keySpecified)
             {
-                var value = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
 
             if (obj.idSpecified)
             {
-                var value = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
 
             // A string needs both the flag and a non-null value. A flagged null is skipped, so on
             // read it comes back with the flag cleared.
             if ((obj.textSpecified && (obj.text != null)))
             {
-                var value = obj.text;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
-                ProtoBuf.ProtoWriter.WriteString(value, writer);
+                ProtoBuf.ProtoWriter.WriteString(obj.text, writer);
             }
 
             if (obj.sfxSpecified)
             {
-                var value = obj.sfx;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.sfx, writer);
             }
 
             // Unknown fields kept during a read are written back after the known ones, so a round
@@ -180,23 +176,20 @@ namespace DorneLix
             // Version is written only when flagged and non-null; a flagged null is dropped.
             if ((obj.versionSpecified && (obj.version != null)))
             {
-                var value = obj.version;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
-                ProtoBuf.ProtoWriter.WriteString(value, writer);
+                ProtoBuf.ProtoWriter.WriteString(obj.version, writer);
             }
 
             if (obj.serialize_typeSpecified)
             {
-                var value = obj.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
 
             if (obj.max_indexSpecified)
             {
-                var value = obj.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
 
             // A null list writes nothing and an empty list writes nothing too, so both read back
@@ -318,30 +311,26 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.CatchRecord), obj.GetType());
             if (obj.record_keySpecified)
             {
-                var value = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
 
             if (obj.idSpecified)
             {
-                var value = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
 
             if ((obj.attach_pointSpecified && (obj.attach_point != null)))
             {
-                var value = obj.attach_point;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
-                ProtoBuf.ProtoWriter.WriteString(value, writer);
+                ProtoBuf.ProtoWriter.WriteString(obj.attach_point, writer);
             }
 
             if (obj.selectorSpecified)
             {
-                var value = obj.selector;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.selector, writer);
             }
 
             if (obj.attach_startSpecified)
@@ -593,9 +582,8 @@ namespace DorneLix
 
             if (obj.hit_soundSpecified)
             {
-                var value = obj.hit_sound;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.hit_sound, writer);
             }
 
             // Each effect id is written as a separate Variant entry with its own header.
@@ -705,23 +693,20 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.CharacterSfx), obj.GetType());
             if ((obj.versionSpecified && (obj.version != null)))
             {
-                var value = obj.version;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
-                ProtoBuf.ProtoWriter.WriteString(value, writer);
+                ProtoBuf.ProtoWriter.WriteString(obj.version, writer);
             }
 
             if (obj.serialize_typeSpecified)
             {
-                var value = obj.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.serialize_type, writer);
             }
 
             if (obj.max_indexSpecified)
             {
-                var value = obj.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.max_index, writer);
             }
 
             // Each record is written as its own length-prefixed field-4 entry, in list order. A
@@ -837,31 +822,27 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(table.CharacterSfxRecord), obj.GetType());
             if (obj.record_keySpecified)
             {
-                var value = obj.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
 
             if (obj.featureSpecified)
             {
-                var value = obj.feature;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.feature, writer);
             }
 
             if (obj.idSpecified)
             {
-                var value = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
 
             // The event name needs both its flag and a non-null value to be written.
             if ((obj.evSpecified && (obj.ev != null)))
             {
-                var value = obj.ev;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
-                ProtoBuf.ProtoWriter.WriteString(value, writer);
+                ProtoBuf.ProtoWriter.WriteString(obj.ev, writer);
             }
 
             // Each sfx item is written as its own length-prefixed field-5 entry.

@@ -21,51 +21,43 @@ namespace DorneLix
             {
                 // WriteInt32 sign-extends negative values to 64 bits. For example, -1 takes ten
                 // bytes on the wire, while 1 takes one.
-                int __val = value.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.record_key, writer);
             }
             if (value.idSpecified)
             {
-                int __val = value.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.id, writer);
             }
             if (value.create_level_limitSpecified)
             {
-                int __val = value.create_level_limit;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.create_level_limit, writer);
             }
             if (value.create_diamond_costSpecified)
             {
-                int __val = value.create_diamond_cost;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.create_diamond_cost, writer);
             }
             if (value.supply_add_need_flourishSpecified)
             {
-                int __val = value.supply_add_need_flourish;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.supply_add_need_flourish, writer);
             }
             if (value.supply_can_add_min_percentSpecified)
             {
-                int __val = value.supply_can_add_min_percent;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.supply_can_add_min_percent, writer);
             }
             if (value.broadcast_mail_costSpecified)
             {
-                int __val = value.broadcast_mail_cost;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.broadcast_mail_cost, writer);
             }
             if (value.broadcast_push_costSpecified)
             {
-                int __val = value.broadcast_push_cost;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.broadcast_push_cost, writer);
             }
             {
                 // Field 9 is written unpacked, with one header per element. A list of three costs
@@ -83,9 +75,8 @@ namespace DorneLix
             }
             if (value.maid_modelSpecified)
             {
-                int __val = value.maid_model;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.maid_model, writer);
             }
             // write normal_notice
             {
@@ -559,15 +550,13 @@ namespace DorneLix
             {
                 // The value is written as unsigned. For example, 300 encodes as the two bytes 0xAC
                 // 0x02, and values up to 127 take a single byte.
-                uint __val = value.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(value.serialize_type, writer);
             }
             if (value.max_indexSpecified)
             {
-                uint __val = value.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(value.max_index, writer);
             }
             // write records
             {
@@ -713,51 +702,43 @@ namespace DorneLix
             }
             if (value.record_keySpecified)
             {
-                int __val = value.record_key;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.record_key, writer);
             }
             if (value.idSpecified)
             {
-                int __val = value.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.id, writer);
             }
             if (value.guild_level_limitSpecified)
             {
-                int __val = value.guild_level_limit;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.guild_level_limit, writer);
             }
             if (value.explore_section_limitSpecified)
             {
-                int __val = value.explore_section_limit;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.explore_section_limit, writer);
             }
             if (value.prev_stage_indexSpecified)
             {
-                int __val = value.prev_stage_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.prev_stage_index, writer);
             }
             if (value.stage_idSpecified)
             {
-                int __val = value.stage_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.stage_id, writer);
             }
             if (value.first_award_flourishSpecified)
             {
-                int __val = value.first_award_flourish;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.first_award_flourish, writer);
             }
             if (value.supply_costSpecified)
             {
-                int __val = value.supply_cost;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(value.supply_cost, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -959,15 +940,13 @@ namespace DorneLix
             }
             if (value.serialize_typeSpecified)
             {
-                uint __val = value.serialize_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(value.serialize_type, writer);
             }
             if (value.max_indexSpecified)
             {
-                uint __val = value.max_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(value.max_index, writer);
             }
             // write records
             {

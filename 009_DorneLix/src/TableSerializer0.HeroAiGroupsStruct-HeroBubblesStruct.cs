@@ -179,19 +179,16 @@ namespace DorneLix
       if(value.record_keySpecified) {
         // The int32 is written as a plain varint, not zigzag. A negative key such as -1 takes 10
         // bytes on the wire, while 300 takes 2.
-        int recordKey = value.record_key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(recordKey, writer);
+        ProtoWriter.WriteInt32(value.record_key, writer);
       }
       if(value.idSpecified) {
-        int id = value.id;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(id, writer);
+        ProtoWriter.WriteInt32(value.id, writer);
       }
       if(value.behaviourSpecified) {
-        int behaviour = value.behaviour;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(behaviour, writer);
+        ProtoWriter.WriteInt32(value.behaviour, writer);
       }
       {
         List<int> baseSkills = value.base_skills;
@@ -477,19 +474,16 @@ namespace DorneLix
     private static void Write(table.HeroBattleAttrRecord value, ProtoWriter writer) {
       if((object) ((object) value).GetType() != (object) typeof (table.HeroBattleAttrRecord)) TypeModel.ThrowUnexpectedSubtype(typeof (table.HeroBattleAttrRecord), ((object) value).GetType());
       if(value.record_keySpecified) {
-        int recordKey = value.record_key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(recordKey, writer);
+        ProtoWriter.WriteInt32(value.record_key, writer);
       }
       if(value.idSpecified) {
-        int id = value.id;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(id, writer);
+        ProtoWriter.WriteInt32(value.id, writer);
       }
       if(value.starSpecified) {
-        int star = value.star;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(star, writer);
+        ProtoWriter.WriteInt32(value.star, writer);
       }
       {
         List<int> battleAttr = value.battle_attr;
@@ -726,24 +720,20 @@ namespace DorneLix
     private static void Write(table.HeroBubblesRecord value, ProtoWriter writer) {
       if((object) ((object) value).GetType() != (object) typeof (table.HeroBubblesRecord)) TypeModel.ThrowUnexpectedSubtype(typeof (table.HeroBubblesRecord), ((object) value).GetType());
       if(value.record_keySpecified) {
-        int recordKey = value.record_key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(recordKey, writer);
+        ProtoWriter.WriteInt32(value.record_key, writer);
       }
       if(value.indexSpecified) {
-        int index = value.index;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(index, writer);
+        ProtoWriter.WriteInt32(value.index, writer);
       }
       if(value.bubble_typeSpecified) {
-        int bubbleType = value.bubble_type;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(bubbleType, writer);
+        ProtoWriter.WriteInt32(value.bubble_type, writer);
       }
       if(value.event_bubbleSpecified) {
-        int eventBubble = value.event_bubble;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(eventBubble, writer);
+        ProtoWriter.WriteInt32(value.event_bubble, writer);
       }
       ProtoWriter.AppendExtensionData(value, writer);
     }

@@ -22,23 +22,20 @@ namespace DorneLix
             // the wire, and a reader can tell it apart from one explicitly set to zero.
             if (obj.record_keySpecified)
             {
-                int record_key = obj.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // WriteInt32 uses a plain varint. A negative value such as -1 takes ten bytes,
                 // while values from 0 to 127 take one.
-                global::ProtoBuf.ProtoWriter.WriteInt32(record_key, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.levelSpecified)
             {
-                int level = obj.level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(level, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.level, writer);
             }
             if (obj.nameSpecified)
             {
@@ -71,33 +68,28 @@ namespace DorneLix
             }
             if (obj.hero_level_needSpecified)
             {
-                int hero_level_need = obj.hero_level_need;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(hero_level_need, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.hero_level_need, writer);
             }
             if (obj.gold_needSpecified)
             {
-                int gold_need = obj.gold_need;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(gold_need, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.gold_need, writer);
             }
             if (obj.soul_needSpecified)
             {
-                int soul_need = obj.soul_need;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(soul_need, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.soul_need, writer);
             }
             if (obj.item_need_idSpecified)
             {
-                int item_need_id = obj.item_need_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(item_need_id, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.item_need_id, writer);
             }
             if (obj.item_need_numSpecified)
             {
-                int item_need_num = obj.item_need_num;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(item_need_num, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.item_need_num, writer);
             }
             {
                 List<float> battle_attr = obj.battle_attr;
@@ -137,35 +129,30 @@ namespace DorneLix
             }
             if (obj.starSpecified)
             {
-                int star = obj.star;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(star, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.star, writer);
             }
             if (obj.aptitudeSpecified)
             {
-                int aptitude = obj.aptitude;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(aptitude, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.aptitude, writer);
             }
             if (obj.active_skill_conf_idSpecified)
             {
-                int active_skill_conf_id = obj.active_skill_conf_id;
                 // Field 16 is the first field whose header needs two bytes: (16 << 3) | 0 = 128 is
                 // at least 128. Fields 1 to 15 with a varint wire type fit in one byte.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(active_skill_conf_id, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.active_skill_conf_id, writer);
             }
             if (obj.passive_skill_idSpecified)
             {
-                int passive_skill_id = obj.passive_skill_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(passive_skill_id, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.passive_skill_id, writer);
             }
             if (obj.passive_skill_levelSpecified)
             {
-                int passive_skill_level = obj.passive_skill_level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(passive_skill_level, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.passive_skill_level, writer);
             }
             // Unknown fields kept from an earlier read are written after all known fields. Readers
             // match on field number, so this position does not change how the data decodes.
@@ -571,9 +558,8 @@ namespace DorneLix
             // from the fields of the enclosing record.
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.valueSpecified)
             {
@@ -816,15 +802,13 @@ namespace DorneLix
             }
             if (obj.record_keySpecified)
             {
-                int record_key = obj.record_key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(record_key, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.record_key, writer);
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             {
                 // Slot strings are written one header per item and never packed, because
@@ -1033,27 +1017,23 @@ namespace DorneLix
             if (obj.weightSpecified)
             {
                 // A negative weight still encodes, but takes ten bytes as a varint.
-                int weight = obj.weight;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(weight, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.weight, writer);
             }
             if (obj.qualitySpecified)
             {
-                int quality = obj.quality;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(quality, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.quality, writer);
             }
             if (obj.attrSpecified)
             {
-                int attr = obj.attr;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(attr, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.attr, writer);
             }
             if (obj.scoreSpecified)
             {
-                int score = obj.score;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(score, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.score, writer);
             }
             // Unknown factor fields are appended last so they round-trip unchanged.
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
