@@ -160,8 +160,7 @@ namespace DorneLix
                             }
                             // When the field appears more than once, the later value overwrites
                             // the earlier one.
-                            uint uint32 = b.ReadUInt32();
-                            a.max_index = uint32;
+                            a.max_index = b.ReadUInt32();
                             a.max_indexSpecified = true;
                         }
                     }
@@ -173,8 +172,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(achievementRespect, b);
                             a = achievementRespect;
                         }
-                        uint uint32 = b.ReadUInt32();
-                        a.serialize_type = uint32;
+                        a.serialize_type = b.ReadUInt32();
                         a.serialize_typeSpecified = true;
                     }
                 }
@@ -284,8 +282,7 @@ namespace DorneLix
                                         ProtoReader.NoteObject(respectRecord, b);
                                         a = respectRecord;
                                     }
-                                    int int32 = b.ReadInt32();
-                                    a.award_cnt = int32;
+                                    a.award_cnt = b.ReadInt32();
                                     a.award_cntSpecified = true;
                                 }
                             }
@@ -297,8 +294,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(respectRecord, b);
                                     a = respectRecord;
                                 }
-                                int int32 = b.ReadInt32();
-                                a.award_id = int32;
+                                a.award_id = b.ReadInt32();
                                 a.award_idSpecified = true;
                             }
                         }
@@ -310,8 +306,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(respectRecord, b);
                                 a = respectRecord;
                             }
-                            int int32 = b.ReadInt32();
-                            a.award_type = int32;
+                            a.award_type = b.ReadInt32();
                             a.award_typeSpecified = true;
                         }
                     }
@@ -323,8 +318,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(respectRecord, b);
                             a = respectRecord;
                         }
-                        int int32 = b.ReadInt32();
-                        a.times = int32;
+                        a.times = b.ReadInt32();
                         a.timesSpecified = true;
                     }
                 }
@@ -336,8 +330,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(respectRecord, b);
                         a = respectRecord;
                     }
-                    int int32 = b.ReadInt32();
-                    a.record_key = int32;
+                    a.record_key = b.ReadInt32();
                     a.record_keySpecified = true;
                 }
             }
@@ -544,8 +537,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(activity, b);
                                 a = activity;
                             }
-                            uint uint32 = b.ReadUInt32();
-                            a.max_index = uint32;
+                            a.max_index = b.ReadUInt32();
                             a.max_indexSpecified = true;
                         }
                     }
@@ -557,8 +549,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(activity, b);
                             a = activity;
                         }
-                        uint uint32 = b.ReadUInt32();
-                        a.serialize_type = uint32;
+                        a.serialize_type = b.ReadUInt32();
                         a.serialize_typeSpecified = true;
                     }
                 }
@@ -706,8 +697,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(activityBattleConfig, b);
                                 a = activityBattleConfig;
                             }
-                            uint uint32 = b.ReadUInt32();
-                            a.max_index = uint32;
+                            a.max_index = b.ReadUInt32();
                             a.max_indexSpecified = true;
                         }
                     }
@@ -719,8 +709,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(activityBattleConfig, b);
                             a = activityBattleConfig;
                         }
-                        uint uint32 = b.ReadUInt32();
-                        a.serialize_type = uint32;
+                        a.serialize_type = b.ReadUInt32();
                         a.serialize_typeSpecified = true;
                     }
                 }
@@ -924,8 +913,7 @@ namespace DorneLix
                                                 ProtoReader.NoteObject(battleConfigRecord, b);
                                                 a = battleConfigRecord;
                                             }
-                                            int int32 = b.ReadInt32();
-                                            a.team_type = int32;
+                                            a.team_type = b.ReadInt32();
                                             a.team_typeSpecified = true;
                                         }
                                     }
@@ -937,8 +925,7 @@ namespace DorneLix
                                             ProtoReader.NoteObject(battleConfigRecord, b);
                                             a = battleConfigRecord;
                                         }
-                                        int int32 = b.ReadInt32();
-                                        a.lineup_type = int32;
+                                        a.lineup_type = b.ReadInt32();
                                         a.lineup_typeSpecified = true;
                                     }
                                 }
@@ -950,8 +937,7 @@ namespace DorneLix
                                         ProtoReader.NoteObject(battleConfigRecord, b);
                                         a = battleConfigRecord;
                                     }
-                                    int int32 = b.ReadInt32();
-                                    a.team_logic_id = int32;
+                                    a.team_logic_id = b.ReadInt32();
                                     a.team_logic_idSpecified = true;
                                 }
                             }
@@ -963,8 +949,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(battleConfigRecord, b);
                                     a = battleConfigRecord;
                                 }
-                                int int32 = b.ReadInt32();
-                                a.team_cnt = int32;
+                                a.team_cnt = b.ReadInt32();
                                 a.team_cntSpecified = true;
                             }
                         }
@@ -976,8 +961,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(battleConfigRecord, b);
                                 a = battleConfigRecord;
                             }
-                            int int32 = b.ReadInt32();
-                            a.player_cnt = int32;
+                            a.player_cnt = b.ReadInt32();
                             a.player_cntSpecified = true;
                         }
                     }
@@ -989,8 +973,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(battleConfigRecord, b);
                             a = battleConfigRecord;
                         }
-                        int int32 = b.ReadInt32();
-                        a.id = int32;
+                        a.id = b.ReadInt32();
                         a.idSpecified = true;
                     }
                 }
@@ -1002,8 +985,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(battleConfigRecord, b);
                         a = battleConfigRecord;
                     }
-                    int int32 = b.ReadInt32();
-                    a.record_key = int32;
+                    a.record_key = b.ReadInt32();
                     a.record_keySpecified = true;
                 }
             }

@@ -47,8 +47,7 @@ namespace DorneLix
                             global::table.ActivityBattleConfigStruct.Diffs newinstance = new global::table.ActivityBattleConfigStruct.Diffs(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            int x = source.ReadInt32();
-                            instance.level_require = x;
+                            instance.level_require = source.ReadInt32();
                         }
                         instance.level_requireSpecified = true;
                         break;
@@ -195,8 +194,7 @@ namespace DorneLix
                             global::table.ActivityChargeConfig newinstance = new global::table.ActivityChargeConfig(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            uint x = source.ReadUInt32();
-                            instance.serialize_type = x;
+                            instance.serialize_type = source.ReadUInt32();
                         }
                         instance.serialize_typeSpecified = true;
                         break;
@@ -206,8 +204,7 @@ namespace DorneLix
                             global::table.ActivityChargeConfig newinstance = new global::table.ActivityChargeConfig(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            uint x = source.ReadUInt32();
-                            instance.max_index = x;
+                            instance.max_index = source.ReadUInt32();
                         }
                         instance.max_indexSpecified = true;
                         break;
@@ -310,8 +307,7 @@ namespace DorneLix
                             global::table.ActivityChargeConfigRecord newinstance = new global::table.ActivityChargeConfigRecord(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            int x = source.ReadInt32();
-                            instance.record_key = x;
+                            instance.record_key = source.ReadInt32();
                         }
                         instance.record_keySpecified = true;
                         break;
@@ -321,8 +317,7 @@ namespace DorneLix
                             global::table.ActivityChargeConfigRecord newinstance = new global::table.ActivityChargeConfigRecord(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            int x = source.ReadInt32();
-                            instance.id = x;
+                            instance.id = source.ReadInt32();
                         }
                         instance.idSpecified = true;
                         break;
@@ -332,8 +327,7 @@ namespace DorneLix
                             global::table.ActivityChargeConfigRecord newinstance = new global::table.ActivityChargeConfigRecord(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            int x = source.ReadInt32();
-                            instance.index = x;
+                            instance.index = source.ReadInt32();
                         }
                         instance.indexSpecified = true;
                         break;
@@ -343,8 +337,7 @@ namespace DorneLix
                             global::table.ActivityChargeConfigRecord newinstance = new global::table.ActivityChargeConfigRecord(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            int x = source.ReadInt32();
-                            instance.lower_limit = x;
+                            instance.lower_limit = source.ReadInt32();
                         }
                         instance.lower_limitSpecified = true;
                         break;
@@ -459,8 +452,7 @@ namespace DorneLix
                             global::table.ActivityChargeConfigStruct.Award newinstance = new global::table.ActivityChargeConfigStruct.Award(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            int x = source.ReadInt32();
-                            instance.type = x;
+                            instance.type = source.ReadInt32();
                         }
                         instance.typeSpecified = true;
                         break;
@@ -470,8 +462,7 @@ namespace DorneLix
                             global::table.ActivityChargeConfigStruct.Award newinstance = new global::table.ActivityChargeConfigStruct.Award(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            int x = source.ReadInt32();
-                            instance.id = x;
+                            instance.id = source.ReadInt32();
                         }
                         instance.idSpecified = true;
                         break;
@@ -481,8 +472,7 @@ namespace DorneLix
                             global::table.ActivityChargeConfigStruct.Award newinstance = new global::table.ActivityChargeConfigStruct.Award(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            int x = source.ReadInt32();
-                            instance.num = x;
+                            instance.num = source.ReadInt32();
                         }
                         instance.numSpecified = true;
                         break;
@@ -567,8 +557,7 @@ namespace DorneLix
                             global::table.ActivityDrawConfig newinstance = new global::table.ActivityDrawConfig(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            uint x = source.ReadUInt32();
-                            instance.serialize_type = x;
+                            instance.serialize_type = source.ReadUInt32();
                         }
                         instance.serialize_typeSpecified = true;
                         break;
@@ -578,8 +567,7 @@ namespace DorneLix
                             global::table.ActivityDrawConfig newinstance = new global::table.ActivityDrawConfig(); ProtoReader.NoteObject(newinstance, source); instance = newinstance;
                         }
                         {
-                            uint x = source.ReadUInt32();
-                            instance.max_index = x;
+                            instance.max_index = source.ReadUInt32();
                         }
                         instance.max_indexSpecified = true;
                         break;

@@ -33,8 +33,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.type = value;
+            obj.type = reader.ReadInt32();
             // Setting the Specified flag distinguishes an explicit value, including 0, from an
             // absent field.
             obj.typeSpecified = true;
@@ -46,8 +45,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.id = value;
+            obj.id = reader.ReadInt32();
             obj.idSpecified = true;
             break;
           }
@@ -57,8 +55,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.cnt = value;
+            obj.cnt = reader.ReadInt32();
             obj.cntSpecified = true;
             break;
           }
@@ -68,8 +65,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.vip = value;
+            obj.vip = reader.ReadInt32();
             obj.vipSpecified = true;
             break;
           }
@@ -166,8 +162,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            uint value = reader.ReadUInt32();
-            obj.serialize_type = value;
+            obj.serialize_type = reader.ReadUInt32();
             obj.serialize_typeSpecified = true;
             break;
           }
@@ -177,8 +172,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            uint value = reader.ReadUInt32();
-            obj.max_index = value;
+            obj.max_index = reader.ReadUInt32();
             obj.max_indexSpecified = true;
             break;
           }
@@ -273,8 +267,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.record_key = value;
+            obj.record_key = reader.ReadInt32();
             obj.record_keySpecified = true;
             break;
           }
@@ -284,8 +277,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.id = value;
+            obj.id = reader.ReadInt32();
             obj.idSpecified = true;
             break;
           }
@@ -308,8 +300,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.type = value;
+            obj.type = reader.ReadInt32();
             obj.typeSpecified = true;
             break;
           }
@@ -319,8 +310,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.max_sub_value = value;
+            obj.max_sub_value = reader.ReadInt32();
             obj.max_sub_valueSpecified = true;
             break;
           }
@@ -436,8 +426,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            uint value = reader.ReadUInt32();
-            obj.serialize_type = value;
+            obj.serialize_type = reader.ReadUInt32();
             obj.serialize_typeSpecified = true;
             break;
           }
@@ -447,8 +436,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            uint value = reader.ReadUInt32();
-            obj.max_index = value;
+            obj.max_index = reader.ReadUInt32();
             obj.max_indexSpecified = true;
             break;
           }
@@ -528,8 +516,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.record_key = value;
+            obj.record_key = reader.ReadInt32();
             obj.record_keySpecified = true;
             break;
           }
@@ -539,8 +526,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.id = value;
+            obj.id = reader.ReadInt32();
             obj.idSpecified = true;
             break;
           }
@@ -690,8 +676,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.score_factor = value;
+            obj.score_factor = reader.ReadInt32();
             obj.score_factorSpecified = true;
             break;
           }
@@ -701,8 +686,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.score_award_id = value;
+            obj.score_award_id = reader.ReadInt32();
             obj.score_award_idSpecified = true;
             break;
           }
@@ -712,8 +696,7 @@ namespace DorneLix {
               pb::ProtoReader.NoteObject(created, reader);
               obj = created;
             }
-            int value = reader.ReadInt32();
-            obj.level_require = value;
+            obj.level_require = reader.ReadInt32();
             obj.level_requireSpecified = true;
             break;
           }

@@ -36,8 +36,7 @@ namespace DorneLix
                     case 2:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityNormalConfig(), source);
-                            uint val = source.ReadUInt32();
-                            obj.serialize_type = val;
+                            obj.serialize_type = source.ReadUInt32();
                             obj.serialize_typeSpecified = true;
                             break;
                         }
@@ -45,8 +44,7 @@ namespace DorneLix
                     case 3:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityNormalConfig(), source);
-                            uint val = source.ReadUInt32();
-                            obj.max_index = val;
+                            obj.max_index = source.ReadUInt32();
                             obj.max_indexSpecified = true;
                             break;
                         }
@@ -196,8 +194,7 @@ namespace DorneLix
                             // Lazy creation here means a record containing only unknown fields is
                             // still built, and its unknown data is kept.
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityNormalConfigRecord(), source);
-                            int val = source.ReadInt32();
-                            obj.record_key = val;
+                            obj.record_key = source.ReadInt32();
                             obj.record_keySpecified = true;
                             break;
                         }
@@ -205,8 +202,7 @@ namespace DorneLix
                     case 2:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityNormalConfigRecord(), source);
-                            int val = source.ReadInt32();
-                            obj.id = val;
+                            obj.id = source.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -225,8 +221,7 @@ namespace DorneLix
                     case 4:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityNormalConfigRecord(), source);
-                            int val = source.ReadInt32();
-                            obj.type = val;
+                            obj.type = source.ReadInt32();
                             obj.typeSpecified = true;
                             break;
                         }
@@ -234,8 +229,7 @@ namespace DorneLix
                     case 5:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityNormalConfigRecord(), source);
-                            int val = source.ReadInt32();
-                            obj.display_level = val;
+                            obj.display_level = source.ReadInt32();
                             obj.display_levelSpecified = true;
                             break;
                         }
@@ -404,8 +398,7 @@ namespace DorneLix
                     case 2:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPayConfig(), source);
-                            uint val = source.ReadUInt32();
-                            obj.serialize_type = val;
+                            obj.serialize_type = source.ReadUInt32();
                             obj.serialize_typeSpecified = true;
                             break;
                         }
@@ -413,8 +406,7 @@ namespace DorneLix
                     case 3:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPayConfig(), source);
-                            uint val = source.ReadUInt32();
-                            obj.max_index = val;
+                            obj.max_index = source.ReadUInt32();
                             obj.max_indexSpecified = true;
                             break;
                         }
@@ -513,8 +505,7 @@ namespace DorneLix
                     case 1:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPayConfigRecord(), source);
-                            int val = source.ReadInt32();
-                            obj.record_key = val;
+                            obj.record_key = source.ReadInt32();
                             obj.record_keySpecified = true;
                             break;
                         }
@@ -522,8 +513,7 @@ namespace DorneLix
                     case 2:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPayConfigRecord(), source);
-                            int val = source.ReadInt32();
-                            obj.id = val;
+                            obj.id = source.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -531,8 +521,7 @@ namespace DorneLix
                     case 3:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPayConfigRecord(), source);
-                            int val = source.ReadInt32();
-                            obj.index = val;
+                            obj.index = source.ReadInt32();
                             obj.indexSpecified = true;
                             break;
                         }
@@ -540,8 +529,7 @@ namespace DorneLix
                     case 4:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPayConfigRecord(), source);
-                            int val = source.ReadInt32();
-                            obj.lower_limit = val;
+                            obj.lower_limit = source.ReadInt32();
                             obj.lower_limitSpecified = true;
                             break;
                         }
@@ -654,8 +642,7 @@ namespace DorneLix
                     case 1:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPayConfigStruct.Award(), source);
-                            int val = source.ReadInt32();
-                            obj.type = val;
+                            obj.type = source.ReadInt32();
                             obj.typeSpecified = true;
                             break;
                         }
@@ -663,8 +650,7 @@ namespace DorneLix
                     case 2:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPayConfigStruct.Award(), source);
-                            int val = source.ReadInt32();
-                            obj.id = val;
+                            obj.id = source.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -672,8 +658,7 @@ namespace DorneLix
                     case 3:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPayConfigStruct.Award(), source);
-                            int val = source.ReadInt32();
-                            obj.num = val;
+                            obj.num = source.ReadInt32();
                             obj.numSpecified = true;
                             break;
                         }
@@ -759,8 +744,7 @@ namespace DorneLix
                     case 2:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPush(), source);
-                            uint val = source.ReadUInt32();
-                            obj.serialize_type = val;
+                            obj.serialize_type = source.ReadUInt32();
                             obj.serialize_typeSpecified = true;
                             break;
                         }
@@ -768,8 +752,7 @@ namespace DorneLix
                     case 3:
                         {
                             if ((object)obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new table.ActivityPush(), source);
-                            uint val = source.ReadUInt32();
-                            obj.max_index = val;
+                            obj.max_index = source.ReadUInt32();
                             obj.max_indexSpecified = true;
                             break;
                         }

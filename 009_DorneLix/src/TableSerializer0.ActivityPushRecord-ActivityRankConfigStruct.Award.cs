@@ -94,40 +94,35 @@ namespace DorneLix
                     case 1:
                         {
                             if (obj == null) { table.ActivityPushRecord __newItem = new table.ActivityPushRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.record_key = val;
+                            obj.record_key = reader.ReadInt32();
                             obj.record_keySpecified = true;
                         }
                         break;
                     case 2:
                         {
                             if (obj == null) { table.ActivityPushRecord __newItem = new table.ActivityPushRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.id = val;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                         }
                         break;
                     case 3:
                         {
                             if (obj == null) { table.ActivityPushRecord __newItem = new table.ActivityPushRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.activity_id = val;
+                            obj.activity_id = reader.ReadInt32();
                             obj.activity_idSpecified = true;
                         }
                         break;
                     case 4:
                         {
                             if (obj == null) { table.ActivityPushRecord __newItem = new table.ActivityPushRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.sort_id = val;
+                            obj.sort_id = reader.ReadInt32();
                             obj.sort_idSpecified = true;
                         }
                         break;
                     case 5:
                         {
                             if (obj == null) { table.ActivityPushRecord __newItem = new table.ActivityPushRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.open_level = val;
+                            obj.open_level = reader.ReadInt32();
                             obj.open_levelSpecified = true;
                         }
                         break;
@@ -144,8 +139,7 @@ namespace DorneLix
                     case 7:
                         {
                             if (obj == null) { table.ActivityPushRecord __newItem = new table.ActivityPushRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.is_open = val;
+                            obj.is_open = reader.ReadInt32();
                             obj.is_openSpecified = true;
                         }
                         break;
@@ -263,16 +257,14 @@ namespace DorneLix
                     case 2:
                         {
                             if (obj == null) { table.ActivityRankConfig __newItem = new table.ActivityRankConfig(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            uint val = reader.ReadUInt32();
-                            obj.serialize_type = val;
+                            obj.serialize_type = reader.ReadUInt32();
                             obj.serialize_typeSpecified = true;
                         }
                         break;
                     case 3:
                         {
                             if (obj == null) { table.ActivityRankConfig __newItem = new table.ActivityRankConfig(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            uint val = reader.ReadUInt32();
-                            obj.max_index = val;
+                            obj.max_index = reader.ReadUInt32();
                             obj.max_indexSpecified = true;
                         }
                         break;
@@ -379,56 +371,49 @@ namespace DorneLix
                     case 1:
                         {
                             if (obj == null) { table.ActivityRankConfigRecord __newItem = new table.ActivityRankConfigRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.record_key = val;
+                            obj.record_key = reader.ReadInt32();
                             obj.record_keySpecified = true;
                         }
                         break;
                     case 2:
                         {
                             if (obj == null) { table.ActivityRankConfigRecord __newItem = new table.ActivityRankConfigRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.id = val;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                         }
                         break;
                     case 3:
                         {
                             if (obj == null) { table.ActivityRankConfigRecord __newItem = new table.ActivityRankConfigRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.index = val;
+                            obj.index = reader.ReadInt32();
                             obj.indexSpecified = true;
                         }
                         break;
                     case 4:
                         {
                             if (obj == null) { table.ActivityRankConfigRecord __newItem = new table.ActivityRankConfigRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.sub_id = val;
+                            obj.sub_id = reader.ReadInt32();
                             obj.sub_idSpecified = true;
                         }
                         break;
                     case 5:
                         {
                             if (obj == null) { table.ActivityRankConfigRecord __newItem = new table.ActivityRankConfigRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.condition_min = val;
+                            obj.condition_min = reader.ReadInt32();
                             obj.condition_minSpecified = true;
                         }
                         break;
                     case 6:
                         {
                             if (obj == null) { table.ActivityRankConfigRecord __newItem = new table.ActivityRankConfigRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.condition_max = val;
+                            obj.condition_max = reader.ReadInt32();
                             obj.condition_maxSpecified = true;
                         }
                         break;
                     case 7:
                         {
                             if (obj == null) { table.ActivityRankConfigRecord __newItem = new table.ActivityRankConfigRecord(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.max_count = val;
+                            obj.max_count = reader.ReadInt32();
                             obj.max_countSpecified = true;
                         }
                         break;
@@ -526,24 +511,21 @@ namespace DorneLix
                     case 1:
                         {
                             if (obj == null) { table.ActivityRankConfigStruct.Award __newItem = new table.ActivityRankConfigStruct.Award(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.type = val;
+                            obj.type = reader.ReadInt32();
                             obj.typeSpecified = true;
                         }
                         break;
                     case 2:
                         {
                             if (obj == null) { table.ActivityRankConfigStruct.Award __newItem = new table.ActivityRankConfigStruct.Award(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.id = val;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                         }
                         break;
                     case 3:
                         {
                             if (obj == null) { table.ActivityRankConfigStruct.Award __newItem = new table.ActivityRankConfigStruct.Award(); ProtoBuf.ProtoReader.NoteObject(__newItem, reader); obj = __newItem; }
-                            int val = reader.ReadInt32();
-                            obj.num = val;
+                            obj.num = reader.ReadInt32();
                             obj.numSpecified = true;
                         }
                         break;

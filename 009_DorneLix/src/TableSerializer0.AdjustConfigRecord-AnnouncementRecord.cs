@@ -256,8 +256,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(anim, reader);
               obj = anim;
             }
-            uint serializeType = reader.ReadUInt32();
-            obj.serialize_type = serializeType;
+            obj.serialize_type = reader.ReadUInt32();
             obj.serialize_typeSpecified = true;
             break;
           case 3:
@@ -267,8 +266,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(anim, reader);
               obj = anim;
             }
-            uint maxIndex = reader.ReadUInt32();
-            obj.max_index = maxIndex;
+            obj.max_index = reader.ReadUInt32();
             obj.max_indexSpecified = true;
             break;
           case 4:
@@ -447,8 +445,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
-            int recordKey = reader.ReadInt32();
-            obj.record_key = recordKey;
+            obj.record_key = reader.ReadInt32();
             obj.record_keySpecified = true;
             break;
           case 2:
@@ -458,8 +455,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
-            int id = reader.ReadInt32();
-            obj.id = id;
+            obj.id = reader.ReadInt32();
             obj.idSpecified = true;
             break;
           case 3:
@@ -481,8 +477,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
-            float bodyScale = reader.ReadSingle();
-            obj.body_scale = bodyScale;
+            obj.body_scale = reader.ReadSingle();
             obj.body_scaleSpecified = true;
             break;
           case 5:
@@ -492,8 +487,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
-            float bodyHeight = reader.ReadSingle();
-            obj.body_height = bodyHeight;
+            obj.body_height = reader.ReadSingle();
             obj.body_heightSpecified = true;
             break;
           case 6:
@@ -503,8 +497,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
-            float bodyRadius = reader.ReadSingle();
-            obj.body_radius = bodyRadius;
+            obj.body_radius = reader.ReadSingle();
             obj.body_radiusSpecified = true;
             break;
           case 7:
@@ -514,8 +507,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
-            float colliderYOffset = reader.ReadSingle();
-            obj.collider_y_offset = colliderYOffset;
+            obj.collider_y_offset = reader.ReadSingle();
             obj.collider_y_offsetSpecified = true;
             break;
           case 8:
@@ -525,8 +517,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
-            float strikeFactor = reader.ReadSingle();
-            obj.strike_factor = strikeFactor;
+            obj.strike_factor = reader.ReadSingle();
             obj.strike_factorSpecified = true;
             break;
           case 9:
@@ -548,8 +539,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
-            int perception = reader.ReadInt32();
-            obj.perception = perception;
+            obj.perception = reader.ReadInt32();
             obj.perceptionSpecified = true;
             break;
           case 11:
@@ -591,8 +581,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(animRecord, reader);
               obj = animRecord;
             }
-            float exhibitScale = reader.ReadSingle();
-            obj.exhibit_scale = exhibitScale;
+            obj.exhibit_scale = reader.ReadSingle();
             obj.exhibit_scaleSpecified = true;
             break;
           case 14:
@@ -710,8 +699,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(bubbleOffset, reader);
               obj = bubbleOffset;
             }
-            float x = reader.ReadSingle();
-            obj.x = x;
+            obj.x = reader.ReadSingle();
             obj.xSpecified = true;
             break;
           case 2:
@@ -721,8 +709,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(bubbleOffset, reader);
               obj = bubbleOffset;
             }
-            float y = reader.ReadSingle();
-            obj.y = y;
+            obj.y = reader.ReadSingle();
             obj.ySpecified = true;
             break;
           default:
@@ -815,8 +802,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(announcement, reader);
               obj = announcement;
             }
-            uint serializeType = reader.ReadUInt32();
-            obj.serialize_type = serializeType;
+            obj.serialize_type = reader.ReadUInt32();
             obj.serialize_typeSpecified = true;
             break;
           case 3:
@@ -826,8 +812,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(announcement, reader);
               obj = announcement;
             }
-            uint maxIndex = reader.ReadUInt32();
-            obj.max_index = maxIndex;
+            obj.max_index = reader.ReadUInt32();
             obj.max_indexSpecified = true;
             break;
           case 4:

@@ -29,9 +29,8 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                int recordKey = source.ReadInt32();
                 // If field 1 appears more than once, the later value overwrites the earlier one.
-                instance.record_key = recordKey;
+                instance.record_key = source.ReadInt32();
                 // The flag is set even when the value read is 0. Write then sends the field again,
                 // so an explicit zero stays distinct from an absent field.
                 instance.record_keySpecified = true;
@@ -43,8 +42,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                int id = source.ReadInt32();
-                instance.id = id;
+                instance.id = source.ReadInt32();
                 instance.idSpecified = true;
                 continue;
             case 3:
@@ -54,8 +52,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                int type = source.ReadInt32();
-                instance.type = type;
+                instance.type = source.ReadInt32();
                 instance.typeSpecified = true;
                 continue;
             case 4:
@@ -66,8 +63,7 @@ namespace DorneLix
                     instance = tmp;
                 }
                 // The value read is stored as is; no range is checked here.
-                int itemId = source.ReadInt32();
-                instance.item_id = itemId;
+                instance.item_id = source.ReadInt32();
                 instance.item_idSpecified = true;
                 continue;
             case 5:
@@ -78,8 +74,7 @@ namespace DorneLix
                     instance = tmp;
                 }
                 // A count of 0 is stored and flagged like any other value.
-                int count = source.ReadInt32();
-                instance.count = count;
+                instance.count = source.ReadInt32();
                 instance.countSpecified = true;
                 continue;
             }
@@ -236,8 +231,7 @@ namespace DorneLix
                 }
                 // ReadUInt32 takes the varint written by WriteUInt32. Its flag makes an explicit 0
                 // distinct from an absent field.
-                uint serializeType = source.ReadUInt32();
-                instance.serialize_type = serializeType;
+                instance.serialize_type = source.ReadUInt32();
                 instance.serialize_typeSpecified = true;
                 break;
             case 3:
@@ -247,8 +241,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                uint maxIndex = source.ReadUInt32();
-                instance.max_index = maxIndex;
+                instance.max_index = source.ReadUInt32();
                 instance.max_indexSpecified = true;
                 break;
             case 4:
@@ -381,8 +374,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                uint serializeType = source.ReadUInt32();
-                instance.serialize_type = serializeType;
+                instance.serialize_type = source.ReadUInt32();
                 instance.serialize_typeSpecified = true;
                 break;
             case 3:
@@ -392,8 +384,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                uint maxIndex = source.ReadUInt32();
-                instance.max_index = maxIndex;
+                instance.max_index = source.ReadUInt32();
                 instance.max_indexSpecified = true;
                 break;
             case 4:
@@ -490,8 +481,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                int recordKey = source.ReadInt32();
-                instance.record_key = recordKey;
+                instance.record_key = source.ReadInt32();
                 instance.record_keySpecified = true;
                 continue;
             case 2:
@@ -501,8 +491,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                int id = source.ReadInt32();
-                instance.id = id;
+                instance.id = source.ReadInt32();
                 instance.idSpecified = true;
                 continue;
             case 3:
@@ -633,8 +622,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                int recordKey = source.ReadInt32();
-                instance.record_key = recordKey;
+                instance.record_key = source.ReadInt32();
                 instance.record_keySpecified = true;
                 continue;
             case 2:
@@ -644,8 +632,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                int id = source.ReadInt32();
-                instance.id = id;
+                instance.id = source.ReadInt32();
                 instance.idSpecified = true;
                 continue;
             case 3:
@@ -669,8 +656,7 @@ namespace DorneLix
                 }
                 // Field 4 is read as an int here, not as the string used by
                 // BattleAiDefaultParamsRecord.
-                int defaultParams = source.ReadInt32();
-                instance.default_params = defaultParams;
+                instance.default_params = source.ReadInt32();
                 instance.default_paramsSpecified = true;
                 continue;
             case 5:
@@ -818,8 +804,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                uint serializeType = source.ReadUInt32();
-                instance.serialize_type = serializeType;
+                instance.serialize_type = source.ReadUInt32();
                 instance.serialize_typeSpecified = true;
                 break;
             case 3:
@@ -829,8 +814,7 @@ namespace DorneLix
                     global::ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     instance = tmp;
                 }
-                uint maxIndex = source.ReadUInt32();
-                instance.max_index = maxIndex;
+                instance.max_index = source.ReadUInt32();
                 instance.max_indexSpecified = true;
                 break;
             case 4:

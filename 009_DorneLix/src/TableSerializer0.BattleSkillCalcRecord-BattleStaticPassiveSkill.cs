@@ -24,8 +24,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num1 = source.ReadInt32();
-            value.record_key = num1;
+            value.record_key = source.ReadInt32();
             value.record_keySpecified = true;
             continue;
           case 2:
@@ -35,8 +34,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num2 = source.ReadInt32();
-            value.id = num2;
+            value.id = source.ReadInt32();
             value.idSpecified = true;
             continue;
           case 3:
@@ -48,8 +46,7 @@ namespace DorneLix
             }
             // Fields 3 to 5 are floats read as Fixed32, always four bytes each. This must match
             // the wire type the writer uses for these fields.
-            float num3 = source.ReadSingle();
-            value.skill_multi = num3;
+            value.skill_multi = source.ReadSingle();
             value.skill_multiSpecified = true;
             continue;
           case 4:
@@ -59,8 +56,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            float num4 = source.ReadSingle();
-            value.element_multi = num4;
+            value.element_multi = source.ReadSingle();
             value.element_multiSpecified = true;
             continue;
           case 5:
@@ -70,8 +66,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            float num5 = source.ReadSingle();
-            value.static_value = num5;
+            value.static_value = source.ReadSingle();
             value.static_valueSpecified = true;
             continue;
           // Unknown field numbers are not skipped. They are stored on the record as extension
@@ -220,8 +215,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            uint num1 = source.ReadUInt32();
-            value.serialize_type = num1;
+            value.serialize_type = source.ReadUInt32();
             value.serialize_typeSpecified = true;
             continue;
           case 3:
@@ -231,8 +225,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            uint num2 = source.ReadUInt32();
-            value.max_index = num2;
+            value.max_index = source.ReadUInt32();
             value.max_indexSpecified = true;
             continue;
           case 4:
@@ -414,8 +407,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num1 = source.ReadInt32();
-            value.record_key = num1;
+            value.record_key = source.ReadInt32();
             value.record_keySpecified = true;
             continue;
           case 2:
@@ -425,8 +417,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num2 = source.ReadInt32();
-            value.id = num2;
+            value.id = source.ReadInt32();
             value.idSpecified = true;
             continue;
           case 3:
@@ -436,8 +427,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num3 = source.ReadInt32();
-            value.level = num3;
+            value.level = source.ReadInt32();
             value.levelSpecified = true;
             continue;
           case 4:
@@ -447,8 +437,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num4 = source.ReadInt32();
-            value.combat_power = num4;
+            value.combat_power = source.ReadInt32();
             value.combat_powerSpecified = true;
             continue;
           case 5:
@@ -458,8 +447,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num5 = source.ReadInt32();
-            value.sp = num5;
+            value.sp = source.ReadInt32();
             value.spSpecified = true;
             continue;
           case 6:
@@ -469,8 +457,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            float num6 = source.ReadSingle();
-            value.cd = num6;
+            value.cd = source.ReadSingle();
             value.cdSpecified = true;
             continue;
           case 7:
@@ -506,8 +493,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            float num7 = source.ReadSingle();
-            value.damage_revise_rate = num7;
+            value.damage_revise_rate = source.ReadSingle();
             value.damage_revise_rateSpecified = true;
             continue;
           case 10:
@@ -517,8 +503,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num8 = source.ReadInt32();
-            value.element_damage_switch = num8;
+            value.element_damage_switch = source.ReadInt32();
             value.element_damage_switchSpecified = true;
             continue;
           case 11:
@@ -528,8 +513,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            float num9 = source.ReadSingle();
-            value.element_damage_factor = num9;
+            value.element_damage_factor = source.ReadSingle();
             value.element_damage_factorSpecified = true;
             continue;
           case 12:
@@ -747,8 +731,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num1 = source.ReadInt32();
-            value.record_key = num1;
+            value.record_key = source.ReadInt32();
             value.record_keySpecified = true;
             continue;
           case 2:
@@ -758,8 +741,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num2 = source.ReadInt32();
-            value.id = num2;
+            value.id = source.ReadInt32();
             value.idSpecified = true;
             continue;
           case 3:
@@ -769,8 +751,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            int num3 = source.ReadInt32();
-            value.level = num3;
+            value.level = source.ReadInt32();
             value.levelSpecified = true;
             continue;
           case 4:
@@ -794,8 +775,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(instance, source);
               value = instance;
             }
-            float num4 = source.ReadSingle();
-            value.range = num4;
+            value.range = source.ReadSingle();
             value.rangeSpecified = true;
             continue;
           case 6:

@@ -43,8 +43,7 @@ namespace DorneLix {
                         // Field 2 is read as an unsigned varint. A value above int.MaxValue
                         // round-trips intact here, because Write uses WriteUInt32 for the same
                         // field.
-                        uint num2 = reader.ReadUInt32();
-                        obj.serialize_type = num2;
+                        obj.serialize_type = reader.ReadUInt32();
                         obj.serialize_typeSpecified = true;
                         continue;
                      }
@@ -55,8 +54,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        uint num2 = reader.ReadUInt32();
-                        obj.max_index = num2;
+                        obj.max_index = reader.ReadUInt32();
                         obj.max_indexSpecified = true;
                         continue;
                      }
@@ -207,8 +205,7 @@ namespace DorneLix {
                         }
                         // ReadInt32 pairs with WriteInt32 in Write. A negative value is encoded as
                         // a ten-byte varint, for example -1 takes ten bytes on the wire.
-                        int num2 = reader.ReadInt32();
-                        obj.record_key = num2;
+                        obj.record_key = reader.ReadInt32();
                         obj.record_keySpecified = true;
                         continue;
                      }
@@ -219,8 +216,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        int num2 = reader.ReadInt32();
-                        obj.id = num2;
+                        obj.id = reader.ReadInt32();
                         obj.idSpecified = true;
                         continue;
                      }
@@ -231,8 +227,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        int num2 = reader.ReadInt32();
-                        obj.level = num2;
+                        obj.level = reader.ReadInt32();
                         obj.levelSpecified = true;
                         continue;
                      }
@@ -401,8 +396,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        int num2 = reader.ReadInt32();
-                        obj.id = num2;
+                        obj.id = reader.ReadInt32();
                         obj.idSpecified = true;
                         continue;
                      }
@@ -413,8 +407,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        int num2 = reader.ReadInt32();
-                        obj.value = num2;
+                        obj.value = reader.ReadInt32();
                         obj.valueSpecified = true;
                         continue;
                      }
@@ -509,8 +502,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        uint num2 = reader.ReadUInt32();
-                        obj.serialize_type = num2;
+                        obj.serialize_type = reader.ReadUInt32();
                         obj.serialize_typeSpecified = true;
                         continue;
                      }
@@ -521,8 +513,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        uint num2 = reader.ReadUInt32();
-                        obj.max_index = num2;
+                        obj.max_index = reader.ReadUInt32();
                         obj.max_indexSpecified = true;
                         continue;
                      }
@@ -616,8 +607,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        int num2 = reader.ReadInt32();
-                        obj.record_key = num2;
+                        obj.record_key = reader.ReadInt32();
                         obj.record_keySpecified = true;
                         continue;
                      }
@@ -628,8 +618,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        int num2 = reader.ReadInt32();
-                        obj.id = num2;
+                        obj.id = reader.ReadInt32();
                         obj.idSpecified = true;
                         continue;
                      }
@@ -640,8 +629,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        int num2 = reader.ReadInt32();
-                        obj.break_fx = num2;
+                        obj.break_fx = reader.ReadInt32();
                         obj.break_fxSpecified = true;
                         continue;
                      }
@@ -759,8 +747,7 @@ namespace DorneLix {
                         }
                         // ReadSingle takes the raw IEEE 754 value. NaN and infinities pass through
                         // unchanged, because no range check is applied.
-                        float num2 = reader.ReadSingle();
-                        obj.range = num2;
+                        obj.range = reader.ReadSingle();
                         obj.rangeSpecified = true;
                         continue;
                      }
@@ -771,8 +758,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        int num2 = reader.ReadInt32();
-                        obj.fx = num2;
+                        obj.fx = reader.ReadInt32();
                         obj.fxSpecified = true;
                         continue;
                      }
@@ -863,8 +849,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        uint num2 = reader.ReadUInt32();
-                        obj.serialize_type = num2;
+                        obj.serialize_type = reader.ReadUInt32();
                         obj.serialize_typeSpecified = true;
                         continue;
                      }
@@ -875,8 +860,7 @@ namespace DorneLix {
                            global::ProtoBuf.ProtoReader.NoteObject(val, reader);
                            obj = val;
                         }
-                        uint num2 = reader.ReadUInt32();
-                        obj.max_index = num2;
+                        obj.max_index = reader.ReadUInt32();
                         obj.max_indexSpecified = true;
                         continue;
                      }

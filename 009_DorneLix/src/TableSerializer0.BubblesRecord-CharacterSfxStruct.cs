@@ -70,8 +70,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.BubblesRecord(), reader);
                         {
-                            var value = reader.ReadInt32();
-                            obj.record_key = value;
+                            obj.record_key = reader.ReadInt32();
                             obj.record_keySpecified = true;
                         }
 
@@ -83,8 +82,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.BubblesRecord(), reader);
                         {
-                            var value = reader.ReadInt32();
-                            obj.id = value;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                         }
 
@@ -112,8 +110,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.BubblesRecord(), reader);
                         {
-                            var value = reader.ReadInt32();
-                            obj.sfx = value;
+                            obj.sfx = reader.ReadInt32();
                             obj.sfxSpecified = true;
                         }
 
@@ -240,8 +237,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.Catch(), reader);
                         {
-                            var value = reader.ReadUInt32();
-                            obj.serialize_type = value;
+                            obj.serialize_type = reader.ReadUInt32();
                             obj.serialize_typeSpecified = true;
                         }
 
@@ -253,8 +249,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.Catch(), reader);
                         {
-                            var value = reader.ReadUInt32();
-                            obj.max_index = value;
+                            obj.max_index = reader.ReadUInt32();
                             obj.max_indexSpecified = true;
                         }
 
@@ -388,8 +383,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CatchRecord(), reader);
                         {
-                            var value = reader.ReadInt32();
-                            obj.record_key = value;
+                            obj.record_key = reader.ReadInt32();
                             obj.record_keySpecified = true;
                         }
 
@@ -401,8 +395,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CatchRecord(), reader);
                         {
-                            var value = reader.ReadInt32();
-                            obj.id = value;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                         }
 
@@ -428,8 +421,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CatchRecord(), reader);
                         {
-                            var value = reader.ReadInt32();
-                            obj.selector = value;
+                            obj.selector = reader.ReadInt32();
                             obj.selectorSpecified = true;
                         }
 
@@ -627,8 +619,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CatchStruct.Data(), reader);
                         {
-                            var value = reader.ReadInt32();
-                            obj.hit_sound = value;
+                            obj.hit_sound = reader.ReadInt32();
                             obj.hit_soundSpecified = true;
                         }
 
@@ -754,8 +745,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfx(), reader);
                         {
-                            var value = reader.ReadUInt32();
-                            obj.serialize_type = value;
+                            obj.serialize_type = reader.ReadUInt32();
                             obj.serialize_typeSpecified = true;
                         }
 
@@ -767,8 +757,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfx(), reader);
                         {
-                            var value = reader.ReadUInt32();
-                            obj.max_index = value;
+                            obj.max_index = reader.ReadUInt32();
                             obj.max_indexSpecified = true;
                         }
 
@@ -875,8 +864,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfxRecord(), reader);
                         {
-                            var value = reader.ReadInt32();
-                            obj.record_key = value;
+                            obj.record_key = reader.ReadInt32();
                             obj.record_keySpecified = true;
                         }
 
@@ -888,8 +876,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfxRecord(), reader);
                         {
-                            var value = reader.ReadInt32();
-                            obj.feature = value;
+                            obj.feature = reader.ReadInt32();
                             obj.featureSpecified = true;
                         }
 
@@ -901,8 +888,7 @@ namespace DorneLix
                         if (object.ReferenceEquals(obj, null))
                             ProtoBuf.ProtoReader.NoteObject(obj = new table.CharacterSfxRecord(), reader);
                         {
-                            var value = reader.ReadInt32();
-                            obj.id = value;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                         }
 

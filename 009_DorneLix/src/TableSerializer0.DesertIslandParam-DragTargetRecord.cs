@@ -102,8 +102,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(desertIslandParam2, source);
 						value = desertIslandParam2;
 					}
-					uint serialize_type = source.ReadUInt32();
-					value.serialize_type = serialize_type;
+					value.serialize_type = source.ReadUInt32();
 					value.serialize_typeSpecified = true;
 					continue;
 				}
@@ -115,8 +114,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(desertIslandParam3, source);
 						value = desertIslandParam3;
 					}
-					uint max_index = source.ReadUInt32();
-					value.max_index = max_index;
+					value.max_index = source.ReadUInt32();
 					value.max_indexSpecified = true;
 					continue;
 				}
@@ -230,8 +228,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(desertIslandParamRecord, source);
 						value = desertIslandParamRecord;
 					}
-					int record_key = source.ReadInt32();
-					value.record_key = record_key;
+					value.record_key = source.ReadInt32();
 					value.record_keySpecified = true;
 					continue;
 				}
@@ -243,8 +240,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(desertIslandParamRecord2, source);
 						value = desertIslandParamRecord2;
 					}
-					int level = source.ReadInt32();
-					value.level = level;
+					value.level = source.ReadInt32();
 					value.levelSpecified = true;
 					continue;
 				}
@@ -256,8 +252,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(desertIslandParamRecord3, source);
 						value = desertIslandParamRecord3;
 					}
-					int min_param = source.ReadInt32();
-					value.min_param = min_param;
+					value.min_param = source.ReadInt32();
 					value.min_paramSpecified = true;
 					continue;
 				}
@@ -269,8 +264,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(desertIslandParamRecord4, source);
 						value = desertIslandParamRecord4;
 					}
-					int max_param = source.ReadInt32();
-					value.max_param = max_param;
+					value.max_param = source.ReadInt32();
 					value.max_paramSpecified = true;
 					continue;
 				}
@@ -405,8 +399,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(displace2, source);
 						value = displace2;
 					}
-					uint serialize_type = source.ReadUInt32();
-					value.serialize_type = serialize_type;
+					value.serialize_type = source.ReadUInt32();
 					value.serialize_typeSpecified = true;
 					continue;
 				}
@@ -418,8 +411,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(displace3, source);
 						value = displace3;
 					}
-					uint max_index = source.ReadUInt32();
-					value.max_index = max_index;
+					value.max_index = source.ReadUInt32();
 					value.max_indexSpecified = true;
 					continue;
 				}
@@ -513,8 +505,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(displaceRecord, source);
 						value = displaceRecord;
 					}
-					int record_key = source.ReadInt32();
-					value.record_key = record_key;
+					value.record_key = source.ReadInt32();
 					value.record_keySpecified = true;
 					continue;
 				}
@@ -526,8 +517,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(displaceRecord2, source);
 						value = displaceRecord2;
 					}
-					int id = source.ReadInt32();
-					value.id = id;
+					value.id = source.ReadInt32();
 					value.idSpecified = true;
 					continue;
 				}
@@ -669,8 +659,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(data, source);
 						value = data;
 					}
-					float start = source.ReadSingle();
-					value.start = start;
+					value.start = source.ReadSingle();
 					value.startSpecified = true;
 					continue;
 				}
@@ -682,8 +671,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(data2, source);
 						value = data2;
 					}
-					float length = source.ReadSingle();
-					value.length = length;
+					value.length = source.ReadSingle();
 					value.lengthSpecified = true;
 					continue;
 				}
@@ -695,8 +683,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(data3, source);
 						value = data3;
 					}
-					float speed = source.ReadSingle();
-					value.speed = speed;
+					value.speed = source.ReadSingle();
 					value.speedSpecified = true;
 					continue;
 				}
@@ -708,8 +695,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(data4, source);
 						value = data4;
 					}
-					float forward_rotation = source.ReadSingle();
-					value.forward_rotation = forward_rotation;
+					value.forward_rotation = source.ReadSingle();
 					value.forward_rotationSpecified = true;
 					continue;
 				}
@@ -807,8 +793,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(dragTarget2, source);
 						value = dragTarget2;
 					}
-					uint serialize_type = source.ReadUInt32();
-					value.serialize_type = serialize_type;
+					value.serialize_type = source.ReadUInt32();
 					value.serialize_typeSpecified = true;
 					continue;
 				}
@@ -820,8 +805,7 @@ namespace DorneLix
 						ProtoBuf.ProtoReader.NoteObject(dragTarget3, source);
 						value = dragTarget3;
 					}
-					uint max_index = source.ReadUInt32();
-					value.max_index = max_index;
+					value.max_index = source.ReadUInt32();
 					value.max_indexSpecified = true;
 					continue;
 				}

@@ -67,8 +67,7 @@ namespace DorneLix
                                                 // with ReadSingle. Changing their wire type here
                                                 // without changing the writer would make the two
                                                 // sides disagree.
-                                                float floatValue = reader.ReadSingle();
-                                                value.valid_weight = floatValue;
+                                                value.valid_weight = reader.ReadSingle();
                                                 // The Specified flag records that the field was
                                                 // present on the wire. It lets a value of 0 be told
                                                 // apart from a missing field, and it is what a
@@ -84,8 +83,7 @@ namespace DorneLix
                                                 ProtoReader.NoteObject(dragTargetRecord, reader);
                                                 value = dragTargetRecord;
                                             }
-                                            int intValue = reader.ReadInt32();
-                                            value.sound = intValue;
+                                            value.sound = reader.ReadInt32();
                                             value.soundSpecified = true;
                                         }
                                     }
@@ -97,8 +95,7 @@ namespace DorneLix
                                             ProtoReader.NoteObject(dragTargetRecord, reader);
                                             value = dragTargetRecord;
                                         }
-                                        float floatValue = reader.ReadSingle();
-                                        value.speed = floatValue;
+                                        value.speed = reader.ReadSingle();
                                         value.speedSpecified = true;
                                     }
                                 }
@@ -110,8 +107,7 @@ namespace DorneLix
                                         ProtoReader.NoteObject(dragTargetRecord, reader);
                                         value = dragTargetRecord;
                                     }
-                                    float floatValue = reader.ReadSingle();
-                                    value.duration = floatValue;
+                                    value.duration = reader.ReadSingle();
                                     value.durationSpecified = true;
                                 }
                             }
@@ -123,8 +119,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(dragTargetRecord, reader);
                                     value = dragTargetRecord;
                                 }
-                                float floatValue = reader.ReadSingle();
-                                value.start = floatValue;
+                                value.start = reader.ReadSingle();
                                 value.startSpecified = true;
                             }
                         }
@@ -136,8 +131,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(dragTargetRecord, reader);
                                 value = dragTargetRecord;
                             }
-                            int intValue = reader.ReadInt32();
-                            value.selector = intValue;
+                            value.selector = reader.ReadInt32();
                             value.selectorSpecified = true;
                         }
                     }
@@ -149,8 +143,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(dragTargetRecord, reader);
                             value = dragTargetRecord;
                         }
-                        int intValue = reader.ReadInt32();
-                        value.id = intValue;
+                        value.id = reader.ReadInt32();
                         value.idSpecified = true;
                     }
                 }
@@ -162,8 +155,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(dragTargetRecord, reader);
                         value = dragTargetRecord;
                     }
-                    int intValue = reader.ReadInt32();
-                    value.record_key = intValue;
+                    value.record_key = reader.ReadInt32();
                     value.record_keySpecified = true;
                 }
             }
@@ -353,8 +345,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(drawCall, reader);
                                 value = drawCall;
                             }
-                            uint uintValue = reader.ReadUInt32();
-                            value.max_index = uintValue;
+                            value.max_index = reader.ReadUInt32();
                             value.max_indexSpecified = true;
                         }
                     }
@@ -366,8 +357,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(drawCall, reader);
                             value = drawCall;
                         }
-                        uint uintValue = reader.ReadUInt32();
-                        value.serialize_type = uintValue;
+                        value.serialize_type = reader.ReadUInt32();
                         value.serialize_typeSpecified = true;
                     }
                 }
@@ -497,8 +487,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(drawCallRecord, reader);
                                     value = drawCallRecord;
                                 }
-                                int intValue = reader.ReadInt32();
-                                value.show_flag = intValue;
+                                value.show_flag = reader.ReadInt32();
                                 value.show_flagSpecified = true;
                             }
                         }
@@ -510,8 +499,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(drawCallRecord, reader);
                                 value = drawCallRecord;
                             }
-                            int intValue = reader.ReadInt32();
-                            value.function_id = intValue;
+                            value.function_id = reader.ReadInt32();
                             value.function_idSpecified = true;
                         }
                     }
@@ -523,8 +511,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(drawCallRecord, reader);
                             value = drawCallRecord;
                         }
-                        int intValue = reader.ReadInt32();
-                        value.id = intValue;
+                        value.id = reader.ReadInt32();
                         value.idSpecified = true;
                     }
                 }
@@ -536,8 +523,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(drawCallRecord, reader);
                         value = drawCallRecord;
                     }
-                    int intValue = reader.ReadInt32();
-                    value.record_key = intValue;
+                    value.record_key = reader.ReadInt32();
                     value.record_keySpecified = true;
                 }
             }
@@ -698,8 +684,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(drawEquip, reader);
                                 value = drawEquip;
                             }
-                            uint uintValue = reader.ReadUInt32();
-                            value.max_index = uintValue;
+                            value.max_index = reader.ReadUInt32();
                             value.max_indexSpecified = true;
                         }
                     }
@@ -711,8 +696,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(drawEquip, reader);
                             value = drawEquip;
                         }
-                        uint uintValue = reader.ReadUInt32();
-                        value.serialize_type = uintValue;
+                        value.serialize_type = reader.ReadUInt32();
                         value.serialize_typeSpecified = true;
                     }
                 }
@@ -851,8 +835,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(drawEquipPkg, reader);
                                 value = drawEquipPkg;
                             }
-                            uint uintValue = reader.ReadUInt32();
-                            value.max_index = uintValue;
+                            value.max_index = reader.ReadUInt32();
                             value.max_indexSpecified = true;
                         }
                     }
@@ -864,8 +847,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(drawEquipPkg, reader);
                             value = drawEquipPkg;
                         }
-                        uint uintValue = reader.ReadUInt32();
-                        value.serialize_type = uintValue;
+                        value.serialize_type = reader.ReadUInt32();
                         value.serialize_typeSpecified = true;
                     }
                 }
@@ -956,8 +938,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(drawEquipPkgRecord, reader);
                                 value = drawEquipPkgRecord;
                             }
-                            int intValue = reader.ReadInt32();
-                            value.weight = intValue;
+                            value.weight = reader.ReadInt32();
                             value.weightSpecified = true;
                         }
                     }
@@ -969,8 +950,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(drawEquipPkgRecord, reader);
                             value = drawEquipPkgRecord;
                         }
-                        int intValue = reader.ReadInt32();
-                        value.pkg_id = intValue;
+                        value.pkg_id = reader.ReadInt32();
                         value.pkg_idSpecified = true;
                     }
                 }
@@ -982,8 +962,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(drawEquipPkgRecord, reader);
                         value = drawEquipPkgRecord;
                     }
-                    int intValue = reader.ReadInt32();
-                    value.record_key = intValue;
+                    value.record_key = reader.ReadInt32();
                     value.record_keySpecified = true;
                 }
             }
@@ -1108,8 +1087,7 @@ namespace DorneLix
                                         ProtoReader.NoteObject(drawEquipRecord, reader);
                                         value = drawEquipRecord;
                                     }
-                                    int intValue = reader.ReadInt32();
-                                    value.frag_id = intValue;
+                                    value.frag_id = reader.ReadInt32();
                                     value.frag_idSpecified = true;
                                 }
                             }
@@ -1121,8 +1099,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(drawEquipRecord, reader);
                                     value = drawEquipRecord;
                                 }
-                                int intValue = reader.ReadInt32();
-                                value.equip_id = intValue;
+                                value.equip_id = reader.ReadInt32();
                                 value.equip_idSpecified = true;
                             }
                         }
@@ -1134,8 +1111,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(drawEquipRecord, reader);
                                 value = drawEquipRecord;
                             }
-                            int intValue = reader.ReadInt32();
-                            value.index_in_pkg = intValue;
+                            value.index_in_pkg = reader.ReadInt32();
                             value.index_in_pkgSpecified = true;
                         }
                     }
@@ -1147,8 +1123,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(drawEquipRecord, reader);
                             value = drawEquipRecord;
                         }
-                        int intValue = reader.ReadInt32();
-                        value.pkg_id = intValue;
+                        value.pkg_id = reader.ReadInt32();
                         value.pkg_idSpecified = true;
                     }
                 }
@@ -1160,8 +1135,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(drawEquipRecord, reader);
                         value = drawEquipRecord;
                     }
-                    int intValue = reader.ReadInt32();
-                    value.record_key = intValue;
+                    value.record_key = reader.ReadInt32();
                     value.record_keySpecified = true;
                 }
             }

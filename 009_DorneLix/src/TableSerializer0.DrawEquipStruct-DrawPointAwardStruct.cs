@@ -108,10 +108,9 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			uint id=reader.ReadUInt32();
 			// The Specified flag is set even when the value read is zero, so a later write emits
 			// the field again instead of dropping it.
-			obj.serialize_type=id;
+			obj.serialize_type=reader.ReadUInt32();
 			obj.serialize_typeSpecified=true;
 			break;}
 			case 3:{
@@ -120,8 +119,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			uint id=reader.ReadUInt32();
-			obj.max_index=id;
+			obj.max_index=reader.ReadUInt32();
 			obj.max_indexSpecified=true;
 			break;}
 			case 4:{
@@ -209,8 +207,7 @@ namespace DorneLix
 			}
 			// Values are read as plain signed varints, matching the WriteInt32 used on the write
 			// side; a zigzag-encoded value would decode incorrectly.
-			int id=reader.ReadInt32();
-			obj.record_key=id;
+			obj.record_key=reader.ReadInt32();
 			obj.record_keySpecified=true;
 			break;}
 			case 2:{
@@ -219,8 +216,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.pkg_id=id;
+			obj.pkg_id=reader.ReadInt32();
 			obj.pkg_idSpecified=true;
 			break;}
 			case 3:{
@@ -229,8 +225,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.index_in_pkg=id;
+			obj.index_in_pkg=reader.ReadInt32();
 			obj.index_in_pkgSpecified=true;
 			break;}
 			case 4:{
@@ -239,8 +234,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.hero_id=id;
+			obj.hero_id=reader.ReadInt32();
 			obj.hero_idSpecified=true;
 			break;}
 			default:{
@@ -341,8 +335,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			uint id=reader.ReadUInt32();
-			obj.serialize_type=id;
+			obj.serialize_type=reader.ReadUInt32();
 			obj.serialize_typeSpecified=true;
 			break;}
 			case 3:{
@@ -351,8 +344,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			uint id=reader.ReadUInt32();
-			obj.max_index=id;
+			obj.max_index=reader.ReadUInt32();
 			obj.max_indexSpecified=true;
 			break;}
 			case 4:{
@@ -434,8 +426,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.record_key=id;
+			obj.record_key=reader.ReadInt32();
 			obj.record_keySpecified=true;
 			break;}
 			case 2:{
@@ -444,8 +435,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.pkg_id=id;
+			obj.pkg_id=reader.ReadInt32();
 			obj.pkg_idSpecified=true;
 			break;}
 			case 3:{
@@ -454,8 +444,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.index_in_pkg=id;
+			obj.index_in_pkg=reader.ReadInt32();
 			obj.index_in_pkgSpecified=true;
 			break;}
 			case 4:{
@@ -464,8 +453,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.award_type=id;
+			obj.award_type=reader.ReadInt32();
 			obj.award_typeSpecified=true;
 			break;}
 			case 5:{
@@ -474,8 +462,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.award_id=id;
+			obj.award_id=reader.ReadInt32();
 			obj.award_idSpecified=true;
 			break;}
 			case 6:{
@@ -484,8 +471,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.award_cnt=id;
+			obj.award_cnt=reader.ReadInt32();
 			obj.award_cntSpecified=true;
 			break;}
 			case 7:{
@@ -494,8 +480,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.isdisplay=id;
+			obj.isdisplay=reader.ReadInt32();
 			obj.isdisplaySpecified=true;
 			break;}
 			default:{
@@ -596,8 +581,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			uint id=reader.ReadUInt32();
-			obj.serialize_type=id;
+			obj.serialize_type=reader.ReadUInt32();
 			obj.serialize_typeSpecified=true;
 			break;}
 			case 3:{
@@ -606,8 +590,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			uint id=reader.ReadUInt32();
-			obj.max_index=id;
+			obj.max_index=reader.ReadUInt32();
 			obj.max_indexSpecified=true;
 			break;}
 			case 4:{
@@ -689,8 +672,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.record_key=id;
+			obj.record_key=reader.ReadInt32();
 			obj.record_keySpecified=true;
 			break;}
 			case 2:{
@@ -699,8 +681,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.id=id;
+			obj.id=reader.ReadInt32();
 			obj.idSpecified=true;
 			break;}
 			case 3:{
@@ -709,8 +690,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.sub_id=id;
+			obj.sub_id=reader.ReadInt32();
 			obj.sub_idSpecified=true;
 			break;}
 			case 4:{
@@ -737,8 +717,7 @@ namespace DorneLix
 			global::ProtoBuf.ProtoReader.NoteObject(mi, reader);
 			obj=mi;
 			}
-			int id=reader.ReadInt32();
-			obj.condition=id;
+			obj.condition=reader.ReadInt32();
 			obj.conditionSpecified=true;
 			break;}
 			default:{

@@ -98,8 +98,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            int number = reader.ReadInt32();
-                            value.type = number;
+                            value.type = reader.ReadInt32();
                             // The Specified flag is set whenever the field is present on the wire,
                             // even if its value is zero, so a later write reproduces it.
                             value.typeSpecified = true;
@@ -113,8 +112,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            int number = reader.ReadInt32();
-                            value.id = number;
+                            value.id = reader.ReadInt32();
                             value.idSpecified = true;
                             continue;
                         }
@@ -126,8 +124,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            int number = reader.ReadInt32();
-                            value.cnt = number;
+                            value.cnt = reader.ReadInt32();
                             value.cntSpecified = true;
                             continue;
                         }
@@ -242,8 +239,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            uint number = reader.ReadUInt32();
-                            value.serialize_type = number;
+                            value.serialize_type = reader.ReadUInt32();
                             value.serialize_typeSpecified = true;
                             continue;
                         }
@@ -255,8 +251,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            uint number = reader.ReadUInt32();
-                            value.max_index = number;
+                            value.max_index = reader.ReadUInt32();
                             value.max_indexSpecified = true;
                             continue;
                         }
@@ -369,8 +364,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            int number = reader.ReadInt32();
-                            value.record_key = number;
+                            value.record_key = reader.ReadInt32();
                             value.record_keySpecified = true;
                             continue;
                         }
@@ -382,8 +376,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            int number = reader.ReadInt32();
-                            value.id = number;
+                            value.id = reader.ReadInt32();
                             value.idSpecified = true;
                             continue;
                         }
@@ -522,8 +515,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            float single = reader.ReadSingle();
-                            value.time = single;
+                            value.time = reader.ReadSingle();
                             // The flag records presence, so a time of 0.0 that was present on the
                             // wire is written back out.
                             value.timeSpecified = true;
@@ -537,8 +529,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            float single = reader.ReadSingle();
-                            value.interval = single;
+                            value.interval = reader.ReadSingle();
                             value.intervalSpecified = true;
                             continue;
                         }
@@ -550,8 +541,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            float single = reader.ReadSingle();
-                            value.detach_when_motion_end = single;
+                            value.detach_when_motion_end = reader.ReadSingle();
                             value.detach_when_motion_endSpecified = true;
                             continue;
                         }
@@ -563,8 +553,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            int number = reader.ReadInt32();
-                            value.id = number;
+                            value.id = reader.ReadInt32();
                             value.idSpecified = true;
                             continue;
                         }
@@ -667,8 +656,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            uint number = reader.ReadUInt32();
-                            value.serialize_type = number;
+                            value.serialize_type = reader.ReadUInt32();
                             value.serialize_typeSpecified = true;
                             continue;
                         }
@@ -680,8 +668,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            uint number = reader.ReadUInt32();
-                            value.max_index = number;
+                            value.max_index = reader.ReadUInt32();
                             value.max_indexSpecified = true;
                             continue;
                         }
@@ -785,8 +772,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            int number = reader.ReadInt32();
-                            value.record_key = number;
+                            value.record_key = reader.ReadInt32();
                             value.record_keySpecified = true;
                             continue;
                         }
@@ -798,8 +784,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            int number = reader.ReadInt32();
-                            value.id = number;
+                            value.id = reader.ReadInt32();
                             value.idSpecified = true;
                             continue;
                         }
@@ -980,8 +965,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            uint number = reader.ReadUInt32();
-                            value.serialize_type = number;
+                            value.serialize_type = reader.ReadUInt32();
                             value.serialize_typeSpecified = true;
                             continue;
                         }
@@ -993,8 +977,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 value = created;
                             }
-                            uint number = reader.ReadUInt32();
-                            value.max_index = number;
+                            value.max_index = reader.ReadUInt32();
                             value.max_indexSpecified = true;
                             continue;
                         }

@@ -96,8 +96,7 @@ namespace DorneLix
                                 EnergyPresentRecord created = instance = new EnergyPresentRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.record_key = value;
+                            instance.record_key = reader.ReadInt32();
                             instance.record_keySpecified = true;
                             continue;
                         }
@@ -108,8 +107,7 @@ namespace DorneLix
                                 EnergyPresentRecord created = instance = new EnergyPresentRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.id = value;
+                            instance.id = reader.ReadInt32();
                             instance.idSpecified = true;
                             continue;
                         }
@@ -120,8 +118,7 @@ namespace DorneLix
                                 EnergyPresentRecord created = instance = new EnergyPresentRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.start_hour = value;
+                            instance.start_hour = reader.ReadInt32();
                             instance.start_hourSpecified = true;
                             continue;
                         }
@@ -132,8 +129,7 @@ namespace DorneLix
                                 EnergyPresentRecord created = instance = new EnergyPresentRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.start_min = value;
+                            instance.start_min = reader.ReadInt32();
                             instance.start_minSpecified = true;
                             continue;
                         }
@@ -144,8 +140,7 @@ namespace DorneLix
                                 EnergyPresentRecord created = instance = new EnergyPresentRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.end_hour = value;
+                            instance.end_hour = reader.ReadInt32();
                             instance.end_hourSpecified = true;
                             continue;
                         }
@@ -156,8 +151,7 @@ namespace DorneLix
                                 EnergyPresentRecord created = instance = new EnergyPresentRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.end_min = value;
+                            instance.end_min = reader.ReadInt32();
                             instance.end_minSpecified = true;
                             continue;
                         }
@@ -168,8 +162,7 @@ namespace DorneLix
                                 EnergyPresentRecord created = instance = new EnergyPresentRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.energy = value;
+                            instance.energy = reader.ReadInt32();
                             instance.energySpecified = true;
                             continue;
                         }
@@ -328,8 +321,7 @@ namespace DorneLix
                                 EquipAttach created = instance = new EquipAttach();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            uint value = reader.ReadUInt32();
-                            instance.serialize_type = value;
+                            instance.serialize_type = reader.ReadUInt32();
                             instance.serialize_typeSpecified = true;
                             continue;
                         }
@@ -340,8 +332,7 @@ namespace DorneLix
                                 EquipAttach created = instance = new EquipAttach();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            uint value = reader.ReadUInt32();
-                            instance.max_index = value;
+                            instance.max_index = reader.ReadUInt32();
                             instance.max_indexSpecified = true;
                             continue;
                         }
@@ -482,8 +473,7 @@ namespace DorneLix
                                 EquipAttachRecord created = instance = new EquipAttachRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.record_key = value;
+                            instance.record_key = reader.ReadInt32();
                             instance.record_keySpecified = true;
                             continue;
                         }
@@ -494,8 +484,7 @@ namespace DorneLix
                                 EquipAttachRecord created = instance = new EquipAttachRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.id = value;
+                            instance.id = reader.ReadInt32();
                             instance.idSpecified = true;
                             continue;
                         }
@@ -536,8 +525,7 @@ namespace DorneLix
                                 EquipAttachRecord created = instance = new EquipAttachRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.occupation = value;
+                            instance.occupation = reader.ReadInt32();
                             instance.occupationSpecified = true;
                             continue;
                         }
@@ -548,8 +536,7 @@ namespace DorneLix
                                 EquipAttachRecord created = instance = new EquipAttachRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.quality = value;
+                            instance.quality = reader.ReadInt32();
                             instance.qualitySpecified = true;
                             continue;
                         }
@@ -560,8 +547,7 @@ namespace DorneLix
                                 EquipAttachRecord created = instance = new EquipAttachRecord();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.quality_level = value;
+                            instance.quality_level = reader.ReadInt32();
                             instance.quality_levelSpecified = true;
                             continue;
                         }
@@ -683,8 +669,7 @@ namespace DorneLix
                                 EquipAttachStruct.Active_skills created = instance = new EquipAttachStruct.Active_skills();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.num = value;
+                            instance.num = reader.ReadInt32();
                             instance.numSpecified = true;
                             continue;
                         }
@@ -695,8 +680,7 @@ namespace DorneLix
                                 EquipAttachStruct.Active_skills created = instance = new EquipAttachStruct.Active_skills();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.type = value;
+                            instance.type = reader.ReadInt32();
                             instance.typeSpecified = true;
                             continue;
                         }
@@ -707,8 +691,7 @@ namespace DorneLix
                                 EquipAttachStruct.Active_skills created = instance = new EquipAttachStruct.Active_skills();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            instance.id = value;
+                            instance.id = reader.ReadInt32();
                             instance.idSpecified = true;
                             continue;
                         }
@@ -802,8 +785,7 @@ namespace DorneLix
                                 EquipAttachSubtypes created = instance = new EquipAttachSubtypes();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            uint value = reader.ReadUInt32();
-                            instance.serialize_type = value;
+                            instance.serialize_type = reader.ReadUInt32();
                             instance.serialize_typeSpecified = true;
                             continue;
                         }
@@ -814,8 +796,7 @@ namespace DorneLix
                                 EquipAttachSubtypes created = instance = new EquipAttachSubtypes();
                                 ProtoReader.NoteObject(created, reader);
                             }
-                            uint value = reader.ReadUInt32();
-                            instance.max_index = value;
+                            instance.max_index = reader.ReadUInt32();
                             instance.max_indexSpecified = true;
                             continue;
                         }

@@ -40,8 +40,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadUInt32();
-					@object.serialize_type = val;
+					@object.serialize_type = source.ReadUInt32();
 					@object.serialize_typeSpecified = true;
 					break;
 				}
@@ -51,8 +50,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadUInt32();
-					@object.max_index = val;
+					@object.max_index = source.ReadUInt32();
 					@object.max_indexSpecified = true;
 					break;
 				}
@@ -222,8 +220,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.record_key = val;
+					@object.record_key = source.ReadInt32();
 					@object.record_keySpecified = true;
 					break;
 				}
@@ -233,8 +230,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.rule_id = val;
+					@object.rule_id = source.ReadInt32();
 					@object.rule_idSpecified = true;
 					break;
 				}
@@ -244,8 +240,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.refine_level = val;
+					@object.refine_level = source.ReadInt32();
 					@object.refine_levelSpecified = true;
 					break;
 				}
@@ -255,8 +250,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.level_required = val;
+					@object.level_required = source.ReadInt32();
 					@object.level_requiredSpecified = true;
 					break;
 				}
@@ -266,8 +260,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.quality_level = val;
+					@object.quality_level = source.ReadInt32();
 					@object.quality_levelSpecified = true;
 					break;
 				}
@@ -277,8 +270,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.gold_consume = val;
+					@object.gold_consume = source.ReadInt32();
 					@object.gold_consumeSpecified = true;
 					break;
 				}
@@ -310,8 +302,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.quality = val;
+					@object.quality = source.ReadInt32();
 					@object.qualitySpecified = true;
 					break;
 				}
@@ -321,8 +312,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadSingle();
-					@object.hp_inc = val;
+					@object.hp_inc = source.ReadSingle();
 					@object.hp_incSpecified = true;
 					break;
 				}
@@ -332,8 +322,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadSingle();
-					@object.atk_inc = val;
+					@object.atk_inc = source.ReadSingle();
 					@object.atk_incSpecified = true;
 					break;
 				}
@@ -343,8 +332,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadSingle();
-					@object.def_inc = val;
+					@object.def_inc = source.ReadSingle();
 					@object.def_incSpecified = true;
 					break;
 				}
@@ -354,8 +342,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadSingle();
-					@object.ele_atk_inc = val;
+					@object.ele_atk_inc = source.ReadSingle();
 					@object.ele_atk_incSpecified = true;
 					break;
 				}
@@ -471,8 +458,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.type = val;
+					@object.type = source.ReadInt32();
 					@object.typeSpecified = true;
 					break;
 				}
@@ -482,8 +468,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadSingle();
-					@object.value = val;
+					@object.value = source.ReadSingle();
 					@object.valueSpecified = true;
 					break;
 				}
@@ -493,8 +478,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadSingle();
-					@object.scale = val;
+					@object.scale = source.ReadSingle();
 					@object.scaleSpecified = true;
 					break;
 				}
@@ -550,8 +534,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.type = val;
+					@object.type = source.ReadInt32();
 					@object.typeSpecified = true;
 					break;
 				}
@@ -561,8 +544,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.id = val;
+					@object.id = source.ReadInt32();
 					@object.idSpecified = true;
 					break;
 				}
@@ -572,8 +554,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.cnt = val;
+					@object.cnt = source.ReadInt32();
 					@object.cntSpecified = true;
 					break;
 				}
@@ -674,8 +655,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.record_key = val;
+					@object.record_key = source.ReadInt32();
 					@object.record_keySpecified = true;
 					break;
 				}
@@ -685,8 +665,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.rule_id = val;
+					@object.rule_id = source.ReadInt32();
 					@object.rule_idSpecified = true;
 					break;
 				}
@@ -696,8 +675,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.refine_level = val;
+					@object.refine_level = source.ReadInt32();
 					@object.refine_levelSpecified = true;
 					break;
 				}
@@ -707,8 +685,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.cost_refine_value = val;
+					@object.cost_refine_value = source.ReadInt32();
 					@object.cost_refine_valueSpecified = true;
 					break;
 				}
@@ -718,8 +695,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.health = val;
+					@object.health = source.ReadInt32();
 					@object.healthSpecified = true;
 					break;
 				}
@@ -729,8 +705,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.energy = val;
+					@object.energy = source.ReadInt32();
 					@object.energySpecified = true;
 					break;
 				}
@@ -740,8 +715,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.attack = val;
+					@object.attack = source.ReadInt32();
 					@object.attackSpecified = true;
 					break;
 				}
@@ -751,8 +725,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.defence = val;
+					@object.defence = source.ReadInt32();
 					@object.defenceSpecified = true;
 					break;
 				}
@@ -762,8 +735,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.crack = val;
+					@object.crack = source.ReadInt32();
 					@object.crackSpecified = true;
 					break;
 				}
@@ -773,8 +745,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.tough = val;
+					@object.tough = source.ReadInt32();
 					@object.toughSpecified = true;
 					break;
 				}
@@ -784,8 +755,7 @@ namespace DorneLix
 						pb::ProtoReader.NoteObject(obj, source);
 						@object = obj;
 					}
-					var val = source.ReadInt32();
-					@object.solid_level_limit = val;
+					@object.solid_level_limit = source.ReadInt32();
 					@object.solid_level_limitSpecified = true;
 					break;
 				}

@@ -59,8 +59,7 @@ namespace DorneLix
 																		ProtoReader.NoteObject(created, source);
 																		value = created;
 																	}
-																	int fieldValue = source.ReadInt32();
-																	value.skill_id = fieldValue;
+																	value.skill_id = source.ReadInt32();
 																	// Every scalar read sets the matching Specified
 																	// flag. This is how a value of zero read from the
 																	// stream differs from a field that never appeared,
@@ -74,8 +73,7 @@ namespace DorneLix
 																	ProtoReader.NoteObject(created, source);
 																	value = created;
 																}
-																int fieldValue = source.ReadInt32();
-																value.skill_type = fieldValue;
+																value.skill_type = source.ReadInt32();
 																value.skill_typeSpecified = true;
 															}
 														} else {
@@ -84,8 +82,7 @@ namespace DorneLix
 																ProtoReader.NoteObject(created, source);
 																value = created;
 															}
-															int fieldValue = source.ReadInt32();
-															value.tough = fieldValue;
+															value.tough = source.ReadInt32();
 															value.toughSpecified = true;
 														}
 													} else {
@@ -94,8 +91,7 @@ namespace DorneLix
 															ProtoReader.NoteObject(created, source);
 															value = created;
 														}
-														int fieldValue = source.ReadInt32();
-														value.crack = fieldValue;
+														value.crack = source.ReadInt32();
 														value.crackSpecified = true;
 													}
 												} else {
@@ -104,8 +100,7 @@ namespace DorneLix
 														ProtoReader.NoteObject(created, source);
 														value = created;
 													}
-													int fieldValue = source.ReadInt32();
-													value.defence = fieldValue;
+													value.defence = source.ReadInt32();
 													value.defenceSpecified = true;
 												}
 											} else {
@@ -114,8 +109,7 @@ namespace DorneLix
 													ProtoReader.NoteObject(created, source);
 													value = created;
 												}
-												int fieldValue = source.ReadInt32();
-												value.attack = fieldValue;
+												value.attack = source.ReadInt32();
 												value.attackSpecified = true;
 											}
 										} else {
@@ -124,8 +118,7 @@ namespace DorneLix
 												ProtoReader.NoteObject(created, source);
 												value = created;
 											}
-											int fieldValue = source.ReadInt32();
-											value.energy = fieldValue;
+											value.energy = source.ReadInt32();
 											value.energySpecified = true;
 										}
 									} else {
@@ -134,8 +127,7 @@ namespace DorneLix
 											ProtoReader.NoteObject(created, source);
 											value = created;
 										}
-										int fieldValue = source.ReadInt32();
-										value.health = fieldValue;
+										value.health = source.ReadInt32();
 										value.healthSpecified = true;
 									}
 								} else {
@@ -144,8 +136,7 @@ namespace DorneLix
 										ProtoReader.NoteObject(created, source);
 										value = created;
 									}
-									int fieldValue = source.ReadInt32();
-									value.sold_price = fieldValue;
+									value.sold_price = source.ReadInt32();
 									value.sold_priceSpecified = true;
 								}
 							} else {
@@ -154,8 +145,7 @@ namespace DorneLix
 									ProtoReader.NoteObject(created, source);
 									value = created;
 								}
-								int fieldValue = source.ReadInt32();
-								value.solid_level_limit = fieldValue;
+								value.solid_level_limit = source.ReadInt32();
 								value.solid_level_limitSpecified = true;
 							}
 						} else {
@@ -164,8 +154,7 @@ namespace DorneLix
 								ProtoReader.NoteObject(created, source);
 								value = created;
 							}
-							int fieldValue = source.ReadInt32();
-							value.upgrade_level = fieldValue;
+							value.upgrade_level = source.ReadInt32();
 							value.upgrade_levelSpecified = true;
 						}
 					} else {
@@ -174,8 +163,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(created, source);
 							value = created;
 						}
-						int fieldValue = source.ReadInt32();
-						value.curve_id = fieldValue;
+						value.curve_id = source.ReadInt32();
 						value.curve_idSpecified = true;
 					}
 				} else {
@@ -184,8 +172,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						value = created;
 					}
-					int fieldValue = source.ReadInt32();
-					value.record_key = fieldValue;
+					value.record_key = source.ReadInt32();
 					value.record_keySpecified = true;
 				}
 			}
@@ -320,8 +307,7 @@ namespace DorneLix
 								ProtoReader.NoteObject(created, source);
 								value = created;
 							}
-							uint max_index = source.ReadUInt32();
-							value.max_index = max_index;
+							value.max_index = source.ReadUInt32();
 							value.max_indexSpecified = true;
 						}
 					} else {
@@ -330,8 +316,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(created, source);
 							value = created;
 						}
-						uint serialize_type = source.ReadUInt32();
-						value.serialize_type = serialize_type;
+						value.serialize_type = source.ReadUInt32();
 						value.serialize_typeSpecified = true;
 					}
 				} else {
@@ -462,8 +447,7 @@ namespace DorneLix
 								ProtoReader.NoteObject(created, source);
 								value = created;
 							}
-							int star = source.ReadInt32();
-							value.star = star;
+							value.star = source.ReadInt32();
 							value.starSpecified = true;
 						}
 					} else {
@@ -472,8 +456,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(created, source);
 							value = created;
 						}
-						int id = source.ReadInt32();
-						value.id = id;
+						value.id = source.ReadInt32();
 						value.idSpecified = true;
 					}
 				} else {
@@ -482,8 +465,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						value = created;
 					}
-					int record_key = source.ReadInt32();
-					value.record_key = record_key;
+					value.record_key = source.ReadInt32();
 					value.record_keySpecified = true;
 				}
 			}
@@ -558,8 +540,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(created, source);
 							value = created;
 						}
-						int cnt = source.ReadInt32();
-						value.cnt = cnt;
+						value.cnt = source.ReadInt32();
 						value.cntSpecified = true;
 					}
 				} else {
@@ -568,8 +549,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						value = created;
 					}
-					int id = source.ReadInt32();
-					value.id = id;
+					value.id = source.ReadInt32();
 					value.idSpecified = true;
 				}
 			}
@@ -614,8 +594,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(created, source);
 							value = created;
 						}
-						int cnt = source.ReadInt32();
-						value.cnt = cnt;
+						value.cnt = source.ReadInt32();
 						value.cntSpecified = true;
 					}
 				} else {
@@ -624,8 +603,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						value = created;
 					}
-					int id = source.ReadInt32();
-					value.id = id;
+					value.id = source.ReadInt32();
 					value.idSpecified = true;
 				}
 			}
@@ -711,8 +689,7 @@ namespace DorneLix
 								ProtoReader.NoteObject(created, source);
 								value = created;
 							}
-							uint max_index = source.ReadUInt32();
-							value.max_index = max_index;
+							value.max_index = source.ReadUInt32();
 							value.max_indexSpecified = true;
 						}
 					} else {
@@ -721,8 +698,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(created, source);
 							value = created;
 						}
-						uint serialize_type = source.ReadUInt32();
-						value.serialize_type = serialize_type;
+						value.serialize_type = source.ReadUInt32();
 						value.serialize_typeSpecified = true;
 					}
 				} else {

@@ -215,15 +215,13 @@ namespace DorneLix {
         }
         case 2: {
           if(obj==null) { var __newObj = new global::table.FunctionConfig(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.UInt32 val = reader.ReadUInt32();
-          obj.serialize_type = val;
+          obj.serialize_type = reader.ReadUInt32();
           obj.serialize_typeSpecified = true;
           break;
         }
         case 3: {
           if(obj==null) { var __newObj = new global::table.FunctionConfig(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.UInt32 val2 = reader.ReadUInt32();
-          obj.max_index = val2;
+          obj.max_index = reader.ReadUInt32();
           obj.max_indexSpecified = true;
           break;
         }
@@ -570,15 +568,13 @@ namespace DorneLix {
         }
         case 2: {
           if(obj==null) { var __newObj = new global::table.Global(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.UInt32 val = reader.ReadUInt32();
-          obj.serialize_type = val;
+          obj.serialize_type = reader.ReadUInt32();
           obj.serialize_typeSpecified = true;
           break;
         }
         case 3: {
           if(obj==null) { var __newObj = new global::table.Global(); ProtoReader.NoteObject(__newObj,reader); obj = __newObj; }
-          global::System.UInt32 val2 = reader.ReadUInt32();
-          obj.max_index = val2;
+          obj.max_index = reader.ReadUInt32();
           obj.max_indexSpecified = true;
           break;
         }

@@ -281,16 +281,14 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamond(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     // ReadUInt32 reads the varint as unsigned. A value above 2^32-1 on the wire
                     // does not fit in the uint.
-                    uint tmpvalue = source.ReadUInt32();
-                    instance.serialize_type = tmpvalue;
+                    instance.serialize_type = source.ReadUInt32();
                     instance.serialize_typeSpecified = true;
                     continue;
                 }
                 case 3:
                 {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamond(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    uint tmpvalue = source.ReadUInt32();
-                    instance.max_index = tmpvalue;
+                    instance.max_index = source.ReadUInt32();
                     instance.max_indexSpecified = true;
                     continue;
                 }
@@ -379,16 +377,14 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamondRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     // int32 fields are read from varints. A value written as a negative int32
                     // comes back as the same negative number.
-                    int tmpvalue = source.ReadInt32();
-                    instance.record_key = tmpvalue;
+                    instance.record_key = source.ReadInt32();
                     instance.record_keySpecified = true;
                     continue;
                 }
                 case 2:
                 {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamondRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    int tmpvalue = source.ReadInt32();
-                    instance.id = tmpvalue;
+                    instance.id = source.ReadInt32();
                     instance.idSpecified = true;
                     continue;
                 }
@@ -404,16 +400,14 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                 case 4:
                 {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamondRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    int tmpvalue = source.ReadInt32();
-                    instance.need_level = tmpvalue;
+                    instance.need_level = source.ReadInt32();
                     instance.need_levelSpecified = true;
                     continue;
                 }
                 case 5:
                 {
                     if(instance == null) { instance = new global::table.GoldMineGetDiamondRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    int tmpvalue = source.ReadInt32();
-                    instance.can_get_diamond_num = tmpvalue;
+                    instance.can_get_diamond_num = source.ReadInt32();
                     instance.can_get_diamond_numSpecified = true;
                     continue;
                 }
@@ -519,16 +513,14 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                 case 2:
                 {
                     if(instance == null) { instance = new global::table.Guide(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    uint tmpvalue = source.ReadUInt32();
-                    instance.serialize_type = tmpvalue;
+                    instance.serialize_type = source.ReadUInt32();
                     instance.serialize_typeSpecified = true;
                     continue;
                 }
                 case 3:
                 {
                     if(instance == null) { instance = new global::table.Guide(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    uint tmpvalue = source.ReadUInt32();
-                    instance.max_index = tmpvalue;
+                    instance.max_index = source.ReadUInt32();
                     instance.max_indexSpecified = true;
                     continue;
                 }
@@ -624,16 +616,14 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                 case 2:
                 {
                     if(instance == null) { instance = new global::table.GuideForce(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    uint tmpvalue = source.ReadUInt32();
-                    instance.serialize_type = tmpvalue;
+                    instance.serialize_type = source.ReadUInt32();
                     instance.serialize_typeSpecified = true;
                     continue;
                 }
                 case 3:
                 {
                     if(instance == null) { instance = new global::table.GuideForce(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    uint tmpvalue = source.ReadUInt32();
-                    instance.max_index = tmpvalue;
+                    instance.max_index = source.ReadUInt32();
                     instance.max_indexSpecified = true;
                     continue;
                 }
@@ -714,16 +704,14 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                 case 1:
                 {
                     if(instance == null) { instance = new global::table.GuideForceRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    int tmpvalue = source.ReadInt32();
-                    instance.record_key = tmpvalue;
+                    instance.record_key = source.ReadInt32();
                     instance.record_keySpecified = true;
                     continue;
                 }
                 case 2:
                 {
                     if(instance == null) { instance = new global::table.GuideForceRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    int tmpvalue = source.ReadInt32();
-                    instance.id = tmpvalue;
+                    instance.id = source.ReadInt32();
                     instance.idSpecified = true;
                     continue;
                 }
@@ -731,8 +719,7 @@ public sealed partial class TableSerializer0 : ProtoBuf.Meta.TypeModel {
                 {
                     if(instance == null) { instance = new global::table.GuideForceRecord(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     // guide_point is read as a signed int32 varint and marked as present.
-                    int tmpvalue = source.ReadInt32();
-                    instance.guide_point = tmpvalue;
+                    instance.guide_point = source.ReadInt32();
                     instance.guide_pointSpecified = true;
                     continue;
                 }

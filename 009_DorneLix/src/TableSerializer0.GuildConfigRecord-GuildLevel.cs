@@ -179,8 +179,7 @@ namespace DorneLix
                             }
                             // Reads a varint into a 32-bit value. A ten-byte negative value
                             // written by WriteInt32 comes back as the same negative number.
-                            int newKey = reader.ReadInt32();
-                            value.record_key = newKey;
+                            value.record_key = reader.ReadInt32();
                             // Setting the flag marks the field as present, so a later Write emits
                             // it even when the value read was zero.
                             value.record_keySpecified = true;
@@ -194,8 +193,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.id = newKey;
+                            value.id = reader.ReadInt32();
                             value.idSpecified = true;
                             break;
                         }
@@ -207,8 +205,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.create_level_limit = newKey;
+                            value.create_level_limit = reader.ReadInt32();
                             value.create_level_limitSpecified = true;
                             break;
                         }
@@ -220,8 +217,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.create_diamond_cost = newKey;
+                            value.create_diamond_cost = reader.ReadInt32();
                             value.create_diamond_costSpecified = true;
                             break;
                         }
@@ -233,8 +229,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.supply_add_need_flourish = newKey;
+                            value.supply_add_need_flourish = reader.ReadInt32();
                             value.supply_add_need_flourishSpecified = true;
                             break;
                         }
@@ -246,8 +241,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.supply_can_add_min_percent = newKey;
+                            value.supply_can_add_min_percent = reader.ReadInt32();
                             value.supply_can_add_min_percentSpecified = true;
                             break;
                         }
@@ -259,8 +253,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.broadcast_mail_cost = newKey;
+                            value.broadcast_mail_cost = reader.ReadInt32();
                             value.broadcast_mail_costSpecified = true;
                             break;
                         }
@@ -272,8 +265,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.broadcast_push_cost = newKey;
+                            value.broadcast_push_cost = reader.ReadInt32();
                             value.broadcast_push_costSpecified = true;
                             break;
                         }
@@ -333,8 +325,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.maid_model = newKey;
+                            value.maid_model = reader.ReadInt32();
                             value.maid_modelSpecified = true;
                             break;
                         }
@@ -617,8 +608,7 @@ namespace DorneLix
                             }
                             // Read as an unsigned varint, to match the WriteUInt32 used for field
                             // 2.
-                            uint newSerialize_type = reader.ReadUInt32();
-                            value.serialize_type = newSerialize_type;
+                            value.serialize_type = reader.ReadUInt32();
                             value.serialize_typeSpecified = true;
                             break;
                         }
@@ -630,8 +620,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            uint newMax_index = reader.ReadUInt32();
-                            value.max_index = newMax_index;
+                            value.max_index = reader.ReadUInt32();
                             value.max_indexSpecified = true;
                             break;
                         }
@@ -761,8 +750,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.record_key = newKey;
+                            value.record_key = reader.ReadInt32();
                             value.record_keySpecified = true;
                             break;
                         }
@@ -774,8 +762,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.id = newKey;
+                            value.id = reader.ReadInt32();
                             value.idSpecified = true;
                             break;
                         }
@@ -787,8 +774,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.guild_level_limit = newKey;
+                            value.guild_level_limit = reader.ReadInt32();
                             value.guild_level_limitSpecified = true;
                             break;
                         }
@@ -800,8 +786,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.explore_section_limit = newKey;
+                            value.explore_section_limit = reader.ReadInt32();
                             value.explore_section_limitSpecified = true;
                             break;
                         }
@@ -813,8 +798,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.prev_stage_index = newKey;
+                            value.prev_stage_index = reader.ReadInt32();
                             value.prev_stage_indexSpecified = true;
                             break;
                         }
@@ -826,8 +810,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.stage_id = newKey;
+                            value.stage_id = reader.ReadInt32();
                             value.stage_idSpecified = true;
                             break;
                         }
@@ -839,8 +822,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.first_award_flourish = newKey;
+                            value.first_award_flourish = reader.ReadInt32();
                             value.first_award_flourishSpecified = true;
                             break;
                         }
@@ -852,8 +834,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            int newKey = reader.ReadInt32();
-                            value.supply_cost = newKey;
+                            value.supply_cost = reader.ReadInt32();
                             value.supply_costSpecified = true;
                             break;
                         }
@@ -1002,8 +983,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            uint newSerialize_type = reader.ReadUInt32();
-                            value.serialize_type = newSerialize_type;
+                            value.serialize_type = reader.ReadUInt32();
                             value.serialize_typeSpecified = true;
                             break;
                         }
@@ -1015,8 +995,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(__newValue, reader);
                                 value = __newValue;
                             }
-                            uint newMax_index = reader.ReadUInt32();
-                            value.max_index = newMax_index;
+                            value.max_index = reader.ReadUInt32();
                             value.max_indexSpecified = true;
                             break;
                         }

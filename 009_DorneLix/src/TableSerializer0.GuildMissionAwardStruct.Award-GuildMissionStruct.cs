@@ -35,8 +35,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        int value = reader.ReadInt32();
-                        obj.id = value;
+                        obj.id = reader.ReadInt32();
                         obj.idSpecified = true;
                     }
                     else
@@ -49,8 +48,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 obj = created;
                             }
-                            int value = reader.ReadInt32();
-                            obj.num = value;
+                            obj.num = reader.ReadInt32();
                             obj.numSpecified = true;
                         }
                         else
@@ -75,8 +73,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int value = reader.ReadInt32();
-                    obj.type = value;
+                    obj.type = reader.ReadInt32();
                     obj.typeSpecified = true;
                 }
             }
@@ -264,8 +261,7 @@ namespace DorneLix
                                     // All int fields here are read as int32 varints, matching
                                     // WriteInt32 on the write side. Changing the type on only one
                                     // side would break the round trip.
-                                    int value = reader.ReadInt32();
-                                    obj.guild_level_min = value;
+                                    obj.guild_level_min = reader.ReadInt32();
                                     obj.guild_level_minSpecified = true;
                                 }
                                 else
@@ -278,8 +274,7 @@ namespace DorneLix
                                             ProtoReader.NoteObject(created, reader);
                                             obj = created;
                                         }
-                                        int value = reader.ReadInt32();
-                                        obj.guild_level_max = value;
+                                        obj.guild_level_max = reader.ReadInt32();
                                         obj.guild_level_maxSpecified = true;
                                     }
                                     else
@@ -292,8 +287,7 @@ namespace DorneLix
                                                 ProtoReader.NoteObject(created, reader);
                                                 obj = created;
                                             }
-                                            int value = reader.ReadInt32();
-                                            obj.type = value;
+                                            obj.type = reader.ReadInt32();
                                             obj.typeSpecified = true;
                                         }
                                         else
@@ -306,8 +300,7 @@ namespace DorneLix
                                                     ProtoReader.NoteObject(created, reader);
                                                     obj = created;
                                                 }
-                                                int value = reader.ReadInt32();
-                                                obj.level = value;
+                                                obj.level = reader.ReadInt32();
                                                 obj.levelSpecified = true;
                                             }
                                             else
@@ -320,8 +313,7 @@ namespace DorneLix
                                                         ProtoReader.NoteObject(created, reader);
                                                         obj = created;
                                                     }
-                                                    int value = reader.ReadInt32();
-                                                    obj.duration = value;
+                                                    obj.duration = reader.ReadInt32();
                                                     obj.durationSpecified = true;
                                                 }
                                                 else
@@ -334,8 +326,7 @@ namespace DorneLix
                                                             ProtoReader.NoteObject(created, reader);
                                                             obj = created;
                                                         }
-                                                        int value = reader.ReadInt32();
-                                                        obj.special_condition_id = value;
+                                                        obj.special_condition_id = reader.ReadInt32();
                                                         obj.special_condition_idSpecified = true;
                                                     }
                                                     else
@@ -365,8 +356,7 @@ namespace DorneLix
                                                                     ProtoReader.NoteObject(created, reader);
                                                                     obj = created;
                                                                 }
-                                                                int value = reader.ReadInt32();
-                                                                obj.hero_num_limit = value;
+                                                                obj.hero_num_limit = reader.ReadInt32();
                                                                 obj.hero_num_limitSpecified = true;
                                                             }
                                                             else
@@ -437,8 +427,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        int value = reader.ReadInt32();
-                        obj.id = value;
+                        obj.id = reader.ReadInt32();
                         obj.idSpecified = true;
                     }
                 }
@@ -450,8 +439,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int value = reader.ReadInt32();
-                    obj.record_key = value;
+                    obj.record_key = reader.ReadInt32();
                     obj.record_keySpecified = true;
                 }
             }
@@ -536,8 +524,7 @@ namespace DorneLix
                             }
                             // Unsigned varint decoding here must match WriteUInt32 in the writer
                             // above.
-                            uint value = reader.ReadUInt32();
-                            obj.max_index = value;
+                            obj.max_index = reader.ReadUInt32();
                             obj.max_indexSpecified = true;
                         }
                         else
@@ -589,8 +576,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        uint value = reader.ReadUInt32();
-                        obj.serialize_type = value;
+                        obj.serialize_type = reader.ReadUInt32();
                         obj.serialize_typeSpecified = true;
                     }
                 }
@@ -841,8 +827,7 @@ namespace DorneLix
                             }
                             // condition_type is a signed int32, unlike the table header's unsigned
                             // fields.
-                            int value = reader.ReadInt32();
-                            obj.condition_type = value;
+                            obj.condition_type = reader.ReadInt32();
                             obj.condition_typeSpecified = true;
                         }
                     }
@@ -854,8 +839,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        int value = reader.ReadInt32();
-                        obj.id = value;
+                        obj.id = reader.ReadInt32();
                         obj.idSpecified = true;
                     }
                 }
@@ -867,8 +851,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int value = reader.ReadInt32();
-                    obj.record_key = value;
+                    obj.record_key = reader.ReadInt32();
                     obj.record_keySpecified = true;
                 }
             }
@@ -972,8 +955,7 @@ namespace DorneLix
                             obj = created;
                         }
                         // This reads the four-byte fixed value written by WriteSingle.
-                        float value = reader.ReadSingle();
-                        obj.rate = value;
+                        obj.rate = reader.ReadSingle();
                         obj.rateSpecified = true;
                     }
                     else

@@ -78,8 +78,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(events, b);
                             a = events;
                         }
-                        int num3 = b.ReadInt32();
-                        a.trigger_time = num3;
+                        a.trigger_time = b.ReadInt32();
                         a.trigger_timeSpecified = true;
                         continue;
                     case 2:
@@ -103,8 +102,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(events, b);
                             a = events;
                         }
-                        int num4 = b.ReadInt32();
-                        a.require = num4;
+                        a.require = b.ReadInt32();
                         a.requireSpecified = true;
                         continue;
                     case 4:
@@ -114,8 +112,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(events, b);
                             a = events;
                         }
-                        int num5 = b.ReadInt32();
-                        a.award_id = num5;
+                        a.award_id = b.ReadInt32();
                         a.award_idSpecified = true;
                         continue;
                     // Unrecognised field numbers are kept as extension data instead of being
@@ -223,8 +220,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(guildStore, b);
                             a = guildStore;
                         }
-                        uint num3 = b.ReadUInt32();
-                        a.serialize_type = num3;
+                        a.serialize_type = b.ReadUInt32();
                         a.serialize_typeSpecified = true;
                         continue;
                     case 3:
@@ -234,8 +230,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(guildStore, b);
                             a = guildStore;
                         }
-                        uint num4 = b.ReadUInt32();
-                        a.max_index = num4;
+                        a.max_index = b.ReadUInt32();
                         a.max_indexSpecified = true;
                         continue;
                     case 4:
@@ -348,8 +343,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(guildStoreRecord, b);
                             a = guildStoreRecord;
                         }
-                        int num3 = b.ReadInt32();
-                        a.record_key = num3;
+                        a.record_key = b.ReadInt32();
                         a.record_keySpecified = true;
                         continue;
                     case 2:
@@ -359,8 +353,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(guildStoreRecord, b);
                             a = guildStoreRecord;
                         }
-                        int num4 = b.ReadInt32();
-                        a.id = num4;
+                        a.id = b.ReadInt32();
                         a.idSpecified = true;
                         continue;
                     case 3:
@@ -370,8 +363,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(guildStoreRecord, b);
                             a = guildStoreRecord;
                         }
-                        int num5 = b.ReadInt32();
-                        a.level = num5;
+                        a.level = b.ReadInt32();
                         a.levelSpecified = true;
                         continue;
                     case 4:
@@ -405,8 +397,7 @@ namespace DorneLix
                         }
                         // contribution_limit is read as a signed Int32, so a ten-byte negative
                         // varint from Write is decoded back to its negative value.
-                        int num7 = b.ReadInt32();
-                        a.contribution_limit = num7;
+                        a.contribution_limit = b.ReadInt32();
                         a.contribution_limitSpecified = true;
                         continue;
                     default:
@@ -517,8 +508,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(goods, b);
                             a = goods;
                         }
-                        int num3 = b.ReadInt32();
-                        a.type = num3;
+                        a.type = b.ReadInt32();
                         a.typeSpecified = true;
                         continue;
                     case 2:
@@ -528,8 +518,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(goods, b);
                             a = goods;
                         }
-                        int num4 = b.ReadInt32();
-                        a.id = num4;
+                        a.id = b.ReadInt32();
                         a.idSpecified = true;
                         continue;
                     case 3:
@@ -539,8 +528,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(goods, b);
                             a = goods;
                         }
-                        int num5 = b.ReadInt32();
-                        a.num = num5;
+                        a.num = b.ReadInt32();
                         a.numSpecified = true;
                         continue;
                     case 4:
@@ -550,8 +538,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(goods, b);
                             a = goods;
                         }
-                        int num6 = b.ReadInt32();
-                        a.cost = num6;
+                        a.cost = b.ReadInt32();
                         a.costSpecified = true;
                         continue;
                     default:
@@ -646,8 +633,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(guildTitle, b);
                             a = guildTitle;
                         }
-                        uint num3 = b.ReadUInt32();
-                        a.serialize_type = num3;
+                        a.serialize_type = b.ReadUInt32();
                         a.serialize_typeSpecified = true;
                         continue;
                     case 3:
@@ -657,8 +643,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(guildTitle, b);
                             a = guildTitle;
                         }
-                        uint num4 = b.ReadUInt32();
-                        a.max_index = num4;
+                        a.max_index = b.ReadUInt32();
                         a.max_indexSpecified = true;
                         continue;
                     case 4:
@@ -760,8 +745,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(guildTitleRecord, b);
                             a = guildTitleRecord;
                         }
-                        int num3 = b.ReadInt32();
-                        a.record_key = num3;
+                        a.record_key = b.ReadInt32();
                         a.record_keySpecified = true;
                         continue;
                     case 2:
@@ -771,8 +755,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(guildTitleRecord, b);
                             a = guildTitleRecord;
                         }
-                        int num4 = b.ReadInt32();
-                        a.id = num4;
+                        a.id = b.ReadInt32();
                         a.idSpecified = true;
                         continue;
                     case 3:

@@ -113,8 +113,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            uint serializeType = reader.ReadUInt32();
-            value.serialize_type = serializeType;
+            value.serialize_type = reader.ReadUInt32();
           }
           value.serialize_typeSpecified = true;
           break;
@@ -124,8 +123,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            uint maxIndex = reader.ReadUInt32();
-            value.max_index = maxIndex;
+            value.max_index = reader.ReadUInt32();
           }
           value.max_indexSpecified = true;
           break;
@@ -234,8 +232,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            int recordKey = reader.ReadInt32();
-            value.record_key = recordKey;
+            value.record_key = reader.ReadInt32();
           }
           value.record_keySpecified = true;
           break;
@@ -245,8 +242,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            int id = reader.ReadInt32();
-            value.id = id;
+            value.id = reader.ReadInt32();
           }
           value.idSpecified = true;
           break;
@@ -256,8 +252,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            int behaviour = reader.ReadInt32();
-            value.behaviour = behaviour;
+            value.behaviour = reader.ReadInt32();
           }
           value.behaviourSpecified = true;
           break;
@@ -416,8 +411,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            uint serializeType = reader.ReadUInt32();
-            value.serialize_type = serializeType;
+            value.serialize_type = reader.ReadUInt32();
           }
           value.serialize_typeSpecified = true;
           break;
@@ -427,8 +421,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            uint maxIndex = reader.ReadUInt32();
-            value.max_index = maxIndex;
+            value.max_index = reader.ReadUInt32();
           }
           value.max_indexSpecified = true;
           break;
@@ -513,8 +506,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            int recordKey = reader.ReadInt32();
-            value.record_key = recordKey;
+            value.record_key = reader.ReadInt32();
           }
           value.record_keySpecified = true;
           break;
@@ -524,8 +516,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            int id = reader.ReadInt32();
-            value.id = id;
+            value.id = reader.ReadInt32();
           }
           value.idSpecified = true;
           break;
@@ -535,8 +526,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            int star = reader.ReadInt32();
-            value.star = star;
+            value.star = reader.ReadInt32();
           }
           value.starSpecified = true;
           break;
@@ -664,8 +654,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            uint serializeType = reader.ReadUInt32();
-            value.serialize_type = serializeType;
+            value.serialize_type = reader.ReadUInt32();
           }
           value.serialize_typeSpecified = true;
           break;
@@ -675,8 +664,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            uint maxIndex = reader.ReadUInt32();
-            value.max_index = maxIndex;
+            value.max_index = reader.ReadUInt32();
           }
           value.max_indexSpecified = true;
           break;
@@ -751,8 +739,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            int recordKey = reader.ReadInt32();
-            value.record_key = recordKey;
+            value.record_key = reader.ReadInt32();
           }
           value.record_keySpecified = true;
           break;
@@ -762,8 +749,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            int index = reader.ReadInt32();
-            value.index = index;
+            value.index = reader.ReadInt32();
           }
           value.indexSpecified = true;
           break;
@@ -773,8 +759,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            int bubbleType = reader.ReadInt32();
-            value.bubble_type = bubbleType;
+            value.bubble_type = reader.ReadInt32();
           }
           value.bubble_typeSpecified = true;
           break;
@@ -784,8 +769,7 @@ namespace DorneLix
             ProtoReader.NoteObject(value, reader);
           }
           {
-            int eventBubble = reader.ReadInt32();
-            value.event_bubble = eventBubble;
+            value.event_bubble = reader.ReadInt32();
           }
           value.event_bubbleSpecified = true;
           break;

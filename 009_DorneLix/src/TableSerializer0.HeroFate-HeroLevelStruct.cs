@@ -74,8 +74,7 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 2:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFate(), reader);
-                uint serialize_type = reader.ReadUInt32();
-                obj.serialize_type = serialize_type;
+                obj.serialize_type = reader.ReadUInt32();
                 // The flag is what makes Write emit the value again. Without it, a read value of 0
                 // would be dropped on the next write.
                 obj.serialize_typeSpecified = true;
@@ -83,8 +82,7 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 3:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFate(), reader);
-                uint max_index = reader.ReadUInt32();
-                obj.max_index = max_index;
+                obj.max_index = reader.ReadUInt32();
                 obj.max_indexSpecified = true;
                 break;
             case 4:
@@ -198,16 +196,14 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 1:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFateRecord(), reader);
-                int record_key = reader.ReadInt32();
                 // A repeated field 1 overwrites the earlier key; the last one wins.
-                obj.record_key = record_key;
+                obj.record_key = reader.ReadInt32();
                 obj.record_keySpecified = true;
                 break;
             case 2:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFateRecord(), reader);
-                int id = reader.ReadInt32();
-                obj.id = id;
+                obj.id = reader.ReadInt32();
                 obj.idSpecified = true;
                 break;
             case 3:
@@ -263,8 +259,7 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 6:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFateRecord(), reader);
-                int equip_fate = reader.ReadInt32();
-                obj.equip_fate = equip_fate;
+                obj.equip_fate = reader.ReadInt32();
                 obj.equip_fateSpecified = true;
                 break;
             case 7:
@@ -290,8 +285,7 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 8:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFateRecord(), reader);
-                int passive_skill_id = reader.ReadInt32();
-                obj.passive_skill_id = passive_skill_id;
+                obj.passive_skill_id = reader.ReadInt32();
                 obj.passive_skill_idSpecified = true;
                 break;
             default:
@@ -356,8 +350,7 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 1:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFateStruct.Fix_attr(), reader);
-                int type = reader.ReadInt32();
-                obj.type = type;
+                obj.type = reader.ReadInt32();
                 obj.typeSpecified = true;
                 break;
             case 2:
@@ -365,15 +358,13 @@ public sealed partial class TableSerializer0 : TypeModel {
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFateStruct.Fix_attr(), reader);
                 // ReadSingle expects the Fixed32 layout written above. A varint-encoded field 2
                 // would not match.
-                float value = reader.ReadSingle();
-                obj.value = value;
+                obj.value = reader.ReadSingle();
                 obj.valueSpecified = true;
                 break;
             case 3:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroFateStruct.Fix_attr(), reader);
-                float scale = reader.ReadSingle();
-                obj.scale = scale;
+                obj.scale = reader.ReadSingle();
                 obj.scaleSpecified = true;
                 break;
             default:
@@ -438,15 +429,13 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 2:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroLevel(), reader);
-                uint serialize_type = reader.ReadUInt32();
-                obj.serialize_type = serialize_type;
+                obj.serialize_type = reader.ReadUInt32();
                 obj.serialize_typeSpecified = true;
                 break;
             case 3:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroLevel(), reader);
-                uint max_index = reader.ReadUInt32();
-                obj.max_index = max_index;
+                obj.max_index = reader.ReadUInt32();
                 obj.max_indexSpecified = true;
                 break;
             case 4:
@@ -509,29 +498,25 @@ public sealed partial class TableSerializer0 : TypeModel {
             case 1:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroLevelRecord(), reader);
-                int record_key = reader.ReadInt32();
-                obj.record_key = record_key;
+                obj.record_key = reader.ReadInt32();
                 obj.record_keySpecified = true;
                 break;
             case 2:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroLevelRecord(), reader);
-                int id = reader.ReadInt32();
-                obj.id = id;
+                obj.id = reader.ReadInt32();
                 obj.idSpecified = true;
                 break;
             case 3:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroLevelRecord(), reader);
-                int level = reader.ReadInt32();
-                obj.level = level;
+                obj.level = reader.ReadInt32();
                 obj.levelSpecified = true;
                 break;
             case 4:
                 if (obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new table.HeroLevelRecord(), reader);
-                int max_exp = reader.ReadInt32();
-                obj.max_exp = max_exp;
+                obj.max_exp = reader.ReadInt32();
                 obj.max_expSpecified = true;
                 break;
             default:

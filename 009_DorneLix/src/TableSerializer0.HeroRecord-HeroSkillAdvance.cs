@@ -308,8 +308,7 @@ namespace DorneLix
                         {
                             // ReadInt32 accepts the ten-byte negative form written by WriteInt32,
                             // so negative values round-trip unchanged.
-                            int tmp9 = reader.ReadInt32();
-                            obj.record_key = tmp9;
+                            obj.record_key = reader.ReadInt32();
                             obj.record_keySpecified = true;
                         }
                         break;
@@ -323,8 +322,7 @@ namespace DorneLix
                             obj = tmp16;
                         }
                         {
-                            int tmp23 = reader.ReadInt32();
-                            obj.id = tmp23;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                         }
                         break;
@@ -397,8 +395,7 @@ namespace DorneLix
                         {
                             // Numeric fields set their flag together with the value, so a value
                             // that is read is always marked as specified, including zero.
-                            int tmp91 = reader.ReadInt32();
-                            obj.cv_id = tmp91;
+                            obj.cv_id = reader.ReadInt32();
                             obj.cv_idSpecified = true;
                         }
                         break;
@@ -412,8 +409,7 @@ namespace DorneLix
                             obj = tmp98;
                         }
                         {
-                            int tmp105 = reader.ReadInt32();
-                            obj.slogan_cv_id = tmp105;
+                            obj.slogan_cv_id = reader.ReadInt32();
                             obj.slogan_cv_idSpecified = true;
                         }
                         break;
@@ -463,8 +459,7 @@ namespace DorneLix
                             obj = tmp148;
                         }
                         {
-                            int tmp155 = reader.ReadInt32();
-                            obj.can_output = tmp155;
+                            obj.can_output = reader.ReadInt32();
                             obj.can_outputSpecified = true;
                         }
                         break;
@@ -478,8 +473,7 @@ namespace DorneLix
                             obj = tmp162;
                         }
                         {
-                            int tmp169 = reader.ReadInt32();
-                            obj.hero_finish = tmp169;
+                            obj.hero_finish = reader.ReadInt32();
                             obj.hero_finishSpecified = true;
                         }
                         break;
@@ -511,8 +505,7 @@ namespace DorneLix
                             obj = tmp194;
                         }
                         {
-                            int tmp201 = reader.ReadInt32();
-                            obj.star_initial = tmp201;
+                            obj.star_initial = reader.ReadInt32();
                             obj.star_initialSpecified = true;
                         }
                         break;
@@ -526,8 +519,7 @@ namespace DorneLix
                             obj = tmp208;
                         }
                         {
-                            int tmp215 = reader.ReadInt32();
-                            obj.star_max = tmp215;
+                            obj.star_max = reader.ReadInt32();
                             obj.star_maxSpecified = true;
                         }
                         break;
@@ -541,8 +533,7 @@ namespace DorneLix
                             obj = tmp222;
                         }
                         {
-                            int tmp229 = reader.ReadInt32();
-                            obj.aptitude = tmp229;
+                            obj.aptitude = reader.ReadInt32();
                             obj.aptitudeSpecified = true;
                         }
                         break;
@@ -556,8 +547,7 @@ namespace DorneLix
                             obj = tmp236;
                         }
                         {
-                            int tmp243 = reader.ReadInt32();
-                            obj.faction = tmp243;
+                            obj.faction = reader.ReadInt32();
                             obj.factionSpecified = true;
                         }
                         break;
@@ -571,8 +561,7 @@ namespace DorneLix
                             obj = tmp250;
                         }
                         {
-                            int tmp257 = reader.ReadInt32();
-                            obj.race = tmp257;
+                            obj.race = reader.ReadInt32();
                             obj.raceSpecified = true;
                         }
                         break;
@@ -586,8 +575,7 @@ namespace DorneLix
                             obj = tmp264;
                         }
                         {
-                            int tmp271 = reader.ReadInt32();
-                            obj.occupation = tmp271;
+                            obj.occupation = reader.ReadInt32();
                             obj.occupationSpecified = true;
                         }
                         break;
@@ -619,8 +607,7 @@ namespace DorneLix
                             obj = tmp296;
                         }
                         {
-                            int tmp303 = reader.ReadInt32();
-                            obj.sex = tmp303;
+                            obj.sex = reader.ReadInt32();
                             obj.sexSpecified = true;
                         }
                         break;
@@ -652,8 +639,7 @@ namespace DorneLix
                             obj = tmp328;
                         }
                         {
-                            int tmp335 = reader.ReadInt32();
-                            obj.exclusive_weapon = tmp335;
+                            obj.exclusive_weapon = reader.ReadInt32();
                             obj.exclusive_weaponSpecified = true;
                         }
                         break;
@@ -667,8 +653,7 @@ namespace DorneLix
                             obj = tmp342;
                         }
                         {
-                            int tmp349 = reader.ReadInt32();
-                            obj.ai = tmp349;
+                            obj.ai = reader.ReadInt32();
                             obj.aiSpecified = true;
                         }
                         break;
@@ -682,8 +667,7 @@ namespace DorneLix
                             obj = tmp356;
                         }
                         {
-                            int tmp363 = reader.ReadInt32();
-                            obj.levelup_conf_id = tmp363;
+                            obj.levelup_conf_id = reader.ReadInt32();
                             obj.levelup_conf_idSpecified = true;
                         }
                         break;
@@ -697,8 +681,7 @@ namespace DorneLix
                             obj = tmp370;
                         }
                         {
-                            int tmp377 = reader.ReadInt32();
-                            obj.battle_attr_conf_id = tmp377;
+                            obj.battle_attr_conf_id = reader.ReadInt32();
                             obj.battle_attr_conf_idSpecified = true;
                         }
                         break;
@@ -712,8 +695,7 @@ namespace DorneLix
                             obj = tmp384;
                         }
                         {
-                            int tmp391 = reader.ReadInt32();
-                            obj.debuff_resist = tmp391;
+                            obj.debuff_resist = reader.ReadInt32();
                             obj.debuff_resistSpecified = true;
                         }
                         break;
@@ -727,8 +709,7 @@ namespace DorneLix
                             obj = tmp398;
                         }
                         {
-                            int tmp405 = reader.ReadInt32();
-                            obj.wake_conf_id = tmp405;
+                            obj.wake_conf_id = reader.ReadInt32();
                             obj.wake_conf_idSpecified = true;
                         }
                         break;
@@ -742,8 +723,7 @@ namespace DorneLix
                             obj = tmp412;
                         }
                         {
-                            int tmp419 = reader.ReadInt32();
-                            obj.talent_id = tmp419;
+                            obj.talent_id = reader.ReadInt32();
                             obj.talent_idSpecified = true;
                         }
                         break;
@@ -757,8 +737,7 @@ namespace DorneLix
                             obj = tmp426;
                         }
                         {
-                            int tmp433 = reader.ReadInt32();
-                            obj.base_skill_conf_id = tmp433;
+                            obj.base_skill_conf_id = reader.ReadInt32();
                             obj.base_skill_conf_idSpecified = true;
                         }
                         break;
@@ -772,8 +751,7 @@ namespace DorneLix
                             obj = tmp440;
                         }
                         {
-                            int tmp447 = reader.ReadInt32();
-                            obj.combo_skill_level = tmp447;
+                            obj.combo_skill_level = reader.ReadInt32();
                             obj.combo_skill_levelSpecified = true;
                         }
                         break;
@@ -787,8 +765,7 @@ namespace DorneLix
                             obj = tmp454;
                         }
                         {
-                            int tmp461 = reader.ReadInt32();
-                            obj.charge_skill_level = tmp461;
+                            obj.charge_skill_level = reader.ReadInt32();
                             obj.charge_skill_levelSpecified = true;
                         }
                         break;
@@ -802,8 +779,7 @@ namespace DorneLix
                             obj = tmp468;
                         }
                         {
-                            int tmp475 = reader.ReadInt32();
-                            obj.summon_soul_num = tmp475;
+                            obj.summon_soul_num = reader.ReadInt32();
                             obj.summon_soul_numSpecified = true;
                         }
                         break;
@@ -817,8 +793,7 @@ namespace DorneLix
                             obj = tmp482;
                         }
                         {
-                            int tmp489 = reader.ReadInt32();
-                            obj.clone_soul_num = tmp489;
+                            obj.clone_soul_num = reader.ReadInt32();
                             obj.clone_soul_numSpecified = true;
                         }
                         break;
@@ -832,8 +807,7 @@ namespace DorneLix
                             obj = tmp496;
                         }
                         {
-                            int tmp503 = reader.ReadInt32();
-                            obj.clone_soul_price = tmp503;
+                            obj.clone_soul_price = reader.ReadInt32();
                             obj.clone_soul_priceSpecified = true;
                         }
                         break;
@@ -933,8 +907,7 @@ namespace DorneLix
                             obj = tmp578;
                         }
                         {
-                            int tmp585 = reader.ReadInt32();
-                            obj.tree_index = tmp585;
+                            obj.tree_index = reader.ReadInt32();
                             obj.tree_indexSpecified = true;
                         }
                         break;
@@ -948,8 +921,7 @@ namespace DorneLix
                             obj = tmp592;
                         }
                         {
-                            int tmp599 = reader.ReadInt32();
-                            obj.element_type = tmp599;
+                            obj.element_type = reader.ReadInt32();
                             obj.element_typeSpecified = true;
                         }
                         break;
@@ -963,8 +935,7 @@ namespace DorneLix
                             obj = tmp606;
                         }
                         {
-                            int tmp613 = reader.ReadInt32();
-                            obj.ratity = tmp613;
+                            obj.ratity = reader.ReadInt32();
                             obj.ratitySpecified = true;
                         }
                         break;

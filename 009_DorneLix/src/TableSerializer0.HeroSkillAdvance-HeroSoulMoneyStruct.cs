@@ -47,8 +47,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillAdvance();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        uint serialize_type = source.ReadUInt32();
-                        x.serialize_type = serialize_type;
+                        x.serialize_type = source.ReadUInt32();
                         x.serialize_typeSpecified = true;
                         break;
                     case 3:
@@ -57,8 +56,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillAdvance();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        uint max_index = source.ReadUInt32();
-                        x.max_index = max_index;
+                        x.max_index = source.ReadUInt32();
                         x.max_indexSpecified = true;
                         break;
                     case 4:
@@ -192,8 +190,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillAdvanceRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int record_key = source.ReadInt32();
-                        x.record_key = record_key;
+                        x.record_key = source.ReadInt32();
                         x.record_keySpecified = true;
                         break;
                     case 2:
@@ -202,8 +199,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillAdvanceRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int hero_aptitude = source.ReadInt32();
-                        x.hero_aptitude = hero_aptitude;
+                        x.hero_aptitude = source.ReadInt32();
                         x.hero_aptitudeSpecified = true;
                         break;
                     case 3:
@@ -212,8 +208,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillAdvanceRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int active_skill_index = source.ReadInt32();
-                        x.active_skill_index = active_skill_index;
+                        x.active_skill_index = source.ReadInt32();
                         x.active_skill_indexSpecified = true;
                         break;
                     case 4:
@@ -222,8 +217,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillAdvanceRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int active_skill_level = source.ReadInt32();
-                        x.active_skill_level = active_skill_level;
+                        x.active_skill_level = source.ReadInt32();
                         x.active_skill_levelSpecified = true;
                         break;
                     case 5:
@@ -232,8 +226,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillAdvanceRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int advance_require_level = source.ReadInt32();
-                        x.advance_require_level = advance_require_level;
+                        x.advance_require_level = source.ReadInt32();
                         x.advance_require_levelSpecified = true;
                         break;
                     case 6:
@@ -242,8 +235,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillAdvanceRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int advance_require_star_total = source.ReadInt32();
-                        x.advance_require_star_total = advance_require_star_total;
+                        x.advance_require_star_total = source.ReadInt32();
                         x.advance_require_star_totalSpecified = true;
                         break;
                     // Stage values are added to the list in wire order. Packed and unpacked runs
@@ -289,8 +281,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillAdvanceRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int advance_prop_num = source.ReadInt32();
-                        x.advance_prop_num = advance_prop_num;
+                        x.advance_prop_num = source.ReadInt32();
                         x.advance_prop_numSpecified = true;
                         break;
                     case 9:
@@ -299,8 +290,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillAdvanceRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int advance_gold = source.ReadInt32();
-                        x.advance_gold = advance_gold;
+                        x.advance_gold = source.ReadInt32();
                         x.advance_goldSpecified = true;
                         break;
                 }
@@ -424,8 +414,7 @@ namespace DorneLix
                             x = new global::table.HeroSkills();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        uint serialize_type = source.ReadUInt32();
-                        x.serialize_type = serialize_type;
+                        x.serialize_type = source.ReadUInt32();
                         x.serialize_typeSpecified = true;
                         break;
                     case 3:
@@ -434,8 +423,7 @@ namespace DorneLix
                             x = new global::table.HeroSkills();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        uint max_index = source.ReadUInt32();
-                        x.max_index = max_index;
+                        x.max_index = source.ReadUInt32();
                         x.max_indexSpecified = true;
                         break;
                     case 4:
@@ -530,8 +518,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillsRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int record_key = source.ReadInt32();
-                        x.record_key = record_key;
+                        x.record_key = source.ReadInt32();
                         x.record_keySpecified = true;
                         break;
                     case 2:
@@ -540,8 +527,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillsRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int id = source.ReadInt32();
-                        x.id = id;
+                        x.id = source.ReadInt32();
                         x.idSpecified = true;
                         break;
                     case 3:
@@ -550,8 +536,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillsRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int active_skill = source.ReadInt32();
-                        x.active_skill = active_skill;
+                        x.active_skill = source.ReadInt32();
                         x.active_skillSpecified = true;
                         break;
                     case 4:
@@ -560,8 +545,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillsRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int other_skill = source.ReadInt32();
-                        x.other_skill = other_skill;
+                        x.other_skill = source.ReadInt32();
                         x.other_skillSpecified = true;
                         break;
                     case 5:
@@ -570,8 +554,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillsRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int leader_skill = source.ReadInt32();
-                        x.leader_skill = leader_skill;
+                        x.leader_skill = source.ReadInt32();
                         x.leader_skillSpecified = true;
                         break;
                     case 6:
@@ -580,8 +563,7 @@ namespace DorneLix
                             x = new global::table.HeroSkillsRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int asst_skill = source.ReadInt32();
-                        x.asst_skill = asst_skill;
+                        x.asst_skill = source.ReadInt32();
                         x.asst_skillSpecified = true;
                         break;
                 }
@@ -693,8 +675,7 @@ namespace DorneLix
                             x = new global::table.HeroSoulMoney();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        uint serialize_type = source.ReadUInt32();
-                        x.serialize_type = serialize_type;
+                        x.serialize_type = source.ReadUInt32();
                         x.serialize_typeSpecified = true;
                         break;
                     case 3:
@@ -703,8 +684,7 @@ namespace DorneLix
                             x = new global::table.HeroSoulMoney();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        uint max_index = source.ReadUInt32();
-                        x.max_index = max_index;
+                        x.max_index = source.ReadUInt32();
                         x.max_indexSpecified = true;
                         break;
                     case 4:
@@ -788,8 +768,7 @@ namespace DorneLix
                             x = new global::table.HeroSoulMoneyRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int record_key = source.ReadInt32();
-                        x.record_key = record_key;
+                        x.record_key = source.ReadInt32();
                         x.record_keySpecified = true;
                         break;
                     case 2:
@@ -798,8 +777,7 @@ namespace DorneLix
                             x = new global::table.HeroSoulMoneyRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int aptitude = source.ReadInt32();
-                        x.aptitude = aptitude;
+                        x.aptitude = source.ReadInt32();
                         x.aptitudeSpecified = true;
                         break;
                     case 3:
@@ -808,8 +786,7 @@ namespace DorneLix
                             x = new global::table.HeroSoulMoneyRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int hero_money = source.ReadInt32();
-                        x.hero_money = hero_money;
+                        x.hero_money = source.ReadInt32();
                         x.hero_moneySpecified = true;
                         break;
                     case 4:
@@ -818,8 +795,7 @@ namespace DorneLix
                             x = new global::table.HeroSoulMoneyRecord();
                             ProtoBuf.ProtoReader.NoteObject(x, source);
                         }
-                        int soul_money = source.ReadInt32();
-                        x.soul_money = soul_money;
+                        x.soul_money = source.ReadInt32();
                         x.soul_moneySpecified = true;
                         break;
                 }

@@ -144,8 +144,7 @@ namespace DorneLix
                             }
                             // If field 1 appears more than once, the last value read wins, as
                             // protobuf scalar rules require.
-                            int record_key = source.ReadInt32();
-                            obj.record_key = record_key;
+                            obj.record_key = source.ReadInt32();
                             // Specified flags are only ever set to true here, never cleared, so
                             // merging into an existing record cannot unset a field.
                             obj.record_keySpecified = true;
@@ -158,8 +157,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int id = source.ReadInt32();
-                            obj.id = id;
+                            obj.id = source.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -170,8 +168,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int level = source.ReadInt32();
-                            obj.level = level;
+                            obj.level = source.ReadInt32();
                             obj.levelSpecified = true;
                             break;
                         }
@@ -199,8 +196,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int need_hero_level = source.ReadInt32();
-                            obj.need_hero_level = need_hero_level;
+                            obj.need_hero_level = source.ReadInt32();
                             obj.need_hero_levelSpecified = true;
                             break;
                         }
@@ -211,8 +207,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int need_gold = source.ReadInt32();
-                            obj.need_gold = need_gold;
+                            obj.need_gold = source.ReadInt32();
                             obj.need_goldSpecified = true;
                             break;
                         }
@@ -278,8 +273,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int talent_point_layout = source.ReadInt32();
-                            obj.talent_point_layout = talent_point_layout;
+                            obj.talent_point_layout = source.ReadInt32();
                             obj.talent_point_layoutSpecified = true;
                             break;
                         }
@@ -417,8 +411,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentSkill();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            uint serialize_type = source.ReadUInt32();
-                            obj.serialize_type = serialize_type;
+                            obj.serialize_type = source.ReadUInt32();
                             obj.serialize_typeSpecified = true;
                             break;
                         }
@@ -429,8 +422,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentSkill();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            uint max_index = source.ReadUInt32();
-                            obj.max_index = max_index;
+                            obj.max_index = source.ReadUInt32();
                             obj.max_indexSpecified = true;
                             break;
                         }
@@ -560,8 +552,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int record_key = source.ReadInt32();
-                            obj.record_key = record_key;
+                            obj.record_key = source.ReadInt32();
                             obj.record_keySpecified = true;
                             break;
                         }
@@ -572,8 +563,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int id = source.ReadInt32();
-                            obj.id = id;
+                            obj.id = source.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -584,8 +574,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int level = source.ReadInt32();
-                            obj.level = level;
+                            obj.level = source.ReadInt32();
                             obj.levelSpecified = true;
                             break;
                         }
@@ -596,8 +585,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int mana_regeneration = source.ReadInt32();
-                            obj.mana_regeneration = mana_regeneration;
+                            obj.mana_regeneration = source.ReadInt32();
                             obj.mana_regenerationSpecified = true;
                             break;
                         }
@@ -608,8 +596,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int passive_skill_id = source.ReadInt32();
-                            obj.passive_skill_id = passive_skill_id;
+                            obj.passive_skill_id = source.ReadInt32();
                             obj.passive_skill_idSpecified = true;
                             break;
                         }
@@ -620,8 +607,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int passive_skill_level = source.ReadInt32();
-                            obj.passive_skill_level = passive_skill_level;
+                            obj.passive_skill_level = source.ReadInt32();
                             obj.passive_skill_levelSpecified = true;
                             break;
                         }
@@ -632,8 +618,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int combo_skill_level = source.ReadInt32();
-                            obj.combo_skill_level = combo_skill_level;
+                            obj.combo_skill_level = source.ReadInt32();
                             obj.combo_skill_levelSpecified = true;
                             break;
                         }
@@ -644,8 +629,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentSkillRecord();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int charge_skill_level = source.ReadInt32();
-                            obj.charge_skill_level = charge_skill_level;
+                            obj.charge_skill_level = source.ReadInt32();
                             obj.charge_skill_levelSpecified = true;
                             break;
                         }
@@ -791,8 +775,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentStruct.Battle_attr_fix_add();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int id = source.ReadInt32();
-                            obj.id = id;
+                            obj.id = source.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -803,8 +786,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentStruct.Battle_attr_fix_add();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int value = source.ReadInt32();
-                            obj.value = value;
+                            obj.value = source.ReadInt32();
                             obj.valueSpecified = true;
                             break;
                         }
@@ -870,8 +852,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentStruct.Need_material();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int id = source.ReadInt32();
-                            obj.id = id;
+                            obj.id = source.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -882,8 +863,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentStruct.Need_material();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int num = source.ReadInt32();
-                            obj.num = num;
+                            obj.num = source.ReadInt32();
                             obj.numSpecified = true;
                             break;
                         }
@@ -956,8 +936,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentStruct.Talent_point();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int id = source.ReadInt32();
-                            obj.id = id;
+                            obj.id = source.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -968,8 +947,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentStruct.Talent_point();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int prev = source.ReadInt32();
-                            obj.prev = prev;
+                            obj.prev = source.ReadInt32();
                             obj.prevSpecified = true;
                             break;
                         }
@@ -980,8 +958,7 @@ namespace DorneLix
                                 obj = new table.HeroTalentStruct.Talent_point();
                                 ProtoReader.NoteObject(obj, source);
                             }
-                            int pos = source.ReadInt32();
-                            obj.pos = pos;
+                            obj.pos = source.ReadInt32();
                             obj.posSpecified = true;
                             break;
                         }

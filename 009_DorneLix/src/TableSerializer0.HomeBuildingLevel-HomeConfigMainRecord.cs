@@ -110,10 +110,9 @@ namespace DorneLix
 						a = aa;
 					}
 
-					var bb = b.ReadUInt32();
 					// Values stored while reading go straight into the field and are not
 					// range-checked against anything.
-					a.serialize_type = bb;
+					a.serialize_type = b.ReadUInt32();
 					a.serialize_typeSpecified = true;
 					break;
 				}
@@ -127,8 +126,7 @@ namespace DorneLix
 						a = aa;
 					}
 
-					var bb = b.ReadUInt32();
-					a.max_index = bb;
+					a.max_index = b.ReadUInt32();
 					a.max_indexSpecified = true;
 					break;
 				}
@@ -271,8 +269,7 @@ namespace DorneLix
 					
 					// Reading uses the same plain int32 varint form that Write produces, so both
 					// sides must change together.
-					var bb = b.ReadInt32();
-					a.record_key = bb;
+					a.record_key = b.ReadInt32();
 					a.record_keySpecified = true;
 					break;
 				}
@@ -287,8 +284,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.id = bb;
+					a.id = b.ReadInt32();
 					a.idSpecified = true;
 					break;
 				}
@@ -303,8 +299,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.level = bb;
+					a.level = b.ReadInt32();
 					a.levelSpecified = true;
 					break;
 				}
@@ -351,8 +346,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.use_time = bb;
+					a.use_time = b.ReadInt32();
 					a.use_timeSpecified = true;
 					break;
 				}
@@ -478,8 +472,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.type = bb;
+					a.type = b.ReadInt32();
 					a.typeSpecified = true;
 					break;
 				}
@@ -494,8 +487,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.id = bb;
+					a.id = b.ReadInt32();
 					a.idSpecified = true;
 					break;
 				}
@@ -510,8 +502,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.cnt = bb;
+					a.cnt = b.ReadInt32();
 					a.cntSpecified = true;
 					break;
 				}
@@ -623,8 +614,7 @@ namespace DorneLix
 						a = aa;
 					}
 
-					var bb = b.ReadUInt32();
-					a.serialize_type = bb;
+					a.serialize_type = b.ReadUInt32();
 					a.serialize_typeSpecified = true;
 					break;
 				}
@@ -638,8 +628,7 @@ namespace DorneLix
 						a = aa;
 					}
 
-					var bb = b.ReadUInt32();
-					a.max_index = bb;
+					a.max_index = b.ReadUInt32();
 					a.max_indexSpecified = true;
 					break;
 				}
@@ -762,8 +751,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.record_key = bb;
+					a.record_key = b.ReadInt32();
 					a.record_keySpecified = true;
 					break;
 				}
@@ -778,8 +766,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.config_id = bb;
+					a.config_id = b.ReadInt32();
 					a.config_idSpecified = true;
 					break;
 				}
@@ -794,8 +781,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.level = bb;
+					a.level = b.ReadInt32();
 					a.levelSpecified = true;
 					break;
 				}
@@ -810,8 +796,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.max_hero_count = bb;
+					a.max_hero_count = b.ReadInt32();
 					a.max_hero_countSpecified = true;
 					break;
 				}
@@ -826,8 +811,7 @@ namespace DorneLix
 					}
 
 					
-					var bb = b.ReadInt32();
-					a.last_time = bb;
+					a.last_time = b.ReadInt32();
 					a.last_timeSpecified = true;
 					break;
 				}
@@ -978,8 +962,7 @@ namespace DorneLix
 						a = aa;
 					}
 
-					var bb = b.ReadUInt32();
-					a.serialize_type = bb;
+					a.serialize_type = b.ReadUInt32();
 					a.serialize_typeSpecified = true;
 					break;
 				}
@@ -993,8 +976,7 @@ namespace DorneLix
 						a = aa;
 					}
 
-					var bb = b.ReadUInt32();
-					a.max_index = bb;
+					a.max_index = b.ReadUInt32();
 					a.max_indexSpecified = true;
 					break;
 				}

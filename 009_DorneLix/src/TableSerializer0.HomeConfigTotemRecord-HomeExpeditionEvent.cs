@@ -240,14 +240,12 @@ namespace DorneLix {
         if (obj == null) { ProtoReader.NoteObject(obj = new table.HomeConfigWarehouse(), reader); }
         // serialize_type and max_index are unsigned varints. The writer must keep WriteUInt32 so
         // values of 2^31 and above survive; for example, 3000000000 stays 3000000000.
-        UInt32 uintValue = reader.ReadUInt32();
-        obj.serialize_type = uintValue;
+        obj.serialize_type = reader.ReadUInt32();
         obj.serialize_typeSpecified = true;
         continue; }
         case 3: {
         if (obj == null) { ProtoReader.NoteObject(obj = new table.HomeConfigWarehouse(), reader); }
-        UInt32 uintValue = reader.ReadUInt32();
-        obj.max_index = uintValue;
+        obj.max_index = reader.ReadUInt32();
         obj.max_indexSpecified = true;
         continue; }
         case 4: {
@@ -417,14 +415,12 @@ namespace DorneLix {
         continue; }
         case 2: {
         if (obj == null) { ProtoReader.NoteObject(obj = new table.HomeDefault(), reader); }
-        UInt32 uintValue = reader.ReadUInt32();
-        obj.serialize_type = uintValue;
+        obj.serialize_type = reader.ReadUInt32();
         obj.serialize_typeSpecified = true;
         continue; }
         case 3: {
         if (obj == null) { ProtoReader.NoteObject(obj = new table.HomeDefault(), reader); }
-        UInt32 uintValue = reader.ReadUInt32();
-        obj.max_index = uintValue;
+        obj.max_index = reader.ReadUInt32();
         obj.max_indexSpecified = true;
         continue; }
         // The repeated-record loop here follows the same rules as the warehouse table: one nested

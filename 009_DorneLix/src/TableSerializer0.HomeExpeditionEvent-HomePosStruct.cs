@@ -57,8 +57,7 @@ namespace DorneLix
                     // serialize_type and max_index are unsigned varints here. Reading them as
                     // signed Int32 would turn values at or above 2^31 negative, for example
                     // 4294967295 would become -1.
-                    uint serialize_type = protoReader.ReadUInt32();
-                    homeExpeditionEvent.serialize_type = serialize_type;
+                    homeExpeditionEvent.serialize_type = protoReader.ReadUInt32();
                     homeExpeditionEvent.serialize_typeSpecified = true;
                     continue;
                 }
@@ -71,8 +70,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(homeExpeditionEvent2, protoReader);
                         homeExpeditionEvent = homeExpeditionEvent2;
                     }
-                    uint max_index = protoReader.ReadUInt32();
-                    homeExpeditionEvent.max_index = max_index;
+                    homeExpeditionEvent.max_index = protoReader.ReadUInt32();
                     homeExpeditionEvent.max_indexSpecified = true;
                     continue;
                 }
@@ -245,8 +243,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(homeExpeditionEventRecord2, protoReader);
                                     homeExpeditionEventRecord = homeExpeditionEventRecord2;
                                 }
-                                int num3 = protoReader.ReadInt32();
-                                homeExpeditionEventRecord.type = num3;
+                                homeExpeditionEventRecord.type = protoReader.ReadInt32();
                                 homeExpeditionEventRecord.typeSpecified = true;
                                 continue;
                             }
@@ -288,8 +285,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(homeExpeditionEventRecord2, protoReader);
                                     homeExpeditionEventRecord = homeExpeditionEventRecord2;
                                 }
-                                int die_count = protoReader.ReadInt32();
-                                homeExpeditionEventRecord.die_count = die_count;
+                                homeExpeditionEventRecord.die_count = protoReader.ReadInt32();
                                 homeExpeditionEventRecord.die_countSpecified = true;
                                 continue;
                             }
@@ -303,8 +299,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(homeExpeditionEventRecord2, protoReader);
                                 homeExpeditionEventRecord = homeExpeditionEventRecord2;
                             }
-                            int id = protoReader.ReadInt32();
-                            homeExpeditionEventRecord.id = id;
+                            homeExpeditionEventRecord.id = protoReader.ReadInt32();
                             homeExpeditionEventRecord.idSpecified = true;
                             continue;
                         }
@@ -318,8 +313,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(homeExpeditionEventRecord2, protoReader);
                             homeExpeditionEventRecord = homeExpeditionEventRecord2;
                         }
-                        int record_key = protoReader.ReadInt32();
-                        homeExpeditionEventRecord.record_key = record_key;
+                        homeExpeditionEventRecord.record_key = protoReader.ReadInt32();
                         homeExpeditionEventRecord.record_keySpecified = true;
                         continue;
                     }
@@ -441,8 +435,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(award2, protoReader);
                                 award = award2;
                             }
-                            int cnt = protoReader.ReadInt32();
-                            award.cnt = cnt;
+                            award.cnt = protoReader.ReadInt32();
                             award.cntSpecified = true;
                             continue;
                         }
@@ -456,8 +449,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(award2, protoReader);
                             award = award2;
                         }
-                        int id = protoReader.ReadInt32();
-                        award.id = id;
+                        award.id = protoReader.ReadInt32();
                         award.idSpecified = true;
                         continue;
                     }
@@ -471,8 +463,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(award2, protoReader);
                         award = award2;
                     }
-                    int type = protoReader.ReadInt32();
-                    award.type = type;
+                    award.type = protoReader.ReadInt32();
                     award.typeSpecified = true;
                     continue;
                 }
@@ -588,8 +579,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(homePopularityLevel2, protoReader);
                         homePopularityLevel = homePopularityLevel2;
                     }
-                    uint serialize_type = protoReader.ReadUInt32();
-                    homePopularityLevel.serialize_type = serialize_type;
+                    homePopularityLevel.serialize_type = protoReader.ReadUInt32();
                     homePopularityLevel.serialize_typeSpecified = true;
                     continue;
                 }
@@ -602,8 +592,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(homePopularityLevel2, protoReader);
                         homePopularityLevel = homePopularityLevel2;
                     }
-                    uint max_index = protoReader.ReadUInt32();
-                    homePopularityLevel.max_index = max_index;
+                    homePopularityLevel.max_index = protoReader.ReadUInt32();
                     homePopularityLevel.max_indexSpecified = true;
                     continue;
                 }
@@ -725,8 +714,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(homePopularityLevelRecord2, protoReader);
                                     homePopularityLevelRecord = homePopularityLevelRecord2;
                                 }
-                                int value_max = protoReader.ReadInt32();
-                                homePopularityLevelRecord.value_max = value_max;
+                                homePopularityLevelRecord.value_max = protoReader.ReadInt32();
                                 homePopularityLevelRecord.value_maxSpecified = true;
                                 continue;
                             }
@@ -739,8 +727,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(homePopularityLevelRecord2, protoReader);
                                     homePopularityLevelRecord = homePopularityLevelRecord2;
                                 }
-                                int dec_value = protoReader.ReadInt32();
-                                homePopularityLevelRecord.dec_value = dec_value;
+                                homePopularityLevelRecord.dec_value = protoReader.ReadInt32();
                                 homePopularityLevelRecord.dec_valueSpecified = true;
                                 continue;
                             }
@@ -754,8 +741,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(homePopularityLevelRecord2, protoReader);
                                 homePopularityLevelRecord = homePopularityLevelRecord2;
                             }
-                            int value_min = protoReader.ReadInt32();
-                            homePopularityLevelRecord.value_min = value_min;
+                            homePopularityLevelRecord.value_min = protoReader.ReadInt32();
                             homePopularityLevelRecord.value_minSpecified = true;
                             continue;
                         }
@@ -769,8 +755,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(homePopularityLevelRecord2, protoReader);
                             homePopularityLevelRecord = homePopularityLevelRecord2;
                         }
-                        int id = protoReader.ReadInt32();
-                        homePopularityLevelRecord.id = id;
+                        homePopularityLevelRecord.id = protoReader.ReadInt32();
                         homePopularityLevelRecord.idSpecified = true;
                         continue;
                     }
@@ -784,8 +769,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(homePopularityLevelRecord2, protoReader);
                         homePopularityLevelRecord = homePopularityLevelRecord2;
                     }
-                    int record_key = protoReader.ReadInt32();
-                    homePopularityLevelRecord.record_key = record_key;
+                    homePopularityLevelRecord.record_key = protoReader.ReadInt32();
                     homePopularityLevelRecord.record_keySpecified = true;
                     continue;
                 }
@@ -940,8 +924,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(homePos2, protoReader);
                         homePos = homePos2;
                     }
-                    uint serialize_type = protoReader.ReadUInt32();
-                    homePos.serialize_type = serialize_type;
+                    homePos.serialize_type = protoReader.ReadUInt32();
                     homePos.serialize_typeSpecified = true;
                     continue;
                 }
@@ -954,8 +937,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(homePos2, protoReader);
                         homePos = homePos2;
                     }
-                    uint max_index = protoReader.ReadUInt32();
-                    homePos.max_index = max_index;
+                    homePos.max_index = protoReader.ReadUInt32();
                     homePos.max_indexSpecified = true;
                     continue;
                 }
@@ -1102,8 +1084,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(homePosRecord2, protoReader);
                                     homePosRecord = homePosRecord2;
                                 }
-                                int level_limit = protoReader.ReadInt32();
-                                homePosRecord.level_limit = level_limit;
+                                homePosRecord.level_limit = protoReader.ReadInt32();
                                 homePosRecord.level_limitSpecified = true;
                                 continue;
                             }
@@ -1137,8 +1118,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(homePosRecord2, protoReader);
                             homePosRecord = homePosRecord2;
                         }
-                        int index = protoReader.ReadInt32();
-                        homePosRecord.index = index;
+                        homePosRecord.index = protoReader.ReadInt32();
                         homePosRecord.indexSpecified = true;
                         continue;
                     }
@@ -1152,8 +1132,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(homePosRecord2, protoReader);
                         homePosRecord = homePosRecord2;
                     }
-                    int record_key = protoReader.ReadInt32();
-                    homePosRecord.record_key = record_key;
+                    homePosRecord.record_key = protoReader.ReadInt32();
                     homePosRecord.record_keySpecified = true;
                     continue;
                 }
