@@ -136,7 +136,6 @@ namespace DorneLix
                                 int fieldNumber = b.FieldNumber;
                                 do
                                 {
-                                    IList<table.AchievementRespectRecord> achievementRespectRecordList = records;
                                     // Each record is length-prefixed. StartSubItem limits the
                                     // nested Read to those bytes, and EndSubItem checks that
                                     // exactly that many were consumed.
@@ -145,7 +144,7 @@ namespace DorneLix
                                     // record, even when the record has no fields.
                                     table.AchievementRespectRecord achievementRespectRecord = TableSerializer0.Read((table.AchievementRespectRecord)null, b);
                                     ProtoReader.EndSubItem(token, b);
-                                    achievementRespectRecordList.Add(achievementRespectRecord);
+                                    records.Add(achievementRespectRecord);
                                 }
                                 while (b.TryReadFieldHeader(fieldNumber));
                             }
@@ -520,11 +519,10 @@ namespace DorneLix
                                 int fieldNumber = b.FieldNumber;
                                 do
                                 {
-                                    IList<table.ActivityRecord> activityRecordList = records;
                                     SubItemToken token = ProtoReader.StartSubItem(b);
                                     table.ActivityRecord activityRecord = TableSerializer0.Read((table.ActivityRecord)null, b);
                                     ProtoReader.EndSubItem(token, b);
-                                    activityRecordList.Add(activityRecord);
+                                    records.Add(activityRecord);
                                 }
                                 while (b.TryReadFieldHeader(fieldNumber));
                             }
@@ -679,12 +677,11 @@ namespace DorneLix
                                 int fieldNumber = b.FieldNumber;
                                 do
                                 {
-                                    IList<table.ActivityBattleConfigRecord> battleConfigRecordList = records;
                                     SubItemToken token = ProtoReader.StartSubItem(b);
                                     // A fresh record is created for each entry.
                                     table.ActivityBattleConfigRecord battleConfigRecord = TableSerializer0.Read((table.ActivityBattleConfigRecord)null, b);
                                     ProtoReader.EndSubItem(token, b);
-                                    battleConfigRecordList.Add(battleConfigRecord);
+                                    records.Add(battleConfigRecord);
                                 }
                                 while (b.TryReadFieldHeader(fieldNumber));
                             }
@@ -876,13 +873,12 @@ namespace DorneLix
                                                     int fieldNumber = b.FieldNumber;
                                                     do
                                                     {
-                                                        IList<table.ActivityBattleConfigStruct.Diffs> diffsList = diffs;
                                                         SubItemToken token = ProtoReader.StartSubItem(b);
                                                         // A null is passed so every entry becomes a new
                                                         // Diffs instance.
                                                         table.ActivityBattleConfigStruct.Diffs diffs1 = TableSerializer0.Read((table.ActivityBattleConfigStruct.Diffs)null, b);
                                                         ProtoReader.EndSubItem(token, b);
-                                                        diffsList.Add(diffs1);
+                                                        diffs.Add(diffs1);
                                                     }
                                                     while (b.TryReadFieldHeader(fieldNumber));
                                                 }

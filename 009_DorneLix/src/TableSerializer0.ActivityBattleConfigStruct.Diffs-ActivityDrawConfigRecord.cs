@@ -222,13 +222,12 @@ namespace DorneLix
                             // null makes the nested Read create one.
                             int fieldNumber = source.FieldNumber;
                             do {
-                                List<table.ActivityChargeConfigRecord> required = list;
                                 SubItemToken token = ProtoReader.StartSubItem(source);
                                 // Passing null rather than an existing record keeps each element
                                 // separate. Passing one object would merge every entry into it.
                                 table.ActivityChargeConfigRecord newObj = Read((table.ActivityChargeConfigRecord)null, source);
                                 ProtoReader.EndSubItem(token, source);
-                                required.Add(newObj);
+                                list.Add(newObj);
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
                         }
@@ -352,11 +351,10 @@ namespace DorneLix
 
                             int fieldNumber = source.FieldNumber;
                             do {
-                                List<table.ActivityChargeConfigStruct.Award> required = list;
                                 SubItemToken token = ProtoReader.StartSubItem(source);
                                 table.ActivityChargeConfigStruct.Award newObj = Read((table.ActivityChargeConfigStruct.Award)null, source);
                                 ProtoReader.EndSubItem(token, source);
-                                required.Add(newObj);
+                                list.Add(newObj);
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
                         }
@@ -582,11 +580,10 @@ namespace DorneLix
 
                             int fieldNumber = source.FieldNumber;
                             do {
-                                List<table.ActivityDrawConfigRecord> required = list;
                                 SubItemToken token = ProtoReader.StartSubItem(source);
                                 table.ActivityDrawConfigRecord newObj = Read((table.ActivityDrawConfigRecord)null, source);
                                 ProtoReader.EndSubItem(token, source);
-                                required.Add(newObj);
+                                list.Add(newObj);
                             }
                             while (source.TryReadFieldHeader(fieldNumber));
                         }

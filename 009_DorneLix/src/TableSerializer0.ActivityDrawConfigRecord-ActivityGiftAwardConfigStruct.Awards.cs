@@ -285,7 +285,6 @@ namespace DorneLix {
                     // here. Each entry carries its own header.
                     num2 = b.FieldNumber;
                     do {
-                        System.Collections.Generic.List<global::table.ActivityDrawConfigStruct.Common_award> common_award2 = common_award;
                         // Each entry is its own sub-item. The token ties this EndSubItem to its
                         // StartSubItem, so a nested read cannot run past the entry's length.
                         global::ProtoBuf.SubItemToken subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(b);
@@ -293,7 +292,7 @@ namespace DorneLix {
                         // into an earlier one.
                         global::table.ActivityDrawConfigStruct.Common_award item = Read((global::table.ActivityDrawConfigStruct.Common_award)null, b);
                         global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, b);
-                        common_award2.Add(item);
+                        common_award.Add(item);
                     } while (b.TryReadFieldHeader(num2));
                     continue;
                 }
@@ -538,13 +537,12 @@ namespace DorneLix {
                     // consecutive records.
                     int fieldNumber = b.FieldNumber;
                     do {
-                        System.Collections.Generic.List<global::table.ActivityGiftAwardConfigRecord> list2 = list;
                         global::ProtoBuf.SubItemToken subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(b);
                         // Each record is read into a fresh instance, since passing null means no
                         // merging across records.
                         global::table.ActivityGiftAwardConfigRecord item = Read((global::table.ActivityGiftAwardConfigRecord)null, b);
                         global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, b);
-                        list2.Add(item);
+                        list.Add(item);
                     } while (b.TryReadFieldHeader(fieldNumber));
                     continue;
                 }
@@ -721,13 +719,12 @@ namespace DorneLix {
                     }
                     num2 = b.FieldNumber;
                     do {
-                        System.Collections.Generic.List<global::table.ActivityGiftAwardConfigStruct.Awards> list2 = list;
                         global::ProtoBuf.SubItemToken subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(b);
                         // Each award becomes a new Awards instance, and nothing from earlier
                         // entries is reused.
                         global::table.ActivityGiftAwardConfigStruct.Awards item = Read((global::table.ActivityGiftAwardConfigStruct.Awards)null, b);
                         global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, b);
-                        list2.Add(item);
+                        list.Add(item);
                     } while (b.TryReadFieldHeader(num2));
                     continue;
                 }

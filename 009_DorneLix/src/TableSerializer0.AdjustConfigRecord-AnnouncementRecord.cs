@@ -286,13 +286,12 @@ namespace DorneLix
             int fieldNumber = reader.FieldNumber;
             do
             {
-              global::System.Collections.Generic.List<global::table.AnimRecord> list = animRecordList;
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
               // Passing null makes the nested Read build a new record for each element. Records
               // are never merged into an existing one.
               global::table.AnimRecord animRecord = global::DorneLix.TableSerializer0.Read((global::table.AnimRecord) null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-              list.Add(animRecord);
+              animRecordList.Add(animRecord);
             }
             while (reader.TryReadFieldHeader(fieldNumber));
             break;
@@ -830,11 +829,10 @@ namespace DorneLix
             int fieldNumber = reader.FieldNumber;
             do
             {
-              global::System.Collections.Generic.List<global::table.AnnouncementRecord> list = announcementRecordList;
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
               global::table.AnnouncementRecord announcementRecord = global::DorneLix.TableSerializer0.Read((global::table.AnnouncementRecord) null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-              list.Add(announcementRecord);
+              announcementRecordList.Add(announcementRecord);
             }
             while (reader.TryReadFieldHeader(fieldNumber));
             break;
@@ -880,8 +878,7 @@ namespace DorneLix
       global::System.Collections.Generic.List<int> openFlags = obj.open_flags;
       if (openFlags != null)
       {
-        global::System.Collections.Generic.List<int> list = openFlags;
-        foreach (int flag in list)
+        foreach (int flag in openFlags)
         {
           // The flags are unpacked, so each one carries its own header byte, (3 << 3) | 0 = 24. A
           // negative flag costs eleven bytes in total, and a flag from 0 to 127 costs two.

@@ -261,7 +261,6 @@ namespace DorneLix
                 int recordFieldNumber = source.FieldNumber;
                 do
                 {
-                    List<global::table.BattleAiRecord> tmp = list;
                     // Each record is a length-prefixed sub-message. The token marks where it ends,
                     // so the nested Read stops at the record boundary instead of reading on into
                     // the table's remaining fields.
@@ -270,7 +269,7 @@ namespace DorneLix
                     // every list entry is a separate object.
                     global::table.BattleAiRecord record = global::DorneLix.TableSerializer0.Read((global::table.BattleAiRecord) null, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                    tmp.Add(record);
+                    list.Add(record);
                 }
                 while (source.TryReadFieldHeader(recordFieldNumber));
                 break;
@@ -402,11 +401,10 @@ namespace DorneLix
                 int recordFieldNumber = source.FieldNumber;
                 do
                 {
-                    List<global::table.BattleAiDefaultParamsRecord> tmp = list;
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     global::table.BattleAiDefaultParamsRecord record = global::DorneLix.TableSerializer0.Read((global::table.BattleAiDefaultParamsRecord) null, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                    tmp.Add(record);
+                    list.Add(record);
                 }
                 while (source.TryReadFieldHeader(recordFieldNumber));
                 break;
@@ -831,11 +829,10 @@ namespace DorneLix
                 int recordFieldNumber = source.FieldNumber;
                 do
                 {
-                    List<global::table.BattleAsstSkillRecord> tmp = list;
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     global::table.BattleAsstSkillRecord record = global::DorneLix.TableSerializer0.Read((global::table.BattleAsstSkillRecord) null, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                    tmp.Add(record);
+                    list.Add(record);
                 }
                 while (source.TryReadFieldHeader(recordFieldNumber));
                 break;

@@ -512,11 +512,10 @@ namespace DorneLix
                         int fieldNumber = source.FieldNumber;
                         do
                         {
-                            global::System.Collections.Generic.List<BattleEventsRecord> records = list;
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             BattleEventsRecord record = Read((BattleEventsRecord)null, source);
                             ProtoReader.EndSubItem(token, source);
-                            records.Add(record);
+                            list.Add(record);
                         }
                         while (source.TryReadFieldHeader(fieldNumber));
                         break;

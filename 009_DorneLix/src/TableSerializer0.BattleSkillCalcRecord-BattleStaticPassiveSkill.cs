@@ -169,8 +169,7 @@ namespace DorneLix
       System.Collections.Generic.List<table.BattleSkillGrowthRecord> records1 = obj.records;
       if (records1 != null)
       {
-        System.Collections.Generic.List<table.BattleSkillGrowthRecord> records2 = records1;
-        foreach (table.BattleSkillGrowthRecord obj1 in records2)
+        foreach (table.BattleSkillGrowthRecord obj1 in records1)
         {
           // Each record is a length-prefixed sub-message. The header for field 4 with wire type
           // String is (4 << 3) | 2 = 34.
@@ -244,7 +243,6 @@ namespace DorneLix
             int fieldNumber = source.FieldNumber;
             do
             {
-              System.Collections.Generic.List<table.BattleSkillGrowthRecord> recordList = records;
               // Each record is bounded by its own length prefix. The nested Read stops at the end
               // of the sub-item, and EndSubItem checks that exactly that length was consumed.
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
@@ -252,7 +250,7 @@ namespace DorneLix
               // therefore a distinct object, even when the bytes are identical.
               table.BattleSkillGrowthRecord skillGrowthRecord = Read((table.BattleSkillGrowthRecord) null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-              recordList.Add(skillGrowthRecord);
+              records.Add(skillGrowthRecord);
             }
             while (source.TryReadFieldHeader(fieldNumber));
             continue;
@@ -355,10 +353,9 @@ namespace DorneLix
       System.Collections.Generic.List<int> motionId = obj.motion_id;
       if (motionId != null)
       {
-        System.Collections.Generic.List<int> intList = motionId;
         // A list of three ids writes three header-and-value pairs. Every pair here carries field
         // 12 with header byte 96.
-        foreach (int num in intList)
+        foreach (int num in motionId)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
@@ -367,10 +364,9 @@ namespace DorneLix
       System.Collections.Generic.List<string> skillEffects = obj.skill_effects;
       if (skillEffects != null)
       {
-        System.Collections.Generic.List<string> stringList = skillEffects;
         // Each string in skill_effects and parameters is written with its own header. Order within
         // a list is kept, and duplicates are written as they stand.
-        foreach (string str in stringList)
+        foreach (string str in skillEffects)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
           global::ProtoBuf.ProtoWriter.WriteString(str, dest);
@@ -379,8 +375,7 @@ namespace DorneLix
       System.Collections.Generic.List<string> parameters = obj.parameters;
       if (parameters != null)
       {
-        System.Collections.Generic.List<string> stringList = parameters;
-        foreach (string str in stringList)
+        foreach (string str in parameters)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, dest);
           global::ProtoBuf.ProtoWriter.WriteString(str, dest);
@@ -900,8 +895,7 @@ namespace DorneLix
       System.Collections.Generic.List<table.BattleStaticPassiveSkillRecord> records1 = obj.records;
       if (records1 != null)
       {
-        System.Collections.Generic.List<table.BattleStaticPassiveSkillRecord> records2 = records1;
-        foreach (table.BattleStaticPassiveSkillRecord obj1 in records2)
+        foreach (table.BattleStaticPassiveSkillRecord obj1 in records1)
         {
           // Field 4 here also uses header byte 34. A reader of this table must therefore expect
           // length-prefixed records.

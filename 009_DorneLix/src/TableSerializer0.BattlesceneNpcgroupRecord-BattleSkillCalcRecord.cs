@@ -336,14 +336,12 @@ namespace DorneLix
 					int fieldNumber = protoReader.FieldNumber;
 					do
 					{
-						List<BattlesceneResRecord> list = records;
-						List<BattlesceneResRecord> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(protoReader);
 						// A null is passed so that every element gets its own record instead of
 						// merging into an earlier one.
 						BattlesceneResRecord item = Read((BattlesceneResRecord)null, protoReader);
 						ProtoReader.EndSubItem(token, protoReader);
-						list2.Add(item);
+						records.Add(item);
 					}
 					while (protoReader.TryReadFieldHeader(fieldNumber));
 					continue;
@@ -716,13 +714,12 @@ namespace DorneLix
 					do
 					{
 						List<BattleSkillRecord> list = records;
-						List<BattleSkillRecord> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(protoReader);
 						// Elements are always read into new instances. Duplicate keys in the data
 						// simply give duplicate list entries.
 						BattleSkillRecord item = TableSerializer0.Read((BattleSkillRecord)null, protoReader);
 						ProtoReader.EndSubItem(token, protoReader);
-						list2.Add(item);
+						list.Add(item);
 					}
 					while (protoReader.TryReadFieldHeader(fieldNumber));
 					continue;
@@ -846,12 +843,10 @@ namespace DorneLix
 					int fieldNumber = protoReader.FieldNumber;
 					do
 					{
-						List<BattleSkillCalcRecord> list = records;
-						List<BattleSkillCalcRecord> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(protoReader);
 						BattleSkillCalcRecord item = TableSerializer0.Read((BattleSkillCalcRecord)null, protoReader);
 						ProtoReader.EndSubItem(token, protoReader);
-						list2.Add(item);
+						records.Add(item);
 					}
 					while (protoReader.TryReadFieldHeader(fieldNumber));
 					continue;

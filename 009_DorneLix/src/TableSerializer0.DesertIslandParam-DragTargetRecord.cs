@@ -152,7 +152,6 @@ namespace DorneLix
 				// for the outer loop. Records split by other fields are read in separate passes.
 				do
 				{
-					System.Collections.Generic.List<DesertIslandParamRecord> target = records;
 					// Each record is length-delimited. EndSubItem must pair with StartSubItem so
 					// the reader returns to the outer message at the right byte offset.
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
@@ -160,7 +159,7 @@ namespace DorneLix
 					// Entries are never merged into an existing one.
 					DesertIslandParamRecord item = Read((DesertIslandParamRecord)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
-					target.Add(item);
+					records.Add(item);
 				}
 				while (source.TryReadFieldHeader(num));
 			}
@@ -441,11 +440,10 @@ namespace DorneLix
 				int num = source.FieldNumber;
 				do
 				{
-					System.Collections.Generic.List<DisplaceRecord> target = records;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 					DisplaceRecord item = Read((DisplaceRecord)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
-					target.Add(item);
+					records.Add(item);
 				}
 				while (source.TryReadFieldHeader(num));
 			}
@@ -539,13 +537,12 @@ namespace DorneLix
 					int num = source.FieldNumber;
 					do
 					{
-						System.Collections.Generic.List<DisplaceStruct.Data> target = dataList;
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 						// Each entry is read into a new instance and never merged with an earlier
 						// one.
 						DisplaceStruct.Data item = Read((DisplaceStruct.Data)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(token, source);
-						target.Add(item);
+						dataList.Add(item);
 					}
 					while (source.TryReadFieldHeader(num));
 					continue;
@@ -835,11 +832,10 @@ namespace DorneLix
 				int num = source.FieldNumber;
 				do
 				{
-					System.Collections.Generic.List<DragTargetRecord> target = records;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 					DragTargetRecord item = Read((DragTargetRecord)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
-					target.Add(item);
+					records.Add(item);
 				}
 				while (source.TryReadFieldHeader(num));
 			}

@@ -135,7 +135,6 @@ namespace DorneLix
 			// this case.
 			int fieldNumber=reader.FieldNumber;
 			do{
-			System.Collections.Generic.List<table.DrawHeroRecord> target=list;
 			// Each record is a length-delimited sub-message; EndSubItem checks that the nested
 			// read consumed exactly its declared length.
 			ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader);
@@ -143,7 +142,7 @@ namespace DorneLix
 			// one.
 			table.DrawHeroRecord item=Read((table.DrawHeroRecord)null,reader);
 			ProtoBuf.ProtoReader.EndSubItem(token,reader);
-			target.Add(item);}while(reader.TryReadFieldHeader(fieldNumber));
+			list.Add(item);}while(reader.TryReadFieldHeader(fieldNumber));
 			break;}
 			// Unrecognised field numbers are stored as extension data instead of skipped, so
 			// rewriting the object keeps them.
@@ -357,11 +356,10 @@ namespace DorneLix
 			if(list==null)list=new System.Collections.Generic.List<table.DrawPkgRecord>();
 			int fieldNumber=reader.FieldNumber;
 			do{
-			System.Collections.Generic.List<table.DrawPkgRecord> target=list;
 			ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader);
 			table.DrawPkgRecord item=Read((table.DrawPkgRecord)null,reader);
 			ProtoBuf.ProtoReader.EndSubItem(token,reader);
-			target.Add(item);}while(reader.TryReadFieldHeader(fieldNumber));
+			list.Add(item);}while(reader.TryReadFieldHeader(fieldNumber));
 			break;}
 			default:{
 			if(obj==null){
@@ -603,11 +601,10 @@ namespace DorneLix
 			if(list==null)list=new System.Collections.Generic.List<table.DrawPointAwardRecord>();
 			int fieldNumber=reader.FieldNumber;
 			do{
-			System.Collections.Generic.List<table.DrawPointAwardRecord> target=list;
 			ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader);
 			table.DrawPointAwardRecord item=Read((table.DrawPointAwardRecord)null,reader);
 			ProtoBuf.ProtoReader.EndSubItem(token,reader);
-			target.Add(item);}while(reader.TryReadFieldHeader(fieldNumber));
+			list.Add(item);}while(reader.TryReadFieldHeader(fieldNumber));
 			break;}
 			default:{
 			if(obj==null){
@@ -703,13 +700,12 @@ namespace DorneLix
 			if(list==null)list=new System.Collections.Generic.List<table.DrawPointAwardStruct.Award>();
 			int fieldNumber=reader.FieldNumber;
 			do{
-			System.Collections.Generic.List<table.DrawPointAwardStruct.Award> target=list;
 			ProtoBuf.SubItemToken token=ProtoBuf.ProtoReader.StartSubItem(reader);
 			// Award is a nested type of DrawPointAwardStruct, but it is read here as a sub-message
 			// of the record.
 			table.DrawPointAwardStruct.Award item=Read((table.DrawPointAwardStruct.Award)null,reader);
 			ProtoBuf.ProtoReader.EndSubItem(token,reader);
-			target.Add(item);}while(reader.TryReadFieldHeader(fieldNumber));
+			list.Add(item);}while(reader.TryReadFieldHeader(fieldNumber));
 			break;}
 			case 5:{
 			if(obj==null){

@@ -274,7 +274,6 @@ namespace DorneLix
                             int field = reader.FieldNumber;
                             do
                             {
-                                List<global::table.EffectRecord> list = records;
                                 // StartSubItem bounds the nested read to the entry's length
                                 // prefix; the nested Read stops at that boundary, and EndSubItem
                                 // must follow before the next header is read or the reader would
@@ -284,7 +283,7 @@ namespace DorneLix
                                 // for each entry, so entries never share or overwrite one another.
                                 global::table.EffectRecord record = Read((global::table.EffectRecord)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
-                                list.Add(record);
+                                records.Add(record);
                             } while (reader.TryReadFieldHeader(field));
                             continue;
                         }
@@ -395,11 +394,10 @@ namespace DorneLix
                             int field = reader.FieldNumber;
                             do
                             {
-                                List<global::table.EffectStruct.Data> list = data;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 global::table.EffectStruct.Data item = Read((global::table.EffectStruct.Data)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
-                                list.Add(item);
+                                data.Add(item);
                             } while (reader.TryReadFieldHeader(field));
                             continue;
                         }
@@ -687,11 +685,10 @@ namespace DorneLix
                             int field = reader.FieldNumber;
                             do
                             {
-                                List<global::table.ElementVsChartRecord> list = records;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 global::table.ElementVsChartRecord record = Read((global::table.ElementVsChartRecord)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
-                                list.Add(record);
+                                records.Add(record);
                             } while (reader.TryReadFieldHeader(field));
                             continue;
                         }
@@ -996,11 +993,10 @@ namespace DorneLix
                             int field = reader.FieldNumber;
                             do
                             {
-                                List<global::table.EnergyPresentRecord> list = records;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 global::table.EnergyPresentRecord record = Read((global::table.EnergyPresentRecord)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
-                                list.Add(record);
+                                records.Add(record);
                             } while (reader.TryReadFieldHeader(field));
                             continue;
                         }

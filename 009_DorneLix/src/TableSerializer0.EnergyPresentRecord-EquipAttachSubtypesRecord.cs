@@ -356,7 +356,6 @@ namespace DorneLix
                             int fieldNumber = reader.FieldNumber;
                             do
                             {
-                                List<EquipAttachRecord> target = list;
                                 // StartSubItem and EndSubItem bound the nested read to this
                                 // record's length, so the record reader stops at the end of its
                                 // own bytes.
@@ -367,7 +366,7 @@ namespace DorneLix
                                 // back here, so a run of packed-together records is consumed in
                                 // one pass; the loop stops at the first header with a different
                                 // number, which then goes back to the outer loop.
-                                target.Add(item);
+                                list.Add(item);
                             }
                             while (reader.TryReadFieldHeader(fieldNumber));
                             continue;
@@ -569,11 +568,10 @@ namespace DorneLix
                             int fieldNumber = reader.FieldNumber;
                             do
                             {
-                                List<EquipAttachStruct.Active_skills> target = list;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 EquipAttachStruct.Active_skills item = Read((EquipAttachStruct.Active_skills)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
-                                target.Add(item);
+                                list.Add(item);
                             }
                             while (reader.TryReadFieldHeader(fieldNumber));
                             continue;
@@ -818,11 +816,10 @@ namespace DorneLix
                             int fieldNumber = reader.FieldNumber;
                             do
                             {
-                                List<EquipAttachSubtypesRecord> target = list;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 EquipAttachSubtypesRecord item = Read((EquipAttachSubtypesRecord)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
-                                target.Add(item);
+                                list.Add(item);
                             }
                             while (reader.TryReadFieldHeader(fieldNumber));
                             continue;

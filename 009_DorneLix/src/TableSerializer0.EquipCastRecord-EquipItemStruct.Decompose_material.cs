@@ -277,13 +277,12 @@ namespace DorneLix {
               // 4, matching the writer that emits one field-4 header per record.
               int subField = source.FieldNumber;
               do {
-                List<table.EquipItemRecord> items = records;
                 SubItemToken token = ProtoReader.StartSubItem(source);
                 // Each record starts from null so every sub-message becomes a separate object
                 // rather than merging into a previous one.
                 table.EquipItemRecord item = Read((table.EquipItemRecord)null, source);
                 ProtoReader.EndSubItem(token, source);
-                items.Add(item);
+                records.Add(item);
               } while (source.TryReadFieldHeader(subField));
             }
             break;
@@ -532,11 +531,10 @@ namespace DorneLix {
             {
               int subField = source.FieldNumber;
               do {
-                List<table.EquipItemStruct.Weapons> items = weapons;
                 SubItemToken token = ProtoReader.StartSubItem(source);
                 table.EquipItemStruct.Weapons item = Read((table.EquipItemStruct.Weapons)null, source);
                 ProtoReader.EndSubItem(token, source);
-                items.Add(item);
+                weapons.Add(item);
               } while (source.TryReadFieldHeader(subField));
             }
             break;
@@ -571,11 +569,10 @@ namespace DorneLix {
             {
               int subField = source.FieldNumber;
               do {
-                List<table.EquipItemStruct.Weapon_ui_transform> items = weapon_ui_transform;
                 SubItemToken token = ProtoReader.StartSubItem(source);
                 table.EquipItemStruct.Weapon_ui_transform item = Read((table.EquipItemStruct.Weapon_ui_transform)null, source);
                 ProtoReader.EndSubItem(token, source);
-                items.Add(item);
+                weapon_ui_transform.Add(item);
               } while (source.TryReadFieldHeader(subField));
             }
             break;

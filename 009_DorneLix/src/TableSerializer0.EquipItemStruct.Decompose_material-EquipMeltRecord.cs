@@ -276,8 +276,7 @@ namespace DorneLix {
 			// told apart from the other on read.
 			global::System.Collections.Generic.List<table.EquipMeltRecord> records = instance.records;
 			if (records != null) {
-				global::System.Collections.Generic.List<table.EquipMeltRecord> list = records;
-				foreach (table.EquipMeltRecord item in list) {
+				foreach (table.EquipMeltRecord item in records) {
 					// Each record is a length-delimited sub-message with header (4 << 3) | 2 = 34.
 					// StartSubItem and EndSubItem bracket the nested Write so that its byte length
 					// becomes the prefix. The two calls must stay paired around exactly one Write.
@@ -349,14 +348,13 @@ namespace DorneLix {
 						// are not adjacent on the wire enter this block again.
 						int fieldNumber = reader.FieldNumber;
 						do {
-							global::System.Collections.Generic.List<table.EquipMeltRecord> list2 = list;
 							// Each record is read with a null target, so a new EquipMeltRecord is
 							// always created for each entry rather than being merged into an
 							// existing one.
 							global::ProtoBuf.SubItemToken val6 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 							table.EquipMeltRecord val8 = Read((table.EquipMeltRecord)null, reader);
 							global::ProtoBuf.ProtoReader.EndSubItem(val6, reader);
-							list2.Add(val8);
+							list.Add(val8);
 						} while (reader.TryReadFieldHeader(fieldNumber));
 					} else {
 						if (obj == null) {
@@ -401,8 +399,7 @@ namespace DorneLix {
 			}
 			global::System.Collections.Generic.List<table.EquipMeltLimitRecord> records = instance.records;
 			if (records != null) {
-				global::System.Collections.Generic.List<table.EquipMeltLimitRecord> list = records;
-				foreach (table.EquipMeltLimitRecord item in list) {
+				foreach (table.EquipMeltLimitRecord item in records) {
 					// Header byte 34 marks a length-delimited field 4. Each limit record is
 					// written as a nested message.
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
@@ -471,11 +468,10 @@ namespace DorneLix {
 						// header returns control to the outer loop.
 						int fieldNumber = reader.FieldNumber;
 						do {
-							global::System.Collections.Generic.List<table.EquipMeltLimitRecord> list2 = list;
 							global::ProtoBuf.SubItemToken val6 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 							table.EquipMeltLimitRecord val8 = Read((table.EquipMeltLimitRecord)null, reader);
 							global::ProtoBuf.ProtoReader.EndSubItem(val6, reader);
-							list2.Add(val8);
+							list.Add(val8);
 						} while (reader.TryReadFieldHeader(fieldNumber));
 					} else {
 						if (obj == null) {
@@ -656,8 +652,7 @@ namespace DorneLix {
 			// null list writes nothing.
 			global::System.Collections.Generic.List<table.EquipMeltStruct.Base_item> base_item = instance.base_item;
 			if (base_item != null) {
-				global::System.Collections.Generic.List<table.EquipMeltStruct.Base_item> list = base_item;
-				foreach (table.EquipMeltStruct.Base_item item in list) {
+				foreach (table.EquipMeltStruct.Base_item item in base_item) {
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
 					Write(item, writer);
@@ -669,8 +664,7 @@ namespace DorneLix {
 			// 8 headers for this to decode.
 			global::System.Collections.Generic.List<int> extra_prob = instance.extra_prob;
 			if (extra_prob != null) {
-				global::System.Collections.Generic.List<int> list2 = extra_prob;
-				foreach (int item2 in list2) {
+				foreach (int item2 in extra_prob) {
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32(item2, writer);
 				}

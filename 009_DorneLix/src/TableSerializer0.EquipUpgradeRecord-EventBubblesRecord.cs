@@ -292,13 +292,12 @@ namespace DorneLix
 								// different number, or the end, stops the loop. Each record is
 								// read into a fresh instance through the null argument.
 								do {
-									List<table.EquipWakeRecord> target = list;
 									// StartSubItem and EndSubItem bound the nested read to the
 									// length prefix of this one record.
 									SubItemToken token = ProtoReader.StartSubItem(source);
 									table.EquipWakeRecord item = Read((table.EquipWakeRecord)null, source);
 									ProtoReader.EndSubItem(token, source);
-									target.Add(item);
+									list.Add(item);
 								} while (source.TryReadFieldHeader(fieldNumber));
 							}
 						} else {
@@ -371,8 +370,7 @@ namespace DorneLix
 			}
 			List<table.EquipWakeStruct.Return_materials> return_materials = value.return_materials;
 			if (return_materials != null) {
-				List<table.EquipWakeStruct.Return_materials> list = return_materials;
-				foreach (table.EquipWakeStruct.Return_materials item in list) {
+				foreach (table.EquipWakeStruct.Return_materials item in return_materials) {
 					ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
 					SubItemToken token = ProtoWriter.StartSubItem(item, dest);
 					Write(item, dest);
@@ -413,11 +411,10 @@ namespace DorneLix
 									// pass.
 									int fieldNumber = source.FieldNumber;
 									do {
-										List<table.EquipWakeStruct.Return_materials> target = return_materials;
 										SubItemToken token = ProtoReader.StartSubItem(source);
 										table.EquipWakeStruct.Return_materials item = Read((table.EquipWakeStruct.Return_materials)null, source);
 										ProtoReader.EndSubItem(token, source);
-										target.Add(item);
+										return_materials.Add(item);
 									} while (source.TryReadFieldHeader(fieldNumber));
 								}
 							} else {
@@ -639,8 +636,7 @@ namespace DorneLix
 			}
 			List<table.EventBubblesRecord> records = value.records;
 			if (records != null) {
-				List<table.EventBubblesRecord> list = records;
-				foreach (table.EventBubblesRecord item in list) {
+				foreach (table.EventBubblesRecord item in records) {
 					ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
 					SubItemToken token = ProtoWriter.StartSubItem(item, dest);
 					Write(item, dest);
@@ -676,11 +672,10 @@ namespace DorneLix
 								}
 								int fieldNumber = source.FieldNumber;
 								do {
-									List<table.EventBubblesRecord> target = list;
 									SubItemToken token = ProtoReader.StartSubItem(source);
 									table.EventBubblesRecord item = Read((table.EventBubblesRecord)null, source);
 									ProtoReader.EndSubItem(token, source);
-									target.Add(item);
+									list.Add(item);
 								} while (source.TryReadFieldHeader(fieldNumber));
 							}
 						} else {

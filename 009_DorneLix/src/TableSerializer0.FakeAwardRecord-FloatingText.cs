@@ -59,14 +59,13 @@ namespace DorneLix
 					num2 = protoReader.FieldNumber;
 					do
 					{
-						List<FakeAwardStruct.Fake_award> obj = list;
 						// Each entry is a length-delimited sub-message. StartSubItem limits
 						// reading to that length, and EndSubItem checks it was fully consumed
 						// before moving on.
 						SubItemToken token = ProtoReader.StartSubItem(protoReader);
 						FakeAwardStruct.Fake_award item = DorneLix.TableSerializer0.Read((FakeAwardStruct.Fake_award)null, protoReader);
 						ProtoReader.EndSubItem(token, protoReader);
-						obj.Add(item);
+						list.Add(item);
 					}
 					while (protoReader.TryReadFieldHeader(num2));
 					break;
@@ -320,8 +319,7 @@ namespace DorneLix
 			// 4 at all.
 			if ((records = fateAndCallAsstLevel.records) != null)
 			{
-				List<FateAndCallAsstLevelRecord> list = records;
-				foreach (FateAndCallAsstLevelRecord fateAndCallAsstLevelRecord in list)
+				foreach (FateAndCallAsstLevelRecord fateAndCallAsstLevelRecord in records)
 				{
 					// The header for field 4 with a length-delimited wire type is the single byte
 					// (4 << 3) | 2 = 0x22, written once before every record.
@@ -402,11 +400,10 @@ namespace DorneLix
 					int fieldNumber = protoReader.FieldNumber;
 					do
 					{
-						List<FateAndCallAsstLevelRecord> obj = list;
 						SubItemToken token = ProtoReader.StartSubItem(protoReader);
 						FateAndCallAsstLevelRecord item = DorneLix.TableSerializer0.Read((FateAndCallAsstLevelRecord)null, protoReader);
 						ProtoReader.EndSubItem(token, protoReader);
-						obj.Add(item);
+						list.Add(item);
 					}
 					while (protoReader.TryReadFieldHeader(fieldNumber));
 					break;
@@ -592,8 +589,7 @@ namespace DorneLix
 			List<FilterRecord> records;
 			if ((records = filter.records) != null)
 			{
-				List<FilterRecord> list = records;
-				foreach (FilterRecord filterRecord in list)
+				foreach (FilterRecord filterRecord in records)
 				{
 					ProtoWriter.WriteFieldHeader(4, WireType.String, protoWriter);
 					SubItemToken token = ProtoWriter.StartSubItem(filterRecord, protoWriter);
@@ -668,11 +664,10 @@ namespace DorneLix
 					int fieldNumber = protoReader.FieldNumber;
 					do
 					{
-						List<FilterRecord> obj = list;
 						SubItemToken token = ProtoReader.StartSubItem(protoReader);
 						FilterRecord item = DorneLix.TableSerializer0.Read((FilterRecord)null, protoReader);
 						ProtoReader.EndSubItem(token, protoReader);
-						obj.Add(item);
+						list.Add(item);
 					}
 					while (protoReader.TryReadFieldHeader(fieldNumber));
 					break;
@@ -865,8 +860,7 @@ namespace DorneLix
 			List<FloatingTextRecord> records;
 			if ((records = floatingText.records) != null)
 			{
-				List<FloatingTextRecord> list = records;
-				foreach (FloatingTextRecord floatingTextRecord in list)
+				foreach (FloatingTextRecord floatingTextRecord in records)
 				{
 					ProtoWriter.WriteFieldHeader(4, WireType.String, protoWriter);
 					SubItemToken token = ProtoWriter.StartSubItem(floatingTextRecord, protoWriter);
@@ -943,13 +937,12 @@ namespace DorneLix
 					int fieldNumber = protoReader.FieldNumber;
 					do
 					{
-						List<FloatingTextRecord> obj = list;
 						SubItemToken token = ProtoReader.StartSubItem(protoReader);
 						// A null target is passed so that each entry is created fresh inside the
 						// nested read, instead of merging into an existing record.
 						FloatingTextRecord item = DorneLix.TableSerializer0.Read((FloatingTextRecord)null, protoReader);
 						ProtoReader.EndSubItem(token, protoReader);
-						obj.Add(item);
+						list.Add(item);
 					}
 					while (protoReader.TryReadFieldHeader(fieldNumber));
 					break;

@@ -880,8 +880,7 @@ namespace DorneLix
             List<table.GuildConfigRecord> records = obj.records;
             if (records != null)
             {
-                List<table.GuildConfigRecord> list = records;
-                foreach (table.GuildConfigRecord item in list)
+                foreach (table.GuildConfigRecord item in records)
                 {
                     // Each record is its own length-delimited sub-message; StartSubItem and
                     // EndSubItem bracket it so the length prefix covers exactly what the nested

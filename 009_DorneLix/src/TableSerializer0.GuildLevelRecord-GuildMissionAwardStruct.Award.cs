@@ -173,7 +173,6 @@ namespace DorneLix
 					// here, and any other field goes back to the outer switch.
 					do
 					{
-						List<table.GuildLevelStruct.Attr_inc> list16 = list15;
 						// StartSubItem and EndSubItem bracket one length-prefixed element. The
 						// nested Read stops at the element's end because ReadFieldHeader returns 0
 						// there. EndSubItem must get this same token before the next header is
@@ -183,7 +182,7 @@ namespace DorneLix
 						// element, so entries never share an instance.
 						table.GuildLevelStruct.Attr_inc item23 = TableSerializer0.Read((table.GuildLevelStruct.Attr_inc)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(token43, source);
-						list16.Add(item23);
+						list15.Add(item23);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
 					break;
@@ -443,11 +442,10 @@ namespace DorneLix
 					int fieldNumber = source.FieldNumber;
 					do
 					{
-						List<table.GuildMissionRecord> list61 = list60;
 						ProtoBuf.SubItemToken token72 = ProtoBuf.ProtoReader.StartSubItem(source);
 						table.GuildMissionRecord item69 = TableSerializer0.Read((table.GuildMissionRecord)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(token72, source);
-						list61.Add(item69);
+						list60.Add(item69);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
 					break;
@@ -568,11 +566,10 @@ namespace DorneLix
 					int fieldNumber = source.FieldNumber;
 					do
 					{
-						List<table.GuildMissionAwardRecord> list71 = list70;
 						ProtoBuf.SubItemToken token80 = ProtoBuf.ProtoReader.StartSubItem(source);
 						table.GuildMissionAwardRecord item71 = TableSerializer0.Read((table.GuildMissionAwardRecord)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(token80, source);
-						list71.Add(item71);
+						list70.Add(item71);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
 					break;
@@ -688,11 +685,10 @@ namespace DorneLix
 					int field = source.FieldNumber;
 					do
 					{
-						List<table.GuildMissionAwardStruct.Award> list5 = list4;
 						ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoReader.StartSubItem(source);
 						table.GuildMissionAwardStruct.Award item4 = TableSerializer0.Read((table.GuildMissionAwardStruct.Award)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(token4, source);
-						list5.Add(item4);
+						list4.Add(item4);
 					}
 					while (source.TryReadFieldHeader(field));
 					break;
@@ -713,11 +709,10 @@ namespace DorneLix
 					int fieldNumber = source.FieldNumber;
 					do
 					{
-						List<table.GuildMissionAwardStruct.Add_award> list7 = list6;
 						ProtoBuf.SubItemToken token6 = ProtoBuf.ProtoReader.StartSubItem(source);
 						table.GuildMissionAwardStruct.Add_award item6 = TableSerializer0.Read((table.GuildMissionAwardStruct.Add_award)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(token6, source);
-						list7.Add(item6);
+						list6.Add(item6);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
 					break;

@@ -183,8 +183,7 @@ namespace DorneLix
             List<table.GuildMissionStruct.Events> events = obj.events;
             if (events != null)
             {
-                List<table.GuildMissionStruct.Events> list = events;
-                foreach (table.GuildMissionStruct.Events current in list)
+                foreach (table.GuildMissionStruct.Events current in events)
                 {
                     ProtoWriter.WriteFieldHeader(13, WireType.String, writer);
                     // StartSubItem reserves the length prefix for the nested message. EndSubItem
@@ -489,8 +488,7 @@ namespace DorneLix
             List<table.GuildMissionSpecialConditionRecord> records = obj.records;
             if (records != null)
             {
-                List<table.GuildMissionSpecialConditionRecord> list = records;
-                foreach (table.GuildMissionSpecialConditionRecord current in list)
+                foreach (table.GuildMissionSpecialConditionRecord current in records)
                 {
                     ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
                     SubItemToken token = ProtoWriter.StartSubItem(current, writer);
@@ -653,8 +651,7 @@ namespace DorneLix
             List<int> condition_power = obj.condition_power;
             if (condition_power != null)
             {
-                List<int> list = condition_power;
-                foreach (int current in list)
+                foreach (int current in condition_power)
                 {
                     ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(current, writer);
@@ -664,8 +661,7 @@ namespace DorneLix
             List<table.GuildMissionSpecialConditionStruct.Conditions> conditions = obj.conditions;
             if (conditions != null)
             {
-                List<table.GuildMissionSpecialConditionStruct.Conditions> list = conditions;
-                foreach (table.GuildMissionSpecialConditionStruct.Conditions current in list)
+                foreach (table.GuildMissionSpecialConditionStruct.Conditions current in conditions)
                 {
                     ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
                     SubItemToken token = ProtoWriter.StartSubItem(current, writer);
@@ -917,8 +913,7 @@ namespace DorneLix
             List<int> need = obj.need;
             if (need != null)
             {
-                List<int> list = need;
-                foreach (int current in list)
+                foreach (int current in need)
                 {
                     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(current, writer);

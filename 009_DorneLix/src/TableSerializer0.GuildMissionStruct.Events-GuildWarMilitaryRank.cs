@@ -248,7 +248,6 @@ namespace DorneLix
                         int fieldNumber = b.FieldNumber;
                         do
                         {
-                            List<table.GuildStoreRecord> guildStoreRecordList = recordses;
                             // Each record is a length-limited sub-message. EndSubItem checks that
                             // the nested Read consumed exactly that length.
                             SubItemToken token = ProtoReader.StartSubItem(b);
@@ -256,7 +255,7 @@ namespace DorneLix
                             // when its sub-message is empty.
                             table.GuildStoreRecord guildStoreRecord1 = TableSerializer0.Read((global::table.GuildStoreRecord)null, b);
                             ProtoReader.EndSubItem(token, b);
-                            guildStoreRecordList.Add(guildStoreRecord1);
+                            recordses.Add(guildStoreRecord1);
                         } while (b.TryReadFieldHeader(fieldNumber));
                         continue;
                     default:
@@ -379,13 +378,12 @@ namespace DorneLix
                         int fieldNumber = b.FieldNumber;
                         do
                         {
-                            List<table.GuildStoreStruct.Goods> goodsList = goodses;
                             // Goods are nested messages. The token bounds the inner Read to the
                             // entry's declared length.
                             SubItemToken token = ProtoReader.StartSubItem(b);
                             table.GuildStoreStruct.Goods goods1 = TableSerializer0.Read((global::table.GuildStoreStruct.Goods)null, b);
                             ProtoReader.EndSubItem(token, b);
-                            goodsList.Add(goods1);
+                            goodses.Add(goods1);
                         } while (b.TryReadFieldHeader(fieldNumber));
                         continue;
                     case 5:
@@ -659,11 +657,10 @@ namespace DorneLix
                         int fieldNumber = b.FieldNumber;
                         do
                         {
-                            List<table.GuildTitleRecord> guildTitleRecordList = recordses;
                             SubItemToken token = ProtoReader.StartSubItem(b);
                             table.GuildTitleRecord guildTitleRecord1 = TableSerializer0.Read((global::table.GuildTitleRecord)null, b);
                             ProtoReader.EndSubItem(token, b);
-                            guildTitleRecordList.Add(guildTitleRecord1);
+                            recordses.Add(guildTitleRecord1);
                         } while (b.TryReadFieldHeader(fieldNumber));
                         continue;
                     default:

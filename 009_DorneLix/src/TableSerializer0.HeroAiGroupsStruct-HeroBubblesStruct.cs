@@ -68,9 +68,8 @@ namespace DorneLix
         // back the same way.
         List<table.HeroBaseSkillRecord> records = value.records;
         if(records != null) {
-          List<table.HeroBaseSkillRecord> list = records;
           {
-            foreach(table.HeroBaseSkillRecord record in list) {
+            foreach(table.HeroBaseSkillRecord record in records) {
               // Each record is a length-delimited sub-message under its own field 4 header. It is
               // not written as one packed block.
               ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
@@ -141,7 +140,6 @@ namespace DorneLix
             // records is read in one go. A record that appears later, after other fields, comes
             // back through this case again.
             do {
-              List<table.HeroBaseSkillRecord> list = records;
               // StartSubItem limits the reader to this record's length prefix. EndSubItem must
               // follow, or the outer reader's position would be wrong for the next field.
               SubItemToken token = ProtoReader.StartSubItem(reader);
@@ -149,7 +147,7 @@ namespace DorneLix
               // fields still yields a non-null instance, because of its trailing null check.
               table.HeroBaseSkillRecord record = Read((table.HeroBaseSkillRecord) null, reader);
               ProtoReader.EndSubItem(token, reader);
-              list.Add(record);
+              records.Add(record);
             } while(reader.TryReadFieldHeader(seekFieldNumber));
           }
           break;
@@ -191,11 +189,10 @@ namespace DorneLix
       {
         List<int> baseSkills = value.base_skills;
         if(baseSkills != null) {
-          List<int> skillList = baseSkills;
           {
             // Values are written unpacked, with one field 4 header each. Read accepts this form as
             // well as the packed one. For three skills that is three header-plus-varint pairs.
-            foreach(int skill in skillList) {
+            foreach(int skill in baseSkills) {
               ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
               ProtoWriter.WriteInt32((int) skill, writer);
             }
@@ -205,9 +202,8 @@ namespace DorneLix
       {
         List<int> basePassiveSkills = value.base_passive_skills;
         if(basePassiveSkills != null) {
-          List<int> passiveList = basePassiveSkills;
           {
-            foreach(int passiveSkill in passiveList) {
+            foreach(int passiveSkill in basePassiveSkills) {
               ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
               ProtoWriter.WriteInt32((int) passiveSkill, writer);
             }
@@ -373,9 +369,8 @@ namespace DorneLix
       {
         List<table.HeroBattleAttrRecord> records = value.records;
         if(records != null) {
-          List<table.HeroBattleAttrRecord> list = records;
           {
-            foreach(table.HeroBattleAttrRecord record in list) {
+            foreach(table.HeroBattleAttrRecord record in records) {
               ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
               SubItemToken token = ProtoWriter.StartSubItem(record, writer);
               Write(record, writer);
@@ -435,13 +430,12 @@ namespace DorneLix
             if(records == null) records = new List<table.HeroBattleAttrRecord>();
             int seekFieldNumber = reader.FieldNumber;
             do {
-              List<table.HeroBattleAttrRecord> list = records;
               SubItemToken token = ProtoReader.StartSubItem(reader);
               // Each battle attribute record is read inside its own length bound, as set by
               // StartSubItem above.
               table.HeroBattleAttrRecord record = Read((table.HeroBattleAttrRecord) null, reader);
               ProtoReader.EndSubItem(token, reader);
-              list.Add(record);
+              records.Add(record);
             } while(reader.TryReadFieldHeader(seekFieldNumber));
           }
           break;
@@ -481,9 +475,8 @@ namespace DorneLix
       {
         List<int> battleAttr = value.battle_attr;
         if(battleAttr != null) {
-          List<int> attrList = battleAttr;
           {
-            foreach(int attr in attrList) {
+            foreach(int attr in battleAttr) {
               ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
               ProtoWriter.WriteInt32((int) attr, writer);
             }
@@ -617,9 +610,8 @@ namespace DorneLix
       {
         List<table.HeroBubblesRecord> records = value.records;
         if(records != null) {
-          List<table.HeroBubblesRecord> list = records;
           {
-            foreach(table.HeroBubblesRecord record in list) {
+            foreach(table.HeroBubblesRecord record in records) {
               ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
               SubItemToken token = ProtoWriter.StartSubItem(record, writer);
               Write(record, writer);
@@ -678,11 +670,10 @@ namespace DorneLix
             if(records == null) records = new List<table.HeroBubblesRecord>();
             int seekFieldNumber = reader.FieldNumber;
             do {
-              List<table.HeroBubblesRecord> list = records;
               SubItemToken token = ProtoReader.StartSubItem(reader);
               table.HeroBubblesRecord record = Read((table.HeroBubblesRecord) null, reader);
               ProtoReader.EndSubItem(token, reader);
-              list.Add(record);
+              records.Add(record);
             } while(reader.TryReadFieldHeader(seekFieldNumber));
           }
           break;

@@ -30,9 +30,8 @@ public sealed partial class TableSerializer0 : TypeModel {
         }
         List<table.HeroFateRecord> recordsList = obj.records;
         if (recordsList != null) {
-        List<table.HeroFateRecord> val = recordsList;
         {
-            foreach (table.HeroFateRecord subItem in val)
+            foreach (table.HeroFateRecord subItem in recordsList)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
                 // StartSubItem reserves a length prefix for the nested record, and EndSubItem
@@ -150,11 +149,10 @@ public sealed partial class TableSerializer0 : TypeModel {
         }
         List<int> heroFateList = obj.hero_fate;
         if (heroFateList != null) {
-        List<int> val = heroFateList;
         {
             // Each id gets its own header (unpacked). Three ids cost three headers plus three
             // varints. An empty or null list writes nothing, so the two read back the same.
-            foreach (int subItem in val)
+            foreach (int subItem in heroFateList)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(subItem, writer);
@@ -168,9 +166,8 @@ public sealed partial class TableSerializer0 : TypeModel {
         }
         List<table.HeroFateStruct.Fix_attr> fix_attrList = obj.fix_attr;
         if (fix_attrList != null) {
-        List<table.HeroFateStruct.Fix_attr> val = fix_attrList;
         {
-            foreach (table.HeroFateStruct.Fix_attr subItem in val)
+            foreach (table.HeroFateStruct.Fix_attr subItem in fix_attrList)
             {
                 // Each bonus is written as a length-delimited nested message under field 7.
                 // Element order is kept.
@@ -398,9 +395,8 @@ public sealed partial class TableSerializer0 : TypeModel {
         }
         List<table.HeroLevelRecord> recordsList = obj.records;
         if (recordsList != null) {
-        List<table.HeroLevelRecord> val = recordsList;
         {
-            foreach (table.HeroLevelRecord subItem in val)
+            foreach (table.HeroLevelRecord subItem in recordsList)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
                 // The length prefix brackets exactly one level record.

@@ -372,8 +372,7 @@ namespace DorneLix
             List<table.HeroTalentFactorRecord> records = a.records;
             if (records != null)
             {
-                List<table.HeroTalentFactorRecord> list = records;
-                using (List<table.HeroTalentFactorRecord>.Enumerator enumerator = list.GetEnumerator())
+                using (List<table.HeroTalentFactorRecord>.Enumerator enumerator = records.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
@@ -515,8 +514,7 @@ namespace DorneLix
             List<float> factor = a.factor;
             if (factor != null)
             {
-                List<float> list = factor;
-                using (List<float>.Enumerator enumerator = list.GetEnumerator())
+                using (List<float>.Enumerator enumerator = factor.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
@@ -703,8 +701,7 @@ namespace DorneLix
             List<table.HeroTalentNewRecord> records = a.records;
             if (records != null)
             {
-                List<table.HeroTalentNewRecord> list = records;
-                using (List<table.HeroTalentNewRecord>.Enumerator enumerator = list.GetEnumerator())
+                using (List<table.HeroTalentNewRecord>.Enumerator enumerator = records.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
@@ -877,8 +874,7 @@ namespace DorneLix
             List<table.HeroTalentNewStruct.Materials> materials = a.materials;
             if (materials != null)
             {
-                List<table.HeroTalentNewStruct.Materials> list = materials;
-                using (List<table.HeroTalentNewStruct.Materials>.Enumerator enumerator = list.GetEnumerator())
+                using (List<table.HeroTalentNewStruct.Materials>.Enumerator enumerator = materials.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
@@ -933,8 +929,7 @@ namespace DorneLix
             List<table.HeroTalentNewStruct.Attr_inc> attr_inc = a.attr_inc;
             if (attr_inc != null)
             {
-                List<table.HeroTalentNewStruct.Attr_inc> list2 = attr_inc;
-                using (List<table.HeroTalentNewStruct.Attr_inc>.Enumerator enumerator2 = list2.GetEnumerator())
+                using (List<table.HeroTalentNewStruct.Attr_inc>.Enumerator enumerator2 = attr_inc.GetEnumerator())
                 {
                     while (enumerator2.MoveNext())
                     {

@@ -56,10 +56,9 @@ namespace DorneLix
             if (records == null) {}
             else
             {
-                global::System.Collections.Generic.List<global::table.HeroUiRecord> list = records;
                 // Each record is its own field-4 entry rather than one packed block, because
                 // messages cannot be packed. List order is kept on the wire.
-                foreach (global::table.HeroUiRecord record in list)
+                foreach (global::table.HeroUiRecord record in records)
                 {
                     // The header for field 4, length-delimited, is (4 << 3) | 2, which is 34.
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
@@ -173,7 +172,6 @@ namespace DorneLix
                                 int fieldNumber = reader.FieldNumber;
                                 do
                                 {
-                                    global::System.Collections.Generic.List<global::table.HeroUiRecord> list = records;
                                     // Each record is length-delimited, and StartSubItem limits the
                                     // nested Read to that many bytes.
                                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
@@ -181,7 +179,7 @@ namespace DorneLix
                                     // each entry becomes a new object.
                                     global::table.HeroUiRecord record = Read((global::table.HeroUiRecord) null, reader);
                                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                                    list.Add(record);
+                                    records.Add(record);
                                 }
                                 while (reader.TryReadFieldHeader(fieldNumber));
                             }
@@ -591,12 +589,11 @@ namespace DorneLix
                                 int fieldNumber = reader.FieldNumber;
                                 do
                                 {
-                                    global::System.Collections.Generic.List<global::table.HeroWakeRecord> list = records;
                                     // The length prefix bounds the nested record read.
                                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                                     global::table.HeroWakeRecord record = Read((global::table.HeroWakeRecord) null, reader);
                                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                                    list.Add(record);
+                                    records.Add(record);
                                 }
                                 while (reader.TryReadFieldHeader(fieldNumber));
                             }
@@ -668,8 +665,7 @@ namespace DorneLix
             if (records == null) {}
             else
             {
-                global::System.Collections.Generic.List<global::table.HeroWakeNewRecord> list = records;
-                foreach (global::table.HeroWakeNewRecord record in list)
+                foreach (global::table.HeroWakeNewRecord record in records)
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
                     // Each record gets its own length prefix, so a reader can skip one record
@@ -772,12 +768,11 @@ namespace DorneLix
                                 int fieldNumber = reader.FieldNumber;
                                 do
                                 {
-                                    global::System.Collections.Generic.List<global::table.HeroWakeNewRecord> list = records;
                                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                                     // Each record is read into a new instance.
                                     global::table.HeroWakeNewRecord record = Read((global::table.HeroWakeNewRecord) null, reader);
                                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                                    list.Add(record);
+                                    records.Add(record);
                                 }
                                 while (reader.TryReadFieldHeader(fieldNumber));
                             }

@@ -95,8 +95,7 @@ namespace DorneLix
                 List<float> battle_attr = obj.battle_attr;
                 if (battle_attr != null)
                 {
-                    List<float> battle_attr1 = battle_attr;
-                    foreach (float item in battle_attr1)
+                    foreach (float item in battle_attr)
                     {
                         // Each float is written unpacked, with its own header and four fixed
                         // bytes. The header for field 12 is (12 << 3) | 5 = 101, which fits in one
@@ -110,8 +109,7 @@ namespace DorneLix
                 List<table.HeroWakeStruct.Battle_attr_fix_add> battle_attr_fix_add = obj.battle_attr_fix_add;
                 if (battle_attr_fix_add != null)
                 {
-                    List<table.HeroWakeStruct.Battle_attr_fix_add> battle_attr_fix_add1 = battle_attr_fix_add;
-                    foreach (table.HeroWakeStruct.Battle_attr_fix_add item in battle_attr_fix_add1)
+                    foreach (table.HeroWakeStruct.Battle_attr_fix_add item in battle_attr_fix_add)
                     {
                         // The header for field 13 with wire type String is (13 << 3) | 2 = 106,
                         // one byte. The sub-message that follows is length-prefixed.
@@ -667,8 +665,7 @@ namespace DorneLix
                 List<table.HolyRandomRecord> records = obj.records;
                 if (records != null)
                 {
-                    List<table.HolyRandomRecord> records1 = records;
-                    foreach (table.HolyRandomRecord item in records1)
+                    foreach (table.HolyRandomRecord item in records)
                     {
                         // Each record is its own length-prefixed sub-message under field 4.
                         // Records keep list order on the wire.
@@ -755,12 +752,11 @@ namespace DorneLix
                         int num = reader.FieldNumber;
                         do
                         {
-                            List<table.HolyRandomRecord> list = records;
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Each record is read into a new instance, never into an existing one.
                             table.HolyRandomRecord val = Read((table.HolyRandomRecord)null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                            list.Add(val);
+                            records.Add(val);
                         }
                         while (reader.TryReadFieldHeader(num));
                         continue;
@@ -816,8 +812,7 @@ namespace DorneLix
                 List<string> slot = obj.slot;
                 if (slot != null)
                 {
-                    List<string> slot1 = slot;
-                    foreach (string item in slot1)
+                    foreach (string item in slot)
                     {
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
                         // A null entry in the list is handed to WriteString as it stands. Entries
@@ -830,8 +825,7 @@ namespace DorneLix
                 List<table.HolyRandomStruct.Factor> factor = obj.factor;
                 if (factor != null)
                 {
-                    List<table.HolyRandomStruct.Factor> factor1 = factor;
-                    foreach (table.HolyRandomStruct.Factor item in factor1)
+                    foreach (table.HolyRandomStruct.Factor item in factor)
                     {
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
                         global::ProtoBuf.SubItemToken writer1 = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
@@ -920,13 +914,12 @@ namespace DorneLix
                         int num = reader.FieldNumber;
                         do
                         {
-                            List<table.HolyRandomStruct.Factor> list = factor;
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             // The factor is read into a fresh instance between its own sub-item
                             // bounds.
                             table.HolyRandomStruct.Factor val = Read((table.HolyRandomStruct.Factor)null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                            list.Add(val);
+                            factor.Add(val);
                         }
                         while (reader.TryReadFieldHeader(num));
                         continue;

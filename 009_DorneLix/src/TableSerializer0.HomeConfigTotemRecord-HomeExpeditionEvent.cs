@@ -49,7 +49,6 @@ namespace DorneLix {
         // headers are read in one pass.
         intValue = reader.FieldNumber;
         do {
-        List<table.HomeConfigTotemStruct.Attr_inc> items = list;
         // StartSubItem bounds the nested read to the entry's length prefix. EndSubItem must pair
         // with it before the next header is tried, or the reader's position and depth would not
         // line up.
@@ -58,7 +57,7 @@ namespace DorneLix {
         // merging into an earlier one.
         table.HomeConfigTotemStruct.Attr_inc item = Read((table.HomeConfigTotemStruct.Attr_inc)null, reader);
         ProtoReader.EndSubItem(token, reader);
-        items.Add(item);
+        list.Add(item);
         } while (reader.TryReadFieldHeader(intValue));
         continue; }
         // Unknown field numbers are kept as extension data rather than dropped, so a table written
@@ -260,13 +259,12 @@ namespace DorneLix {
         }
         fieldNumber = reader.FieldNumber;
         do {
-        List<table.HomeConfigWarehouseRecord> items = list;
         SubItemToken token = ProtoReader.StartSubItem(reader);
         // Each record is read into a new instance, so no two list entries share an object even if
         // their fields are identical.
         table.HomeConfigWarehouseRecord item = Read((table.HomeConfigWarehouseRecord)null, reader);
         ProtoReader.EndSubItem(token, reader);
-        items.Add(item);
+        list.Add(item);
         } while (reader.TryReadFieldHeader(fieldNumber));
         continue; }
         default: {
@@ -434,11 +432,10 @@ namespace DorneLix {
         }
         fieldNumber = reader.FieldNumber;
         do {
-        List<table.HomeDefaultRecord> items = list;
         SubItemToken token = ProtoReader.StartSubItem(reader);
         table.HomeDefaultRecord item = Read((table.HomeDefaultRecord)null, reader);
         ProtoReader.EndSubItem(token, reader);
-        items.Add(item);
+        list.Add(item);
         } while (reader.TryReadFieldHeader(fieldNumber));
         continue; }
         default: {

@@ -96,7 +96,6 @@ namespace DorneLix
                         int fieldNumber = protoReader.FieldNumber;
                         do
                         {
-                            List<table.HomeExpeditionEventRecord> list2 = list;
                             // StartSubItem limits the reader to this record's length prefix.
                             // EndSubItem must follow the nested Read, or the next header would be
                             // read from inside the record's bytes.
@@ -105,7 +104,7 @@ namespace DorneLix
                             // nested Read rather than merged into an existing instance.
                             table.HomeExpeditionEventRecord item = TableSerializer0.Read((table.HomeExpeditionEventRecord)null, protoReader);
                             ProtoReader.EndSubItem(subItemToken, protoReader);
-                            list2.Add(item);
+                            list.Add(item);
                         }
                         while (protoReader.TryReadFieldHeader(fieldNumber));
                         continue;
@@ -617,13 +616,12 @@ namespace DorneLix
                         int fieldNumber = protoReader.FieldNumber;
                         do
                         {
-                            List<table.HomePopularityLevelRecord> list2 = list;
                             SubItemToken subItemToken = ProtoReader.StartSubItem(protoReader);
                             // A null target means each record is allocated by the nested Read, so
                             // records never share an instance.
                             table.HomePopularityLevelRecord item = TableSerializer0.Read((table.HomePopularityLevelRecord)null, protoReader);
                             ProtoReader.EndSubItem(subItemToken, protoReader);
-                            list2.Add(item);
+                            list.Add(item);
                         }
                         while (protoReader.TryReadFieldHeader(fieldNumber));
                         continue;
@@ -962,11 +960,10 @@ namespace DorneLix
                         int fieldNumber = protoReader.FieldNumber;
                         do
                         {
-                            List<table.HomePosRecord> list2 = list;
                             SubItemToken subItemToken = ProtoReader.StartSubItem(protoReader);
                             table.HomePosRecord item = TableSerializer0.Read((table.HomePosRecord)null, protoReader);
                             ProtoReader.EndSubItem(subItemToken, protoReader);
-                            list2.Add(item);
+                            list.Add(item);
                         }
                         while (protoReader.TryReadFieldHeader(fieldNumber));
                         continue;
