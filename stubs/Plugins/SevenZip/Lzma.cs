@@ -1,4 +1,4 @@
-// Stand-in for the LZMA SDK classes that the first commit's SevenZip pieces and FileSystem call.
+// Stand-in for the LZMA SDK classes that the game's own SevenZip pieces and FileSystem call.
 // The LZMA stream itself is decoded by the served package SharpCompress; the range coder below serves BitTreeDecoder.
 using System.IO;
 

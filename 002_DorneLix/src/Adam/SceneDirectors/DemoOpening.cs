@@ -117,7 +117,7 @@ public class DemoOpening : MonoBehaviour {
       HeroCommonAnimations.Instance.SetupClass(dh.go);
       dh.anim.clip = dh.anim.GetClip(string.Format("{0}_run", dh.prefix));
       dh.anim.enabled = false;
-      dh.anim.enabled = true; // workaround issue #822
+      dh.anim.enabled = true;
     }
   }
 
