@@ -747,8 +747,7 @@ namespace DorneLix
         }
         public override bool IsRedPointOn()
         {
-            bool result = MissionManager.Instance.CanMissionSubmit() || UserManager.Instance.IsNewFunctionOpen((uint)table.FunctionID.Daily_Activity);
-            return result;
+            return MissionManager.Instance.CanMissionSubmit() || UserManager.Instance.IsNewFunctionOpen((uint)table.FunctionID.Daily_Activity);
         }
     }
     public class ActivityAdapterDrawCall : ActivityAdapterNormal

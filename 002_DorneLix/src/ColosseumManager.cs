@@ -485,9 +485,7 @@ namespace DorneLix
             // A missing explore map counts as satisfied.
             if_explore_map = map == null || map.IsFinish();
 
-            bool open_gate = (if_level && if_vip && if_explore_map);
-
-            return open_gate;
+            return (if_level && if_vip && if_explore_map);
         }
 
         /// <summary>

@@ -454,8 +454,7 @@ namespace DorneLix
         {
             // The row for the current refine level drives the name colour and quality text.
             int refine_id = EquipRefineRuleMeta.get_map_key(Record.refine_rule_id, Info.refine_level);
-            EquipRefineRuleNewRecord refine_record_new = TableManager.Instance.equip_refine_rule_new_.GetRecord(refine_id);
-            return refine_record_new;
+            return TableManager.Instance.equip_refine_rule_new_.GetRecord(refine_id);
         }
 
         public bool IsHoly

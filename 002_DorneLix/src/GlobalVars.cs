@@ -1030,8 +1030,7 @@ namespace DorneLix
         {
             if (hero_record_ != null )
             {
-                int ratity = hero_record_.ratity;
-                return ratity;
+                return hero_record_.ratity;
             }
             return -1;
         }

@@ -94,9 +94,7 @@ public class GuildGatherManager
             {
                 lb_time_desc.text += sss[i] + ":";
             }
-            string ss = lb_time_desc.text.Substring(0, lb_time_desc.text.Length - 1);//去掉最后的:
-
-            return ss;
+            return lb_time_desc.text.Substring(0, lb_time_desc.text.Length - 1);//去掉最后的:
         }
         return string.Empty;
     }

@@ -729,8 +729,7 @@ namespace DorneLix
             {
                 return building;
             }
-            HomeNullBuilding temp = new HomeNullBuilding(building_index);
-            return temp;
+            return new HomeNullBuilding(building_index);
         }
 
         public MSG_SC_HomeInfo GetHomeInfo()

@@ -29,8 +29,7 @@ namespace DorneLix
             get
             {
                 // Read from the global table on every access; 0 when the key is absent.
-                int prop_id = TableManager.Instance.GetGlobalInt("G_HOLY_REFINE_NEED_PROP_ID", 0);
-                return prop_id;
+                return TableManager.Instance.GetGlobalInt("G_HOLY_REFINE_NEED_PROP_ID", 0);
             }
         }
 	
@@ -631,8 +630,7 @@ namespace DorneLix
 
         public List<EquipItemAdapter.FateSuitHeroData> GetFateSuitHero(int equip_id)
         {
-            List<EquipItemAdapter.FateSuitHeroData> heros = new List<EquipItemAdapter.FateSuitHeroData>();
-            return heros;
+            return new List<EquipItemAdapter.FateSuitHeroData>();
         }
         #region Operations
         public PropItemAdapter OperVipBoxItem { get; set; }

@@ -359,8 +359,7 @@ namespace DorneLix.Adam
 
 		private Vector2 FindAttackDirection(Vector3 direction)
 		{
-			Vector2 dir = (UIPosition(cachedTransform.position) - UIPosition(cachedTransform.position - direction)).normalized;
-			return dir;
+			return (UIPosition(cachedTransform.position) - UIPosition(cachedTransform.position - direction)).normalized;
 		}
 
 		private Vector2 UIPosition(Vector3 pos)

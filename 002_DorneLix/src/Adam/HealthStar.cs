@@ -44,8 +44,7 @@ namespace DorneLix.Adam
         static Character FindTarget()
         {
             //获取队长
-            Character hero = BattlefieldManager.Instance.player.mine.hero;
-            return hero;
+            return BattlefieldManager.Instance.player.mine.hero;
         }
 
         void Awake()

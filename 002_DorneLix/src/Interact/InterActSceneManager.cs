@@ -595,8 +595,7 @@ namespace DorneLix.Interact
 
         public CoroutineEx OnLoading()
         {
-            CoroutineEx routine = this.StartCoroutineEx(Loading());
-            return routine;
+            return this.StartCoroutineEx(Loading());
         }
 
         public void OnSceneEnd()

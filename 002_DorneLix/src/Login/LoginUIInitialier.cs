@@ -39,10 +39,8 @@ namespace DorneLix.Login
         /// </summary>
         public static bool Announce()
         {
-            bool _conditon = LoginManager.Instance.openLoginTimes == 0 &&
-                             !ShareGlobal.HaveRecord;
-
-            return _conditon;
+            return LoginManager.Instance.openLoginTimes == 0 &&
+                   !ShareGlobal.HaveRecord;
         }
 
         public static LoginPanel loginPanel

@@ -114,8 +114,7 @@ namespace DorneLix.Network
                 {
                     return null;
                 }
-                T pageT = page.GetComponent<T>();
-                return pageT;
+                return page.GetComponent<T>();
             }
             else
             {

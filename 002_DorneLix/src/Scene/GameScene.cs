@@ -41,11 +41,9 @@ public class LoadParams {
 	public static LoadParams Create<T>(string sceneName=null, bool skipLoading=false)
 		where T : GameScene, new()
 	{
-		var p = new LoadParams() {
+		return new LoadParams() {
 			scene = GameScene.Create<T>(sceneName, skipLoading),
 		};
-
-		return p;
 	}
 }
 
@@ -346,8 +344,7 @@ public abstract class GameScene {
 				typeof(T).Name);
 		}
 
-		var scene = new T { sceneName = sceneName, skipLoading = skiploading };
-		return scene;
+		return new T { sceneName = sceneName, skipLoading = skiploading };
 	}
 
 	private static string DefaultSceneName<T>() where T : GameScene {

@@ -242,8 +242,7 @@ public abstract class SlotTypeBase : ContainerElementTypeBase, IAnimationSlotTyp
   public TweenPosition tweenPosition {
     get {
       // Looked up on every access, so each use below repeats the GetComponent call.
-      TweenPosition pos = gameObject.GetComponent<TweenPosition>();
-      return pos;
+      return gameObject.GetComponent<TweenPosition>();
     }
   }
 

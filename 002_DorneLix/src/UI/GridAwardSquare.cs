@@ -791,8 +791,7 @@ namespace DorneLix.UI
                     EquipItemRecord record = TableManager.Instance.equip_item_.GetRecord(pId);
                     if (record != null)
                     {
-                        int pRarityType = record.rarity;
-                        return pRarityType;
+                        return record.rarity;
                     }
                     break;
                 case (int)eFrightType.EFT_HERO_SOUL:

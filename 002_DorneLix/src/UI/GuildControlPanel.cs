@@ -136,8 +136,7 @@ namespace DorneLix.UI
 			}
 			var playerRecord = TableManager.Instance.guild_title_.GetRecord((int)(type));
 			var authOk = playerRecord.auth[(int)(authType)] > 0;
-			var hasAuthority = authOk && (type == (table.GuildTitleType)3 || (int)(type) > toggleType && (int)(type) > _member_info.title);
-			return hasAuthority;
+			return authOk && (type == (table.GuildTitleType)3 || (int)(type) > toggleType && (int)(type) > _member_info.title);
 		}
 
 		private void ChangeTitle(GameObject go)

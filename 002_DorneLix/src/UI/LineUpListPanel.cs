@@ -703,8 +703,7 @@ namespace DorneLix.UI
         }
         private List<FateEquip> GetFateEquipAdater()
         { 
-            List<FateEquip> listFateEquip = new List<FateEquip>();
-            return listFateEquip;
+            return new List<FateEquip>();
         }
 
         /// <summary>

@@ -242,8 +242,7 @@ namespace DorneLix.UI
 
         bool LineUpHeroEquipRed(int line_up_index)
         {
-            bool is_red = LineUpManager.Instance.IsLineUpRedOn(null, false, false, line_up_index, false, false, true, false);
-            return is_red;
+            return LineUpManager.Instance.IsLineUpRedOn(null, false, false, line_up_index, false, false, true, false);
         }
         void ChatPartRedFresh()
         {

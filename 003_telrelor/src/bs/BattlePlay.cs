@@ -75,8 +75,7 @@ namespace bs {
 			{
 				// The caller gets the stored array itself, so changes to it alter this message's
 				// payload.
-				byte[] retVal = _data;
-				return retVal;
+				return _data;
 			}
 			set { _data = value; }
 		}

@@ -113,12 +113,11 @@ namespace DorneLix.Adam.BattleGameplayNS
 		
 		public ProtoBuf.IExtensible Serialize()
 		{
-			bs.PvpSetup ret = new bs.PvpSetup()
+			return new bs.PvpSetup()
 			{
 				friendly_color = friendlyColor.ToInt32(),
 				hostile_color = hostileColor.ToInt32()
 			};
-			return ret;
 		}
 		
 		void Deserialize(bs.PvpSetup data)

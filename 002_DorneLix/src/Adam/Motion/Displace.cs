@@ -164,8 +164,7 @@ public sealed class FBDisplace : Displace {
 			m_speed = (dist > 0) ? dist / (d.length * node.length) : 0;
 		}
 		
-		Vector3 forwardV = m_dir * m_speed * nodeSpeed;
-		return forwardV;
+		return m_dir * m_speed * nodeSpeed;
 	}
 	
 	private Vector3 m_targetPosition;
@@ -202,8 +201,7 @@ public sealed class QTEDisplace : Displace {
 			m_speed = dist / time;
 		}
 
-		Vector3 forwardV = m_dir * m_speed * nodeSpeed;
-		return forwardV;
+		return m_dir * m_speed * nodeSpeed;
 	}
 
 	private Vector3 m_targetPosition;
@@ -260,8 +258,7 @@ public sealed class WarpDisplace : Displace {
 		
 		float rad = Mathf.Deg2Rad * angle;
 		Vector3 direction = new Vector3(Mathf.Cos(rad), 0f, Mathf.Sin(rad));
-		Vector3 pos = target.position + (direction * radius);
-		return pos;
+		return target.position + (direction * radius);
 	}
 
 	private bool NavTest(Vector3 pos) {

@@ -44,8 +44,7 @@ namespace DorneLix.Adam.Motion {
 		}
 
 		public static Parameter Alloc() {
-			Parameter p = pool.AllocT();
-			return p;
+			return pool.AllocT();
 		}
 
 		public static void Reclaim(Parameter p) {

@@ -141,12 +141,11 @@ namespace DorneLix.Adam.SceneWidgets
         }
         protected override ProtoBuf.IExtensible SerializeData()
         {
-            WidgetNeutralBoss3v3 widget = new WidgetNeutralBoss3v3
+            return new WidgetNeutralBoss3v3
             {
                 rig_id = mspRig.id,
                 hit_anim = this.hitAnimation
             };
-            return widget;
         }
         protected override void DeserializeData(ProtoBuf.IExtensible d)
         {

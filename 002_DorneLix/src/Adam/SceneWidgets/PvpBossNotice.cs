@@ -48,10 +48,9 @@ namespace DorneLix.Adam.SceneWidgets {
 			mTimer = -1;
 		}
 		protected override IExtensible SerializeData() {
-			WidgetPvpBossNotice widget = new WidgetPvpBossNotice {
+			return new WidgetPvpBossNotice {
 				time_offset = timeOffset,
 			};
-			return widget;
 		}
 
 		protected override void DeserializeData(IExtensible wtt) {

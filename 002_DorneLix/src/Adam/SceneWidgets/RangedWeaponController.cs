@@ -260,13 +260,12 @@ namespace DorneLix.Adam.SceneWidgets
         #region sync_methods_
         IExtensible FullSync()
         {
-            var m = new MSG_CC_SyncRangedWeaponController
+            return new MSG_CC_SyncRangedWeaponController
                 {
                     cooldown_timer = mCooldownTimer,
                     fire_timer = mFireTimer,
                     fire_index = mFireIndex
                 };
-            return m;
         }
 
         void ApplySync(IExtensible message)

@@ -11,13 +11,12 @@ namespace DorneLix.Adam.Sync
 
         public static Stub<T> Create<T>(SyncObject syncObject, ApplySyncD applySync, FullSyncOutD fullSyncOut) where T : IExtensible, new()
         {
-            Stub<T> stub = new Stub<T>
+            return new Stub<T>
             {
                 syncObject = syncObject,
                 fullSyncOut = fullSyncOut,
                 applySync = applySync,
             };
-            return stub;
         }
     }
 
