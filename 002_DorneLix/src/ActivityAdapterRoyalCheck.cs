@@ -43,7 +43,7 @@ namespace DorneLix
             // counters[1] lights the dot. For example, flags 0b011 with counters[1] = 3 leave
             // level 2 unclaimed, so the dot shows.
             int canget_flag = Info.counters[0];
-            int now_level = (int)Info.counters[1];
+            int now_level = Info.counters[1];
             for (int i = 0; i < now_level; i++)
             {
                 bool isGot = ((canget_flag & (1 << i)) != 0);

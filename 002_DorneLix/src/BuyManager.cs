@@ -147,7 +147,7 @@ namespace DorneLix
             msg.data = new SystemDialogButtonData();
             // Key 1 is an item buy, with params [0, item_id, item_cnt].
             msg.data.key = 1;
-            msg.data.buy_params.Add((int)0);
+            msg.data.buy_params.Add(0);
             msg.data.buy_params.Add(item_id);
             msg.data.buy_params.Add(item_cnt);
             NetworkManager.Instance.SendMessage(msg, true);

@@ -605,7 +605,7 @@ namespace DorneLix
                 // the can-get and already-got results set the bit; any other result leaves it
                 // unchanged.
                 int flag_index = message.section_index * 3 + message.award_index;
-                map_award_flag[(int)message.map_type].MarkFlagByIndex((uint)flag_index);
+                map_award_flag[message.map_type].MarkFlagByIndex((uint)flag_index);
             }
         }
         public void UpdateCurrChallengeMap()

@@ -352,7 +352,7 @@ namespace DorneLix
 
                 // Each section owns three consecutive award bits. For example, section 2, tier 1
                 // gives bit 7.
-                int index = (int)(section_index_ * 3 + i);
+                int index = section_index_ * 3 + i;
                 BitFlagSetProxy flag = ExploreManager.Instance.MapAwardFlag((ExploreMapType)map_type_);
                 // A missing flag set means nothing can be claimed.
                 if(null != flag && !flag.GetFlagByIndex((uint)index))
@@ -368,7 +368,7 @@ namespace DorneLix
         {
             for (int i = 0; i < TBMap.start_award.Count; i++)
             {
-                int index = (int)(section_index_ * 3 + i);
+                int index = section_index_ * 3 + i;
                 BitFlagSetProxy flag = ExploreManager.Instance.MapAwardFlag((ExploreMapType)map_type_);
                 // A missing flag set counts as all rewards taken.
                 if (null != flag && !flag.GetFlagByIndex((uint)index))
@@ -382,7 +382,7 @@ namespace DorneLix
 
         public bool IsAwardGet(int index)
         {
-            int target_index = (int)(section_index_ * 3 + index);
+            int target_index = section_index_ * 3 + index;
             BitFlagSetProxy flag = ExploreManager.Instance.MapAwardFlag((ExploreMapType)map_type_);
             if (null != flag && flag.GetFlagByIndex((uint)target_index))
             {

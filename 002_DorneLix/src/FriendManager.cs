@@ -262,7 +262,7 @@ namespace DorneLix
             // Fired only after every section is applied, so listeners see the complete new state.
             if (full_friend_status_had_changed == true)
             {
-                GameEvent.Fire((int)GameEvent.FriendStatusChange);
+                GameEvent.Fire(GameEvent.FriendStatusChange);
             }
 
             // UI refresh happens only while the social panel is open. Filter 1 reloads the friend

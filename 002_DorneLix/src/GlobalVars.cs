@@ -1012,7 +1012,7 @@ namespace DorneLix
             table.HeroBaseSkillRecord tb_base_skill = TableManager.Instance.hero_base_skill_.GetRecord(hero_record_.base_skill_conf_id);
             if (null != tb_base_skill)
             {
-                behaviour_id_ = (int)tb_base_skill.behaviour;
+                behaviour_id_ = tb_base_skill.behaviour;
             }
             skills_.Init(this);
             // With calc_local false, attrs_ is not initialised and combat power is not

@@ -79,7 +79,7 @@ namespace DorneLix
 		{
 			if(HomeManager.Instance.isMyFriendHome)
 			{
-				if((int)homePubData.guest_count < homeConfigPubRecord.max_pos_cnt)
+				if(homePubData.guest_count < homeConfigPubRecord.max_pos_cnt)
 				{
 					//红名访客数量
 					int red_count = TableManager.Instance.GetGlobalInt("G_HOME_CONST_PARAMS", 18);

@@ -184,7 +184,7 @@ namespace DorneLix
 									return false;
 								break;
 							case HomeTotemHeroLimitType.TALENT:
-								if((int)hero.TalentLevel < record.limit[i].value)
+								if(hero.TalentLevel < record.limit[i].value)
 									return false;
 								break;
 							default:

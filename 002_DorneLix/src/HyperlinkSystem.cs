@@ -861,7 +861,7 @@ public class HyperlinkSystem
                             line = (LineUpType)Convert.ToInt32(param);
                         coroutine = UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<NewHeroStrengthenPanel>((p) =>
                         {
-                            (p as NewHeroStrengthenPanel).Open((int)LineUpManager.Instance.GetLineUpIndexByType(line), 0, id == FunctionID.NEWUI_SENDHERO ? 2 : 1);
+                            (p as NewHeroStrengthenPanel).Open(LineUpManager.Instance.GetLineUpIndexByType(line), 0, id == FunctionID.NEWUI_SENDHERO ? 2 : 1);
                         }));
                     }
                     break;
@@ -879,7 +879,7 @@ public class HyperlinkSystem
                             LineUpType lineup = LineUpType.NormalMapTeam;
                             if (param != null)
                                 lineup = (LineUpType)Convert.ToInt32(param);
-                                    (p as NewHeroOnLineDetailPanel).Open((int)LineUpManager.Instance.GetLineUpIndexByType(lineup), 0);
+                                    (p as NewHeroOnLineDetailPanel).Open(LineUpManager.Instance.GetLineUpIndexByType(lineup), 0);
                         }));
                     }
                     break;

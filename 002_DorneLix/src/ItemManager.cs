@@ -464,7 +464,7 @@ namespace DorneLix
 					// A refine material is holy only when its id equals the
 					// G_HOLY_REFINE_NEED_PROP_ID global; every other refine material counts as
 					// non-holy.
-					if (uip_adapter.Record.id == (int)holy_cream)
+					if (uip_adapter.Record.id == holy_cream)
 					{
 						rp_has_refine_materials_props_holy = true;
 					}
@@ -654,7 +654,7 @@ namespace DorneLix
             {
                 for(int i = 0; i < grid_cnts.Count; ++ i)
                 {
-                    req.grid_cnts.Add((uint)grid_cnts[i]);
+                    req.grid_cnts.Add(grid_cnts[i]);
                 }
             }
             if(use_params != null)

@@ -753,7 +753,7 @@ namespace DorneLix
                 return false;
             }
             // 这个是判断类型不匹配
-            if (equip_pos_index != (int)equip_adapter.Record.type)
+            if (equip_pos_index != equip_adapter.Record.type)
             {
                 return false;
             }

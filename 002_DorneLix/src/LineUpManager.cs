@@ -98,7 +98,7 @@ namespace DorneLix
             foreach (var item in LineUpProxyDic)
             {
                 UserLineUpProxy loaclUserLineUpProxy = null;
-                int key1 = (int)item.Key;
+                int key1 = item.Key;
                 // After the Clear above this lookup always misses, so each key gets a fresh proxy.
                 if (!LocalLineUpProxyDic.TryGetValue(key1, out loaclUserLineUpProxy))
                 {
@@ -239,7 +239,7 @@ namespace DorneLix
                 if (heroLevelCap >= hero.RawInfo.level)
                 {
                     bool lvlMeet = false;
-                    HeroRecord record = TableManager.Instance.hero_.GetRecord((int)hero.RawInfo.id);
+                    HeroRecord record = TableManager.Instance.hero_.GetRecord(hero.RawInfo.id);
                     if (record == null)
                     {
                         return false;
@@ -265,7 +265,7 @@ namespace DorneLix
 
         public static int getSameSuitEquipNum(LineUpInfo LineUpInfo, int suit_id, int equip_grid_index)
         {
-            EquipAttachRecord record = TableManager.Instance.equip_attach_.GetRecord((int)suit_id);
+            EquipAttachRecord record = TableManager.Instance.equip_attach_.GetRecord(suit_id);
             if (record == null)
             {
                 return 0;

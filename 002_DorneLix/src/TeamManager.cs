@@ -529,7 +529,7 @@ namespace DorneLix
             {
                 if (!adapter.LevelOpened)
                 {
-                    UIManager.Instance.Notice(string.Format(StringTable.getValue("D_ACTIVITY_SOLOTIPS03"), (int)adapter.Record.open_min_level));
+                    UIManager.Instance.Notice(string.Format(StringTable.getValue("D_ACTIVITY_SOLOTIPS03"), adapter.Record.open_min_level));
                 }
                 else if (!adapter.SectionOpened)
                 {

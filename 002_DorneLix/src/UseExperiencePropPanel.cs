@@ -528,7 +528,7 @@ namespace DorneLix
                     }
                     cur_level_exp += record.max_exp;
                 }
-                return (max_level_exp - (cur_level_exp + (int)hero.RawInfo.exp));
+                return (max_level_exp - (cur_level_exp + hero.RawInfo.exp));
 
 			}
 
@@ -606,7 +606,7 @@ namespace DorneLix
 						record_ids.Add((int)cache_use_target_.HeroID);
                         ItemManager.Send_MSG_CS_PropItemOperByID(
 												proto.PropItemOperType.PROP_OPER_TYPE_USE,
-					                                    call_prop_id_list,(uint)use_count, record_ids);
+					                                    call_prop_id_list,use_count, record_ids);
 						cache_use_cnt_ = 0;
 
 						last_hero_grid_ = (int)cache_use_target_.HeroID;

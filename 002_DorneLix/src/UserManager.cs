@@ -245,7 +245,7 @@ namespace DorneLix
 							// end of this method shows it when in the main scene.
 							IsNeedShowLevelUp = true;
 						}
-						SDKManager.Instance.SendUserData((int)UserInfoDef.ServerType.UserLevel, UserInfoCache.Get(SDKManager.Instance.levelUpList));
+						SDKManager.Instance.SendUserData(UserInfoDef.ServerType.UserLevel, UserInfoCache.Get(SDKManager.Instance.levelUpList));
 						 
 						com.adjust.sdk.Adjust.SetLevelUpEvent(message.level);
 						

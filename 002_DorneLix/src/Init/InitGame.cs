@@ -234,7 +234,7 @@ public class InitGame : MonoBehaviour
     {
         // 0.04 s gives 25 physics steps per second.
         Time.fixedDeltaTime = 0.04f;
-        Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         QualityManager.Instance.deviceScreenWidth = Screen.width;
         QualityManager.Instance.deviceScreenHeight = Screen.height;
         // Devices under 600 MB are flagged. The flag is only acted on after disk settings are read

@@ -219,7 +219,7 @@ namespace DorneLix.Interact
       if (mMessage == null)
         throw new Exception("MSG_SC_ActivityOpen is null");
       proto.MSG_SC_ActivityOpen.WorldBossInfo info = mMessage.world_boss_info;
-      WorldBossConfigRecord worldBoss = TableManager.Instance.word_boss_config_.GetRecord((int)info.boss_id);
+      WorldBossConfigRecord worldBoss = TableManager.Instance.word_boss_config_.GetRecord(info.boss_id);
       if (worldBoss == null)
       {
         Debug.LogError("world Boss Config is Missing , please check boss_id");

@@ -260,7 +260,7 @@ namespace DorneLix.Locale
                 {
                     args[i] = StringTable.getValue(args[i].ToString().Remove(0, 1));
                 }                
-                objs[i] = (object)args[i];
+                objs[i] = args[i];
             }
 
             StringBuilder builder = new StringBuilder();

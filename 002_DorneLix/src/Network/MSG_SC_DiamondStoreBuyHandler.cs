@@ -45,14 +45,14 @@ namespace DorneLix.Network
                 {
                     var anp = UIManager.Instance.GetPanel<ActivityNormalPanel>();
                     int pageId = anp.GetCurrentPageID();
-                    if(pageId == (int)ActivityManager.EActivityID.VIP || pageId == (int)ActivityManager.EActivityID.MONTH_CARD)
+                    if(pageId == ActivityManager.EActivityID.VIP || pageId == ActivityManager.EActivityID.MONTH_CARD)
                     {
                         anp.RefreshTab(false);
                         anp.FreshCurrentPage();
                     }
                     // The month-card page is refreshed above, and here it also clears the stored
                     // month-card purchase values.
-                    if (pageId == (int)ActivityManager.EActivityID.MONTH_CARD)
+                    if (pageId == ActivityManager.EActivityID.MONTH_CARD)
                     {
                         anp.RefreshTab(false);
                         ActivityManager.Instance.buy_month_card_old_last_day = 0; 

@@ -34,7 +34,7 @@ namespace DorneLix.Network
                 }
                 else
                 {
-                    Spy.Error("EndBattle invalid sequence => message.sequence({0}) != sequence({1})", (int)message.sequence, (int)sequence);
+                    Spy.Error("EndBattle invalid sequence => message.sequence({0}) != sequence({1})", message.sequence, sequence);
                 }
             }
             return 0;

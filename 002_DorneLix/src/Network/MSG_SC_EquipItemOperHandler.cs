@@ -132,7 +132,7 @@ namespace DorneLix.Network
 				}
 				if(UIManager.Instance.IsPanelVisible<EquipRefinePanel>())
 				{
-					EquipRefinePanel panel =(EquipRefinePanel)UIManager.Instance.GetPanel<EquipRefinePanel>(null);
+					EquipRefinePanel panel =UIManager.Instance.GetPanel<EquipRefinePanel>(null);
 					panel.ResetGrids();
 					panel.PlaySuccessTips();
 					UISound.Play(UISound.EQUIP_WAKEUP);

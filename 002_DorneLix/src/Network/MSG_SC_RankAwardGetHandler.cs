@@ -12,7 +12,7 @@ namespace DorneLix.Network
             // success.
             if (message.ret == ErrorCode.Success)
             {
-                DorneLix.Adam.GameEvent.Fire((int)DorneLix.Adam.GameEvent.HandleRankListAward, message);
+                DorneLix.Adam.GameEvent.Fire(DorneLix.Adam.GameEvent.HandleRankListAward, message);
             }
             return (int)ErrorCode.Success;
         }        

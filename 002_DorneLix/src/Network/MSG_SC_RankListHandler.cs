@@ -22,7 +22,7 @@ namespace DorneLix.Network
                     message.info.rank_list[i].guid_info.declaration = Localization.Instance.ParseDic(message.info.rank_list[i].guid_info.declaration);
                 }
             }
-            DorneLix.Adam.GameEvent.Fire((int)DorneLix.Adam.GameEvent.HandleRankListMsg, message);
+            DorneLix.Adam.GameEvent.Fire(DorneLix.Adam.GameEvent.HandleRankListMsg, message);
             return (int)ErrorCode.Success;
         }        
     }

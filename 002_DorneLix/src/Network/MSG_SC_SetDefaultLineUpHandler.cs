@@ -9,7 +9,7 @@ namespace DorneLix.Network
 		public static int Execute(proto.MSG_SC_SetDefaultLineUp message)
 		{
             // Fires the lineup event without inspecting the message contents.
-            DorneLix.Adam.GameEvent.Fire((int)DorneLix.Adam.GameEvent.SetDefaultLineUp);
+            DorneLix.Adam.GameEvent.Fire(DorneLix.Adam.GameEvent.SetDefaultLineUp);
             return (int)ErrorCode.Success;
 		}        
     }

@@ -34,7 +34,7 @@ namespace SevenZip.Compression.RangeCoder
 		        uint bit = Models[m].Decode(rangeDecoder);
 		        m <<= 1;
 		        m += bit;
-		        symbol |= (bit << (int)bitIndex);
+		        symbol |= (bit << bitIndex);
 		    }
 		    return symbol;
 		}
@@ -49,7 +49,7 @@ namespace SevenZip.Compression.RangeCoder
 		        uint bit = Models[startIndex + m].Decode(rangeDecoder);
 		        m <<= 1;
 		        m += bit;
-		        symbol |= (bit << (int)bitIndex);
+		        symbol |= (bit << bitIndex);
 		    }
 		    return symbol;
         }
