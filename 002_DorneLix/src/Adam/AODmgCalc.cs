@@ -92,7 +92,7 @@ namespace DorneLix.Adam
 				// A calcByLeftHp of 0 uses max Health, otherwise current hp. For example, max 1000
 				// with percentage 0.1 gives 100. This path skips attack, defence, critical,
 				// backstab and matchup bonuses.
-				int hp = (int)e.calcByLeftHp == 0 ? attr.GetAttr(Attr.Health) : status.hp;
+				int hp = e.calcByLeftHp == 0 ? attr.GetAttr(Attr.Health) : status.hp;
 				return hp * e.percentage;
 			}
 			
@@ -187,7 +187,7 @@ namespace DorneLix.Adam
 			// The row key is battleType * 5 + attacker element. For example, battleType 1 with
 			// element 2 gives 7.
 			int battleType = ((int)BattlefieldManager.Instance.battleType) * 5;
-			ElementVsChartRecord r = TableManager.Instance.element_vs_chart_.GetRecord(battleType + (int)e.ctx.elementType);
+			ElementVsChartRecord r = TableManager.Instance.element_vs_chart_.GetRecord(battleType + e.ctx.elementType);
 			float factor = 1f;
 			if (null != r)
 			{

@@ -881,7 +881,7 @@ namespace DorneLix.Adam
             cfg.headFrame = StaticHeroHeadFrame(shero.hero_id);
             cfg.classIcon = shero.class_icon;
             
-            int[] attrs = new int[(int)AOAttr.AttrCount];
+            int[] attrs = new int[AOAttr.AttrCount];
             attrs[(int)Attr.Health] = shero.hp;
             attrs[(int)Attr.Mana] = shero.sp;
             attrs[(int)Attr.Attack] = shero.atk;

@@ -228,12 +228,12 @@ namespace DorneLix.Adam
 		/// </summary>
 		public void DecHp(int delta, TargetObject attacker = null)
 		{
-			SetHp(aoStatus.hp - Mathf.Abs((int)delta), attacker);
+			SetHp(aoStatus.hp - Mathf.Abs(delta), attacker);
 		}
 
 		public void IncHp(int delta, TargetObject healer = null)
 		{
-			SetHp(aoStatus.hp + Mathf.Abs((int)delta), healer);
+			SetHp(aoStatus.hp + Mathf.Abs(delta), healer);
 		}
 
 		/// <summary>
@@ -306,12 +306,12 @@ namespace DorneLix.Adam
 
 		public void DecSp(int delta)
 		{
-			ModifySp(-Mathf.Abs((int)delta));
+			ModifySp(-Mathf.Abs(delta));
 		}
 
 		public void IncSp(int delta)
 		{
-			ModifySp(Mathf.Abs((int)delta));
+			ModifySp(Mathf.Abs(delta));
 		}
 
 		private void ModifySp(int delta)
@@ -332,7 +332,7 @@ namespace DorneLix.Adam
 		/// </summary>
 		public void SetSp(int value)
 		{
-			aoStatus.sp = (int)value;
+			aoStatus.sp = value;
 		}
 		#endregion
 

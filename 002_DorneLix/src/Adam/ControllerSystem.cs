@@ -115,7 +115,7 @@ namespace DorneLix.Adam
 							var syncObject = mNextTarget.syncObject;
 							if (syncObject != null)
 							{
-								msg.next_target = (int)syncObject.id;
+								msg.next_target = syncObject.id;
 							}
 						}
 					}
@@ -311,7 +311,7 @@ namespace DorneLix.Adam
 			msg.direction = CharacterUtil.ConvertVector(inputFrame.direction);
 			if (mNextTarget != null && mNextTarget.syncObject != null)
 			{
-				msg.next_target = (int)mNextTarget.syncObject.id;
+				msg.next_target = mNextTarget.syncObject.id;
 			}
 			return msg;
 		}

@@ -1204,7 +1204,7 @@ namespace DorneLix.Adam.Motion
                 throw new Exception(string.Format("character({0}:{1}) animation missing: {2}", 
                     character.tableId, character.name, mClipName));
 
-            wrapMode = (WrapMode)DorneLix.Util.EnumCvt<WrapMode>.Get(record.wrap_mode);
+            wrapMode = DorneLix.Util.EnumCvt<WrapMode>.Get(record.wrap_mode);
             // Only Once, Loop and ClampForever are allowed; anything else throws while the node is
             // built.
             CheckWrapMode(wrapMode, true);

@@ -533,8 +533,8 @@ namespace DorneLix.Adam.Preload
             {
                 // For PointStrike the trajectory parameters carry a vfx id at index 2 and a sound
                 // id at index 1, stored as numbers and cast to int.
-                VfxResPrefab((int)rec.trajectory_params[2]);
-                SoundResPrefab((int)rec.trajectory_params[1]);
+                VfxResPrefab(rec.trajectory_params[2]);
+                SoundResPrefab(rec.trajectory_params[1]);
             }
 
             // parse projectile processor

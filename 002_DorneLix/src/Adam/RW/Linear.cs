@@ -44,9 +44,9 @@ namespace DorneLix.Adam.RW
             speed = rangedWeapon.record.trajectory_params[0];
             gravity = rangedWeapon.record.trajectory_params[1];
             moveDelay = rangedWeapon.record.trajectory_params[2];
-            constraintXRotation = (int)rangedWeapon.record.trajectory_params[3] != 0;
-            constraintYPosition = (int)rangedWeapon.record.trajectory_params[4] != 0;
-            disableWhenDelay = (int)rangedWeapon.record.trajectory_params[5] != 0;
+            constraintXRotation = rangedWeapon.record.trajectory_params[3] != 0;
+            constraintYPosition = rangedWeapon.record.trajectory_params[4] != 0;
+            disableWhenDelay = rangedWeapon.record.trajectory_params[5] != 0;
         }
 
         // if aim target

@@ -29,9 +29,9 @@ namespace DorneLix.Adam.RW
             base.InitData();
             
             delay = rangedWeapon.record.trajectory_params[0];
-            soundFx = (int)rangedWeapon.record.trajectory_params[1];
-            aimFx = (int)rangedWeapon.record.trajectory_params[2];
-            trackTarget = (int)rangedWeapon.record.trajectory_params[3] != 0;
+            soundFx = rangedWeapon.record.trajectory_params[1];
+            aimFx = rangedWeapon.record.trajectory_params[2];
+            trackTarget = rangedWeapon.record.trajectory_params[3] != 0;
         }
 
         public override void Init()

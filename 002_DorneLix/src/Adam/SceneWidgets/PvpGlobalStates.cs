@@ -115,7 +115,7 @@ namespace DorneLix.Adam.SceneWidgets
                 this.FullSync
                 );
 
-            GameEvent.Subscribe((int)GameEvent.HeroReady, OnHeroReady);
+            GameEvent.Subscribe(GameEvent.HeroReady, OnHeroReady);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace DorneLix.Adam.SceneWidgets
                 incPtsRate.areaVfxObject = null;
             }
 
-            GameEvent.Unsubscribe((int)GameEvent.HeroReady, OnHeroReady);
+            GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
         }
 
         public override void CFixedUpdate()

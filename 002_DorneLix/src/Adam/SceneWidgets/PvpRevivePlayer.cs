@@ -34,12 +34,12 @@ namespace DorneLix.Adam.SceneWidgets
 
             PlayerController.enableSwitchFx = false;
             mSync = RegisterSync<MSG_CC_SyncPvpRevivePlayer>(Apply, null);
-            GameEvent.Subscribe((int)GameEvent.HeroDead, OnHeroDead);
+            GameEvent.Subscribe(GameEvent.HeroDead, OnHeroDead);
         }
 
         void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.HeroDead, OnHeroDead);
+            GameEvent.Unsubscribe(GameEvent.HeroDead, OnHeroDead);
         }
 
         public override void CFixedUpdate()

@@ -29,7 +29,7 @@ namespace DorneLix.Adam.SceneWidgets
             {
                 get
                 {
-                    if (null == m_callback || string.Compare(((MethodInfo)m_callback.Method).Name, this.methodName) != 0)
+                    if (null == m_callback || string.Compare(m_callback.Method.Name, this.methodName) != 0)
                     {
                         this.m_callback = GetMethod(this.methodName);
                     }

@@ -49,7 +49,7 @@ namespace DorneLix.Adam.SkillEffect
 
 		public static T Prepare<T>(T inst)
 		{
-			return (T)((object)EffectSerializer.Prepare(typeof(T), inst));
+			return (T)EffectSerializer.Prepare(typeof(T), inst);
 		}
 
 		/// <summary>
@@ -203,7 +203,7 @@ namespace DorneLix.Adam.SkillEffect
 
 		public static T Deserialize<T>(string json) where T : class, new()
 		{
-			return (T)((object)EffectSerializer.Deserialize(typeof(T), MyJson.Parse(json)));
+			return (T)EffectSerializer.Deserialize(typeof(T), MyJson.Parse(json));
 		}
 
 		public static object Deserialize(Type type, string json)
