@@ -164,11 +164,11 @@ namespace DorneLix.UI
 
                 // Fallback background when the hero or its wake record is missing.
                 sp_talent.spriteName = "iconbg_no";
-                HeroRecord record_ = TableManager.Instance.hero_.GetRecord((int)rank_info.icon.hero_id);
+                HeroRecord record_ = TableManager.Instance.hero_.GetRecord(rank_info.icon.hero_id);
                 if(record_ != null)
                 {
                     tp_icon.SetIcon(record_.icon);
-                    HeroWakeRecord record1 = TableManager.Instance.hero_wake_.GetRecord(HeroWakeMeta.get_map_key(record_.wake_conf_id, (int)rank_info.icon.star));
+                    HeroWakeRecord record1 = TableManager.Instance.hero_wake_.GetRecord(HeroWakeMeta.get_map_key(record_.wake_conf_id, rank_info.icon.star));
                     if (record1 != null)
                     {
                         sp_talent.spriteName = record1.hero_bg_sprite_name;

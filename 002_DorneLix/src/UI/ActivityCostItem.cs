@@ -115,7 +115,7 @@ namespace DorneLix.UI
                 {
                     if (i < Data.pay_config_record.award.Count)
                     {
-                        grid_award_aquare[i].BindData(new GridAward.AwardInfo((sbyte)Data.pay_config_record.award[i].type, (uint)Data.pay_config_record.award[i].id, (int)Data.pay_config_record.award[i].num));
+                        grid_award_aquare[i].BindData(new GridAward.AwardInfo((sbyte)Data.pay_config_record.award[i].type, (uint)Data.pay_config_record.award[i].id, Data.pay_config_record.award[i].num));
 
                     }
                     else
@@ -160,7 +160,7 @@ namespace DorneLix.UI
                 {
                     if (i < Data.charge_config_record.award.Count)
                     {
-                        grid_award_aquare[i].BindData(new GridAward.AwardInfo((sbyte)Data.charge_config_record.award[i].type, (uint)Data.charge_config_record.award[i].id, (int)Data.charge_config_record.award[i].num));
+                        grid_award_aquare[i].BindData(new GridAward.AwardInfo((sbyte)Data.charge_config_record.award[i].type, (uint)Data.charge_config_record.award[i].id, Data.charge_config_record.award[i].num));
 
                     }
                     else

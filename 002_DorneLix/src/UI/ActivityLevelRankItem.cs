@@ -96,7 +96,7 @@ namespace DorneLix.UI
                         // their name labels.
                         if (index < rewards.Count)
                         {
-                            var award = new GridAward.AwardInfo((int)rewards[index].type, rewards[index].id, rewards[index].num);
+                            var award = new GridAward.AwardInfo(rewards[index].type, rewards[index].id, rewards[index].num);
                             award_list_[i].BindData(award);
                             award_list_[i].SetDetailClick();
                             award_list_[i].gameObject.SetActive(true);

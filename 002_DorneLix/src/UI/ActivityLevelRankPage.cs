@@ -60,7 +60,7 @@ namespace DorneLix.UI
         public override void OnRefresh()
         {
             MSG_CS_ActivityOpen msg = new MSG_CS_ActivityOpen();
-            msg.activity_id = (int)ActivityManager.EActivityID.kLevelRank;
+            msg.activity_id = ActivityManager.EActivityID.kLevelRank;
             NetworkManager.Instance.SendMessage(msg);
         }
 

@@ -28,8 +28,8 @@ namespace DorneLix.UI
 		
 		protected override void OnEventSetup()
 		{
-			GameEvent.Subscribe( (int)GameEvent.GameClassClose, Close );		
-			GameEvent.Subscribe( (int)GameEvent.WebLoadFinished, WebviewClose);		
+			GameEvent.Subscribe( GameEvent.GameClassClose, Close );		
+			GameEvent.Subscribe( GameEvent.WebLoadFinished, WebviewClose);		
 			
 			UIEventListener.Get(closeBtn).onClick = OnCloseBtnClick;  
 			UIEventListener.Get(exitBtn).onClick = OnCloseBtnClick;  
@@ -38,8 +38,8 @@ namespace DorneLix.UI
 		
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe( (int)GameEvent.GameClassClose, Close );		
-			GameEvent.Unsubscribe( (int)GameEvent.WebLoadFinished, WebviewClose);		
+			GameEvent.Unsubscribe( GameEvent.GameClassClose, Close );		
+			GameEvent.Unsubscribe( GameEvent.WebLoadFinished, WebviewClose);		
 
 			base.OnDestroy();
 		}

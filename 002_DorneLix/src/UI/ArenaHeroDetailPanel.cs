@@ -65,8 +65,8 @@ namespace DorneLix.UI
             if (null != heroRecord)
             {
                 gridMainHero.script_icon.SetIcon(heroRecord.icon);
-                UICommon.SetHeroNameAddColor(lb_name, heroRecord, (int)info_.show_hero.talent_level);
-                gridMainHero.script_frame.spriteName = UICommon.GetAwardRing((int)AwardType.IF_AWARD_TYPE_HERO, info_.show_hero.id, (int)info_.show_hero.star);
+                UICommon.SetHeroNameAddColor(lb_name, heroRecord, info_.show_hero.talent_level);
+                gridMainHero.script_frame.spriteName = UICommon.GetAwardRing((int)AwardType.IF_AWARD_TYPE_HERO, info_.show_hero.id, info_.show_hero.star);
             }
 
             if (info_.guid > 0)

@@ -263,7 +263,7 @@ namespace DorneLix.UI
                 script.gameObject.SetActive(false);
             }
 
-            GameEvent.Subscribe((int)GameEvent.UpdateArenaCD, OnUpdateArenaCD);
+            GameEvent.Subscribe(GameEvent.UpdateArenaCD, OnUpdateArenaCD);
 
             // The same LineUpAdjust instance is later handed to DuelPreparePanel. It must be
             // attached here before any challenge is started.
@@ -281,7 +281,7 @@ namespace DorneLix.UI
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.UpdateArenaCD, OnUpdateArenaCD);
+            GameEvent.Unsubscribe(GameEvent.UpdateArenaCD, OnUpdateArenaCD);
             base.OnDestroy();
         }
 

@@ -314,7 +314,7 @@ namespace DorneLix.UI
                 lb_equip_name.text = Table.StringTable.getValue(equip_record.name);
                 lb_equip_level.text = equip_record.quality_level.ToString();
                 // The quality value indexes quality_string directly.
-                lb_equip_quality.text = Text.quality_string[(int)equip_record.quality];
+                lb_equip_quality.text = Text.quality_string[equip_record.quality];
                 // Removes the previous weapon models before the new ones load.
                 UIManager.Instance.Avatar.RemoveByOwner(setExchangePanel.PanelObj, true);
                 // While this routine is set, the left and right arrows are ignored.

@@ -147,11 +147,11 @@ namespace DorneLix.UI {
       mPosX = transform.localPosition.x;
       mLayout = Battle.BattlePanelLayout.Habit.Right;
       rollingPanel.baseClipRegion = clipRegion;
-      GameEvent.Subscribe((int)GameEvent.BattleChat, OnBattleChat);
+      GameEvent.Subscribe(GameEvent.BattleChat, OnBattleChat);
     }
 
     void OnDestroy() {
-      GameEvent.Unsubscribe((int)GameEvent.BattleChat, OnBattleChat);
+      GameEvent.Unsubscribe(GameEvent.BattleChat, OnBattleChat);
     }
 
     void Update() {

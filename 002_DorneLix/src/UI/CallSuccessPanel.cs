@@ -263,7 +263,7 @@ namespace DorneLix.UI
                 var equip_record = TableManager.Instance.equip_item_.GetRecord(result.id);
                 if (equip_record != null)
                 {
-                    equipName.text = UICommon.GetAwardName((int)result.type, result.id);
+                    equipName.text = UICommon.GetAwardName(result.type, result.id);
                     SetNameColorByQuality(equipName, equip_record.quality);
 
                     // An out-of-range rarity keeps the previous sprite.

@@ -92,7 +92,7 @@ namespace DorneLix.UI
 				}
 				// Twelve-digit padding keeps name order equal to stage order.
 				item.gameObject.name = string.Format("slot{0:D12}", i);
-				item.BindData(new SlotColosseumCheckPointItem.GateInfo((int)_current_gate_index, _current_phrase, (int)i, mark, i == record_phases.stages.Count - 1, has_award, record_phases.stages[(int)i].id));
+				item.BindData(new SlotColosseumCheckPointItem.GateInfo(_current_gate_index, _current_phrase, (int)i, mark, i == record_phases.stages.Count - 1, has_award, record_phases.stages[(int)i].id));
 			}
 			SlotContainer.Reposition();
 		}

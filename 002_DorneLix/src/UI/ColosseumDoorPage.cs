@@ -985,14 +985,14 @@ namespace DorneLix.UI
                 // Integer division comes before the multiply. With a width of 400 and 4 phases,
                 // the step is 400 / 3 = 133, so the boxes sit at 0, 133, 266 and 399. With one or
                 // no phase, every box sits at the origin.
-                tf_award_boxs[k].tf.localPosition = i <= 1 ? new Vector3(0, 0, 0) : new Vector3((int)(width / (i - 1) * (k)), 0, 0);
+                tf_award_boxs[k].tf.localPosition = i <= 1 ? new Vector3(0, 0, 0) : new Vector3(width / (i - 1) * (k), 0, 0);
             }
             for (int k = 0; k < tf_award_boxs.Length; k++)
             {
                 if (k < i)
                 {
                     tf_award_boxs[k].tf.gameObject.SetActive(true);
-                    tf_award_boxs[k].tf.localPosition = i <= 1 ? new Vector3(0, 0, 0) : new Vector3((int)(width / (i - 1) * (k)), 0, 0);
+                    tf_award_boxs[k].tf.localPosition = i <= 1 ? new Vector3(0, 0, 0) : new Vector3(width / (i - 1) * (k), 0, 0);
                 }
                 else
                 {

@@ -81,7 +81,7 @@ namespace DorneLix.UI
             // if a middle day is missing, index i no longer equals day i+1.
             for (int i = 1; i <= 31; ++i)
             {
-                int key_award = SignAwardMeta.get_map_key((int)month, i);
+                int key_award = SignAwardMeta.get_map_key(month, i);
                 table.SignAwardRecord sign_record = TableManager.Instance.sign_award_.GetRecord(key_award);
                 if (sign_record != null)
                     cur_records.Add(sign_record);
@@ -95,7 +95,7 @@ namespace DorneLix.UI
             for (int i = 0; i < cur_records.Count; ++i)
             {
                 // Only the first MAX_COUNT records get a cell; any further records are ignored.
-                if (i < (int)SignAwardMeta.MAX_COUNT)
+                if (i < SignAwardMeta.MAX_COUNT)
                 {
                     GridCheckItem cell_grid;
                     // Cells are looked up by their index string, so each one is created and wired

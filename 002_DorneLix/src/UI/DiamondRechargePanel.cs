@@ -119,8 +119,8 @@ namespace DorneLix.UI
                 script_vip_full_tips.gameObject.SetActive(false);
                 script_award_center.gameObject.SetActive(true);
 
-                script_start_vip_level.ShowVipLevel((int)cur_level, false);
-                script_next_vip_level.ShowVipLevel((int)cur_level + 1, false);
+                script_start_vip_level.ShowVipLevel(cur_level, false);
+                script_next_vip_level.ShowVipLevel(cur_level + 1, false);
 
                 List<GridAward.AwardInfo> first_charge_awards = null;
 
@@ -137,7 +137,7 @@ namespace DorneLix.UI
                 }
                 else
                 {
-                    VipLevelRecord next_vip = TableManager.Instance.vip_level_.GetRecord((int)cur_level + 1);
+                    VipLevelRecord next_vip = TableManager.Instance.vip_level_.GetRecord(cur_level + 1);
                     if (null != next_vip)
                     {
                         first_charge_awards = RandomAwardHelper.GetDisplayAwardlist(next_vip.gift_package_id);

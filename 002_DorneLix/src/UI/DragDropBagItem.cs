@@ -32,7 +32,7 @@ namespace DorneLix.UI
         {
             if (drag_target_chanllenge_item != null)
             {
-                bag_hero_index = (int)drag_target_chanllenge_item.HeroData.RawInfo.id;
+                bag_hero_index = drag_target_chanllenge_item.HeroData.RawInfo.id;
                 bag_grid_index = (int)drag_target_chanllenge_item.HeroData.RawInfo.grid_index;
                 heroName = drag_target_chanllenge_item.HeroData.Name;
                 int lineup_index = panel_.LineUpHeroAdjust.GetProxy().GetLineUpPosIndex(bag_hero_index);

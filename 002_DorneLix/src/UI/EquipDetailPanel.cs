@@ -99,7 +99,7 @@ namespace DorneLix.UI
         private void onElementNoneTipsClick(GameObject go)
         {
             EquipUpgradeRecord record = null;
-            EquipItemAdapter equip_item = ItemManager.Instance.GetEquipItem((uint)_grid_or_item_id);
+            EquipItemAdapter equip_item = ItemManager.Instance.GetEquipItem(_grid_or_item_id);
             if (_record != null)
             {
                
@@ -182,7 +182,7 @@ namespace DorneLix.UI
         {
             _adapter = adapter;
             _open_type = type;
-            _grid_or_item_id = type == EquipDetailPanelOpenType.Drop ? (UInt32)adapter.Record.id : (UInt32)adapter.Info.grid_index;
+            _grid_or_item_id = type == EquipDetailPanelOpenType.Drop ? (UInt32)adapter.Record.id : adapter.Info.grid_index;
             _record = adapter.Record;
             _info = adapter.Info;
             Show = true;
@@ -334,12 +334,12 @@ namespace DorneLix.UI
                     }
                 }
 
-                UserHero tempUserHero = HeroManager.Instance.GetUserHeroByID((int)tmpHeroRecord.id);
+                UserHero tempUserHero = HeroManager.Instance.GetUserHeroByID(tmpHeroRecord.id);
                 // A hero the player does not own is built from its id so the fate attributes can
                 // still be shown.
                 if(tempUserHero == null)
                 {
-                    tempUserHero = new UserHero((int)tmpHeroRecord.id, true);
+                    tempUserHero = new UserHero(tmpHeroRecord.id, true);
                 }
                 equip_attr.ShowFateAttr(hero_fate_record, tempUserHero);
                
@@ -482,7 +482,7 @@ namespace DorneLix.UI
             {
                 // Looks the item up again by grid id, so only items held by ItemManager can be
                 // refined.
-                EquipItemAdapter equip_item = ItemManager.Instance.GetEquipItem((uint)_grid_or_item_id);
+                EquipItemAdapter equip_item = ItemManager.Instance.GetEquipItem(_grid_or_item_id);
                 if (equip_item == null)
                 {
                     return;
@@ -576,7 +576,7 @@ namespace DorneLix.UI
                 script_change_btn.gameObject.SetActive(false);
 
                 //红点
-                EquipItemAdapter equip_item = ItemManager.Instance.GetEquipItem((uint)_grid_or_item_id);
+                EquipItemAdapter equip_item = ItemManager.Instance.GetEquipItem(_grid_or_item_id);
                 if (script_solid_red)
                 {
                     script_solid_red.gameObject.SetActive(equip_item != null && equip_item.RedPointCanSolid());
@@ -593,7 +593,7 @@ namespace DorneLix.UI
                 script_solid_btn.transform.localPosition = hd_button_hoder[3].localPosition;
 
                 //红点
-                EquipItemAdapter equip_item = ItemManager.Instance.GetEquipItem((uint)_grid_or_item_id);
+                EquipItemAdapter equip_item = ItemManager.Instance.GetEquipItem(_grid_or_item_id);
                 if (script_solid_red)
                 {
                     script_solid_red.gameObject.SetActive(equip_item != null && equip_item.RedPointCanSolid());

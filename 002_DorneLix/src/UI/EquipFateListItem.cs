@@ -74,7 +74,7 @@ namespace DorneLix.UI
             grid_hero_.DisplayElement = true;
 
             // The owned hero is looked up by id; HeroData can be a hero the player does not own.
-            UserHero hero = HeroManager.Instance.GetUserHeroByID((int)HeroData.RawInfo.id);
+            UserHero hero = HeroManager.Instance.GetUserHeroByID(HeroData.RawInfo.id);
 
             // On-lineup display follows ownership alone.
             grid_hero_.DisplayHeroOnLineUp = !(hero == null);
@@ -91,7 +91,7 @@ namespace DorneLix.UI
         private void HeroIconClick(GameObject go)
         {
             //弹出英雄信息
-            UserHero have_hero = HeroManager.Instance.GetUserHeroByID((int)HeroData.RawInfo.id);
+            UserHero have_hero = HeroManager.Instance.GetUserHeroByID(HeroData.RawInfo.id);
             if (have_hero != null)
             {
                 UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<NewHeroDetailPanel>(

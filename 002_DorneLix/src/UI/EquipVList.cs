@@ -72,7 +72,7 @@ namespace DorneLix.UI
             var _itor = display.GetEnumerator();
             while (_itor.MoveNext())
             {
-                EquipItemAdapter eia = (EquipItemAdapter)_itor.Current.Value;
+                EquipItemAdapter eia = _itor.Current.Value;
                 if (eia.Valid == true && eia.Info.remove_flag == false)
                 {
                     mEquipList.Add(eia);

@@ -523,7 +523,7 @@ namespace DorneLix.UI
 
                 // Match points map to a level record. The button appears only when that level's id
                 // reaches mp_level_limit and the item's buy state allows it.
-                table.MatchPointLevelRecord match_point_level = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.match_point);
+                table.MatchPointLevelRecord match_point_level = TeamManager.Instance.PvpPointRecord(UserManager.Instance.DynamicInfo.match_point);
                 if (match_point_level != null && match_point_level.id >= match_point_store_data.mp_level_limit
                     && BuyManager.Instance.store_3v3_items != null && store_3v3_record_data.id < BuyManager.Instance.store_3v3_items.Count)
                 {

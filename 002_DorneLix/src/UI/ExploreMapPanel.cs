@@ -114,20 +114,20 @@ namespace DorneLix.UI{
             #region 订阅
             // Each subscription here must be matched in OnDestroy, or the handlers outlive the
             // panel.
-            GameEvent.Subscribe((int)GameEvent.ItemChange, UpdateCombatPower);
-            GameEvent.Subscribe((int)GameEvent.UpdateLineUpPower, UpdateCombatPower);
-            GameEvent.Subscribe((int)GameEvent.HeroBind, UpdateCombatPower);
-            GameEvent.Subscribe((int)GameEvent.HeroWakeLevelUp, UpdateCombatPower);
-            GameEvent.Subscribe((int)GameEvent.HeroTransform, UpdateCombatPower);
-            GameEvent.Subscribe((int)GameEvent.GemListChanged, UpdateCombatPower);
-            GameEvent.Subscribe((int)GameEvent.GemListChanged, RefreshBtns);
-            GameEvent.Subscribe((int)GameEvent.ItemChange, RefreshBtns);
-            GameEvent.Subscribe((int)GameEvent.UpdateLineUpPower, RefreshBtns);
-            GameEvent.Subscribe((int)GameEvent.SoulItemChange, RefreshBtns);
-            GameEvent.Subscribe((int)GameEvent.PreciousBoxInfo, RefreshPreciousBoxFuture);
-            GameEvent.Subscribe((int)GameEvent.PreciousBoxGet, PlayGetBoxAnimation);
-            GameEvent.Subscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
-            GameEvent.Subscribe((int)GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
+            GameEvent.Subscribe(GameEvent.ItemChange, UpdateCombatPower);
+            GameEvent.Subscribe(GameEvent.UpdateLineUpPower, UpdateCombatPower);
+            GameEvent.Subscribe(GameEvent.HeroBind, UpdateCombatPower);
+            GameEvent.Subscribe(GameEvent.HeroWakeLevelUp, UpdateCombatPower);
+            GameEvent.Subscribe(GameEvent.HeroTransform, UpdateCombatPower);
+            GameEvent.Subscribe(GameEvent.GemListChanged, UpdateCombatPower);
+            GameEvent.Subscribe(GameEvent.GemListChanged, RefreshBtns);
+            GameEvent.Subscribe(GameEvent.ItemChange, RefreshBtns);
+            GameEvent.Subscribe(GameEvent.UpdateLineUpPower, RefreshBtns);
+            GameEvent.Subscribe(GameEvent.SoulItemChange, RefreshBtns);
+            GameEvent.Subscribe(GameEvent.PreciousBoxInfo, RefreshPreciousBoxFuture);
+            GameEvent.Subscribe(GameEvent.PreciousBoxGet, PlayGetBoxAnimation);
+            GameEvent.Subscribe(GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
+            GameEvent.Subscribe(GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
 
             #endregion
         }
@@ -135,20 +135,20 @@ namespace DorneLix.UI{
         protected override void OnDestroy() {
             #region 退订
             // Must mirror the list in OnEventSetup one for one.
-            GameEvent.Unsubscribe((int)GameEvent.ItemChange, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)GameEvent.UpdateLineUpPower, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)GameEvent.HeroBind, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)GameEvent.HeroWakeLevelUp, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)GameEvent.HeroTransform, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)GameEvent.GemListChanged, UpdateCombatPower);
-            GameEvent.Unsubscribe((int)GameEvent.GemListChanged, RefreshBtns);
-            GameEvent.Unsubscribe((int)GameEvent.ItemChange, RefreshBtns);
-            GameEvent.Unsubscribe((int)GameEvent.UpdateLineUpPower, RefreshBtns);
-            GameEvent.Unsubscribe((int)GameEvent.SoulItemChange, RefreshBtns);
-            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxInfo, RefreshPreciousBoxFuture);
-            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxGet, PlayGetBoxAnimation);
-            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
-            GameEvent.Unsubscribe((int)GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
+            GameEvent.Unsubscribe(GameEvent.ItemChange, UpdateCombatPower);
+            GameEvent.Unsubscribe(GameEvent.UpdateLineUpPower, UpdateCombatPower);
+            GameEvent.Unsubscribe(GameEvent.HeroBind, UpdateCombatPower);
+            GameEvent.Unsubscribe(GameEvent.HeroWakeLevelUp, UpdateCombatPower);
+            GameEvent.Unsubscribe(GameEvent.HeroTransform, UpdateCombatPower);
+            GameEvent.Unsubscribe(GameEvent.GemListChanged, UpdateCombatPower);
+            GameEvent.Unsubscribe(GameEvent.GemListChanged, RefreshBtns);
+            GameEvent.Unsubscribe(GameEvent.ItemChange, RefreshBtns);
+            GameEvent.Unsubscribe(GameEvent.UpdateLineUpPower, RefreshBtns);
+            GameEvent.Unsubscribe(GameEvent.SoulItemChange, RefreshBtns);
+            GameEvent.Unsubscribe(GameEvent.PreciousBoxInfo, RefreshPreciousBoxFuture);
+            GameEvent.Unsubscribe(GameEvent.PreciousBoxGet, PlayGetBoxAnimation);
+            GameEvent.Unsubscribe(GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
+            GameEvent.Unsubscribe(GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
 
             #endregion
         }
@@ -1097,7 +1097,7 @@ namespace DorneLix.UI{
             GlobalRecord volumeItem = TableManager.Instance.global_.GetRecord("G_ENERGY_ITEM_ID");
             if (volumeItem != null) {
                 for (int i = 0; i < volumeItem.r_int.Count; i++) {
-                    if (ItemManager.Instance.GetPropItemCountByID((int)volumeItem.r_int[i]) > 0) {
+                    if (ItemManager.Instance.GetPropItemCountByID(volumeItem.r_int[i]) > 0) {
                         itemid_list.Add(volumeItem.r_int[i]);
                         break;
                     }

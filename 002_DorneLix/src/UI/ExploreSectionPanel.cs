@@ -44,12 +44,12 @@ namespace DorneLix.UI
             clockOpenEffect.gameObject.SetActive(false);
             // Paired with the Unsubscribe in OnDestroy, so the handler is not called after the
             // panel is destroyed.
-            GameEvent.Subscribe((int)GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
+            GameEvent.Subscribe(GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
+            GameEvent.Unsubscribe(GameEvent.ExploreSectionOpenLock, RefreshUnlockSection);
         }
 
         void RefreshUnlockSection(int e, object[] p)
@@ -128,7 +128,7 @@ namespace DorneLix.UI
 				StartCoroutine (UIManager.Instance.AsyncGetPanel<ChapterAwardPanel>((Panel p) => {
 					ChapterAwardPanel panel = p as ChapterAwardPanel;
 					if(panel)
-						panel.Open((ExploreMapType)currentMapType, slot.MapInfo.SectionIndex);
+						panel.Open(currentMapType, slot.MapInfo.SectionIndex);
 				}));
                 return;
 			}

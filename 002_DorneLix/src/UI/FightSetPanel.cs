@@ -121,7 +121,7 @@ namespace DorneLix.UI
             {
                 BattleTimeManager.Instance.pause = false;
                 InputSystem.enabled = true;
-                GameEvent.Fire((int)GameEvent.FightSetOpen, false);
+                GameEvent.Fire(GameEvent.FightSetOpen, false);
             }
         }
 
@@ -141,7 +141,7 @@ namespace DorneLix.UI
             FreshData();
             Show = true;
             // This matches the false event fired from OnInvisible.
-            GameEvent.Fire((int)GameEvent.FightSetOpen, true);
+            GameEvent.Fire(GameEvent.FightSetOpen, true);
         }
 
 

@@ -123,7 +123,7 @@ namespace DorneLix.UI
                 for (int i = 0; i < grid_award_aquare.Count; i++)
                 {
                     if (i < data.charge_config_record.award.Count)
-                        grid_award_aquare[i].BindData(new GridAward.AwardInfo(data.charge_config_record.award[i].type, data.charge_config_record.award[i].id, (int)data.charge_config_record.award[i].num));
+                        grid_award_aquare[i].BindData(new GridAward.AwardInfo(data.charge_config_record.award[i].type, data.charge_config_record.award[i].id, data.charge_config_record.award[i].num));
                     else
                         grid_award_aquare[i].BindData(new GridAward.AwardInfo(-1, 0, 0));
                 }

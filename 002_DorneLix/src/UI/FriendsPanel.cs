@@ -62,18 +62,18 @@ namespace DorneLix.UI
 
             // Each Subscribe here is paired with an Unsubscribe in OnDestroy so handlers do not
             // outlive the panel; add or remove them in pairs.
-            GameEvent.Subscribe((int)GameEvent.FriendRespect, RespectFriend);
-            GameEvent.Subscribe((int)GameEvent.friendRedPackage, RedPackageFriend);
-            GameEvent.Subscribe((int)GameEvent.friendApply, ApplyFriend);
-            GameEvent.Subscribe((int)GameEvent.friendNews, PraiseFriend);
+            GameEvent.Subscribe(GameEvent.FriendRespect, RespectFriend);
+            GameEvent.Subscribe(GameEvent.friendRedPackage, RedPackageFriend);
+            GameEvent.Subscribe(GameEvent.friendApply, ApplyFriend);
+            GameEvent.Subscribe(GameEvent.friendNews, PraiseFriend);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.FriendRespect, RespectFriend);
-            GameEvent.Unsubscribe((int)GameEvent.friendRedPackage, RedPackageFriend);
-            GameEvent.Unsubscribe((int)GameEvent.friendApply, ApplyFriend);
-            GameEvent.Unsubscribe((int)GameEvent.friendNews, PraiseFriend);
+            GameEvent.Unsubscribe(GameEvent.FriendRespect, RespectFriend);
+            GameEvent.Unsubscribe(GameEvent.friendRedPackage, RedPackageFriend);
+            GameEvent.Unsubscribe(GameEvent.friendApply, ApplyFriend);
+            GameEvent.Unsubscribe(GameEvent.friendNews, PraiseFriend);
             base.OnDestroy();
         }
 

@@ -180,7 +180,7 @@ namespace DorneLix.UI
                 else
                 {
                     //因为领取的是pvp的奖励
-                    table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.match_point);
+                    table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord(UserManager.Instance.DynamicInfo.match_point);
                     // With no matching point record the key stays 0.
                     if (matchPointRecord != null)
                     {
@@ -194,7 +194,7 @@ namespace DorneLix.UI
                     // The name shown is that of the first box in the group.
                     if (awardBoxGroupRecord.box.Count > 0)
                     {
-                        table.AwardBoxRecord awardBoxRecord = DorneLix.TableManager.Instance.award_box_.GetRecord((int)awardBoxGroupRecord.box[0].id);
+                        table.AwardBoxRecord awardBoxRecord = DorneLix.TableManager.Instance.award_box_.GetRecord(awardBoxGroupRecord.box[0].id);
                         if (awardBoxRecord != null)
                         {
                             boxName.text = Table.StringTable.getValue(awardBoxRecord.name);

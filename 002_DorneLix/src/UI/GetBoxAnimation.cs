@@ -59,7 +59,7 @@ namespace DorneLix.UI
             else
             {
                 //因为领取的是pvp的奖励
-                table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord((int)UserManager.Instance.DynamicInfo.match_point);
+                table.MatchPointLevelRecord matchPointRecord = TeamManager.Instance.PvpPointRecord(UserManager.Instance.DynamicInfo.match_point);
                 if (matchPointRecord != null)
                 {
                     key = DorneLix.TableMetaInfo.AwardBoxGroupMeta.get_map_key(groupIndex, matchPointRecord.id);
@@ -97,7 +97,7 @@ namespace DorneLix.UI
             for (int j = 0; j < eCnt2; j++)
             {
                 int boxIndex = Adam.SRand.Range(0, groupRecord.box.Count);
-                table.AwardBoxRecord boxRecord = DorneLix.TableManager.Instance.award_box_.GetRecord((int)groupRecord.box[boxIndex].id);
+                table.AwardBoxRecord boxRecord = DorneLix.TableManager.Instance.award_box_.GetRecord(groupRecord.box[boxIndex].id);
                 if (boxRecord != null)
                 {
                     boxIcon.spriteName = boxRecord.icon;
@@ -118,7 +118,7 @@ namespace DorneLix.UI
             // record id, not as a position in the group.
             if (ReallyboxId >= 0)
             {
-                table.AwardBoxRecord boxRecord = DorneLix.TableManager.Instance.award_box_.GetRecord((int)ReallyboxId);
+                table.AwardBoxRecord boxRecord = DorneLix.TableManager.Instance.award_box_.GetRecord(ReallyboxId);
                 if (boxRecord != null)
                 {
                     reallyBoxICon.gameObject.SetActive(true);

@@ -70,13 +70,13 @@ namespace DorneLix.UI
 			//drag item status
 			
 			LineUpListDragDrop listItem = 
-				(LineUpListDragDrop)this.GetComponent<LineUpListDragDrop>();
+				this.GetComponent<LineUpListDragDrop>();
 			// Empty slots turn off dragging, so a placeholder cannot be dragged in the line-up.
 			if(listItem != null)
 				listItem.enabled = (hero != null);
 			
 			GroupDragDropItem li = 
-				(GroupDragDropItem)this.GetComponent<GroupDragDropItem>();
+				this.GetComponent<GroupDragDropItem>();
 			if(li != null)
 				li.enabled = (hero != null);
 
@@ -112,12 +112,12 @@ namespace DorneLix.UI
 			//drag item status
 			
 			LineUpListDragDrop listItem = 
-				(LineUpListDragDrop)this.GetComponent<LineUpListDragDrop>();
+				this.GetComponent<LineUpListDragDrop>();
 			if(listItem != null)
 				listItem.enabled = (hero != null);
 			
 			GroupDragDropItem li = 
-				(GroupDragDropItem)this.GetComponent<GroupDragDropItem>();
+				this.GetComponent<GroupDragDropItem>();
 			if(li != null)
 				li.enabled = (hero != null);
 			

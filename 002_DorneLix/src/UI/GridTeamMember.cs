@@ -228,7 +228,7 @@ namespace DorneLix.UI
 	        if (record != null)
 	        {
 	            icon_.SetIcon(record.icon, true, true);
-	            UICommon.SetHeroNameAddColor(name_, record, (int)info.show_hero.talent_level);
+	            UICommon.SetHeroNameAddColor(name_, record, info.show_hero.talent_level);
 	        }
 	    }
 
@@ -257,7 +257,7 @@ namespace DorneLix.UI
 				if (null != record)
 	            {
 	                icon_.SetIcon(record.icon, true, true);
-	                UICommon.SetHeroNameAddColor(name_, record, (int)hero.RawInfo.talent_level);
+	                UICommon.SetHeroNameAddColor(name_, record, hero.RawInfo.talent_level);
 	            }
 			}
 	        else

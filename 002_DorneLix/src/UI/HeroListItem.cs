@@ -185,7 +185,7 @@ namespace DorneLix.UI
                 int open_level = 1;
                 if(func_id >= 0)
                 {
-                    table.FunctionConfigRecord funcrecord = TableManager.Instance.function_config_.GetRecord((int)func_id);
+                    table.FunctionConfigRecord funcrecord = TableManager.Instance.function_config_.GetRecord(func_id);
                     if (funcrecord == null)
                     {
                         hero_function[i].btn_func.gameObject.SetActive(false);

@@ -299,7 +299,7 @@ namespace DorneLix.UI
             {
                 if (hero_record_list[i].tree_index !=-1 && hero_record_list[i].can_output == 1)
                 {
-                    if (UserManager.Instance.IsHeroTreeActive((int)(hero_record_list[i].tree_index)))
+                    if (UserManager.Instance.IsHeroTreeActive(hero_record_list[i].tree_index))
                     {
                         own_num++;
                     }

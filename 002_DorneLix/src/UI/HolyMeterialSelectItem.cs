@@ -51,7 +51,7 @@ namespace DorneLix.UI
             grid_item_equip.DisPlayHolyIcon = false;
             grid_item_equip.BindData(equip_item_adapter);
 
-            equip_name.text = UICommon.GetAwardName( (int)table.AwardType.AWARD_TYPE_EQUIP_ITEM, (int)equip_item_adapter.Record.id );
+            equip_name.text = UICommon.GetAwardName( (int)table.AwardType.AWARD_TYPE_EQUIP_ITEM, equip_item_adapter.Record.id );
             UICommon.NewSetLabelColorHasEffect(equip_item_adapter.Record.quality, equip_name);
 
             for (int i = 0; i < holys.Count; i++)

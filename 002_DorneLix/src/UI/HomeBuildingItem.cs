@@ -598,7 +598,7 @@ namespace DorneLix.UI
 		#region 按钮回调
 		void CollectResourceOnClick(GameObject go){
 			//发送请求收集资源
-			HomeManager.Instance.Send_MSG_CS_HomeBuildingOper ((int)index,HomeBuildingOperType.HOME_BUILDING_COLLECT_RESOURCE);
+			HomeManager.Instance.Send_MSG_CS_HomeBuildingOper (index,HomeBuildingOperType.HOME_BUILDING_COLLECT_RESOURCE);
 			// The sound is chosen from the sprite that UpdateWareHouseBubbleTips assigned.
 			if (warehouse_tips_sprite.spriteName == Atlas.Sprite.home_building_tips [1]) {
 				UISound.Play (10073);
@@ -609,14 +609,14 @@ namespace DorneLix.UI
 		void CollectGoldOnClick(GameObject go){
 			if(HomeManager.Instance.isMyHome){
 				UISound.Play(10072);
-				HomeManager.Instance.Send_MSG_CS_HomeBuildingOper ((int)index,HomeBuildingOperType.HOME_BUILDING_COLLECT_MAIN_GOLD);
+				HomeManager.Instance.Send_MSG_CS_HomeBuildingOper (index,HomeBuildingOperType.HOME_BUILDING_COLLECT_MAIN_GOLD);
 			}else{
-				HomeManager.Instance.Send_MSG_CS_HomeBuildingOper ((int)index,HomeBuildingOperType.HOME_BUILDING_COLLECT_MAIN_GOLD_BY_OTHER);
+				HomeManager.Instance.Send_MSG_CS_HomeBuildingOper (index,HomeBuildingOperType.HOME_BUILDING_COLLECT_MAIN_GOLD_BY_OTHER);
 			}
 		}
 		void HelpOnClick(GameObject go){
 			help_tips_sprite.gameObject.SetActive (false);
-			HomeManager.Instance.Send_MSG_CS_HomeBuildingOper ((int)index,HomeBuildingOperType.HOME_BUILDING_HELP,BuildIngId);
+			HomeManager.Instance.Send_MSG_CS_HomeBuildingOper (index,HomeBuildingOperType.HOME_BUILDING_HELP,BuildIngId);
 			//帮助添加已经帮助过建筑的id
 			HomeWorkerData hwd = HomeManager.Instance.GetHomeWorkDataByPos (BuildPosIndex);
 			if (hwd != null) {
@@ -769,7 +769,7 @@ namespace DorneLix.UI
 			// Hidden before sending, so the button cannot be clicked again until a refresh shows
 			// it.
 			free_Btn.SetActive (false);
-			HomeManager.Instance.Send_MSG_CS_HomeBuildingOper ((int)BuildPosIndex,HomeBuildingOperType.HOME_BUILDING_FREE_SPEED_UP,BuildIngId );
+			HomeManager.Instance.Send_MSG_CS_HomeBuildingOper (BuildPosIndex,HomeBuildingOperType.HOME_BUILDING_FREE_SPEED_UP,BuildIngId );
 			ResFreshBubble();
 		}
 		#endregion

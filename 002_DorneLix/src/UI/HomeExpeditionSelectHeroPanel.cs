@@ -53,14 +53,14 @@ namespace DorneLix.UI
             containerScrollView.SetInfiniteMode();
             // Each subscription is paired with an Unsubscribe in OnDestroy. ExpeditionCancel hides
             // this panel.
-            GameEvent.Subscribe((int)GameEvent.UpdateHomeTotemOffHeroMsg, RefreshMsgData);
-            GameEvent.Subscribe((int)GameEvent.HomeHideExpedition, ClosePanel);
+            GameEvent.Subscribe(GameEvent.UpdateHomeTotemOffHeroMsg, RefreshMsgData);
+            GameEvent.Subscribe(GameEvent.HomeHideExpedition, ClosePanel);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.UpdateHomeTotemOffHeroMsg, RefreshMsgData);
-            GameEvent.Unsubscribe((int)GameEvent.HomeHideExpedition, ClosePanel);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeTotemOffHeroMsg, RefreshMsgData);
+            GameEvent.Unsubscribe(GameEvent.HomeHideExpedition, ClosePanel);
         }
 
         void RefreshMsgData(int e,object[] p)
@@ -220,8 +220,8 @@ namespace DorneLix.UI
         /// </summary>
         int CompareHero(UserHero left, UserHero right)
         {
-            string leftkey = string.Format("{0:D1}{1:D1}{2:D3}", (int)HomeManager.Instance.HasHeroLock(left.heroRecord.id) + 1, (int)left.heroRecord.ratity, (int)left.heroRecord.id);
-            string rightkey = string.Format("{0:D1}{1:D1}{2:D3}", (int)HomeManager.Instance.HasHeroLock(right.heroRecord.id) + 1, (int)right.heroRecord.ratity, (int)right.heroRecord.id); 
+            string leftkey = string.Format("{0:D1}{1:D1}{2:D3}", (int)HomeManager.Instance.HasHeroLock(left.heroRecord.id) + 1, left.heroRecord.ratity, left.heroRecord.id);
+            string rightkey = string.Format("{0:D1}{1:D1}{2:D3}", (int)HomeManager.Instance.HasHeroLock(right.heroRecord.id) + 1, right.heroRecord.ratity, right.heroRecord.id); 
 
             return leftkey.CompareTo(rightkey);
         }

@@ -54,16 +54,16 @@ namespace DorneLix.UI
             UIEventListener.Get(expeditionFinishBtn).onClick = OnExpeditonMoneyEndClick;
 
             // Each subscription is paired with an Unsubscribe in OnDestroy.
-            GameEvent.Subscribe((int)GameEvent.HomeHideExpedition, RefreshData);
-            GameEvent.Subscribe((int)GameEvent.UpdateHomeExpeditionRefresh, RefreshData);
-            GameEvent.Subscribe((int)GameEvent.UpdateHomeExpeditionQuickEndSuccess, QuickEndSuccess);
+            GameEvent.Subscribe(GameEvent.HomeHideExpedition, RefreshData);
+            GameEvent.Subscribe(GameEvent.UpdateHomeExpeditionRefresh, RefreshData);
+            GameEvent.Subscribe(GameEvent.UpdateHomeExpeditionQuickEndSuccess, QuickEndSuccess);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.HomeHideExpedition, RefreshData);
-            GameEvent.Unsubscribe((int)GameEvent.UpdateHomeExpeditionRefresh, RefreshData);
-            GameEvent.Unsubscribe((int)GameEvent.UpdateHomeExpeditionQuickEndSuccess, QuickEndSuccess);
+            GameEvent.Unsubscribe(GameEvent.HomeHideExpedition, RefreshData);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeExpeditionRefresh, RefreshData);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeExpeditionQuickEndSuccess, QuickEndSuccess);
         }
 
         void OnExpeditonClick(GameObject go)

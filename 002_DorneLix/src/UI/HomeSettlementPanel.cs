@@ -38,12 +38,12 @@ namespace DorneLix.UI
 			script_list_scroll_view.Init(slot_item);
 			script_list_scroll_view.SetInfiniteMode();
 			// Removed in OnDestroy; it only refreshes the red dot.
-			GameEvent.Subscribe((int)GameEvent.UpdateHomeInfo, ResFreshHomeInfo);
+			GameEvent.Subscribe(GameEvent.UpdateHomeInfo, ResFreshHomeInfo);
 		}
 		
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe((int)GameEvent.UpdateHomeInfo, ResFreshHomeInfo);
+			GameEvent.Unsubscribe(GameEvent.UpdateHomeInfo, ResFreshHomeInfo);
 		}
 
 		public void Open()

@@ -56,18 +56,18 @@ namespace DorneLix.UI
 
 			UIEventListener.Get(okBtn).onClick = OkClick;
 
-			GameEvent.Subscribe((int)GameEvent.HeroListChanged, RefreshData);
-			GameEvent.Subscribe((int)GameEvent.HeroLevelUp, RefreshData);
-			GameEvent.Subscribe((int)GameEvent.HeroWakeLevelUp, RefreshData);
-			GameEvent.Subscribe((int)GameEvent.UpdateHomeBuildingDataMsg, RefreshMsgData);
+			GameEvent.Subscribe(GameEvent.HeroListChanged, RefreshData);
+			GameEvent.Subscribe(GameEvent.HeroLevelUp, RefreshData);
+			GameEvent.Subscribe(GameEvent.HeroWakeLevelUp, RefreshData);
+			GameEvent.Subscribe(GameEvent.UpdateHomeBuildingDataMsg, RefreshMsgData);
 		}
 
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe((int)GameEvent.HeroListChanged, RefreshData);
-			GameEvent.Unsubscribe((int)GameEvent.HeroLevelUp, RefreshData);
-			GameEvent.Unsubscribe((int)GameEvent.HeroWakeLevelUp, RefreshData);
-			GameEvent.Unsubscribe((int)GameEvent.UpdateHomeBuildingDataMsg, RefreshMsgData);
+			GameEvent.Unsubscribe(GameEvent.HeroListChanged, RefreshData);
+			GameEvent.Unsubscribe(GameEvent.HeroLevelUp, RefreshData);
+			GameEvent.Unsubscribe(GameEvent.HeroWakeLevelUp, RefreshData);
+			GameEvent.Unsubscribe(GameEvent.UpdateHomeBuildingDataMsg, RefreshMsgData);
 		}
 
 		void OkClick(GameObject go)

@@ -19,12 +19,12 @@ namespace DorneLix.UI
 		protected override void OnEventSetup()
 		{
 			containerScrollView.Init(slotItem);
-			GameEvent.Subscribe((int)GameEvent.UpdateHomeTotemMsg, UpdateTotems);
+			GameEvent.Subscribe(GameEvent.UpdateHomeTotemMsg, UpdateTotems);
 		}
 
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe((int)GameEvent.UpdateHomeTotemMsg, UpdateTotems);
+			GameEvent.Unsubscribe(GameEvent.UpdateHomeTotemMsg, UpdateTotems);
 		}
 
 		

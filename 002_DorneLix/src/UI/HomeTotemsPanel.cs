@@ -29,18 +29,18 @@ namespace DorneLix.UI
 			// Loaded through OnLoadRes below; the field is declared further down.
 			gridHeroSquare = GetLoadRes("Prefabs_UI/Common/new_grid_hero_square") as GameObject;
 			UIEventListener.Get(tips).onClick = go => OpenTips();
-			GameEvent.Subscribe((int)GameEvent.UpdateHomeTotemMsg, RefeshHero);
-			GameEvent.Subscribe((int)GameEvent.HeroListChanged, RefeshHero);
-			GameEvent.Subscribe((int)GameEvent.HeroLevelUp, RefeshHero);
-			GameEvent.Subscribe((int)GameEvent.HeroWakeLevelUp, RefeshHero);
+			GameEvent.Subscribe(GameEvent.UpdateHomeTotemMsg, RefeshHero);
+			GameEvent.Subscribe(GameEvent.HeroListChanged, RefeshHero);
+			GameEvent.Subscribe(GameEvent.HeroLevelUp, RefeshHero);
+			GameEvent.Subscribe(GameEvent.HeroWakeLevelUp, RefeshHero);
 		}
 
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe((int)GameEvent.UpdateHomeTotemMsg, RefeshHero);
-			GameEvent.Unsubscribe((int)GameEvent.HeroListChanged, RefeshHero);
-			GameEvent.Unsubscribe((int)GameEvent.HeroLevelUp, RefeshHero);
-			GameEvent.Unsubscribe((int)GameEvent.HeroWakeLevelUp, RefeshHero);
+			GameEvent.Unsubscribe(GameEvent.UpdateHomeTotemMsg, RefeshHero);
+			GameEvent.Unsubscribe(GameEvent.HeroListChanged, RefeshHero);
+			GameEvent.Unsubscribe(GameEvent.HeroLevelUp, RefeshHero);
+			GameEvent.Unsubscribe(GameEvent.HeroWakeLevelUp, RefeshHero);
 		}
 
 		void RefeshHero(int e, object[] p)

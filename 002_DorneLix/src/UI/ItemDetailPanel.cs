@@ -116,7 +116,7 @@ namespace DorneLix.UI
 			script_grid_item_prop.BindData (grid_adapter);
 
 			script_item_name.text = StringTable.getValue (_record.name);
-			UICommon.NewSetLabelColorHasEffect ((int)_record.quality, script_item_name);
+			UICommon.NewSetLabelColorHasEffect (_record.quality, script_item_name);
 
 			script_item_use_level.text = string.Format (Text.s_LevelCanUseString, _record.use_level);
 			// A required level of 1 or less is not shown.

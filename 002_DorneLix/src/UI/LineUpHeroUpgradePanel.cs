@@ -273,7 +273,7 @@ namespace DorneLix.UI
                     List<uint> list_id = new List<uint>();
                     list_id.Add((uint)user_grid_adapter.Record.id);
                     List<int> list_hero_id = new List<int>();
-                    list_hero_id.Add((int)use_grid_hero_.heroRecord.id);
+                    list_hero_id.Add(use_grid_hero_.heroRecord.id);
                     ItemManager.Send_MSG_CS_PropItemOperByID(proto.PropItemOperType.POIT_USE, list_id, count,list_hero_id);
                     cache_use_cnt_ = 0;
                 }

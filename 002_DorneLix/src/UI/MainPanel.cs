@@ -717,7 +717,7 @@ internal sealed class MainPanel : Panel {
 							// && binds tighter than ||, so the new-function flag alone lights the
 							// dot.
 							bool _b = ActivityManager.Instance.IsActivitiesRedPointOn(ActivityDisplayType.CrazyArenaTab) &&
-                                MonoSingleton<UserManager>.Instance.IsFuncOpen((FunctionID)FunctionID.CrazyArena) ||
+                                MonoSingleton<UserManager>.Instance.IsFuncOpen(FunctionID.CrazyArena) ||
                                 UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.CrazyArena);
 
 							SetBuildRed(dic_buildings_reds[map.Key], _b? 0 : -1);
@@ -727,7 +727,7 @@ internal sealed class MainPanel : Panel {
 						var _activity_config = TableManager.Instance.function_config_.GetRecord((int)FunctionID.Activity);
 						if(_activity_config != null) {
 							bool _b = ActivityManager.Instance.IsActivitiesRedPointOn(ActivityDisplayType.ActivityTab) &&
-                                MonoSingleton<UserManager>.Instance.IsFuncOpen((FunctionID)FunctionID.Activity) ||
+                                MonoSingleton<UserManager>.Instance.IsFuncOpen(FunctionID.Activity) ||
                                 UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.Activity);
 							SetBuildRed(dic_buildings_reds[map.Key], _b? 0 : -1);
 						}
@@ -787,7 +787,7 @@ internal sealed class MainPanel : Panel {
 
 	public void UpdateTBayIcon()
 	{
-		if(MonoSingleton<UserManager>.Instance.IsFuncOpen((FunctionID)FunctionID.BarrelRank)) {
+		if(MonoSingleton<UserManager>.Instance.IsFuncOpen(FunctionID.BarrelRank)) {
 			obj_treasure_bay.SetActive(true);
 			lb_left_time.gameObject.SetActive(false);
 			var open_times = ActivityManager.Instance.TBayInfo.open_times;
@@ -913,7 +913,7 @@ internal sealed class MainPanel : Panel {
 
 	public void RefreshPrestigeRedDot()
 	{
-        bool _red = MonoSingleton<UserManager>.Instance.IsFuncOpen((FunctionID)FunctionID.Service) && 
+        bool _red = MonoSingleton<UserManager>.Instance.IsFuncOpen(FunctionID.Service) && 
             (UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.Service) || PrestigeManager.Instance.ShowPrestigeRedDot);
 
 		if(dic_buildings_reds.ContainsKey(msObjects.congress.gameObject)) {
@@ -935,7 +935,7 @@ internal sealed class MainPanel : Panel {
 
 	public void FreshArenaRedDot()
 	{
-		bool has_arena = ArenaManager.Instance.LeftTimes > 0 && MonoSingleton<UserManager>.Instance.IsFuncOpen((FunctionID)FunctionID.Arena);
+		bool has_arena = ArenaManager.Instance.LeftTimes > 0 && MonoSingleton<UserManager>.Instance.IsFuncOpen(FunctionID.Arena);
 		if (has_arena) {
 			if(dic_buildings_reds.ContainsKey(msObjects.arena.gameObject)) {
 				// While attempts remain, the marker index is the attempt count itself. For
@@ -950,7 +950,7 @@ internal sealed class MainPanel : Panel {
                       !RedPackageManager.Instance.redPackageInfo.guids.Contains(RedPackageManager.Instance.redPackageInfo.pvp_guid)) &&
                       (RedPackageManager.Instance.valid_get_guid_cnt < (long)RedPackageManager.Instance.redPackageInfo.max_redpackets)
                       || UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.Arena))
-                    && MonoSingleton<UserManager>.Instance.IsFuncOpen((FunctionID)FunctionID.Arena);
+                    && MonoSingleton<UserManager>.Instance.IsFuncOpen(FunctionID.Arena);
 		    SetBuildRed(dic_buildings_reds[msObjects.arena.gameObject], _red? 0 : -1);
         }
 	}
@@ -1040,7 +1040,7 @@ internal sealed class MainPanel : Panel {
 
 	public void FreshPitRedDot()
 	{
-        bool _red = MonoSingleton<UserManager>.Instance.IsFuncOpen((FunctionID)FunctionID.Pit) && 
+        bool _red = MonoSingleton<UserManager>.Instance.IsFuncOpen(FunctionID.Pit) && 
             (UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.Pit) ||
 
              ColosseumManager.Instance.AwardToGet ||
@@ -1058,7 +1058,7 @@ internal sealed class MainPanel : Panel {
 
 	public void FreshGoblinStoreRedDot()
 	{
-        bool _red = MonoSingleton<UserManager>.Instance.IsFuncOpen((FunctionID)FunctionID.Goblin) && UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.Goblin);
+        bool _red = MonoSingleton<UserManager>.Instance.IsFuncOpen(FunctionID.Goblin) && UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.Goblin);
 		if(dic_buildings_reds.ContainsKey(msObjects.company.gameObject)) {
 			SetBuildRed(dic_buildings_reds[msObjects.company.gameObject], _red? 0 : -1);
 		}
@@ -1131,10 +1131,10 @@ internal sealed class MainPanel : Panel {
 
 	private void OnRankClick(GameObject go)
 	{
-		if(MonoSingleton<UserManager>.Instance.IsFuncOpen((FunctionID)FunctionID.Ranking)) {
+		if(MonoSingleton<UserManager>.Instance.IsFuncOpen(FunctionID.Ranking)) {
 
 			ElmeroBiConfig.SendMainPanelClickMotion((int)ElmeroBiConfig.MainPanelClickMotion.CLICK_RANKING);
-			FuncJump.DoJumpFunctionTable((FunctionID)FunctionID.Ranking);
+			FuncJump.DoJumpFunctionTable(FunctionID.Ranking);
 		} else {
 			//-- 模块未开启情景
 			table.FunctionConfigRecord _record = MonoSingleton<TableManager>.Instance.function_config_.GetRecord((int)FunctionID.Ranking);

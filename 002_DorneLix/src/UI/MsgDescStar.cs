@@ -16,7 +16,7 @@ namespace DorneLix.UI
             {
                 // 更新文字内容之后重排版
                 script_content.text = value;
-                Reposition((int)script_root.width);
+                Reposition(script_root.width);
             }
         }
 

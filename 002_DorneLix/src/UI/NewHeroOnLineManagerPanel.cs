@@ -64,14 +64,14 @@ namespace DorneLix.UI
          
             // Both events share one handler. Keep these in step with the Unsubscribe calls in
             // OnDestroy.
-            GameEvent.Subscribe((int)GameEvent.HeroListChanged, RefreshInfoEvent);
-            GameEvent.Subscribe((int)GameEvent.ItemChange, RefreshInfoEvent);
+            GameEvent.Subscribe(GameEvent.HeroListChanged, RefreshInfoEvent);
+            GameEvent.Subscribe(GameEvent.ItemChange, RefreshInfoEvent);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.HeroListChanged, RefreshInfoEvent);
-            GameEvent.Unsubscribe((int)GameEvent.ItemChange, RefreshInfoEvent);
+            GameEvent.Unsubscribe(GameEvent.HeroListChanged, RefreshInfoEvent);
+            GameEvent.Unsubscribe(GameEvent.ItemChange, RefreshInfoEvent);
         }
 
 

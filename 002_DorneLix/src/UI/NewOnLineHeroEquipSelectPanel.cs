@@ -133,7 +133,7 @@ namespace DorneLix.UI
 
                 // Only weapons are filtered by class. Occupation -1 lets any class use the weapon;
                 // any other value must equal the hero's class.
-                if(item.Record.type==(int)table.EquipItemType.WEP && (int)item.Record.occupation != -1 && (int)item.Record.occupation != lineUpPos.Hero.heroRecord.occupation)
+                if(item.Record.type==(int)table.EquipItemType.WEP && item.Record.occupation != -1 && item.Record.occupation != lineUpPos.Hero.heroRecord.occupation)
                 {
                     continue;
                 }

@@ -107,7 +107,7 @@ namespace DorneLix.UI
                 // The element check runs first. Rarity, sex and level are checked only once
                 // hasOccupation is set, so they are skipped when the element fails or the record
                 // lists no classes.
-                if (record.element_type != (int)hero.HeroElementType && record.element_type >= 0 && record.element_type < elements.Length)
+                if (record.element_type != hero.HeroElementType && record.element_type >= 0 && record.element_type < elements.Length)
                 {
                     type = DuelPrepare.IRLayer.LIMITTYPE.ELEMENT;
                     value = StringTable.getUiValue(elements[record.element_type]);
@@ -117,7 +117,7 @@ namespace DorneLix.UI
                     for(int i = 0; i < record.occupation.Count; i++)
                     {
                         // A negative class entry never counts as a match.
-                        if ((int)record.occupation[i] == hero.heroRecord.occupation && record.occupation[i] >= 0)
+                        if (record.occupation[i] == hero.heroRecord.occupation && record.occupation[i] >= 0)
                         {
                             hasOccupation = true;
                             break;

@@ -84,7 +84,7 @@ namespace DorneLix.UI
                     }
                     else
                     {
-                        sumV1 += (int)7;
+                        sumV1 += 7;
 
                     }
                 }
@@ -99,7 +99,7 @@ namespace DorneLix.UI
                     }
                     else
                     {
-                        sumV2 += (int)7;
+                        sumV2 += 7;
 
                     }
                 }

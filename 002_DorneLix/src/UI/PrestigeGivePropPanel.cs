@@ -93,7 +93,7 @@ namespace DorneLix.UI
 			{
 				// Reads prestige_item_record_ without a null check, so the row needs a record from
 				// Init.
-				int count = ItemManager.Instance.GetPropItemCountByID((int)prestige_item_record_.item_id);
+				int count = ItemManager.Instance.GetPropItemCountByID(prestige_item_record_.item_id);
 				// The green label shows the count over 1, e.g. 4 items gives "4/1". The red label
 				// shows the bare count. Exactly one of them is active: green when count > 0, red
 				// otherwise.
@@ -110,7 +110,7 @@ namespace DorneLix.UI
 			
 			private void OnGiveClick(GameObject go)
 			{
-				int count = ItemManager.Instance.GetPropItemCountByID((int)prestige_item_record_.item_id);
+				int count = ItemManager.Instance.GetPropItemCountByID(prestige_item_record_.item_id);
 				if(count <= 0)
 				{
 					UIManager.Instance.OpenNeedNotEnoughPanel(prestige_item_record_.item_id, table.AwardType.prop_item, 0, 0);

@@ -104,7 +104,7 @@ namespace DorneLix.UI
             if (is_return)
             {
                 
-                var diamond = (int)adapter.Info.counters[SPECIAL_ACTIVTIY_COUNTER_IX.TOTAL_RECHARAGE_DIAMOND];
+                var diamond = adapter.Info.counters[SPECIAL_ACTIVTIY_COUNTER_IX.TOTAL_RECHARAGE_DIAMOND];
                 // The first 20000 diamonds pay back at 1.5x and the rest at 1x. 10000 gives 15000,
                 // and 30000 gives 30000 + 10000 = 40000. The int cast drops fractions, so 3 gives
                 // 4.

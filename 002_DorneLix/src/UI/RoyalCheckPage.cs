@@ -75,7 +75,7 @@ namespace DorneLix.UI
                 RoyalCheckAdapter royal_adapter = new RoyalCheckAdapter();
 
                 royal_adapter.royal_record = records[i];
-                royal_adapter.got_ = ((got_award_num_bit & ((int)1 << i)) != 0);
+                royal_adapter.got_ = ((got_award_num_bit & (1 << i)) != 0);
                 // Entries below max_times can be claimed, and the entry at max_times is the next
                 // to unlock. For example, max_times 3 opens entries 0 to 2 and marks 3 as next.
                 royal_adapter.get_ = (max_times > i);
@@ -86,7 +86,7 @@ namespace DorneLix.UI
 
                 items.Add(royal_adapter);
 
-                if ((got_award_num_bit & ((int)1 << i)) != 0)
+                if ((got_award_num_bit & (1 << i)) != 0)
                 {
                     select_get_num += 1;
                 }

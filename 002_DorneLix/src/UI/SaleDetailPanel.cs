@@ -110,7 +110,7 @@ namespace DorneLix.UI
             for (int i = 0; i < this.return_materials.Count; i++)
             {
                 tempData.Add(new GridAward.AwardInfo((int)this.return_materials[i].type, 
-                    this.return_materials[i].id, (int)this.return_materials[i].cnt));
+                    this.return_materials[i].id, this.return_materials[i].cnt));
 
                 // A row is flushed at four entries or at the last material, e.g. six materials
                 // give rows at i = 3 (four items) and i = 5 (two items).

@@ -104,7 +104,7 @@ namespace DorneLix.UI
 			// across calls.
 			script_pve_diff_scroll_view.ClearAll();
 
-			ActivityAdapter activity = ActivityManager.Instance.GetActivity((uint)_id);
+			ActivityAdapter activity = ActivityManager.Instance.GetActivity(_id);
 			if(activity != null && activity.Valid){
 				// config_type 4 reads the infinite config and its difficulty adapters. Other types
 				// read the battle config. The click handler bound when a slot is created fixes the

@@ -70,11 +70,11 @@ namespace DorneLix.UI
             if (store_flash_sale_items != null)
             {
                 gameObject.SetActive(true);
-                grid_award_item.BindData(new GridAward.AwardInfo(store_flash_sale_items.type, store_flash_sale_items.id, (int)store_flash_sale_items.cnt));
+                grid_award_item.BindData(new GridAward.AwardInfo(store_flash_sale_items.type, store_flash_sale_items.id, store_flash_sale_items.cnt));
                 grid_award_item.SetDetailClick();
                 grid_award_item.SetAwardName(script_goods_name);
-                script_unusual.gameObject.SetActive((int)store_flash_sale_items.flag == 2 ? true : false);
-                script_discount.gameObject.SetActive((int)store_flash_sale_items.flag == 1? true: false);
+                script_unusual.gameObject.SetActive(store_flash_sale_items.flag == 2 ? true : false);
+                script_discount.gameObject.SetActive(store_flash_sale_items.flag == 1? true: false);
 
                 // The discount is shown in tenths of the display price. Price 80 over 100 gives 8
                 // with no decimals, 75 gives "7.5", and 2 over 3 gives "6.7".
@@ -94,8 +94,8 @@ namespace DorneLix.UI
                 // at least as long as gold_type.
                 for (int i = 0; i < gold_type.Length; ++i)
                 {
-                    gold_type[i].gameObject.SetActive((int)store_flash_sale_items.money == i);
-                    btn_gold_type[i].gameObject.SetActive((int)store_flash_sale_items.money == i);
+                    gold_type[i].gameObject.SetActive(store_flash_sale_items.money == i);
+                    btn_gold_type[i].gameObject.SetActive(store_flash_sale_items.money == i);
                 }
                 script_gold_old_num.text = store_flash_sale_items.display_price.ToString();
                 script_gold_new_num.text = store_flash_sale_items.price.ToString();
@@ -113,7 +113,7 @@ namespace DorneLix.UI
             {
                 gameObject.SetActive(true);
                 script_goods_name.text = UICommon.GetAwardName(store_begginner_record.type, store_begginner_record.id);
-                grid_award_item.BindData(new GridAward.AwardInfo(store_begginner_record.type, store_begginner_record.id, (int)store_begginner_record.cnt));
+                grid_award_item.BindData(new GridAward.AwardInfo(store_begginner_record.type, store_begginner_record.id, store_begginner_record.cnt));
                 grid_award_item.SetDetailClick();
                 grid_award_item.SetAwardName(script_goods_name);
                 script_unusual.gameObject.SetActive(false);
@@ -121,8 +121,8 @@ namespace DorneLix.UI
 
                 for (int i = 0; i < gold_type.Length; ++i)
                 {
-                    gold_type[i].gameObject.SetActive((int)store_begginner_record.money == i);
-                    btn_gold_type[i].gameObject.SetActive((int)store_begginner_record.money == i);
+                    gold_type[i].gameObject.SetActive(store_begginner_record.money == i);
+                    btn_gold_type[i].gameObject.SetActive(store_begginner_record.money == i);
                 }
                 script_gold_old_num.text = store_begginner_record.display_price.ToString();
                 script_gold_new_num.text = store_begginner_record.price.ToString();

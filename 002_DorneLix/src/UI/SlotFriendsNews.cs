@@ -140,7 +140,7 @@ namespace DorneLix.UI
                 string stage_name = stage != null ? StringTable.getValue(stage.Stage.TBStage.name) : string.Empty;
                 
                 EquipItemRecord equipItemRecord = TableManager.Instance.equip_item_.GetRecord(friendNewsInfo.params_list[1]);
-                string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[(int)equipItemRecord.quality] : string.Empty;
+                string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[equipItemRecord.quality] : string.Empty;
                 string equipName = equipItemRecord != null ? StringTable.getValue(equipItemRecord.name) : string.Empty;
                 // The argument order must match the placeholders in the localized string. The
                 // normal and elite branches share D_FRIENDS_TIPS015 and differ only in the map
@@ -156,7 +156,7 @@ namespace DorneLix.UI
                 string stage_name = stage != null ? StringTable.getValue(stage.Stage.TBStage.name) : string.Empty;
 
                 EquipItemRecord equipItemRecord = TableManager.Instance.equip_item_.GetRecord(friendNewsInfo.params_list[1]);
-                string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[(int)equipItemRecord.quality] : string.Empty;
+                string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[equipItemRecord.quality] : string.Empty;
                 string equipName = equipItemRecord != null ? StringTable.getValue(equipItemRecord.name) : string.Empty;
                 text.text = string.Format(StringTable.getValue("D_FRIENDS_TIPS015"), new object[] { user.name, (int)ExploreMapType.EXPLORE_MAP_ELITE, section_Index, stage_Index, stage_name, (int)AwardType.AWARD_TYPE_EQUIP, friendNewsInfo.params_list[1], equipColorString, equipName });
             }
@@ -166,10 +166,10 @@ namespace DorneLix.UI
 
                 PropItemRecord propItemRecord = TableManager.Instance.prop_item_.GetRecord(friendNewsInfo.params_list[0]);
                 string propName = propItemRecord != null ? StringTable.getValue(propItemRecord.name) : string.Empty;
-                string propColorString = propItemRecord != null ? Atlas.Sprite.quality_color_light_bg[(int)propItemRecord.quality] : string.Empty;
+                string propColorString = propItemRecord != null ? Atlas.Sprite.quality_color_light_bg[propItemRecord.quality] : string.Empty;
                 
                 EquipItemRecord equipItemRecord = TableManager.Instance.equip_item_.GetRecord(friendNewsInfo.params_list[1]);
-                string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[(int)equipItemRecord.quality] : string.Empty;
+                string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[equipItemRecord.quality] : string.Empty;
                 string equipName = equipItemRecord != null ? StringTable.getValue(equipItemRecord.name) : string.Empty;
                 // Each item is passed as award type, id, color and name, and this runs twice in
                 // order: the prop first, then the equip.
@@ -179,7 +179,7 @@ namespace DorneLix.UI
             {
                 if (friendNewsInfo.params_list.Count < 1) return;
                 EquipItemRecord equipItemRecord = TableManager.Instance.equip_item_.GetRecord(friendNewsInfo.params_list[0]);
-                string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[(int)equipItemRecord.quality] : string.Empty;
+                string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[equipItemRecord.quality] : string.Empty;
                 string equipName = equipItemRecord != null ? StringTable.getValue(equipItemRecord.name) : string.Empty;
                 text.text = string.Format(StringTable.getValue("D_FRIENDS_TIPS017"), new object[] { user.name, (int)AwardType.AWARD_TYPE_EQUIP, friendNewsInfo.params_list[0], equipColorString, equipName});
             }
@@ -243,7 +243,7 @@ namespace DorneLix.UI
                 if (friendNewsInfo.params_list.Count < 1) return;
                 EquipItemRecord equipItemRecord = TableManager.Instance.equip_item_.GetRecord(friendNewsInfo.params_list[0]);
                 string equipName = equipItemRecord != null ? StringTable.getValue(equipItemRecord.name) : string.Empty;
-                string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[(int)equipItemRecord.quality] : string.Empty; 
+                string equipColorString = equipItemRecord != null ? Atlas.Sprite.quality_color_light_bg[equipItemRecord.quality] : string.Empty; 
                 text.text = string.Format(StringTable.getValue("D_DRAWCARD_TIPS03"), new object[] { user.name, (int)AwardType.AWARD_TYPE_EQUIP,friendNewsInfo.params_list[0], equipColorString, equipName});
             }
             else if (friendNewsInfo.type == FriendNewsType.FRIEND_NEWS_TYPE_ACHIEVE)
@@ -279,7 +279,7 @@ namespace DorneLix.UI
 
                 PropItemRecord propItemRecord = TableManager.Instance.prop_item_.GetRecord(friendNewsInfo.params_list[0]);
                 string propName = propItemRecord != null ? StringTable.getValue(propItemRecord.name) : string.Empty;                
-                string propColorString = propItemRecord != null ? Atlas.Sprite.quality_color_light_bg[(int)propItemRecord.quality] : string.Empty;
+                string propColorString = propItemRecord != null ? Atlas.Sprite.quality_color_light_bg[propItemRecord.quality] : string.Empty;
 
                 HeroRecord heroRecord = TableManager.Instance.hero_.GetRecord(friendNewsInfo.params_list[1]);
                 string newColorstring = heroRecord != null ? Atlas.Sprite.quality_color_light_bg[(int)EquipQuality.EQUIP_QUALITY_SSR] : string.Empty;

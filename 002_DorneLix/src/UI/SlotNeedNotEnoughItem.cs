@@ -342,7 +342,7 @@ namespace DorneLix.UI
                 }
                 else if (ActivityOutputInfo.activity_id >= 0)
                 {
-                    hyperLink = HyperlinkSystem.FuncJump.FormatActivityUrl((int)ActivityOutputInfo.activity_id);
+                    hyperLink = HyperlinkSystem.FuncJump.FormatActivityUrl(ActivityOutputInfo.activity_id);
                     lb_way_to_get.text = StringTable.getValue(ActivityOutputInfo.desc);
                     lb_way_gray.text = StringTable.getValue(ActivityOutputInfo.desc);
                     // The activity route. A missing activity counts as closed.

@@ -55,7 +55,7 @@ namespace DorneLix.UI
 
             // The background is 45 high plus one grid cell per visible entry. With a cell height
             // of 50 and three entries it is 195.
-            bg.height = (int)45 + (int)(grid.cellHeight * tipsNums);
+            bg.height = 45 + (int)(grid.cellHeight * tipsNums);
             grid.repositionNow = true;
             grid.Reposition();
         }

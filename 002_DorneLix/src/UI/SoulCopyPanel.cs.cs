@@ -177,7 +177,7 @@ namespace DorneLix.UI
 				has_cope_times = copy_times_max + vipAdditionTimes;
 			}
 			can_copy_times.text = has_cope_times + "/" + (copy_times_max + vipAdditionTimes);
-			need_soul.text = UICommon.FormatClipValueString((int)need_soul_money);
+			need_soul.text = UICommon.FormatClipValueString(need_soul_money);
 			// NGUI colour tags: red when the balance is below the cost, white otherwise; [-] ends
 			// the colour.
 			if(need_soul_money > UserManager.Instance.DynamicInfo.soul_money)

@@ -93,7 +93,7 @@ namespace DorneLix.UI
 
             // Refreshes the team shown whenever team unit data changes. OnDestroy removes this
             // same handler.
-            GameEvent.Subscribe((int)GameEvent.LineUpChanged, RefreshTeamMainHero);
+            GameEvent.Subscribe(GameEvent.LineUpChanged, RefreshTeamMainHero);
         }
 
         protected override void OnVisible()
@@ -128,7 +128,7 @@ namespace DorneLix.UI
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.LineUpChanged, RefreshTeamMainHero);
+            GameEvent.Unsubscribe(GameEvent.LineUpChanged, RefreshTeamMainHero);
 
             base.OnDestroy();
         }

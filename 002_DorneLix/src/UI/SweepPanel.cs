@@ -173,7 +173,7 @@ namespace DorneLix.UI
                 int a = ItemManager.Instance.GetPropItemCountByID(StageManager.Instance.mMaterialHyperJumpData.itemId);
                 int b = StageManager.Instance.mMaterialHyperJumpData.itemCnt;
 				System.Text.StringBuilder sb = new System.Text.StringBuilder();
-				sb.Append(UICommon.GetAwardName((int)StageManager.Instance.mMaterialHyperJumpData.awardType,((int)StageManager.Instance.mMaterialHyperJumpData.itemId)));
+				sb.Append(UICommon.GetAwardName((int)StageManager.Instance.mMaterialHyperJumpData.awardType,StageManager.Instance.mMaterialHyperJumpData.itemId));
 				// NGUI colour tag: green when the count is enough, red when short, and "[-]"
 				// closes it. Example: a=3, b=5 gives "name[ff443b](3/5)[-]" followed by the
 				// not-finished text.
@@ -263,7 +263,7 @@ namespace DorneLix.UI
                     
                     // The shift is 110 plus 110 per full group of four awards, using integer
                     // division. Examples: 3 awards give 110, 4 give 220, 9 give 330.
-                    tableTweenPosition.to = containerScrollView.script_table.transform.localPosition - new Vector3(0, 110 + (int)(message_.stage_result_data[index].awards.Count / 4) * 110, 0);
+                    tableTweenPosition.to = containerScrollView.script_table.transform.localPosition - new Vector3(0, 110 + (message_.stage_result_data[index].awards.Count / 4) * 110, 0);
 
                     tableTweenPosition.ResetToBeginning();
                     tableTweenPosition.PlayForward();

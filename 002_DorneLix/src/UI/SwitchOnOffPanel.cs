@@ -80,7 +80,7 @@ namespace DorneLix.UI
 
 			Register(SwitchOnoffKey.CLEAN_CACHE, () =>
 				{
-					return (int)0;
+					return 0;
 				});
 
 
@@ -96,7 +96,7 @@ namespace DorneLix.UI
 
 			Register(SwitchOnoffKey.SHOW_INFO, () =>
 				{
-					return (int)0;
+					return 0;
 				});
 
 			Register(SwitchOnoffKey.SHOW_NO_MEM, () =>

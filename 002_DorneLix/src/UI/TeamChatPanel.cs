@@ -79,12 +79,12 @@ namespace DorneLix.UI
 		{
 			// Pairs with the Subscribe in OnVisible, so updates arrive only while the panel is
 			// shown.
-			DorneLix.Adam.GameEvent.Unsubscribe((int)(DorneLix.Adam.GameEvent.UpdateChatInfo), this.UpdateChatInfo);
+			DorneLix.Adam.GameEvent.Unsubscribe(DorneLix.Adam.GameEvent.UpdateChatInfo, this.UpdateChatInfo);
 		}
 
 		protected override void OnVisible()
 		{
-			DorneLix.Adam.GameEvent.Subscribe((int)(DorneLix.Adam.GameEvent.UpdateChatInfo), this.UpdateChatInfo);
+			DorneLix.Adam.GameEvent.Subscribe(DorneLix.Adam.GameEvent.UpdateChatInfo, this.UpdateChatInfo);
 		}
 
 		void UpdateChatInfo(int e, object[] p)

@@ -174,10 +174,10 @@ namespace DorneLix.UI
          
             // Each Subscribe here has a matching Unsubscribe in OnDestroy. Keep the two lists in
             // step when adding events.
-            GameEvent.Subscribe((int)GameEvent.TeamOneChatMsg, this.RefreshHeroChat);
+            GameEvent.Subscribe(GameEvent.TeamOneChatMsg, this.RefreshHeroChat);
             UIEventListener.Get(sendMsgBtn).onClick += OnSendMsgBtnOnClick;
-            GameEvent.Subscribe((int)GameEvent.PreciousBoxGet, this.PlayGetBoxAnimation);
-            GameEvent.Subscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
+            GameEvent.Subscribe(GameEvent.PreciousBoxGet, this.PlayGetBoxAnimation);
+            GameEvent.Subscribe(GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
             ChatInit();
             // Every sticker sprite shares one handler, which sends that sprite's name. Adding a
             // sticker needs only a new entry in images.
@@ -187,9 +187,9 @@ namespace DorneLix.UI
         }
 
         protected override void OnDestroy() {
-            GameEvent.Unsubscribe((int)GameEvent.TeamOneChatMsg, this.RefreshHeroChat);
-            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxGet, this.PlayGetBoxAnimation);
-            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
+            GameEvent.Unsubscribe(GameEvent.TeamOneChatMsg, this.RefreshHeroChat);
+            GameEvent.Unsubscribe(GameEvent.PreciousBoxGet, this.PlayGetBoxAnimation);
+            GameEvent.Unsubscribe(GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
         }
 
         /// <summary>

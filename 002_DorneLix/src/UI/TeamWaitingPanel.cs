@@ -167,7 +167,7 @@ namespace DorneLix.UI {
 			
 			// diff_index is zero-based and the shown difficulty is one-based, e.g. index 2 shows
 			// 3.
-			uint diff_num = (uint)(cache_custom.diff_index + 1);
+			uint diff_num = cache_custom.diff_index + 1;
 			string diff_str =string.Empty;
 			ActivityAdapter aa =ActivityManager.Instance.GetActivity(cache_custom.activity_id);
 			if( aa !=null ){

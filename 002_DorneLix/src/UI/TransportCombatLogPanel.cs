@@ -67,7 +67,7 @@ namespace DorneLix.UI
                     //镖船下得物品
                     for (int j = 0; j < log_info.goods_item_robbed_num.Count; j++)
                     {
-                        TransportGoodsRecord goods_info = TableManager.Instance.transport_goods_.GetRecord(TransportManager.Instance.TransportShip((int)log_message.id).goods_id);
+                        TransportGoodsRecord goods_info = TableManager.Instance.transport_goods_.GetRecord(TransportManager.Instance.TransportShip(log_message.id).goods_id);
                         if (goods_info == null)
                         {
                             continue;
@@ -101,7 +101,7 @@ namespace DorneLix.UI
                     {
                         // Random loot follows the same index matching against the cart's random
                         // award record.
-                        TransportRandomAwardRecord transport_rcd = TableManager.Instance.random_transport_goods_.GetRecord(TransportManager.Instance.TransportShip((int)log_message.id).random_award_id);
+                        TransportRandomAwardRecord transport_rcd = TableManager.Instance.random_transport_goods_.GetRecord(TransportManager.Instance.TransportShip(log_message.id).random_award_id);
                         if (transport_rcd == null)
                         {
                             continue;

@@ -90,9 +90,9 @@ namespace DorneLix.UI
             // 12. A missing table row shows "0".
             label_user_level_old.text = (levelNow - 1).ToString();
             label_user_level_new.text = (levelNow).ToString();
-            UserLevelRecord table_data1 = TableManager.Instance.user_level_.GetRecord((int)(levelNow - 1));
+            UserLevelRecord table_data1 = TableManager.Instance.user_level_.GetRecord(levelNow - 1);
             label_power_low.text = table_data1 != null ? table_data1.max_energey.ToString() : "0";
-            UserLevelRecord table_data2 = TableManager.Instance.user_level_.GetRecord((int)(levelNow));
+            UserLevelRecord table_data2 = TableManager.Instance.user_level_.GetRecord(levelNow);
             label_power_high.text = table_data2 != null ? table_data2.max_energey.ToString() : "0";
             // At level 0 both labels read "0" rather than -1 and 0.
             label_equip_strengthen_low.text = levelNow > 0 ? (levelNow - 1).ToString() : "0";

@@ -38,7 +38,7 @@ namespace DorneLix.UI
         }
         public void ShowData(int function_id)
         {
-            FunctionConfigRecord temp_config = TableManager.Instance.function_config_.GetRecord((int)function_id);
+            FunctionConfigRecord temp_config = TableManager.Instance.function_config_.GetRecord(function_id);
             // An unknown id leaves the slot's previous content and record unchanged, while the
             // caller still shows the slot.
             if (temp_config != null)

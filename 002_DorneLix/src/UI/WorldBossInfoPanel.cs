@@ -51,7 +51,7 @@ namespace DorneLix.UI
 			};
 			
 			// Paired with the Unsubscribe in OnDestroy so a destroyed panel is not called back.
-			GameEvent.Subscribe((int)GameEvent.WorldBossFresh,UpdateInfo);
+			GameEvent.Subscribe(GameEvent.WorldBossFresh,UpdateInfo);
 			
 			mLineUpProxy = InterActSceneManager.Instance.lineUpProxy;
 			mPosInfo = mLineUpProxy.ListUpHeroList();
@@ -59,7 +59,7 @@ namespace DorneLix.UI
 		
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe((int)GameEvent.WorldBossFresh,UpdateInfo);
+			GameEvent.Unsubscribe(GameEvent.WorldBossFresh,UpdateInfo);
 			base.OnDestroy();
 		}
 		

@@ -77,9 +77,9 @@ namespace DorneLix.UI
 		
 		protected override void OnDestroy ()
 		{
-			GameEvent.Unsubscribe ((int)GameEvent.HandleRankListAward,FreshAward);
-			GameEvent.Unsubscribe ((int)GameEvent.HandleRankListMsg,OpenRankList);
-			GameEvent.Unsubscribe ((int)GameEvent.WorldBossFresh,UpdateInfo);
+			GameEvent.Unsubscribe (GameEvent.HandleRankListAward,FreshAward);
+			GameEvent.Unsubscribe (GameEvent.HandleRankListMsg,OpenRankList);
+			GameEvent.Unsubscribe (GameEvent.WorldBossFresh,UpdateInfo);
 			base.OnDestroy ();
 		}
 		
@@ -108,9 +108,9 @@ namespace DorneLix.UI
 			UIEventListener.Get(objGetAward).onClick = GetAward; 
 			UIEventListener.Get(objScanRank).onClick = ScanRank;
 			// These subscriptions are removed in OnDestroy, so keep the two lists in step.
-			GameEvent.Subscribe ((int)GameEvent.HandleRankListAward,FreshAward);
-			GameEvent.Subscribe ((int)GameEvent.HandleRankListMsg,OpenRankList);
-			GameEvent.Subscribe ((int)GameEvent.WorldBossFresh,UpdateInfo);
+			GameEvent.Subscribe (GameEvent.HandleRankListAward,FreshAward);
+			GameEvent.Subscribe (GameEvent.HandleRankListMsg,OpenRankList);
+			GameEvent.Subscribe (GameEvent.WorldBossFresh,UpdateInfo);
 			bloodAnimator.SetActive(false);
 		}
 

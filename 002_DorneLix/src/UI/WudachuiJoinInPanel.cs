@@ -46,7 +46,7 @@ namespace DorneLix.UI
             AvatarModel.Create(
                 people_ancher,
                 PanelObj,
-                (int)45,
+                45,
                 -1,
                 null,
                 1);

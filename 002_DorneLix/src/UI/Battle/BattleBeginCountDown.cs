@@ -22,12 +22,12 @@ namespace DorneLix.UI.Battle {
 		private int mTimer = -1;
 		private int mLastTimer = -1;
 		void Awake () {
-			GameEvent.Subscribe((int)GameEvent.BattleBeginCountDown, TimeCountDown);
+			GameEvent.Subscribe(GameEvent.BattleBeginCountDown, TimeCountDown);
       this.Objthis.SetActive(false);
 		}
 
 		void OnDestroy() {
-			GameEvent.Unsubscribe((int)GameEvent.BattleBeginCountDown, TimeCountDown);
+			GameEvent.Unsubscribe(GameEvent.BattleBeginCountDown, TimeCountDown);
 		}
 
 		private void TimeCountDown(int e, object[] p){

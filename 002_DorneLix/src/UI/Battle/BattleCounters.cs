@@ -35,20 +35,20 @@ namespace DorneLix.UI.Battle {
 
     void Awake() {
       mTips = GetComponent<BattleTips>();
-      GameEvent.Subscribe((int)GameEvent.UpdateCounter, EventHandler);
-      GameEvent.Subscribe((int)GameEvent.UpdateRigDestroyed, EventHandlerRigDestroyed);
-      GameEvent.Subscribe((int)GameEvent.UpdateMonsterKilled, EventHandler); // 血条、蓝条
+      GameEvent.Subscribe(GameEvent.UpdateCounter, EventHandler);
+      GameEvent.Subscribe(GameEvent.UpdateRigDestroyed, EventHandlerRigDestroyed);
+      GameEvent.Subscribe(GameEvent.UpdateMonsterKilled, EventHandler); // 血条、蓝条
 
-      GameEvent.Subscribe((int)GameEvent.UpdateTreasureChestsOpened, EventHandler);
-      GameEvent.Subscribe((int)GameEvent.BattlePanelLayoutChanged, OnBattlePanelLayoutChanged);
+      GameEvent.Subscribe(GameEvent.UpdateTreasureChestsOpened, EventHandler);
+      GameEvent.Subscribe(GameEvent.BattlePanelLayoutChanged, OnBattlePanelLayoutChanged);
     }
 
     void OnDestroy() {
-      GameEvent.Unsubscribe((int)GameEvent.UpdateCounter, EventHandler);
-      GameEvent.Unsubscribe((int)GameEvent.UpdateRigDestroyed, EventHandlerRigDestroyed);
-      GameEvent.Unsubscribe((int)GameEvent.UpdateMonsterKilled, EventHandler);
-      GameEvent.Unsubscribe((int)GameEvent.UpdateTreasureChestsOpened, EventHandler);
-      GameEvent.Unsubscribe((int)GameEvent.BattlePanelLayoutChanged, OnBattlePanelLayoutChanged);
+      GameEvent.Unsubscribe(GameEvent.UpdateCounter, EventHandler);
+      GameEvent.Unsubscribe(GameEvent.UpdateRigDestroyed, EventHandlerRigDestroyed);
+      GameEvent.Unsubscribe(GameEvent.UpdateMonsterKilled, EventHandler);
+      GameEvent.Unsubscribe(GameEvent.UpdateTreasureChestsOpened, EventHandler);
+      GameEvent.Unsubscribe(GameEvent.BattlePanelLayoutChanged, OnBattlePanelLayoutChanged);
     }
 
     void OnBattlePanelLayoutChanged(int e, object[] p) {

@@ -94,13 +94,13 @@ namespace DorneLix.UI.Battle
 
             // Both start and skip-restart run Init. The hero frame lists are filled only once;
             // later calls reuse them.
-            GameEvent.Subscribe((int)GameEvent.BattleSkipRestart, this.Init);
-            GameEvent.Subscribe((int)GameEvent.BattleStart, this.Init);
-            GameEvent.Subscribe((int)GameEvent.BattleEnd, this.ShowPanel);
+            GameEvent.Subscribe(GameEvent.BattleSkipRestart, this.Init);
+            GameEvent.Subscribe(GameEvent.BattleStart, this.Init);
+            GameEvent.Subscribe(GameEvent.BattleEnd, this.ShowPanel);
 
-            GameEvent.Subscribe((int)GameEvent.HeroSwitch, this.OnHeroSwitch);
+            GameEvent.Subscribe(GameEvent.HeroSwitch, this.OnHeroSwitch);
 
-            GameEvent.Subscribe((int)GameEvent.NextTargetChanged, this.OnTargetChanged);
+            GameEvent.Subscribe(GameEvent.NextTargetChanged, this.OnTargetChanged);
 
             lowBlood = TableManager.Instance.global_.GetRecord("G_LOWHP_WARNING").r_int[0];
         }
@@ -110,13 +110,13 @@ namespace DorneLix.UI.Battle
         /// </summary>
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe((int)GameEvent.BattleSkipRestart, this.Init);
-            GameEvent.Unsubscribe((int)GameEvent.BattleStart, this.Init);
-            GameEvent.Unsubscribe((int)GameEvent.BattleEnd, this.ShowPanel);
+            GameEvent.Unsubscribe(GameEvent.BattleSkipRestart, this.Init);
+            GameEvent.Unsubscribe(GameEvent.BattleStart, this.Init);
+            GameEvent.Unsubscribe(GameEvent.BattleEnd, this.ShowPanel);
 
-            GameEvent.Unsubscribe((int)GameEvent.HeroSwitch, this.OnHeroSwitch);
+            GameEvent.Unsubscribe(GameEvent.HeroSwitch, this.OnHeroSwitch);
 
-            GameEvent.Unsubscribe((int)GameEvent.NextTargetChanged, this.OnTargetChanged);
+            GameEvent.Unsubscribe(GameEvent.NextTargetChanged, this.OnTargetChanged);
 
             base.OnDestroy();
         }

@@ -95,7 +95,7 @@ namespace DorneLix.UI.Battle
                 }
 
                 // Fired only on an actual change of habit.
-                GameEvent.Fire((int)GameEvent.BattlePanelLayoutChanged, habit, part);
+                GameEvent.Fire(GameEvent.BattlePanelLayoutChanged, habit, part);
             }
         }
 

@@ -72,13 +72,13 @@ namespace DorneLix.UI.Battle
         void Awake()
         {
             // add listener
-            GameEvent.Subscribe((int)GameEvent.BattleTimeout, OnBattleTimeout);
+            GameEvent.Subscribe(GameEvent.BattleTimeout, OnBattleTimeout);
         }
 
         void OnDestroy()
         {
             // remove listener
-            GameEvent.Unsubscribe((int)GameEvent.BattleTimeout, OnBattleTimeout);
+            GameEvent.Unsubscribe(GameEvent.BattleTimeout, OnBattleTimeout);
         }
 
         // Update is called once per frame

@@ -156,7 +156,7 @@ namespace DorneLix.UI.Battle {
 
 				// One frame is always hidden as the active hero, so the pane is sized for Count -
 				// 1 entries.
-				AdjustHeight(mFrames.Count - 1, (int)mFrames[0].frame.height);
+				AdjustHeight(mFrames.Count - 1, mFrames[0].frame.height);
 				
 				switchIcon.SetActive(false);
 				switchClickArea.gameObject.SetActive(false);

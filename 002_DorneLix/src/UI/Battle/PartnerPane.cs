@@ -229,12 +229,12 @@ namespace DorneLix.UI.Battle
 
         void Awake() {
             GameEvent.Subscribe(GameEvent.HeroSwitch, OnHeroSwitch);
-            GameEvent.Subscribe((int)eGameEvent.eGE_BATTLE_PANEL_LAYOUT_CHANGED, OnBattlePanelLayoutChanged);
+            GameEvent.Subscribe(eGameEvent.eGE_BATTLE_PANEL_LAYOUT_CHANGED, OnBattlePanelLayoutChanged);
             UpdateGridPosition();
         }
         void OnDestroy() {
             GameEvent.Unsubscribe(GameEvent.HeroSwitch, OnHeroSwitch);
-            GameEvent.Unsubscribe((int)eGameEvent.eGE_BATTLE_PANEL_LAYOUT_CHANGED, OnBattlePanelLayoutChanged);
+            GameEvent.Unsubscribe(eGameEvent.eGE_BATTLE_PANEL_LAYOUT_CHANGED, OnBattlePanelLayoutChanged);
         }
         void Update() {
             if (mFrames != null) {

@@ -209,10 +209,10 @@ namespace DorneLix.UI.Battle {
 
         void Awake() {
             mGreyableWidgets = anchor.GetComponent<GreyableWidgets>();
-            GameEvent.Subscribe((int)eGameEvent.eGE_SCENE_WIDGET_UPDATE_PANEL, OnPlayerGrowableSkillNotify);
+            GameEvent.Subscribe(eGameEvent.eGE_SCENE_WIDGET_UPDATE_PANEL, OnPlayerGrowableSkillNotify);
         }
         void OnDestroy() {
-            GameEvent.Unsubscribe((int)eGameEvent.eGE_SCENE_WIDGET_UPDATE_PANEL, OnPlayerGrowableSkillNotify);
+            GameEvent.Unsubscribe(eGameEvent.eGE_SCENE_WIDGET_UPDATE_PANEL, OnPlayerGrowableSkillNotify);
         }
 
         void Update() {

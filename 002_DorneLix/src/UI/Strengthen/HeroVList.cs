@@ -299,7 +299,7 @@ namespace DorneLix.UI.Strengthen
 					if (lineupPosList[i].Hero != null && hero_id == lineupPosList[i].Hero.RawInfo.id)
 					{
 						OnLineIndex = (int)mainLineUp.Info.lineup_index;
-						if (i == (int)0)
+						if (i == 0)
 						{
 							onLineType = HeroGetOrOnLineType.onLineMainFlag;
 						}
