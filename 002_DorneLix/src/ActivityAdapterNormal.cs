@@ -124,7 +124,7 @@ namespace DorneLix
                     }
                     break;
                 case (uint)ActivityIDGlobalDefine.GoldMineNormal:
-                    ActivityAdapter goldMine = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.GoldMineNormal] as ActivityAdapter;
+                    ActivityAdapter goldMine = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.GoldMineNormal];
                     if (null != goldMine)
                     {
                         // When counters[1] is zero or less, the dot needs both the VIP level and

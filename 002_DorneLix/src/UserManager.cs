@@ -626,7 +626,7 @@ namespace DorneLix
 							UIManager.Instance.AsyncGetPanel<RechargePanel>(
 								(Panel p) => {
 									RechargePanel panel = p as RechargePanel;
-									(panel as RechargePanel).Open();
+									panel.Open();
 								}, false, false
 							)
 						);

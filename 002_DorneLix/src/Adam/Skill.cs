@@ -207,7 +207,7 @@ namespace DorneLix.Adam
 
             for (int i = 0; i < ids.Count; ++i)
             {
-                var node = character.motion.InitializeMotion(motionType, ids[i]) as MotionNode;
+                var node = character.motion.InitializeMotion(motionType, ids[i]);
                 node.skill = this;
                 var skillEvent = node.AcquireNodeComponent<SkillEvent>();
                 // Only the final node of the chain is marked, so SkillEvent can tell where the

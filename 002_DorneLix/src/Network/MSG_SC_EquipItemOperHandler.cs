@@ -79,7 +79,7 @@ namespace DorneLix.Network
 				}
 				if(UIManager.Instance.IsPanelVisible<EquipSolidPanel>())
 				{
-					EquipSolidPanel panel= UIManager.Instance.GetPanel<EquipSolidPanel>() as EquipSolidPanel;
+					EquipSolidPanel panel= UIManager.Instance.GetPanel<EquipSolidPanel>();
 					panel.OnItemUpdate();
 					// This is set on every queue-full reply while the solid panel is open. The
 					// skill tip shows only if the panel reports a skill level-up.
@@ -93,7 +93,7 @@ namespace DorneLix.Network
 				}
 				if(message.type == EquipItemOperType.EIOT_WAKE_UP && UIManager.Instance.IsPanelVisible<HolySolidPanel>())
 				{
-					HolySolidPanel holy_solid_panel = UIManager.Instance.GetPanel<HolySolidPanel>() as HolySolidPanel;
+					HolySolidPanel holy_solid_panel = UIManager.Instance.GetPanel<HolySolidPanel>();
 					// The selection is cleared and the panel refreshed before the success panel
 					// opens with holy_grid.
 					holy_solid_panel.select_equip_item_adapter.Clear();

@@ -22,7 +22,7 @@ namespace DorneLix.Network
 				}
 				if(UIManager.Instance.IsPanelVisible<NewHeroStrengthenPanel>())
 				{
-					NewHeroStrengthenPanel panel = UIManager.Instance.GetPanel<NewHeroStrengthenPanel>() as NewHeroStrengthenPanel;
+					NewHeroStrengthenPanel panel = UIManager.Instance.GetPanel<NewHeroStrengthenPanel>();
 					if(panel!=null)
 					{
 						panel.GuideCheck();

@@ -15,7 +15,7 @@ namespace DorneLix.Network
 			{
 				if(UIManager.Instance.IsPanelVisible<SocialContactAskPowerPanel>())
 				{
-					SocialContactAskPowerPanel panel =  UIManager.Instance.GetPanel<SocialContactAskPowerPanel>() as SocialContactAskPowerPanel;
+					SocialContactAskPowerPanel panel =  UIManager.Instance.GetPanel<SocialContactAskPowerPanel>();
 					if(panel!=null)
 					{
 						panel.AskSuccess();

@@ -16,7 +16,7 @@ namespace DorneLix.Network
 				FriendManager.Instance.Parse(message);
 				if(UIManager.Instance.IsPanelVisible<SocialContactPanel>())
 				{
-					SocialContactPanel panel =UIManager.Instance.GetPanel<SocialContactPanel>() as SocialContactPanel;
+					SocialContactPanel panel =UIManager.Instance.GetPanel<SocialContactPanel>();
 					if(panel != null)
 					{
 						RadioBtnFilter filter = panel.containerTabGroup.GetSelectedBtn<RadioBtnFilter>();

@@ -15,7 +15,7 @@ namespace DorneLix.Network
             // set for later replies.
             if (FriendManager.Instance.just_for_open_friends_panel && UIManager.Instance.IsPanelVisible<SocialContactPanel>())
             {
-                SocialContactPanel panel = UIManager.Instance.GetPanel<SocialContactPanel>() as SocialContactPanel;
+                SocialContactPanel panel = UIManager.Instance.GetPanel<SocialContactPanel>();
                 if (panel != null)
                 {
                     panel.friendPage.FreshData();
@@ -36,7 +36,7 @@ namespace DorneLix.Network
 			GameEvent.Fire(GameEvent.UpdateChatInfo, message);
 			if(UIManager.Instance.IsPanelVisible<OtherInformationPanel>())
 			{
-				OtherInformationPanel panel = UIManager.Instance.GetPanel<OtherInformationPanel>() as OtherInformationPanel;
+				OtherInformationPanel panel = UIManager.Instance.GetPanel<OtherInformationPanel>();
 				panel.UpdateInfo();
 			}
 			return 0;

@@ -31,14 +31,14 @@ namespace DorneLix.Network
 					}
 					if(UIManager.Instance.IsPanelVisible<OtherInformationPanel>())
 					{   
-						OtherInformationPanel panel = UIManager.Instance.GetPanel<OtherInformationPanel>() as OtherInformationPanel;
+						OtherInformationPanel panel = UIManager.Instance.GetPanel<OtherInformationPanel>();
 						// Set before UpdateInfo so the refresh sees the apply.
 						panel.has_apply_friend_this_time = true;
 						panel.UpdateInfo();
 					}
 					if(UIManager.Instance.IsPanelVisible<FriendsAddPanel>())
 					{
-                        FriendsAddPanel panel = UIManager.Instance.GetPanel<FriendsAddPanel>() as FriendsAddPanel;
+                        FriendsAddPanel panel = UIManager.Instance.GetPanel<FriendsAddPanel>();
                         if (panel != null)
                         {
                             // Every target is appended to apply_guids_. Duplicates are not
@@ -56,7 +56,7 @@ namespace DorneLix.Network
 					UIManager.Instance.Notice(StringTable.getValue("D_FRIENDS_TIPS038"));
 					if(UIManager.Instance.IsPanelVisible<FriendApplyPanel>())
 					{
-						FriendApplyPanel panel = UIManager.Instance.GetPanel<FriendApplyPanel>() as FriendApplyPanel;
+						FriendApplyPanel panel = UIManager.Instance.GetPanel<FriendApplyPanel>();
 						if(panel!=null)
 						{
 							panel.FreshData();
@@ -68,7 +68,7 @@ namespace DorneLix.Network
 					// Reject-all refreshes the list without a notice.
 					if(UIManager.Instance.IsPanelVisible<FriendApplyPanel>())
 					{
-						FriendApplyPanel panel = UIManager.Instance.GetPanel<FriendApplyPanel>() as FriendApplyPanel;
+						FriendApplyPanel panel = UIManager.Instance.GetPanel<FriendApplyPanel>();
 						if(panel!=null)
 						{
 							panel.FreshData();

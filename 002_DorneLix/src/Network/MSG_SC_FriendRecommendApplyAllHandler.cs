@@ -12,7 +12,7 @@ namespace DorneLix.Network
 			{
 				if(UIManager.Instance.IsPanelVisible<FriendAddPanel>())
 				{
-					FriendAddPanel panel = UIManager.Instance.GetPanel<FriendAddPanel>() as FriendAddPanel;
+					FriendAddPanel panel = UIManager.Instance.GetPanel<FriendAddPanel>();
                     // Marks each target as applied. An empty list leaves the panel unchanged.
                     foreach (var item in message.targets)
                     {

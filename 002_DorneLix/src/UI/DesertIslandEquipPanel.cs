@@ -223,7 +223,7 @@ namespace DorneLix.UI
                 equip_list = lineup_pos_cache_list[i].equipList;
                 for (int j = 0; j < equip_list.Length; j++)
                 {
-                    (lineup_pos_cache_list[i].epList[j] as EffectPoint).gameObject.SetActive(false);
+                    lineup_pos_cache_list[i].epList[j].gameObject.SetActive(false);
 
                     int type = (int)equip_list[j].eequiptype;
                     // Equips is indexed by equip item type. A type the list does not cover leaves

@@ -393,7 +393,7 @@ namespace DorneLix.UI
 		/// </summary>
 		protected override void OnInvisible (){
             if (UIManager.Instance.IsPanelVisible<NewUserBagPanel>()) {
-                NewUserBagPanel userBagPanel = UIManager.Instance.GetPanel<NewUserBagPanel>() as NewUserBagPanel;
+                NewUserBagPanel userBagPanel = UIManager.Instance.GetPanel<NewUserBagPanel>();
                 if (userBagPanel != null)
                 {
                     userBagPanel.FreshInfo();
@@ -401,7 +401,7 @@ namespace DorneLix.UI
             }
             if (UIManager.Instance.IsPanelVisible<NewEquipDetailPanel>())
             {
-                NewEquipDetailPanel equipDetailPanel = UIManager.Instance.GetPanel<NewEquipDetailPanel>() as NewEquipDetailPanel;
+                NewEquipDetailPanel equipDetailPanel = UIManager.Instance.GetPanel<NewEquipDetailPanel>();
                 if (equipDetailPanel != null)
                 {
                     equipDetailPanel.FreshUI();

@@ -93,7 +93,7 @@ namespace DorneLix.UI
         public void SortHero(object data, System.Text.StringBuilder sb)
         {
             EquipItemAdapter.FateSuitHeroData suitData = data as EquipItemAdapter.FateSuitHeroData;
-            UserHero user_hero = suitData.user_hero as UserHero;
+            UserHero user_hero = suitData.user_hero;
 
             if (user_hero != null && user_hero.IsActive)
             {

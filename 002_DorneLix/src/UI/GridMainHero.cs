@@ -47,7 +47,7 @@ namespace DorneLix.UI
 				return false;
 			// The record is looked up only after Valid passes, and Refresh reads it without a null
 			// check.
-			Record = TableManager.Instance.hero_.GetRecord(HeroData.RawInfo.id) as table.HeroRecord;
+			Record = TableManager.Instance.hero_.GetRecord(HeroData.RawInfo.id);
 			
 			Refresh();
 			return true;

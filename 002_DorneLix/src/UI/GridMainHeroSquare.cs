@@ -59,7 +59,7 @@ namespace DorneLix.UI
             }
             if (Valid)
             {
-                Record = TableManager.Instance.hero_.GetRecord(HeroData.RawInfo.id) as table.HeroRecord;
+                Record = TableManager.Instance.hero_.GetRecord(HeroData.RawInfo.id);
                 Refresh();
             }
             return Valid;

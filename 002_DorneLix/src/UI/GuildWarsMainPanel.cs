@@ -193,7 +193,7 @@ namespace DorneLix.UI
             // opens in the callback. Either way it sits one depth above this panel.
             if (UIManager.Instance.IsPanelVisible<SmallChatPanel>() == true)
             {
-                chatPanel = UIManager.Instance.GetPanel<SmallChatPanel>() as SmallChatPanel;
+                chatPanel = UIManager.Instance.GetPanel<SmallChatPanel>();
                 if (chatPanel != null)
                 {
                     chatPanel.PanelObj.depth = PanelObj.depth + 1;
@@ -218,7 +218,7 @@ namespace DorneLix.UI
         {
             if (UIManager.Instance.IsPanelVisible<SmallChatPanel>() == true)
             {
-                SmallChatPanel panel = UIManager.Instance.GetPanel<SmallChatPanel>() as SmallChatPanel;
+                SmallChatPanel panel = UIManager.Instance.GetPanel<SmallChatPanel>();
                 panel.Show = false;
             }
         }

@@ -77,7 +77,7 @@ namespace DorneLix.Adam.Rain {
       var group = character.ai.group;
       if (null != group) {
         for (int i = 0; i < group.Count; ++i) {
-          var leader = group[i] as Character;
+          var leader = group[i];
           if (character == leader) {
             continue;
           }

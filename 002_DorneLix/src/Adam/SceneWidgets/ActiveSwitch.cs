@@ -161,7 +161,7 @@ namespace DorneLix.Adam.SceneWidgets {
             }
 
             if (multiplayer && isMasterObject) {
-                var sync = mSync.Build() as proto.MSG_CC_SyncActiveSwitch;
+                var sync = mSync.Build();
                 sync.active = gameObject.activeSelf;
                 for (int i = 0; i < targets.Count; ++i) {
                     sync.active_flags.Add(targets[i].obj.activeSelf);
