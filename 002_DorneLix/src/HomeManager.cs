@@ -1012,7 +1012,7 @@ namespace DorneLix
             {
                 return home_hero_lock_dic[heroId].type;
             }
-            return  (HomeHeroLockType)( -1);
+            return HomeHeroLockType.HOME_HERO_LOCK_NONE;
         }
 
 

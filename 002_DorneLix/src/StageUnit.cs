@@ -99,7 +99,7 @@ namespace DorneLix
                 return null;
             
             // 优先级由高到低
-            table.AwardType output_type = (AwardType)(-1);
+            table.AwardType output_type = AwardType.AWARD_TYPE_INVALID;
             int output_type_id 					= -1;
 
             table.FakeAwardRecord tb_fake_award = TableManager.Instance.fake_award_.GetRecord(tb_pkg_ra.fake_award_id);
@@ -158,7 +158,7 @@ namespace DorneLix
                 award_icon_path = "chanchu_hun";
                 bg_path = "";
             }
-            else if (output_type != (AwardType)(-1))
+            else if (output_type != AwardType.AWARD_TYPE_INVALID)
             {
                 award_icon_path = Atlas.Sprite.stage_point_equip_tips_icon[0];
                 bg_path = Atlas.Sprite.stage_point_bg[0];

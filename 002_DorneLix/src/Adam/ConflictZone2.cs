@@ -682,7 +682,7 @@ public class ConflictZone2 : Widget
     player.battlePlayer.hero.indicator.floatingText.Add(
       (FloatingText.Flag)((sameCamp ? (int)FloatingText.Flag.Pvp0 : (int)FloatingText.Flag.Pvp1)
                           | (int)FloatingText.Flag.Add),
-      ptsPerPlayer, (FloatingText.Flag)0, 0, FloatingText.TextFlag.PvpScore,
+      ptsPerPlayer, FloatingText.Flag.None, 0, FloatingText.TextFlag.PvpScore,
       player.battlePlayer.hero, Vector2.zero, "+");
   }
 

@@ -124,7 +124,7 @@ namespace DorneLix.UI
 		/// </summary>
 		private bool ToggleCanClick(int toggleType,table.GuildAuthType authType)
 		{
-			var type = (table.GuildTitleType)0;
+			var type = table.GuildTitleType.GUILD_TITLE_NONE;
 			MyGuildPanel m_panel = UIManager.Instance.GetPanel<MyGuildPanel>();
 			for(int i = 0;i < m_panel.playerPage.guild_member_list.Count;i ++)
 			{
@@ -136,7 +136,7 @@ namespace DorneLix.UI
 			}
 			var playerRecord = TableManager.Instance.guild_title_.GetRecord((int)(type));
 			var authOk = playerRecord.auth[(int)(authType)] > 0;
-			return authOk && (type == (table.GuildTitleType)3 || (int)(type) > toggleType && (int)(type) > _member_info.title);
+			return authOk && (type == table.GuildTitleType.GUILD_TITLE_PRESIDENT || (int)(type) > toggleType && (int)(type) > _member_info.title);
 		}
 
 		private void ChangeTitle(GameObject go)
@@ -160,7 +160,7 @@ namespace DorneLix.UI
 			}
 			else
 			{
-			    if ((int)selectedTitleType == 3) //change chief
+			    if (selectedTitleType == table.GuildTitleType.GUILD_TITLE_PRESIDENT) //change chief
 			    {
                     List<PopupWindowPanel.BtnSetup> ls = new List<PopupWindowPanel.BtnSetup>();
                     ls.Add(new PopupWindowPanel.BtnSetup(Locale.Text.s_Cancel, (go_) => { }));

@@ -124,7 +124,7 @@ namespace DorneLix.UI
                 {
                     // Only equipment and item types are passed through. Any other type stays -1
                     // and is bound as such.
-                    AwardType type = (AwardType)(-1);
+                    AwardType type = AwardType.AWARD_TYPE_INVALID;
                     switch (pit_award.awards[i].type)
                     {
                         case (int)AwardType.AT_EQUIP:

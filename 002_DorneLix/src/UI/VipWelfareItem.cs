@@ -25,7 +25,7 @@ namespace DorneLix.UI
             gameObject.SetActive(true);
             // Type -1 and PropNew both hide the cell. Only other types fill the background, icon,
             // count and name.
-            if (type != (AwardType)(-1) && type != AwardType.PropNew)
+            if (type != AwardType.AWARD_TYPE_INVALID && type != AwardType.PropNew)
             {
                 bg.spriteName = UICommon.GetAwardRing((int)type, id);
                 icon.spriteName = UICommon.GetAwardIcon((int)type, id);
