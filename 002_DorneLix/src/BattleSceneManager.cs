@@ -153,7 +153,7 @@ namespace DorneLix
                 
 				if(!this._battleConfig.guide3v3Battle)
 				{
-					Adam.GameEvent.Fire(1206);
+					Adam.GameEvent.Fire(Adam.GameEvent.BattleCurtainUp);
 				}
 
                 ShowFPS.StartRecordFPS();
@@ -315,7 +315,7 @@ namespace DorneLix
                 mFinishLoadingAck = false;
                 this.battleStartTime = DateTime.MaxValue;
 
-                Adam.GameEvent.Fire(1214);
+                Adam.GameEvent.Fire(Adam.GameEvent.BattleEnd);
 			}
 		}
 

@@ -760,22 +760,22 @@ namespace DorneLix
 							}
 						}
 					}
-					GameEvent.Fire(2040, msg);
+					GameEvent.Fire(GameEvent.UpdateChatAddSingleMsg, msg);
 				}
 				else if (msg.type == ChatType.CHATTYPE_SYSTEM)
 				{
 					chanenels_system_has_news = true;	//!系统频道
-					GameEvent.Fire(2040, msg);
+					GameEvent.Fire(GameEvent.UpdateChatAddSingleMsg, msg);
 				}
 				else if (msg.type == ChatType.CHATTYPE_GUILD)
 				{
 					chanenels_guild_has_news = true;	//!帮派频道
-					GameEvent.Fire(2040, msg);
+					GameEvent.Fire(GameEvent.UpdateChatAddSingleMsg, msg);
 				}
 				else if (msg.type == ChatType.CHATTYPE_TEAM)
 				{
 					chanenels_team_has_news = true;	//!队伍频道				
-					GameEvent.Fire(2040, msg);
+					GameEvent.Fire(GameEvent.UpdateChatAddSingleMsg, msg);
 				}
 			}
 

@@ -837,7 +837,7 @@ namespace DorneLix
             {
                 UIManager.Instance.equipNotifyer.Notify();
             }
-            GameEvent.Fire(2018);
+            GameEvent.Fire(GameEvent.ItemChange);
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace DorneLix .Network
 				ChatManager.Instance.AddSystemMsg(sb.ToString());
 				
 				// This fires only in the rejection case, after the chat notice.
-				GameEvent.Fire(2039, message);
+				GameEvent.Fire(GameEvent.UpdateChatInfo, message);
 			}
 			return 0;
 		}

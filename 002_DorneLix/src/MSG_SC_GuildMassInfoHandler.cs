@@ -17,7 +17,7 @@ namespace DorneLix .Network
 		{
 			GuildGatherManager.Instance.parse(message);
 			// This fires only after the manager has parsed the reply.
-			GameEvent.Fire(2022);
+			GameEvent.Fire(GameEvent.CheckGuildGatherPanel);
 			return 0;
 		}
 		

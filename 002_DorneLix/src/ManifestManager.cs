@@ -173,10 +173,10 @@ namespace DorneLix
                 DownloadManager.Instance.StartDownloadGroup(dfg);
                 while (!dfg.IsFinish())
                 {
-                    GameEvent.Fire(2011, dfg);
+                    GameEvent.Fire(GameEvent.UpdateLoadingProgress, dfg);
                     yield return null;
                 }
-                GameEvent.Fire(2009, false);
+                GameEvent.Fire(GameEvent.ShowDownloadProgress, false);
                 Debug.Log(String.Format("[{0}] Download Finished({1})", session, dfg.type.ToString()));
             }
             else
@@ -192,7 +192,7 @@ namespace DorneLix
         void DownloadStepCallback(DownloadManager.DownloadFileState ret, int curr_file_count, int total_file_num, string downloaded_file)
         {
             // 热更新
-            GameEvent.Fire(2015, "update download per file", 0.01f, 0.20f);
+            GameEvent.Fire(GameEvent.UpdateLoadingPercent, "update download per file", 0.01f, 0.20f);
         }
         void DownloadResFilesCallback(DownloadManager.DownloadFileGroup dfg)
         {

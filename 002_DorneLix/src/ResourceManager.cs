@@ -267,7 +267,7 @@ namespace DorneLix
             bool raw = GlobalVars.Instance.loadAssetMode[(int)type].raw || !GlobalVars.Instance.ExtractResources;
             string assetName, bundlePath;
             ProcessLoadPath(type, ref path, ref subPath, ref groupName, out assetName, out bundlePath);
-            Adam.GameEvent.Fire(100, bundlePath);
+            Adam.GameEvent.Fire(Adam.GameEvent.LoadAsset, bundlePath);
             if (raw)
             {
                 return LoadResourceAsset(bundlePath,

@@ -359,7 +359,7 @@ namespace DorneLix
 			hero_tree_flag.Init(dynamic_info_.hero_tree);
 			equip_tree_flag.Init(dynamic_info_.equip_tree);
 
-			GameEvent.Fire(2005);
+			GameEvent.Fire(GameEvent.UpdateDynamicUserInfo);
 
 			// Panel refreshes happen only in the main scene. Elsewhere only the data and event
 			// above are updated.

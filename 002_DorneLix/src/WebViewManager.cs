@@ -348,7 +348,7 @@ namespace DorneLix
 
             // Fires on every close request, whether or not the view was destroyed. Returning true
             // lets it close.
-            GameEvent.Fire(101);
+            GameEvent.Fire(GameEvent.WebLoadFinished);
 
             return true;
         }

@@ -70,10 +70,10 @@ namespace DorneLix
         {
             cacheMsg = message;
             CheckMyRank(cacheMsg.world_boss_info.rank_info);
-            GameEvent.Fire(3002, cacheMsg);
+            GameEvent.Fire(GameEvent.WorldBossFresh, cacheMsg);
 
             if (mLastHp != leftHp || mLastPlyerCount != joinCount) {
-                GameEvent.Fire(3003, DorneLix.Interact.InteractUtility.MessageType.WORLDBOSS, leftHp, joinCount);
+                GameEvent.Fire(GameEvent.InteractMsgUpdate, DorneLix.Interact.InteractUtility.MessageType.WORLDBOSS, leftHp, joinCount);
             }
             mLastHp = leftHp;
             mLastPlyerCount = joinCount;

@@ -54,12 +54,12 @@ namespace DorneLix.Adam.BattleEval
         public override bool conditionMet { get { return mDeathCount == 0; } }
         public override void Start()
         {
-            GameEvent.Subscribe(1000, OnHeroDead);
+            GameEvent.Subscribe(GameEvent.HeroDead, OnHeroDead);
         }
 
         public override void OnDestroy()
         {
-            GameEvent.Unsubscribe(1000, OnHeroDead);
+            GameEvent.Unsubscribe(GameEvent.HeroDead, OnHeroDead);
         }
 
         public override void Fill(BattleStatisticalData sd)
@@ -126,12 +126,12 @@ namespace DorneLix.Adam.BattleEval
 
         public override void Start()
         {
-            GameEvent.Subscribe(1001, OnAcceptEffect);
+            GameEvent.Subscribe(GameEvent.TargetAcceptEffect, OnAcceptEffect);
         }
 
         public override void OnDestroy()
         {
-            GameEvent.Unsubscribe(1001, OnAcceptEffect);
+            GameEvent.Unsubscribe(GameEvent.TargetAcceptEffect, OnAcceptEffect);
         }
 
         public override void Fill(BattleStatisticalData sd)
@@ -168,12 +168,12 @@ namespace DorneLix.Adam.BattleEval
 
         public override void Start()
         {
-            GameEvent.Subscribe(1001, OnAcceptEffect);
+            GameEvent.Subscribe(GameEvent.TargetAcceptEffect, OnAcceptEffect);
         }
 
         public override void OnDestroy()
         {
-            GameEvent.Unsubscribe(1001, OnAcceptEffect);
+            GameEvent.Unsubscribe(GameEvent.TargetAcceptEffect, OnAcceptEffect);
         }
 
         public override void Fill(BattleStatisticalData sd)

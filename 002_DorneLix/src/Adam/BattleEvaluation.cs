@@ -43,7 +43,7 @@ namespace DorneLix.Adam
             }
 
             mTopDamage = 0;
-            GameEvent.Subscribe(1002, OnHeroAttackHit);
+            GameEvent.Subscribe(GameEvent.HeroAttackHit, OnHeroAttackHit);
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace DorneLix.Adam
                 mEvaluates[i].OnDestroy();
             }
             mEvaluates.Clear();
-            GameEvent.Unsubscribe(1002, OnHeroAttackHit);
+            GameEvent.Unsubscribe(GameEvent.HeroAttackHit, OnHeroAttackHit);
         }
 
         /// <summary>
@@ -164,12 +164,12 @@ namespace DorneLix.Adam
                 // depends on whether percent reached 100.
                 if (UserManager.Instance.DynamicInfo.level >= 10) {
                     if (percent < 100) {
-                        GameEvent.Fire(1205, Locale.Text.D_TopCompaire01);
+                        GameEvent.Fire(GameEvent.BattleTopDamage, Locale.Text.D_TopCompaire01);
                     }
                     else {
-                        GameEvent.Fire(1205, Locale.Text.D_TopCompaire02);
+                        GameEvent.Fire(GameEvent.BattleTopDamage, Locale.Text.D_TopCompaire02);
                     }
-                    GameEvent.Fire(1205, string.Format(Locale.Text.D_TopCompaire03, percent.ToString("f1")));
+                    GameEvent.Fire(GameEvent.BattleTopDamage, string.Format(Locale.Text.D_TopCompaire03, percent.ToString("f1")));
                 }
             }
         }

@@ -90,7 +90,7 @@ namespace DorneLix.Adam
 
 				if (nextTargetChanged)
 				{
-					GameEvent.Fire(1221, mNextTarget);
+					GameEvent.Fire(GameEvent.NextTargetChanged, mNextTarget);
 				}
 
 				bool growableSkillChanged = false;
@@ -98,7 +98,7 @@ namespace DorneLix.Adam
 				if (inputFrame.growableSkill)
 				{
 					growableSkillChanged = true;
-					GameEvent.Fire(1218, battlefield.player.GetPlayer(character));
+					GameEvent.Fire(GameEvent.PlayerGrowableSkillNotify, battlefield.player.GetPlayer(character));
 				}
 
 				// A message is built only when something changed, and only the changed fields are
@@ -335,7 +335,7 @@ namespace DorneLix.Adam
 			}
 			if (msg.growable_skill)
 			{
-				GameEvent.Fire(1218, battlefield.player.GetPlayer(character));
+				GameEvent.Fire(GameEvent.PlayerGrowableSkillNotify, battlefield.player.GetPlayer(character));
 			}
 		}
 		#endregion

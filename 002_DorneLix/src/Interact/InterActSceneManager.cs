@@ -551,7 +551,7 @@ namespace DorneLix.Interact
         {
             mPlayerDatas = msg.players;
             playerManager.UpdatePlayers(msg.players, false);
-            GameEvent.Fire(2038, mChangeSceneMsg.room_id, msg.players.Count);
+            GameEvent.Fire(GameEvent.InteractUpdateInfo, mChangeSceneMsg.room_id, msg.players.Count);
         }
 
         #endregion
@@ -627,7 +627,7 @@ namespace DorneLix.Interact
 
             // From here on Update runs, and deferred player updates are applied on the next frame.
             isInScene = true;
-            GameEvent.Fire(2038, mChangeSceneMsg.room_id, mChangeSceneMsg.players.Count);
+            GameEvent.Fire(GameEvent.InteractUpdateInfo, mChangeSceneMsg.room_id, mChangeSceneMsg.players.Count);
             PlayBGM();
         }
 
@@ -709,7 +709,7 @@ namespace DorneLix.Interact
         private void UpdatePlayersByMsgChangeSCene(MSG_SC_ChangeScene msg, bool fresh)
         {
             playerManager.UpdatePlayers(msg.players, fresh);
-            GameEvent.Fire(2038, msg.room_id, msg.players.Count);
+            GameEvent.Fire(GameEvent.InteractUpdateInfo, msg.room_id, msg.players.Count);
         }
         private void PlayBGM()
         {

@@ -387,7 +387,7 @@ namespace DorneLix.Interact
             {
                 if(local)
                 {
-                    GameEvent.Fire(1003);
+                    GameEvent.Fire(GameEvent.HeroSwitch);
                     if(playSwtichType == PlaySwitchType.ChangeRoom)
                     {
                         if (InterActSceneManager.Instance.ChangeRoomEvent != null)

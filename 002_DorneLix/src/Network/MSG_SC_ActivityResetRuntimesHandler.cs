@@ -9,7 +9,7 @@ namespace DorneLix.Network
 		public static int Execute(MSG_SC_ActivityResetRuntimes message)
 		{
 			// Raises event 2019 with no payload and changes no local state.
-			GameEvent.Fire(2019);
+			GameEvent.Fire(GameEvent.ActivityResetTimes);
 			return 0;
 		}
 	}

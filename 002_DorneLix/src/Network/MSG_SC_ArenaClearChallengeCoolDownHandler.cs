@@ -44,7 +44,7 @@ namespace DorneLix.Network
 			}
 			else
 			{
-				GameEvent.Fire(2013, message.time);
+				GameEvent.Fire(GameEvent.UpdateArenaCD, message.time);
 			}
 			return 0;
 		}

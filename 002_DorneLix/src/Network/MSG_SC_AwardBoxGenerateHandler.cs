@@ -13,7 +13,7 @@ namespace DorneLix.Network
 			// Event 2035 fires only on success; failures are dropped silently.
 			if(message.ret == ErrorCode.ERR_SUCCEED)
 			{
-				GameEvent.Fire(2035, message);
+				GameEvent.Fire(GameEvent.PreciousBoxGet, message);
 			}
 			return 0;
 		}

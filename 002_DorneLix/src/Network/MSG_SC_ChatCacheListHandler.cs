@@ -18,7 +18,7 @@ namespace DorneLix.Network
 			if(message.msglist.Count > 0)
 			{
 				ChatManager.Instance.parse(message);
-				GameEvent.Fire(2039, message);
+				GameEvent.Fire(GameEvent.UpdateChatInfo, message);
 			}
 			return 0;
 		}

@@ -17,7 +17,7 @@ namespace DorneLix.Network
 			ChatManager.Instance.parse(message);
 			// Every chat message raises 2039. Global chat also raises 2043, and raises 1211 unless
 			// the sender is blacklisted.
-			GameEvent.Fire(2039, message);
+			GameEvent.Fire(GameEvent.UpdateChatInfo, message);
 			ChatType type = message.msg.type;
 			switch (type)
 			{
@@ -26,9 +26,9 @@ namespace DorneLix.Network
 					{
 						if (!FriendManager.Instance.isInBlackList(message.msg.src.guid))
 						{
-							GameEvent.Fire(1211, message.msg.src.name, message.msg.content);
+							GameEvent.Fire(GameEvent.BattleChat, message.msg.src.name, message.msg.content);
 						}
-						GameEvent.Fire(2043, message.msg);
+						GameEvent.Fire(GameEvent.TeamOneChatMsg, message.msg);
 						break;
 					}
 			}

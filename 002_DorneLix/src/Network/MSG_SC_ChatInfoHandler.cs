@@ -16,7 +16,7 @@ namespace DorneLix.Network
 		{
 			// Raises the same event 2039 as the other chat handlers after parsing.
 			ChatManager.Instance.parse(message);
-			GameEvent.Fire(2039, message);
+			GameEvent.Fire(GameEvent.UpdateChatInfo, message);
 			return 0;
 		}
 	}

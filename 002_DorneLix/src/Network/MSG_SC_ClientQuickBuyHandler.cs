@@ -64,7 +64,7 @@ namespace DorneLix.Network
 			}
 
 			// Event 2004 always fires, after all panel updates.
-			GameEvent.Fire(2004, message);
+			GameEvent.Fire(GameEvent.QuickBuyFinish, message);
 			return 0;
 		}
 	}

@@ -16,7 +16,7 @@ namespace DorneLix.Network
 		public static int Execute (MSG_SC_GuildWarEncourage message)
 		{
 			// Event 2025 listeners get only member_info, not the whole message.
-			GameEvent.Fire(2025, message.member_info);
+			GameEvent.Fire(GameEvent.GuildWarEncourage, message.member_info);
 
 			return 0;
 		}

@@ -23,7 +23,7 @@ namespace DorneLix.Network
 			{
 				message.logs[i].enemy_guild_name  = DorneLix.Locale.Localization.Instance.ParseDic(message.logs[i].enemy_guild_name);
 			}
-			GameEvent.Fire(2026, message);
+			GameEvent.Fire(GameEvent.GuildWarLog, message);
 
 			return 0;
 		}

@@ -35,11 +35,11 @@ namespace DorneLix.Network
                     case HomeBuildingOperType.HBOT_quit_homeguard:
                         // quit_homeguard fires 4016 with no argument, while adjust_homeguard
                         // passes building_index, so listeners of 4016 must handle both forms.
-                        GameEvent.Fire(4016);
+                        GameEvent.Fire(GameEvent.UpdateMainBuildingMsg);
                         break;
 
                     case HomeBuildingOperType.HBOT_adjust_homeguard:
-                        GameEvent.Fire(4016, message.building_index);
+                        GameEvent.Fire(GameEvent.UpdateMainBuildingMsg, message.building_index);
                         break;
 
                     case HomeBuildingOperType.HBOT_quit_homeexpidition:
@@ -55,11 +55,11 @@ namespace DorneLix.Network
                         break;
 
                     case HomeBuildingOperType.HBOT_adjust_studyroom:
-                        GameEvent.Fire(4004);
+                        GameEvent.Fire(GameEvent.UpdateHomeTotemMsg);
                         break;
 
                     case HomeBuildingOperType.HBOT_quit_homeexpediton:
-                        GameEvent.Fire(4005);
+                        GameEvent.Fire(GameEvent.UpdateHomeTotemOffHeroMsg);
                         break;
 
                     case HomeBuildingOperType.HBOT_expidition:
@@ -102,10 +102,10 @@ namespace DorneLix.Network
                     case HomeBuildingOperType.HBOT_update_workplaces:
                         break;
                     case HomeBuildingOperType.HBOT_stop_homeexpedition:
-                        GameEvent.Fire(4007);
+                        GameEvent.Fire(GameEvent.HandleHomeGetAward);
                         break;
                     case HomeBuildingOperType.HBOT_finish_workplaces:
-                        GameEvent.Fire(4012);
+                        GameEvent.Fire(GameEvent.UpdateHomeExpeditionStart);
                         break;
                     case HomeBuildingOperType.HBOT_finish_homexpedition:
                         // expeditionQuickEnd is read from HomeManager, not from the message, so it

@@ -85,7 +85,7 @@ namespace DorneLix.Network
                 }
 
                 // Fired only on success, after the panels above have been refreshed.
-                GameEvent.Fire(2006);
+                GameEvent.Fire(GameEvent.LineUpChanged);
             }
 
             if (message.ret != ErrorCode.kOk)

@@ -8,7 +8,7 @@ namespace DorneLix.Network
         public static int Execute( proto.MSG_SC_TeamInfo message)
 		{
             TeamManager.Instance.parse(message);
-            DorneLix.Adam.GameEvent.Fire(2017); //更新组队消息
+            DorneLix.Adam.GameEvent.Fire(DorneLix.Adam.GameEvent.TeamInfoChange); //更新组队消息
 
             // Membership-driven panel changes happen only in the main scene. The waiting-panel
             // handling below runs in every scene.

@@ -89,8 +89,8 @@ namespace DorneLix.UI
             UIEventListener.Get(toggles[3].gameObject).onClick += OnUnionToggleOnClick;
 
             // Must stay paired with the Unsubscribe calls in OnDestroy.
-            GameEvent.Subscribe(2039, UpdateChatInfo);
-            GameEvent.Subscribe(2040, UpdateChatSingleMsg);
+            GameEvent.Subscribe(GameEvent.UpdateChatInfo, UpdateChatInfo);
+            GameEvent.Subscribe(GameEvent.UpdateChatAddSingleMsg, UpdateChatSingleMsg);
             input_1 = inputLabel_1.transform.GetComponent<UIInput>();
             input_2 = inputLabel_2.transform.GetComponent<UIInput>();
             if (input_1 != null)
@@ -950,8 +950,8 @@ namespace DorneLix.UI
         {
             // Removes the handlers added in OnEventSetup so game events no longer call into this
             // panel.
-            GameEvent.Unsubscribe(2039, UpdateChatInfo);
-            GameEvent.Unsubscribe(2040, UpdateChatSingleMsg);
+            GameEvent.Unsubscribe(GameEvent.UpdateChatInfo, UpdateChatInfo);
+            GameEvent.Unsubscribe(GameEvent.UpdateChatAddSingleMsg, UpdateChatSingleMsg);
 
             base.OnDestroy();
         }

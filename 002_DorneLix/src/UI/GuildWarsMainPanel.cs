@@ -63,22 +63,22 @@ namespace DorneLix.UI
 
             // Each subscription has a matching Unsubscribe in OnDestroy; add or remove them in
             // pairs.
-            GameEvent.Subscribe(2019, RefreshWarTimes);
-            GameEvent.Subscribe(2024, UpdateGuildWarInfo);
-            GameEvent.Subscribe(2025, UpdateGuildWarEncourage);
-            GameEvent.Subscribe(2027, LoadGuildMember);
-            GameEvent.Subscribe(2026, UpdateGuildWarLog);
-            GameEvent.Subscribe(2042, HandlerRankMsg);
+            GameEvent.Subscribe(GameEvent.ActivityResetTimes, RefreshWarTimes);
+            GameEvent.Subscribe(GameEvent.UpdateGuildWarInfo, UpdateGuildWarInfo);
+            GameEvent.Subscribe(GameEvent.GuildWarEncourage, UpdateGuildWarEncourage);
+            GameEvent.Subscribe(GameEvent.GuildWarMember, LoadGuildMember);
+            GameEvent.Subscribe(GameEvent.GuildWarLog, UpdateGuildWarLog);
+            GameEvent.Subscribe(GameEvent.HandleRankListMsg, HandlerRankMsg);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe(2019, RefreshWarTimes);
-            GameEvent.Unsubscribe(2024, UpdateGuildWarInfo);
-            GameEvent.Unsubscribe(2025, UpdateGuildWarEncourage);
-            GameEvent.Unsubscribe(2027, LoadGuildMember);
-            GameEvent.Unsubscribe(2026, UpdateGuildWarLog);
-            GameEvent.Unsubscribe(2042, HandlerRankMsg);
+            GameEvent.Unsubscribe(GameEvent.ActivityResetTimes, RefreshWarTimes);
+            GameEvent.Unsubscribe(GameEvent.UpdateGuildWarInfo, UpdateGuildWarInfo);
+            GameEvent.Unsubscribe(GameEvent.GuildWarEncourage, UpdateGuildWarEncourage);
+            GameEvent.Unsubscribe(GameEvent.GuildWarMember, LoadGuildMember);
+            GameEvent.Unsubscribe(GameEvent.GuildWarLog, UpdateGuildWarLog);
+            GameEvent.Unsubscribe(GameEvent.HandleRankListMsg, HandlerRankMsg);
         }
 
         /// <summary>

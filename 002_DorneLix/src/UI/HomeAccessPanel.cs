@@ -35,7 +35,7 @@ namespace DorneLix.UI
 
         protected override void OnEventSetup()
         {
-            GameEvent.Subscribe(4008, UpdateHomeRandList);
+            GameEvent.Subscribe(GameEvent.UpdateHomeRankList, UpdateHomeRandList);
             gridMainHeroTemp = GetLoadRes("Prefabs_UI/Common/new_grid_main_hero_square") as GameObject;
 
             // radio btn filter
@@ -54,7 +54,7 @@ namespace DorneLix.UI
         {
             // Removes the handler registered in OnEventSetup so event 4008 no longer reaches a
             // destroyed panel.
-            GameEvent.Unsubscribe(4008, UpdateHomeRandList);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeRankList, UpdateHomeRandList);
             HomeManager.Instance.PopCommonBuildingUpgradPanelByNotify();
         }
 

@@ -49,13 +49,13 @@ namespace DorneLix.UI
 			};
 			// Refreshes the panel whenever event 4016 fires. It is unsubscribed in OnDestroy so a
 			// destroyed panel never gets called.
-			GameEvent.Subscribe(4016,
+			GameEvent.Subscribe(GameEvent.UpdateMainBuildingMsg,
 			                    RefreshData);
 		}
 
 		protected override void OnDestroy ()
 		{
-			GameEvent.Unsubscribe(4016,
+			GameEvent.Unsubscribe(GameEvent.UpdateMainBuildingMsg,
 			                    RefreshData);
 		}
 

@@ -129,16 +129,16 @@ namespace DorneLix.UI
             };
 
             // These ids and handlers must match the Unsubscribe calls in OnDestroy.
-            GameEvent.Subscribe(4009, RefreshData);
-            GameEvent.Subscribe(4007, RefreshDatGetAward);
-            GameEvent.Subscribe(4006, RefreshOffHero);
+            GameEvent.Subscribe(GameEvent.UpdateHomePubDataChange, RefreshData);
+            GameEvent.Subscribe(GameEvent.HandleHomeGetAward, RefreshDatGetAward);
+            GameEvent.Subscribe(GameEvent.HandleHomePubOffHero, RefreshOffHero);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe(4009, RefreshData);
-            GameEvent.Unsubscribe(4007, RefreshDatGetAward);
-            GameEvent.Unsubscribe(4006, RefreshOffHero);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomePubDataChange, RefreshData);
+            GameEvent.Unsubscribe(GameEvent.HandleHomeGetAward, RefreshDatGetAward);
+            GameEvent.Unsubscribe(GameEvent.HandleHomePubOffHero, RefreshOffHero);
         }
         /// <summary>
         /// The message must be stored before RefreshData and RefreshList run, because the guest

@@ -41,12 +41,12 @@ namespace DorneLix.UI
             containerScrollView.SetInfiniteMode();
 
             // Re-runs SelectHero so lock states and the highlight reflect the latest data.
-            GameEvent.Subscribe(4005, RefreshMsgData);
+            GameEvent.Subscribe(GameEvent.UpdateHomeTotemOffHeroMsg, RefreshMsgData);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe(4005, RefreshMsgData);
+            GameEvent.Unsubscribe(GameEvent.UpdateHomeTotemOffHeroMsg, RefreshMsgData);
         }
 
         private void RefreshMsgData(int e, params object[] p)

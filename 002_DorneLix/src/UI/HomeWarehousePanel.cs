@@ -47,12 +47,12 @@ namespace DorneLix.UI
 
 			// Event 4000 redraws the panel. The matching unsubscribe in OnDestroy keeps the
 			// handler from outliving the panel.
-			GameEvent.Subscribe (4000, RefreshData);
+			GameEvent.Subscribe (GameEvent.UpdateHomewareHouseMsg, RefreshData);
 		}
 
 		protected override void OnDestroy ()
 		{
-			GameEvent.Unsubscribe (4000, RefreshData);
+			GameEvent.Unsubscribe (GameEvent.UpdateHomewareHouseMsg, RefreshData);
 		}
 
 		void RefreshData (int e, object[] p)

@@ -35,14 +35,14 @@ namespace DorneLix.UI
             UIEventListener.Get(this.energy).onClick = new UIEventListener.VoidDelegate(this.OnEnergyClicked);
             UIEventListener.Get(this.gold).onClick = new UIEventListener.VoidDelegate(this.OnGoldClicked);
             UIEventListener.Get(this.diamond).onClick = new UIEventListener.VoidDelegate(this.OnDiamondClicked);
-            GameEvent.Subscribe(0x7cf, new GameEvent.EventHandler(this.OnPanelShow));
+            GameEvent.Subscribe(GameEvent.OnPanelShow, new GameEvent.EventHandler(this.OnPanelShow));
         }
 
         protected override void OnDestroy()
         {
             // A new delegate still unsubscribes, since delegates compare equal by target and
             // method.
-            GameEvent.Unsubscribe(0x7cf, new GameEvent.EventHandler(this.OnPanelShow));
+            GameEvent.Unsubscribe(GameEvent.OnPanelShow, new GameEvent.EventHandler(this.OnPanelShow));
             base.OnDestroy();
         }
 
@@ -50,12 +50,12 @@ namespace DorneLix.UI
         {
             this.UpdateContent();
             // Refreshes only while visible, because OnInvisible drops this subscription.
-            GameEvent.Subscribe(0x7d5, new GameEvent.EventHandler(this.UpdateContent));
+            GameEvent.Subscribe(GameEvent.UpdateDynamicUserInfo, new GameEvent.EventHandler(this.UpdateContent));
         }
 
         protected override void  OnInvisible()
         {
-            GameEvent.Unsubscribe(0x7d5, new GameEvent.EventHandler(this.UpdateContent));
+            GameEvent.Unsubscribe(GameEvent.UpdateDynamicUserInfo, new GameEvent.EventHandler(this.UpdateContent));
         }
 
         private void OnPanelShow(int e, object[] p)

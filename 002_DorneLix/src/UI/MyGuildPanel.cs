@@ -57,12 +57,12 @@ namespace DorneLix.UI
 
             // Paired with the Unsubscribe in OnDestroy. The handler expects p[0] to be a
             // MSG_SC_RankList.
-            GameEvent.Subscribe(2042, HandleRankMsg);
+            GameEvent.Subscribe(GameEvent.HandleRankListMsg, HandleRankMsg);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe(2042, HandleRankMsg);
+            GameEvent.Unsubscribe(GameEvent.HandleRankListMsg, HandleRankMsg);
             base.OnDestroy();
         }
 

@@ -114,8 +114,8 @@ namespace DorneLix.UI
 			ShowAttributePopList();
 			ShowSortPopList();
 
-			GameEvent.Subscribe(2001, RefreshUpRed);
-			GameEvent.Subscribe(2018, RefreshUpRed);
+			GameEvent.Subscribe(GameEvent.HeroWakeLevelUp, RefreshUpRed);
+			GameEvent.Subscribe(GameEvent.ItemChange, RefreshUpRed);
 		}
 
 		/// <summary>
@@ -123,8 +123,8 @@ namespace DorneLix.UI
 		/// </summary>
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe(2001, RefreshUpRed);
-			GameEvent.Unsubscribe(2018, RefreshUpRed);
+			GameEvent.Unsubscribe(GameEvent.HeroWakeLevelUp, RefreshUpRed);
+			GameEvent.Unsubscribe(GameEvent.ItemChange, RefreshUpRed);
 		}
 		
 		/// <summary>

@@ -65,7 +65,7 @@ namespace DorneLix.UI
 
             // Event 2042 carries the rank reply. It is unsubscribed in OnDestroy so no handler
             // outlives the panel.
-            GameEvent.Subscribe(2042, HandlerRankMsg);
+            GameEvent.Subscribe(GameEvent.HandleRankListMsg, HandlerRankMsg);
         }
 
         protected override void OnVisible()
@@ -75,7 +75,7 @@ namespace DorneLix.UI
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe(2042, HandlerRankMsg);
+            GameEvent.Unsubscribe(GameEvent.HandleRankListMsg, HandlerRankMsg);
             base.OnDestroy();
         }
 

@@ -94,7 +94,7 @@ namespace DorneLix.UI
             tab_total_group.AddTab(new TabGroup.Tab(obj_friend_toggle_, OnFriendClick, 1));
             // FreshData receives the server's rank list reply as its first argument. It is
             // unsubscribed in OnDestroy.
-            GameEvent.Subscribe(2042, FreshData);
+            GameEvent.Subscribe(GameEvent.HandleRankListMsg, FreshData);
             List<RankListRecord> record_list = DorneLix.TableManager.Instance.rank_list_.RecordList;
 
             // Only rows with show_in_client 1 become tabs. Rows sharing a class_type go under one
@@ -132,7 +132,7 @@ namespace DorneLix.UI
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe(2042, FreshData);
+            GameEvent.Unsubscribe(GameEvent.HandleRankListMsg, FreshData);
             base.OnDestroy();
         }
 

@@ -61,12 +61,12 @@ namespace DorneLix.UI
             colors = TableManager.Instance.chat_color_change_.RecordList;
             container_scroll_view.Init(label_temp, 1f, 0, 0);
             container_scroll_view.SetInfiniteMode();
-            GameEvent.Subscribe(2039, UpdateChatInfo);
+            GameEvent.Subscribe(GameEvent.UpdateChatInfo, UpdateChatInfo);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe(2039, UpdateChatInfo);
+            GameEvent.Unsubscribe(GameEvent.UpdateChatInfo, UpdateChatInfo);
             base.OnDestroy();
         }
 

@@ -60,7 +60,7 @@ namespace DorneLix.UI
 
 
             // UpdateChatInfo handles event 2039. OnDestroy unsubscribes with the same id.
-            Adam.GameEvent.Subscribe(2039, UpdateChatInfo);
+            Adam.GameEvent.Subscribe(Adam.GameEvent.UpdateChatInfo, UpdateChatInfo);
 
             if (input != null)
             {
@@ -457,7 +457,7 @@ namespace DorneLix.UI
 
         protected override void OnDestroy()
         {
-            Adam.GameEvent.Unsubscribe(2039, UpdateChatInfo);
+            Adam.GameEvent.Unsubscribe(Adam.GameEvent.UpdateChatInfo, UpdateChatInfo);
             base.OnDestroy();
         }
 

@@ -431,7 +431,7 @@ namespace DorneLix.UI
 			// isRealUIReady is set and Escape subscribed only after every global panel exists, so
 			// a back event can't arrive before the panels it uses are set.
 			GlobalVars.Instance.isRealUIReady = true;
-			GameEvent.Subscribe(7, new GameEvent.EventHandler(this.Escape));
+			GameEvent.Subscribe(GameEvent.ClickEscapeButton, new GameEvent.EventHandler(this.Escape));
 			yield break;
 		}
 

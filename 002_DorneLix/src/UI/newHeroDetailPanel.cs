@@ -49,14 +49,14 @@ namespace DorneLix.UI {
             skillRoot.gameObject.SetActive(false);
             mPanel = scrollView.GetComponent<UIPanel>();
 
-            GameEvent.Subscribe(2001, RefreshUpRed);
-            GameEvent.Subscribe(2018, RefreshUpRed);
+            GameEvent.Subscribe(GameEvent.HeroWakeLevelUp, RefreshUpRed);
+            GameEvent.Subscribe(GameEvent.ItemChange, RefreshUpRed);
         }
 
 
         protected override void OnDestroy() {
-            GameEvent.Unsubscribe(2001, RefreshUpRed);
-            GameEvent.Unsubscribe(2018, RefreshUpRed);
+            GameEvent.Unsubscribe(GameEvent.HeroWakeLevelUp, RefreshUpRed);
+            GameEvent.Unsubscribe(GameEvent.ItemChange, RefreshUpRed);
         }
 
         private void RefreshUpRed(int e, object[] p) {

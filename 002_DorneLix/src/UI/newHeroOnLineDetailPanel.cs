@@ -90,16 +90,16 @@ namespace DorneLix.UI {
                     { EquipItemType.EQUIP_TYPE_HORSE, 3},
                 };
 
-            GameEvent.Subscribe(2001, RefreshUpRed);
-            GameEvent.Subscribe(2012, RefreshHeroData);
-            GameEvent.Subscribe(2018, RefreshUpRed);
+            GameEvent.Subscribe(GameEvent.HeroWakeLevelUp, RefreshUpRed);
+            GameEvent.Subscribe(GameEvent.LineUpInfo, RefreshHeroData);
+            GameEvent.Subscribe(GameEvent.ItemChange, RefreshUpRed);
             
         }
 
         protected override void OnDestroy() {
-            GameEvent.Unsubscribe(2001, RefreshUpRed);
-            GameEvent.Unsubscribe(2012, RefreshHeroData);
-            GameEvent.Unsubscribe(2018, RefreshUpRed);
+            GameEvent.Unsubscribe(GameEvent.HeroWakeLevelUp, RefreshUpRed);
+            GameEvent.Unsubscribe(GameEvent.LineUpInfo, RefreshHeroData);
+            GameEvent.Unsubscribe(GameEvent.ItemChange, RefreshUpRed);
         }
 
         private void RefreshUpRed(int e, object[] p) {

@@ -86,7 +86,7 @@ namespace DorneLix.Adam.BattleEvents
         void UpdateUI()
         {
             if(updateUI && m_unopenCount > 0) {
-                GameEvent.Fire(1103, Locale.Text.D_TreasureBoxOpened, m_treasureChests.Count, (m_treasureChests.Count - m_unopenCount));
+                GameEvent.Fire(GameEvent.UpdateTreasureChestsOpened, Locale.Text.D_TreasureBoxOpened, m_treasureChests.Count, (m_treasureChests.Count - m_unopenCount));
             }
         }
     }

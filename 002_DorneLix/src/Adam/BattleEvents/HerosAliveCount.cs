@@ -41,12 +41,12 @@ namespace DorneLix.Adam.BattleEvents
                 throw new System.Exception(string.Format("condition require at least {0} heros on field", count));
             }
 
-            GameEvent.Subscribe(1000, OnHeroDead);
+            GameEvent.Subscribe(GameEvent.HeroDead, OnHeroDead);
         }
 
         public override void Deactive()
         {
-            GameEvent.Unsubscribe(1000, OnHeroDead);
+            GameEvent.Unsubscribe(GameEvent.HeroDead, OnHeroDead);
         }
 
         public override void Decode(Parameters p)

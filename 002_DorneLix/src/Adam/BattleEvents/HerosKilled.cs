@@ -65,14 +65,14 @@ namespace DorneLix.Adam.BattleEvents
             // both undone in Deactive.
             mRoutine = StartCoroutine(Update());
 
-            GameEvent.Subscribe(1000, OnHeroDead);
+            GameEvent.Subscribe(GameEvent.HeroDead, OnHeroDead);
         }
 
         public override void Deactive()
         {
             StopCoroutine(ref mRoutine);
 
-            GameEvent.Unsubscribe(1000, OnHeroDead);
+            GameEvent.Unsubscribe(GameEvent.HeroDead, OnHeroDead);
         }
 
         public override void Decode(EventNode.Parameters p)

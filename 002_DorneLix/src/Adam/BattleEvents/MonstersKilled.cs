@@ -136,7 +136,7 @@ namespace DorneLix.Adam.BattleEvents
         {
             if (updateUI)
             {
-                GameEvent.Fire(1102, StringTable.getValue("D_BATTLE_TIPS03"), mMonsterCount, mKilledCount);
+                GameEvent.Fire(GameEvent.UpdateMonsterKilled, StringTable.getValue("D_BATTLE_TIPS03"), mMonsterCount, mKilledCount);
             }
         }
 

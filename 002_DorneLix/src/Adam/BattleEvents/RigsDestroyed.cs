@@ -121,7 +121,7 @@ namespace DorneLix.Adam.BattleEvents
             // No progress is shown when there are no targets.
             if (mCombatTargets.Count > 0)
             {
-                GameEvent.Fire(1101, mPrefix, mCombatTargets.Count, mDestroyedCount);
+                GameEvent.Fire(GameEvent.UpdateRigDestroyed, mPrefix, mCombatTargets.Count, mDestroyedCount);
             }
         }
     }

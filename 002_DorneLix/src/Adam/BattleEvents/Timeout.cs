@@ -67,7 +67,7 @@ namespace DorneLix.Adam.BattleEvents
 
             // The time left is cut down to whole seconds, so 4.7 is shown as 4; it is sent even on
             // the update that ends the battle.
-            GameEvent.Fire(1207, (int)timeLeft);
+            GameEvent.Fire(GameEvent.BattleTimeout, (int)timeLeft);
         }
     }
 }

@@ -92,7 +92,7 @@ namespace DorneLix.Adam.BattleGameplayNS
 		public Color hostileColor = Color.red;
 		public IEnumerator Initialize()
 		{
-			GameEvent.Subscribe(1004, OnHeroReady);
+			GameEvent.Subscribe(GameEvent.HeroReady, OnHeroReady);
             var cam = CameraSystem.Instance;
             cam.axis.disableManual = true;
 			BattlefieldManager.Instance.lockPartner = true;
@@ -106,7 +106,7 @@ namespace DorneLix.Adam.BattleGameplayNS
         public void Destroy()
 		{
             // Also unsubscribes here in case event 1004 never fired before teardown.
-            GameEvent.Unsubscribe(1004, OnHeroReady);
+            GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
 			var cam = CameraSystem.Instance;
 			cam.axis.disableManual = false;
         }
@@ -138,7 +138,7 @@ namespace DorneLix.Adam.BattleGameplayNS
 			
 			// Unsubscribes after the first event so the setup runs once per battle, and players
 			// created later are not handled.
-			GameEvent.Unsubscribe(1004, OnHeroReady);
+			GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
 		}
 		
 		void SetupLineColor(BattlePlayer player, BattlePlayer localPlayer)

@@ -22,13 +22,13 @@ namespace DorneLix.Adam.BattleGameplayNS
         {
             // Unsubscribes here as well, because the handler may never have run; Reset keeps the
             // flags from carrying over to the next battle.
-            GameEvent.Unsubscribe(1004, OnHeroReady);
+            GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
             FollowTargetConfig.Reset();
         }
 
         public IEnumerator Initialize()
         {
-            GameEvent.Subscribe(1004, OnHeroReady);
+            GameEvent.Subscribe(GameEvent.HeroReady, OnHeroReady);
             FollowTargetConfig.DisableCallHero = disableCallHero;
             FollowTargetConfig.DisableOtherPlayer = disableOtherPlayer;
             yield return null;
@@ -77,7 +77,7 @@ namespace DorneLix.Adam.BattleGameplayNS
             }
 
             // Runs only once.
-            GameEvent.Unsubscribe(1004, OnHeroReady);
+            GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
         }
 
         public void Update()

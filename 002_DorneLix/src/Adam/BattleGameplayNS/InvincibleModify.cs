@@ -20,13 +20,13 @@ namespace DorneLix.Adam.BattleGameplayNS
 
         public IEnumerator Initialize()
         {
-            GameEvent.Subscribe(1004, OnHeroReady);
+            GameEvent.Subscribe(GameEvent.HeroReady, OnHeroReady);
             yield break;
         }
 
         public void Destroy()
         {
-            GameEvent.Unsubscribe(1004, OnHeroReady);
+            GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
         }
 
         void OnHeroReady(int e, params object[] p)
@@ -56,7 +56,7 @@ namespace DorneLix.Adam.BattleGameplayNS
             }
 
             // Runs only once; Destroy also unsubscribes in case this never ran.
-            GameEvent.Unsubscribe(1004, OnHeroReady);
+            GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
         }
 
         void ModifySkill(Character hero, Skill.Type type)

@@ -22,13 +22,13 @@ namespace DorneLix.Adam.BattleGameplayNS
 
         public IEnumerator Initialize()
         {
-            GameEvent.Subscribe(1004, OnHeroReady);
+            GameEvent.Subscribe(GameEvent.HeroReady, OnHeroReady);
             yield break;
         }
 
         public void Destroy()
         {
-            GameEvent.Unsubscribe(1004, OnHeroReady);
+            GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
         }
 
         void OnHeroReady(int e, params object[] p)
@@ -37,7 +37,7 @@ namespace DorneLix.Adam.BattleGameplayNS
             ModifySingleMotion();
             DisableFootSound();
 
-            GameEvent.Unsubscribe(1004, OnHeroReady);
+            GameEvent.Unsubscribe(GameEvent.HeroReady, OnHeroReady);
         }
 
         void ModifySingleMotion()

@@ -993,7 +993,7 @@ namespace DorneLix.Adam.Preload
                     yield return null;
                 }
 
-                GameEvent.Fire(1212, SpawnPoolManager.Instance.hasLoadError);
+                GameEvent.Fire(GameEvent.BattlePreloadComplete, SpawnPoolManager.Instance.hasLoadError);
 
                 if (SpawnPoolManager.Instance.hasLoadError)
                 {

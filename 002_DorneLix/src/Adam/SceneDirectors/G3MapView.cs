@@ -49,7 +49,7 @@ namespace DorneLix.Adam.SceneDirectors
 
 		public override void Setup(params object[] p)
 		{
-			GameEvent.Fire(1206);
+			GameEvent.Fire(GameEvent.BattleCurtainUp);
 			CharacterNeverDie(BattlefieldManager.Instance.player.hero);
 			UIManager.Instance.GetPanel<BattleCzPanel2>().pause.SetActive(false);
 			// The kill counter starts from zero for this guide run.

@@ -53,7 +53,7 @@ namespace DorneLix.Adam.SceneDirectors
 
         public override System.Collections.IEnumerator Play()
         {
-            GameEvent.Fire(1213);
+            GameEvent.Fire(GameEvent.BattleEnding);
 
             ToggleBattlePanel(false);
             UIManager.Instance.ClosePopupWindow();

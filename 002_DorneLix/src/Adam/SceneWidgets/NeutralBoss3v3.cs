@@ -122,8 +122,8 @@ namespace DorneLix.Adam.SceneWidgets
             // This clears the killer so a reused instance does not start with the last killer. The
             // unsubscribes match the subscribes in Initialize.
             mBattlePlayer = null;
-            GameEvent.Unsubscribe(1203, OnBattleStart);
-            GameEvent.Unsubscribe(1216, OnPvpGlobalEvent);
+            GameEvent.Unsubscribe(GameEvent.BattleStart, OnBattleStart);
+            GameEvent.Unsubscribe(GameEvent.PvpGlobalEvent, OnPvpGlobalEvent);
         }
 
         #endregion
@@ -131,8 +131,8 @@ namespace DorneLix.Adam.SceneWidgets
         {
             base.Initialize();
             mSync = this.RegisterSync<MSG_CC_SyncNeutralBoss3v3>(ApplySync, FullSync);
-            GameEvent.Subscribe(1203, OnBattleStart);
-            GameEvent.Subscribe(1216, OnPvpGlobalEvent);
+            GameEvent.Subscribe(GameEvent.BattleStart, OnBattleStart);
+            GameEvent.Subscribe(GameEvent.PvpGlobalEvent, OnPvpGlobalEvent);
             mMspWidget = mspRig.FindWidget<MonsterSpawnpoint>();
             rig.InternalSubscribe(Rig.Event.OnHit, OnHit);
             // If the animation property is null, fall back to the Animation component on this
@@ -199,7 +199,7 @@ namespace DorneLix.Adam.SceneWidgets
                         if (cfg.heroData != null)
                             cfg.heroData.GetTalentQuality(out ko.targetQuality, out talent_rank);
                         //跑马灯广播
-                        GameEvent.Fire(1215, ko, true);
+                        GameEvent.Fire(GameEvent.PvpKill, ko, true);
                     }
                 }
             }

@@ -18,7 +18,7 @@ namespace DorneLix.Adam.XInput
                 if (null != Instance && Instance.mEnabled != value)
                 {
                     Instance.mEnabled = value;
-                    GameEvent.Fire(1202, value);
+                    GameEvent.Fire(GameEvent.InputUsabilityChanged, value);
                 }
             }
         }
@@ -67,7 +67,7 @@ namespace DorneLix.Adam.XInput
 
             InputSink.Create(sinkType, mSinks);
             mInputProvider = new InputProvider(playerGuids, sourceType);
-            GameEvent.Fire(1202, mEnabled);
+            GameEvent.Fire(GameEvent.InputUsabilityChanged, mEnabled);
         }
 
         /// <summary>

@@ -73,11 +73,11 @@ namespace DorneLix.Adam.SceneWidgets
                 }
                 if (this.updateUI)
                 {
-                    GameEvent.Fire(0x4b7, (int)this.timeleft);
+                    GameEvent.Fire(GameEvent.BattleTimeout, (int)this.timeleft);
                 }
                 if (this.beginCountDown)
                 {
-                    GameEvent.Fire(0x4c3, (int)this.timeleft);
+                    GameEvent.Fire(GameEvent.BattleBeginCountDown, (int)this.timeleft);
                 }
             }
         }

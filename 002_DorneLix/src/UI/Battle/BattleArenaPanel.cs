@@ -113,12 +113,12 @@ namespace DorneLix.UI.Battle
         protected override void OnEventSetup()
         {
             heroFramePrefab = (GameObject)GetLoadRes("Prefabs_UI/Common/new_grid_battle_hero");
-            GameEvent.Subscribe(1203,Init);
+            GameEvent.Subscribe(GameEvent.BattleStart,Init);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe(1203,Init);
+            GameEvent.Unsubscribe(GameEvent.BattleStart,Init);
             base.OnDestroy();
         }
 

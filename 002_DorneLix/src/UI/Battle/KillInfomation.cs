@@ -45,11 +45,11 @@ namespace DorneLix.UI.Battle
 		private Queue<UILabel> prepareLabel = new Queue<UILabel>();
 		private Queue<UILabel> inUsingLabel = new Queue<UILabel>();
 		void Awake(){
-			GameEvent.Subscribe(1215, OnKillNotify);
+			GameEvent.Subscribe(GameEvent.PvpKill, OnKillNotify);
 		}
 
 		void OnDestroy(){
-			GameEvent.Unsubscribe(1215, OnKillNotify);
+			GameEvent.Unsubscribe(GameEvent.PvpKill, OnKillNotify);
 		}
 
 		public void Init(){

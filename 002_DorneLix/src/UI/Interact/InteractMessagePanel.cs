@@ -31,12 +31,12 @@ namespace DorneLix.UI.Interact
 
         protected override void OnEventSetup()
         {
-            GameEvent.Subscribe(3003, Fresh);
+            GameEvent.Subscribe(GameEvent.InteractMsgUpdate, Fresh);
         }
 
         protected override void OnDestroy()
         {
-            GameEvent.Unsubscribe(3003, Fresh);
+            GameEvent.Unsubscribe(GameEvent.InteractMsgUpdate, Fresh);
         }
 
         public override void OnShow(object[] p)

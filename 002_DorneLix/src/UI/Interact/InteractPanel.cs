@@ -53,11 +53,11 @@ namespace DorneLix.UI.Interact
 
 		protected override void OnEventSetup()
 		{
-			GameEvent.Subscribe(2038, UpdateInfo);
-			GameEvent.Subscribe (2039, UpdateChatInfo);
-			GameEvent.Subscribe(1003, SwitchHero);
-			GameEvent.Subscribe(3002, UpdatePane);
-			GameEvent.Subscribe(2042, OpenRankList);
+			GameEvent.Subscribe(GameEvent.InteractUpdateInfo, UpdateInfo);
+			GameEvent.Subscribe (GameEvent.UpdateChatInfo, UpdateChatInfo);
+			GameEvent.Subscribe(GameEvent.HeroSwitch, SwitchHero);
+			GameEvent.Subscribe(GameEvent.WorldBossFresh, UpdatePane);
+			GameEvent.Subscribe(GameEvent.HandleRankListMsg, OpenRankList);
 
 			// OnLoadRes queued this prefab, so it must be loaded before setup reads it.
 			heroFramePrefab = (GameObject)GetLoadRes("Prefabs_UI/Common/new_grid_interact_hero");
@@ -104,11 +104,11 @@ namespace DorneLix.UI.Interact
 
 		protected override void OnDestroy()
 		{
-			GameEvent.Unsubscribe(2038, UpdateInfo);
-			GameEvent.Unsubscribe (2039, UpdateChatInfo);
-			GameEvent.Unsubscribe(1003, SwitchHero);
-			GameEvent.Unsubscribe(3002, UpdatePane);
-			GameEvent.Unsubscribe(2042, OpenRankList);
+			GameEvent.Unsubscribe(GameEvent.InteractUpdateInfo, UpdateInfo);
+			GameEvent.Unsubscribe (GameEvent.UpdateChatInfo, UpdateChatInfo);
+			GameEvent.Unsubscribe(GameEvent.HeroSwitch, SwitchHero);
+			GameEvent.Unsubscribe(GameEvent.WorldBossFresh, UpdatePane);
+			GameEvent.Unsubscribe(GameEvent.HandleRankListMsg, OpenRankList);
 
 			InterActSceneManager.Instance.CurrentSelectIndex = 0;
 		}

@@ -37,7 +37,7 @@ namespace DorneLix.UI.Strengthen
 		{
 			// Paired with Unsubscribe in CFinalize. The reply handler expects p[0] to be the boxed
 			// uint grid index of the awakened hero.
-			GameEvent.Subscribe(2001, OnWakeLevelupReply);
+			GameEvent.Subscribe(GameEvent.HeroWakeLevelUp, OnWakeLevelupReply);
 			UIManager.Instance.propNotifyer.Register(hsPanel, RefreshMateris);
 			UIManager.Instance.soulNotifyer.Register(hsPanel, RefreshMateris);
 			// Built once and shared by every confirm popup. Cancel only closes it.
@@ -47,7 +47,7 @@ namespace DorneLix.UI.Strengthen
 
 		public override void CFinalize()
 		{
-			GameEvent.Unsubscribe(2001, OnWakeLevelupReply);
+			GameEvent.Unsubscribe(GameEvent.HeroWakeLevelUp, OnWakeLevelupReply);
 		}
 
 		/// <summary>
