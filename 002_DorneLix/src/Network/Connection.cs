@@ -212,7 +212,7 @@ namespace DorneLix.Network
                 // Command 128 always passes. Any other command is dropped when netState is null or
                 // filters it. A dropped message returns before the reply check below, so it leaves
                 // its entry in wait_dict_ and the indicator stays up.
-                if (cmd != 128)
+                if (cmd != (int)MessageID.MSG_SC_Kick)
                 {
                     if (NetworkManager.Instance.netState == null || 
                         NetworkManager.Instance.netState.FilterMessage((int)cmd))
@@ -239,7 +239,7 @@ namespace DorneLix.Network
                 switch(cmd)
                 {
                     // 登陆GS成功，清除标记
-                    case 125:
+                    case (int)MessageID.MSG_SC_EnterGameFinish:
                         {
                             CacheMessageGSLogin = false;
                             break;
@@ -312,14 +312,14 @@ namespace DorneLix.Network
                         {                            
                             // High-frequency commands are left out of the log. 203 is the command
                             // that ExtractMessages treats as the heartbeat.
-                            if (cmd != 4016 &&
-                               cmd != 4017 &&
-                               cmd != 4018 &&
-                               cmd != 4012 &&
-                               cmd != 804 &&
-                               cmd != 203 &&
-                               cmd != 13024 &&
-                               cmd != 14009)
+                            if (cmd != (int)MessageID.MSG_CSC_SyncReviveState &&
+                               cmd != (int)MessageID.MSG_CSC_SyncBattleObjects &&
+                               cmd != (int)MessageID.MSG_CSC_BattleTick &&
+                               cmd != (int)MessageID.MSG_CSC_BattleLoadingProgress &&
+                               cmd != (int)MessageID.MSG_CS_ChatCacheList &&
+                               cmd != (int)MessageID.MSG_CSC_HeartBeat &&
+                               cmd != (int)MessageID.MSG_CS_UploadStatus &&
+                               cmd != (int)MessageID.MSG_CSC_SyncPlayer)
                             {
                                 NetLog.Log("send message: " + (ushort)MessageMapping.Query(type));
                             }
@@ -533,7 +533,7 @@ namespace DorneLix.Network
 
                         // Each packet overwrites the previous timestamp, so only the latest
                         // survives until NextReceivedMessage picks it up.
-                        if (pkt_hdr.command == 203)
+                        if (pkt_hdr.command == (int)MessageID.MSG_CSC_HeartBeat)
                         {
                             heartbeat_server_timestamp_ = pkt_hdr.timestamp;                            
                         }

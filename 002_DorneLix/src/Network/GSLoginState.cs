@@ -18,12 +18,12 @@ namespace DorneLix.Network {
 		}
     
 		public override bool FilterMessage (int msg_id) {
-			if (msg_id == 118 ||
-				msg_id == 120 ||
-				msg_id == 200 ||
-				msg_id == 201 ||
-				msg_id == 203 ||
-				msg_id == 128) {
+			if (msg_id == (int)MessageID.MSG_SC_GSLogin ||
+				msg_id == (int)MessageID.MSG_SC_CreateChar ||
+				msg_id == (int)MessageID.MSG_SC_SystemTip ||
+				msg_id == (int)MessageID.MSG_SC_SystemDialogue ||
+				msg_id == (int)MessageID.MSG_CSC_HeartBeat ||
+				msg_id == (int)MessageID.MSG_SC_Kick) {
 				return false;
 			}
 			return true;
