@@ -856,7 +856,7 @@ namespace DorneLix.UI
             {
                 CarryingShipEvent();
 
-                if (ship_ == 0)
+                if (ship_ == Ship.Normal)
                 {
                     SetShipData(1);
                 }

@@ -290,7 +290,7 @@ namespace DorneLix.UI
         /// </summary>
         Plan GetPlans(List<Plan> planList, Flag flag, TextFlag textFlag = TextFlag.None)
         {
-            if (flag == 0)
+            if (flag == Flag.None)
             {
                 return null;
             }

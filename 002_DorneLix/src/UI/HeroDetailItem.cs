@@ -92,7 +92,7 @@ namespace DorneLix.UI
                             {
                                 data.type = SkillItemData.SkillType.kWake;
                             }
-                            else if (DetailData.type_ == 0)
+                            else if (DetailData.type_ == DetailType.SPECIALSKILL)
                             {
                                 data.type = SkillItemData.SkillType.kSpecial;
                             }

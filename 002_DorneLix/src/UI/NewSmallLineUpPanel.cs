@@ -980,7 +980,7 @@ namespace DorneLix.UI
 			
 			for(int i=0;i<posList.Count;i++)
 			{
-				if(posList[i].IsValid() && lineup_adjust_.HeroEquipAll(i, true, true, true) == 0)
+				if(posList[i].IsValid() && lineup_adjust_.HeroEquipAll(i, true, true, true) == LineUpAdjustRet.OK)
 				{
 					lineup_adjust_.HeroEquipAll(i, true, false, true);
 				}

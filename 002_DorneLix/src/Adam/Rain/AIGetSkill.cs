@@ -33,7 +33,7 @@ namespace DorneLix.Adam.Rain
             if (null != skills && skills.Count > 0) {
                 // For type 0 and ChargeAttack the index wraps. For example, -4 with 3 skills gives
                 // 1. Other types must already be in range.
-                if (t == 0 || t == Skill.Type.ChargeAttack) {
+                if (t == Skill.Type.Combo || t == Skill.Type.ChargeAttack) {
                     index = Mathf.Abs(index) % skills.Count;
                 }
                 if (index >= 0 && index < skills.Count) {
