@@ -36,7 +36,7 @@ namespace DorneLix
                         int diff_index = (int)cmd.cmd_params[0];
                         int tip = (int)cmd.cmd_params[1];
                         // Here config_type 4 selects the infinite config.
-                        bool is_infinite = Record.config_type == 4;     // 无尽活动
+                        bool is_infinite = Record.config_type == (int)ActivityConfigType.ACTIVITY_CONFIG_INFINITE;     // 无尽活动
 
                         int diff_count = is_infinite ? InfiniteConfigRecord.diffs.Count : BattleConfigRecord.diffs.Count;
                         // The index is checked against the selected config, so the diffs lookups

@@ -215,12 +215,12 @@ namespace DorneLix
         /// </summary>
         public bool IsFirstRechargeRedOn(out bool show)
         {
-            ActivityAdapter activity = ActivityManager.Instance.GetActivity((uint)35);
+            ActivityAdapter activity = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_FIRST_CHARGE);
             show = false;
             if (activity == null || !activity.Valid)
                 return false;
 
-            int getAwardFlag = activity.Info.counters[1];
+            int getAwardFlag = activity.Info.counters[(int)ActivityAdapterCommon.COUNTER_INDEX.FLAG_GOT];
             if (getAwardFlag == 0)
             {
                 show = true;
@@ -437,7 +437,7 @@ namespace DorneLix
                 if (adapter != null)
                 {
                     _activities[(uint)ActivityInfo.infos[i].id] = adapter;
-                    if (adapter.Record != null && adapter.Record.config_type == 5)
+                    if (adapter.Record != null && adapter.Record.config_type == (int)ActivityConfigType.ACTIVITY_CONFIG_TIME_STORE)
                     {
                         // The list keeps one adapter per activity, replaced with the latest on
                         // every parse. The dictionary entry is then replaced by a new flash-sale
@@ -448,7 +448,7 @@ namespace DorneLix
                         _activities[(uint)ActivityInfo.infos[i].id] = tmp_adapter;
                     }
                     //---------------策划的需求
-                    if (adapter.Record != null && adapter.Record.id == 34)
+                    if (adapter.Record != null && adapter.Record.id == (int)ActivityIDDefine.ACTIVITY_ID_CHARGE_RETURN)
                     {
                         // Writes into whatever adapter is now stored for this id, and does so on
                         // every parse.

@@ -109,7 +109,7 @@ namespace DorneLix.UI
 				// config_type 4 reads the infinite config and its difficulty adapters. Other types
 				// read the battle config. The click handler bound when a slot is created fixes the
 				// is_infinite flag for that branch.
-				if(activity.Record.config_type == 4){
+				if(activity.Record.config_type == (int)ActivityConfigType.ACTIVITY_CONFIG_INFINITE){
 					if (activity.InfiniteConfigRecord != null) 
 					{
 						for(int i=0; i<activity.InfiniteConfigRecord.diffs.Count; ++i)

@@ -71,7 +71,7 @@ namespace DorneLix.UI
 				return false;
 			}
 			
-			if (_adapter.Record.config_type == 4) 
+			if (_adapter.Record.config_type == (int)ActivityConfigType.ACTIVITY_CONFIG_INFINITE) 
 			{
 				_diff_adapter = _adapter.GetInfiniteDiffAdapter(data.diff_id);
 			}
@@ -99,7 +99,7 @@ namespace DorneLix.UI
 
 			int playerLevel = UserManager.Instance.DynamicInfo.level;
 
-			bool isInfiniteRecord = (_adapter.Record.config_type == 4);
+			bool isInfiniteRecord = (_adapter.Record.config_type == (int)ActivityConfigType.ACTIVITY_CONFIG_INFINITE);
 
 			string diffName = isInfiniteRecord ? StringTable.getValue(_diff_adapter.InfiniteRecord.name) : StringTable.getValue(_diff_adapter.Record.name);
 

@@ -367,7 +367,7 @@ namespace DorneLix.UI
 
                         // Config type 5 also needs the display flag and the level; the shadow
                         // palace needs only the display flag.
-                        if (adapter.Record.config_type == 5)
+                        if (adapter.Record.config_type == (int)ActivityConfigType.ACTIVITY_CONFIG_TIME_STORE)
                         {
                             if (!adapter.Info.display || UserManager.Instance.DynamicInfo.level < adapter.Record.open_min_level)
                             {
