@@ -197,7 +197,7 @@ namespace DorneLix
                 if (item != null && item.Valid)
                 {
                     //额外判断
-                    if (item.Record.id == 21)
+                    if (item.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_LOGIN_GIFT_EVERY_DAY)
                         continue;
                     //玩炫酷的橙卡无限购买
                     if (item.Record.display_type == (int)type && item.Record.open_min_level <= UserManager.Instance.DynamicInfo.level && item.IsRedPointOn())

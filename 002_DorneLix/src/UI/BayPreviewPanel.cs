@@ -163,7 +163,7 @@ namespace DorneLix.UI {
                 return false;
             }
 
-            if (adapter.Record.use_target == 0 && adapter.Record.type != 3) {
+            if (adapter.Record.use_target == (int)ItemEnum.UseTarget.PROP_USE_TARGET_USER && adapter.Record.type != 3) {
                 List<uint> indexs = new List<uint>();
                 indexs.Add(adapter.Info.grid_index);
                 ItemManager.Send_MSG_CS_PropItemOper(proto.PropItemOperType.Pioper_Use, indexs, 1, null);

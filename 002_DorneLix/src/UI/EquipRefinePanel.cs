@@ -474,7 +474,7 @@ namespace DorneLix.UI
 
 
 
-                if (record.stype == 0)
+                if (record.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_ATTR)
 				{
 					float value = _adapter.GetHolySlotValue(i, _adapter.Info.solid_level, _adapter.Info.refine_level);   //当前神器属性条的值
 
@@ -494,7 +494,7 @@ namespace DorneLix.UI
                     script_up_properties[show_index].value_add.gameObject.SetActive(false);
 					show_index++;
 				}
-				else if (record.stype == 2)
+				else if (record.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_GROW_SC)
 				{
 					float value = _adapter.GetHolySlotValue(i, _adapter.Info.solid_level, _adapter.Info.refine_level);   //当前神器属性条的值
                     float next_value = 0;

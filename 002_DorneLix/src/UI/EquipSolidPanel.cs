@@ -123,7 +123,7 @@ namespace DorneLix.UI
                 if (attr_index >= script_equip_attribute_name.Count)
                     break;
                
-                if (slot_record.stype == 0) // 基础属性
+                if (slot_record.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_ATTR) // 基础属性
                 {
                     int cur_value = (int)_adapter.GetHolySlotValue(i, _adapter.Info.solid_level, _adapter.Info.refine_level);
                     // The next value is computed at solid_level + 1 even at the top level.

@@ -427,7 +427,7 @@ namespace DorneLix.UI{
 			Show = false;
 			if(UIManager.Instance.IsPanelVisible<GuidePanel>()){
 				table.GuideRecord record = TableManager.Instance.guide_.GetRecord(DorneLix.TableMetaInfo.GuideMeta.get_map_key(GuideManager.Instance.GuideID,GuideManager.Instance.StepID));
-				if(record != null && record.close_guide == 0){
+				if(record != null && record.close_guide == (int)table.GuideRecord.eCloseGuide.NONE){
 					++GuideManager.Instance.StepID;
 					UIManager.Instance.GetPanel<GuidePanel>().Open(false);			
 				}else{

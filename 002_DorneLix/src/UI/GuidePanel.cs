@@ -352,7 +352,7 @@ namespace DorneLix.UI
                 }
                 else if (GuideManager.Instance.GuideID <= TableManager.Instance.guide_force_.RecordList.Count - 1)
                 {
-                    if (g.close_guide != 0)
+                    if (g.close_guide != (int)table.GuideRecord.eCloseGuide.NONE)
                     {
                         GuideManager.Instance.StepID++;
                         Show = false;
@@ -505,7 +505,7 @@ namespace DorneLix.UI
                 panel.obj_skip_collider.SetActive(false);
 
                 GuideRecord g1 = TableManager.Instance.guide_.GetRecord(GuideMeta.get_map_key(GuideManager.Instance.GuideID, GuideManager.Instance.StepID));
-                if (g1 != null && g1.close_guide == 0)
+                if (g1 != null && g1.close_guide == (int)table.GuideRecord.eCloseGuide.NONE)
                 {
                     GuideManager.Instance.StepID++;
                     // Open() is passed the current stop_game so it carries over to the next step.

@@ -159,10 +159,10 @@ namespace DorneLix.UI
                 {
                     continue;
                 }
-                if (slot_r.stype == 0 || slot_r.stype == 2)
+                if (slot_r.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_ATTR || slot_r.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_GROW_SC)
                 {
                     holy_attributes[attribute_num].name.gameObject.SetActive(true);
-                    if (slot_r.stype == 0)
+                    if (slot_r.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_ATTR)
                     {
                         holy_attributes[attribute_num].name.text = "  " +DorneLix.Locale.Text.basic_property_up_names[slot_r.sid]+":";
                         
@@ -175,7 +175,7 @@ namespace DorneLix.UI
                     holy_attributes[attribute_num].num.text = ((int)adapter.GetHolySlotValue(i, adapter.Info.solid_level, adapter.Info.refine_level)).ToString();
                     attribute_num++;
                 }
-                else if (slot_r.stype == 1)
+                else if (slot_r.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_UPGRADE_BATTLE_SKILL)
                 {
                     // The slot value is the second half of the passive-skill key. If no record
                     // matches, no skill text is shown.

@@ -419,7 +419,7 @@ namespace DorneLix.UI
 				}
 				// stype 0 is named from basic_property_up_names and stype 2 from
 				// element_property_name. Both fill an attribute row.
-				if (slot_record.stype == 0 || slot_record.stype == 2)
+				if (slot_record.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_ATTR || slot_record.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_GROW_SC)
 				{
 					// Slots beyond the available rows are dropped.
 					if (index >= this.holy_attributes.Count)
@@ -431,7 +431,7 @@ namespace DorneLix.UI
 					float slot_add_value = this._adapter.GetHolySlotAddValue(i, this._adapter.Info.solid_level);
 					float slot_add_value_to = this._adapter.GetHolySlotAddValue(i, this._adapter.Info.solid_level + 1);
 					this.holy_attributes[index].root.gameObject.SetActive(true);
-					if (slot_record.stype == 0)
+					if (slot_record.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_ATTR)
 					{
 						this.holy_attributes[index].attribute_name.text = Text.basic_property_up_names[slot_record.sid] + ":";
 					}
@@ -443,7 +443,7 @@ namespace DorneLix.UI
 					this.holy_attributes[index].attribute_to_num.text = "+" + (int)slot_add_value_to;
 					index++;
 				}
-				else if (slot_record.stype == 1)
+				else if (slot_record.stype == (int)table.EquipHolySlotType.EQUIP_HOLY_TYPE_UPGRADE_BATTLE_SKILL)
 				{
 					// solid_level_add is indexed by solid level to get the skill level. Past the
 					// end of the list, level 0 is used for the key.

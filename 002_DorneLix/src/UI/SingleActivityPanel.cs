@@ -126,7 +126,7 @@ namespace DorneLix.UI
         {
             activity_name.text = Table.StringTable.getValue(activityAdapter.Record.name);
             // Record id 35 replaces the table name with a fixed string.
-            if (activityAdapter.Record.id == 35)
+            if (activityAdapter.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_FIRST_CHARGE)
             {
                 activity_name.text = Table.StringTable.getValue("D_ACTIVITY_FIRST_RECHARGE");
             }

@@ -202,9 +202,9 @@ namespace DorneLix.UI
             // whatever their display type. The result is used as a key suffix: type 2 gives the
             // title key "D_UI_TEAM_TWO_INVITE_PANEL_2".
             int type = 0;
-            if (localAdater.Record.id == 19)
+            if (localAdater.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_GUILD_WAR)
             { type = 1; } // 营地刷宝 
-            else if (localAdater.Record.id == 18)
+            else if (localAdater.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_3V3)
             { type = 2; } // 荣誉之战 
             else if (localAdater.Record.display_type == 1)
             { type = 3; } // 2v2
@@ -347,12 +347,12 @@ namespace DorneLix.UI
 
             // Activities 19 and 18 use a user-defined lineup and all others a two-hero lineup.
             // ChangeLineUpPanel passes this value on.
-            this.lineUpType = ((this.localAdater.Record.id == 19 || this.localAdater.Record.id == 18) ? LineUpType.LINEUP_USER_DEFINE : LineUpType.LINEUP_TWO);
+            this.lineUpType = ((this.localAdater.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_GUILD_WAR || this.localAdater.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_3V3) ? LineUpType.LINEUP_USER_DEFINE : LineUpType.LINEUP_TWO);
 
             activityItem.showTimeDetail = false;
             this.activityItem.BindData(localAdater); // 绑定活动
             // 奖励提示文字
-            this.award_tips.text = ((localAdater.Record.id == 18) ? StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_55") : StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_45"));
+            this.award_tips.text = ((localAdater.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_3V3) ? StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_55") : StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_45"));
 
             if (lineUpType == LineUpType.LINEUP_USER_DEFINE)
             {

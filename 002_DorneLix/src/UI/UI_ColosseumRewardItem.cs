@@ -274,8 +274,8 @@ namespace DorneLix.UI
                 lb_title.text = name;
                 // The normal description shows only for type 0 with vip < 0. The VIP description
                 // shows for type 1 or any vip >= 0.
-                obj_normal_des.gameObject.SetActive(!(pit_gates_record.type != 0 || pit_gates_record.vip >= 0));
-                obj_vip_des.gameObject.SetActive((pit_gates_record.type != 1 && pit_gates_record.vip < 0) ? false : true);
+                obj_normal_des.gameObject.SetActive(!(pit_gates_record.type != (int)PitConst.gate_type.kTypeMain || pit_gates_record.vip >= 0));
+                obj_vip_des.gameObject.SetActive((pit_gates_record.type != (int)PitConst.gate_type.kTypeHide && pit_gates_record.vip < 0) ? false : true);
 
             }
 

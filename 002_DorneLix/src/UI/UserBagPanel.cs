@@ -457,7 +457,7 @@ namespace DorneLix.UI
             }
 
             //使用增加经验的药水
-            if ((adapter.Record.use_target == 1) || (adapter.Record.use_target == 2))
+            if ((adapter.Record.use_target == (int)ItemEnum.UseTarget.PROP_USE_TARGET_HERO) || (adapter.Record.use_target == (int)ItemEnum.UseTarget.PROP_USE_TARGET_HERO_OCCUPATION))
             {
                 UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<UseExperiencePropPanel>((p) =>
                 {
@@ -479,7 +479,7 @@ namespace DorneLix.UI
             // use_target 0 is the only value sent from here. Types that can stack (type 3, or type
             // 10 with sub_type 0) first ask for a count between 1 and the owned total, and are
             // sent by item id. Every other type uses a single item from its grid slot.
-            if (adapter.Record.use_target == 0)
+            if (adapter.Record.use_target == (int)ItemEnum.UseTarget.PROP_USE_TARGET_USER)
             {
                 //限时 和 消耗
                 if (adapter.Record.type == 3||(adapter.Record.type==10&&adapter.Record.sub_type==0))
