@@ -82,67 +82,67 @@ namespace DorneLix
                 return null;
             switch (activity_record.display_type)
             {
-                case 1:
+                case (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_SINGLE_PVE:
                     return new ActivityAdapterSinglePve(activity_id);
-                case 2:
+                case (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_TEAM_PVE:
                     return new ActivityAdapterTeamPve(activity_id);
-                case 3:
-                case 4:
-                case 5:
+                case (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_NORMAL:
+                case (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_GIFT:
+                case (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_TASK:
                 case (int)table.ActivityDisplayType.CrazyArenaTab:
                 case (int)table.ActivityDisplayType.ActivityTab:
                 case (int)table.ActivityDisplayType.ActivityGetAward:
                     // Order matters: id 12 wins before the gift check, and any row whose
                     // config_type is AT_GIFT becomes a gift adapter before the id checks below are
                     // reached.
-                    if (activity_id == 12)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_DAILY_MISSION)
                         return new ActivityAdapterDailyMission(activity_id);
                     if (activity_record.config_type==(int)proto.ActivityType.AT_GIFT)
                         return new ActivityAdapterGift(activity_id);
-                    if (activity_id == 34)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_CHARGE_RETURN)
                         return new ActivityAdapterRechargeInReturn(activity_id);
-                    if (activity_id == 36)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_GOLD_MINE)
                         return new ActivityAdapterGoldMine(activity_id);
-                    if (activity_id == 37)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_BARREL)
                         return new ActivityAdapterBarrel(activity_id);
-                    if (activity_id == 38)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_KING_ORDER)
                         return new ActivityAdapterKingOrder(activity_id);
-                    if (activity_id == 43)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_COMBAT_POWER_RANK)
                         return new ActivityAdapterPowerRank(activity_id);
-                    if (activity_id == 44)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_HERO_RANK)
                         return new ActivityAdapterHeroRank(activity_id);
-                    if (activity_id == 42)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_LEVEL_RANK)
                         return new ActivityAdapterLevelRank(activity_id);
-                    if (activity_id == 45)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_ROYAL_STORE)
                         return new ActivityAdapterRoyalStore(activity_id);
-                    if (activity_id == 10)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_DAILY_CHECK)
                         return new ActivityAdapterDailyCheck(activity_id);
-                    if (activity_id == 22)
+                    if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_ROYAL_DAILY_SIGN)
                         return new ActivityAdapterRoyalCheck(activity_id);
-					if (activity_id == 25)
+					if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_CHARGE)
 						return new ActivityAdapterCost(activity_id);
-					if (activity_id == 26)
+					if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_SOMEDAY_CHARGE)
 						return new ActivityAdapterCost(activity_id);
-					if (activity_id == 27)
+					if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_PAY)
 						return new ActivityAdapterCost(activity_id);
-					if (activity_id == 28)
+					if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_SOMEDAY_PAY)
 						return new ActivityAdapterCost(activity_id);
-					if (activity_id == 3)//季度评分-军训手册
+					if (activity_id == (uint)table.ActivityIDDefine.ACTIVITY_ID_TRAINNING)//季度评分-军训手册
 						return new ActivityAdapterTrainningMannal(activity_id);
                     // Every other id with display_type 3 to 5 falls back to the normal adapter.
                     return new ActivityAdapterNormal(activity_id);
-                case 6:
+                case (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_DRAW:
                     return new ActivityAdapterDrawCall(activity_id);
                 case 0:
                     switch (activity_id)
                     {
-                        case 8:
+                        case (uint)table.ActivityIDDefine.ACTIVITY_ID_COLOSSEUM:
                             return new ActivityAdapterPit(activity_id);
-                        case 9:
+                        case (uint)table.ActivityIDDefine.ACTIVITY_ID_GUILD_EXPEDITION:
                             return new ActivityAdapterExpedition(activity_id);
-                        case 35:
+                        case (uint)table.ActivityIDDefine.ACTIVITY_ID_FIRST_CHARGE:
                             return new AcitivtyAdapterFirstCharge(activity_id);
-                        case 7:
+                        case (uint)table.ActivityIDDefine.ACTIVITY_ID_WORLDBOSS:
                             return new ActivityAdapterWorldBoss(activity_id);
                     }
                     break;

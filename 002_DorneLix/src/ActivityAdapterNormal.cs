@@ -55,7 +55,7 @@ namespace DorneLix
 
             switch ((uint)Record.id)
             {
-                case 11:
+                case (uint)table.ActivityIDDefine.ACTIVITY_ID_ENERGY:
                     redpoint_on = Info.open && Info.display && 
                         Info.state == ActivityStateFlag.Opening;
                     break;

@@ -466,7 +466,7 @@ namespace DorneLix
             //需要道场开启
             if (gate_record.prev_id >= 0)
             {   
-                ActivityAdapter dojo_ava = ActivityManager.Instance.GetActivity(8);
+                ActivityAdapter dojo_ava = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_COLOSSEUM);
                 if (dojo_ava != null && !dojo_ava.IsCounterBitFlagMark(1, (uint)gate_record.prev_id))
                 {
                     prev_gate_id = gate_record.prev_id;

@@ -154,7 +154,7 @@ namespace DorneLix.UI
             lb_time_other.text = string.Format(Text.activity_rank_time_desc, date_time.Month, date_time.Day, date_time.Hour, date_time.Minute);
 
             ActivityAdapter activity_adapter_ ;
-            activity_adapter_ = ActivityManager.Instance.GetActivity(43u);
+            activity_adapter_ = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_COMBAT_POWER_RANK);
             // Without the adapter, the labels above are refreshed but both lists keep their
             // previous contents and visibility.
             if (activity_adapter_ == null)
@@ -284,7 +284,7 @@ namespace DorneLix.UI
         /// </summary>
         int MinPower()
         {
-            ActivityAdapter activity_adapter_ = ActivityManager.Instance.GetActivity(43u);
+            ActivityAdapter activity_adapter_ = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_COMBAT_POWER_RANK);
             if (activity_adapter_ != null)
             {
                 List<ActivityRankConfigRecord> recordlist = activity_adapter_.RankConfigRecordList;
@@ -308,7 +308,7 @@ namespace DorneLix.UI
         /// </summary>
         int MinRank()
         {
-            ActivityAdapter activity_adapter_ = ActivityManager.Instance.GetActivity(43u);
+            ActivityAdapter activity_adapter_ = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_COMBAT_POWER_RANK);
             if (activity_adapter_ != null)
             {
                 List<ActivityRankConfigRecord> recordlist = activity_adapter_.RankConfigRecordList;

@@ -166,7 +166,7 @@ namespace DorneLix.UI
 								}
 				activity_id = panel.GetSelectActivityId();
 				// Only ids 27 and 25 also refresh the panel's tabs.
-				if (activity_id == 27 || activity_id == 25)
+				if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_PAY || activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_CHARGE)
 				{
 					panel.RefreshTab(false, false);
 				}
@@ -205,19 +205,19 @@ namespace DorneLix.UI
             // detail color array's length is checked, so the other two arrays must be at least as
             // long.
             int color_index = 0;
-            if (activity_id == 27)
+            if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_PAY)
             {
                 color_index = 0;
             }
-            else if (activity_id == 28)
+            else if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_SOMEDAY_PAY)
             {
                 color_index = 1;
             }
-            else if (activity_id == 25)
+            else if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_CHARGE)
             {
                 color_index = 2;
             }
-            else if (activity_id == 26)
+            else if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_SOMEDAY_CHARGE)
             {
                 color_index = 3;
             }
@@ -228,14 +228,14 @@ namespace DorneLix.UI
                 activity_time.effectColor = ColorConst.activity_cost_time_color[color_index];
             }
             // The reset tip shows only for ids 27 and 25.
-            reset_tips.gameObject.SetActive(activity_id == 27 || activity_id == 25); 
+            reset_tips.gameObject.SetActive(activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_PAY || activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_CHARGE); 
             // Header texts are still updated when the list is hidden, but the rows are not
             // rebuilt.
             if (container_scroll_view.gameObject.activeSelf == false) return;
             container_scroll_view.HideAll();
             List<object> activity_cost_list = new List<object>();
             // An id outside 25 to 28 yields an empty list, which clears the scroll view.
-            if (activity_id == 27 || activity_id == 28)
+            if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_PAY || activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_SOMEDAY_PAY)
             {
                 List<table.ActivityPayConfigRecord> list = GetPayConfigRecord();
                 for(int i = 0; i < list.Count;++i)
@@ -246,7 +246,7 @@ namespace DorneLix.UI
                     activity_cost_list.Add(temp);
                 }
             }
-            else if (activity_id == 25 || activity_id == 26)
+            else if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_CHARGE || activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_SOMEDAY_CHARGE)
             {
                 List<table.ActivityChargeConfigRecord> list = GetChargeConfigRecord();
                 for (int i = 0; i < list.Count; ++i)
@@ -319,7 +319,7 @@ namespace DorneLix.UI
         List<table.ActivityPayConfigRecord> GetPayConfigRecord()
         {
             List<table.ActivityPayConfigRecord> list = new List<table.ActivityPayConfigRecord>(); 
-            if (activity_id == 27)
+            if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_PAY)
             {
                 for (int i = 0; i < activity_pay_config_records.Count; ++i)
                 {
@@ -329,7 +329,7 @@ namespace DorneLix.UI
                     }
                 }
             }
-            else if (activity_id == 28)
+            else if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_SOMEDAY_PAY)
             {
                 for (int i = 0; i < activity_pay_config_records.Count; ++i)
                 {
@@ -347,7 +347,7 @@ namespace DorneLix.UI
         List<table.ActivityChargeConfigRecord> GetChargeConfigRecord()
         {
             List<table.ActivityChargeConfigRecord> list = new List<table.ActivityChargeConfigRecord>();
-            if (activity_id == 25)
+            if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_EVERYDAY_CHARGE)
             {
                 for (int i = 0; i < activity_charge_confige_records.Count; ++i)
                 {
@@ -357,7 +357,7 @@ namespace DorneLix.UI
                     }
                 }
             }
-            else if (activity_id == 26)
+            else if (activity_id == (int)table.ActivityIDDefine.ACTIVITY_ID_SOMEDAY_CHARGE)
             {
                 for (int i = 0; i < activity_charge_confige_records.Count; ++i)
                 {

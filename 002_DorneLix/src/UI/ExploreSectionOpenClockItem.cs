@@ -156,7 +156,7 @@ namespace DorneLix.UI
                         {
                             // PVP conditions are reachable only while activity 18 is open,
                             // displayed and in ACT_STAGE_ON.
-                            ActivityAdapter pvpActivity = ActivityManager.Instance.GetActivity(18);
+                            ActivityAdapter pvpActivity = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_3V3);
                             if(pvpActivity != null && pvpActivity.Info.open && pvpActivity.Info.display && 
                                 (int)pvpActivity.Info.state == (int)proto.ActivityStateFlag.ACT_STAGE_ON)
                             {
@@ -252,7 +252,7 @@ namespace DorneLix.UI
                         // Same rules as the PVP win condition, counted on joins.
                         if (UserManager.Instance.DynamicInfo.pvp_join_times < unlock_limit.value)
                         {
-                            ActivityAdapter pvpActivity = ActivityManager.Instance.GetActivity(18);
+                            ActivityAdapter pvpActivity = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_3V3);
                             if (pvpActivity != null && pvpActivity.Info.open && pvpActivity.Info.display &&
                                 (int)pvpActivity.Info.state == (int)proto.ActivityStateFlag.ACT_STAGE_ON)
                             {

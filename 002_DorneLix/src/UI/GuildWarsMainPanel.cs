@@ -258,7 +258,7 @@ namespace DorneLix.UI
             myGuildInfo = message;
 
             //检查活动状态
-            localAdater = ActivityManager.Instance.GetActivity(19);
+            localAdater = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_GUILD_WAR);
             if (localAdater == null)
             {
                 Show = false;

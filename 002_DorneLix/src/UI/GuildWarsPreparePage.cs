@@ -120,7 +120,7 @@ namespace DorneLix.UI
 
 		public void ShowData(MSG_SC_MyGuildInfo message)
 		{
-			localAdater = ActivityManager.Instance.GetActivity(19);
+			localAdater = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_GUILD_WAR);
 			// Without the activity nothing is refreshed, and isPresident keeps its previous value.
 			if(localAdater == null)
 				return;

@@ -437,7 +437,7 @@ internal sealed class MainPanel : Panel {
 	}
 	void OnFirstRechargeClick(GameObject go)
 	{
-		ActivityAdapter _first_charge_adapter = ActivityManager.Instance.GetActivity(35 );
+		ActivityAdapter _first_charge_adapter = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_FIRST_CHARGE);
 		// Nothing opens while this activity is absent.
 		if(_first_charge_adapter != null) {
 			UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<FirstRechargePanel>((p) => {

@@ -41,7 +41,7 @@ namespace DorneLix.UI
             int month = GameClock.now.Month;
             lb_month.text = string.Format(DorneLix.Locale.Text.daily_check_title, month);
 
-            ActivityAdapterRoyalCheck activity_royal_check_adapter = (ActivityAdapterRoyalCheck)ActivityManager.Instance.GetActivity(22u);
+            ActivityAdapterRoyalCheck activity_royal_check_adapter = (ActivityAdapterRoyalCheck)ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_ROYAL_DAILY_SIGN);
             if (activity_royal_check_adapter == null)
             {
                 return;

@@ -53,7 +53,7 @@ namespace DorneLix.UI
 
         private void UpdateInfo()
         {
-            ActivityAdapter adapter = ActivityManager.Instance.GetActivity(7);
+            ActivityAdapter adapter = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_WORLDBOSS);
             if (null == adapter)
             {
                 return;
@@ -97,7 +97,7 @@ namespace DorneLix.UI
                 return;
             }
 
-            ActivityAdapterWorldBoss adapter = ActivityManager.Instance.GetActivity(7) as ActivityAdapterWorldBoss;
+            ActivityAdapterWorldBoss adapter = ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_WORLDBOSS) as ActivityAdapterWorldBoss;
             if (null == adapter)
             {
                 DorneLix.Scene.SceneManager.Instance.Load<DorneLix.Scene.MainScene>(null);

@@ -49,7 +49,7 @@ namespace DorneLix.UI
         /// </summary>
         private void UpdateInfo()
         {
-            mAdapter = (ActivityManager.Instance.GetActivity(7)) as ActivityAdapterWorldBoss;
+            mAdapter = (ActivityManager.Instance.GetActivity((uint)table.ActivityIDDefine.ACTIVITY_ID_WORLDBOSS)) as ActivityAdapterWorldBoss;
 			// If the activity or its world boss info is missing, nothing is refreshed and the
 			// labels keep whatever they showed before.
 			if (mAdapter == null || mAdapter.openMsg == null || mAdapter.openMsg.world_boss_info == null) {
