@@ -55,7 +55,7 @@ namespace DorneLix
 
             switch ((uint)Record.id)
             {
-                case 11:
+                case (uint)table.ActivityIDDefine.ACTIVITY_ID_ENERGY:
                     redpoint_on = Info.open && Info.display && 
                         Info.state == ActivityStateFlag.Opening;
                     break;
@@ -124,7 +124,7 @@ namespace DorneLix
                     }
                     break;
                 case (uint)ActivityIDGlobalDefine.GoldMineNormal:
-                    ActivityAdapter goldMine = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.GoldMineNormal] as ActivityAdapter;
+                    ActivityAdapter goldMine = ActivityManager.Instance.Activities[(uint)ActivityIDGlobalDefine.GoldMineNormal];
                     if (null != goldMine)
                     {
                         // When counters[1] is zero or less, the dot needs both the VIP level and

@@ -729,8 +729,7 @@ namespace DorneLix
             {
                 return building;
             }
-            HomeNullBuilding temp = new HomeNullBuilding(building_index);
-            return temp;
+            return new HomeNullBuilding(building_index);
         }
 
         public MSG_SC_HomeInfo GetHomeInfo()
@@ -1013,7 +1012,7 @@ namespace DorneLix
             {
                 return home_hero_lock_dic[heroId].type;
             }
-            return  (HomeHeroLockType)( -1);
+            return HomeHeroLockType.HOME_HERO_LOCK_NONE;
         }
 
 

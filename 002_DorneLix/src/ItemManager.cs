@@ -29,8 +29,7 @@ namespace DorneLix
             get
             {
                 // Read from the global table on every access; 0 when the key is absent.
-                int prop_id = TableManager.Instance.GetGlobalInt("G_HOLY_REFINE_NEED_PROP_ID", 0);
-                return prop_id;
+                return TableManager.Instance.GetGlobalInt("G_HOLY_REFINE_NEED_PROP_ID", 0);
             }
         }
 	
@@ -465,7 +464,7 @@ namespace DorneLix
 					// A refine material is holy only when its id equals the
 					// G_HOLY_REFINE_NEED_PROP_ID global; every other refine material counts as
 					// non-holy.
-					if (uip_adapter.Record.id == (int)holy_cream)
+					if (uip_adapter.Record.id == holy_cream)
 					{
 						rp_has_refine_materials_props_holy = true;
 					}
@@ -631,8 +630,7 @@ namespace DorneLix
 
         public List<EquipItemAdapter.FateSuitHeroData> GetFateSuitHero(int equip_id)
         {
-            List<EquipItemAdapter.FateSuitHeroData> heros = new List<EquipItemAdapter.FateSuitHeroData>();
-            return heros;
+            return new List<EquipItemAdapter.FateSuitHeroData>();
         }
         #region Operations
         public PropItemAdapter OperVipBoxItem { get; set; }
@@ -656,7 +654,7 @@ namespace DorneLix
             {
                 for(int i = 0; i < grid_cnts.Count; ++ i)
                 {
-                    req.grid_cnts.Add((uint)grid_cnts[i]);
+                    req.grid_cnts.Add(grid_cnts[i]);
                 }
             }
             if(use_params != null)
@@ -839,7 +837,7 @@ namespace DorneLix
             {
                 UIManager.Instance.equipNotifyer.Notify();
             }
-            GameEvent.Fire(2018);
+            GameEvent.Fire(GameEvent.ItemChange);
         }
 
         /// <summary>

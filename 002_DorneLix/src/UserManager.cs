@@ -245,7 +245,7 @@ namespace DorneLix
 							// end of this method shows it when in the main scene.
 							IsNeedShowLevelUp = true;
 						}
-						SDKManager.Instance.SendUserData((int)UserInfoDef.ServerType.UserLevel, UserInfoCache.Get(SDKManager.Instance.levelUpList));
+						SDKManager.Instance.SendUserData(UserInfoDef.ServerType.UserLevel, UserInfoCache.Get(SDKManager.Instance.levelUpList));
 						 
 						com.adjust.sdk.Adjust.SetLevelUpEvent(message.level);
 						
@@ -359,7 +359,7 @@ namespace DorneLix
 			hero_tree_flag.Init(dynamic_info_.hero_tree);
 			equip_tree_flag.Init(dynamic_info_.equip_tree);
 
-			GameEvent.Fire(2005);
+			GameEvent.Fire(GameEvent.UpdateDynamicUserInfo);
 
 			// Panel refreshes happen only in the main scene. Elsewhere only the data and event
 			// above are updated.
@@ -626,7 +626,7 @@ namespace DorneLix
 							UIManager.Instance.AsyncGetPanel<RechargePanel>(
 								(Panel p) => {
 									RechargePanel panel = p as RechargePanel;
-									(panel as RechargePanel).Open();
+									panel.Open();
 								}, false, false
 							)
 						);

@@ -551,7 +551,7 @@ namespace DorneLix.Interact
         {
             mPlayerDatas = msg.players;
             playerManager.UpdatePlayers(msg.players, false);
-            GameEvent.Fire(2038, mChangeSceneMsg.room_id, msg.players.Count);
+            GameEvent.Fire(GameEvent.InteractUpdateInfo, mChangeSceneMsg.room_id, msg.players.Count);
         }
 
         #endregion
@@ -595,8 +595,7 @@ namespace DorneLix.Interact
 
         public CoroutineEx OnLoading()
         {
-            CoroutineEx routine = this.StartCoroutineEx(Loading());
-            return routine;
+            return this.StartCoroutineEx(Loading());
         }
 
         public void OnSceneEnd()
@@ -628,7 +627,7 @@ namespace DorneLix.Interact
 
             // From here on Update runs, and deferred player updates are applied on the next frame.
             isInScene = true;
-            GameEvent.Fire(2038, mChangeSceneMsg.room_id, mChangeSceneMsg.players.Count);
+            GameEvent.Fire(GameEvent.InteractUpdateInfo, mChangeSceneMsg.room_id, mChangeSceneMsg.players.Count);
             PlayBGM();
         }
 
@@ -710,7 +709,7 @@ namespace DorneLix.Interact
         private void UpdatePlayersByMsgChangeSCene(MSG_SC_ChangeScene msg, bool fresh)
         {
             playerManager.UpdatePlayers(msg.players, fresh);
-            GameEvent.Fire(2038, msg.room_id, msg.players.Count);
+            GameEvent.Fire(GameEvent.InteractUpdateInfo, msg.room_id, msg.players.Count);
         }
         private void PlayBGM()
         {

@@ -342,7 +342,7 @@ namespace DorneLix.UI
                 }
                 else if (ActivityOutputInfo.activity_id >= 0)
                 {
-                    hyperLink = HyperlinkSystem.FuncJump.FormatActivityUrl((int)ActivityOutputInfo.activity_id);
+                    hyperLink = HyperlinkSystem.FuncJump.FormatActivityUrl(ActivityOutputInfo.activity_id);
                     lb_way_to_get.text = StringTable.getValue(ActivityOutputInfo.desc);
                     lb_way_gray.text = StringTable.getValue(ActivityOutputInfo.desc);
                     // The activity route. A missing activity counts as closed.
@@ -367,7 +367,7 @@ namespace DorneLix.UI
 
                         // Config type 5 also needs the display flag and the level; the shadow
                         // palace needs only the display flag.
-                        if (adapter.Record.config_type == 5)
+                        if (adapter.Record.config_type == (int)ActivityConfigType.ACTIVITY_CONFIG_TIME_STORE)
                         {
                             if (!adapter.Info.display || UserManager.Instance.DynamicInfo.level < adapter.Record.open_min_level)
                             {

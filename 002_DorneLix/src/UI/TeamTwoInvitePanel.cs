@@ -174,10 +174,10 @@ namespace DorneLix.UI
          
             // Each Subscribe here has a matching Unsubscribe in OnDestroy. Keep the two lists in
             // step when adding events.
-            GameEvent.Subscribe((int)GameEvent.TeamOneChatMsg, this.RefreshHeroChat);
+            GameEvent.Subscribe(GameEvent.TeamOneChatMsg, this.RefreshHeroChat);
             UIEventListener.Get(sendMsgBtn).onClick += OnSendMsgBtnOnClick;
-            GameEvent.Subscribe((int)GameEvent.PreciousBoxGet, this.PlayGetBoxAnimation);
-            GameEvent.Subscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
+            GameEvent.Subscribe(GameEvent.PreciousBoxGet, this.PlayGetBoxAnimation);
+            GameEvent.Subscribe(GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
             ChatInit();
             // Every sticker sprite shares one handler, which sends that sprite's name. Adding a
             // sticker needs only a new entry in images.
@@ -187,9 +187,9 @@ namespace DorneLix.UI
         }
 
         protected override void OnDestroy() {
-            GameEvent.Unsubscribe((int)GameEvent.TeamOneChatMsg, this.RefreshHeroChat);
-            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxGet, this.PlayGetBoxAnimation);
-            GameEvent.Unsubscribe((int)GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
+            GameEvent.Unsubscribe(GameEvent.TeamOneChatMsg, this.RefreshHeroChat);
+            GameEvent.Unsubscribe(GameEvent.PreciousBoxGet, this.PlayGetBoxAnimation);
+            GameEvent.Unsubscribe(GameEvent.PreciousBoxRootRed, RefrshPreciousBoxRed);
         }
 
         /// <summary>
@@ -202,9 +202,9 @@ namespace DorneLix.UI
             // whatever their display type. The result is used as a key suffix: type 2 gives the
             // title key "D_UI_TEAM_TWO_INVITE_PANEL_2".
             int type = 0;
-            if (localAdater.Record.id == 19)
+            if (localAdater.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_GUILD_WAR)
             { type = 1; } // 营地刷宝 
-            else if (localAdater.Record.id == 18)
+            else if (localAdater.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_3V3)
             { type = 2; } // 荣誉之战 
             else if (localAdater.Record.display_type == 1)
             { type = 3; } // 2v2
@@ -347,12 +347,12 @@ namespace DorneLix.UI
 
             // Activities 19 and 18 use a user-defined lineup and all others a two-hero lineup.
             // ChangeLineUpPanel passes this value on.
-            this.lineUpType = ((this.localAdater.Record.id == 19 || this.localAdater.Record.id == 18) ? LineUpType.LINEUP_USER_DEFINE : LineUpType.LINEUP_TWO);
+            this.lineUpType = ((this.localAdater.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_GUILD_WAR || this.localAdater.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_3V3) ? LineUpType.LINEUP_USER_DEFINE : LineUpType.LINEUP_TWO);
 
             activityItem.showTimeDetail = false;
             this.activityItem.BindData(localAdater); // 绑定活动
             // 奖励提示文字
-            this.award_tips.text = ((localAdater.Record.id == 18) ? StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_55") : StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_45"));
+            this.award_tips.text = ((localAdater.Record.id == (int)table.ActivityIDDefine.ACTIVITY_ID_3V3) ? StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_55") : StringTable.getUiValue("D_UI_TEAM_TWO_INVITE_PANEL_45"));
 
             if (lineUpType == LineUpType.LINEUP_USER_DEFINE)
             {
