@@ -795,7 +795,7 @@ public class HyperlinkSystem
             // The new-function flag is cleared whether the jump ran immediately or was deferred to
             // the scene load.
             if (UserManager.Instance.IsNewFunctionOpen((uint)((int)id)))
-                UserManager.Instance.IsNewFunctionHadOpen((uint)((int)id));
+                UserManager.Instance.MarkNewFunctionSeen((uint)((int)id));
         }
 
         public static Coroutine DoJump(FunctionID id, object param)

@@ -72,7 +72,7 @@ namespace DorneLix
 		/// Called once the player has seen a newly opened function. It drops the red-point marker,
 		/// persists the list and refreshes the main panel's red points.
 		/// </summary>
-		public void IsNewFunctionHadOpen(uint functionId)
+		public void MarkNewFunctionSeen(uint functionId)
 		{
 			if(IsNewFunctionOpen(functionId))
 			{

@@ -129,7 +129,7 @@ namespace DorneLix.UI
             Show = true;
             // Stored before the request, so a later respect click targets this player.
             guid_ = guid;
-            UserManager.Instance.IsNewFunctionHadOpen((uint)table.FunctionID.worship);
+            UserManager.Instance.MarkNewFunctionSeen((uint)table.FunctionID.worship);
             user_name.text = string.Format(Text.somebody_name, name_);
             FriendManager.Instance.Send_MSG_CS_OtherUserViewAchieveInfo(guid);
         }

@@ -105,7 +105,7 @@ namespace DorneLix.UI
         protected override void OnVisible()
         {
             base.OnVisible();
-            UserManager.Instance.IsNewFunctionHadOpen(46u);
+            UserManager.Instance.MarkNewFunctionSeen(46u);
             obj_search_label.SetActive(false);
 
             GuildInfoList = _message.guild_list;

@@ -288,7 +288,7 @@ namespace DorneLix.UI
         protected override void OnVisible()
         {
             base.OnVisible();
-            UserManager.Instance.IsNewFunctionHadOpen((uint)UserManager.NewFunctionId.ArenaPanel);
+            UserManager.Instance.MarkNewFunctionSeen((uint)UserManager.NewFunctionId.ArenaPanel);
         }
 
         private void OnUpdateArenaCD(int e, params object[] p)

@@ -471,7 +471,7 @@ namespace DorneLix.UI
                 return;
             }
             if (UserManager.Instance.IsNewFunctionOpen((int)table.NewType.NT_DRAWCALL))
-                UserManager.Instance.IsNewFunctionHadOpen((int)table.NewType.NT_DRAWCALL);
+                UserManager.Instance.MarkNewFunctionSeen((int)table.NewType.NT_DRAWCALL);
 
             UIManager.Instance.screenFader.Fade(ScreenFader.Flag.Black_Clear, 0);
             AddTexture();

@@ -189,7 +189,7 @@ namespace DorneLix.UI
             //刷新模式按钮
             FreshModeBtn();
 
-            UserManager.Instance.IsNewFunctionHadOpen((uint)table.FunctionID.Pit);
+            UserManager.Instance.MarkNewFunctionSeen((uint)table.FunctionID.Pit);
 
             if (obj_door_info.activeSelf)
             {

@@ -76,7 +76,7 @@ namespace DorneLix.UI
             {
                 is_first_times_join_colosseun = true;
             }
-            UserManager.Instance.IsNewFunctionHadOpen((uint)table.FunctionID.Pit);
+            UserManager.Instance.MarkNewFunctionSeen((uint)table.FunctionID.Pit);
 
             UIManager.Instance.screenFader.Fade(ScreenFader.Flag.Black_Clear, 0);
 

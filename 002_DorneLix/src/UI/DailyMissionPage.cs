@@ -95,7 +95,7 @@ namespace DorneLix.UI
 
         public override void OnRefresh()
         {
-            UserManager.Instance.IsNewFunctionHadOpen((uint)(table.FunctionID.Task));
+            UserManager.Instance.MarkNewFunctionSeen((uint)(table.FunctionID.Task));
 
             UIManager.Instance.GetPanel<ActivityNormalPanel>(null).RefreshTab();
 

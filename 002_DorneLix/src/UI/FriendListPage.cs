@@ -188,7 +188,7 @@ namespace DorneLix.UI
                 //若好友数为0，显示添加好友气泡
                 if (friendInfos.Count == 0)
                 {
-                    UserManager.Instance.IsNewFunctionHadOpen(48);
+                    UserManager.Instance.MarkNewFunctionSeen(48);
                 }
             }           
         }

@@ -140,7 +140,7 @@ namespace DorneLix.UI
 
             base.OnVisible();
 
-            UserManager.Instance.IsNewFunctionHadOpen((uint)(table.FunctionID.GUILD));
+            UserManager.Instance.MarkNewFunctionSeen((uint)(table.FunctionID.GUILD));
 
             //女仆
             UserHero maidHero = new UserHero(TableManager.Instance.guild_config_.RecordList[0].maid_model, true);

@@ -387,7 +387,7 @@ namespace DorneLix.UI
                         ));
                 // Called right after the load is requested, not inside the callback, so it runs
                 // even before the panel has opened.
-                UserManager.Instance.IsNewFunctionHadOpen((uint)FunctionID.SKILL);
+                UserManager.Instance.MarkNewFunctionSeen((uint)FunctionID.SKILL);
             }
             else
             {

@@ -618,8 +618,8 @@ internal sealed class MainPanel : Panel {
 		if(obj_new_func_open.gameObject.activeSelf) {
 			UserManager _user_manager = MonoSingleton<UserManager>.Instance;
 			// Both barrel functions are marked as seen together, whichever banner was on display.
-			_user_manager.IsNewFunctionHadOpen((uint)FunctionID.BarrelPopularity);
-			_user_manager.IsNewFunctionHadOpen((uint)FunctionID.BarrelKingdom);
+			_user_manager.MarkNewFunctionSeen((uint)FunctionID.BarrelPopularity);
+			_user_manager.MarkNewFunctionSeen((uint)FunctionID.BarrelKingdom);
 			obj_new_func_open.gameObject.SetActive(false);
 		}
     }            

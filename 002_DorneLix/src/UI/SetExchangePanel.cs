@@ -176,7 +176,7 @@ namespace DorneLix.UI
                         {
                             this._equip_melt_page.FirstShow();
 
-                            UserManager.Instance.IsNewFunctionHadOpen((uint)table.FunctionID.ArtifactCompound);
+                            UserManager.Instance.MarkNewFunctionSeen((uint)table.FunctionID.ArtifactCompound);
                             equip_smelt_red_point.gameObject.SetActive(false);
 
                             for (int i = 0; i < obj_page.Length; ++i)
@@ -213,7 +213,7 @@ namespace DorneLix.UI
                             _artifact_casting_page.FreshData();
                             this._artifact_casting_page.FreshEquipInfo();
 
-                            UserManager.Instance.IsNewFunctionHadOpen((uint)table.FunctionID.ArtifactCast);
+                            UserManager.Instance.MarkNewFunctionSeen((uint)table.FunctionID.ArtifactCast);
                             artifact_casting_red_point.gameObject.SetActive(false);
                             for (int i = 0; i < obj_page.Length; ++i)
                             {

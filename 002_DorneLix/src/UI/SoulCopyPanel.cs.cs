@@ -150,7 +150,7 @@ namespace DorneLix.UI
 			// -1 hides both icons and the arrow, zeroes the cost and shows the add button again.
 			if(heroId == -1)
 			{
-				UserManager.Instance.IsNewFunctionHadOpen(49);
+				UserManager.Instance.MarkNewFunctionSeen(49);
 				this_hero_id = -1;
 				left_icon_position.gameObject.SetActive(false);
 				right_icon_position.gameObject.SetActive(false);
