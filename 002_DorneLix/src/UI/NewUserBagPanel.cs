@@ -113,9 +113,9 @@ namespace DorneLix.UI
         {
             this.equipTab.RefreshRed();
             this.containerScrollView.HideAll();
-            List<object> list = new List<object>();
-            List<EquipItemAdapter> list2 = new List<EquipItemAdapter>();
-            List<EquipItemAdapter> list3 = new List<EquipItemAdapter>();
+            List<object> rows = new List<object>();
+            List<EquipItemAdapter> equips = new List<EquipItemAdapter>();
+            List<EquipItemAdapter> rowEquips = new List<EquipItemAdapter>();
             Dictionary<uint, EquipItemAdapter>.Enumerator enumerator = ItemManager.Instance.Equips.GetEnumerator();
             while (enumerator.MoveNext())
             {
@@ -127,28 +127,28 @@ namespace DorneLix.UI
                 {
                     continue;
                 }
-                list2.Add(enumerator.Current.Value);
+                equips.Add(enumerator.Current.Value);
             }
-            list2.Sort(CompareEquipLong);
+            equips.Sort(CompareEquipLong);
             if (middleware != null)
             {
-                list2 = middleware(list2);
+                equips = middleware(equips);
             }
             // Packs items into rows of two, with an odd last item on its own row. Five items give
             // rows [0,1], [2,3], [4]; an empty list gives no rows.
-            for (int i = 0; i < list2.Count; i++)
+            for (int i = 0; i < equips.Count; i++)
             {
-                list3.Add(list2[i]);
-                if (list3.Count == 2 || (list3.Count == 1 && i == list2.Count - 1))
+                rowEquips.Add(equips[i]);
+                if (rowEquips.Count == 2 || (rowEquips.Count == 1 && i == equips.Count - 1))
                 {
                     UserBagItemRoot.UserBagItemInfo userBagItemInfo = new UserBagItemRoot.UserBagItemInfo();
-                    userBagItemInfo.equips = new List<EquipItemAdapter>(list3);
+                    userBagItemInfo.equips = new List<EquipItemAdapter>(rowEquips);
                     userBagItemInfo.needChange = needChangeEquip;
-                    list.Add(userBagItemInfo);
-                    list3.Clear();
+                    rows.Add(userBagItemInfo);
+                    rowEquips.Clear();
                 }
             }
-            this.containerScrollView.SetDataList(list, 0);
+            this.containerScrollView.SetDataList(rows, 0);
         }
 
         public void ChooseEquipTypeForInit(GameObject go)
@@ -183,31 +183,31 @@ namespace DorneLix.UI
             List<EquipItemAdapter> equips2 = userBagItemInfo2.equips;
             if (equips != null && equips2 != null)
             {
-                long num = 0L;
+                long leftScore = 0L;
                 for (int i = 0; i < Mathf.Max(equips.Count, 2); i++)
                 {
                     if (equips.Count > i)
                     {
-                        num += (long)this.SortScore(equips[i]);
+                        leftScore += (long)this.SortScore(equips[i]);
                     }
                     else
                     {
-                        num += 50000000L;
+                        leftScore += 50000000L;
                     }
                 }
-                long num2 = 0L;
+                long rightScore = 0L;
                 for (int j = 0; j < Mathf.Max(equips2.Count, 2); j++)
                 {
                     if (equips2.Count > j)
                     {
-                        num2 += (long)this.SortScore(equips2[j]);
+                        rightScore += (long)this.SortScore(equips2[j]);
                     }
                     else
                     {
-                        num2 += 50000000L;
+                        rightScore += 50000000L;
                     }
                 }
-                return num.CompareTo(num2);
+                return leftScore.CompareTo(rightScore);
             }
             return 0;
         }
