@@ -1143,27 +1143,27 @@ namespace DorneLix.UI
 		public void PopupReconnectWindow(bool only_login, bool kicked = false, string msg = null)
 		{
 			// BattlefieldManager.Instance is dereferenced here without a null check.
-			bool flag = BattlefieldManager.Instance.inBattle;
+			bool inBattle = BattlefieldManager.Instance.inBattle;
 			// A null or empty msg falls back to the string-table text for the chosen case. The
 			// cases are battle reconnect, retry, or login only.
-			bool flag2 = msg == null || msg == string.Empty;
+			bool noMsg = msg == null || msg == string.Empty;
 			List<PopupWindowPanel.BtnSetup> list = new List<PopupWindowPanel.BtnSetup>();
-			if (flag && !kicked && !BattleSceneManager.Instance.InDemoBattle)
+			if (inBattle && !kicked && !BattleSceneManager.Instance.InDemoBattle)
 			{
 				list.Add(new PopupWindowPanel.BtnSetup(DorneLix.Locale.Text.reconnect_return_login, new UIEventListener.VoidDelegate(this.OnClickReturn2Login), true));
 				list.Add(new PopupWindowPanel.BtnSetup(DorneLix.Locale.Text.reconnect_battle, new UIEventListener.VoidDelegate(this.OnClickReconnect), true));
-				this.ReconnectPopupWindow(null, (!flag2) ? msg : StringTable.getValue("D_OUTLINE_TIPS00"), list, false, null);
+				this.ReconnectPopupWindow(null, (!noMsg) ? msg : StringTable.getValue("D_OUTLINE_TIPS00"), list, false, null);
 			}
 			else if (!only_login)
 			{
 				list.Add(new PopupWindowPanel.BtnSetup(DorneLix.Locale.Text.reconnect_return_login, new UIEventListener.VoidDelegate(this.OnClickReturn2Login), true));
 				list.Add(new PopupWindowPanel.BtnSetup(DorneLix.Locale.Text.reconnect_retry, new UIEventListener.VoidDelegate(this.OnClickReconnect), true));
-				this.ReconnectPopupWindow(null, (!flag2) ? msg : StringTable.getValue("D_OUTLINE_TIPS05"), list, false, null);
+				this.ReconnectPopupWindow(null, (!noMsg) ? msg : StringTable.getValue("D_OUTLINE_TIPS05"), list, false, null);
 			}
 			else
 			{
 				list.Add(new PopupWindowPanel.BtnSetup(DorneLix.Locale.Text.reconnect_return_login, new UIEventListener.VoidDelegate(this.OnClickReturn2Login), true));
-				this.ReconnectPopupWindow(null, (!flag2) ? msg : StringTable.getValue("D_OUTLINE_TIPS06"), list, false, null);
+				this.ReconnectPopupWindow(null, (!noMsg) ? msg : StringTable.getValue("D_OUTLINE_TIPS06"), list, false, null);
 			}
 			// Every reconnect popup counts a reconnect attempt, sets the network status to
 			// WAITING, and clears the network spinner.
@@ -1849,16 +1849,16 @@ namespace DorneLix.UI
 						if (activityPushType == ActivityPushType.APT_LIMIT_GIFTBAG)
 						{
 							List<ActivityAdapter> limitStoreList = ActivityManager.Instance.LimitStoreList;
-							bool flag = false;
+							bool anyShown = false;
 							for (int i = 0; i < limitStoreList.Count; i++)
 							{
 								if (limitStoreList[i].Info.display)
 								{
-									flag = true;
+									anyShown = true;
 									break;
 								}
 							}
-							if (!flag)
+							if (!anyShown)
 							{
 								return false;
 							}
@@ -1871,9 +1871,9 @@ namespace DorneLix.UI
 				}
 				else
 				{
-					bool flag2 = false;
-					ActivityManager.Instance.IsFirstRechargeRedOn(out flag2);
-					if (flag2)
+					bool firstRechargeRedOn = false;
+					ActivityManager.Instance.IsFirstRechargeRedOn(out firstRechargeRedOn);
+					if (firstRechargeRedOn)
 					{
 						return false;
 					}
@@ -1881,9 +1881,9 @@ namespace DorneLix.UI
 			}
 			else
 			{
-				bool flag3 = false;
-				ActivityManager.Instance.IsFirstRechargeRedOn(out flag3);
-				if (!flag3)
+				bool firstRechargeRedOn = false;
+				ActivityManager.Instance.IsFirstRechargeRedOn(out firstRechargeRedOn);
+				if (!firstRechargeRedOn)
 				{
 					return false;
 				}
