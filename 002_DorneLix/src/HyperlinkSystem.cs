@@ -116,7 +116,7 @@ public class HyperlinkSystem
         int hero_id = StageManager.Instance.mMaterialHyperJumpData.heroId;
         if (hero_id != -1)
         {
-            JumpToMain(new LoadParams.CallbackD(JumpToAppointedHoreTalent), hero_id);
+            JumpToMain(new LoadParams.CallbackD(JumpToAppointedHeroTalent), hero_id);
         }
         else if (StageManager.Instance.mMaterialHyperJumpData.equipItem != null)
         {
@@ -134,7 +134,7 @@ public class HyperlinkSystem
         SceneManager.Instance.Load(lp);
     }
 
-    private IEnumerator JumpToAppointedHoreTalent(object[] param)
+    private IEnumerator JumpToAppointedHeroTalent(object[] param)
     {
         Coroutine coroutine = null;
         // param[0] must be a boxed int hero id.
