@@ -56,7 +56,7 @@ namespace DorneLix.UI
             };
             CloneEquips();
             effectDecomposeSuccess.gameObject.SetActive(false);
-            CanClickDecompose(true);
+            SetDecomposeClickable(true);
         }
         private void CloneEquips()
         {
@@ -238,7 +238,7 @@ namespace DorneLix.UI
 
         }
 
-        private void CanClickDecompose(bool can)
+        private void SetDecomposeClickable(bool can)
         {
             decopmposeBtn.gameObject.SetActive(can);
             onKeyAddBtn.gameObject.SetActive(can);
@@ -328,7 +328,7 @@ namespace DorneLix.UI
         {
             UIManager.Instance.ShowEffectMaskPanel(null);
             UISound.Play(10049);
-            CanClickDecompose(false);
+            SetDecomposeClickable(false);
             for (int i = 0; i < equipItems.Count; i++)
             {
                 if (i < addEquips.Count)
@@ -365,7 +365,7 @@ namespace DorneLix.UI
                 (p as RewardControlPanel).Open(awardTips); 
             }, false, false));
           
-            CanClickDecompose(true);
+            SetDecomposeClickable(true);
             // The selection is cleared only after every step above has used its count.
             addEquips.Clear();
             RefreshData(false);
