@@ -81,7 +81,7 @@ namespace DorneLix.UI
 
             if (can_get)
             {
-                StartCoroutine(CanGetReward());
+                StartCoroutine(ShowRewardAfterAnim());
             }
             else
             {
@@ -93,7 +93,7 @@ namespace DorneLix.UI
         /// Holds the animation view until anim_ stops, then shows the reward view. Clicking the box
         /// skips this through JumpAnim.
         /// </summary>
-        System.Collections.IEnumerator CanGetReward()
+        System.Collections.IEnumerator ShowRewardAfterAnim()
         {
             obj_anim.gameObject.SetActive(true);
             obj_reward.SetActive(false);
