@@ -336,28 +336,28 @@ namespace DorneLix.Util
             {
                 byte[] filefullbyte = new byte[512];
                 byte[] readfilebytes = new byte[4194304];
-                byte[] anumber = new byte[8];
-                int cccc = 0;
-                int checknNumber;
+                byte[] lengthBytes = new byte[8];
+                int writeTries = 0;
+                int waitTries;
 
                 while (br.BaseStream.Length > br.BaseStream.Position)
                 {
                     filefullbyte.Initialize();
-                    anumber.Initialize();
-                    anumber = br.ReadBytes(8);
-                    int filenamelength = BitConverter.ToInt32(anumber, 0);
+                    lengthBytes.Initialize();
+                    lengthBytes = br.ReadBytes(8);
+                    int filenamelength = BitConverter.ToInt32(lengthBytes, 0);
                     if (filefullbyte.Length < filenamelength) filefullbyte = new byte[filenamelength];
                     br.Read(filefullbyte, 0, filenamelength);
                     string path = outDir + System.Text.Encoding.UTF8.GetString(filefullbyte, 0, filenamelength);
                     path = path.Replace("//", "/").Replace("\\", "/");
                     bool insideOutDir = IsInsideFolder(outDir, path);
 
-					cccc = 0;
-					checknNumber = 0;
+					writeTries = 0;
+					waitTries = 0;
 					while (insideOutDir && !checkpath(path))
 					{
-						checknNumber++;
-						if (checknNumber > 10)
+						waitTries++;
+						if (waitTries > 10)
 						{
 							return;
 						}
@@ -365,10 +365,10 @@ namespace DorneLix.Util
 					}
 
                     readfilebytes.Initialize();
-                    anumber.Initialize();
+                    lengthBytes.Initialize();
                     //读取文件长度!
-                    anumber = br.ReadBytes(8);
-                    int filelength = BitConverter.ToInt32(anumber, 0);
+                    lengthBytes = br.ReadBytes(8);
+                    int filelength = BitConverter.ToInt32(lengthBytes, 0);
                     if (readfilebytes.Length < filelength) readfilebytes = new byte[filelength];
                     br.Read(readfilebytes, 0, filelength);
                     if (!insideOutDir)
@@ -379,17 +379,17 @@ namespace DorneLix.Util
 
                     do
                     {
-                        cccc++;
-                        if (cccc > 3)
+                        writeTries++;
+                        if (writeTries > 3)
                         {
                             decompressExMsg = "file md5 error or file not exist!: " + path;
                             break;
                         }
-                        checknNumber = 0;
+                        waitTries = 0;
                         while (!writedata(readfilebytes, filelength, path, br.BaseStream.Position, br.BaseStream.Length))
                         {
-                            checknNumber++;
-                            if (checknNumber > 10)
+                            waitTries++;
+                            if (waitTries > 10)
                             {
                                 return;
                             }
