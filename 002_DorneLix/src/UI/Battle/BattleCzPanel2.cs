@@ -454,7 +454,7 @@ namespace DorneLix.UI.Battle
 			{
 				if (SceneDirector.Instance.Contains<TransportInScene>() == false) // 传送门中不能操作
 				{
-					StartCoroutine(UIManager.Instance.AsyncGetPanel<FightSetPanel>(bet));
+					StartCoroutine(UIManager.Instance.AsyncGetPanel<FightSetPanel>(OpenFightSetPanel));
 				}
 			}
 		}
@@ -467,7 +467,7 @@ namespace DorneLix.UI.Battle
 		/// <summary>
 		/// Load callback for the settings panel; it expects a FightSetPanel.
 		/// </summary>
-		static void bet(Panel p)
+		static void OpenFightSetPanel(Panel p)
 		{
 			FightSetPanel set = p as FightSetPanel;
 			set.Open();
