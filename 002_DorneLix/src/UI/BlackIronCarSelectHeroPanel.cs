@@ -34,7 +34,7 @@ namespace DorneLix.UI
         #region 
         /// <summary>
         /// user_hero is the hero being replaced and sorts first. all_hero is the current lineup.
-        /// The callbacks must be set before ShowAllUerHero supplies data.
+        /// The callbacks must be set before ShowAllUserHero supplies data.
         /// </summary>
         public void Open(int ship_id,UserHero user_hero,List<LineUpPos> all_hero)
         {
@@ -49,7 +49,7 @@ namespace DorneLix.UI
             scroll_view_hero.InfiniteElementNewCallbackEvent = this.InfiniteElementNewCallbackTransportHero;
             scroll_view_hero.InfiniteElemenetSortFunc = this.SortTransportHero;
             scroll_view_hero.SetInfiniteMode();
-            this.ShowAllUerHero();
+            this.ShowAllUserHero();
         }
         #endregion
         protected override void OnEventSetup()
@@ -91,7 +91,7 @@ namespace DorneLix.UI
         /// <summary>
         /// 显示可选英雄（排除另一镖船上的英雄）
         /// </summary>
-        private void ShowAllUerHero()
+        private void ShowAllUserHero()
         {
             scroll_view_hero.HideAll();
             List<object> transport_hero = new List<object>();

@@ -237,10 +237,10 @@ namespace DorneLix.UI
             input_root.gameObject.SetActive(chatSlotAdapter.chatType != ChatType.CT_System);
             system_tips.gameObject.SetActive(chatSlotAdapter.chatType == ChatType.CT_System);
 
-            SendMag();
+            SendMsg();
         }
 
-        void SendMag()
+        void SendMsg()
         {
             if (chatSlotAdapter.chatType == ChatType.CT_Common)
             {
