@@ -80,16 +80,16 @@ namespace DorneLix.UI
         public void Excute()
         {
             this.basicAttrGrid.Reposition();
-            int num = 0;
+            int shownCount = 0;
             for (int i = 0; i < this.basicAttr.Count; i++)
             {
                 if (this.basicAttr[i].attrObj.activeSelf)
                 {
-                    num++;
+                    shownCount++;
                 }
             }
             Vector3 localPosition = this.spectialAttrObj.transform.localPosition;
-            this.spectialAttrObj.transform.localPosition = new Vector3(localPosition.x, (float)((num <= 2) ? this.specAttrHeight[0] : this.specAttrHeight[1]), localPosition.z);
+            this.spectialAttrObj.transform.localPosition = new Vector3(localPosition.x, (float)((shownCount <= 2) ? this.specAttrHeight[0] : this.specAttrHeight[1]), localPosition.z);
         }
 
         public void HideSuit()
@@ -177,21 +177,21 @@ namespace DorneLix.UI
             }
             // Rows follow dictionary enumeration order, which is not guaranteed to match record
             // order. Types beyond specialAttr.Count are dropped without notice.
-            int num = 0;
+            int row = 0;
             Dictionary<int, RefineData>.Enumerator enumerator2 = dictionary.GetEnumerator();
             while (enumerator2.MoveNext())
             {
                 int key = enumerator2.Current.Key;
                 proto.HeroBattleAttrType type = (proto.HeroBattleAttrType)key;
                 string str = "D_" + Enum.GetName(typeof(proto.HeroBattleAttrType), type);
-                if (num < this.specialAttr.Count)
+                if (row < this.specialAttr.Count)
                 {
                     // A type counts as reached against the refineLevel kept for it. Reached rows
                     // show the active sum in gold; other rows show the full total greyed.
-                    bool flag = this.mCurrentEquip.Info.refine_level >= enumerator2.Current.Value.refineLevel;
-                    this.specialAttr[num].attrObj.SetActive(true);
-                    this.specialAttr[num].attrName.text = ((!flag) ? StringExt.BBCodeGreyscaled(string.Format("{0}:", StringTable.getValue(str))) : string.Format("[ffba00]{0}:[-]", StringTable.getValue(str)));
-                    float value = (!flag) ? enumerator2.Current.Value.totalValue : enumerator2.Current.Value.activeValue;
+                    bool reached = this.mCurrentEquip.Info.refine_level >= enumerator2.Current.Value.refineLevel;
+                    this.specialAttr[row].attrObj.SetActive(true);
+                    this.specialAttr[row].attrName.text = ((!reached) ? StringExt.BBCodeGreyscaled(string.Format("{0}:", StringTable.getValue(str))) : string.Format("[ffba00]{0}:[-]", StringTable.getValue(str)));
+                    float value = (!reached) ? enumerator2.Current.Value.totalValue : enumerator2.Current.Value.activeValue;
                     string text = string.Empty;
                     // Types 9 and above are always shown as percentages, whatever isPercent says;
                     // 0.05 shows as "+5%".
@@ -207,9 +207,9 @@ namespace DorneLix.UI
                     {
                         text = string.Format("+{0}", value.ToString());
                     }
-                    this.specialAttr[num].attrVal.text = ((!flag) ? StringExt.BBCodeGreyscaled(text) : string.Format("[ffba00]{0}[-]", text));
-                    this.specialAttr[num].spStar.spriteName = ((!flag) ? Atlas.Sprite.desc_baoshi[1] : Atlas.Sprite.desc_baoshi[0]);
-                    num++;
+                    this.specialAttr[row].attrVal.text = ((!reached) ? StringExt.BBCodeGreyscaled(text) : string.Format("[ffba00]{0}[-]", text));
+                    this.specialAttr[row].spStar.spriteName = ((!reached) ? Atlas.Sprite.desc_baoshi[1] : Atlas.Sprite.desc_baoshi[0]);
+                    row++;
                 }
             }
         }
@@ -227,9 +227,9 @@ namespace DorneLix.UI
                 if (i < recordList.Count)
                 {
                     this.refineSpecialAttr[i].attrObj.SetActive(true);
-                    bool flag = this.mCurrentEquip.Info.refine_level >= recordList[i].refine_level;
+                    bool reached = this.mCurrentEquip.Info.refine_level >= recordList[i].refine_level;
                     string text = string.Format("[ffba00]{0}{1}:[-]", Text.s_Refine, recordList[i].refine_level);
-                    this.refineSpecialAttr[i].attrName.text = ((!flag) ? StringExt.BBCodeGreyscaled(text) : text);
+                    this.refineSpecialAttr[i].attrName.text = ((!reached) ? StringExt.BBCodeGreyscaled(text) : text);
                     StringBuilder stringBuilder = new StringBuilder();
                     List<EquipRefineRuleNewStruct.Attr_inc> attr_inc = recordList[i].attr_inc;
                     using (List<EquipRefineRuleNewStruct.Attr_inc>.Enumerator enumerator = attr_inc.GetEnumerator())
@@ -269,8 +269,8 @@ namespace DorneLix.UI
                             num++;
                         }
                     }
-                    this.refineSpecialAttr[i].attrVal.text = ((!flag) ? StringExt.BBCodeGreyscaled(stringBuilder.ToString()) : stringBuilder.ToString());
-                    this.refineSpecialAttr[i].spStar.spriteName = ((!flag) ? Atlas.Sprite.desc_baoshi[1] : Atlas.Sprite.desc_baoshi[0]);
+                    this.refineSpecialAttr[i].attrVal.text = ((!reached) ? StringExt.BBCodeGreyscaled(stringBuilder.ToString()) : stringBuilder.ToString());
+                    this.refineSpecialAttr[i].spStar.spriteName = ((!reached) ? Atlas.Sprite.desc_baoshi[1] : Atlas.Sprite.desc_baoshi[0]);
                 }
             }
         }
