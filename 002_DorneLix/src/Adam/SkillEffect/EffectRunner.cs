@@ -228,22 +228,22 @@ namespace DorneLix.Adam.SkillEffect
 
 		public void Add(EffectBase e, out bool accepted, out bool addInst)
 		{
-			bool flag = false;
+			bool replaced = false;
 			// When the runner is full and replacement is on, the oldest entry moves to the end
 			// with fresh timers. The stack count stays the same, no new instance is stored and
 			// Start is not called again.
 			if (this.stack == this.maxStack && this.replaceOldest)
 			{
 				this.ReplaceOldest();
-				flag = true;
+				replaced = true;
 			}
-			accepted = (this.stack < this.maxStack || flag);
+			accepted = (this.stack < this.maxStack || replaced);
 			// A single-instance runner keeps only its first EffectBase. Later stacks call Start
 			// again on that same instance, so with maxStack 3 one instance gets Start three times.
 			addInst = (this.stack == 0 || (this.stack < this.maxStack && this.multipleInstance));
 			if (accepted)
 			{
-				if (!flag)
+				if (!replaced)
 				{
 					this.stack++;
 				}
@@ -252,7 +252,7 @@ namespace DorneLix.Adam.SkillEffect
 					e.runner = this;
 					this.mEffects.Add(new EffectRunner.Effect(e));
 				}
-				if (!flag)
+				if (!replaced)
 				{
 					EffectRunner.Effect effect = this.mEffects[this.mEffects.Count - 1];
 					this.Start(effect.inst);
