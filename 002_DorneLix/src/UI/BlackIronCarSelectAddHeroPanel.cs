@@ -630,15 +630,15 @@ namespace DorneLix.UI
                 // EquipDisplayPosKind, so kinds 0 to 5 must all be keys.
                 for (int j = 0; j < 6; ++j)
                 {
-                    GridItemEquip gird = UICommon.InstantiatePrefabGameObject(slot_equip_obj, team_hero_list[i].equip_pos.transform, 0.6f).GetComponent<GridItemEquip>();
-                    gird.DisplayLevel = false;
-                    gird.DisPlayInnerFrame = true;
+                    GridItemEquip grid = UICommon.InstantiatePrefabGameObject(slot_equip_obj, team_hero_list[i].equip_pos.transform, 0.6f).GetComponent<GridItemEquip>();
+                    grid.DisplayLevel = false;
+                    grid.DisPlayInnerFrame = true;
                     EquipItemType equip_item_type = equip_display_pos_2_type[(EquipDisplayPosKind)j];
-                    gird.eequiptype = equip_item_type;
-                    gird.script_bg.spriteName = Atlas.Sprite.equip_types[(int)equip_item_type];
-                    gird.BindData(null);
-                    gird.gameObject.SetActive(true);
-                    gird.IconClick = EquipItemClick;
+                    grid.eequiptype = equip_item_type;
+                    grid.script_bg.spriteName = Atlas.Sprite.equip_types[(int)equip_item_type];
+                    grid.BindData(null);
+                    grid.gameObject.SetActive(true);
+                    grid.IconClick = EquipItemClick;
                 }
                 // Lays the new slots out once all six are added.
                 team_hero_list[i].equip_pos.GetComponent<UIGrid>().Reposition();
