@@ -164,7 +164,7 @@ namespace DorneLix.UI
 
             if(UIManager.Instance.IsPanelVisible<StageDetailPanel>())
             {
-                UIManager.Instance.GetPanel<StageDetailPanel>().IsRedDotOn();
+                UIManager.Instance.GetPanel<StageDetailPanel>().RefreshRedDot();
             }
             if(UIManager.Instance.IsPanelVisible<ExploreMapPanel>())
             {

@@ -271,7 +271,7 @@ namespace DorneLix.UI
             obj_star.SetActive(false);
             lb_win_condition.gameObject.SetActive(true);
 
-            IsRedDotOn();
+            RefreshRedDot();
 
             FreshProbList();
         }
@@ -837,7 +837,7 @@ namespace DorneLix.UI
             public UILabel detail;
         }
 
-        public void IsRedDotOn()
+        public void RefreshRedDot()
         {
         }
     }
