@@ -262,7 +262,7 @@ namespace DorneLix.UI
         /// 装备存在总数
         /// </summary>
         /// <returns></returns>
-        private string SetOwnEquipNum()
+        private string OwnEquipNumText()
         {
             var own_num = 0;
             var total_num = 0;
@@ -288,14 +288,14 @@ namespace DorneLix.UI
         /// <returns></returns>
         private int SortEquipName(EquipItemRecord data_a, EquipItemRecord data_b)
         {
-            string name_a = SetEquipName(data_a);
-            string name_b = SetEquipName(data_b);
+            string name_a = EquipSortKey(data_a);
+            string name_b = EquipSortKey(data_b);
             return string.Compare(name_a, name_b);
         }
         private int SortPropName(PropItemRecord data_a, PropItemRecord data_b)
         {
-            string name_a = SetPropName(data_a);
-            string name_b = SetPropName(data_b);
+            string name_a = PropSortKey(data_a);
+            string name_b = PropSortKey(data_b);
             return string.Compare(name_a, name_b);
         }
         /// <summary>
@@ -304,7 +304,7 @@ namespace DorneLix.UI
         /// stays aligned when quality is 0 to 9 and level is 0 to 100. Ids compare digit by digit,
         /// so 123 sorts before 3.
         /// </summary>
-        private string SetEquipName(EquipItemRecord record)
+        private string EquipSortKey(EquipItemRecord record)
         {
             StringBuilder sb = new StringBuilder();
             sb.Append(9 - record.quality);
@@ -315,7 +315,7 @@ namespace DorneLix.UI
         /// <summary>
         /// Within one quality, hero-granting props sort before other props.
         /// </summary>
-        private string SetPropName(PropItemRecord record)
+        private string PropSortKey(PropItemRecord record)
         {
             StringBuilder sb = new StringBuilder();
             sb.Append(9 - record.quality);

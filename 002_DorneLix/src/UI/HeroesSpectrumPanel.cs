@@ -188,7 +188,7 @@ namespace DorneLix.UI
                     // 排序
                     hero_record_list.Sort(SortName);
                 }
-               has_hero_num_detail.text = SetOwnHeroNum();
+               has_hero_num_detail.text = OwnHeroNumText();
 
                 ForeachElement(hero_record_list, star_, ListDatas);
                 // maxStar is written by ForeachElement just above, so this line must stay after
@@ -291,7 +291,7 @@ namespace DorneLix.UI
         /// Returns "owned/total" over heroes with tree_index other than -1 and can_output 1. A hero
         /// counts as owned when its hero tree is active.
         /// </summary>
-        string SetOwnHeroNum()
+        string OwnHeroNumText()
         {
             int own_num = 0;
             int num = 0;
@@ -311,8 +311,8 @@ namespace DorneLix.UI
 
         int SortName(HeroRecord data_a, HeroRecord data_b)
         {
-            string num_a = SetName(data_a);
-            string num_b = SetName(data_b);
+            string num_a = HeroSortKey(data_a);
+            string num_b = HeroSortKey(data_b);
             return string.Compare(num_a, num_b);
         }
 
@@ -322,7 +322,7 @@ namespace DorneLix.UI
         /// star_max first, then higher aptitude, then lower id. The first two parts are not padded,
         /// so this order holds only while they keep fixed digit counts.
         /// </summary>
-        string SetName(HeroRecord record)
+        string HeroSortKey(HeroRecord record)
         {
             StringBuilder num = new StringBuilder();
             num.Append(10 - record.star_max);
