@@ -316,7 +316,7 @@ public class BagSalePanel : Panel {
   }
 
   /// <summary>
-  /// Orders by quality_level, then slot rank from SetEquipType, then solid_level, using zero-padded
+  /// Orders by quality_level, then slot rank from EquipTypeRank, then solid_level, using zero-padded
   /// text. For example, quality_level 5, a weapon and solid_level 12 give
   /// "slot_item_select05_00_012". Text order equals numeric order only while the values fit their
   /// widths (under 100, 100 and 1000).
@@ -327,13 +327,13 @@ public class BagSalePanel : Panel {
     string strA = string.Format ("{0}{1:D2}_{2:D2}_{3:D3}", new object[]{
       "slot_item_select",
       left_equip.Record.quality_level,
-      this.SetEquipType ((EquipItemType)left_equip.Record.type),
+      this.EquipTypeRank ((EquipItemType)left_equip.Record.type),
       left_equip.Info.solid_level
     });
     string strB = string.Format ("{0}{1:D2}_{2:D2}_{3:D3}", new object[]{
       "slot_item_select",
       right_equip.Record.quality_level,
-      this.SetEquipType ((EquipItemType)right_equip.Record.type),
+      this.EquipTypeRank ((EquipItemType)right_equip.Record.type),
       right_equip.Info.solid_level
     });
     return strA.CompareTo (strB);
@@ -693,7 +693,7 @@ public class BagSalePanel : Panel {
   /// <summary>
   /// Slot rank used by SortBagEquip, 0 to 5. Other types give -1.
   /// </summary>
-  public int SetEquipType(EquipItemType type) {
+  public int EquipTypeRank(EquipItemType type) {
     int result = -1;
     switch (type) {
     case EquipItemType.WEAPON:

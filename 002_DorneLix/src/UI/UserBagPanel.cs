@@ -245,7 +245,7 @@ namespace DorneLix.UI
         /// <summary>
         /// Lists with more than 4 entries, empty lists included in the opposite case, hide the
         /// empty-hint object. The drop link text shows only when the bag was not opened as props.
-        /// Index 4 of equip_type_string is the same index SetEquipType gives MANTLE.
+        /// Index 4 of equip_type_string is the same index EquipTypeRank gives MANTLE.
         /// </summary>
         void ShowEquipAccessPath(List<object> _listDatas, bool is_open_type_prop, bool is_holy)
         {
@@ -502,8 +502,8 @@ namespace DorneLix.UI
             return false;
         }
 
-       //setEquipType
-        public int SetEquipType(EquipItemType type)
+       //EquipTypeRank
+        public int EquipTypeRank(EquipItemType type)
         {
             int index = -1;
             switch (type)
