@@ -72,7 +72,7 @@ namespace DorneLix.UI
             }
             // Assumes the award record lists at least one item. Its first item picks the element
             // icon, and a negative result leaves the previous sprite.
-            int em = UICommon.SetMeltElementType(record.item[0].id);
+            int em = UICommon.GetMeltElementType(record.item[0].id);
             if (em >= 0)
             {
                 sp_element.spriteName = Atlas.Sprite.elemet_type_icon[em];

@@ -1051,7 +1051,7 @@ namespace DorneLix.UI
             return false;
         }
 
-        public static int SetMeltElementType(int id)
+        public static int GetMeltElementType(int id)
         {
             // Ids come in blocks of four per element; any id outside 4700350–4700365 gives -1.
             int ele_type = -1;
