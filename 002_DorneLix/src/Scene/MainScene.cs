@@ -138,7 +138,7 @@ namespace DorneLix.Scene {
                 // Cleared before the push list is built, so the push panel opens at most once per
                 // login.
                 LoginManager.Instance.isFirstEnterMainFromLogin = false;
-                var recordList = UIManager.Instance.SetPushList();
+                var recordList = UIManager.Instance.GetPushList();
                 if(recordList.Count > 0) {
                     yield return UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<ActivityPushPanel>((p) => {
                         ((ActivityPushPanel)p).Open(recordList);

@@ -455,7 +455,7 @@ internal sealed class MainPanel : Panel {
 		// Gated by player level from the Board config; below it the config's tip is shown with the
 		// required level.
 		if (UserManager.Instance.DynamicInfo.level >= _open_level) {
-			List<table.ActivityPushRecord> _record_lists = UIManager.Instance.SetPushList();
+			List<table.ActivityPushRecord> _record_lists = UIManager.Instance.GetPushList();
 			if(_record_lists.Count > 0)
 			{
 				UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<ActivityPushPanel>((p) =>

@@ -1787,7 +1787,7 @@ namespace DorneLix.UI
 			}
 		}
 
-		public List<ActivityPushRecord> SetPushList()
+		public List<ActivityPushRecord> GetPushList()
 		{
 			List<ActivityPushRecord> list = new List<ActivityPushRecord>();
 			List<ActivityPushRecord> recordList = TableManager.Instance.activity_push_.RecordList;
