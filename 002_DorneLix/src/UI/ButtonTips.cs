@@ -47,7 +47,7 @@ namespace DorneLix.UI
         public void SetEventListner()
         {
             UIEventListener listener = UIEventListener.Get(gameObject);
-            // Only fills an empty slot, so handlers set elsewhere are kept. GetNeedTriggerType
+            // Only fills an empty slot, so handlers set elsewhere are kept. SetTriggerType
             // overwrites both slots instead.
             if (tipsHyperlink == TipsPanel.eHyperlink.hyperlink && listener.onClick == null)
             {
@@ -69,7 +69,7 @@ namespace DorneLix.UI
         }
 
         // 获取当前需要将什么事件注册到回调中
-        public void GetNeedTriggerType(TipsPanel.eHyperlink triggerType)
+        public void SetTriggerType(TipsPanel.eHyperlink triggerType)
         {
             if (triggerType == TipsPanel.eHyperlink.hyperlink)
             {

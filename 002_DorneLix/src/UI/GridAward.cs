@@ -118,7 +118,7 @@ namespace DorneLix.UI
                     tips = gameObject.AddComponent<ButtonTips>();
                 }
                 tips.tipsHyperlink = value;
-                tips.GetNeedTriggerType(value);
+                tips.SetTriggerType(value);
             }
         }
 

@@ -534,7 +534,7 @@ namespace DorneLix.UI
 
                 component.tipsPivot = TipsPanel.ePivot.up;
                 component.tipsType = TipsPanel.eType.label;
-                component.GetNeedTriggerType(component.tipsHyperlink);
+                component.SetTriggerType(component.tipsHyperlink);
                 // The quality table entry is wrapped in brackets to form an NGUI color tag, which
                 // "[-]" closes.
                 component.tipsText = new System.Text.StringBuilder()
@@ -565,7 +565,7 @@ namespace DorneLix.UI
 
                 component.tipsPivot = TipsPanel.ePivot.up;
                 component.tipsType = TipsPanel.eType.label;
-                component.GetNeedTriggerType(component.tipsHyperlink);
+                component.SetTriggerType(component.tipsHyperlink);
                 if (AwardData.type == (int)Table.eFrightType.EFT_RANDOM_HERO)
                 {
                     component.tipsText =
@@ -607,7 +607,7 @@ namespace DorneLix.UI
 
                 component.tipsPivot = TipsPanel.ePivot.up;
                 component.tipsType = TipsPanel.eType.label;
-                component.GetNeedTriggerType(component.tipsHyperlink);
+                component.SetTriggerType(component.tipsHyperlink);
                 component.tipsText = new System.Text.StringBuilder()
                         .Append(StringTable.getValue(itemRecord.name))
                      .Append("\n").AppendFormat(Locale.Text.fright_award_has_num, ItemManager.Instance.GetPropItemCountByID(id))
@@ -635,7 +635,7 @@ namespace DorneLix.UI
 
                 component.tipsPivot = TipsPanel.ePivot.up;
                 component.tipsType = TipsPanel.eType.label;
-                component.GetNeedTriggerType(component.tipsHyperlink);
+                component.SetTriggerType(component.tipsHyperlink);
                 component.tipsText = new System.Text.StringBuilder()
                     .Append(StringTable.getValue(itemRecord.name))
                     .Append(Text.s_HeroListTabSoul)
@@ -709,7 +709,7 @@ namespace DorneLix.UI
             }
             else
             {
-                component.GetNeedTriggerType(TipsPanel.eHyperlink.maxNum);
+                component.SetTriggerType(TipsPanel.eHyperlink.maxNum);
             }
 
         }
@@ -724,7 +724,7 @@ namespace DorneLix.UI
             component.tipsPivot = TipsPanel.ePivot.up;
             component.tipsType = TipsPanel.eType.label;
 
-            component.GetNeedTriggerType(component.tipsHyperlink);
+            component.SetTriggerType(component.tipsHyperlink);
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             sb.Append(name).Append("\n");
             if (has_num)

@@ -217,7 +217,7 @@ namespace DorneLix.UI
 			}
 			bts.tipsPivot = TipsPanel.ePivot.up;
 			bts.tipsType = TipsPanel.eType.label;
-			bts.GetNeedTriggerType(bts.tipsHyperlink);
+			bts.SetTriggerType(bts.tipsHyperlink);
 			StringBuilder sb = new StringBuilder(64);
 			sb.Append("\n");
 			sb.Append(des);
