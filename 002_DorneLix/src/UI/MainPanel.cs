@@ -455,7 +455,7 @@ internal sealed class MainPanel : Panel {
 		// Gated by player level from the Board config; below it the config's tip is shown with the
 		// required level.
 		if (UserManager.Instance.DynamicInfo.level >= _open_level) {
-			List<table.ActivityPushRecord> _record_lists = UIManager.Instance.SetPushList();
+			List<table.ActivityPushRecord> _record_lists = UIManager.Instance.GetPushList();
 			if(_record_lists.Count > 0)
 			{
 				UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<ActivityPushPanel>((p) =>
@@ -618,8 +618,8 @@ internal sealed class MainPanel : Panel {
 		if(obj_new_func_open.gameObject.activeSelf) {
 			UserManager _user_manager = MonoSingleton<UserManager>.Instance;
 			// Both barrel functions are marked as seen together, whichever banner was on display.
-			_user_manager.IsNewFunctionHadOpen((uint)FunctionID.BarrelPopularity);
-			_user_manager.IsNewFunctionHadOpen((uint)FunctionID.BarrelKingdom);
+			_user_manager.MarkNewFunctionSeen((uint)FunctionID.BarrelPopularity);
+			_user_manager.MarkNewFunctionSeen((uint)FunctionID.BarrelKingdom);
 			obj_new_func_open.gameObject.SetActive(false);
 		}
     }            
