@@ -1,9 +1,0 @@
-using ProtoBuf;
-using ProtoBuf.Meta;
-
-namespace DorneLix
-{
-    public sealed partial class Serializer : TypeModel
-    {
-    }
-}
