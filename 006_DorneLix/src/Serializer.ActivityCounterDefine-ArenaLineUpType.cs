@@ -370,7 +370,7 @@ namespace DorneLix
             {
                 ProtoBuf.ProtoWriter.WriteInt32(0, source);
             }
-            else if (x == (proto.ArenaLineUpType)1)
+            else if (x == proto.ArenaLineUpType.ARENA_LINEUP_DEFENCE)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(1, source);
             }

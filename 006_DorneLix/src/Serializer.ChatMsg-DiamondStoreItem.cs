@@ -570,7 +570,7 @@ namespace DorneLix
 			case (proto.ConstDefine)3:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
-			case (proto.ConstDefine)16:
+			case proto.ConstDefine.PLAYER_NAME_LEN:
 				ProtoWriter.WriteInt32(16, dest);
 				break;
 			default:
@@ -595,7 +595,7 @@ namespace DorneLix
 				source.ThrowEnumException(typeof(proto.ConstDefine), num);
 				break;
 			case 16:
-				result = (proto.ConstDefine)16;
+				result = proto.ConstDefine.PLAYER_NAME_LEN;
 				break;
 			}
 			return result;

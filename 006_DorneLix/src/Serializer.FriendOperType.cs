@@ -32,7 +32,7 @@ namespace DorneLix
         {
             FriendOperType result = default(FriendOperType);
             int num = source.ReadInt32();
-            if (num == -1) result = (FriendOperType)(-1);
+            if (num == -1) result = FriendOperType.FRIEND_OPER_INVALID;
             else if (num == 0) result = proto.FriendOperType.FRIEND_OPER_UNKNOWN;
             else if (num == 1) result = FriendOperType.FRIEND_OPER_SEND_REQUEST;
             else if (num == 2) result = FriendOperType.FRIEND_OPER_AGREE;

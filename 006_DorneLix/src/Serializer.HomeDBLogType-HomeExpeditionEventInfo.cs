@@ -14,39 +14,39 @@ namespace DorneLix
         private static void Write(proto.HomeDBLogType value, ProtoBuf.ProtoWriter writer)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-            if (value == (proto.HomeDBLogType) 0)
+            if (value == proto.HomeDBLogType.HOME_LOG_INVALID)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             }
-            else if (value == (proto.HomeDBLogType) 1)
+            else if (value == proto.HomeDBLogType.HOME_LOG_WORK_HELP)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             }
-            else if (value == (proto.HomeDBLogType) 2)
+            else if (value == proto.HomeDBLogType.HOME_LOG_ROB_VICTORY)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             }
-            else if (value == (proto.HomeDBLogType) 3)
+            else if (value == proto.HomeDBLogType.HOME_LOG_ROB_FAIL)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             }
-            else if (value == (proto.HomeDBLogType) 4)
+            else if (value == proto.HomeDBLogType.HOME_LOG_ROB_NO_ENEMY)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(4, writer);
             }
-            else if (value == (proto.HomeDBLogType) 5)
+            else if (value == proto.HomeDBLogType.HOME_LOG_PRAISE)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(5, writer);
             }
-            else if (value == (proto.HomeDBLogType) 6)
+            else if (value == proto.HomeDBLogType.HOME_LOG_WORSHIP)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(6, writer);
             }
-            else if (value == (proto.HomeDBLogType) 7)
+            else if (value == proto.HomeDBLogType.HOME_LOG_PUB_ENTER)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(7, writer);
             }
-            else if (value == (proto.HomeDBLogType) 8)
+            else if (value == proto.HomeDBLogType.HOME_LOG_PUB_LEAVE)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(8, writer);
             }
@@ -70,39 +70,39 @@ namespace DorneLix
             int raw = reader.ReadInt32();
             if (raw == 0)
             {
-                result = (proto.HomeDBLogType) 0;
+                result = proto.HomeDBLogType.HOME_LOG_INVALID;
             }
             else if (raw == 1)
             {
-                result = (proto.HomeDBLogType) 1;
+                result = proto.HomeDBLogType.HOME_LOG_WORK_HELP;
             }
             else if (raw == 2)
             {
-                result = (proto.HomeDBLogType) 2;
+                result = proto.HomeDBLogType.HOME_LOG_ROB_VICTORY;
             }
             else if (raw == 3)
             {
-                result = (proto.HomeDBLogType) 3;
+                result = proto.HomeDBLogType.HOME_LOG_ROB_FAIL;
             }
             else if (raw == 4)
             {
-                result = (proto.HomeDBLogType) 4;
+                result = proto.HomeDBLogType.HOME_LOG_ROB_NO_ENEMY;
             }
             else if (raw == 5)
             {
-                result = (proto.HomeDBLogType) 5;
+                result = proto.HomeDBLogType.HOME_LOG_PRAISE;
             }
             else if (raw == 6)
             {
-                result = (proto.HomeDBLogType) 6;
+                result = proto.HomeDBLogType.HOME_LOG_WORSHIP;
             }
             else if (raw == 7)
             {
-                result = (proto.HomeDBLogType) 7;
+                result = proto.HomeDBLogType.HOME_LOG_PUB_ENTER;
             }
             else if (raw == 8)
             {
-                result = (proto.HomeDBLogType) 8;
+                result = proto.HomeDBLogType.HOME_LOG_PUB_LEAVE;
             }
             else
             {

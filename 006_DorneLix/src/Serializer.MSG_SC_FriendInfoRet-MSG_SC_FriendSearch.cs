@@ -211,7 +211,7 @@ namespace DorneLix
 								case (int) 3: tmp0=(proto.FriendOperType) 3; break;
 								case (int) 4: tmp0=(proto.FriendOperType) 4; break;
 								case (int) 5: tmp0=(proto.FriendOperType) 5; break;
-								case (int) 6: tmp0=(proto.FriendOperType) 6; break;
+								case (int) 6: tmp0=proto.FriendOperType.FRIEND_OPER_MAX; break;
 								default: reader.ThrowEnumException(typeof (proto.FriendOperType), enumValue);  break;
 							}
 							(obj).type = (proto.FriendOperType) tmp0;
