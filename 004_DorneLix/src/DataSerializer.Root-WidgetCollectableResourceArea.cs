@@ -383,7 +383,7 @@ namespace DorneLix
                 foreach(var item0 in (IEnumerable<int>)obj1)
                 {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                    global::ProtoBuf.ProtoWriter.WriteInt32((Int32)item0, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(item0, dest);
                 }
             }
             // Sub-messages have no Specified flag, so null alone decides whether offset is

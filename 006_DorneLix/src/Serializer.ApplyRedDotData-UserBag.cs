@@ -25,7 +25,7 @@ namespace DorneLix
             // written, and an unflagged one is omitted entirely.
             if (a.guild_apply_red_dotSpecified)
             {
-                bool val2 = (bool)a.guild_apply_red_dot;
+                bool val2 = a.guild_apply_red_dot;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteBoolean(val2, b);
             }
@@ -200,7 +200,7 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(disk_data.LoacalSave), a.GetType());
             if (a.save_dataSpecified)
             {
-                string val2 = (string)a.save_data;
+                string val2 = a.save_data;
                 // A string flagged as specified but holding null writes nothing. When read back,
                 // that field is therefore unset rather than specified.
                 if (val2 != null)
@@ -271,7 +271,7 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(disk_data.ShareGlobal), a.GetType());
             if (a.accountSpecified)
             {
-                string val2 = (string)a.account;
+                string val2 = a.account;
                 if (val2 != null)
                 {
                     ProtoWriter.WriteFieldHeader(1, WireType.String, b);
@@ -310,13 +310,13 @@ namespace DorneLix
             }
             if (a.cast_skill_cameraSpecified)
             {
-                bool val7 = (bool)a.cast_skill_camera;
+                bool val7 = a.cast_skill_camera;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                 ProtoWriter.WriteBoolean(val7, b);
             }
             if (a.battle_delegateSpecified)
             {
-                bool val8 = (bool)a.battle_delegate;
+                bool val8 = a.battle_delegate;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
                 ProtoWriter.WriteBoolean(val8, b);
             }
@@ -342,7 +342,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            string string4 = (string)b.ReadString();
+                            string string4 = b.ReadString();
                             if (string4 != null)
                                 a.account = string4;
                             a.accountSpecified = true;
@@ -470,7 +470,7 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(disk_data.StoreReceipt), a.GetType());
             if (a.receiptSpecified)
             {
-                string val2 = (string)a.receipt;
+                string val2 = a.receipt;
                 if (val2 != null)
                 {
                     ProtoWriter.WriteFieldHeader(1, WireType.String, b);
@@ -481,13 +481,13 @@ namespace DorneLix
             {
                 // A negative receipt_id costs ten bytes as a varint. Values 0 through 127 cost one
                 // byte.
-                int val4 = (int)a.receipt_id;
+                int val4 = a.receipt_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                 ProtoWriter.WriteInt32(val4, b);
             }
             if (a.order_cp_idSpecified)
             {
-                string val5 = (string)a.order_cp_id;
+                string val5 = a.order_cp_id;
                 if (val5 != null)
                 {
                     ProtoWriter.WriteFieldHeader(3, WireType.String, b);
@@ -496,13 +496,13 @@ namespace DorneLix
             }
             if (a.is_cancelSpecified)
             {
-                bool val6 = (bool)a.is_cancel;
+                bool val6 = a.is_cancel;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                 ProtoWriter.WriteBoolean(val6, b);
             }
             if (a.is_unknownSpecified)
             {
-                bool val7 = (bool)a.is_unknown;
+                bool val7 = a.is_unknown;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
                 ProtoWriter.WriteBoolean(val7, b);
             }
@@ -704,19 +704,19 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(disk_data.SystemSettingData), a.GetType());
             if (a.effect_settingSpecified)
             {
-                int val2 = (int)a.effect_setting;
+                int val2 = a.effect_setting;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt32(val2, b);
             }
             if (a.sound_settingSpecified)
             {
-                bool val4 = (bool)a.sound_setting;
+                bool val4 = a.sound_setting;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                 ProtoWriter.WriteBoolean(val4, b);
             }
             if (a.lang_idSpecified)
             {
-                int val5 = (int)a.lang_id;
+                int val5 = a.lang_id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 ProtoWriter.WriteInt32(val5, b);
             }
@@ -886,7 +886,7 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(disk_data.UserAccount), a.GetType());
             if (a.accountSpecified)
             {
-                string val2 = (string)a.account;
+                string val2 = a.account;
                 if (val2 != null)
                 {
                     ProtoWriter.WriteFieldHeader(1, WireType.String, b);
@@ -895,7 +895,7 @@ namespace DorneLix
             }
             if (a.passwordSpecified)
             {
-                string val4 = (string)a.password;
+                string val4 = a.password;
                 if (val4 != null)
                 {
                     ProtoWriter.WriteFieldHeader(2, WireType.String, b);
@@ -904,19 +904,19 @@ namespace DorneLix
             }
             if (a.account_typeSpecified)
             {
-                int val5 = (int)a.account_type;
+                int val5 = a.account_type;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 ProtoWriter.WriteInt32(val5, b);
             }
             if (a.is_guestSpecified)
             {
-                bool val7 = (bool)a.is_guest;
+                bool val7 = a.is_guest;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                 ProtoWriter.WriteBoolean(val7, b);
             }
             if (a.user_idSpecified)
             {
-                string val8 = (string)a.user_id;
+                string val8 = a.user_id;
                 if (val8 != null)
                 {
                     ProtoWriter.WriteFieldHeader(5, WireType.String, b);
@@ -945,7 +945,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            string string2 = (string)b.ReadString();
+                            string string2 = b.ReadString();
                             if (string2 != null)
                                 a.account = string2;
                             a.accountSpecified = true;
@@ -960,7 +960,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            string string3 = (string)b.ReadString();
+                            string string3 = b.ReadString();
                             if (string3 != null)
                                 a.password = string3;
                             a.passwordSpecified = true;
@@ -977,7 +977,7 @@ namespace DorneLix
                             }
                             // A value written as a ten-byte negative varint reads back as the same
                             // negative int.
-                            int int6 = (int)b.ReadInt32();
+                            int int6 = b.ReadInt32();
                             a.account_type = int6;
                             a.account_typeSpecified = true;
                             continue;
@@ -991,7 +991,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            bool bool7 = (bool)b.ReadBoolean();
+                            bool bool7 = b.ReadBoolean();
                             a.is_guest = bool7;
                             a.is_guestSpecified = true;
                             continue;

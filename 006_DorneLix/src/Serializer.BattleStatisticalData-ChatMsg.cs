@@ -16,7 +16,7 @@ namespace DorneLix
           // A positive result is the number of the field just read.
           while((num = source.ReadFieldHeader()) > 0) {
               switch(num) {
-                  case (int)(1): {
+                  case 1: {
                       // The instance is created lazily on the first recognised field. NoteObject
                       // registers it with the reader right after construction, before any nested
                       // read can run.
@@ -31,7 +31,7 @@ namespace DorneLix
                       obj.hero_dead_numSpecified = true;
                       continue;
                   }
-                  case (int)(2): {
+                  case 2: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -41,7 +41,7 @@ namespace DorneLix
                       obj.hero_class_constraintSpecified = true;
                       continue;
                   }
-                  case (int)(3): {
+                  case 3: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -51,7 +51,7 @@ namespace DorneLix
                       obj.is_open_all_chestSpecified = true;
                       continue;
                   }
-                  case (int)(4): {
+                  case 4: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -61,7 +61,7 @@ namespace DorneLix
                       obj.is_kill_all_monsterSpecified = true;
                       continue;
                   }
-                  case (int)(5): {
+                  case 5: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -71,7 +71,7 @@ namespace DorneLix
                       obj.is_hit_debuffSpecified = true;
                       continue;
                   }
-                  case (int)(6): {
+                  case 6: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -81,7 +81,7 @@ namespace DorneLix
                       obj.is_avoid_all_trapSpecified = true;
                       continue;
                   }
-                  case (int)(7): {
+                  case 7: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -91,7 +91,7 @@ namespace DorneLix
                       obj.is_destroy_all_trapSpecified = true;
                       continue;
                   }
-                  case (int)(8): {
+                  case 8: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -101,7 +101,7 @@ namespace DorneLix
                       obj.hero_hp_constraintSpecified = true;
                       continue;
                   }
-                  case (int)(10): {
+                  case 10: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -111,7 +111,7 @@ namespace DorneLix
                       obj.top_damageSpecified = true;
                       continue;
                   }
-                  case (int)(11): {
+                  case 11: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -132,7 +132,7 @@ namespace DorneLix
                       } while(source.TryReadFieldHeader(nfnum = source.FieldNumber));
                       continue;
                   }
-                  case (int)(13): {
+                  case 13: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -142,7 +142,7 @@ namespace DorneLix
                       obj.active_skill_numSpecified = true;
                       continue;
                   }
-                  case (int)(14): {
+                  case 14: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -152,7 +152,7 @@ namespace DorneLix
                       obj.charge_skill_numSpecified = true;
                       continue;
                   }
-                  case (int)(15): {
+                  case 15: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -162,7 +162,7 @@ namespace DorneLix
                       obj.battle_timeSpecified = true;
                       continue;
                   }
-                  case (int)(16): {
+                  case 16: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -172,7 +172,7 @@ namespace DorneLix
                       obj.combo_inputSpecified = true;
                       continue;
                   }
-                  case (int)(17): {
+                  case 17: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -182,7 +182,7 @@ namespace DorneLix
                       obj.swipe_inputSpecified = true;
                       continue;
                   }
-                  case (int)(18): {
+                  case 18: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -192,7 +192,7 @@ namespace DorneLix
                       obj.swipe_skill_executedSpecified = true;
                       continue;
                   }
-                  case (int)(19): {
+                  case 19: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -202,7 +202,7 @@ namespace DorneLix
                       obj.charge_attack_inputSpecified = true;
                       continue;
                   }
-                  case (int)(20): {
+                  case 20: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -212,7 +212,7 @@ namespace DorneLix
                       obj.active_skill_inputSpecified = true;
                       continue;
                   }
-                  case (int)(21): {
+                  case 21: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -222,7 +222,7 @@ namespace DorneLix
                       obj.switch_hero_inputSpecified = true;
                       continue;
                   }
-                  case (int)(22): {
+                  case 22: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -232,7 +232,7 @@ namespace DorneLix
                       obj.switch_hero_executedSpecified = true;
                       continue;
                   }
-                  case (int)(23): {
+                  case 23: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -242,7 +242,7 @@ namespace DorneLix
                       obj.qte_promptSpecified = true;
                       continue;
                   }
-                  case (int)(24): {
+                  case 24: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -252,7 +252,7 @@ namespace DorneLix
                       obj.qte_executedSpecified = true;
                       continue;
                   }
-                  case (int)(25): {
+                  case 25: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -280,7 +280,7 @@ namespace DorneLix
                       }
                       continue;
                   }
-                  case (int)(26): {
+                  case 26: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -290,7 +290,7 @@ namespace DorneLix
                       obj.delegate_time_proportionSpecified = true;
                       continue;
                   }
-                  case (int)(27): {
+                  case 27: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -315,7 +315,7 @@ namespace DorneLix
                       }
                       continue;
                   }
-                  case (int)(28): {
+                  case 28: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -338,7 +338,7 @@ namespace DorneLix
                       }
                       continue;
                   }
-                  case (int)(30): {
+                  case 30: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -420,7 +420,7 @@ namespace DorneLix
           int num;
           while((num = source.ReadFieldHeader()) > 0) {
               switch(num) {
-                  case (int)(1): {
+                  case 1: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData.InfiniteData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -430,7 +430,7 @@ namespace DorneLix
                       obj.common_kill_numSpecified = true;
                       continue;
                   }
-                  case (int)(2): {
+                  case 2: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData.InfiniteData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -440,7 +440,7 @@ namespace DorneLix
                       obj.boss_kill_numSpecified = true;
                       continue;
                   }
-                  case (int)(3): {
+                  case 3: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData.InfiniteData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -450,7 +450,7 @@ namespace DorneLix
                       obj.building_kill_numSpecified = true;
                       continue;
                   }
-                  case (int)(4): {
+                  case 4: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData.InfiniteData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -488,7 +488,7 @@ namespace DorneLix
               var arr = obj.chest_open_flags;
               for (int i = 0; i < arr.Count; ++i) {
                   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant,dest);
-                  ProtoBuf.ProtoWriter.WriteBoolean((bool)arr[i],dest);
+                  ProtoBuf.ProtoWriter.WriteBoolean(arr[i],dest);
               }
           }
           ProtoBuf.ProtoWriter.AppendExtensionData(obj,dest);
@@ -498,7 +498,7 @@ namespace DorneLix
           int num;
           while((num = source.ReadFieldHeader()) > 0) {
               switch(num) {
-                  case (int)(1): {
+                  case 1: {
                       if (obj == null) {
                           obj = new global::proto.BattleStatisticalData.SceneStatistical();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);

@@ -16,15 +16,15 @@ private static void Write(proto.EffectLevel value, ProtoWriter writer)
     ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
     if (value == proto.EffectLevel.QUALITY_DESIGNATION_WHITE)
     {
-        ProtoWriter.WriteInt32((int) 0, writer);
+        ProtoWriter.WriteInt32(0, writer);
     }
     else if (value == proto.EffectLevel.QUALITY_SPECIFIED_GREEN)
     {
-        ProtoWriter.WriteInt32((int) 1, writer);
+        ProtoWriter.WriteInt32(1, writer);
     }
     else if (value == proto.EffectLevel.QUALITY_SPIRITUAL_BLUE)
     {
-        ProtoWriter.WriteInt32((int) 2, writer);
+        ProtoWriter.WriteInt32(2, writer);
     }
     else ProtoWriter.ThrowEnumException(writer, value);
 }
@@ -61,31 +61,31 @@ private static void Write(proto.ElementType value, ProtoWriter writer)
     // which keeps it ahead of the named comparisons.
     if ((int) value == -1)
     {
-        ProtoWriter.WriteInt32((int) -1, writer);
+        ProtoWriter.WriteInt32(-1, writer);
     }
     else if (value == proto.ElementType.EMPTY)
     {
-        ProtoWriter.WriteInt32((int) 0, writer);
+        ProtoWriter.WriteInt32(0, writer);
     }
     else if (value == proto.ElementType.GOLD)
     {
-        ProtoWriter.WriteInt32((int) 1, writer);
+        ProtoWriter.WriteInt32(1, writer);
     }
     else if (value == proto.ElementType.WOOD)
     {
-        ProtoWriter.WriteInt32((int) 2, writer);
+        ProtoWriter.WriteInt32(2, writer);
     }
     else if (value == proto.ElementType.WATER)
     {
-        ProtoWriter.WriteInt32((int) 3, writer);
+        ProtoWriter.WriteInt32(3, writer);
     }
     else if (value == proto.ElementType.FIRE)
     {
-        ProtoWriter.WriteInt32((int) 4, writer);
+        ProtoWriter.WriteInt32(4, writer);
     }
     else if (value == proto.ElementType.EARTH)
     {
-        ProtoWriter.WriteInt32((int) 5, writer);
+        ProtoWriter.WriteInt32(5, writer);
     }
     else ProtoWriter.ThrowEnumException(writer, value);
 }
@@ -131,7 +131,7 @@ private static void Write(proto.eQBuyItemLogicType value, ProtoWriter writer)
     // read.
     if (value == proto.eQBuyItemLogicType.EQBUY_ITEM_LOGIC_TYPE_UNSPECIFIED)
     {
-        ProtoWriter.WriteInt32((int) 0, writer);
+        ProtoWriter.WriteInt32(0, writer);
     }
     else ProtoWriter.ThrowEnumException(writer, value);
 }
@@ -155,19 +155,19 @@ private static void Write(proto.eQBuyValueLogicType value, ProtoWriter writer)
     ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
     if (value == proto.eQBuyValueLogicType.EQBUY_VALUE_LOGIC_TYPE_UNSPECIFIED)
     {
-        ProtoWriter.WriteInt32((int) 0, writer);
+        ProtoWriter.WriteInt32(0, writer);
     }
     else if (value == proto.eQBuyValueLogicType.EQBUY_VALUE_LOGIC_TYPE_1)
     {
-        ProtoWriter.WriteInt32((int) 1, writer);
+        ProtoWriter.WriteInt32(1, writer);
     }
     else if (value == proto.eQBuyValueLogicType.EQBUY_VALUE_LOGIC_TYPE_2)
     {
-        ProtoWriter.WriteInt32((int) 2, writer);
+        ProtoWriter.WriteInt32(2, writer);
     }
     else if (value == proto.eQBuyValueLogicType.EQBUY_VALUE_LOGIC_TYPE_3)
     {
-        ProtoWriter.WriteInt32((int) 3, writer);
+        ProtoWriter.WriteInt32(3, writer);
     }
     else ProtoWriter.ThrowEnumException(writer, value);
 }
@@ -200,15 +200,15 @@ private static void Write(proto.EquipDamageAttr value, ProtoWriter writer)
     ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
     if (value == proto.EquipDamageAttr.EQUIP_DAMAGE_FATAL)
     {
-        ProtoWriter.WriteInt32((int) 0, writer);
+        ProtoWriter.WriteInt32(0, writer);
     }
     else if (value == proto.EquipDamageAttr.EQUIP_DAMAGE_WREAK)
     {
-        ProtoWriter.WriteInt32((int) 1, writer);
+        ProtoWriter.WriteInt32(1, writer);
     }
     else if (value == proto.EquipDamageAttr.EQUIP_DAMAGE_REDUCE)
     {
-        ProtoWriter.WriteInt32((int) 2, writer);
+        ProtoWriter.WriteInt32(2, writer);
     }
     else ProtoWriter.ThrowEnumException(writer, value);
 }
@@ -509,43 +509,43 @@ private static void Write(proto.EquipItemOperType value, ProtoWriter writer)
     // _UNSPECIFIED_UNSPECIFIED member.
     if ((int) value == -1)
     {
-        ProtoWriter.WriteInt32((int) -1, writer);
+        ProtoWriter.WriteInt32(-1, writer);
     }
     else if (value == proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_UNSPECIFIED)
     {
-        ProtoWriter.WriteInt32((int) 0, writer);
+        ProtoWriter.WriteInt32(0, writer);
     }
     else if (value == proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_1)
     {
-        ProtoWriter.WriteInt32((int) 1, writer);
+        ProtoWriter.WriteInt32(1, writer);
     }
     else if (value == proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_2)
     {
-        ProtoWriter.WriteInt32((int) 2, writer);
+        ProtoWriter.WriteInt32(2, writer);
     }
     else if (value == proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_3)
     {
-        ProtoWriter.WriteInt32((int) 3, writer);
+        ProtoWriter.WriteInt32(3, writer);
     }
     else if (value == proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_4)
     {
-        ProtoWriter.WriteInt32((int) 4, writer);
+        ProtoWriter.WriteInt32(4, writer);
     }
     else if (value == proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_5)
     {
-        ProtoWriter.WriteInt32((int) 5, writer);
+        ProtoWriter.WriteInt32(5, writer);
     }
     else if (value == proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_6)
     {
-        ProtoWriter.WriteInt32((int) 6, writer);
+        ProtoWriter.WriteInt32(6, writer);
     }
     else if (value == proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_7)
     {
-        ProtoWriter.WriteInt32((int) 7, writer);
+        ProtoWriter.WriteInt32(7, writer);
     }
     else if (value == proto.EquipItemOperType.EQUIP_ITEM_OPER_TYPE_8)
     {
-        ProtoWriter.WriteInt32((int) 8, writer);
+        ProtoWriter.WriteInt32(8, writer);
     }
     else ProtoWriter.ThrowEnumException(writer, value);
 }
@@ -607,51 +607,51 @@ private static void Write(proto.ErrorCode value, ProtoWriter writer)
     // EEROR_CODE_EEROR_CODE_UNSPECIFIED.
     if ((int) value == -1)
     {
-        ProtoWriter.WriteInt32((int) -1, writer);
+        ProtoWriter.WriteInt32(-1, writer);
     }
     else if (value == proto.ErrorCode.ERR_NONE)
     {
-        ProtoWriter.WriteInt32((int) 0, writer);
+        ProtoWriter.WriteInt32(0, writer);
     }
     else if (value == proto.ErrorCode.ERR_MAIL_NOT_ACCEPT)
     {
-        ProtoWriter.WriteInt32((int) 1, writer);
+        ProtoWriter.WriteInt32(1, writer);
     }
     else if (value == proto.ErrorCode.ERR_MAIL_NOT_EXIST)
     {
-        ProtoWriter.WriteInt32((int) 2, writer);
+        ProtoWriter.WriteInt32(2, writer);
     }
     else if (value == proto.ErrorCode.ERR_MAIL_BUZHENG)
     {
-        ProtoWriter.WriteInt32((int) 3, writer);
+        ProtoWriter.WriteInt32(3, writer);
     }
     else if (value == proto.ErrorCode.ERR_MAIL_FULL)
     {
-        ProtoWriter.WriteInt32((int) 4, writer);
+        ProtoWriter.WriteInt32(4, writer);
     }
     else if (value == proto.ErrorCode.ERR_CARDS_FULL)
     {
-        ProtoWriter.WriteInt32((int) 5, writer);
+        ProtoWriter.WriteInt32(5, writer);
     }
     else if (value == proto.ErrorCode.ERR_BAG_FULL)
     {
-        ProtoWriter.WriteInt32((int) 6, writer);
+        ProtoWriter.WriteInt32(6, writer);
     }
     else if (value == proto.ErrorCode.ERR_BAG_NOT_HAS_ITEM)
     {
-        ProtoWriter.WriteInt32((int) 7, writer);
+        ProtoWriter.WriteInt32(7, writer);
     }
     else if (value == proto.ErrorCode.ERR_GOLD_NOT_ENOUGH)
     {
-        ProtoWriter.WriteInt32((int) 8, writer);
+        ProtoWriter.WriteInt32(8, writer);
     }
     else if (value == proto.ErrorCode.ERR_BAG_ALREADY_GET)
     {
-        ProtoWriter.WriteInt32((int) 9, writer);
+        ProtoWriter.WriteInt32(9, writer);
     }
     else if (value == proto.ErrorCode.ERR_Max)
     {
-        ProtoWriter.WriteInt32((int) 10, writer);
+        ProtoWriter.WriteInt32(10, writer);
     }
     else ProtoWriter.ThrowEnumException(writer, value);
 }

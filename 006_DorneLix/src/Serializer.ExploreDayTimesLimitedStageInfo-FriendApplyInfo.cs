@@ -25,7 +25,7 @@ namespace DorneLix {
                     // Each known field sets its value and then its Specified flag. The flag is
                     // what records presence, so a value of 0 read from the wire is still written
                     // back out.
-                    int _cfg_target2 = ((int)(reader.ReadInt32()));
+                    int _cfg_target2 = reader.ReadInt32();
                     obj.section_index = _cfg_target2;
                     obj.section_indexSpecified = true;
                     continue;
@@ -36,7 +36,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target3, reader);
                         obj = _cfg_target3;
                     }
-                    int _cfg_target4 = ((int)(reader.ReadInt32()));
+                    int _cfg_target4 = reader.ReadInt32();
                     obj.map_type = _cfg_target4;
                     obj.map_typeSpecified = true;
                     continue;
@@ -47,7 +47,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target5, reader);
                         obj = _cfg_target5;
                     }
-                    int _cfg_target6 = ((int)(reader.ReadInt32()));
+                    int _cfg_target6 = reader.ReadInt32();
                     obj.stage_index = _cfg_target6;
                     obj.stage_indexSpecified = true;
                     continue;
@@ -58,7 +58,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target7, reader);
                         obj = _cfg_target7;
                     }
-                    int _cfg_target8 = ((int)(reader.ReadInt32()));
+                    int _cfg_target8 = reader.ReadInt32();
                     obj.fight_times = _cfg_target8;
                     obj.fight_timesSpecified = true;
                     continue;
@@ -69,7 +69,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target9, reader);
                         obj = _cfg_target9;
                     }
-                    int _cfg_target10 = ((int)(reader.ReadInt32()));
+                    int _cfg_target10 = reader.ReadInt32();
                     obj.reset_times = _cfg_target10;
                     obj.reset_timesSpecified = true;
                     continue;
@@ -103,7 +103,7 @@ namespace DorneLix {
             // This enum has a single wire value, 20. Any other member or cast integer is rejected
             // rather than written.
             if ((obj == ExploreDefine.EXPLORE_DEFINE_COUNT)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(20)), writer);
+                ProtoBuf.ProtoWriter.WriteInt32(20, writer);
             }
             else {
                 ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
@@ -135,15 +135,15 @@ namespace DorneLix {
         private static void Write(ExploreMapAwardType obj, ProtoBuf.ProtoWriter writer) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if ((obj == ExploreMapAwardType.MAP_AWARD_FREE)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
+                ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             }
             else {
                 if ((obj == ExploreMapAwardType.MAP_AWARD_COINS)) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), writer);
+                    ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 }
                 else {
                     if ((obj == ExploreMapAwardType.MAP_AWARD_JEWEL)) {
-                        ProtoBuf.ProtoWriter.WriteInt32(((int)(2)), writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     }
                     else {
                         ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
@@ -183,15 +183,15 @@ namespace DorneLix {
         private static void Write(ExploreMapType obj, ProtoBuf.ProtoWriter writer) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if ((obj == ExploreMapType.MAP_NORMAL)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
+                ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             }
             else {
                 if ((obj == ExploreMapType.MAP_SECRET)) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), writer);
+                    ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 }
                 else {
                     if ((obj == ExploreMapType.MAP_TOURNAMENT)) {
-                        ProtoBuf.ProtoWriter.WriteInt32(((int)(2)), writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     }
                     else {
                         ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
@@ -230,19 +230,19 @@ namespace DorneLix {
         private static void Write(ExploreStageForm obj, ProtoBuf.ProtoWriter writer) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if ((obj == ExploreStageForm.EXPLORE_STAGE_FRIEND)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
+                ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             }
             else {
                 if ((obj == ExploreStageForm.EXPLORE_STAGE_SELF)) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), writer);
+                    ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 }
                 else {
                     if ((obj == ExploreStageForm.EXPLORE_STAGE_ROB)) {
-                        ProtoBuf.ProtoWriter.WriteInt32(((int)(2)), writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     }
                     else {
                         if ((obj == ExploreStageForm.EXPLORE_COUNT)) {
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)(3)), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         }
                         else {
                             ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
@@ -289,53 +289,53 @@ namespace DorneLix {
                 TypeModel.ThrowUnexpectedSubtype(typeof(ExploreStageSynInfo), obj.GetType());
             }
             if (obj.section_indexSpecified) {
-                int section_index = ((int)(obj.section_index));
+                int section_index = obj.section_index;
                 // Field 1 varint header. Example: section_index = 3 goes out as the two bytes 0x08
                 // 0x03.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(section_index, writer);
             }
             if (obj.map_typeSpecified) {
-                int map_type = ((int)(obj.map_type));
+                int map_type = obj.map_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(map_type, writer);
             }
             if (obj.stage_indexSpecified) {
-                int stage_index = ((int)(obj.stage_index));
+                int stage_index = obj.stage_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(stage_index, writer);
             }
             if (obj.is_deleteSpecified) {
-                bool is_delete = ((bool)(obj.is_delete));
+                bool is_delete = obj.is_delete;
                 // Booleans are varints: true is written as 1 and false as 0. False is still sent
                 // when is_deleteSpecified is set.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteBoolean(is_delete, writer);
             }
             if (obj.is_finishSpecified) {
-                bool is_finish = ((bool)(obj.is_finish));
+                bool is_finish = obj.is_finish;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteBoolean(is_finish, writer);
             }
             if (obj.star_flagSpecified) {
-                uint star_flag = ((uint)(obj.star_flag));
+                uint star_flag = obj.star_flag;
                 // star_flag is unsigned. A value with the top bit set, such as 0x80000000, goes
                 // out as a five-byte varint and stays non-negative.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(star_flag, writer);
             }
             if (obj.fight_timesSpecified) {
-                int fight_times = ((int)(obj.fight_times));
+                int fight_times = obj.fight_times;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(fight_times, writer);
             }
             if (obj.reset_timesSpecified) {
-                int reset_times = ((int)(obj.reset_times));
+                int reset_times = obj.reset_times;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(reset_times, writer);
             }
             if (obj.expire_timeSpecified) {
-                uint expire_time = ((uint)(obj.expire_time));
+                uint expire_time = obj.expire_time;
                 // expire_time is field 9 here but field 4 in ExploreTimeLimitStageInfo. The
                 // numbers are per message and must not be unified.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
@@ -343,7 +343,7 @@ namespace DorneLix {
             }
             // The nested user has no Specified flag. It is written only when non-null, and then as
             // a length-delimited sub-message.
-            ExploreStageSynInfo.TopFinishUserInfo _cfg_field10 = ((ExploreStageSynInfo.TopFinishUserInfo)(obj.top_finish_user));
+            ExploreStageSynInfo.TopFinishUserInfo _cfg_field10 = obj.top_finish_user;
             if ((_cfg_field10 != null)) {
                 // Field 10 with the String (length-delimited) wire type gives the header byte (10
                 // << 3) | 2 = 82 = 0x52.
@@ -371,7 +371,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target, reader);
                         obj = _cfg_target;
                     }
-                    int _cfg_target2 = ((int)(reader.ReadInt32()));
+                    int _cfg_target2 = reader.ReadInt32();
                     obj.section_index = _cfg_target2;
                     obj.section_indexSpecified = true;
                     continue;
@@ -382,7 +382,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target3, reader);
                         obj = _cfg_target3;
                     }
-                    int _cfg_target4 = ((int)(reader.ReadInt32()));
+                    int _cfg_target4 = reader.ReadInt32();
                     obj.map_type = _cfg_target4;
                     obj.map_typeSpecified = true;
                     continue;
@@ -393,7 +393,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target5, reader);
                         obj = _cfg_target5;
                     }
-                    int _cfg_target6 = ((int)(reader.ReadInt32()));
+                    int _cfg_target6 = reader.ReadInt32();
                     obj.stage_index = _cfg_target6;
                     obj.stage_indexSpecified = true;
                     continue;
@@ -405,7 +405,7 @@ namespace DorneLix {
                         obj = _cfg_target7;
                     }
                     // ReadBoolean treats any nonzero varint as true.
-                    bool _cfg_target8 = ((bool)(reader.ReadBoolean()));
+                    bool _cfg_target8 = reader.ReadBoolean();
                     obj.is_delete = _cfg_target8;
                     obj.is_deleteSpecified = true;
                     continue;
@@ -416,7 +416,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target9, reader);
                         obj = _cfg_target9;
                     }
-                    bool _cfg_target10 = ((bool)(reader.ReadBoolean()));
+                    bool _cfg_target10 = reader.ReadBoolean();
                     obj.is_finish = _cfg_target10;
                     obj.is_finishSpecified = true;
                     continue;
@@ -427,7 +427,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target11, reader);
                         obj = _cfg_target11;
                     }
-                    uint _cfg_target12 = ((uint)(reader.ReadUInt32()));
+                    uint _cfg_target12 = reader.ReadUInt32();
                     obj.star_flag = _cfg_target12;
                     obj.star_flagSpecified = true;
                     continue;
@@ -438,7 +438,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target13, reader);
                         obj = _cfg_target13;
                     }
-                    int _cfg_target14 = ((int)(reader.ReadInt32()));
+                    int _cfg_target14 = reader.ReadInt32();
                     obj.fight_times = _cfg_target14;
                     obj.fight_timesSpecified = true;
                     continue;
@@ -449,7 +449,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target15, reader);
                         obj = _cfg_target15;
                     }
-                    int _cfg_target16 = ((int)(reader.ReadInt32()));
+                    int _cfg_target16 = reader.ReadInt32();
                     obj.reset_times = _cfg_target16;
                     obj.reset_timesSpecified = true;
                     continue;
@@ -460,7 +460,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target17, reader);
                         obj = _cfg_target17;
                     }
-                    uint _cfg_target18 = ((uint)(reader.ReadUInt32()));
+                    uint _cfg_target18 = reader.ReadUInt32();
                     obj.expire_time = _cfg_target18;
                     obj.expire_timeSpecified = true;
                     continue;
@@ -473,7 +473,7 @@ namespace DorneLix {
                     }
                     // The existing nested object, possibly null, is passed in. A second field 10
                     // in one message therefore merges into the first rather than replacing it.
-                    ExploreStageSynInfo.TopFinishUserInfo _cfg_target20 = ((ExploreStageSynInfo.TopFinishUserInfo)(obj.top_finish_user));
+                    ExploreStageSynInfo.TopFinishUserInfo _cfg_target20 = obj.top_finish_user;
                     // The nested Read runs inside the sub-item bounds. It stops at the sub-item's
                     // length, not at the end of the outer message.
                     ProtoBuf.SubItemToken _cfg_token20 = ProtoBuf.ProtoReader.StartSubItem(reader);
@@ -513,7 +513,7 @@ namespace DorneLix {
                 TypeModel.ThrowUnexpectedSubtype(typeof(ExploreStageSynInfo.TopFinishUserInfo), obj.GetType());
             }
             if (obj.guidSpecified) {
-                ulong guid = ((ulong)(obj.guid));
+                ulong guid = obj.guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 // guid is sent as an unsigned 64-bit varint. Values at or above 2^63 take the full
                 // ten bytes but keep their sign.
@@ -522,7 +522,7 @@ namespace DorneLix {
             // Two conditions must both hold: nameSpecified and a non-null string. A Specified flag
             // with a null name writes nothing for field 2.
             if (obj.nameSpecified) {
-                string name = ((string)(obj.name));
+                string name = obj.name;
                 if ((name != null)) {
                     // Strings are length-delimited UTF-8. An empty string is still written, as
                     // header 0x12 followed by length 0.
@@ -542,7 +542,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target, reader);
                         obj = _cfg_target;
                     }
-                    ulong _cfg_target2 = ((ulong)(reader.ReadUInt64()));
+                    ulong _cfg_target2 = reader.ReadUInt64();
                     obj.guid = _cfg_target2;
                     obj.guidSpecified = true;
                     continue;
@@ -553,7 +553,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target3, reader);
                         obj = _cfg_target3;
                     }
-                    string _cfg_current4 = ((string)(reader.ReadString()));
+                    string _cfg_current4 = reader.ReadString();
                     string _cfg_value4 = _cfg_current4;
                     // A null result keeps the previous name. nameSpecified is set in either case,
                     // because the field was present on the wire.
@@ -585,15 +585,15 @@ namespace DorneLix {
         private static void Write(ExploreStageType obj, ProtoBuf.ProtoWriter writer) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if ((obj == ExploreStageType.EXPLORE_STAGE_NORMAL)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
+                ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             }
             else {
                 if ((obj == ExploreStageType.EXPLORE_STAGE_ELITE)) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), writer);
+                    ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 }
                 else {
                     if ((obj == ExploreStageType.EXPLORE_STAGE_BOSS)) {
-                        ProtoBuf.ProtoWriter.WriteInt32(((int)(2)), writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     }
                     else {
                         ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
@@ -632,15 +632,15 @@ namespace DorneLix {
         private static void Write(ExploreSynFlag obj, ProtoBuf.ProtoWriter writer) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if ((obj == ExploreSynFlag.EXPLORE_SYN_DEL)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
+                ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             }
             else {
                 if ((obj == ExploreSynFlag.EXPLORE_SYN_ADD)) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), writer);
+                    ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 }
                 else {
                     if ((obj == ExploreSynFlag.EXPLORE_SYN_UPDATE)) {
-                        ProtoBuf.ProtoWriter.WriteInt32(((int)(2)), writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     }
                     else {
                         ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
@@ -681,22 +681,22 @@ namespace DorneLix {
                 TypeModel.ThrowUnexpectedSubtype(typeof(ExploreTimeLimitStageInfo), obj.GetType());
             }
             if (obj.section_indexSpecified) {
-                int section_index = ((int)(obj.section_index));
+                int section_index = obj.section_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(section_index, writer);
             }
             if (obj.map_typeSpecified) {
-                int map_type = ((int)(obj.map_type));
+                int map_type = obj.map_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(map_type, writer);
             }
             if (obj.stage_indexSpecified) {
-                int stage_index = ((int)(obj.stage_index));
+                int stage_index = obj.stage_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(stage_index, writer);
             }
             if (obj.expire_timeSpecified) {
-                uint expire_time = ((uint)(obj.expire_time));
+                uint expire_time = obj.expire_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(expire_time, writer);
             }
@@ -715,7 +715,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target, reader);
                         obj = _cfg_target;
                     }
-                    int _cfg_target2 = ((int)(reader.ReadInt32()));
+                    int _cfg_target2 = reader.ReadInt32();
                     obj.section_index = _cfg_target2;
                     obj.section_indexSpecified = true;
                     continue;
@@ -726,7 +726,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target3, reader);
                         obj = _cfg_target3;
                     }
-                    int _cfg_target4 = ((int)(reader.ReadInt32()));
+                    int _cfg_target4 = reader.ReadInt32();
                     obj.map_type = _cfg_target4;
                     obj.map_typeSpecified = true;
                     continue;
@@ -737,7 +737,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target5, reader);
                         obj = _cfg_target5;
                     }
-                    int _cfg_target6 = ((int)(reader.ReadInt32()));
+                    int _cfg_target6 = reader.ReadInt32();
                     obj.stage_index = _cfg_target6;
                     obj.stage_indexSpecified = true;
                     continue;
@@ -748,7 +748,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target7, reader);
                         obj = _cfg_target7;
                     }
-                    uint _cfg_target8 = ((uint)(reader.ReadUInt32()));
+                    uint _cfg_target8 = reader.ReadUInt32();
                     obj.expire_time = _cfg_target8;
                     obj.expire_timeSpecified = true;
                     continue;
@@ -776,19 +776,19 @@ namespace DorneLix {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             // The members map to -1, 0, 1 and 2 in that order. Any other value throws.
             if ((obj == Faction.FACTION_NON)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(-1)), writer);
+                ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
             }
             else {
                 if ((obj == Faction.FACTION_WEI)) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), writer);
+                    ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 }
                 else {
                     if ((obj == Faction.FACTION_SHU)) {
-                        ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     }
                     else {
                         if ((obj == Faction.FACTION_WU)) {
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)(2)), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         }
                         else {
                             ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
@@ -835,29 +835,29 @@ namespace DorneLix {
             // grid_id, create_time and rand_index are all unsigned 32-bit varints, so 0 encodes as
             // a single byte.
             if (obj.grid_idSpecified) {
-                uint grid_id = ((uint)(obj.grid_id));
+                uint grid_id = obj.grid_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(grid_id, writer);
             }
             if (obj.guidSpecified) {
-                ulong guid = ((ulong)(obj.guid));
+                ulong guid = obj.guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt64(guid, writer);
             }
             if (obj.create_timeSpecified) {
-                uint create_time = ((uint)(obj.create_time));
+                uint create_time = obj.create_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(create_time, writer);
             }
             if (obj.rand_indexSpecified) {
-                uint rand_index = ((uint)(obj.rand_index));
+                uint rand_index = obj.rand_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(rand_index, writer);
             }
             // new_flag = false is still sent when new_flagSpecified is true, which lets a receiver
             // tell "explicitly false" from "absent".
             if (obj.new_flagSpecified) {
-                bool new_flag = ((bool)(obj.new_flag));
+                bool new_flag = obj.new_flag;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteBoolean(new_flag, writer);
             }
@@ -877,7 +877,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target, reader);
                         obj = _cfg_target;
                     }
-                    uint _cfg_target2 = ((uint)(reader.ReadUInt32()));
+                    uint _cfg_target2 = reader.ReadUInt32();
                     obj.grid_id = _cfg_target2;
                     obj.grid_idSpecified = true;
                     continue;
@@ -888,7 +888,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target3, reader);
                         obj = _cfg_target3;
                     }
-                    ulong _cfg_target4 = ((ulong)(reader.ReadUInt64()));
+                    ulong _cfg_target4 = reader.ReadUInt64();
                     obj.guid = _cfg_target4;
                     obj.guidSpecified = true;
                     continue;
@@ -899,7 +899,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target5, reader);
                         obj = _cfg_target5;
                     }
-                    uint _cfg_target6 = ((uint)(reader.ReadUInt32()));
+                    uint _cfg_target6 = reader.ReadUInt32();
                     obj.create_time = _cfg_target6;
                     obj.create_timeSpecified = true;
                     continue;
@@ -910,7 +910,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target7, reader);
                         obj = _cfg_target7;
                     }
-                    uint _cfg_target8 = ((uint)(reader.ReadUInt32()));
+                    uint _cfg_target8 = reader.ReadUInt32();
                     obj.rand_index = _cfg_target8;
                     obj.rand_indexSpecified = true;
                     continue;
@@ -921,7 +921,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target9, reader);
                         obj = _cfg_target9;
                     }
-                    bool _cfg_target10 = ((bool)(reader.ReadBoolean()));
+                    bool _cfg_target10 = reader.ReadBoolean();
                     obj.new_flag = _cfg_target10;
                     obj.new_flagSpecified = true;
                     continue;

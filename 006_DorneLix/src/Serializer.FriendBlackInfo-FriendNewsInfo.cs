@@ -17,25 +17,25 @@ public sealed partial class Serializer : TypeModel
 		// holds a value.
 		if (obj.grid_idSpecified)
 		{
-			uint val = (uint)obj.grid_id;
+			uint val = obj.grid_id;
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		if (obj.guidSpecified)
 		{
-			ulong val = (ulong)obj.guid;
+			ulong val = obj.guid;
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(val, writer);
 		}
 		if (obj.onlineSpecified)
 		{
-			bool val = (bool)obj.online;
+			bool val = obj.online;
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(val, writer);
 		}
 		if (obj.create_timeSpecified)
 		{
-			uint val = (uint)obj.create_time;
+			uint val = obj.create_time;
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
@@ -102,7 +102,7 @@ public sealed partial class Serializer : TypeModel
 		if (obj.GetType() != typeof(proto.FriendEnergyInfo)) ThrowUnexpectedSubtype(typeof(proto.FriendEnergyInfo), obj.GetType());
 		if (obj.typeSpecified)
 		{
-			proto.FriendEnergyMsgType val = (proto.FriendEnergyMsgType)obj.type;
+			proto.FriendEnergyMsgType val = obj.type;
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			// The wire numbers are spelled out instead of casting the enum. Any C# enum value not
 			// listed throws instead of writing a number the peer cannot decode. A new member must
@@ -110,13 +110,13 @@ public sealed partial class Serializer : TypeModel
 			switch (val)
 			{
 				case proto.FriendEnergyMsgType.FRIEND_ENERGY_RECEIVED:
-					ProtoWriter.WriteInt32((int)0, writer);
+					ProtoWriter.WriteInt32(0, writer);
 					break;
 				case proto.FriendEnergyMsgType.FRIEND_ENERGY_ASK:
-					ProtoWriter.WriteInt32((int)1, writer);
+					ProtoWriter.WriteInt32(1, writer);
 					break;
 				case proto.FriendEnergyMsgType.FRIEND_ENERGY_BATCH:
-					ProtoWriter.WriteInt32((int)2, writer);
+					ProtoWriter.WriteInt32(2, writer);
 					break;
 				default:
 					ProtoWriter.ThrowEnumException(writer, val);
@@ -125,19 +125,19 @@ public sealed partial class Serializer : TypeModel
 		}
 		if (obj.grid_idSpecified)
 		{
-			uint val = (uint)obj.grid_id;
+			uint val = obj.grid_id;
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		if (obj.targetSpecified)
 		{
-			ulong val = (ulong)obj.target;
+			ulong val = obj.target;
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(val, writer);
 		}
 		if (obj.create_timeSpecified)
 		{
-			uint val = (uint)obj.create_time;
+			uint val = obj.create_time;
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
@@ -211,13 +211,13 @@ public sealed partial class Serializer : TypeModel
 		switch (obj)
 		{
 			case proto.FriendEnergyMsgType.FRIEND_ENERGY_RECEIVED:
-				ProtoWriter.WriteInt32((int)0, writer);
+				ProtoWriter.WriteInt32(0, writer);
 				break;
 			case proto.FriendEnergyMsgType.FRIEND_ENERGY_ASK:
-				ProtoWriter.WriteInt32((int)1, writer);
+				ProtoWriter.WriteInt32(1, writer);
 				break;
 			case proto.FriendEnergyMsgType.FRIEND_ENERGY_BATCH:
-				ProtoWriter.WriteInt32((int)2, writer);
+				ProtoWriter.WriteInt32(2, writer);
 				break;
 			default:
 				ProtoWriter.ThrowEnumException(writer, obj);
@@ -248,19 +248,19 @@ public sealed partial class Serializer : TypeModel
 		if (obj.GetType() != typeof(proto.FriendInfo)) ThrowUnexpectedSubtype(typeof(proto.FriendInfo), obj.GetType());
 		if (obj.grid_idSpecified)
 		{
-			uint val = (uint)obj.grid_id;
+			uint val = obj.grid_id;
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		if (obj.guidSpecified)
 		{
-			ulong val = (ulong)obj.guid;
+			ulong val = obj.guid;
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(val, writer);
 		}
 		if (obj.onlineSpecified)
 		{
-			bool val = (bool)obj.online;
+			bool val = obj.online;
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(val, writer);
 		}
@@ -276,25 +276,25 @@ public sealed partial class Serializer : TypeModel
 		}
 		if (obj.create_timeSpecified)
 		{
-			uint val = (uint)obj.create_time;
+			uint val = obj.create_time;
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		if (obj.new_flagSpecified)
 		{
-			bool val = (bool)obj.new_flag;
+			bool val = obj.new_flag;
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(val, writer);
 		}
 		if (obj.ask_energy_flagSpecified)
 		{
-			bool val = (bool)obj.ask_energy_flag;
+			bool val = obj.ask_energy_flag;
 			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(val, writer);
 		}
 		if (obj.friendnessSpecified)
 		{
-			uint val = (uint)obj.friendness;
+			uint val = obj.friendness;
 			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
@@ -393,22 +393,22 @@ public sealed partial class Serializer : TypeModel
 		{
 			case proto.FriendInfoType.TYPE_FRIEND:
 				// This must stay -1 to match case -1 in Read below.
-				ProtoWriter.WriteInt32((int)-1, writer);
+				ProtoWriter.WriteInt32(-1, writer);
 				break;
 			case proto.FriendInfoType.TYPE_FRIEND_ASKING:
-				ProtoWriter.WriteInt32((int)0, writer);
+				ProtoWriter.WriteInt32(0, writer);
 				break;
 			case proto.FriendInfoType.TYPE_FRIEND_ASKED:
-				ProtoWriter.WriteInt32((int)1, writer);
+				ProtoWriter.WriteInt32(1, writer);
 				break;
 			case proto.FriendInfoType.TYPE_FRIEND_CANPLAY:
-				ProtoWriter.WriteInt32((int)2, writer);
+				ProtoWriter.WriteInt32(2, writer);
 				break;
 			case proto.FriendInfoType.TYPE_FRIEND_CANNOTPLAY:
-				ProtoWriter.WriteInt32((int)3, writer);
+				ProtoWriter.WriteInt32(3, writer);
 				break;
 			case proto.FriendInfoType.TYPE_FRIEND_BLACK:
-				ProtoWriter.WriteInt32((int)4, writer);
+				ProtoWriter.WriteInt32(4, writer);
 				break;
 			default:
 				ProtoWriter.ThrowEnumException(writer, obj);
@@ -438,19 +438,19 @@ public sealed partial class Serializer : TypeModel
 		if (obj.GetType() != typeof(proto.FriendNewsInfo)) ThrowUnexpectedSubtype(typeof(proto.FriendNewsInfo), obj.GetType());
 		if (obj.grid_idSpecified)
 		{
-			uint val = (uint)obj.grid_id;
+			uint val = obj.grid_id;
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		if (obj.guidSpecified)
 		{
-			ulong val = (ulong)obj.guid;
+			ulong val = obj.guid;
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(val, writer);
 		}
 		if (obj.create_timeSpecified)
 		{
-			uint val = (uint)obj.create_time;
+			uint val = obj.create_time;
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
@@ -458,81 +458,81 @@ public sealed partial class Serializer : TypeModel
 		{
 			// TYPE_NONE is sent as -1, which takes 10 bytes on the wire. A cleared typeSpecified
 			// sends nothing at all, which is different from sending TYPE_NONE.
-			proto.FriendNewsType val = (proto.FriendNewsType)obj.type;
+			proto.FriendNewsType val = obj.type;
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			switch (val)
 			{
 				case proto.FriendNewsType.TYPE_NONE:
-					ProtoWriter.WriteInt32((int)-1, writer);
+					ProtoWriter.WriteInt32(-1, writer);
 					break;
 				case proto.FriendNewsType.TYPE_NEWS_ADD:
-					ProtoWriter.WriteInt32((int)0, writer);
+					ProtoWriter.WriteInt32(0, writer);
 					break;
 				case proto.FriendNewsType.TYPE_NEWS_PRAISE:
-					ProtoWriter.WriteInt32((int)1, writer);
+					ProtoWriter.WriteInt32(1, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_CASTLE_ADD:
-					ProtoWriter.WriteInt32((int)2, writer);
+					ProtoWriter.WriteInt32(2, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_ARCHER_ADD:
-					ProtoWriter.WriteInt32((int)3, writer);
+					ProtoWriter.WriteInt32(3, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_GUARD_ADD:
-					ProtoWriter.WriteInt32((int)4, writer);
+					ProtoWriter.WriteInt32(4, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_DRUID_ADD:
-					ProtoWriter.WriteInt32((int)5, writer);
+					ProtoWriter.WriteInt32(5, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_HEAL_ADD:
-					ProtoWriter.WriteInt32((int)6, writer);
+					ProtoWriter.WriteInt32(6, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_CASTLE_UP:
-					ProtoWriter.WriteInt32((int)7, writer);
+					ProtoWriter.WriteInt32(7, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_ARCHER_UP:
-					ProtoWriter.WriteInt32((int)8, writer);
+					ProtoWriter.WriteInt32(8, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_GUARD_UP:
-					ProtoWriter.WriteInt32((int)9, writer);
+					ProtoWriter.WriteInt32(9, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_DRUID_UP:
-					ProtoWriter.WriteInt32((int)10, writer);
+					ProtoWriter.WriteInt32(10, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_HEAL_UP:
-					ProtoWriter.WriteInt32((int)11, writer);
+					ProtoWriter.WriteInt32(11, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_MAGICTRI_UP:
-					ProtoWriter.WriteInt32((int)12, writer);
+					ProtoWriter.WriteInt32(12, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_ARCHERTRI_UP:
-					ProtoWriter.WriteInt32((int)13, writer);
+					ProtoWriter.WriteInt32(13, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_FLAMEBOW_UP:
-					ProtoWriter.WriteInt32((int)14, writer);
+					ProtoWriter.WriteInt32(14, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_FROZENARROW_UP:
-					ProtoWriter.WriteInt32((int)15, writer);
+					ProtoWriter.WriteInt32(15, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_OXYGENARROW_UP:
-					ProtoWriter.WriteInt32((int)16, writer);
+					ProtoWriter.WriteInt32(16, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_VANISFLAME_UP:
-					ProtoWriter.WriteInt32((int)17, writer);
+					ProtoWriter.WriteInt32(17, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_ICEWIND_UP:
-					ProtoWriter.WriteInt32((int)18, writer);
+					ProtoWriter.WriteInt32(18, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_OXYGENWIND_UP:
-					ProtoWriter.WriteInt32((int)19, writer);
+					ProtoWriter.WriteInt32(19, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_METEORITE_UP:
-					ProtoWriter.WriteInt32((int)20, writer);
+					ProtoWriter.WriteInt32(20, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_SNOWWIND_UP:
-					ProtoWriter.WriteInt32((int)21, writer);
+					ProtoWriter.WriteInt32(21, writer);
 					break;
 				case proto.FriendNewsType.TYPE_ACHIEVE_CRASHRAY_UP:
-					ProtoWriter.WriteInt32((int)22, writer);
+					ProtoWriter.WriteInt32(22, writer);
 					break;
 				default:
 					ProtoWriter.ThrowEnumException(writer, val);
@@ -553,13 +553,13 @@ public sealed partial class Serializer : TypeModel
 		}
 		if (obj.praisedSpecified)
 		{
-			bool val = (bool)obj.praised;
+			bool val = obj.praised;
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(val, writer);
 		}
 		if (obj.new_flagSpecified)
 		{
-			bool val = (bool)obj.new_flag;
+			bool val = obj.new_flag;
 			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(val, writer);
 		}

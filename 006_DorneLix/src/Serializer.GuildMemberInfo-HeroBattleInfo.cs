@@ -181,7 +181,7 @@ namespace DorneLix
                 // Setting the Specified flag together with the value lets a later Write reproduce
                 // exactly the fields that were received.
                 global::System.UInt64 playerGuid = reader.ReadUInt64();
-                (message).player_guid = ((global::System.UInt64)playerGuid);
+                (message).player_guid = playerGuid;
                 (message).player_guidSpecified = true;
                 break;
             }
@@ -192,7 +192,7 @@ namespace DorneLix
                 global::System.String name = reader.ReadString();
                 // The value is assigned only when non-null, but the flag is set either way.
                 if(name != null)
-                    (message).name = ((global::System.String)name);
+                    (message).name = name;
                 (message).nameSpecified = true;
                 break;
             }
@@ -201,7 +201,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.UInt32 level = reader.ReadUInt32();
-                (message).level = ((global::System.UInt32)level);
+                (message).level = level;
                 (message).levelSpecified = true;
                 break;
             }
@@ -210,7 +210,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.Int32 title = reader.ReadInt32();
-                (message).title = ((global::System.Int32)title);
+                (message).title = title;
                 (message).titleSpecified = true;
                 break;
             }
@@ -219,7 +219,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.UInt32 flourishContribute = reader.ReadUInt32();
-                (message).flourish_contribute = ((global::System.UInt32)flourishContribute);
+                (message).flourish_contribute = flourishContribute;
                 (message).flourish_contributeSpecified = true;
                 break;
             }
@@ -228,7 +228,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.UInt32 joinActivityTimes = reader.ReadUInt32();
-                (message).join_activity_times = ((global::System.UInt32)joinActivityTimes);
+                (message).join_activity_times = joinActivityTimes;
                 (message).join_activity_timesSpecified = true;
                 break;
             }
@@ -237,7 +237,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.UInt32 lastLoginTime = reader.ReadUInt32();
-                (message).last_login_time = ((global::System.UInt32)lastLoginTime);
+                (message).last_login_time = lastLoginTime;
                 (message).last_login_timeSpecified = true;
                 break;
             }
@@ -246,7 +246,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.Boolean isOnline = reader.ReadBoolean();
-                (message).is_online = ((global::System.Boolean)isOnline);
+                (message).is_online = isOnline;
                 (message).is_onlineSpecified = true;
                 break;
             }
@@ -263,7 +263,7 @@ namespace DorneLix
                 // The nested value is stored only when the nested Read produced an object, which
                 // leaves any earlier value in place otherwise.
                 if((global::System.Object)readShowHero != null)
-                    (message).show_hero = ((global::proto.BasicUserShowHeroInfo)readShowHero);
+                    (message).show_hero = readShowHero;
                 break;
             }
             case 10:
@@ -276,7 +276,7 @@ namespace DorneLix
                 global::proto.RedPacketInfo readFirstRedPacket = Read(firstRedPacket, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(firstRedPacketToken, reader);
                 if((global::System.Object)readFirstRedPacket != null)
-                    (message).first_red_packet = ((global::proto.RedPacketInfo)readFirstRedPacket);
+                    (message).first_red_packet = readFirstRedPacket;
                 break;
             }
             case 11:
@@ -284,7 +284,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.Int32 combatPower = reader.ReadInt32();
-                (message).combat_power = ((global::System.Int32)combatPower);
+                (message).combat_power = combatPower;
                 (message).combat_powerSpecified = true;
                 break;
             }
@@ -293,7 +293,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.Int32 vipLevel = reader.ReadInt32();
-                (message).vip_level = ((global::System.Int32)vipLevel);
+                (message).vip_level = vipLevel;
                 (message).vip_levelSpecified = true;
                 break;
             }
@@ -302,7 +302,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.Int32 curFlourish = reader.ReadInt32();
-                (message).cur_flourish = ((global::System.Int32)curFlourish);
+                (message).cur_flourish = curFlourish;
                 (message).cur_flourishSpecified = true;
                 break;
             }
@@ -311,7 +311,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.UInt32 warJoinTimes = reader.ReadUInt32();
-                (message).war_join_times = ((global::System.UInt32)warJoinTimes);
+                (message).war_join_times = warJoinTimes;
                 (message).war_join_timesSpecified = true;
                 break;
             }
@@ -320,7 +320,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.UInt32 warWinTimes = reader.ReadUInt32();
-                (message).war_win_times = ((global::System.UInt32)warWinTimes);
+                (message).war_win_times = warWinTimes;
                 (message).war_win_timesSpecified = true;
                 break;
             }
@@ -329,7 +329,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.Int32 encourageTimes = reader.ReadInt32();
-                (message).encourage_times = ((global::System.Int32)encourageTimes);
+                (message).encourage_times = encourageTimes;
                 (message).encourage_timesSpecified = true;
                 break;
             }
@@ -368,7 +368,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.GuildMemberInfo(), reader);
                 global::System.UInt32 lastOfflineTime = reader.ReadUInt32();
-                (message).last_offline_time = ((global::System.UInt32)lastOfflineTime);
+                (message).last_offline_time = lastOfflineTime;
                 (message).last_offline_timeSpecified = true;
                 break;
             }
@@ -849,7 +849,7 @@ namespace DorneLix
                 if((object)message == null)
                     global::ProtoBuf.ProtoReader.NoteObject(message = new global::proto.HeroBattleInfo(), reader);
                 global::System.Int32 combatPower = reader.ReadInt32();
-                (message).combat_power = ((global::System.Int32)combatPower);
+                (message).combat_power = combatPower;
                 (message).combat_powerSpecified = true;
                 break;
             }

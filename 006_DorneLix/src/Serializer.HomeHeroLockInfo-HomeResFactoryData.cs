@@ -38,10 +38,10 @@ namespace DorneLix
                     // Read(HomeHeroLockInfo) and the standalone Write/Read pair for
                     // HomeHeroLockType must change together with it. As a negative int32 varint,
                     // -1 takes ten bytes after the field header byte 0x10.
-                    case proto.HomeHeroLockType.HHLT_NONE: ProtoWriter.WriteInt32((int)-1, writer); break;
-                    case proto.HomeHeroLockType.HHLT_USER: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case proto.HomeHeroLockType.HHLT_INFO: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case proto.HomeHeroLockType.HHLT_ADVS: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case proto.HomeHeroLockType.HHLT_NONE: ProtoWriter.WriteInt32(-1, writer); break;
+                    case proto.HomeHeroLockType.HHLT_USER: ProtoWriter.WriteInt32(0, writer); break;
+                    case proto.HomeHeroLockType.HHLT_INFO: ProtoWriter.WriteInt32(1, writer); break;
+                    case proto.HomeHeroLockType.HHLT_ADVS: ProtoWriter.WriteInt32(2, writer); break;
                     // An enum value outside the four mapped names is never written. The call
                     // throws instead of emitting a number the reader would reject.
                     default: ProtoWriter.ThrowEnumException(writer, val); break;
@@ -129,10 +129,10 @@ namespace DorneLix
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (obj)
             {
-                case proto.HomeHeroLockType.HHLT_NONE: ProtoWriter.WriteInt32((int)-1, writer); break;
-                case proto.HomeHeroLockType.HHLT_USER: ProtoWriter.WriteInt32((int)0, writer); break;
-                case proto.HomeHeroLockType.HHLT_INFO: ProtoWriter.WriteInt32((int)1, writer); break;
-                case proto.HomeHeroLockType.HHLT_ADVS: ProtoWriter.WriteInt32((int)2, writer); break;
+                case proto.HomeHeroLockType.HHLT_NONE: ProtoWriter.WriteInt32(-1, writer); break;
+                case proto.HomeHeroLockType.HHLT_USER: ProtoWriter.WriteInt32(0, writer); break;
+                case proto.HomeHeroLockType.HHLT_INFO: ProtoWriter.WriteInt32(1, writer); break;
+                case proto.HomeHeroLockType.HHLT_ADVS: ProtoWriter.WriteInt32(2, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, obj); break;
             }
         }
@@ -229,14 +229,14 @@ namespace DorneLix
             {
                 // HomeNotifyFlagType maps to 0..7 in this order. The table in the matching Read
                 // must stay in step, or flags decode as the wrong kind or throw.
-                case proto.HomeNotifyFlagType.HNFTY_INFO: ProtoWriter.WriteInt32((int)0, writer); break;
-                case proto.HomeNotifyFlagType.HNFTY_MAP: ProtoWriter.WriteInt32((int)1, writer); break;
-                case proto.HomeNotifyFlagType.HNFTY_HERO: ProtoWriter.WriteInt32((int)2, writer); break;
-                case proto.HomeNotifyFlagType.HNFTY_FACT: ProtoWriter.WriteInt32((int)3, writer); break;
-                case proto.HomeNotifyFlagType.HNFTY_BATT: ProtoWriter.WriteInt32((int)4, writer); break;
-                case proto.HomeNotifyFlagType.HNFTY_SYST: ProtoWriter.WriteInt32((int)5, writer); break;
-                case proto.HomeNotifyFlagType.HNFTY_SHOP: ProtoWriter.WriteInt32((int)6, writer); break;
-                case proto.HomeNotifyFlagType.HNFTY_OTHRS: ProtoWriter.WriteInt32((int)7, writer); break;
+                case proto.HomeNotifyFlagType.HNFTY_INFO: ProtoWriter.WriteInt32(0, writer); break;
+                case proto.HomeNotifyFlagType.HNFTY_MAP: ProtoWriter.WriteInt32(1, writer); break;
+                case proto.HomeNotifyFlagType.HNFTY_HERO: ProtoWriter.WriteInt32(2, writer); break;
+                case proto.HomeNotifyFlagType.HNFTY_FACT: ProtoWriter.WriteInt32(3, writer); break;
+                case proto.HomeNotifyFlagType.HNFTY_BATT: ProtoWriter.WriteInt32(4, writer); break;
+                case proto.HomeNotifyFlagType.HNFTY_SYST: ProtoWriter.WriteInt32(5, writer); break;
+                case proto.HomeNotifyFlagType.HNFTY_SHOP: ProtoWriter.WriteInt32(6, writer); break;
+                case proto.HomeNotifyFlagType.HNFTY_OTHRS: ProtoWriter.WriteInt32(7, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, obj); break;
             }
         }
@@ -265,10 +265,10 @@ namespace DorneLix
             {
                 // HomeOperType maps to 0..3. The table in the matching Read must list the same
                 // pairs.
-                case proto.HomeOperType.HOT_SET_GUEST: ProtoWriter.WriteInt32((int)0, writer); break;
-                case proto.HomeOperType.HOT_SET_CLOSE: ProtoWriter.WriteInt32((int)1, writer); break;
-                case proto.HomeOperType.HOT_INC_OPEN: ProtoWriter.WriteInt32((int)2, writer); break;
-                case proto.HomeOperType.HOT_SET_INVITE_TIME: ProtoWriter.WriteInt32((int)3, writer); break;
+                case proto.HomeOperType.HOT_SET_GUEST: ProtoWriter.WriteInt32(0, writer); break;
+                case proto.HomeOperType.HOT_SET_CLOSE: ProtoWriter.WriteInt32(1, writer); break;
+                case proto.HomeOperType.HOT_INC_OPEN: ProtoWriter.WriteInt32(2, writer); break;
+                case proto.HomeOperType.HOT_SET_INVITE_TIME: ProtoWriter.WriteInt32(3, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, obj); break;
             }
         }

@@ -170,7 +170,7 @@ using q = global::System.Collections.Generic;
                                 global::ProtoBuf.ProtoReader.NoteObject(x, source);
                                 instance = x;
                             }
-                            source.AppendExtensionData(((global::proto.InteractPlayer)instance));
+                            source.AppendExtensionData(instance);
                             continue;
                     }
                 }
@@ -292,7 +292,7 @@ using q = global::System.Collections.Generic;
                             global::ProtoBuf.ProtoReader.NoteObject(x, source);
                             instance = x;
                         }
-                        source.AppendExtensionData(((global::proto.InteractRoomInfo)instance));
+                        source.AppendExtensionData(instance);
                         continue;
                 }
             // An empty room message still produces an instance.
@@ -321,34 +321,34 @@ using q = global::System.Collections.Generic;
                         // KICK_BEGINNING is written as -1. A negative int32 is sign-extended to 64
                         // bits on the wire, so it takes ten varint bytes, not one. The read side
                         // must use ReadInt32 to get -1 back.
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)-1), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
                         break;
                     case global::proto.KickType.KICK_ZHAN_DOU_LI:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)0), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     case global::proto.KickType.KICK_ARENA_RANK:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)1), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     case global::proto.KickType.KICK_BAOSHI_ZONGHE_LEY:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)2), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     case global::proto.KickType.KICK_BAO_SHI_ST_RANK:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)3), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
                     case global::proto.KickType.KICK_HERO_SEIGE_RANK:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)4), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         break;
                     case global::proto.KickType.KICK_LOTTERY_SIMPLE_RANK:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)5), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                         break;
                     case global::proto.KickType.KICK_KUANG_XI_RANK:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)6), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                         break;
                     case global::proto.KickType.KICK_GOD_TRIAL_RANK:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)7), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                         break;
                     case global::proto.KickType.KICK_PVE_BOSS_HP_RANK:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)8), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                         break;
                     default:
                         // A value with no case here, such as a cast integer that matches no named
@@ -419,13 +419,13 @@ using q = global::System.Collections.Generic;
                 switch (instance)
                 {
                     case proto.KinglyOrderNeedItemState.KNOIS_NOT_HAVE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)0), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     case proto.KinglyOrderNeedItemState.KNOIS_ENOUGH:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)1), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     case proto.KinglyOrderNeedItemState.KNOIS_FINISHED:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)2), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);
@@ -468,13 +468,13 @@ using q = global::System.Collections.Generic;
                 switch (instance)
                 {
                     case proto.LevelRankAwardState.UNAVALIABLE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)0), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     case proto.LevelRankAwardState.GETABLE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)1), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     case proto.LevelRankAwardState.FINISHED:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)2), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);
@@ -571,7 +571,7 @@ using q = global::System.Collections.Generic;
                             global::ProtoBuf.ProtoReader.NoteObject(x, source);
                             instance = x;
                         }
-                        source.AppendExtensionData(((global::proto.LineUpHomeTotemInfo)instance));
+                        source.AppendExtensionData(instance);
                         continue;
                 }
             // A totem sub-item with no fields still yields an object, so the list entry is never
@@ -718,7 +718,7 @@ using q = global::System.Collections.Generic;
                             global::ProtoBuf.ProtoReader.NoteObject(x, source);
                             instance = x;
                         }
-                            source.AppendExtensionData(((global::proto.LineUpInfo)instance));
+                            source.AppendExtensionData(instance);
                         continue;
                 }
             if (instance == null)
@@ -842,7 +842,7 @@ using q = global::System.Collections.Generic;
                                 global::ProtoBuf.ProtoReader.NoteObject(x, source);
                                 instance = x;
                             }
-                            source.AppendExtensionData(((global::proto.LineUpPosInfo)instance));
+                            source.AppendExtensionData(instance);
                             continue;
                     }
                 // An empty position message still yields an instance, so hero lists never hold
@@ -866,48 +866,48 @@ using q = global::System.Collections.Generic;
                 switch (instance)
                 {
                     case proto.LineUpType.LINEUP_ARENA:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)0), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     case proto.LineUpType.LINEUP_DEFENCE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)1), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     case proto.LineUpType.LINEUP_GEMMA:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)2), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     case proto.LineUpType.LINEUP_GEMMA_ST:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)3), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
                     case proto.LineUpType.LINEUP_SEIGE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)4), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         break;
                     case proto.LineUpType.LINEUP_LOTTERY_SIMPLE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)5), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                         break;
                     case proto.LineUpType.LINEUP_LOTTERY_HARD:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)6), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                         break;
                     case proto.LineUpType.LINEUP_KUANG_XI:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)7), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                         break;
                     case proto.LineUpType.LINEUP_GOD_TRIAL:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)8), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                         break;
                     case proto.LineUpType.LINEUP_PVE_BOSS:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)9), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                         break;
                     case proto.LineUpType.LINEUP_SEIGE_DEFEND:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)10), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                         break;
                     case proto.LineUpType.LINEUP_SEIGE_ALLY_DEFEND:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)11), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                         break;
                     case proto.LineUpType.LINEUP_GUILD_GROUND_BATTLE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)12), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                         break;
                     case proto.LineUpType.LINEUP_SKY_BATTLE:
                         // The wire numbering jumps from 12 to 20. Values 13 through 19 are not
                         // mapped, and the reader rejects them.
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)20), dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(20, dest);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);

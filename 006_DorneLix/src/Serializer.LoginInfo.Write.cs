@@ -22,19 +22,19 @@ namespace DorneLix
 					// A field is written only when its Specified flag is true and, for reference
 					// types, its value is not null. A set flag with a null value writes nothing at
 					// all, not even an empty field.
-					if (obj.accountSpecified){ {  string __t0 = (string)obj.account; if(__t0 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+					if (obj.accountSpecified){ {  string __t0 = obj.account; if(__t0 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t0, dest);
 					}}}
 					// The signature is written as a length-prefixed byte run. An empty array still
 					// writes the header and a zero length, which differs from a null array that
 					// writes nothing.
-					if (obj.signSpecified){ {  byte[] __t1 = (byte[])obj.sign; if(__t1 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+					if (obj.signSpecified){ {  byte[] __t1 = obj.sign; if(__t1 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteBytes(__t1, dest);
 					}}}
 					// Each enum case writes the number fixed for it, not the C# enum's own numeric
 					// value, so reordering the enum members in C# does not change what the server
 					// receives.
-					if (obj.account_typeSpecified){ {  proto.AccountType __t2 = (proto.AccountType)obj.account_type;
+					if (obj.account_typeSpecified){ {  proto.AccountType __t2 = obj.account_type;
 					
 								// The header is written before the switch. On an unknown value the
 								// exception is raised after the header is already in the writer,
@@ -103,7 +103,7 @@ namespace DorneLix
 								}}}
 					// Field number 4 is never written by this method; pay_type uses 5. Numbers are
 					// part of the wire contract and must not be shifted to fill the gap.
-					if (obj.pay_typeSpecified){ {  proto.PayType __t3 = (proto.PayType)obj.pay_type;
+					if (obj.pay_typeSpecified){ {  proto.PayType __t3 = obj.pay_type;
 					
 								global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 								switch(__t3)
@@ -154,7 +154,7 @@ namespace DorneLix
 									case proto.PayType.FENGBEI: global::ProtoBuf.ProtoWriter.WriteInt32(40, dest); break;
 									default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, __t3); break;
 								}}}
-					if (obj.os_typeSpecified){ {  proto.OsType __t4 = (proto.OsType)obj.os_type;
+					if (obj.os_typeSpecified){ {  proto.OsType __t4 = obj.os_type;
 					
 								global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 								switch(__t4)
@@ -169,74 +169,74 @@ namespace DorneLix
 								}}}
 					// Strings are written in UTF-8 with a length prefix. An empty string is still
 					// written, because only null is skipped.
-					if (obj.account_exSpecified){ {  string __t5 = (string)obj.account_ex; if(__t5 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
+					if (obj.account_exSpecified){ {  string __t5 = obj.account_ex; if(__t5 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t5, dest);
 					}}}
 					// channel_no is written as a plain Int32 varint, so a negative channel number
 					// also takes ten bytes.
-					if (obj.channel_noSpecified){ {  int __t8 = (int)obj.channel_no;
+					if (obj.channel_noSpecified){ {  int __t8 = obj.channel_no;
 						global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 						global::ProtoBuf.ProtoWriter.WriteInt32(__t8, dest);
 					}}
-					if (obj.uaidSpecified){ {  string __t9 = (string)obj.uaid; if(__t9 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
+					if (obj.uaidSpecified){ {  string __t9 = obj.uaid; if(__t9 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t9, dest);
 					}}}
-					if (obj.uwidSpecified){ {  string __t10 = (string)obj.uwid; if(__t10 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
+					if (obj.uwidSpecified){ {  string __t10 = obj.uwid; if(__t10 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t10, dest);
 					}}}
-					if (obj.app_nameSpecified){ {  string __t11 = (string)obj.app_name; if(__t11 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
+					if (obj.app_nameSpecified){ {  string __t11 = obj.app_name; if(__t11 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t11, dest);
 					}}}
-					if (obj.telecom_operSpecified){ {  string __t12 = (string)obj.telecom_oper; if(__t12 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
+					if (obj.telecom_operSpecified){ {  string __t12 = obj.telecom_oper; if(__t12 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t12, dest);
 					}}}
-					if (obj.networkSpecified){ {  string __t13 = (string)obj.network; if(__t13 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
+					if (obj.networkSpecified){ {  string __t13 = obj.network; if(__t13 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t13, dest);
 					}}}
-					if (obj.client_versionSpecified){ {  string __t14 = (string)obj.client_version; if(__t14 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, dest);
+					if (obj.client_versionSpecified){ {  string __t14 = obj.client_version; if(__t14 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t14, dest);
 					}}}
-					if (obj.mobileSpecified){ {  string __t15 = (string)obj.mobile; if(__t15 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.String, dest);
+					if (obj.mobileSpecified){ {  string __t15 = obj.mobile; if(__t15 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t15, dest);
 					}}}
-					if (obj.device_tokenSpecified){ {  string __t16 = (string)obj.device_token; if(__t16 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, dest);
+					if (obj.device_tokenSpecified){ {  string __t16 = obj.device_token; if(__t16 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t16, dest);
 					}}}
-					if (obj.macSpecified){ {  string __t17 = (string)obj.mac; if(__t17 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.String, dest);
+					if (obj.macSpecified){ {  string __t17 = obj.mac; if(__t17 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t17, dest);
 					}}}
-					if (obj.imeiSpecified){ {  string __t18 = (string)obj.imei; if(__t18 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.String, dest);
+					if (obj.imeiSpecified){ {  string __t18 = obj.imei; if(__t18 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t18, dest);
 					}}}
-					if (obj.idfaSpecified){ {  string __t19 = (string)obj.idfa; if(__t19 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.String, dest);
+					if (obj.idfaSpecified){ {  string __t19 = obj.idfa; if(__t19 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t19, dest);
 					}}}
-					if (obj.osSpecified){ {  string __t20 = (string)obj.os; if(__t20 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.String, dest);
+					if (obj.osSpecified){ {  string __t20 = obj.os; if(__t20 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t20, dest);
 					}}}
-					if (obj.osversionSpecified){ {  string __t21 = (string)obj.osversion; if(__t21 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.String, dest);
+					if (obj.osversionSpecified){ {  string __t21 = obj.osversion; if(__t21 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t21, dest);
 					}}}
-					if (obj.phonetypeSpecified){ {  string __t22 = (string)obj.phonetype; if(__t22 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.String, dest);
+					if (obj.phonetypeSpecified){ {  string __t22 = obj.phonetype; if(__t22 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t22, dest);
 					}}}
-					if (obj.adjust_idSpecified){ {  string __t23 = (string)obj.adjust_id; if(__t23 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.String, dest);
+					if (obj.adjust_idSpecified){ {  string __t23 = obj.adjust_id; if(__t23 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t23, dest);
 					}}}
-					if (obj.channelSpecified){ {  string __t24 = (string)obj.channel; if(__t24 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.String, dest);
+					if (obj.channelSpecified){ {  string __t24 = obj.channel; if(__t24 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t24, dest);
 					}}}
-					if (obj.screen_resolutionSpecified){ {  string __t25 = (string)obj.screen_resolution; if(__t25 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.String, dest);
+					if (obj.screen_resolutionSpecified){ {  string __t25 = obj.screen_resolution; if(__t25 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.ProtoWriter.WriteString(__t25, dest);
 					}}}
 					// md_id and appid have no null check because they are value types. Only their
 					// Specified flags decide whether they are written, and a set zero is still
 					// sent.
-					if (obj.md_idSpecified){ {  int __t26 = (int)obj.md_id;
+					if (obj.md_idSpecified){ {  int __t26 = obj.md_id;
 						global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Variant, dest);
 						global::ProtoBuf.ProtoWriter.WriteInt32(__t26, dest);
 					}}
-					if (obj.appidSpecified){ {  int __t27 = (int)obj.appid;
+					if (obj.appidSpecified){ {  int __t27 = obj.appid;
 						global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Variant, dest);
 						global::ProtoBuf.ProtoWriter.WriteInt32(__t27, dest);
 					}}

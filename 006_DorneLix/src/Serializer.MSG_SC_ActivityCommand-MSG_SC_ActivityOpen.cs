@@ -222,7 +222,7 @@ namespace DorneLix
                     // length prefix covers exactly that entry.
                     ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
                     SubItemToken token_infos = ProtoWriter.StartSubItem(tmp, writer);
-                    Write(((proto.ActivityInfo)tmp), writer);
+                    Write(tmp, writer);
                     ProtoWriter.EndSubItem(token_infos, writer);
                 }
             }
@@ -314,40 +314,40 @@ namespace DorneLix
                         // As an int32 varint, -1 is sign-extended to 64 bits and takes ten bytes:
                         // nine FF bytes and then 01. With the 0x08 header the whole field is
                         // eleven bytes.
-                        ProtoWriter.WriteInt32((int)-1, writer);
+                        ProtoWriter.WriteInt32(-1, writer);
                         break;
                     case (proto.ErrorCode)0:
-                        ProtoWriter.WriteInt32((int)0, writer);
+                        ProtoWriter.WriteInt32(0, writer);
                         break;
                     case (proto.ErrorCode)1:
-                        ProtoWriter.WriteInt32((int)1, writer);
+                        ProtoWriter.WriteInt32(1, writer);
                         break;
                     case (proto.ErrorCode)2:
-                        ProtoWriter.WriteInt32((int)2, writer);
+                        ProtoWriter.WriteInt32(2, writer);
                         break;
                     case (proto.ErrorCode)3:
-                        ProtoWriter.WriteInt32((int)3, writer);
+                        ProtoWriter.WriteInt32(3, writer);
                         break;
                     case (proto.ErrorCode)4:
-                        ProtoWriter.WriteInt32((int)4, writer);
+                        ProtoWriter.WriteInt32(4, writer);
                         break;
                     case (proto.ErrorCode)5:
-                        ProtoWriter.WriteInt32((int)5, writer);
+                        ProtoWriter.WriteInt32(5, writer);
                         break;
                     case (proto.ErrorCode)6:
-                        ProtoWriter.WriteInt32((int)6, writer);
+                        ProtoWriter.WriteInt32(6, writer);
                         break;
                     case (proto.ErrorCode)7:
-                        ProtoWriter.WriteInt32((int)7, writer);
+                        ProtoWriter.WriteInt32(7, writer);
                         break;
                     case (proto.ErrorCode)8:
-                        ProtoWriter.WriteInt32((int)8, writer);
+                        ProtoWriter.WriteInt32(8, writer);
                         break;
                     case (proto.ErrorCode)9:
-                        ProtoWriter.WriteInt32((int)9, writer);
+                        ProtoWriter.WriteInt32(9, writer);
                         break;
                     case (proto.ErrorCode)10:
-                        ProtoWriter.WriteInt32((int)10, writer);
+                        ProtoWriter.WriteInt32(10, writer);
                         break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
@@ -427,40 +427,40 @@ namespace DorneLix
                 switch (tmp)
                 {
                     case (proto.ErrorCode)(-1):
-                        ProtoWriter.WriteInt32((int)-1, writer);
+                        ProtoWriter.WriteInt32(-1, writer);
                         break;
                     case (proto.ErrorCode)0:
-                        ProtoWriter.WriteInt32((int)0, writer);
+                        ProtoWriter.WriteInt32(0, writer);
                         break;
                     case (proto.ErrorCode)1:
-                        ProtoWriter.WriteInt32((int)1, writer);
+                        ProtoWriter.WriteInt32(1, writer);
                         break;
                     case (proto.ErrorCode)2:
-                        ProtoWriter.WriteInt32((int)2, writer);
+                        ProtoWriter.WriteInt32(2, writer);
                         break;
                     case (proto.ErrorCode)3:
-                        ProtoWriter.WriteInt32((int)3, writer);
+                        ProtoWriter.WriteInt32(3, writer);
                         break;
                     case (proto.ErrorCode)4:
-                        ProtoWriter.WriteInt32((int)4, writer);
+                        ProtoWriter.WriteInt32(4, writer);
                         break;
                     case (proto.ErrorCode)5:
-                        ProtoWriter.WriteInt32((int)5, writer);
+                        ProtoWriter.WriteInt32(5, writer);
                         break;
                     case (proto.ErrorCode)6:
-                        ProtoWriter.WriteInt32((int)6, writer);
+                        ProtoWriter.WriteInt32(6, writer);
                         break;
                     case (proto.ErrorCode)7:
-                        ProtoWriter.WriteInt32((int)7, writer);
+                        ProtoWriter.WriteInt32(7, writer);
                         break;
                     case (proto.ErrorCode)8:
-                        ProtoWriter.WriteInt32((int)8, writer);
+                        ProtoWriter.WriteInt32(8, writer);
                         break;
                     case (proto.ErrorCode)9:
-                        ProtoWriter.WriteInt32((int)9, writer);
+                        ProtoWriter.WriteInt32(9, writer);
                         break;
                     case (proto.ErrorCode)10:
-                        ProtoWriter.WriteInt32((int)10, writer);
+                        ProtoWriter.WriteInt32(10, writer);
                         break;
                     default:
                         ProtoWriter.ThrowEnumException(writer, tmp);
@@ -548,7 +548,7 @@ namespace DorneLix
                 // 0x12, and for field 6 it is 0x32.
                 ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
                 SubItemToken token_kingly_info = ProtoWriter.StartSubItem(tmp_kingly_info, writer);
-                Write(((proto.MSG_SC_ActivityOpen.KinglyOrderInfo)tmp_kingly_info), writer);
+                Write(tmp_kingly_info, writer);
                 ProtoWriter.EndSubItem(token_kingly_info, writer);
             }
             if (obj.level_rank_info != null)
@@ -556,7 +556,7 @@ namespace DorneLix
                 proto.MSG_SC_ActivityOpen.LevelRankInfo tmp_level_rank_info = obj.level_rank_info;
                 ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
                 SubItemToken token_level_rank_info = ProtoWriter.StartSubItem(tmp_level_rank_info, writer);
-                Write(((proto.MSG_SC_ActivityOpen.LevelRankInfo)tmp_level_rank_info), writer);
+                Write(tmp_level_rank_info, writer);
                 ProtoWriter.EndSubItem(token_level_rank_info, writer);
             }
             if (obj.cp_info != null)
@@ -564,7 +564,7 @@ namespace DorneLix
                 proto.MSG_SC_ActivityOpen.CombatPowerRankInfo tmp_cp_info = obj.cp_info;
                 ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
                 SubItemToken token_cp_info = ProtoWriter.StartSubItem(tmp_cp_info, writer);
-                Write(((proto.MSG_SC_ActivityOpen.CombatPowerRankInfo)tmp_cp_info), writer);
+                Write(tmp_cp_info, writer);
                 ProtoWriter.EndSubItem(token_cp_info, writer);
             }
             if (obj.hero_rank_info != null)
@@ -572,7 +572,7 @@ namespace DorneLix
                 proto.MSG_SC_ActivityOpen.ActivityHeroRankInfo tmp_hero_rank_info = obj.hero_rank_info;
                 ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
                 SubItemToken token_hero_rank_info = ProtoWriter.StartSubItem(tmp_hero_rank_info, writer);
-                Write(((proto.MSG_SC_ActivityOpen.ActivityHeroRankInfo)tmp_hero_rank_info), writer);
+                Write(tmp_hero_rank_info, writer);
                 ProtoWriter.EndSubItem(token_hero_rank_info, writer);
             }
             if (obj.world_boss_info != null)
@@ -580,7 +580,7 @@ namespace DorneLix
                 proto.MSG_SC_ActivityOpen.WorldBossInfo tmp_world_boss_info = obj.world_boss_info;
                 ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
                 SubItemToken token_world_boss_info = ProtoWriter.StartSubItem(tmp_world_boss_info, writer);
-                Write(((proto.MSG_SC_ActivityOpen.WorldBossInfo)tmp_world_boss_info), writer);
+                Write(tmp_world_boss_info, writer);
                 ProtoWriter.EndSubItem(token_world_boss_info, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);

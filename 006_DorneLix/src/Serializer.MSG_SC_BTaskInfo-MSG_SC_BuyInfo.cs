@@ -31,7 +31,7 @@ namespace DorneLix
       // tell the two apart.
       if (obj.mission != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::proto.MissionAcceptedInfo>)obj.mission;
+        var __vals = obj.mission;
         foreach (var __val in __vals)
         {
           // Each task goes out under its own field-3 header with wire type String, meaning a
@@ -257,40 +257,40 @@ namespace DorneLix
             switch (enumvalue)
             {
               case -1:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.Error;
+                obj.ret = global::proto.ErrorCode.Error;
                 break;
               case 0:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.Success;
+                obj.ret = global::proto.ErrorCode.Success;
                 break;
               case 1:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.BELOW_LEVEL;
+                obj.ret = global::proto.ErrorCode.BELOW_LEVEL;
                 break;
               case 2:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.NOT_ENOUGH_GOLD;
+                obj.ret = global::proto.ErrorCode.NOT_ENOUGH_GOLD;
                 break;
               case 3:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.OTHER_PLAYER_PLAYING;
+                obj.ret = global::proto.ErrorCode.OTHER_PLAYER_PLAYING;
                 break;
               case 4:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.NOT_VALID_INDEX;
+                obj.ret = global::proto.ErrorCode.NOT_VALID_INDEX;
                 break;
               case 5:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.OVER_FREE_LIMIT;
+                obj.ret = global::proto.ErrorCode.OVER_FREE_LIMIT;
                 break;
               case 6:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.ALREADY_SEND;
+                obj.ret = global::proto.ErrorCode.ALREADY_SEND;
                 break;
               case 7:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.BAD_RESULT_OFTEN;
+                obj.ret = global::proto.ErrorCode.BAD_RESULT_OFTEN;
                 break;
               case 8:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.CAN_NOT_SAME_CHEST;
+                obj.ret = global::proto.ErrorCode.CAN_NOT_SAME_CHEST;
                 break;
               case 9:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.EXIST_MERGE_PLAYER;
+                obj.ret = global::proto.ErrorCode.EXIST_MERGE_PLAYER;
                 break;
               case 10:
-                obj.ret = (global::proto.ErrorCode)global::proto.ErrorCode.NOT_ENOUGH_DIAMOND;
+                obj.ret = global::proto.ErrorCode.NOT_ENOUGH_DIAMOND;
                 break;
               // Any integer outside -1 to 10 throws instead of being kept as an unnamed enum
               // value.
@@ -347,7 +347,7 @@ namespace DorneLix
       // element under its own field header, with a null or empty list writing nothing.
       if (obj.suit_exchange_times != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::proto.SuitExchangeTimesInfo>)obj.suit_exchange_times;
+        var __vals = obj.suit_exchange_times;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
@@ -364,7 +364,7 @@ namespace DorneLix
       }
       if (obj.goblin_store_items != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::proto.GoblinStoreItemInfo>)obj.goblin_store_items;
+        var __vals = obj.goblin_store_items;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
@@ -387,7 +387,7 @@ namespace DorneLix
       }
       if (obj.pit_store_items != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::proto.PitStoreItemInfo>)obj.pit_store_items;
+        var __vals = obj.pit_store_items;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, writer);
@@ -404,7 +404,7 @@ namespace DorneLix
       }
       if (obj.vip_buy_times != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::proto.VipBuyTimesInfo>)obj.vip_buy_times;
+        var __vals = obj.vip_buy_times;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, writer);
@@ -427,7 +427,7 @@ namespace DorneLix
       }
       if (obj.money_buy_info != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::proto.MoneyBuyInfo>)obj.money_buy_info;
+        var __vals = obj.money_buy_info;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, writer);
@@ -452,7 +452,7 @@ namespace DorneLix
       {
         // vip_box_items reuses the GoblinStoreItemInfo writer, the same element type as field 5,
         // but under field 16.
-        var __vals = (global::System.Collections.Generic.List<global::proto.GoblinStoreItemInfo>)obj.vip_box_items;
+        var __vals = obj.vip_box_items;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, writer);
@@ -481,7 +481,7 @@ namespace DorneLix
       }
       if (obj.store_buy_times != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::proto.StoreBuyTimesInfo>)obj.store_buy_times;
+        var __vals = obj.store_buy_times;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.String, writer);
@@ -548,7 +548,7 @@ namespace DorneLix
       // varint byte, so three flags take six bytes.
       if (obj.vip_redpacket_award_flags != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::System.Boolean>)obj.vip_redpacket_award_flags;
+        var __vals = obj.vip_redpacket_award_flags;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Variant, writer);
@@ -557,7 +557,7 @@ namespace DorneLix
       }
       if (obj.month_card_infos != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::proto.MonthCardInfo>)obj.month_card_infos;
+        var __vals = obj.month_card_infos;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(31, global::ProtoBuf.WireType.String, writer);
@@ -569,7 +569,7 @@ namespace DorneLix
       // Same unpacked boolean layout as field 30, here under field 32.
       if (obj.first_charge_double_flags != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::System.Boolean>)obj.first_charge_double_flags;
+        var __vals = obj.first_charge_double_flags;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(32, global::ProtoBuf.WireType.Variant, writer);
@@ -610,7 +610,7 @@ namespace DorneLix
       {
         // island, 3v3 and home store lists all reuse the PitStoreItemInfo writer, told apart only
         // by field numbers 38, 43 and 46.
-        var __vals = (global::System.Collections.Generic.List<global::proto.PitStoreItemInfo>)obj.island_store_items;
+        var __vals = obj.island_store_items;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.String, writer);
@@ -645,7 +645,7 @@ namespace DorneLix
       }
       if (obj.store_3v3_items != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::proto.PitStoreItemInfo>)obj.store_3v3_items;
+        var __vals = obj.store_3v3_items;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(43, global::ProtoBuf.WireType.String, writer);
@@ -668,7 +668,7 @@ namespace DorneLix
       }
       if (obj.store_home_items != null)
       {
-        var __vals = (global::System.Collections.Generic.List<global::proto.PitStoreItemInfo>)obj.store_home_items;
+        var __vals = obj.store_home_items;
         foreach (var __val in __vals)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(46, global::ProtoBuf.WireType.String, writer);

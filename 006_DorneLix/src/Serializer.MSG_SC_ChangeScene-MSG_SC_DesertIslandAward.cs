@@ -22,18 +22,18 @@ namespace DorneLix {
         switch(__value) {
           // A negative int32 is sign-extended to 64 bits as a varint, so -1 takes 10 bytes on the
           // wire. Err_suc (0) with its header takes two bytes, 0x08 0x00.
-          case global::proto.ErrorCode.Err_invalid_operate: global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer); break;
-          case global::proto.ErrorCode.Err_suc: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-          case global::proto.ErrorCode.Err_unknow: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-          case global::proto.ErrorCode.Err_char_name_repeat: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-          case global::proto.ErrorCode.Err_char_name_length: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-          case global::proto.ErrorCode.Err_not_enough_item: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-          case global::proto.ErrorCode.Err_not_round_get_bonus: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-          case global::proto.ErrorCode.Err_total_num_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
-          case global::proto.ErrorCode.Err_user_id_has_receive: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
-          case global::proto.ErrorCode.Err_no_effect: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer); break;
-          case global::proto.ErrorCode.Err_condition_required: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer); break;
-          case global::proto.ErrorCode.Err_can_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer); break;
+          case global::proto.ErrorCode.Err_invalid_operate: global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer); break;
+          case global::proto.ErrorCode.Err_suc: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+          case global::proto.ErrorCode.Err_unknow: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+          case global::proto.ErrorCode.Err_char_name_repeat: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+          case global::proto.ErrorCode.Err_char_name_length: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+          case global::proto.ErrorCode.Err_not_enough_item: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+          case global::proto.ErrorCode.Err_not_round_get_bonus: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+          case global::proto.ErrorCode.Err_total_num_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+          case global::proto.ErrorCode.Err_user_id_has_receive: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); break;
+          case global::proto.ErrorCode.Err_no_effect: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
+          case global::proto.ErrorCode.Err_condition_required: global::ProtoBuf.ProtoWriter.WriteInt32(9, writer); break;
+          case global::proto.ErrorCode.Err_can_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32(10, writer); break;
           // Any ErrorCode value without a case here throws, so an out-of-table value is never sent
           // as some other number.
           default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, __value); break;
@@ -369,18 +369,18 @@ namespace DorneLix {
         global::proto.ErrorCode __value = instance.ret;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch(__value) {
-          case global::proto.ErrorCode.Err_invalid_operate: global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer); break;
-          case global::proto.ErrorCode.Err_suc: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-          case global::proto.ErrorCode.Err_unknow: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-          case global::proto.ErrorCode.Err_char_name_repeat: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-          case global::proto.ErrorCode.Err_char_name_length: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-          case global::proto.ErrorCode.Err_not_enough_item: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-          case global::proto.ErrorCode.Err_not_round_get_bonus: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-          case global::proto.ErrorCode.Err_total_num_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
-          case global::proto.ErrorCode.Err_user_id_has_receive: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
-          case global::proto.ErrorCode.Err_no_effect: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer); break;
-          case global::proto.ErrorCode.Err_condition_required: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer); break;
-          case global::proto.ErrorCode.Err_can_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer); break;
+          case global::proto.ErrorCode.Err_invalid_operate: global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer); break;
+          case global::proto.ErrorCode.Err_suc: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+          case global::proto.ErrorCode.Err_unknow: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+          case global::proto.ErrorCode.Err_char_name_repeat: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+          case global::proto.ErrorCode.Err_char_name_length: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+          case global::proto.ErrorCode.Err_not_enough_item: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+          case global::proto.ErrorCode.Err_not_round_get_bonus: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+          case global::proto.ErrorCode.Err_total_num_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+          case global::proto.ErrorCode.Err_user_id_has_receive: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); break;
+          case global::proto.ErrorCode.Err_no_effect: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
+          case global::proto.ErrorCode.Err_condition_required: global::ProtoBuf.ProtoWriter.WriteInt32(9, writer); break;
+          case global::proto.ErrorCode.Err_can_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32(10, writer); break;
           default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, __value); break;
         }
       }
@@ -452,18 +452,18 @@ namespace DorneLix {
         global::proto.ErrorCode __value = instance.ret;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch(__value) {
-          case global::proto.ErrorCode.Err_invalid_operate: global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer); break;
-          case global::proto.ErrorCode.Err_suc: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-          case global::proto.ErrorCode.Err_unknow: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-          case global::proto.ErrorCode.Err_char_name_repeat: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-          case global::proto.ErrorCode.Err_char_name_length: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-          case global::proto.ErrorCode.Err_not_enough_item: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-          case global::proto.ErrorCode.Err_not_round_get_bonus: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-          case global::proto.ErrorCode.Err_total_num_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
-          case global::proto.ErrorCode.Err_user_id_has_receive: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
-          case global::proto.ErrorCode.Err_no_effect: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer); break;
-          case global::proto.ErrorCode.Err_condition_required: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer); break;
-          case global::proto.ErrorCode.Err_can_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer); break;
+          case global::proto.ErrorCode.Err_invalid_operate: global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer); break;
+          case global::proto.ErrorCode.Err_suc: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+          case global::proto.ErrorCode.Err_unknow: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+          case global::proto.ErrorCode.Err_char_name_repeat: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+          case global::proto.ErrorCode.Err_char_name_length: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+          case global::proto.ErrorCode.Err_not_enough_item: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+          case global::proto.ErrorCode.Err_not_round_get_bonus: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+          case global::proto.ErrorCode.Err_total_num_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+          case global::proto.ErrorCode.Err_user_id_has_receive: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); break;
+          case global::proto.ErrorCode.Err_no_effect: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
+          case global::proto.ErrorCode.Err_condition_required: global::ProtoBuf.ProtoWriter.WriteInt32(9, writer); break;
+          case global::proto.ErrorCode.Err_can_not_enough: global::ProtoBuf.ProtoWriter.WriteInt32(10, writer); break;
           default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, __value); break;
         }
       }

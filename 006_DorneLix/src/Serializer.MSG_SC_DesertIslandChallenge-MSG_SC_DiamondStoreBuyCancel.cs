@@ -29,40 +29,40 @@ namespace DorneLix
 						// NONE_ERROR goes on the wire as -1. WriteInt32 sign-extends negatives to
 						// 64 bits as a varint, so this one value costs ten bytes, while 0 to 10
 						// take one byte each.
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
 						break;
 					case global::proto.ErrorCode.SUCC:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 						break;
 					case global::proto.ErrorCode.NO_BOX_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 						break;
 					case global::proto.ErrorCode.RES_VERSION_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 						break;
 					case global::proto.ErrorCode.DATA_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 						break;
 					case global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 						break;
 					case global::proto.ErrorCode.DB_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 						break;
 					case global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 						break;
 					case global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 						break;
 					case global::proto.ErrorCode.DATA_OUT_TIME:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 						break;
 					case global::proto.ErrorCode.DATA_INVALID:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 						break;
 					case global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 						break;
 					default:
 						// A value outside the listed members throws instead of going out as its
@@ -383,40 +383,40 @@ namespace DorneLix
 				switch (__enum__DorneLix_proto_MSG_SC_DesertIslandReset_ret)
 				{
 					case global::proto.ErrorCode.NONE_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
 						break;
 					case global::proto.ErrorCode.SUCC:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 						break;
 					case global::proto.ErrorCode.NO_BOX_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 						break;
 					case global::proto.ErrorCode.RES_VERSION_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 						break;
 					case global::proto.ErrorCode.DATA_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 						break;
 					case global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 						break;
 					case global::proto.ErrorCode.DB_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 						break;
 					case global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 						break;
 					case global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 						break;
 					case global::proto.ErrorCode.DATA_OUT_TIME:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 						break;
 					case global::proto.ErrorCode.DATA_INVALID:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 						break;
 					case global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 						break;
 					default:
 						global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, __enum__DorneLix_proto_MSG_SC_DesertIslandReset_ret);
@@ -517,40 +517,40 @@ namespace DorneLix
 				switch (__enum__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret)
 				{
 					case global::proto.ErrorCode.NONE_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
 						break;
 					case global::proto.ErrorCode.SUCC:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 						break;
 					case global::proto.ErrorCode.NO_BOX_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 						break;
 					case global::proto.ErrorCode.RES_VERSION_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 						break;
 					case global::proto.ErrorCode.DATA_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 						break;
 					case global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 						break;
 					case global::proto.ErrorCode.DB_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 						break;
 					case global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 						break;
 					case global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 						break;
 					case global::proto.ErrorCode.DATA_OUT_TIME:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 						break;
 					case global::proto.ErrorCode.DATA_INVALID:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 						break;
 					case global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 						break;
 					default:
 						global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, __enum__DorneLix_proto_MSG_SC_DiamondStoreBuy_ret);
@@ -669,40 +669,40 @@ namespace DorneLix
 				switch (__enum__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_ret)
 				{
 					case global::proto.ErrorCode.NONE_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
 						break;
 					case global::proto.ErrorCode.SUCC:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 						break;
 					case global::proto.ErrorCode.NO_BOX_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 						break;
 					case global::proto.ErrorCode.RES_VERSION_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 						break;
 					case global::proto.ErrorCode.DATA_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 						break;
 					case global::proto.ErrorCode.ETER_NO_DIAMOND_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 						break;
 					case global::proto.ErrorCode.DB_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 						break;
 					case global::proto.ErrorCode.TRIGGER_GUIDE_NO_FINISH:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 						break;
 					case global::proto.ErrorCode.DUEL_ENEMY_IN_BATTLE:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 						break;
 					case global::proto.ErrorCode.DATA_OUT_TIME:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 						break;
 					case global::proto.ErrorCode.DATA_INVALID:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 						break;
 					case global::proto.ErrorCode.HISTORY_TRIGGER_GUDIE_STATUS_ERROR:
-						global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
+						global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 						break;
 					default:
 						global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, __enum__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_ret);

@@ -342,7 +342,7 @@ namespace DorneLix
                             enum2 = proto.ExploreMapAwardType.EMAT_AT_BOX;
                             break;
                         default:
-                            reader.ThrowEnumException(typeof(proto.ExploreMapAwardType), (int)num2);
+                            reader.ThrowEnumException(typeof(proto.ExploreMapAwardType), num2);
                             break;
                     }
                     proto.ExploreMapAwardType enumResult_cast = enum2;
@@ -375,7 +375,7 @@ namespace DorneLix
                             enum3 = proto.MSG_SC_ExploreMapAward.RetType.ER_ALREADY_TAKE;
                             break;
                         default:
-                            reader.ThrowEnumException(typeof(proto.MSG_SC_ExploreMapAward.RetType), (int)num2);
+                            reader.ThrowEnumException(typeof(proto.MSG_SC_ExploreMapAward.RetType), num2);
                             break;
                     }
                     proto.MSG_SC_ExploreMapAward.RetType enumResult_cast = enum3;
@@ -439,7 +439,7 @@ namespace DorneLix
                     enum2 = proto.MSG_SC_ExploreMapAward.RetType.ER_ALREADY_TAKE;
                     break;
                 default:
-                    reader.ThrowEnumException(typeof(proto.MSG_SC_ExploreMapAward.RetType), (int)num);
+                    reader.ThrowEnumException(typeof(proto.MSG_SC_ExploreMapAward.RetType), num);
                     break;
             }
             proto.MSG_SC_ExploreMapAward.RetType enumResult_cast = enum2;
@@ -512,7 +512,7 @@ namespace DorneLix
                             enum2 = proto.MSG_SC_ExploreSectionUnlock.RetType.ER_NO_FIND_SECTION_CFG;
                             break;
                         default:
-                            reader.ThrowEnumException(typeof(proto.MSG_SC_ExploreSectionUnlock.RetType), (int)num2);
+                            reader.ThrowEnumException(typeof(proto.MSG_SC_ExploreSectionUnlock.RetType), num2);
                             break;
                     }
                     proto.MSG_SC_ExploreSectionUnlock.RetType enumResult_cast = enum2;
@@ -553,7 +553,7 @@ namespace DorneLix
                     enum2 = proto.MSG_SC_ExploreSectionUnlock.RetType.ER_NO_FIND_SECTION_CFG;
                     break;
                 default:
-                    reader.ThrowEnumException(typeof(proto.MSG_SC_ExploreSectionUnlock.RetType), (int)num);
+                    reader.ThrowEnumException(typeof(proto.MSG_SC_ExploreSectionUnlock.RetType), num);
                     break;
             }
             proto.MSG_SC_ExploreSectionUnlock.RetType enumResult_cast = enum2;

@@ -99,7 +99,7 @@ namespace DorneLix
         private static void Write(proto.MSG_SC_ExploreMapAward.RetType obj, ProtoWriter writer)
         {
             {
-                proto.MSG_SC_ExploreMapAward.RetType val = (proto.MSG_SC_ExploreMapAward.RetType)obj;
+                proto.MSG_SC_ExploreMapAward.RetType val = obj;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch(val)
                 {
@@ -171,7 +171,7 @@ namespace DorneLix
         private static void Write(proto.MSG_SC_ExploreSectionUnlock.RetType obj, ProtoWriter writer)
         {
             {
-                proto.MSG_SC_ExploreSectionUnlock.RetType val = (proto.MSG_SC_ExploreSectionUnlock.RetType)obj;
+                proto.MSG_SC_ExploreSectionUnlock.RetType val = obj;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch(val)
                 {
@@ -254,7 +254,7 @@ namespace DorneLix
                     {
                         ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
                         // This writer assumes no element is null.
-                        ProtoWriter.WriteBytes((byte[])subItem, writer);
+                        ProtoWriter.WriteBytes(subItem, writer);
                     }
                 }
             }

@@ -18,18 +18,18 @@ namespace DorneLix
 				switch((int) (obj).ret) {
 					// Negative enum values go out as sign-extended varints: -1 takes 10 bytes on
 					// the wire, while 0 to 10 take one byte each.
-					case (int) -1: ProtoWriter.WriteInt32(-1, writer); break;
-					case (int) 0: ProtoWriter.WriteInt32(0, writer); break;
-					case (int) 1: ProtoWriter.WriteInt32(1, writer); break;
-					case (int) 2: ProtoWriter.WriteInt32(2, writer); break;
-					case (int) 3: ProtoWriter.WriteInt32(3, writer); break;
-					case (int) 4: ProtoWriter.WriteInt32(4, writer); break;
-					case (int) 5: ProtoWriter.WriteInt32(5, writer); break;
-					case (int) 6: ProtoWriter.WriteInt32(6, writer); break;
-					case (int) 7: ProtoWriter.WriteInt32(7, writer); break;
-					case (int) 8: ProtoWriter.WriteInt32(8, writer); break;
-					case (int) 9: ProtoWriter.WriteInt32(9, writer); break;
-					case (int) 10: ProtoWriter.WriteInt32(10, writer); break;
+					case -1: ProtoWriter.WriteInt32(-1, writer); break;
+					case 0: ProtoWriter.WriteInt32(0, writer); break;
+					case 1: ProtoWriter.WriteInt32(1, writer); break;
+					case 2: ProtoWriter.WriteInt32(2, writer); break;
+					case 3: ProtoWriter.WriteInt32(3, writer); break;
+					case 4: ProtoWriter.WriteInt32(4, writer); break;
+					case 5: ProtoWriter.WriteInt32(5, writer); break;
+					case 6: ProtoWriter.WriteInt32(6, writer); break;
+					case 7: ProtoWriter.WriteInt32(7, writer); break;
+					case 8: ProtoWriter.WriteInt32(8, writer); break;
+					case 9: ProtoWriter.WriteInt32(9, writer); break;
+					case 10: ProtoWriter.WriteInt32(10, writer); break;
 					// An enum value outside the listed cases throws here instead of sending a
 					// number the reader would reject.
 					default: ProtoWriter.ThrowEnumException(writer, (obj).ret); break;
@@ -38,12 +38,12 @@ namespace DorneLix
 			if((obj).typeSpecified) {
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
 				switch((int) (obj).type) {
-					case (int) -1: ProtoWriter.WriteInt32(-1, writer); break;
-					case (int) 0: ProtoWriter.WriteInt32(0, writer); break;
-					case (int) 1: ProtoWriter.WriteInt32(1, writer); break;
-					case (int) 2: ProtoWriter.WriteInt32(2, writer); break;
-					case (int) 3: ProtoWriter.WriteInt32(3, writer); break;
-					case (int) 4: ProtoWriter.WriteInt32(4, writer); break;
+					case -1: ProtoWriter.WriteInt32(-1, writer); break;
+					case 0: ProtoWriter.WriteInt32(0, writer); break;
+					case 1: ProtoWriter.WriteInt32(1, writer); break;
+					case 2: ProtoWriter.WriteInt32(2, writer); break;
+					case 3: ProtoWriter.WriteInt32(3, writer); break;
+					case 4: ProtoWriter.WriteInt32(4, writer); break;
 					default: ProtoWriter.ThrowEnumException(writer, (obj).type); break;
 				}
 			}
@@ -70,24 +70,24 @@ namespace DorneLix
 							// reader before its contents are read.
 							if((object) obj == null) ProtoReader.NoteObject(obj=new proto.MSG_SC_FriendInfoRet(), reader);
 							switch(enumValue = reader.ReadInt32()) {
-								case (int) -1: tmp=(proto.ErrorCode) ((int) -1); break;
-								case (int) 0: tmp=(proto.ErrorCode) 0; break;
-								case (int) 1: tmp=(proto.ErrorCode) 1; break;
-								case (int) 2: tmp=(proto.ErrorCode) 2; break;
-								case (int) 3: tmp=(proto.ErrorCode) 3; break;
-								case (int) 4: tmp=(proto.ErrorCode) 4; break;
-								case (int) 5: tmp=(proto.ErrorCode) 5; break;
-								case (int) 6: tmp=(proto.ErrorCode) 6; break;
-								case (int) 7: tmp=(proto.ErrorCode) 7; break;
-								case (int) 8: tmp=(proto.ErrorCode) 8; break;
-								case (int) 9: tmp=(proto.ErrorCode) 9; break;
-								case (int) 10: tmp=(proto.ErrorCode) 10; break;
+								case -1: tmp=(proto.ErrorCode) (-1); break;
+								case 0: tmp=(proto.ErrorCode) 0; break;
+								case 1: tmp=(proto.ErrorCode) 1; break;
+								case 2: tmp=(proto.ErrorCode) 2; break;
+								case 3: tmp=(proto.ErrorCode) 3; break;
+								case 4: tmp=(proto.ErrorCode) 4; break;
+								case 5: tmp=(proto.ErrorCode) 5; break;
+								case 6: tmp=(proto.ErrorCode) 6; break;
+								case 7: tmp=(proto.ErrorCode) 7; break;
+								case 8: tmp=(proto.ErrorCode) 8; break;
+								case 9: tmp=(proto.ErrorCode) 9; break;
+								case 10: tmp=(proto.ErrorCode) 10; break;
 								// An unknown code from the wire throws instead of being kept as
 								// extension data. Adding an ErrorCode member needs a new case both
 								// here and in the writer's switch.
 								default: reader.ThrowEnumException(typeof (proto.ErrorCode), enumValue);  break;
 							}
-							(obj).ret = (proto.ErrorCode) tmp;
+							(obj).ret = tmp;
 							(obj).retSpecified = true;
 							break;
 						}
@@ -95,15 +95,15 @@ namespace DorneLix
 						case 2: {
 							if((object) obj == null) ProtoReader.NoteObject(obj=new proto.MSG_SC_FriendInfoRet(), reader);
 							switch(enumValue = reader.ReadInt32()) {
-								case (int) -1: tmp0=(proto.FriendInfoType) ((int) -1); break;
-								case (int) 0: tmp0=(proto.FriendInfoType) 0; break;
-								case (int) 1: tmp0=(proto.FriendInfoType) 1; break;
-								case (int) 2: tmp0=(proto.FriendInfoType) 2; break;
-								case (int) 3: tmp0=(proto.FriendInfoType) 3; break;
-								case (int) 4: tmp0=(proto.FriendInfoType) 4; break;
+								case -1: tmp0=(proto.FriendInfoType) (-1); break;
+								case 0: tmp0=(proto.FriendInfoType) 0; break;
+								case 1: tmp0=(proto.FriendInfoType) 1; break;
+								case 2: tmp0=(proto.FriendInfoType) 2; break;
+								case 3: tmp0=(proto.FriendInfoType) 3; break;
+								case 4: tmp0=(proto.FriendInfoType) 4; break;
 								default: reader.ThrowEnumException(typeof (proto.FriendInfoType), enumValue);  break;
 							}
-							(obj).type = (proto.FriendInfoType) tmp0;
+							(obj).type = tmp0;
 							(obj).typeSpecified = true;
 							break;
 						}
@@ -127,32 +127,32 @@ namespace DorneLix
 			if((obj).retSpecified) {
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
 				switch((int) (obj).ret) {
-					case (int) -1: ProtoWriter.WriteInt32(-1, writer); break;
-					case (int) 0: ProtoWriter.WriteInt32(0, writer); break;
-					case (int) 1: ProtoWriter.WriteInt32(1, writer); break;
-					case (int) 2: ProtoWriter.WriteInt32(2, writer); break;
-					case (int) 3: ProtoWriter.WriteInt32(3, writer); break;
-					case (int) 4: ProtoWriter.WriteInt32(4, writer); break;
-					case (int) 5: ProtoWriter.WriteInt32(5, writer); break;
-					case (int) 6: ProtoWriter.WriteInt32(6, writer); break;
-					case (int) 7: ProtoWriter.WriteInt32(7, writer); break;
-					case (int) 8: ProtoWriter.WriteInt32(8, writer); break;
-					case (int) 9: ProtoWriter.WriteInt32(9, writer); break;
-					case (int) 10: ProtoWriter.WriteInt32(10, writer); break;
+					case -1: ProtoWriter.WriteInt32(-1, writer); break;
+					case 0: ProtoWriter.WriteInt32(0, writer); break;
+					case 1: ProtoWriter.WriteInt32(1, writer); break;
+					case 2: ProtoWriter.WriteInt32(2, writer); break;
+					case 3: ProtoWriter.WriteInt32(3, writer); break;
+					case 4: ProtoWriter.WriteInt32(4, writer); break;
+					case 5: ProtoWriter.WriteInt32(5, writer); break;
+					case 6: ProtoWriter.WriteInt32(6, writer); break;
+					case 7: ProtoWriter.WriteInt32(7, writer); break;
+					case 8: ProtoWriter.WriteInt32(8, writer); break;
+					case 9: ProtoWriter.WriteInt32(9, writer); break;
+					case 10: ProtoWriter.WriteInt32(10, writer); break;
 					default: ProtoWriter.ThrowEnumException(writer, (obj).ret); break;
 				}
 			}
 			if((obj).typeSpecified) {
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
 				switch((int) (obj).type) {
-					case (int) -1: ProtoWriter.WriteInt32(-1, writer); break;
-					case (int) 0: ProtoWriter.WriteInt32(0, writer); break;
-					case (int) 1: ProtoWriter.WriteInt32(1, writer); break;
-					case (int) 2: ProtoWriter.WriteInt32(2, writer); break;
-					case (int) 3: ProtoWriter.WriteInt32(3, writer); break;
-					case (int) 4: ProtoWriter.WriteInt32(4, writer); break;
-					case (int) 5: ProtoWriter.WriteInt32(5, writer); break;
-					case (int) 6: ProtoWriter.WriteInt32(6, writer); break;
+					case -1: ProtoWriter.WriteInt32(-1, writer); break;
+					case 0: ProtoWriter.WriteInt32(0, writer); break;
+					case 1: ProtoWriter.WriteInt32(1, writer); break;
+					case 2: ProtoWriter.WriteInt32(2, writer); break;
+					case 3: ProtoWriter.WriteInt32(3, writer); break;
+					case 4: ProtoWriter.WriteInt32(4, writer); break;
+					case 5: ProtoWriter.WriteInt32(5, writer); break;
+					case 6: ProtoWriter.WriteInt32(6, writer); break;
 					default: ProtoWriter.ThrowEnumException(writer, (obj).type); break;
 				}
 			}
@@ -182,21 +182,21 @@ namespace DorneLix
 						case 1: {
 							if((object) obj == null) ProtoReader.NoteObject(obj=new proto.MSG_SC_FriendOper(), reader);
 							switch(enumValue = reader.ReadInt32()) {
-								case (int) -1: tmp=(proto.ErrorCode) ((int) -1); break;
-								case (int) 0: tmp=(proto.ErrorCode) 0; break;
-								case (int) 1: tmp=(proto.ErrorCode) 1; break;
-								case (int) 2: tmp=(proto.ErrorCode) 2; break;
-								case (int) 3: tmp=(proto.ErrorCode) 3; break;
-								case (int) 4: tmp=(proto.ErrorCode) 4; break;
-								case (int) 5: tmp=(proto.ErrorCode) 5; break;
-								case (int) 6: tmp=(proto.ErrorCode) 6; break;
-								case (int) 7: tmp=(proto.ErrorCode) 7; break;
-								case (int) 8: tmp=(proto.ErrorCode) 8; break;
-								case (int) 9: tmp=(proto.ErrorCode) 9; break;
-								case (int) 10: tmp=(proto.ErrorCode) 10; break;
+								case -1: tmp=(proto.ErrorCode) (-1); break;
+								case 0: tmp=(proto.ErrorCode) 0; break;
+								case 1: tmp=(proto.ErrorCode) 1; break;
+								case 2: tmp=(proto.ErrorCode) 2; break;
+								case 3: tmp=(proto.ErrorCode) 3; break;
+								case 4: tmp=(proto.ErrorCode) 4; break;
+								case 5: tmp=(proto.ErrorCode) 5; break;
+								case 6: tmp=(proto.ErrorCode) 6; break;
+								case 7: tmp=(proto.ErrorCode) 7; break;
+								case 8: tmp=(proto.ErrorCode) 8; break;
+								case 9: tmp=(proto.ErrorCode) 9; break;
+								case 10: tmp=(proto.ErrorCode) 10; break;
 								default: reader.ThrowEnumException(typeof (proto.ErrorCode), enumValue);  break;
 							}
-							(obj).ret = (proto.ErrorCode) tmp;
+							(obj).ret = tmp;
 							(obj).retSpecified = true;
 							break;
 						}
@@ -204,17 +204,17 @@ namespace DorneLix
 						case 2: {
 							if((object) obj == null) ProtoReader.NoteObject(obj=new proto.MSG_SC_FriendOper(), reader);
 							switch(enumValue = reader.ReadInt32()) {
-								case (int) -1: tmp0=(proto.FriendOperType) ((int) -1); break;
-								case (int) 0: tmp0=(proto.FriendOperType) 0; break;
-								case (int) 1: tmp0=(proto.FriendOperType) 1; break;
-								case (int) 2: tmp0=(proto.FriendOperType) 2; break;
-								case (int) 3: tmp0=(proto.FriendOperType) 3; break;
-								case (int) 4: tmp0=(proto.FriendOperType) 4; break;
-								case (int) 5: tmp0=(proto.FriendOperType) 5; break;
-								case (int) 6: tmp0=proto.FriendOperType.FRIEND_OPER_MAX; break;
+								case -1: tmp0=(proto.FriendOperType) (-1); break;
+								case 0: tmp0=(proto.FriendOperType) 0; break;
+								case 1: tmp0=(proto.FriendOperType) 1; break;
+								case 2: tmp0=(proto.FriendOperType) 2; break;
+								case 3: tmp0=(proto.FriendOperType) 3; break;
+								case 4: tmp0=(proto.FriendOperType) 4; break;
+								case 5: tmp0=(proto.FriendOperType) 5; break;
+								case 6: tmp0=proto.FriendOperType.FRIEND_OPER_MAX; break;
 								default: reader.ThrowEnumException(typeof (proto.FriendOperType), enumValue);  break;
 							}
-							(obj).type = (proto.FriendOperType) tmp0;
+							(obj).type = tmp0;
 							(obj).typeSpecified = true;
 							break;
 						}
@@ -313,18 +313,18 @@ namespace DorneLix
 			if((obj).retSpecified) {
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
 				switch((int) (obj).ret) {
-					case (int) -1: ProtoWriter.WriteInt32(-1, writer); break;
-					case (int) 0: ProtoWriter.WriteInt32(0, writer); break;
-					case (int) 1: ProtoWriter.WriteInt32(1, writer); break;
-					case (int) 2: ProtoWriter.WriteInt32(2, writer); break;
-					case (int) 3: ProtoWriter.WriteInt32(3, writer); break;
-					case (int) 4: ProtoWriter.WriteInt32(4, writer); break;
-					case (int) 5: ProtoWriter.WriteInt32(5, writer); break;
-					case (int) 6: ProtoWriter.WriteInt32(6, writer); break;
-					case (int) 7: ProtoWriter.WriteInt32(7, writer); break;
-					case (int) 8: ProtoWriter.WriteInt32(8, writer); break;
-					case (int) 9: ProtoWriter.WriteInt32(9, writer); break;
-					case (int) 10: ProtoWriter.WriteInt32(10, writer); break;
+					case -1: ProtoWriter.WriteInt32(-1, writer); break;
+					case 0: ProtoWriter.WriteInt32(0, writer); break;
+					case 1: ProtoWriter.WriteInt32(1, writer); break;
+					case 2: ProtoWriter.WriteInt32(2, writer); break;
+					case 3: ProtoWriter.WriteInt32(3, writer); break;
+					case 4: ProtoWriter.WriteInt32(4, writer); break;
+					case 5: ProtoWriter.WriteInt32(5, writer); break;
+					case 6: ProtoWriter.WriteInt32(6, writer); break;
+					case 7: ProtoWriter.WriteInt32(7, writer); break;
+					case 8: ProtoWriter.WriteInt32(8, writer); break;
+					case 9: ProtoWriter.WriteInt32(9, writer); break;
+					case 10: ProtoWriter.WriteInt32(10, writer); break;
 					default: ProtoWriter.ThrowEnumException(writer, (obj).ret); break;
 				}
 			}
@@ -350,21 +350,21 @@ namespace DorneLix
 						case 1: {
 							if((object) obj == null) ProtoReader.NoteObject(obj=new proto.MSG_SC_FriendRecommendApplyAll(), reader);
 							switch(enumValue = reader.ReadInt32()) {
-								case (int) -1: tmp=(proto.ErrorCode) ((int) -1); break;
-								case (int) 0: tmp=(proto.ErrorCode) 0; break;
-								case (int) 1: tmp=(proto.ErrorCode) 1; break;
-								case (int) 2: tmp=(proto.ErrorCode) 2; break;
-								case (int) 3: tmp=(proto.ErrorCode) 3; break;
-								case (int) 4: tmp=(proto.ErrorCode) 4; break;
-								case (int) 5: tmp=(proto.ErrorCode) 5; break;
-								case (int) 6: tmp=(proto.ErrorCode) 6; break;
-								case (int) 7: tmp=(proto.ErrorCode) 7; break;
-								case (int) 8: tmp=(proto.ErrorCode) 8; break;
-								case (int) 9: tmp=(proto.ErrorCode) 9; break;
-								case (int) 10: tmp=(proto.ErrorCode) 10; break;
+								case -1: tmp=(proto.ErrorCode) (-1); break;
+								case 0: tmp=(proto.ErrorCode) 0; break;
+								case 1: tmp=(proto.ErrorCode) 1; break;
+								case 2: tmp=(proto.ErrorCode) 2; break;
+								case 3: tmp=(proto.ErrorCode) 3; break;
+								case 4: tmp=(proto.ErrorCode) 4; break;
+								case 5: tmp=(proto.ErrorCode) 5; break;
+								case 6: tmp=(proto.ErrorCode) 6; break;
+								case 7: tmp=(proto.ErrorCode) 7; break;
+								case 8: tmp=(proto.ErrorCode) 8; break;
+								case 9: tmp=(proto.ErrorCode) 9; break;
+								case 10: tmp=(proto.ErrorCode) 10; break;
 								default: reader.ThrowEnumException(typeof (proto.ErrorCode), enumValue);  break;
 							}
-							(obj).ret = (proto.ErrorCode) tmp;
+							(obj).ret = tmp;
 							(obj).retSpecified = true;
 							break;
 						}
@@ -409,10 +409,10 @@ namespace DorneLix
 			if((obj).typeSpecified) {
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
 				switch((int) (obj).type) {
-					case (int) 0: ProtoWriter.WriteInt32(0, writer); break;
-					case (int) 1: ProtoWriter.WriteInt32(1, writer); break;
-					case (int) 2: ProtoWriter.WriteInt32(2, writer); break;
-					case (int) 3: ProtoWriter.WriteInt32(3, writer); break;
+					case 0: ProtoWriter.WriteInt32(0, writer); break;
+					case 1: ProtoWriter.WriteInt32(1, writer); break;
+					case 2: ProtoWriter.WriteInt32(2, writer); break;
+					case 3: ProtoWriter.WriteInt32(3, writer); break;
 					default: ProtoWriter.ThrowEnumException(writer, (obj).type); break;
 				}
 			}

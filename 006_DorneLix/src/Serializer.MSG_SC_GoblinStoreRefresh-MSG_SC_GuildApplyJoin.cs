@@ -20,40 +20,40 @@ public sealed partial class Serializer : TypeModel {
                 // Int32 it is written as a sign-extended varint of ten bytes. The values 0..10
                 // each fit in one byte.
                 case (proto.ErrorCode) (-1):
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) (-1), writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
                     break;
                 case proto.ErrorCode.ERR_OK:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
                 case proto.ErrorCode.ERR_INVALID_PARAM:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
                 case proto.ErrorCode.ERR_INVALID_SESSION:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 case proto.ErrorCode.ERR_NO_CHAR:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
                 case proto.ErrorCode.ERR_NO_ROOM:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
                 case proto.ErrorCode.ERR_LESS_STAMINA:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 5, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
                 case proto.ErrorCode.ERR_LESS_GOLD:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 6, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
                 case proto.ErrorCode.ERR_LESS_DIAMOND:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 7, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
                 case proto.ErrorCode.ERR_BUSY:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 8, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
                 case proto.ErrorCode.ERR_DENIED:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 9, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                     break;
                 case proto.ErrorCode.ERR_NOT_EXIST:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 10, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
                 // An ErrorCode value outside -1..10 throws instead of being written. A new member
                 // needs a case here and a matching case in Read.
@@ -150,40 +150,40 @@ public sealed partial class Serializer : TypeModel {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch(val) {
                 case (proto.ErrorCode) (-1):
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) (-1), writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
                     break;
                 case proto.ErrorCode.ERR_OK:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
                 case proto.ErrorCode.ERR_INVALID_PARAM:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
                 case proto.ErrorCode.ERR_INVALID_SESSION:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 case proto.ErrorCode.ERR_NO_CHAR:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
                 case proto.ErrorCode.ERR_NO_ROOM:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
                 case proto.ErrorCode.ERR_LESS_STAMINA:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 5, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
                 case proto.ErrorCode.ERR_LESS_GOLD:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 6, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
                 case proto.ErrorCode.ERR_LESS_DIAMOND:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 7, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
                 case proto.ErrorCode.ERR_BUSY:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 8, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
                 case proto.ErrorCode.ERR_DENIED:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 9, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                     break;
                 case proto.ErrorCode.ERR_NOT_EXIST:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) 10, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(writer, val);

@@ -16,7 +16,7 @@ namespace DorneLix {
                             // registered with NoteObject straight away. That way the reader's
                             // object tracking knows it before any nested read starts.
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.version = (uint)(source.ReadUInt32());
+                            instance.version = source.ReadUInt32();
                             // The Specified flag records that the field was present on the wire.
                             // This lets a received 0 be told apart from an absent field.
                             instance.versionSpecified = true;
@@ -26,7 +26,7 @@ namespace DorneLix {
                     case 2:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.guild_guid = (ulong)(source.ReadUInt64());
+                            instance.guild_guid = source.ReadUInt64();
                             instance.guild_guidSpecified = true;
                         }
                         break;
@@ -34,7 +34,7 @@ namespace DorneLix {
                     case 3:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.coin = (int)(source.ReadInt32());
+                            instance.coin = source.ReadInt32();
                             instance.coinSpecified = true;
                         }
                         break;
@@ -42,7 +42,7 @@ namespace DorneLix {
                     case 4:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.store_refresh_times = (int)(source.ReadInt32());
+                            instance.store_refresh_times = source.ReadInt32();
                             instance.store_refresh_timesSpecified = true;
                         }
                         break;
@@ -92,7 +92,7 @@ namespace DorneLix {
                     case 8:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.gold_donate_times = (int)(source.ReadInt32());
+                            instance.gold_donate_times = source.ReadInt32();
                             instance.gold_donate_timesSpecified = true;
                         }
                         break;
@@ -100,7 +100,7 @@ namespace DorneLix {
                     case 9:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.diamond_donate_times = (int)(source.ReadInt32());
+                            instance.diamond_donate_times = source.ReadInt32();
                             instance.diamond_donate_timesSpecified = true;
                         }
                         break;
@@ -198,7 +198,7 @@ namespace DorneLix {
                     case 1:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.BaseInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.guild_level = (int)(source.ReadInt32());
+                            instance.guild_level = source.ReadInt32();
                             instance.guild_levelSpecified = true;
                         }
                         break;
@@ -206,7 +206,7 @@ namespace DorneLix {
                     case 2:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.BaseInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.contribution = (int)(source.ReadInt32());
+                            instance.contribution = source.ReadInt32();
                             instance.contributionSpecified = true;
                         }
                         break;
@@ -214,7 +214,7 @@ namespace DorneLix {
                     case 3:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.BaseInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.title = (int)(source.ReadInt32());
+                            instance.title = source.ReadInt32();
                             instance.titleSpecified = true;
                         }
                         break;
@@ -231,7 +231,7 @@ namespace DorneLix {
                     case 5:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.BaseInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.sign = (uint)(source.ReadUInt32());
+                            instance.sign = source.ReadUInt32();
                             instance.signSpecified = true;
                         }
                         break;
@@ -267,7 +267,7 @@ namespace DorneLix {
                     case 1:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.MassInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.is_mass = (bool)(source.ReadBoolean());
+                            instance.is_mass = source.ReadBoolean();
                             instance.is_massSpecified = true;
                         }
                         break;
@@ -306,7 +306,7 @@ namespace DorneLix {
                     case 2:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.MissionInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.have_mission_hint = (bool)(source.ReadBoolean());
+                            instance.have_mission_hint = source.ReadBoolean();
                             instance.have_mission_hintSpecified = true;
                         }
                         break;
@@ -445,7 +445,7 @@ namespace DorneLix {
                     case 3:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.WarInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.is_double = (bool)(source.ReadBoolean());
+                            instance.is_double = source.ReadBoolean();
                             instance.is_doubleSpecified = true;
                         }
                         break;
@@ -468,7 +468,7 @@ namespace DorneLix {
                     case 5:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.WarInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.encourage_times = (int)(source.ReadInt32());
+                            instance.encourage_times = source.ReadInt32();
                             instance.encourage_timesSpecified = true;
                         }
                         break;
@@ -476,7 +476,7 @@ namespace DorneLix {
                     case 6:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.WarInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.next_start_time = (int)(source.ReadInt32());
+                            instance.next_start_time = source.ReadInt32();
                             instance.next_start_timeSpecified = true;
                         }
                         break;
@@ -484,7 +484,7 @@ namespace DorneLix {
                     case 7:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.WarInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.self_win_times = (int)(source.ReadInt32());
+                            instance.self_win_times = source.ReadInt32();
                             instance.self_win_timesSpecified = true;
                         }
                         break;
@@ -492,7 +492,7 @@ namespace DorneLix {
                     case 8:{
                         {
                             if(instance == null) { instance = new proto.MSG_SC_GuildSynInfo.WarInfo(); ProtoReader.NoteObject(instance, source); }
-                            instance.enemy_win_times = (int)(source.ReadInt32());
+                            instance.enemy_win_times = source.ReadInt32();
                             instance.enemy_win_timesSpecified = true;
                         }
                         break;

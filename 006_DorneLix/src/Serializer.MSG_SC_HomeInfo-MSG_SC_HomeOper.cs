@@ -43,7 +43,7 @@ namespace DorneLix
                 {
                     foreach (var item in __list)
                     {
-                        var __value = (System.UInt64)item;
+                        var __value = item;
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteUInt64(__value, writer);
                     }
@@ -129,7 +129,7 @@ namespace DorneLix
                 {
                     foreach (var item in __list)
                     {
-                        var __value = (System.UInt64)item;
+                        var __value = item;
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteUInt64(__value, writer);
                     }
@@ -141,7 +141,7 @@ namespace DorneLix
                 {
                     foreach (var item in __list)
                     {
-                        var __value = (System.UInt64)item;
+                        var __value = item;
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteUInt64(__value, writer);
                     }
@@ -521,7 +521,7 @@ namespace DorneLix
                 {
                     foreach (var item in __list)
                     {
-                        var __value = (System.Int32)item;
+                        var __value = item;
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
                     }

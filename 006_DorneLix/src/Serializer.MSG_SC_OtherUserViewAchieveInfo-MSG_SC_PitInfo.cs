@@ -115,40 +115,40 @@ namespace DorneLix
                         // ERR_NullDisable goes out as a negative int32. As a varint, a negative
                         // int32 is sign-extended to 64 bits, so -1 takes ten bytes (nine 0xFF
                         // bytes then 0x01), against one byte for each of 0 to 10.
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
                         break;
                     case proto.ErrorCode.ERR_None:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     case proto.ErrorCode.ERR_ReLogin:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     case proto.ErrorCode.ERR_DBError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     case proto.ErrorCode.ERR_CreateRoleError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
                     case proto.ErrorCode.ERR_NotArriveStageError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         break;
                     case proto.ErrorCode.ERR_NotHaveHeroError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                         break;
                     case proto.ErrorCode.ERR_CostError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                         break;
                     case proto.ErrorCode.ERR_PosLimit:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                         break;
                     case proto.ErrorCode.ERR_NotExist:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                         break;
                     case proto.ErrorCode.RET_LoginFail:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                         break;
                     case proto.ErrorCode.ERR_RequireStone:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                         break;
                     default:
                         // Throws rather than writing an unlisted code, so no message goes out with
@@ -357,40 +357,40 @@ namespace DorneLix
                 switch (tmp0)
                 {
                     case proto.ErrorCode.ERR_NullDisable:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
                         break;
                     case proto.ErrorCode.ERR_None:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     case proto.ErrorCode.ERR_ReLogin:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     case proto.ErrorCode.ERR_DBError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     case proto.ErrorCode.ERR_CreateRoleError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
                     case proto.ErrorCode.ERR_NotArriveStageError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         break;
                     case proto.ErrorCode.ERR_NotHaveHeroError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                         break;
                     case proto.ErrorCode.ERR_CostError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                         break;
                     case proto.ErrorCode.ERR_PosLimit:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                         break;
                     case proto.ErrorCode.ERR_NotExist:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                         break;
                     case proto.ErrorCode.RET_LoginFail:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                         break;
                     case proto.ErrorCode.ERR_RequireStone:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp0);
@@ -587,40 +587,40 @@ namespace DorneLix
                 switch (tmp0)
                 {
                     case proto.ErrorCode.ERR_NullDisable:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
                         break;
                     case proto.ErrorCode.ERR_None:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     case proto.ErrorCode.ERR_ReLogin:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     case proto.ErrorCode.ERR_DBError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     case proto.ErrorCode.ERR_CreateRoleError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
                     case proto.ErrorCode.ERR_NotArriveStageError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         break;
                     case proto.ErrorCode.ERR_NotHaveHeroError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                         break;
                     case proto.ErrorCode.ERR_CostError:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                         break;
                     case proto.ErrorCode.ERR_PosLimit:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                         break;
                     case proto.ErrorCode.ERR_NotExist:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                         break;
                     case proto.ErrorCode.RET_LoginFail:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                         break;
                     case proto.ErrorCode.ERR_RequireStone:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp0);

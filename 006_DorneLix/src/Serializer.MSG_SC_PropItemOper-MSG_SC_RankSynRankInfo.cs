@@ -15,24 +15,24 @@ public sealed partial class Serializer : TypeModel {
         if(obj.retSpecified) {
             global::proto.ErrorCode ret = obj.ret;
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            switch((global::proto.ErrorCode)ret)
+            switch(ret)
             {
                 // The wire numbers come from this table, not from the enum's own values: EC_NONE
                 // goes out as -1 and EC_SUCCESS as 0. A negative int32 varint is sign-extended to
                 // 64 bits, so -1 costs ten bytes on the wire. Reordering enum members must leave
                 // these numbers alone, and the Read switch must mirror them exactly.
                 case global::proto.ErrorCode.EC_NONE: ProtoWriter.WriteInt32(-1, writer); break;
-                case global::proto.ErrorCode.EC_SUCCESS: ProtoWriter.WriteInt32((Int32)0, writer); break;
-                case global::proto.ErrorCode.EC_TIANSHU: ProtoWriter.WriteInt32((Int32)1, writer); break;
-                case global::proto.ErrorCode.EC_UNKNOWN: ProtoWriter.WriteInt32((Int32)2, writer); break;
-                case global::proto.ErrorCode.EC_DYNAMIC_UNOPEN: ProtoWriter.WriteInt32((Int32)3, writer); break;
-                case global::proto.ErrorCode.EC_DUNGEON_UNOPEN: ProtoWriter.WriteInt32((Int32)4, writer); break;
-                case global::proto.ErrorCode.EC_DUNGEON_COS_ZERO: ProtoWriter.WriteInt32((Int32)5, writer); break;
-                case global::proto.ErrorCode.EC_PVP_NOT_ENOUGHT_MANAGE_TIMES: ProtoWriter.WriteInt32((Int32)6, writer); break;
-                case global::proto.ErrorCode.EC_PVP_HAS_BEENN_RANK_BY_OTHERS: ProtoWriter.WriteInt32((Int32)7, writer); break;
-                case global::proto.ErrorCode.EC_PVP_LAST_MANAGE_NOT_USE: ProtoWriter.WriteInt32((Int32)8, writer); break;
-                case global::proto.ErrorCode.EC_PVP_RANK_CHANGED: ProtoWriter.WriteInt32((Int32)9, writer); break;
-                case global::proto.ErrorCode.EC_PVP_INVALID_STRATEGY: ProtoWriter.WriteInt32((Int32)10, writer); break;
+                case global::proto.ErrorCode.EC_SUCCESS: ProtoWriter.WriteInt32(0, writer); break;
+                case global::proto.ErrorCode.EC_TIANSHU: ProtoWriter.WriteInt32(1, writer); break;
+                case global::proto.ErrorCode.EC_UNKNOWN: ProtoWriter.WriteInt32(2, writer); break;
+                case global::proto.ErrorCode.EC_DYNAMIC_UNOPEN: ProtoWriter.WriteInt32(3, writer); break;
+                case global::proto.ErrorCode.EC_DUNGEON_UNOPEN: ProtoWriter.WriteInt32(4, writer); break;
+                case global::proto.ErrorCode.EC_DUNGEON_COS_ZERO: ProtoWriter.WriteInt32(5, writer); break;
+                case global::proto.ErrorCode.EC_PVP_NOT_ENOUGHT_MANAGE_TIMES: ProtoWriter.WriteInt32(6, writer); break;
+                case global::proto.ErrorCode.EC_PVP_HAS_BEENN_RANK_BY_OTHERS: ProtoWriter.WriteInt32(7, writer); break;
+                case global::proto.ErrorCode.EC_PVP_LAST_MANAGE_NOT_USE: ProtoWriter.WriteInt32(8, writer); break;
+                case global::proto.ErrorCode.EC_PVP_RANK_CHANGED: ProtoWriter.WriteInt32(9, writer); break;
+                case global::proto.ErrorCode.EC_PVP_INVALID_STRATEGY: ProtoWriter.WriteInt32(10, writer); break;
                 // A number cast into ErrorCode that has no case here throws instead of sending a
                 // value the reader cannot map.
                 default: ProtoWriter.ThrowEnumException(writer, (object)obj.ret); break;
@@ -41,17 +41,17 @@ public sealed partial class Serializer : TypeModel {
         if(obj.typeSpecified) {
             global::proto.PropItemOperType type = obj.type;
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-            switch((global::proto.PropItemOperType)type)
+            switch(type)
             {
                 // This follows the same layout as ErrorCode: PIOT_NONE is -1 on the wire and the
                 // rest count up from 0, again ten bytes for the negative one.
                 case global::proto.PropItemOperType.PIOT_NONE: ProtoWriter.WriteInt32(-1, writer); break;
-                case global::proto.PropItemOperType.PIOT_USE: ProtoWriter.WriteInt32((Int32)0, writer); break;
-                case global::proto.PropItemOperType.PIOT_BUY: ProtoWriter.WriteInt32((Int32)1, writer); break;
-                case global::proto.PropItemOperType.PIOT_SELL: ProtoWriter.WriteInt32((Int32)2, writer); break;
-                case global::proto.PropItemOperType.PIOT_EQUIP: ProtoWriter.WriteInt32((Int32)3, writer); break;
-                case global::proto.PropItemOperType.PIOT_UNEQUIP: ProtoWriter.WriteInt32((Int32)4, writer); break;
-                case global::proto.PropItemOperType.PIOT_GET_NEW: ProtoWriter.WriteInt32((Int32)5, writer); break;
+                case global::proto.PropItemOperType.PIOT_USE: ProtoWriter.WriteInt32(0, writer); break;
+                case global::proto.PropItemOperType.PIOT_BUY: ProtoWriter.WriteInt32(1, writer); break;
+                case global::proto.PropItemOperType.PIOT_SELL: ProtoWriter.WriteInt32(2, writer); break;
+                case global::proto.PropItemOperType.PIOT_EQUIP: ProtoWriter.WriteInt32(3, writer); break;
+                case global::proto.PropItemOperType.PIOT_UNEQUIP: ProtoWriter.WriteInt32(4, writer); break;
+                case global::proto.PropItemOperType.PIOT_GET_NEW: ProtoWriter.WriteInt32(5, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, (object)obj.type); break;
             }
         }
@@ -339,22 +339,22 @@ public sealed partial class Serializer : TypeModel {
         if(obj.retSpecified) {
             global::proto.ErrorCode ret = obj.ret;
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                switch((global::proto.ErrorCode)ret)
+                switch(ret)
                 {
                     // This uses the same table as MSG_SC_PropItemOper. Both writers and both
                     // reader switches must change together.
                     case global::proto.ErrorCode.EC_NONE: ProtoWriter.WriteInt32(-1, writer); break;
-                    case global::proto.ErrorCode.EC_SUCCESS: ProtoWriter.WriteInt32((Int32)0, writer); break;
-                    case global::proto.ErrorCode.EC_TIANSHU: ProtoWriter.WriteInt32((Int32)1, writer); break;
-                    case global::proto.ErrorCode.EC_UNKNOWN: ProtoWriter.WriteInt32((Int32)2, writer); break;
-                    case global::proto.ErrorCode.EC_DYNAMIC_UNOPEN: ProtoWriter.WriteInt32((Int32)3, writer); break;
-                    case global::proto.ErrorCode.EC_DUNGEON_UNOPEN: ProtoWriter.WriteInt32((Int32)4, writer); break;
-                    case global::proto.ErrorCode.EC_DUNGEON_COS_ZERO: ProtoWriter.WriteInt32((Int32)5, writer); break;
-                    case global::proto.ErrorCode.EC_PVP_NOT_ENOUGHT_MANAGE_TIMES: ProtoWriter.WriteInt32((Int32)6, writer); break;
-                    case global::proto.ErrorCode.EC_PVP_HAS_BEENN_RANK_BY_OTHERS: ProtoWriter.WriteInt32((Int32)7, writer); break;
-                    case global::proto.ErrorCode.EC_PVP_LAST_MANAGE_NOT_USE: ProtoWriter.WriteInt32((Int32)8, writer); break;
-                    case global::proto.ErrorCode.EC_PVP_RANK_CHANGED: ProtoWriter.WriteInt32((Int32)9, writer); break;
-                    case global::proto.ErrorCode.EC_PVP_INVALID_STRATEGY: ProtoWriter.WriteInt32((Int32)10, writer); break;
+                    case global::proto.ErrorCode.EC_SUCCESS: ProtoWriter.WriteInt32(0, writer); break;
+                    case global::proto.ErrorCode.EC_TIANSHU: ProtoWriter.WriteInt32(1, writer); break;
+                    case global::proto.ErrorCode.EC_UNKNOWN: ProtoWriter.WriteInt32(2, writer); break;
+                    case global::proto.ErrorCode.EC_DYNAMIC_UNOPEN: ProtoWriter.WriteInt32(3, writer); break;
+                    case global::proto.ErrorCode.EC_DUNGEON_UNOPEN: ProtoWriter.WriteInt32(4, writer); break;
+                    case global::proto.ErrorCode.EC_DUNGEON_COS_ZERO: ProtoWriter.WriteInt32(5, writer); break;
+                    case global::proto.ErrorCode.EC_PVP_NOT_ENOUGHT_MANAGE_TIMES: ProtoWriter.WriteInt32(6, writer); break;
+                    case global::proto.ErrorCode.EC_PVP_HAS_BEENN_RANK_BY_OTHERS: ProtoWriter.WriteInt32(7, writer); break;
+                    case global::proto.ErrorCode.EC_PVP_LAST_MANAGE_NOT_USE: ProtoWriter.WriteInt32(8, writer); break;
+                    case global::proto.ErrorCode.EC_PVP_RANK_CHANGED: ProtoWriter.WriteInt32(9, writer); break;
+                    case global::proto.ErrorCode.EC_PVP_INVALID_STRATEGY: ProtoWriter.WriteInt32(10, writer); break;
                     default: ProtoWriter.ThrowEnumException(writer, (object)obj.ret); break;
                 }
         }
@@ -412,13 +412,13 @@ public sealed partial class Serializer : TypeModel {
         if(obj.query_typeSpecified) {
             global::proto.RankQueryType query_type = obj.query_type;
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                switch((global::proto.RankQueryType)query_type)
+                switch(query_type)
                 {
                     // Unlike ErrorCode, RankQueryType has no -1 entry. Only RQT_ME (0) and
                     // RQT_REVIEW (1) are valid on the wire, and anything else throws on both
                     // sides.
-                    case global::proto.RankQueryType.RQT_ME: ProtoWriter.WriteInt32((Int32)0, writer); break;
-                    case global::proto.RankQueryType.RQT_REVIEW: ProtoWriter.WriteInt32((Int32)1, writer); break;
+                    case global::proto.RankQueryType.RQT_ME: ProtoWriter.WriteInt32(0, writer); break;
+                    case global::proto.RankQueryType.RQT_REVIEW: ProtoWriter.WriteInt32(1, writer); break;
                     default: ProtoWriter.ThrowEnumException(writer, (object)obj.query_type); break;
                 }
         }

@@ -129,27 +129,27 @@ namespace DorneLix
                 if ((int)c == -1)
                     ProtoBuf.ProtoWriter.WriteInt32(-1, b);
                 else if (c == proto.ErrorCode.ERR_SUCCESS)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)0, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(0, b);
                 else if (c == proto.ErrorCode.ERR_FAILED)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(1, b);
                 else if (c == proto.ErrorCode.ERR_ACCOUNT_NOTEXIST)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)2, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(2, b);
                 else if (c == proto.ErrorCode.ERR_ACCOUNT_FORBID)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)3, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(3, b);
                 else if (c == proto.ErrorCode.ERR_ACCOUNT_INUSE)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)4, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(4, b);
                 else if (c == proto.ErrorCode.ERR_VERSION)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)5, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(5, b);
                 else if (c == proto.ErrorCode.ERR_INVALID_SESSION)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)6, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(6, b);
                 else if (c == proto.ErrorCode.ERR_REPEATED_LOGIN)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)7, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(7, b);
                 else if (c == proto.ErrorCode.ERR_REPEATED_REGISTER)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)8, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(8, b);
                 else if (c == proto.ErrorCode.ERR_VERIFY_FAIL)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)9, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(9, b);
                 else if (c == proto.ErrorCode.ERR_LANGUAGE_DIFF)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)10, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(10, b);
                 else ProtoBuf.ProtoWriter.ThrowEnumException(b, c);
             }
             // A null list writes nothing, and so does an empty one, so the reader cannot tell them
@@ -193,27 +193,27 @@ namespace DorneLix
                         // else throws before ret or retSpecified is touched.
                         if (d == -1)
                             e = (proto.ErrorCode)(-1);
-                        else if (d == (int)0)
+                        else if (d == 0)
                             e = proto.ErrorCode.ERR_SUCCESS;
-                        else if (d == (int)1)
+                        else if (d == 1)
                             e = proto.ErrorCode.ERR_FAILED;
-                        else if (d == (int)2)
+                        else if (d == 2)
                             e = proto.ErrorCode.ERR_ACCOUNT_NOTEXIST;
-                        else if (d == (int)3)
+                        else if (d == 3)
                             e = proto.ErrorCode.ERR_ACCOUNT_FORBID;
-                        else if (d == (int)4)
+                        else if (d == 4)
                             e = proto.ErrorCode.ERR_ACCOUNT_INUSE;
-                        else if (d == (int)5)
+                        else if (d == 5)
                             e = proto.ErrorCode.ERR_VERSION;
-                        else if (d == (int)6)
+                        else if (d == 6)
                             e = proto.ErrorCode.ERR_INVALID_SESSION;
-                        else if (d == (int)7)
+                        else if (d == 7)
                             e = proto.ErrorCode.ERR_REPEATED_LOGIN;
-                        else if (d == (int)8)
+                        else if (d == 8)
                             e = proto.ErrorCode.ERR_REPEATED_REGISTER;
-                        else if (d == (int)9)
+                        else if (d == 9)
                             e = proto.ErrorCode.ERR_VERIFY_FAIL;
-                        else if (d == (int)10)
+                        else if (d == 10)
                             e = proto.ErrorCode.ERR_LANGUAGE_DIFF;
                         else b.ThrowEnumException(typeof(proto.ErrorCode), d);
 
@@ -431,11 +431,11 @@ namespace DorneLix
                 // Only 0..2 exist on the wire. Unlike ErrorCode, -1 is not let through and throws
                 // like any other unknown status.
                 if (c == proto.RedPacketStatus.RED_PACKET_STATUS_FINISH)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)0, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(0, b);
                 else if (c == proto.RedPacketStatus.RED_PACKET_STATUS_TIMEOUT)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(1, b);
                 else if (c == proto.RedPacketStatus.RED_PACKET_STATUS_RECVIED_FROM_OTHER_SERVER)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)2, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(2, b);
                 else ProtoBuf.ProtoWriter.ThrowEnumException(b, c);
             }
             var d = a.send_user_info;
@@ -477,11 +477,11 @@ namespace DorneLix
                             ProtoBuf.ProtoReader.NoteObject(a = new proto.MSG_SC_RedPacketInfoQuery(), b);
                         var d = b.ReadInt32();
                         // An unknown status number throws before status or statusSpecified change.
-                        if (d == (int)0)
+                        if (d == 0)
                             e = proto.RedPacketStatus.RED_PACKET_STATUS_FINISH;
-                        else if (d == (int)1)
+                        else if (d == 1)
                             e = proto.RedPacketStatus.RED_PACKET_STATUS_TIMEOUT;
-                        else if (d == (int)2)
+                        else if (d == 2)
                             e = proto.RedPacketStatus.RED_PACKET_STATUS_RECVIED_FROM_OTHER_SERVER;
                         else b.ThrowEnumException(typeof(proto.RedPacketStatus), d);
 
@@ -573,27 +573,27 @@ namespace DorneLix
                 if ((int)c == -1)
                     ProtoBuf.ProtoWriter.WriteInt32(-1, b);
                 else if (c == proto.ErrorCode.ERR_SUCCESS)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)0, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(0, b);
                 else if (c == proto.ErrorCode.ERR_FAILED)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)1, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(1, b);
                 else if (c == proto.ErrorCode.ERR_ACCOUNT_NOTEXIST)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)2, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(2, b);
                 else if (c == proto.ErrorCode.ERR_ACCOUNT_FORBID)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)3, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(3, b);
                 else if (c == proto.ErrorCode.ERR_ACCOUNT_INUSE)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)4, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(4, b);
                 else if (c == proto.ErrorCode.ERR_VERSION)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)5, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(5, b);
                 else if (c == proto.ErrorCode.ERR_INVALID_SESSION)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)6, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(6, b);
                 else if (c == proto.ErrorCode.ERR_REPEATED_LOGIN)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)7, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(7, b);
                 else if (c == proto.ErrorCode.ERR_REPEATED_REGISTER)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)8, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(8, b);
                 else if (c == proto.ErrorCode.ERR_VERIFY_FAIL)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)9, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(9, b);
                 else if (c == proto.ErrorCode.ERR_LANGUAGE_DIFF)
-                    ProtoBuf.ProtoWriter.WriteInt32((int)10, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(10, b);
                 else ProtoBuf.ProtoWriter.ThrowEnumException(b, c);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(a, b);

@@ -35,40 +35,40 @@ namespace DorneLix
                         // sign-extended to 64 bits and takes ten bytes on the wire, while codes 0
                         // through 10 take one byte each. Read maps -1 back in its own case, so
                         // both sides must keep the same number.
-                        ProtoBuf.ProtoWriter.WriteInt32((int) -1, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
                         break;
                     case global::proto.ErrorCode.NO_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
                     case global::proto.ErrorCode.PLAYER_SET_NO_FOUND:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_LEADER:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_HAS_PLAYER:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_EXIST:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_PASSWORD_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 5, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_FULL:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 6, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_ALREADY_TEAM:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 7, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_TEAM_MEMBER:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 8, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_OPER_TYPE_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 9, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_READY:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 10, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         break;
                 }
 
@@ -200,7 +200,7 @@ namespace DorneLix
                                 break;
                         }
 
-                        ((global::proto.MSG_SC_TeamInvite) obj).ret = ret;
+                        obj.ret = ret;
                         // Setting the flag on read makes a later Write emit this field again, even
                         // when its value is the default.
                         if(obj.retSpecified == false) obj.retSpecified = true;
@@ -217,7 +217,7 @@ namespace DorneLix
                         string userName = reader.ReadString();
                         // Only a non-null string replaces the stored value. The previous user_name
                         // stays otherwise.
-                        if(userName != null) ((global::proto.MSG_SC_TeamInvite) obj).user_name = userName;
+                        if(userName != null) obj.user_name = userName;
                         if(obj.user_nameSpecified == false) obj.user_nameSpecified = true;
                         break;
                     }
@@ -230,7 +230,7 @@ namespace DorneLix
                             obj = created;
                         }
                         int teamId = reader.ReadInt32();
-                        ((global::proto.MSG_SC_TeamInvite) obj).team_id = teamId;
+                        obj.team_id = teamId;
                         if(obj.team_idSpecified == false) obj.team_idSpecified = true;
                         break;
                     }
@@ -243,7 +243,7 @@ namespace DorneLix
                             obj = created;
                         }
                         string teamPassword = reader.ReadString();
-                        if(teamPassword != null) ((global::proto.MSG_SC_TeamInvite) obj).team_password = teamPassword;
+                        if(teamPassword != null) obj.team_password = teamPassword;
                         if(obj.team_passwordSpecified == false) obj.team_passwordSpecified = true;
                         break;
                     }
@@ -256,7 +256,7 @@ namespace DorneLix
                             obj = created;
                         }
                         ulong teamGuid = reader.ReadUInt64();
-                        ((global::proto.MSG_SC_TeamInvite) obj).team_guid = teamGuid;
+                        obj.team_guid = teamGuid;
                         if(obj.team_guidSpecified == false) obj.team_guidSpecified = true;
                         break;
                     }
@@ -271,14 +271,14 @@ namespace DorneLix
                         // The current team_custom is passed in so that a repeated field 6 merges
                         // into the same instance, as embedded messages merge in protobuf. Read
                         // creates a new one only when this is null.
-                        var existing = ((global::proto.MSG_SC_TeamInvite) obj).team_custom;
+                        var existing = obj.team_custom;
                         // StartSubItem bounds reading to the length prefix of the nested message.
                         // EndSubItem must follow the nested Read so the outer loop resumes right
                         // after it.
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         var teamCustom = Read(existing, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                        if(teamCustom != null) ((global::proto.MSG_SC_TeamInvite) obj).team_custom = teamCustom;
+                        if(teamCustom != null) obj.team_custom = teamCustom;
                         break;
                     }
                     // Field numbers this reader does not know are stored on the object rather than
@@ -366,12 +366,12 @@ namespace DorneLix
                             ProtoBuf.ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        var existing = ((global::proto.MSG_SC_TeamList) obj).custom;
+                        var existing = obj.custom;
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         var custom = Read(existing, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         // A null result leaves the stored custom block unchanged.
-                        if(custom != null) ((global::proto.MSG_SC_TeamList) obj).custom = custom;
+                        if(custom != null) obj.custom = custom;
                         break;
                     }
                     case 2:
@@ -382,7 +382,7 @@ namespace DorneLix
                             ProtoBuf.ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        var teamList = ((global::proto.MSG_SC_TeamList) obj).team_list;
+                        var teamList = obj.team_list;
                         if(teamList == null)
                             teamList = new global::System.Collections.Generic.List<global::proto.TeamInfo>();
                         // TryReadFieldHeader consumes the next header only when it carries this
@@ -410,7 +410,7 @@ namespace DorneLix
                             obj = created;
                         }
                         bool refreshOnly = reader.ReadBoolean();
-                        ((global::proto.MSG_SC_TeamList) obj).refresh_only = refreshOnly;
+                        obj.refresh_only = refreshOnly;
                         if(obj.refresh_onlySpecified == false) obj.refresh_onlySpecified = true;
                         break;
                     }
@@ -470,11 +470,11 @@ namespace DorneLix
                             ProtoBuf.ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        var existing = ((global::proto.MSG_SC_TeamMemberInfo) obj).info;
+                        var existing = obj.info;
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         var info = Read(existing, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                        if(info != null) ((global::proto.MSG_SC_TeamMemberInfo) obj).info = info;
+                        if(info != null) obj.info = info;
                         break;
                     }
                     default:
@@ -516,40 +516,40 @@ namespace DorneLix
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, ret);
                         break;
                     case global::proto.ErrorCode.INTERNAL_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) -1, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
                         break;
                     case global::proto.ErrorCode.NO_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
                     case global::proto.ErrorCode.PLAYER_SET_NO_FOUND:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_LEADER:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_HAS_PLAYER:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_EXIST:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_PASSWORD_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 5, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_FULL:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 6, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_ALREADY_TEAM:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 7, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_TEAM_MEMBER:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 8, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_OPER_TYPE_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 9, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_READY:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 10, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         break;
                 }
 
@@ -559,7 +559,7 @@ namespace DorneLix
             {
                 // The property is cast to TeamOperType before matching. Only members 0 through 8
                 // below are accepted, and anything else throws after the header for field 2.
-                var type = ((global::proto.TeamOperType) obj.type);
+                var type = obj.type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 switch(type)
                 {
@@ -567,31 +567,31 @@ namespace DorneLix
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, type);
                         break;
                     case global::proto.TeamOperType.TEAM_OPER_INVALID:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
                     case global::proto.TeamOperType.TEAM_OPER_CREATE:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                     case global::proto.TeamOperType.TEAM_OPER_JOIN:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                     case global::proto.TeamOperType.TEAM_OPER_QUIT:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                     case global::proto.TeamOperType.TEAM_OPER_INVITE:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
                     case global::proto.TeamOperType.TEAM_OPER_DISSOLVE:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 5, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
                     case global::proto.TeamOperType.TEAM_OPER_KICK:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 6, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                         break;
                     case global::proto.TeamOperType.TEAM_OPER_SWITCH_POS:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 7, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                         break;
                     case global::proto.TeamOperType.TEAM_OPER_READY:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 8, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                         break;
                 }
 
@@ -664,7 +664,7 @@ namespace DorneLix
                                 break;
                         }
 
-                        ((global::proto.MSG_SC_TeamOper) obj).ret = ret;
+                        obj.ret = ret;
                         if(obj.retSpecified == false) obj.retSpecified = true;
                         break;
                     }
@@ -713,7 +713,7 @@ namespace DorneLix
                                 break;
                         }
 
-                        ((global::proto.MSG_SC_TeamOper) obj).type = type;
+                        obj.type = type;
                         if(obj.typeSpecified == false) obj.typeSpecified = true;
                         break;
                     }
@@ -810,7 +810,7 @@ namespace DorneLix
                         // A repeated field 1 overwrites the id, so the last value on the wire
                         // wins.
                         int id = reader.ReadInt32();
-                        ((global::proto.MSG_SC_TransportAward) obj).id = id;
+                        obj.id = id;
                         if(obj.idSpecified == false) obj.idSpecified = true;
                         break;
                     }
@@ -866,40 +866,40 @@ namespace DorneLix
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, ret);
                         break;
                     case global::proto.ErrorCode.INTERNAL_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) -1, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
                         break;
                     case global::proto.ErrorCode.NO_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
                     case global::proto.ErrorCode.PLAYER_SET_NO_FOUND:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_LEADER:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_HAS_PLAYER:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_EXIST:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_PASSWORD_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 5, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_FULL:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 6, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_ALREADY_TEAM:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 7, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_TEAM_MEMBER:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 8, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_OPER_TYPE_ERROR:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 9, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                         break;
                     case global::proto.ErrorCode.TEAM_NOT_READY:
-                        ProtoBuf.ProtoWriter.WriteInt32((int) 10, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         break;
                 }
 

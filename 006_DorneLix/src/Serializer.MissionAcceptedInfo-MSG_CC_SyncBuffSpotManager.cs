@@ -41,13 +41,13 @@ namespace DorneLix
             while ((num = reader.ReadFieldHeader()) > 0) switch (num)
                 {
                     case 1: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MissionAcceptedInfo(), reader);
-                        instance.key = ((global::System.Int32)reader.ReadInt32());
+                        instance.key = reader.ReadInt32();
                         // Setting the flag keeps presence through a round trip, so a received 0 is
                         // sent on again.
                         instance.keySpecified = (true);
                         continue;
                     case 2: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MissionAcceptedInfo(), reader);
-                        instance.id = ((global::System.Int32)reader.ReadInt32());
+                        instance.id = reader.ReadInt32();
                         instance.idSpecified = (true);
                         continue;
                     case 3: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MissionAcceptedInfo(), reader);
@@ -206,15 +206,15 @@ namespace DorneLix
             while ((num = reader.ReadFieldHeader()) > 0) switch (num)
                 {
                     case 1: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MoneyBuyInfo(), reader);
-                        instance.diamond = ((global::System.Int32)reader.ReadInt32());
+                        instance.diamond = reader.ReadInt32();
                         instance.diamondSpecified = (true);
                         continue;
                     case 2: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MoneyBuyInfo(), reader);
-                        instance.gold = ((global::System.Int32)reader.ReadInt32());
+                        instance.gold = reader.ReadInt32();
                         instance.goldSpecified = (true);
                         continue;
                     case 3: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MoneyBuyInfo(), reader);
-                        instance.multiple = ((global::System.Int32)reader.ReadInt32());
+                        instance.multiple = reader.ReadInt32();
                         instance.multipleSpecified = (true);
                         continue;
                     default: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MoneyBuyInfo(), reader);
@@ -243,20 +243,20 @@ namespace DorneLix
             while ((num = reader.ReadFieldHeader()) > 0) switch (num)
                 {
                     case 1: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MonthCardInfo(), reader);
-                        instance.id = ((global::System.Int32)reader.ReadInt32());
+                        instance.id = reader.ReadInt32();
                         instance.idSpecified = (true);
                         continue;
                     case 2: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MonthCardInfo(), reader);
                         // Any nonzero varint reads as true.
-                        instance.has_buy = ((global::System.Boolean)reader.ReadBoolean());
+                        instance.has_buy = reader.ReadBoolean();
                         instance.has_buySpecified = (true);
                         continue;
                     case 3: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MonthCardInfo(), reader);
-                        instance.effective_days = ((global::System.Int32)reader.ReadInt32());
+                        instance.effective_days = reader.ReadInt32();
                         instance.effective_daysSpecified = (true);
                         continue;
                     case 4: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MonthCardInfo(), reader);
-                        instance.has_award = ((global::System.Boolean)reader.ReadBoolean());
+                        instance.has_award = reader.ReadBoolean();
                         instance.has_awardSpecified = (true);
                         continue;
                     default: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MonthCardInfo(), reader);
@@ -291,7 +291,7 @@ namespace DorneLix
             while ((num = reader.ReadFieldHeader()) > 0) switch (num)
                 {
                     case 1: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MotionNodeParameter(), reader);
-                        instance.key = ((global::System.Int32)reader.ReadInt32());
+                        instance.key = reader.ReadInt32();
                         instance.keySpecified = (true);
                         continue;
                     // When v3_value already exists, the sub-message merges into it. A null result
@@ -306,15 +306,15 @@ namespace DorneLix
                         instance.float_valueSpecified = (true);
                         continue;
                     case 4: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MotionNodeParameter(), reader);
-                        instance.int_value = ((global::System.Int32)reader.ReadInt32());
+                        instance.int_value = reader.ReadInt32();
                         instance.int_valueSpecified = (true);
                         continue;
                     case 5: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MotionNodeParameter(), reader);
-                        instance.bool_value = ((global::System.Boolean)reader.ReadBoolean());
+                        instance.bool_value = reader.ReadBoolean();
                         instance.bool_valueSpecified = (true);
                         continue;
                     case 6: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MotionNodeParameter(), reader);
-                        instance.sync_object = ((global::System.Int32)reader.ReadInt32());
+                        instance.sync_object = reader.ReadInt32();
                         instance.sync_objectSpecified = (true);
                         continue;
                     default: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MotionNodeParameter(), reader);
@@ -339,7 +339,7 @@ namespace DorneLix
             while ((num = reader.ReadFieldHeader()) > 0) switch (num)
                 {
                     case 1: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MSG_CC_SyncActiveSwitch(), reader);
-                        instance.active = ((global::System.Boolean)reader.ReadBoolean());
+                        instance.active = reader.ReadBoolean();
                         instance.activeSpecified = (true);
                         continue;
                     case 2: if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::proto.MSG_CC_SyncActiveSwitch(), reader);

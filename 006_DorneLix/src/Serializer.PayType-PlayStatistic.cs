@@ -11,130 +11,130 @@ namespace DorneLix {
         // -1 needs unchecked because it is a negative constant cast to the enum; ReadInt32 returns
         // it from the sign-extended ten-byte varint form.
         case -1:
-          y = unchecked((global::proto.PayType)((int)-1));
+          y = unchecked((global::proto.PayType)(-1));
           break;
         case 0:
-          y = (global::proto.PayType)((int)0);
+          y = (global::proto.PayType)0;
           break;
         case 1:
-          y = (global::proto.PayType)((int)1);
+          y = (global::proto.PayType)1;
           break;
         case 2:
-          y = (global::proto.PayType)((int)2);
+          y = (global::proto.PayType)2;
           break;
         case 3:
-          y = (global::proto.PayType)((int)3);
+          y = (global::proto.PayType)3;
           break;
         case 4:
-          y = (global::proto.PayType)((int)4);
+          y = (global::proto.PayType)4;
           break;
         case 5:
-          y = (global::proto.PayType)((int)5);
+          y = (global::proto.PayType)5;
           break;
         case 6:
-          y = (global::proto.PayType)((int)6);
+          y = (global::proto.PayType)6;
           break;
         case 7:
-          y = (global::proto.PayType)((int)7);
+          y = (global::proto.PayType)7;
           break;
         case 8:
-          y = (global::proto.PayType)((int)8);
+          y = (global::proto.PayType)8;
           break;
         case 9:
-          y = (global::proto.PayType)((int)9);
+          y = (global::proto.PayType)9;
           break;
         case 10:
-          y = (global::proto.PayType)((int)10);
+          y = (global::proto.PayType)10;
           break;
         case 11:
-          y = (global::proto.PayType)((int)11);
+          y = (global::proto.PayType)11;
           break;
         case 12:
-          y = (global::proto.PayType)((int)12);
+          y = (global::proto.PayType)12;
           break;
         case 13:
-          y = (global::proto.PayType)((int)13);
+          y = (global::proto.PayType)13;
           break;
         case 14:
-          y = (global::proto.PayType)((int)14);
+          y = (global::proto.PayType)14;
           break;
         case 15:
-          y = (global::proto.PayType)((int)15);
+          y = (global::proto.PayType)15;
           break;
         case 16:
-          y = (global::proto.PayType)((int)16);
+          y = (global::proto.PayType)16;
           break;
         case 17:
-          y = (global::proto.PayType)((int)17);
+          y = (global::proto.PayType)17;
           break;
         case 18:
-          y = (global::proto.PayType)((int)18);
+          y = (global::proto.PayType)18;
           break;
         case 19:
-          y = (global::proto.PayType)((int)19);
+          y = (global::proto.PayType)19;
           break;
         case 20:
-          y = (global::proto.PayType)((int)20);
+          y = (global::proto.PayType)20;
           break;
         case 21:
-          y = (global::proto.PayType)((int)21);
+          y = (global::proto.PayType)21;
           break;
         case 22:
-          y = (global::proto.PayType)((int)22);
+          y = (global::proto.PayType)22;
           break;
         case 23:
-          y = (global::proto.PayType)((int)23);
+          y = (global::proto.PayType)23;
           break;
         case 24:
-          y = (global::proto.PayType)((int)24);
+          y = (global::proto.PayType)24;
           break;
         case 25:
-          y = (global::proto.PayType)((int)25);
+          y = (global::proto.PayType)25;
           break;
         case 26:
-          y = (global::proto.PayType)((int)26);
+          y = (global::proto.PayType)26;
           break;
         case 27:
-          y = (global::proto.PayType)((int)27);
+          y = (global::proto.PayType)27;
           break;
         case 28:
-          y = (global::proto.PayType)((int)28);
+          y = (global::proto.PayType)28;
           break;
         case 29:
-          y = (global::proto.PayType)((int)29);
+          y = (global::proto.PayType)29;
           break;
         case 30:
-          y = (global::proto.PayType)((int)30);
+          y = (global::proto.PayType)30;
           break;
         case 31:
-          y = (global::proto.PayType)((int)31);
+          y = (global::proto.PayType)31;
           break;
         case 32:
-          y = (global::proto.PayType)((int)32);
+          y = (global::proto.PayType)32;
           break;
         case 33:
-          y = (global::proto.PayType)((int)33);
+          y = (global::proto.PayType)33;
           break;
         case 34:
-          y = (global::proto.PayType)((int)34);
+          y = (global::proto.PayType)34;
           break;
         case 35:
-          y = (global::proto.PayType)((int)35);
+          y = (global::proto.PayType)35;
           break;
         case 36:
-          y = (global::proto.PayType)((int)36);
+          y = (global::proto.PayType)36;
           break;
         case 37:
-          y = (global::proto.PayType)((int)37);
+          y = (global::proto.PayType)37;
           break;
         case 38:
-          y = (global::proto.PayType)((int)38);
+          y = (global::proto.PayType)38;
           break;
         case 39:
-          y = (global::proto.PayType)((int)39);
+          y = (global::proto.PayType)39;
           break;
         case 40:
-          y = (global::proto.PayType)((int)40);
+          y = (global::proto.PayType)40;
           break;
         // The default branch throws, so y is only returned as a listed value; the default(PayType)
         // initial value never reaches the caller.
@@ -387,15 +387,15 @@ namespace DorneLix {
       switch (obj
       ) {
         case global::proto.PitPatrolState.Lock: {
-          global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
+          global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
           break;
         }
         case global::proto.PitPatrolState.Start: {
-          global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+          global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
           break;
         }
         case global::proto.PitPatrolState.Finish: {
-          global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+          global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
           break;
         }
         default: {
@@ -413,13 +413,13 @@ namespace DorneLix {
       int num = source.ReadInt32();
       switch (num) {
         case 0:
-          y = (global::proto.PitPatrolState)((int)0);
+          y = (global::proto.PitPatrolState)0;
           break;
         case 1:
-          y = (global::proto.PitPatrolState)((int)1);
+          y = (global::proto.PitPatrolState)1;
           break;
         case 2:
-          y = (global::proto.PitPatrolState)((int)2);
+          y = (global::proto.PitPatrolState)2;
           break;
         default:
           source.ThrowEnumException(typeof(global::proto.PitPatrolState), num);
@@ -636,23 +636,23 @@ namespace DorneLix {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
         switch (val) {
           case global::proto.BattleResultType.Result_Invalid: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)-1, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
             break;
           }
           case global::proto.BattleResultType.Win: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             break;
           }
           case global::proto.BattleResultType.Lose: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
           }
           case global::proto.BattleResultType.Draw: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
           }
           case global::proto.BattleResultType.Time_Out: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
           }
           // A value not listed above throws instead of being written, so an out-of-range cast
@@ -669,27 +669,27 @@ namespace DorneLix {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         switch (val) {
           case global::proto.BattleCamp.Camp_A: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             break;
           }
           case global::proto.BattleCamp.Camp_B: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
           }
           case global::proto.BattleCamp.Camp_C: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
           }
           case global::proto.BattleCamp.Camp_D: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
           }
           case global::proto.BattleCamp.Camp_E: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
           }
           case global::proto.BattleCamp.Camp_F: {
-            global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
           }
           default: {
@@ -810,19 +810,19 @@ namespace DorneLix {
             int num3 = source.ReadInt32();
             switch (num3) {
               case -1:
-                val_result = unchecked((global::proto.BattleResultType)((int)-1));
+                val_result = unchecked((global::proto.BattleResultType)(-1));
                 break;
               case 0:
-                val_result = (global::proto.BattleResultType)((int)0);
+                val_result = (global::proto.BattleResultType)0;
                 break;
               case 1:
-                val_result = (global::proto.BattleResultType)((int)1);
+                val_result = (global::proto.BattleResultType)1;
                 break;
               case 2:
-                val_result = (global::proto.BattleResultType)((int)2);
+                val_result = (global::proto.BattleResultType)2;
                 break;
               case 3:
-                val_result = (global::proto.BattleResultType)((int)3);
+                val_result = (global::proto.BattleResultType)3;
                 break;
               // Any number outside -1..3 is rejected rather than cast, so an unknown result code
               // from a newer peer fails the whole message instead of producing an undefined enum
@@ -844,22 +844,22 @@ namespace DorneLix {
             int num3 = source.ReadInt32();
             switch (num3) {
               case 0:
-                val_camp = (global::proto.BattleCamp)((int)0);
+                val_camp = (global::proto.BattleCamp)0;
                 break;
               case 1:
-                val_camp = (global::proto.BattleCamp)((int)1);
+                val_camp = (global::proto.BattleCamp)1;
                 break;
               case 2:
-                val_camp = (global::proto.BattleCamp)((int)2);
+                val_camp = (global::proto.BattleCamp)2;
                 break;
               case 3:
-                val_camp = (global::proto.BattleCamp)((int)3);
+                val_camp = (global::proto.BattleCamp)3;
                 break;
               case 4:
-                val_camp = (global::proto.BattleCamp)((int)4);
+                val_camp = (global::proto.BattleCamp)4;
                 break;
               case 5:
-                val_camp = (global::proto.BattleCamp)((int)5);
+                val_camp = (global::proto.BattleCamp)5;
                 break;
               // Camp values are restricted to 0..5; anything else throws rather than being stored.
               default:

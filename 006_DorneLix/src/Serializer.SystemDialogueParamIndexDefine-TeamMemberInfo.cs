@@ -15,13 +15,13 @@ namespace DorneLix {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 switch(obj) { 
 case proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(0/*SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN*/, writer);
 break;
 case proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_END:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)1/*SystemDialogueParamIndexDefine_PARAM_INDEX_END*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(1/*SystemDialogueParamIndexDefine_PARAM_INDEX_END*/, writer);
 break;
 case proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_MAX:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)2/*SystemDialogueParamIndexDefine_PARAM_INDEX_MAX*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(2/*SystemDialogueParamIndexDefine_PARAM_INDEX_MAX*/, writer);
 break;
 default:
 ProtoWriter.ThrowEnumException(writer, obj);
@@ -36,9 +36,9 @@ break;
     private static proto.SystemDialogueParamIndexDefine Read(proto.SystemDialogueParamIndexDefine obj, ProtoReader reader) {
       int raw; switch (raw = reader.ReadInt32()) {
         default: reader.ThrowEnumException(typeof(proto.SystemDialogueParamIndexDefine), raw); break;
-        case (int)0/*SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN*/: obj = proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN; break;
-        case (int)1/*SystemDialogueParamIndexDefine_PARAM_INDEX_END*/: obj = proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_END; break;
-        case (int)2/*SystemDialogueParamIndexDefine_PARAM_INDEX_MAX*/: obj = proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_MAX; break;
+        case 0/*SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN*/: obj = proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_BEGIN; break;
+        case 1/*SystemDialogueParamIndexDefine_PARAM_INDEX_END*/: obj = proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_END; break;
+        case 2/*SystemDialogueParamIndexDefine_PARAM_INDEX_MAX*/: obj = proto.SystemDialogueParamIndexDefine.SystemDialogueParamIndexDefine_PARAM_INDEX_MAX; break;
       }
       return obj;
     }
@@ -51,22 +51,22 @@ break;
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 switch(obj) { 
 case proto.SystemDialogueType.SystemDialogueType_BEGIN:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*SystemDialogueType_BEGIN*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(0/*SystemDialogueType_BEGIN*/, writer);
 break;
 case proto.SystemDialogueType.SystemDialogueType_WORLD:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)1/*SystemDialogueType_WORLD*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(1/*SystemDialogueType_WORLD*/, writer);
 break;
 case proto.SystemDialogueType.SystemDialogueType_TEAM:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)2/*SystemDialogueType_TEAM*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(2/*SystemDialogueType_TEAM*/, writer);
 break;
 case proto.SystemDialogueType.SystemDialogueType_SINGLE:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)3/*SystemDialogueType_SINGLE*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(3/*SystemDialogueType_SINGLE*/, writer);
 break;
 case proto.SystemDialogueType.SystemDialogueType_MAX:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)4/*SystemDialogueType_MAX*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(4/*SystemDialogueType_MAX*/, writer);
 break;
 case proto.SystemDialogueType.SystemDialogueType_COUNT:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)5/*SystemDialogueType_COUNT*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(5/*SystemDialogueType_COUNT*/, writer);
 break;
 default:
 ProtoWriter.ThrowEnumException(writer, obj);
@@ -77,12 +77,12 @@ break;
     private static proto.SystemDialogueType Read(proto.SystemDialogueType obj, ProtoReader reader) {
       int raw; switch (raw = reader.ReadInt32()) {
         default: reader.ThrowEnumException(typeof(proto.SystemDialogueType), raw); break;
-        case (int)0/*SystemDialogueType_BEGIN*/: obj = proto.SystemDialogueType.SystemDialogueType_BEGIN; break;
-        case (int)1/*SystemDialogueType_WORLD*/: obj = proto.SystemDialogueType.SystemDialogueType_WORLD; break;
-        case (int)2/*SystemDialogueType_TEAM*/: obj = proto.SystemDialogueType.SystemDialogueType_TEAM; break;
-        case (int)3/*SystemDialogueType_SINGLE*/: obj = proto.SystemDialogueType.SystemDialogueType_SINGLE; break;
-        case (int)4/*SystemDialogueType_MAX*/: obj = proto.SystemDialogueType.SystemDialogueType_MAX; break;
-        case (int)5/*SystemDialogueType_COUNT*/: obj = proto.SystemDialogueType.SystemDialogueType_COUNT; break;
+        case 0/*SystemDialogueType_BEGIN*/: obj = proto.SystemDialogueType.SystemDialogueType_BEGIN; break;
+        case 1/*SystemDialogueType_WORLD*/: obj = proto.SystemDialogueType.SystemDialogueType_WORLD; break;
+        case 2/*SystemDialogueType_TEAM*/: obj = proto.SystemDialogueType.SystemDialogueType_TEAM; break;
+        case 3/*SystemDialogueType_SINGLE*/: obj = proto.SystemDialogueType.SystemDialogueType_SINGLE; break;
+        case 4/*SystemDialogueType_MAX*/: obj = proto.SystemDialogueType.SystemDialogueType_MAX; break;
+        case 5/*SystemDialogueType_COUNT*/: obj = proto.SystemDialogueType.SystemDialogueType_COUNT; break;
       }
       return obj;
     }
@@ -97,21 +97,21 @@ switch(obj) {
 case proto.SystemDlgRecycleKey.SystemDlgRecycleKeySelectDungeonFail:
 // A negative int32 is sign-extended to 64 bits before varint encoding, so -1 costs ten bytes on
 // the wire, not one.
-global::ProtoBuf.ProtoWriter.WriteInt32((int)-1/*SystemDlgRecycleKeySelectDungeonFail*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(-1/*SystemDlgRecycleKeySelectDungeonFail*/, writer);
 break;
 case proto.SystemDlgRecycleKey.SystemDlgRecycleKeyCallBack:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*SystemDlgRecycleKeyCallBack*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(0/*SystemDlgRecycleKeyCallBack*/, writer);
 break;
 case proto.SystemDlgRecycleKey.SystemDlgRecycleKeyDestroyDigsTeam:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)1/*SystemDlgRecycleKeyDestroyDigsTeam*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(1/*SystemDlgRecycleKeyDestroyDigsTeam*/, writer);
 break;
 case proto.SystemDlgRecycleKey.SystemDlgRecycleKeyTeamFormation:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)2/*SystemDlgRecycleKeyTeamFormation*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(2/*SystemDlgRecycleKeyTeamFormation*/, writer);
 break;
 case proto.SystemDlgRecycleKey.SystemDlgRecycleKeyMax:
 // 10000 fits in two varint bytes, 0x90 0x4E: the low seven bits are 16 with the continuation bit
 // set, followed by 78.
-global::ProtoBuf.ProtoWriter.WriteInt32((int)10000/*SystemDlgRecycleKeyMax*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(10000/*SystemDlgRecycleKeyMax*/, writer);
 break;
 default:
 ProtoWriter.ThrowEnumException(writer, obj);
@@ -122,11 +122,11 @@ break;
     private static proto.SystemDlgRecycleKey Read(proto.SystemDlgRecycleKey obj, ProtoReader reader) {
       int raw; switch (raw = reader.ReadInt32()) {
         default: reader.ThrowEnumException(typeof(proto.SystemDlgRecycleKey), raw); break;
-        case (int)-1/*SystemDlgRecycleKeySelectDungeonFail*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeySelectDungeonFail; break;
-        case (int)0/*SystemDlgRecycleKeyCallBack*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeyCallBack; break;
-        case (int)1/*SystemDlgRecycleKeyDestroyDigsTeam*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeyDestroyDigsTeam; break;
-        case (int)2/*SystemDlgRecycleKeyTeamFormation*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeyTeamFormation; break;
-        case (int)10000/*SystemDlgRecycleKeyMax*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeyMax; break;
+        case -1/*SystemDlgRecycleKeySelectDungeonFail*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeySelectDungeonFail; break;
+        case 0/*SystemDlgRecycleKeyCallBack*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeyCallBack; break;
+        case 1/*SystemDlgRecycleKeyDestroyDigsTeam*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeyDestroyDigsTeam; break;
+        case 2/*SystemDlgRecycleKeyTeamFormation*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeyTeamFormation; break;
+        case 10000/*SystemDlgRecycleKeyMax*/: obj = proto.SystemDlgRecycleKey.SystemDlgRecycleKeyMax; break;
       }
       return obj;
     }
@@ -139,16 +139,16 @@ break;
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 switch(obj) { 
 case proto.SystemTipType.SYSTEM_TYPE_INVALD:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)-1/*SYSTEM_TYPE_INVALD*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(-1/*SYSTEM_TYPE_INVALD*/, writer);
 break;
 case proto.SystemTipType.SYSTEM_TYPE_ARIA:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*SYSTEM_TYPE_ARIA*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(0/*SYSTEM_TYPE_ARIA*/, writer);
 break;
 case proto.SystemTipType.SYSTEM_TYPE_DIALOGUE:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)1/*SYSTEM_TYPE_DIALOGUE*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(1/*SYSTEM_TYPE_DIALOGUE*/, writer);
 break;
 case proto.SystemTipType.SystemTipType_PROGRESS:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)2/*SystemTipType_PROGRESS*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(2/*SystemTipType_PROGRESS*/, writer);
 break;
 default:
 ProtoWriter.ThrowEnumException(writer, obj);
@@ -159,10 +159,10 @@ break;
     private static proto.SystemTipType Read(proto.SystemTipType obj, ProtoReader reader) {
       int raw; switch (raw = reader.ReadInt32()) {
         default: reader.ThrowEnumException(typeof(proto.SystemTipType), raw); break;
-        case (int)-1/*SYSTEM_TYPE_INVALD*/: obj = proto.SystemTipType.SYSTEM_TYPE_INVALD; break;
-        case (int)0/*SYSTEM_TYPE_ARIA*/: obj = proto.SystemTipType.SYSTEM_TYPE_ARIA; break;
-        case (int)1/*SYSTEM_TYPE_DIALOGUE*/: obj = proto.SystemTipType.SYSTEM_TYPE_DIALOGUE; break;
-        case (int)2/*SystemTipType_PROGRESS*/: obj = proto.SystemTipType.SystemTipType_PROGRESS; break;
+        case -1/*SYSTEM_TYPE_INVALD*/: obj = proto.SystemTipType.SYSTEM_TYPE_INVALD; break;
+        case 0/*SYSTEM_TYPE_ARIA*/: obj = proto.SystemTipType.SYSTEM_TYPE_ARIA; break;
+        case 1/*SYSTEM_TYPE_DIALOGUE*/: obj = proto.SystemTipType.SYSTEM_TYPE_DIALOGUE; break;
+        case 2/*SystemTipType_PROGRESS*/: obj = proto.SystemTipType.SystemTipType_PROGRESS; break;
       }
       return obj;
     }
@@ -236,12 +236,12 @@ break;
             {
               // Passing the current value makes a repeated field 1 merge into the same V3 instead
               // of replacing it.
-              var oldVal = (proto.V3)obj.position;
+              var oldVal = obj.position;
               st = ProtoReader.StartSubItem(reader);
-              var newVal = Read((proto.V3)oldVal, reader);
+              var newVal = Read(oldVal, reader);
               ProtoReader.EndSubItem(st, reader);
               // A null result leaves the earlier position in place.
-              if (newVal != null) obj.position = (proto.V3)newVal;
+              if (newVal != null) obj.position = newVal;
             }
             break;
           }
@@ -251,11 +251,11 @@ break;
               ProtoReader.NoteObject(obj, reader);
             }
             {
-              var oldVal = (proto.V3)obj.rotation;
+              var oldVal = obj.rotation;
               st = ProtoReader.StartSubItem(reader);
-              var newVal = Read((proto.V3)oldVal, reader);
+              var newVal = Read(oldVal, reader);
               ProtoReader.EndSubItem(st, reader);
-              if (newVal != null) obj.rotation = (proto.V3)newVal;
+              if (newVal != null) obj.rotation = newVal;
             }
             break;
           }
@@ -265,11 +265,11 @@ break;
               ProtoReader.NoteObject(obj, reader);
             }
             {
-              var oldVal = (proto.V3)obj.scale;
+              var oldVal = obj.scale;
               st = ProtoReader.StartSubItem(reader);
-              var newVal = Read((proto.V3)oldVal, reader);
+              var newVal = Read(oldVal, reader);
               ProtoReader.EndSubItem(st, reader);
-              if (newVal != null) obj.scale = (proto.V3)newVal;
+              if (newVal != null) obj.scale = newVal;
             }
             break;
           }
@@ -291,13 +291,13 @@ break;
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 switch(obj) { 
 case proto.TeamConfirmState.CONFIRM_NONE:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*CONFIRM_NONE*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(0/*CONFIRM_NONE*/, writer);
 break;
 case proto.TeamConfirmState.CONFIRMED:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)1/*CONFIRMED*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(1/*CONFIRMED*/, writer);
 break;
 case proto.TeamConfirmState.UN_CONFIRMED:
-global::ProtoBuf.ProtoWriter.WriteInt32((int)2/*UN_CONFIRMED*/, writer);
+global::ProtoBuf.ProtoWriter.WriteInt32(2/*UN_CONFIRMED*/, writer);
 break;
 default:
 ProtoWriter.ThrowEnumException(writer, obj);
@@ -308,9 +308,9 @@ break;
     private static proto.TeamConfirmState Read(proto.TeamConfirmState obj, ProtoReader reader) {
       int raw; switch (raw = reader.ReadInt32()) {
         default: reader.ThrowEnumException(typeof(proto.TeamConfirmState), raw); break;
-        case (int)0/*CONFIRM_NONE*/: obj = proto.TeamConfirmState.CONFIRM_NONE; break;
-        case (int)1/*CONFIRMED*/: obj = proto.TeamConfirmState.CONFIRMED; break;
-        case (int)2/*UN_CONFIRMED*/: obj = proto.TeamConfirmState.UN_CONFIRMED; break;
+        case 0/*CONFIRM_NONE*/: obj = proto.TeamConfirmState.CONFIRM_NONE; break;
+        case 1/*CONFIRMED*/: obj = proto.TeamConfirmState.CONFIRMED; break;
+        case 2/*UN_CONFIRMED*/: obj = proto.TeamConfirmState.UN_CONFIRMED; break;
       }
       return obj;
     }
@@ -356,7 +356,7 @@ break;
             }
             // Setting the flag alongside the value means a read followed by a write reproduces the
             // field, even when it is zero.
-            val = (uint)reader.ReadUInt32();
+            val = reader.ReadUInt32();
             obj.activity_id = val;
             obj.activity_idSpecified = true;
             break;
@@ -366,7 +366,7 @@ break;
               obj = new proto.TeamCustomInfo();
               ProtoReader.NoteObject(obj, reader);
             }
-            val = (uint)reader.ReadUInt32();
+            val = reader.ReadUInt32();
             obj.diff_index = val;
             obj.diff_indexSpecified = true;
             break;
@@ -445,19 +445,19 @@ break;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
         switch(val) { 
         case proto.TeamState.TEAM_STATE_INIT:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*TEAM_STATE_INIT*/, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(0/*TEAM_STATE_INIT*/, writer);
         break;
         case proto.TeamState.TEAM_STATE_CONFIRM:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)1/*TEAM_STATE_CONFIRM*/, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(1/*TEAM_STATE_CONFIRM*/, writer);
         break;
         case proto.TeamState.TEAM_STATE_BEGIN:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)2/*TEAM_STATE_BEGIN*/, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(2/*TEAM_STATE_BEGIN*/, writer);
         break;
         case proto.TeamState.TEAM_STATE_CLONE:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)3/*TEAM_STATE_CLONE*/, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(3/*TEAM_STATE_CLONE*/, writer);
         break;
         case proto.TeamState.TEAM_STATE_END:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)4/*TEAM_STATE_END*/, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(4/*TEAM_STATE_END*/, writer);
         break;
         default:
         ProtoWriter.ThrowEnumException(writer, val);
@@ -496,7 +496,7 @@ break;
               obj = new proto.TeamInfo();
               ProtoReader.NoteObject(obj, reader);
             }
-            val = (int)reader.ReadInt32();
+            val = reader.ReadInt32();
             obj.id = val;
             obj.idSpecified = true;
             break;
@@ -519,7 +519,7 @@ break;
               obj = new proto.TeamInfo();
               ProtoReader.NoteObject(obj, reader);
             }
-            val2 = (bool)reader.ReadBoolean();
+            val2 = reader.ReadBoolean();
             obj.need_password = val2;
             obj.need_passwordSpecified = true;
             break;
@@ -564,7 +564,7 @@ break;
               obj = new proto.TeamInfo();
               ProtoReader.NoteObject(obj, reader);
             }
-            val2 = (ulong)reader.ReadUInt64();
+            val2 = reader.ReadUInt64();
             obj.team_guid = val2;
             obj.team_guidSpecified = true;
             break;
@@ -575,13 +575,13 @@ break;
               ProtoReader.NoteObject(obj, reader);
             }
             {
-              var oldVal = (proto.TeamCustomInfo)obj.custom;
+              var oldVal = obj.custom;
               SubItemToken st = ProtoReader.StartSubItem(reader);
-              var newVal = Read((proto.TeamCustomInfo)oldVal, reader);
+              var newVal = Read(oldVal, reader);
               ProtoReader.EndSubItem(st, reader);
               // A second field 7 merges into the existing custom instead of replacing it. A null
               // result keeps the old value.
-              if (newVal != null) obj.custom = (proto.TeamCustomInfo)newVal;
+              if (newVal != null) obj.custom = newVal;
             }
             break;
           }
@@ -594,11 +594,11 @@ break;
               // An unknown state number throws instead of being kept as extension data. Adding a
               // TeamState member therefore needs the writer and this reader updated together.
               default: reader.ThrowEnumException(typeof(proto.TeamState), raw); break;
-              case (int)0/*TEAM_STATE_INIT*/: obj.state = proto.TeamState.TEAM_STATE_INIT; break;
-              case (int)1/*TEAM_STATE_CONFIRM*/: obj.state = proto.TeamState.TEAM_STATE_CONFIRM; break;
-              case (int)2/*TEAM_STATE_BEGIN*/: obj.state = proto.TeamState.TEAM_STATE_BEGIN; break;
-              case (int)3/*TEAM_STATE_CLONE*/: obj.state = proto.TeamState.TEAM_STATE_CLONE; break;
-              case (int)4/*TEAM_STATE_END*/: obj.state = proto.TeamState.TEAM_STATE_END; break;
+              case 0/*TEAM_STATE_INIT*/: obj.state = proto.TeamState.TEAM_STATE_INIT; break;
+              case 1/*TEAM_STATE_CONFIRM*/: obj.state = proto.TeamState.TEAM_STATE_CONFIRM; break;
+              case 2/*TEAM_STATE_BEGIN*/: obj.state = proto.TeamState.TEAM_STATE_BEGIN; break;
+              case 3/*TEAM_STATE_CLONE*/: obj.state = proto.TeamState.TEAM_STATE_CLONE; break;
+              case 4/*TEAM_STATE_END*/: obj.state = proto.TeamState.TEAM_STATE_END; break;
             }
             obj.stateSpecified = true;
             break;
@@ -609,7 +609,7 @@ break;
               obj = new proto.TeamInfo();
               ProtoReader.NoteObject(obj, reader);
             }
-            val2 = (bool)reader.ReadBoolean();
+            val2 = reader.ReadBoolean();
             obj.auto_start = val2;
             obj.auto_startSpecified = true;
             break;
@@ -619,7 +619,7 @@ break;
               obj = new proto.TeamInfo();
               ProtoReader.NoteObject(obj, reader);
             }
-            val = (int)reader.ReadInt32();
+            val = reader.ReadInt32();
             obj.max_member_cnt = val;
             obj.max_member_cntSpecified = true;
             break;
@@ -661,13 +661,13 @@ break;
         // two in step.
         switch(val) { 
         case proto.TeamConfirmState.CONFIRM_NONE:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)0/*CONFIRM_NONE*/, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(0/*CONFIRM_NONE*/, writer);
         break;
         case proto.TeamConfirmState.CONFIRMED:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)1/*CONFIRMED*/, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(1/*CONFIRMED*/, writer);
         break;
         case proto.TeamConfirmState.UN_CONFIRMED:
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)2/*UN_CONFIRMED*/, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(2/*UN_CONFIRMED*/, writer);
         break;
         default:
         ProtoWriter.ThrowEnumException(writer, val);
