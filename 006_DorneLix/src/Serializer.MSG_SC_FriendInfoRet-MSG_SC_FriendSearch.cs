@@ -204,7 +204,7 @@ namespace DorneLix
 						case 2: {
 							if((object) obj == null) ProtoReader.NoteObject(obj=new proto.MSG_SC_FriendOper(), reader);
 							switch(enumValue = reader.ReadInt32()) {
-								case -1: tmp0=(proto.FriendOperType) (-1); break;
+								case -1: tmp0=proto.FriendOperType.FRIEND_OPER_INVALID; break;
 								case 0: tmp0=(proto.FriendOperType) 0; break;
 								case 1: tmp0=(proto.FriendOperType) 1; break;
 								case 2: tmp0=(proto.FriendOperType) 2; break;
