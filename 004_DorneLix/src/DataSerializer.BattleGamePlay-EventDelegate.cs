@@ -297,26 +297,23 @@ namespace DorneLix
             if(instance.GetType()!=typeof(global::bs.IndicatorConfig)) TypeModel.ThrowUnexpectedSubtype(typeof(global::bs.IndicatorConfig), instance.GetType());
             if (instance.disable_other_playerSpecified)
             {
-                bool val = instance.disable_other_player;
                 // A boolean is written as a one-byte varint, 0 or 1. A set false is still written,
                 // so a reader can tell it apart from an unset field.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(val, writer);
+                ProtoWriter.WriteBoolean(instance.disable_other_player, writer);
             }
             if (instance.disable_assistSpecified)
             {
-                bool val = instance.disable_assist;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(val, writer);
+                ProtoWriter.WriteBoolean(instance.disable_assist, writer);
             }
             if (instance.status_color_typeSpecified)
             {
-                int val = instance.status_color_type;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 // WriteInt32 uses a plain varint, not zigzag encoding. Any negative value
                 // therefore takes 10 bytes: -1 is FF written nine times followed by 01. Values
                 // from 0 to 127 take a single byte.
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(instance.status_color_type, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -385,15 +382,13 @@ namespace DorneLix
             if(instance.GetType()!=typeof(global::bs.InvincibleModify)) TypeModel.ThrowUnexpectedSubtype(typeof(global::bs.InvincibleModify), instance.GetType());
             if (instance.cast_skillSpecified)
             {
-                bool val = instance.cast_skill;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(val, writer);
+                ProtoWriter.WriteBoolean(instance.cast_skill, writer);
             }
             if (instance.switch_inSpecified)
             {
-                bool val = instance.switch_in;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(val, writer);
+                ProtoWriter.WriteBoolean(instance.switch_in, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -448,17 +443,15 @@ namespace DorneLix
             if(instance.GetType()!=typeof(global::bs.MiniMapConfig)) TypeModel.ThrowUnexpectedSubtype(typeof(global::bs.MiniMapConfig), instance.GetType());
             if (instance.scene_sizeSpecified)
             {
-                float val = instance.scene_size;
                 // A Fixed32 float always takes 4 bytes plus a 1-byte tag, whatever its value. The
                 // matching ReadSingle expects this same wire type.
                 ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(val, writer);
+                ProtoWriter.WriteSingle(instance.scene_size, writer);
             }
             if (instance.camera_size_scaleSpecified)
             {
-                float val = instance.camera_size_scale;
                 ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(val, writer);
+                ProtoWriter.WriteSingle(instance.camera_size_scale, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -537,9 +530,8 @@ namespace DorneLix
             // as well.
             if (instance.reinit_with_data_idSpecified)
             {
-                int val = instance.reinit_with_data_id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(instance.reinit_with_data_id, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -735,9 +727,8 @@ namespace DorneLix
             if(instance.GetType()!=typeof(global::bs.PreLoadRes.PreloadDic)) TypeModel.ThrowUnexpectedSubtype(typeof(global::bs.PreLoadRes.PreloadDic), instance.GetType());
             if (instance.res_typeSpecified)
             {
-                int val = instance.res_type;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(instance.res_type, writer);
             }
             List<string> res_list = instance.res_list;
             if (res_list != null)
@@ -814,17 +805,15 @@ namespace DorneLix
             if(instance.GetType()!=typeof(global::bs.PvpSetup)) TypeModel.ThrowUnexpectedSubtype(typeof(global::bs.PvpSetup), instance.GetType());
             if (instance.friendly_colorSpecified)
             {
-                int val = instance.friendly_color;
                 // A colour value with the top bit set is negative as an int. It is written as a
                 // 10-byte varint and reads back as the same int.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(instance.friendly_color, writer);
             }
             if (instance.hostile_colorSpecified)
             {
-                int val = instance.hostile_color;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(instance.hostile_color, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -885,15 +874,13 @@ namespace DorneLix
             if(instance.GetType()!=typeof(global::telrelor.EventDelegate)) TypeModel.ThrowUnexpectedSubtype(typeof(global::telrelor.EventDelegate), instance.GetType());
             if (instance.rig_idSpecified)
             {
-                int val = instance.rig_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(instance.rig_id, writer);
             }
             if (instance.evSpecified)
             {
-                int val = instance.ev;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(instance.ev, writer);
             }
             if (instance.method_nameSpecified)
             {
@@ -910,9 +897,8 @@ namespace DorneLix
             {
                 // trigger_count is written as a plain int varint, so a negative count takes 10
                 // bytes on the wire.
-                int val = instance.trigger_count;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(instance.trigger_count, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
         }

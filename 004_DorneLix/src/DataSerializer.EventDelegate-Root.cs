@@ -134,40 +134,34 @@ namespace DorneLix
       }
       if (value.line_spacingSpecified)
       {
-        float num = value.line_spacing;
         // A Fixed32 float always takes four bytes after its one-byte header, whatever its value.
         ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(num, writer);
+        ProtoWriter.WriteSingle(value.line_spacing, writer);
       }
       if (value.rectangle_x_spacingSpecified)
       {
-        float num = value.rectangle_x_spacing;
         ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(num, writer);
+        ProtoWriter.WriteSingle(value.rectangle_x_spacing, writer);
       }
       if (value.rectangle_y_spacingSpecified)
       {
-        float num = value.rectangle_y_spacing;
         ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(num, writer);
+        ProtoWriter.WriteSingle(value.rectangle_y_spacing, writer);
       }
       if (value.trapezoid_u_baseSpecified)
       {
-        float num = value.trapezoid_u_base;
         ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(num, writer);
+        ProtoWriter.WriteSingle(value.trapezoid_u_base, writer);
       }
       if (value.trapezoid_l_baseSpecified)
       {
-        float num = value.trapezoid_l_base;
         ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(num, writer);
+        ProtoWriter.WriteSingle(value.trapezoid_l_base, writer);
       }
       if (value.trapezoid_heightSpecified)
       {
-        float num = value.trapezoid_height;
         ProtoWriter.WriteFieldHeader(7, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(num, writer);
+        ProtoWriter.WriteSingle(value.trapezoid_height, writer);
       }
       // Each point is written as its own length-prefixed field 8 entry, not packed. A null or
       // empty list writes nothing.
@@ -529,9 +523,8 @@ namespace DorneLix
       }
       if (value.activeSpecified)
       {
-        bool active = value.active;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-        ProtoWriter.WriteBoolean(active, writer);
+        ProtoWriter.WriteBoolean(value.active, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) value, writer);
     }
@@ -653,27 +646,23 @@ namespace DorneLix
         TypeModel.ThrowUnexpectedSubtype(typeof (Rect), value.GetType());
       if (value.xSpecified)
       {
-        float num = value.x;
         ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(num, writer);
+        ProtoWriter.WriteSingle(value.x, writer);
       }
       if (value.ySpecified)
       {
-        float num = value.y;
         ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(num, writer);
+        ProtoWriter.WriteSingle(value.y, writer);
       }
       if (value.wSpecified)
       {
-        float num = value.w;
         ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(num, writer);
+        ProtoWriter.WriteSingle(value.w, writer);
       }
       if (value.hSpecified)
       {
-        float num = value.h;
         ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
-        ProtoWriter.WriteSingle(num, writer);
+        ProtoWriter.WriteSingle(value.h, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) value, writer);
     }
@@ -768,9 +757,8 @@ namespace DorneLix
       }
       if (value.idSpecified)
       {
-        int id = value.id;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(id, writer);
+        ProtoWriter.WriteInt32(value.id, writer);
       }
       if (value.prefabSpecified)
       {
@@ -813,9 +801,8 @@ namespace DorneLix
       }
       if (value.activeSpecified)
       {
-        bool active = value.active;
         ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-        ProtoWriter.WriteBoolean(active, writer);
+        ProtoWriter.WriteBoolean(value.active, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) value, writer);
     }
@@ -944,9 +931,8 @@ namespace DorneLix
         TypeModel.ThrowUnexpectedSubtype(typeof (Root), value.GetType());
       if (value.scene_idSpecified)
       {
-        int sceneId = value.scene_id;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(sceneId, writer);
+        ProtoWriter.WriteInt32(value.scene_id, writer);
       }
       // A null rigs list and an empty one both write nothing.
       if (value.rigs != null)

@@ -135,18 +135,16 @@ namespace DorneLix
             // therefore be written explicitly, and an unset x is omitted entirely.
             if(instance.xSpecified)
             {
-                var val = instance.x;
                 // Fixed32 stores each float in exactly 4 bytes. Field 1 costs the header 0x0D plus
                 // those 4 bytes, so a V2 with both fields set is 10 bytes and a V3 with all three
                 // is 15.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.x, dest);
             }
             if(instance.ySpecified)
             {
-                var val1 = instance.y;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val1, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.y, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -180,21 +178,18 @@ namespace DorneLix
             if((object)instance.GetType() != typeof(telrelor.V3)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(telrelor.V3), instance.GetType());
             if(instance.xSpecified)
             {
-                var val = instance.x;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.x, dest);
             }
             if(instance.ySpecified)
             {
-                var val1 = instance.y;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val1, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.y, dest);
             }
             if(instance.zSpecified)
             {
-                var val2 = instance.z;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val2, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.z, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -231,17 +226,15 @@ namespace DorneLix
             if((object)instance.GetType() != typeof(telrelor.Widget)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(telrelor.Widget), instance.GetType());
             if(instance.idSpecified)
             {
-                var val = instance.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Int32 values go out as varints. Values 0 to 127 take one byte, while any
                 // negative value takes ten.
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if(instance.typeSpecified)
             {
-                var val1 = instance.type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.type, dest);
             }
             var obj1 = instance.event_delegates;
             if (obj1 != null)
@@ -267,9 +260,8 @@ namespace DorneLix
             }
             if(instance.enabledSpecified)
             {
-                var val3 = instance.enabled;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(val3, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(instance.enabled, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -331,9 +323,8 @@ namespace DorneLix
             if((object)instance.GetType() != typeof(telrelor.WidgetAttackable)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(telrelor.WidgetAttackable), instance.GetType());
             if(instance.hpSpecified)
             {
-                var val = instance.hp;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.hp, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -362,17 +353,15 @@ namespace DorneLix
             if((object)instance.GetType() != typeof(telrelor.WidgetBubble)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(telrelor.WidgetBubble), instance.GetType());
             if(instance.typeSpecified)
             {
-                var val = instance.type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.type, dest);
             }
             if(instance.probSpecified)
             {
-                var val1 = instance.prob;
                 // prob is a float and so uses Fixed32, while the neighbouring int fields use
                 // varints.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val1, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.prob, dest);
             }
             var obj1 = instance.ids;
             if (obj1 != null)
@@ -396,9 +385,8 @@ namespace DorneLix
             }
             if(instance.staySpecified)
             {
-                var val2 = instance.stay;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val2, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.stay, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -476,15 +464,13 @@ namespace DorneLix
             }
             if(instance.weaponSpecified)
             {
-                var val1 = instance.weapon;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.weapon, dest);
             }
             if(instance.staySpecified)
             {
-                var val2 = instance.stay;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val2, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.stay, dest);
             }
             var valoffset = instance.offset;
             if (valoffset != null)
@@ -494,15 +480,13 @@ namespace DorneLix
             }
             if(instance.trigger_timeSpecified)
             {
-                var val4 = instance.trigger_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.trigger_time, dest);
             }
             if(instance.bubble_idSpecified)
             {
-                var val5 = instance.bubble_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.bubble_id, dest);
             }
             if(instance.clipSpecified)
             {
@@ -586,27 +570,23 @@ namespace DorneLix
             }
             if(instance.refresh_timeSpecified)
             {
-                var val1 = instance.refresh_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val1, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.refresh_time, dest);
             }
             if(instance.spawn_intervalSpecified)
             {
-                var val2 = instance.spawn_interval;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val2, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.spawn_interval, dest);
             }
             if(instance.spawn_num_onceSpecified)
             {
-                var val3 = instance.spawn_num_once;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.spawn_num_once, dest);
             }
             if(instance.max_spawn_numSpecified)
             {
-                var val4 = instance.max_spawn_num;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.max_spawn_num, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }

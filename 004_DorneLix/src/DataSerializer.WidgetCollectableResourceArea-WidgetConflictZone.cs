@@ -293,20 +293,18 @@ namespace DorneLix
             }
             if (heroDead.resource_indexSpecified)
             {
-                int resource_index = heroDead.resource_index;
                 // The header byte is (field << 3) | wire type. Here that is (1 << 3) | 0 = 0x08,
                 // and field 2 below gives 0x10.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // A varint int32 takes 1 byte for 0 to 127, but a negative value is sign-extended
                 // to 64 bits and always takes 10 bytes. For example, 5 costs 1 byte and -1 costs
                 // 10.
-                ProtoBuf.ProtoWriter.WriteInt32(resource_index, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(heroDead.resource_index, writer);
             }
             if (heroDead.spawn_numSpecified)
             {
-                int spawn_num = heroDead.spawn_num;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(spawn_num, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(heroDead.spawn_num, writer);
             }
             ProtoWriter.AppendExtensionData(heroDead, writer);
         }
@@ -377,15 +375,13 @@ namespace DorneLix
             }
             if (resource.expSpecified)
             {
-                int experience = resource.exp;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(experience, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(resource.exp, writer);
             }
             if (resource.weightSpecified)
             {
-                int weight = resource.weight;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(weight, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(resource.weight, writer);
             }
             if (resource.resource_prefabSpecified)
             {
@@ -400,11 +396,10 @@ namespace DorneLix
             }
             if (resource.globalStatePercSpecified)
             {
-                float val = resource.globalStatePerc;
                 // A float is always sent as 4 fixed bytes under wire type 5. The header is (4 <<
                 // 3) | 5 = 0x25. For example, 0.5f costs 5 bytes in total, whatever the value.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(val, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(resource.globalStatePerc, writer);
             }
             ProtoWriter.AppendExtensionData(resource, writer);
         }
@@ -568,21 +563,18 @@ namespace DorneLix
             }
             if (widget.body_heightSpecified)
             {
-                float val = widget.body_height;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(val, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(widget.body_height, writer);
             }
             if (widget.body_radiusSpecified)
             {
-                float val2 = widget.body_radius;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(val2, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(widget.body_radius, writer);
             }
             if (widget.status_bar_widthSpecified)
             {
-                int status_bar_width = widget.status_bar_width;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(status_bar_width, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(widget.status_bar_width, writer);
             }
             global::telrelor.V2 floating_text_offset = widget.floating_text_offset;
             if (floating_text_offset != null)
@@ -597,43 +589,37 @@ namespace DorneLix
             }
             if (widget.deactive_delaySpecified)
             {
-                float deactive_delay = widget.deactive_delay;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(deactive_delay, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(widget.deactive_delay, writer);
             }
             if (widget.hit_cooldownSpecified)
             {
-                float hit_cooldown = widget.hit_cooldown;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(hit_cooldown, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(widget.hit_cooldown, writer);
             }
             if (widget.campSpecified)
             {
-                int camp = widget.camp;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(camp, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(widget.camp, writer);
             }
             if (widget.update_scaleSpecified)
             {
-                bool update_scale = widget.update_scale;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 // A bool is sent as a single varint byte, 0 or 1. The Specified flag is what keeps
                 // an explicit false in the output.
-                ProtoBuf.ProtoWriter.WriteBoolean(update_scale, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(widget.update_scale, writer);
             }
             if (widget.targetableSpecified)
             {
-                bool targetable = widget.targetable;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteBoolean(targetable, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(widget.targetable, writer);
             }
             if (widget.total_hit_timesSpecified)
             {
-                int total_hit_times = widget.total_hit_times;
                 // Field numbers from 1 to 15 need a one-byte header. Field 10 as a varint gives
                 // (10 << 3) | 0 = 0x50.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(total_hit_times, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(widget.total_hit_times, writer);
             }
             ProtoWriter.AppendExtensionData(widget, writer);
         }
@@ -837,39 +823,33 @@ namespace DorneLix
             }
             if (widgetConflict.capture_speedSpecified)
             {
-                int capture_speed = widgetConflict.capture_speed;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(capture_speed, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(widgetConflict.capture_speed, writer);
             }
             if (widgetConflict.capture_excl_flagSpecified)
             {
-                int capture_excl_flag = widgetConflict.capture_excl_flag;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(capture_excl_flag, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(widgetConflict.capture_excl_flag, writer);
             }
             if (widgetConflict.capture_drop_speedSpecified)
             {
-                int capture_drop_speed = widgetConflict.capture_drop_speed;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(capture_drop_speed, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(widgetConflict.capture_drop_speed, writer);
             }
             if (widgetConflict.rangeSpecified)
             {
-                float val = widgetConflict.range;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(val, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(widgetConflict.range, writer);
             }
             if (widgetConflict.contri_ptsSpecified)
             {
-                int contri_pts = widgetConflict.contri_pts;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(contri_pts, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(widgetConflict.contri_pts, writer);
             }
             if (widgetConflict.seqSpecified)
             {
-                int seq = widgetConflict.seq;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(seq, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(widgetConflict.seq, writer);
             }
             ProtoWriter.AppendExtensionData(widgetConflict, writer);
         }

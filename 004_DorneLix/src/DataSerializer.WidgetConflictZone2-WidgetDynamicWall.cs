@@ -19,57 +19,50 @@ namespace DorneLix
 			bool total_ptsSpecified = instance.total_ptsSpecified;
 			if ((total_ptsSpecified))
 			{
-				int total_pts = instance.total_pts;
 				// The header is (field << 3) | wire type. For field 1 as Variant that is the
 				// single byte 0x08. A total_pts of 300 then follows as the varint bytes 0xAC 0x02.
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				// A negative Int32 is sign-extended and takes ten bytes as a varint, so negative
 				// counts cost far more than small positive ones.
-				global::ProtoBuf.ProtoWriter.WriteInt32(total_pts, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.total_pts, writer);
 			}
 			bool pts_per_playerSpecified = instance.pts_per_playerSpecified;
 			if ((pts_per_playerSpecified))
 			{
-				int pts_per_player = instance.pts_per_player;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(pts_per_player, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.pts_per_player, writer);
 			}
 			bool pts_intervalSpecified = instance.pts_intervalSpecified;
 			if ((pts_intervalSpecified))
 			{
-				float pts_interval = instance.pts_interval;
 				// Floats use Fixed32, which is always four bytes whatever the value. The header
 				// here is (3 << 3) | 5 = 29.
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(pts_interval, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.pts_interval, writer);
 			}
 			bool rangeSpecified = instance.rangeSpecified;
 			if ((rangeSpecified))
 			{
-				float range = instance.range;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(range, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.range, writer);
 			}
 			bool matchpoint_countdownSpecified = instance.matchpoint_countdownSpecified;
 			if ((matchpoint_countdownSpecified))
 			{
-				float matchpoint_countdown = instance.matchpoint_countdown;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(matchpoint_countdown, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.matchpoint_countdown, writer);
 			}
 			bool combo_time_windowSpecified = instance.combo_time_windowSpecified;
 			if ((combo_time_windowSpecified))
 			{
-				float combo_time_window = instance.combo_time_window;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(combo_time_window, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.combo_time_window, writer);
 			}
 			bool terminate_require_numSpecified = instance.terminate_require_numSpecified;
 			if ((terminate_require_numSpecified))
 			{
-				int terminate_require_num = instance.terminate_require_num;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(terminate_require_num, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.terminate_require_num, writer);
 			}
 			// A null list and an empty list both write nothing, so a reader cannot tell them
 			// apart.
@@ -414,9 +407,8 @@ namespace DorneLix
 			bool target_scoreSpecified = instance.target_scoreSpecified;
 			if ((target_scoreSpecified))
 			{
-				int target_score = instance.target_score;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(target_score, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.target_score, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, writer);
 		}
@@ -476,9 +468,8 @@ namespace DorneLix
 			bool speedSpecified = instance.speedSpecified;
 			if ((speedSpecified))
 			{
-				float speed = instance.speed;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(speed, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(instance.speed, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, writer);
 		}
@@ -872,9 +863,8 @@ namespace DorneLix
 			bool preliminary_flagsSpecified = instance.preliminary_flagsSpecified;
 			if ((preliminary_flagsSpecified))
 			{
-				int preliminary_flags = instance.preliminary_flags;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(preliminary_flags, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.preliminary_flags, writer);
 			}
 			bool dialog_strSpecified = instance.dialog_strSpecified;
 			if ((dialog_strSpecified))
@@ -999,9 +989,8 @@ namespace DorneLix
 			bool check_relationSpecified = instance.check_relationSpecified;
 			if ((check_relationSpecified))
 			{
-				bool check_relation = instance.check_relation;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteBoolean(check_relation, writer);
+				global::ProtoBuf.ProtoWriter.WriteBoolean(instance.check_relation, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, writer);
 		}
@@ -1098,9 +1087,8 @@ namespace DorneLix
 			bool typeSpecified = instance.typeSpecified;
 			if ((typeSpecified))
 			{
-				int type = instance.type;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(type, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.type, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, writer);
 		}

@@ -116,29 +116,25 @@ namespace DorneLix
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::telrelor.WidgetEnvironment.Camera), value.GetType());
       if (value.angleSpecified)
       {
-        float num = value.angle;
         // Fixed32 stores the float as exactly 4 bytes, whatever its value, including NaN and
         // infinities.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(num, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(value.angle, dest);
       }
       if (value.pitchSpecified)
       {
-        float num = value.pitch;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(num, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(value.pitch, dest);
       }
       if (value.fovSpecified)
       {
-        float num = value.fov;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(num, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(value.fov, dest);
       }
       if (value.distanceSpecified)
       {
-        float num = value.distance;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(num, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(value.distance, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) value, dest);
     }
@@ -223,15 +219,13 @@ namespace DorneLix
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::telrelor.WidgetEnvironment.Fog), value.GetType());
       if (value.start_distanceSpecified)
       {
-        float num = value.start_distance;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(num, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(value.start_distance, dest);
       }
       if (value.end_distanceSpecified)
       {
-        float num = value.end_distance;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(num, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(value.end_distance, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) value, dest);
     }
@@ -395,9 +389,8 @@ namespace DorneLix
       }
       if (value.rig_evSpecified)
       {
-        int num = value.rig_ev;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(value.rig_ev, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) value, dest);
     }
@@ -781,9 +774,8 @@ namespace DorneLix
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::telrelor.WidgetInfiniteStage), value.GetType());
       if (value.attrs_table_idSpecified)
       {
-        int num = value.attrs_table_id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(value.attrs_table_id, dest);
       }
       if (value.datas != null)
       {
@@ -806,9 +798,8 @@ namespace DorneLix
       }
       if (value.stage_typeSpecified)
       {
-        int num = value.stage_type;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(value.stage_type, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) value, dest);
     }

@@ -37,9 +37,8 @@ namespace DorneLix
             // The Specified flag, not the value, decides whether the field is written. That way an
             // explicit 0 still round-trips and an unset field stays absent.
             if (obj.active_countSpecified) {
-                int activeCount = obj.active_count;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(activeCount, writer);
+                ProtoWriter.WriteInt32(obj.active_count, writer);
             }
             // When nameSpecified is true but name is null, nothing is written. After a read the
             // flag will then be false.
@@ -167,9 +166,8 @@ namespace DorneLix
             // When typeSpecified is false, the message body consists of extension data only and
             // may be empty.
             if (obj.typeSpecified) {
-                int type = obj.type;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(type, writer);
+                ProtoWriter.WriteInt32(obj.type, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
         }
@@ -214,12 +212,11 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (telrelor.WidgetMeleeHit), ((object) obj).GetType());
             }
             if (obj.damage_intervalSpecified) {
-                float damageInterval = obj.damage_interval;
                 // Floats use Fixed32: tag byte 0x0D, which is (1 << 3) | 5, followed by four
                 // little-endian IEEE bytes. So the field always costs five bytes whatever the
                 // value.
                 ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(damageInterval, writer);
+                ProtoWriter.WriteSingle(obj.damage_interval, writer);
             }
             List<int> skillEffects = obj.skill_effects;
             if (skillEffects == null) {} else {
@@ -312,9 +309,8 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (telrelor.WidgetMonsterSpawnpoint), ((object) obj).GetType());
             }
             if (obj.group_idSpecified) {
-                int groupId = obj.group_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(groupId, writer);
+                ProtoWriter.WriteInt32(obj.group_id, writer);
             }
             List<telrelor.WidgetMonsterSpawnpoint.Point> points = obj.points;
             if (points == null) {} else {
@@ -339,24 +335,20 @@ namespace DorneLix
             }
             // Bools are written as a varint 0 or 1, one byte, and only when the flag is set.
             if (obj.play_soundSpecified) {
-                bool playSound = obj.play_sound;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(playSound, writer);
+                ProtoWriter.WriteBoolean(obj.play_sound, writer);
             }
             if (obj.top_markSpecified) {
-                int topMark = obj.top_mark;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(topMark, writer);
+                ProtoWriter.WriteInt32(obj.top_mark, writer);
             }
             if (obj.minimap_iconSpecified) {
-                int minimapIcon = obj.minimap_icon;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(minimapIcon, writer);
+                ProtoWriter.WriteInt32(obj.minimap_icon, writer);
             }
             if (obj.play_effectSpecified) {
-                bool playEffect = obj.play_effect;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(playEffect, writer);
+                ProtoWriter.WriteBoolean(obj.play_effect, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
         }
@@ -485,15 +477,13 @@ namespace DorneLix
                 ProtoWriter.EndSubItem(token, writer);
             }
             if (obj.facingSpecified) {
-                float facing = obj.facing;
                 // Facing is Fixed32: tag byte 0x15, which is (2 << 3) | 5, plus four bytes.
                 ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(facing, writer);
+                ProtoWriter.WriteSingle(obj.facing, writer);
             }
             if (obj.born_animSpecified) {
-                bool bornAnim = obj.born_anim;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(bornAnim, writer);
+                ProtoWriter.WriteBoolean(obj.born_anim, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
         }
@@ -571,9 +561,8 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (telrelor.WidgetNeutralBoss3v3), ((object) obj).GetType());
             }
             if (obj.rig_idSpecified) {
-                int rigId = obj.rig_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(rigId, writer);
+                ProtoWriter.WriteInt32(obj.rig_id, writer);
             }
             if (obj.hit_animSpecified) {
                 string hitAnim = obj.hit_anim;
@@ -712,14 +701,12 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (telrelor.WidgetNotice.EvNotice), ((object) obj).GetType());
             }
             if (obj.rig_idSpecified) {
-                int rigId = obj.rig_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(rigId, writer);
+                ProtoWriter.WriteInt32(obj.rig_id, writer);
             }
             if (obj.evSpecified) {
-                int ev = obj.ev;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(ev, writer);
+                ProtoWriter.WriteInt32(obj.ev, writer);
             }
             if (obj.textSpecified) {
                 string text = obj.text;

@@ -128,13 +128,12 @@ namespace DorneLix
             // flag set is still written, and a non-zero value with the flag clear is left out.
             if (instance.max_expSpecified)
             {
-                int num = instance.max_exp;
                 // The header is one varint of (field << 3) | wire type. For field 1 with Variant
                 // that is (1 << 3) | 0 = 0x08.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // Int32 is written as a varint. For example, 150 takes two bytes (0x96 0x01), and
                 // any negative value takes ten bytes because it is sign-extended to 64 bits.
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.max_exp, dest);
             }
             // Extension data goes last, after the known fields, so unrecognised fields from a read
             // come back out on write.
@@ -195,27 +194,23 @@ namespace DorneLix
             // Each scalar field is guarded by its Specified flag, as in LevelConfig.
             if (instance.cdSpecified)
             {
-                int num = instance.cd;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.cd, dest);
             }
             if (instance.rig_idSpecified)
             {
-                int num2 = instance.rig_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.rig_id, dest);
             }
             if (instance.spawn_vfxSpecified)
             {
-                int num3 = instance.spawn_vfx;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.spawn_vfx, dest);
             }
             if (instance.reclaim_vfxSpecified)
             {
-                int num4 = instance.reclaim_vfx;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.reclaim_vfx, dest);
             }
             // A null list and an empty list both write nothing, so after a round trip the two
             // cannot be told apart.
@@ -359,49 +354,42 @@ namespace DorneLix
             }
             if (instance.battle_typeSpecified)
             {
-                int num = instance.battle_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.battle_type, dest);
             }
             if (instance.indexSpecified)
             {
-                int num2 = instance.index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.index, dest);
             }
             // The float fields use Fixed32, which is always 4 bytes whatever the value.
             if (instance.camera_angleSpecified)
             {
-                float num3 = instance.camera_angle;
                 // The header for field 3 with Fixed32 is (3 << 3) | 5 = 0x1D, followed by the 4
                 // little-endian bytes of the float.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(num3, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.camera_angle, dest);
             }
             if (instance.area_idSpecified)
             {
-                int num4 = instance.area_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.area_id, dest);
             }
             if (instance.formation_rotate_angleSpecified)
             {
-                float num5 = instance.formation_rotate_angle;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(num5, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.formation_rotate_angle, dest);
             }
             if (instance.player_indexSpecified)
             {
-                int num6 = instance.player_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.player_index, dest);
             }
             // A bool is a varint 0 or 1, so the field takes two bytes including its header.
             if (instance.use_localSpecified)
             {
-                bool flag = instance.use_local;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(instance.use_local, dest);
             }
             telrelor.Formation formation = instance.formation;
             // A null formation writes nothing, and reading leaves the existing formation as it
@@ -587,9 +575,8 @@ namespace DorneLix
             // a round trip.
             if (instance.adjust_positionSpecified)
             {
-                bool flag = instance.adjust_position;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(instance.adjust_position, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -667,9 +654,8 @@ namespace DorneLix
             }
             if (instance.time_offsetSpecified)
             {
-                float num = instance.time_offset;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.time_offset, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -726,15 +712,13 @@ namespace DorneLix
             }
             if (instance.initial_delaySpecified)
             {
-                float num = instance.initial_delay;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.initial_delay, dest);
             }
             if (instance.intervalSpecified)
             {
-                float num2 = instance.interval;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(num2, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.interval, dest);
             }
             // Nested records are written only when non-null. Their length prefix is handled by
             // StartSubItem/EndSubItem.

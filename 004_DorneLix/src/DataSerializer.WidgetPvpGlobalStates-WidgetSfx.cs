@@ -98,23 +98,20 @@ namespace DorneLix
             // is (1 << 3) | 0 = 0x08.
             if (obj.cz_uidSpecified)
             {
-                int num = obj.cz_uid;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // Int32 is a plain varint. 300 takes two bytes (AC 02), and any negative value is
                 // sign-extended to ten bytes.
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.cz_uid, writer);
             }
             if (obj.inc_pts_per_playerSpecified)
             {
-                int num = obj.inc_pts_per_player;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.inc_pts_per_player, writer);
             }
             if (obj.area_fxSpecified)
             {
-                int num = obj.area_fx;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.area_fx, writer);
             }
             // Kept unknown fields are appended after the known ones. Readers accept fields in any
             // order, so round-tripped data stays intact.
@@ -192,23 +189,20 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof (telrelor.WidgetPvpRevivePlayer), obj.GetType());
             if (obj.revive_countdownSpecified)
             {
-                float num = obj.revive_countdown;
                 // Floats use Fixed32, which is always four little-endian bytes. The header is (1
                 // << 3) | 5 = 0x0D.
                 ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(num, writer);
+                ProtoWriter.WriteSingle(obj.revive_countdown, writer);
             }
             if (obj.respawn_bufSpecified)
             {
-                int num = obj.respawn_buf;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.respawn_buf, writer);
             }
             if (obj.respawn_vfxSpecified)
             {
-                int num = obj.respawn_vfx;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.respawn_vfx, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
         }
@@ -353,15 +347,13 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(telrelor.WidgetRandom.Group), obj.GetType());
             if (obj.weightSpecified)
             {
-                int num = obj.weight;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.weight, writer);
             }
             if (obj.widget_uidSpecified)
             {
-                int num = obj.widget_uid;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.widget_uid, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
         }
@@ -421,15 +413,13 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof (telrelor.WidgetRangedWeaponController), obj.GetType());
             if (obj.cooldownSpecified)
             {
-                float num = obj.cooldown;
                 ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(num, writer);
+                ProtoWriter.WriteSingle(obj.cooldown, writer);
             }
             if (obj.start_delaySpecified)
             {
-                float num = obj.start_delay;
                 ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(num, writer);
+                ProtoWriter.WriteSingle(obj.start_delay, writer);
             }
             telrelor.WidgetRangedWeaponController.Fire instance = obj.fire;
             // There is no Specified flag for fire. A null fire writes no field 3, and that is how
@@ -444,9 +434,8 @@ namespace DorneLix
             }
             if (obj.align_toleranceSpecified)
             {
-                float num = obj.align_tolerance;
                 ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(num, writer);
+                ProtoWriter.WriteSingle(obj.align_tolerance, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
         }
@@ -628,15 +617,13 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(telrelor.WidgetRangedWeaponController.TimePoint), obj.GetType());
             if (obj.timeSpecified)
             {
-                float num = obj.time;
                 ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(num, writer);
+                ProtoWriter.WriteSingle(obj.time, writer);
             }
             if (obj.ranged_weapon_idSpecified)
             {
-                int num = obj.ranged_weapon_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.ranged_weapon_id, writer);
             }
             // Skill effects are written unpacked, with one header per value. The matching Read
             // also accepts the packed form.

@@ -165,16 +165,14 @@ namespace DorneLix
             }
             if (instance.story_idSpecified)
             {
-                int num = instance.story_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(instance.story_id, dest);
             }
             if (instance.set_peaceSpecified)
             {
                 // Booleans are written as a one-byte varint, 0 or 1.
-                bool flag = instance.set_peace;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(flag, dest);
+                ProtoWriter.WriteBoolean(instance.set_peace, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -496,17 +494,15 @@ namespace DorneLix
             }
             if (instance.repeatSpecified)
             {
-                int num = instance.repeat;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(instance.repeat, dest);
             }
             if (instance.initial_delaySpecified)
             {
-                float num2 = instance.initial_delay;
                 // Floats are written as Fixed32, always 4 bytes regardless of value, and read back
                 // with ReadSingle on the same field number.
                 ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
-                ProtoWriter.WriteSingle(num2, dest);
+                ProtoWriter.WriteSingle(instance.initial_delay, dest);
             }
             // The sequence is written unpacked: field 4, one 4-byte float per element. Three
             // values cost 3 × (1 header byte + 4) = 15 bytes.
@@ -530,33 +526,28 @@ namespace DorneLix
             }
             if (instance.timer_heightSpecified)
             {
-                float num3 = instance.timer_height;
                 ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, dest);
-                ProtoWriter.WriteSingle(num3, dest);
+                ProtoWriter.WriteSingle(instance.timer_height, dest);
             }
             if (instance.timeout_heightSpecified)
             {
-                float num4 = instance.timeout_height;
                 ProtoWriter.WriteFieldHeader(7, WireType.Fixed32, dest);
-                ProtoWriter.WriteSingle(num4, dest);
+                ProtoWriter.WriteSingle(instance.timeout_height, dest);
             }
             if (instance.update_uiSpecified)
             {
-                bool flag = instance.update_ui;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(flag, dest);
+                ProtoWriter.WriteBoolean(instance.update_ui, dest);
             }
             if (instance.use_follow_timerSpecified)
             {
-                bool flag2 = instance.use_follow_timer;
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(flag2, dest);
+                ProtoWriter.WriteBoolean(instance.use_follow_timer, dest);
             }
             if (instance.begin_count_downSpecified)
             {
-                bool flag3 = instance.begin_count_down;
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(flag3, dest);
+                ProtoWriter.WriteBoolean(instance.begin_count_down, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -766,9 +757,8 @@ namespace DorneLix
             }
             if (instance.typeSpecified)
             {
-                int type = instance.type;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(type, dest);
+                ProtoWriter.WriteInt32(instance.type, dest);
             }
             // A null position writes nothing. There is no Specified flag for sub-messages, so
             // presence is carried by the reference alone.
@@ -785,51 +775,43 @@ namespace DorneLix
             }
             if (instance.facingSpecified)
             {
-                float num = instance.facing;
                 ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
-                ProtoWriter.WriteSingle(num, dest);
+                ProtoWriter.WriteSingle(instance.facing, dest);
             }
             if (instance.camera_angleSpecified)
             {
-                float num2 = instance.camera_angle;
                 ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
-                ProtoWriter.WriteSingle(num2, dest);
+                ProtoWriter.WriteSingle(instance.camera_angle, dest);
             }
             if (instance.target_area_idSpecified)
             {
-                int num3 = instance.target_area_id;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num3, dest);
+                ProtoWriter.WriteInt32(instance.target_area_id, dest);
             }
             if (instance.scene_indexSpecified)
             {
-                int num4 = instance.scene_index;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num4, dest);
+                ProtoWriter.WriteInt32(instance.scene_index, dest);
             }
             if (instance.start_pointSpecified)
             {
-                int num5 = instance.start_point;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num5, dest);
+                ProtoWriter.WriteInt32(instance.start_point, dest);
             }
             if (instance.current_area_idSpecified)
             {
-                int num6 = instance.current_area_id;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num6, dest);
+                ProtoWriter.WriteInt32(instance.current_area_id, dest);
             }
             if (instance.formation_rotate_angleSpecified)
             {
-                float num7 = instance.formation_rotate_angle;
                 ProtoWriter.WriteFieldHeader(9, WireType.Fixed32, dest);
-                ProtoWriter.WriteSingle(num7, dest);
+                ProtoWriter.WriteSingle(instance.formation_rotate_angle, dest);
             }
             if (instance.auto_fade_inSpecified)
             {
-                bool flag = instance.auto_fade_in;
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(flag, dest);
+                ProtoWriter.WriteBoolean(instance.auto_fade_in, dest);
             }
             global::telrelor.Formation formation = instance.formation;
             if (formation != null)
@@ -845,9 +827,8 @@ namespace DorneLix
             // ascending number order.
             if (instance.ai_followSpecified)
             {
-                bool flag2 = instance.ai_follow;
                 ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(flag2, dest);
+                ProtoWriter.WriteBoolean(instance.ai_follow, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
         }

@@ -237,11 +237,10 @@ namespace DorneLix
 			if (obj.GetType() != typeof(telrelor.WidgetTrigger)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(telrelor.WidgetTrigger), obj.GetType());
 			if (obj.time_intervalSpecified)
 			{
-				var timeInterval = obj.time_interval;
 				// Floats use Fixed32, always 4 bytes no matter the value, matching
 				// reader.ReadSingle on the read side.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Fixed32, writer);
-				ProtoBuf.ProtoWriter.WriteSingle(timeInterval, writer);
+				ProtoBuf.ProtoWriter.WriteSingle(obj.time_interval, writer);
 			}
 			// Each tag gets its own field-2 header. A null list and an empty list both write
 			// nothing, and the reader cannot tell the two apart.
@@ -253,9 +252,8 @@ namespace DorneLix
 				}
 			if (obj.collider_typeSpecified)
 			{
-				var colliderType = obj.collider_type;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt32(colliderType, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.collider_type, writer);
 			}
 			var center = obj.center;
 			if (center != null)
@@ -269,21 +267,18 @@ namespace DorneLix
 			}
 			if (obj.radiusSpecified)
 			{
-				var radius = obj.radius;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
-				ProtoBuf.ProtoWriter.WriteSingle(radius, writer);
+				ProtoBuf.ProtoWriter.WriteSingle(obj.radius, writer);
 			}
 			if (obj.heightSpecified)
 			{
-				var height = obj.height;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Fixed32, writer);
-				ProtoBuf.ProtoWriter.WriteSingle(height, writer);
+				ProtoBuf.ProtoWriter.WriteSingle(obj.height, writer);
 			}
 			if (obj.directionSpecified)
 			{
-				var direction = obj.direction;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt32(direction, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.direction, writer);
 			}
 			var size = obj.size;
 			if (size != null)
@@ -303,9 +298,8 @@ namespace DorneLix
 				}
 			if (obj.typeSpecified)
 			{
-				var type = obj.type;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt32(type, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.type, writer);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -618,11 +612,10 @@ namespace DorneLix
 				}
 			if (obj.fake_timeSpecified)
 			{
-				var fakeTime = obj.fake_time;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 				// fake_time is a plain varint int32, so a negative value takes 10 bytes on the
 				// wire.
-				ProtoBuf.ProtoWriter.WriteInt32(fakeTime, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.fake_time, writer);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -689,15 +682,13 @@ namespace DorneLix
 			if (obj.GetType() != typeof(telrelor.WidgetWorldBoss.WorldBossConfig)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(telrelor.WidgetWorldBoss.WorldBossConfig), obj.GetType());
 			if (obj.boss_idSpecified)
 			{
-				var bossId = obj.boss_id;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt32(bossId, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.boss_id, writer);
 			}
 			if (obj.msp_idSpecified)
 			{
-				var mspId = obj.msp_id;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt32(mspId, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(obj.msp_id, writer);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}

@@ -132,21 +132,18 @@ namespace DorneLix
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.displaySpecified)
             {
-                bool flag = obj.display;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.display, dest);
             }
             if (obj.openSpecified)
             {
-                bool open = obj.open;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(open, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.open, dest);
             }
             if (obj.stateSpecified)
             {
@@ -174,21 +171,18 @@ namespace DorneLix
             }
             if (obj.timesSpecified)
             {
-                int times = obj.times;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(times, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.times, dest);
             }
             if (obj.maxtimesSpecified)
             {
-                int maxtimes = obj.maxtimes;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(maxtimes, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.maxtimes, dest);
             }
             if (obj.next_timeSpecified)
             {
-                uint next_time = obj.next_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(next_time, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.next_time, dest);
             }
             // Each counter is written as its own tagged varint, which is the unpacked form. The
             // reader accepts this form as well as the packed one.
@@ -252,29 +246,25 @@ namespace DorneLix
             }
             if (obj.rankSpecified)
             {
-                int rank = obj.rank;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(rank, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.rank, dest);
             }
             if (obj.guidSpecified)
             {
-                ulong guid = obj.guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 // guid is written as an unsigned 64-bit varint, so values up to ulong.MaxValue
                 // round-trip through ReadUInt64.
-                ProtoBuf.ProtoWriter.WriteUInt64(guid, dest);
+                ProtoBuf.ProtoWriter.WriteUInt64(obj.guid, dest);
             }
             if (obj.levelSpecified)
             {
-                int level = obj.level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(level, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.level, dest);
             }
             if (obj.vip_levelSpecified)
             {
-                int vip_level = obj.vip_level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(vip_level, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.vip_level, dest);
             }
             if (obj.nameSpecified)
             {
@@ -301,9 +291,8 @@ namespace DorneLix
             }
             if (obj.combat_powerSpecified)
             {
-                int combat_power = obj.combat_power;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(combat_power, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.combat_power, dest);
             }
             proto.BasicUserShowHeroInfo show_hero = obj.show_hero;
             if (show_hero != null)
@@ -328,33 +317,28 @@ namespace DorneLix
             }
             if (obj.monster_idSpecified)
             {
-                int monster_id = obj.monster_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(monster_id, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.monster_id, dest);
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.levelSpecified)
             {
-                int level = obj.level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(level, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.level, dest);
             }
             if (obj.starSpecified)
             {
-                int star = obj.star;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(star, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.star, dest);
             }
             if (obj.talent_levelSpecified)
             {
-                int talent_level = obj.talent_level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(talent_level, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.talent_level, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }

@@ -25,9 +25,8 @@ namespace DorneLix
             // written, and an unflagged one is omitted entirely.
             if (a.guild_apply_red_dotSpecified)
             {
-                bool val2 = a.guild_apply_red_dot;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(val2, b);
+                ProtoWriter.WriteBoolean(a.guild_apply_red_dot, b);
             }
             // Extension data always follows the known fields. Known fields are written in
             // ascending field number.
@@ -310,15 +309,13 @@ namespace DorneLix
             }
             if (a.cast_skill_cameraSpecified)
             {
-                bool val7 = a.cast_skill_camera;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(val7, b);
+                ProtoWriter.WriteBoolean(a.cast_skill_camera, b);
             }
             if (a.battle_delegateSpecified)
             {
-                bool val8 = a.battle_delegate;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(val8, b);
+                ProtoWriter.WriteBoolean(a.battle_delegate, b);
             }
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -481,9 +478,8 @@ namespace DorneLix
             {
                 // A negative receipt_id costs ten bytes as a varint. Values 0 through 127 cost one
                 // byte.
-                int val4 = a.receipt_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(val4, b);
+                ProtoWriter.WriteInt32(a.receipt_id, b);
             }
             if (a.order_cp_idSpecified)
             {
@@ -496,15 +492,13 @@ namespace DorneLix
             }
             if (a.is_cancelSpecified)
             {
-                bool val6 = a.is_cancel;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(val6, b);
+                ProtoWriter.WriteBoolean(a.is_cancel, b);
             }
             if (a.is_unknownSpecified)
             {
-                bool val7 = a.is_unknown;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(val7, b);
+                ProtoWriter.WriteBoolean(a.is_unknown, b);
             }
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -704,21 +698,18 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(disk_data.SystemSettingData), a.GetType());
             if (a.effect_settingSpecified)
             {
-                int val2 = a.effect_setting;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(val2, b);
+                ProtoWriter.WriteInt32(a.effect_setting, b);
             }
             if (a.sound_settingSpecified)
             {
-                bool val4 = a.sound_setting;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(val4, b);
+                ProtoWriter.WriteBoolean(a.sound_setting, b);
             }
             if (a.lang_idSpecified)
             {
-                int val5 = a.lang_id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteInt32(val5, b);
+                ProtoWriter.WriteInt32(a.lang_id, b);
             }
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -904,15 +895,13 @@ namespace DorneLix
             }
             if (a.account_typeSpecified)
             {
-                int val5 = a.account_type;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteInt32(val5, b);
+                ProtoWriter.WriteInt32(a.account_type, b);
             }
             if (a.is_guestSpecified)
             {
-                bool val7 = a.is_guest;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(val7, b);
+                ProtoWriter.WriteBoolean(a.is_guest, b);
             }
             if (a.user_idSpecified)
             {

@@ -51,9 +51,8 @@ namespace DorneLix
 			}
 			if (instance.guidSpecified)
 			{
-				ulong guid = instance.guid;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-				ProtoWriter.WriteUInt64(guid, dest);
+				ProtoWriter.WriteUInt64(instance.guid, dest);
 			}
 			if (instance.nameSpecified)
 			{
@@ -104,21 +103,18 @@ namespace DorneLix
 			}
 			if (instance.levelSpecified)
 			{
-				int level = instance.level;
 				ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(level, dest);
+				ProtoWriter.WriteInt32(instance.level, dest);
 			}
 			if (instance.vip_levelSpecified)
 			{
-				int vip_level = instance.vip_level;
 				ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(vip_level, dest);
+				ProtoWriter.WriteInt32(instance.vip_level, dest);
 			}
 			if (instance.combat_powerSpecified)
 			{
-				int combat_power = instance.combat_power;
 				ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(combat_power, dest);
+				ProtoWriter.WriteInt32(instance.combat_power, dest);
 			}
 			// A null list writes nothing and an empty list also writes nothing, so the reader
 			// cannot tell the two apart.
@@ -135,9 +131,8 @@ namespace DorneLix
 			}
 			if (instance.guild_guidSpecified)
 			{
-				ulong guild_guid = instance.guild_guid;
 				ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
-				ProtoWriter.WriteUInt64(guild_guid, dest);
+				ProtoWriter.WriteUInt64(instance.guild_guid, dest);
 			}
 			if (instance.guild_nameSpecified)
 			{
@@ -159,51 +154,43 @@ namespace DorneLix
 			}
 			if (instance.praised_timesSpecified)
 			{
-				ulong praised_times = instance.praised_times;
 				ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
-				ProtoWriter.WriteUInt64(praised_times, dest);
+				ProtoWriter.WriteUInt64(instance.praised_times, dest);
 			}
 			if (instance.last_login_timeSpecified)
 			{
-				uint last_login_time = instance.last_login_time;
 				ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
-				ProtoWriter.WriteUInt32(last_login_time, dest);
+				ProtoWriter.WriteUInt32(instance.last_login_time, dest);
 			}
 			if (instance.match_pointSpecified)
 			{
-				int match_point = instance.match_point;
 				ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(match_point, dest);
+				ProtoWriter.WriteInt32(instance.match_point, dest);
 			}
 			if (instance.last_offline_timeSpecified)
 			{
-				uint last_offline_time = instance.last_offline_time;
 				ProtoWriter.WriteFieldHeader(19, WireType.Varint, dest);
-				ProtoWriter.WriteUInt32(last_offline_time, dest);
+				ProtoWriter.WriteUInt32(instance.last_offline_time, dest);
 			}
 			if (instance.last_match_pointSpecified)
 			{
-				int last_match_point = instance.last_match_point;
 				ProtoWriter.WriteFieldHeader(20, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(last_match_point, dest);
+				ProtoWriter.WriteInt32(instance.last_match_point, dest);
 			}
 			if (instance.arena_rankSpecified)
 			{
-				int arena_rank = instance.arena_rank;
 				ProtoWriter.WriteFieldHeader(21, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(arena_rank, dest);
+				ProtoWriter.WriteInt32(instance.arena_rank, dest);
 			}
 			if (instance.guild_signSpecified)
 			{
-				uint guild_sign = instance.guild_sign;
 				ProtoWriter.WriteFieldHeader(22, WireType.Varint, dest);
-				ProtoWriter.WriteUInt32(guild_sign, dest);
+				ProtoWriter.WriteUInt32(instance.guild_sign, dest);
 			}
 			if (instance.home_createSpecified)
 			{
-				bool home_create = instance.home_create;
 				ProtoWriter.WriteFieldHeader(23, WireType.Varint, dest);
-				ProtoWriter.WriteBoolean(home_create, dest);
+				ProtoWriter.WriteBoolean(instance.home_create, dest);
 			}
 			if (instance.home_notify_flagsSpecified)
 			{
@@ -741,33 +728,28 @@ namespace DorneLix
 			}
 			if (instance.idSpecified)
 			{
-				int id = instance.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(id, dest);
+				ProtoWriter.WriteInt32(instance.id, dest);
 			}
 			if (instance.levelSpecified)
 			{
-				int level = instance.level;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(level, dest);
+				ProtoWriter.WriteInt32(instance.level, dest);
 			}
 			if (instance.starSpecified)
 			{
-				int star = instance.star;
 				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(star, dest);
+				ProtoWriter.WriteInt32(instance.star, dest);
 			}
 			if (instance.talent_levelSpecified)
 			{
-				int talent_level = instance.talent_level;
 				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(talent_level, dest);
+				ProtoWriter.WriteInt32(instance.talent_level, dest);
 			}
 			if (instance.combat_powerSpecified)
 			{
-				int combat_power = instance.combat_power;
 				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(combat_power, dest);
+				ProtoWriter.WriteInt32(instance.combat_power, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -885,21 +867,18 @@ namespace DorneLix
 			}
 			if (instance.idSpecified)
 			{
-				int id = instance.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(id, dest);
+				ProtoWriter.WriteInt32(instance.id, dest);
 			}
 			if (instance.talent_levelSpecified)
 			{
-				int talent_level = instance.talent_level;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(talent_level, dest);
+				ProtoWriter.WriteInt32(instance.talent_level, dest);
 			}
 			if (instance.starSpecified)
 			{
-				int star = instance.star;
 				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(star, dest);
+				ProtoWriter.WriteInt32(instance.star, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -983,21 +962,18 @@ namespace DorneLix
 			}
 			if (instance.typeSpecified)
 			{
-				int type = instance.type;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(type, dest);
+				ProtoWriter.WriteInt32(instance.type, dest);
 			}
 			if (instance.idSpecified)
 			{
-				int id = instance.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(id, dest);
+				ProtoWriter.WriteInt32(instance.id, dest);
 			}
 			if (instance.numSpecified)
 			{
-				int num = instance.num;
 				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(num, dest);
+				ProtoWriter.WriteInt32(instance.num, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}

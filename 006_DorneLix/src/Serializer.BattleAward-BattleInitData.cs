@@ -318,37 +318,32 @@ namespace DorneLix {
             // Presence is decided by the flag, not by the value. A 0.0 interval with the flag set
             // is still written, and a non-zero interval with the flag clear is not written.
             if(battletick_intervalSpecified) {
-                float battletick_interval = obj.battletick_interval;
                 // Fixed32 always takes 4 bytes of IEEE single plus a one-byte header (0x0D for
                 // field 1), whatever the value, including NaN or infinity.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(battletick_interval, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(obj.battletick_interval, writer);
             }
             bool response_thresholdSpecified = obj.response_thresholdSpecified;
             if(response_thresholdSpecified) {
-                float response_threshold = obj.response_threshold;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(response_threshold, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(obj.response_threshold, writer);
             }
             bool sync_framerateSpecified = obj.sync_framerateSpecified;
             if(sync_framerateSpecified) {
-                float sync_framerate = obj.sync_framerate;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(sync_framerate, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(obj.sync_framerate, writer);
             }
             bool disconnect_timeoutSpecified = obj.disconnect_timeoutSpecified;
             if(disconnect_timeoutSpecified) {
-                float disconnect_timeout = obj.disconnect_timeout;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(disconnect_timeout, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(obj.disconnect_timeout, writer);
             }
             bool all_wait_syncSpecified = obj.all_wait_syncSpecified;
             if(all_wait_syncSpecified) {
-                bool all_wait_sync = obj.all_wait_sync;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 // A bool is written as the varint 0 or 1, so with its header it takes two bytes:
                 // 0x28 0x01 for true.
-                ProtoBuf.ProtoWriter.WriteBoolean(all_wait_sync, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.all_wait_sync, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -448,21 +443,18 @@ namespace DorneLix {
             }
             bool avg_fpsSpecified = obj.avg_fpsSpecified;
             if(avg_fpsSpecified) {
-                int avg_fps = obj.avg_fps;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(avg_fps, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.avg_fps, writer);
             }
             bool min_fpsSpecified = obj.min_fpsSpecified;
             if(min_fpsSpecified) {
-                int min_fps = obj.min_fps;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(min_fps, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.min_fps, writer);
             }
             bool max_fpsSpecified = obj.max_fpsSpecified;
             if(max_fpsSpecified) {
-                int max_fps = obj.max_fps;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(max_fps, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.max_fps, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -559,27 +551,23 @@ namespace DorneLix {
             }
             bool left_hpSpecified = obj.left_hpSpecified;
             if(left_hpSpecified) {
-                int left_hp = obj.left_hp;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(left_hp, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.left_hp, writer);
             }
             bool left_spSpecified = obj.left_spSpecified;
             if(left_spSpecified) {
-                int left_sp = obj.left_sp;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(left_sp, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.left_sp, writer);
             }
             bool monster_idSpecified = obj.monster_idSpecified;
             if(monster_idSpecified) {
-                int monster_id = obj.monster_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(monster_id, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.monster_id, writer);
             }
             bool fate_active_numSpecified = obj.fate_active_numSpecified;
             if(fate_active_numSpecified) {
-                int fate_active_num = obj.fate_active_num;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(fate_active_num, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.fate_active_num, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -724,9 +712,8 @@ namespace DorneLix {
             }
             bool scene_group_idSpecified = obj.scene_group_idSpecified;
             if(scene_group_idSpecified) {
-                int scene_group_id = obj.scene_group_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(scene_group_id, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.scene_group_id, writer);
             }
             // Each scene is written as its own length-prefixed field-2 entry. A null list and an
             // empty list both write nothing.
@@ -741,21 +728,18 @@ namespace DorneLix {
             }
             bool can_delegateSpecified = obj.can_delegateSpecified;
             if(can_delegateSpecified) {
-                bool can_delegate = obj.can_delegate;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteBoolean(can_delegate, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.can_delegate, writer);
             }
             bool need_storySpecified = obj.need_storySpecified;
             if(need_storySpecified) {
-                bool need_story = obj.need_story;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteBoolean(need_story, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.need_story, writer);
             }
             bool can_stop_delegateSpecified = obj.can_stop_delegateSpecified;
             if(can_stop_delegateSpecified) {
-                bool can_stop_delegate = obj.can_stop_delegate;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteBoolean(can_stop_delegate, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.can_stop_delegate, writer);
             }
             List<proto.BattleAward> awards = obj.awards;
             if(awards != null) {
@@ -920,9 +904,8 @@ namespace DorneLix {
             // The index is written only when indexSpecified is set, so an index of 0 with the flag
             // set is still sent.
             if(indexSpecified) {
-                int index = obj.index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(index, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.index, writer);
             }
             List<proto.BattleAward> awards = obj.awards;
             if(awards != null) {

@@ -120,25 +120,22 @@ namespace DorneLix
             // dropped.
             if (obj.guidSpecified)
             {
-                ulong val = obj.guid;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Field 1 as a varint has tag byte (1 << 3) | 0 = 0x08. An unsigned varint carries
                 // 7 bits per byte, so a guid of 300 goes out as 08 AC 02.
-                global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(obj.guid, dest);
             }
             if (obj.hero_indexSpecified)
             {
-                int val1 = obj.hero_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 // A negative int32 is sign-extended to 64 bits as a varint. On the wire, -1
                 // therefore takes 10 bytes while 1 takes one.
-                global::ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.hero_index, dest);
             }
             if (obj.area_idSpecified)
             {
-                int val2 = obj.area_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.area_id, dest);
             }
             global::System.Collections.Generic.List<proto::SyncObject> heros = obj.heros;
             if (heros != null)
@@ -363,41 +360,35 @@ namespace DorneLix
             }
             if (obj.hero_indexSpecified)
             {
-                int val = obj.hero_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.hero_index, dest);
             }
             if (obj.timeoutSpecified)
             {
-                float val1 = obj.timeout;
                 // timeout is a 4-byte little-endian IEEE float (Fixed32), not a varint. It must
                 // stay paired with ReadSingle in case 2 of the Callout reader.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val1, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(obj.timeout, dest);
             }
             if (obj.is_deadSpecified)
             {
-                bool val2 = obj.is_dead;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(val2, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_dead, dest);
             }
             if (obj.stateSpecified)
             {
-                int val3 = obj.state;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.state, dest);
             }
             if (obj.recover_stateSpecified)
             {
-                int val4 = obj.recover_state;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.recover_state, dest);
             }
             if (obj.wait_for_motionSpecified)
             {
-                int val5 = obj.wait_for_motion;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.wait_for_motion, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -597,9 +588,8 @@ namespace DorneLix
             }
             if (obj.guidSpecified)
             {
-                ulong val = obj.guid;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(obj.guid, dest);
             }
             if (obj.stateSpecified)
             {
@@ -913,15 +903,13 @@ namespace DorneLix
             }
             if (obj.guidSpecified)
             {
-                ulong val = obj.guid;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(obj.guid, dest);
             }
             if (obj.is_hostSpecified)
             {
-                bool val1 = obj.is_host;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(val1, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_host, dest);
             }
             if (obj.conn_stateSpecified)
             {
@@ -997,9 +985,8 @@ namespace DorneLix
             }
             if (obj.player_levelSpecified)
             {
-                int val3 = obj.player_level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.player_level, dest);
             }
             if (obj.campSpecified)
             {
@@ -1058,29 +1045,25 @@ namespace DorneLix
             }
             if (obj.vip_levelSpecified)
             {
-                int val4 = obj.vip_level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.vip_level, dest);
             }
             if (obj.call_asst_energySpecified)
             {
-                int val5 = obj.call_asst_energy;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.call_asst_energy, dest);
             }
             if (obj.main_hero_idSpecified)
             {
-                int val6 = obj.main_hero_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val6, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.main_hero_id, dest);
             }
             if (obj.match_pointSpecified)
             {
-                int val7 = obj.match_point;
                 // Field 13 still fits a one-byte tag: (13 << 3) | 0 = 0x68. Field numbers from 16
                 // upward would need two tag bytes.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val7, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.match_point, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }

@@ -281,9 +281,8 @@ namespace DorneLix
             // set is still written, and a nonzero id with the flag clear is dropped.
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             // A null list writes nothing. Each chest is written as its own field-4 entry with a
             // length prefix.
@@ -394,9 +393,8 @@ namespace DorneLix
             }
             if (obj.is_avoid_all_trapSpecified)
             {
-                bool is_avoid_all_trap = obj.is_avoid_all_trap;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(is_avoid_all_trap, writer);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_avoid_all_trap, writer);
             }
             if (obj.is_destroy_all_trapSpecified)
             {

@@ -721,9 +721,8 @@ namespace DorneLix
 
           }
           if (obj.sequenceSpecified) {
-              var val0 = obj.sequence;
               ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant,dest);
-              ProtoBuf.ProtoWriter.WriteUInt32(val0,dest);    
+              ProtoBuf.ProtoWriter.WriteUInt32(obj.sequence,dest);    
           }
           if (obj.contentSpecified) {
               var val0 = obj.content;
@@ -757,24 +756,20 @@ namespace DorneLix
               }
           }
           if (obj.praise_targetSpecified) {
-              var val0 = obj.praise_target;
               ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant,dest);
-              ProtoBuf.ProtoWriter.WriteUInt64(val0,dest);    
+              ProtoBuf.ProtoWriter.WriteUInt64(obj.praise_target,dest);    
           }
           if (obj.praisedSpecified) {
-              var val0 = obj.praised;
               ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant,dest);
-              ProtoBuf.ProtoWriter.WriteBoolean(val0,dest);    
+              ProtoBuf.ProtoWriter.WriteBoolean(obj.praised,dest);    
           }
           if (obj.chat_timeSpecified) {
-              var val0 = obj.chat_time;
               ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant,dest);
-              ProtoBuf.ProtoWriter.WriteUInt32(val0,dest);    
+              ProtoBuf.ProtoWriter.WriteUInt32(obj.chat_time,dest);    
           }
           if (obj.worldSpecified) {
-              var val0 = obj.world;
               ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant,dest);
-              ProtoBuf.ProtoWriter.WriteBoolean(val0,dest);    
+              ProtoBuf.ProtoWriter.WriteBoolean(obj.world,dest);    
           }
           // Unknown fields captured on read go out last, after field 9.
           ProtoBuf.ProtoWriter.AppendExtensionData(obj,dest);

@@ -264,9 +264,8 @@ namespace DorneLix
 			}
 			if (instance.sequenceSpecified)
 			{
-				uint sequence = instance.sequence;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-				ProtoWriter.WriteUInt32(sequence, dest);
+				ProtoWriter.WriteUInt32(instance.sequence, dest);
 			}
 			// Unknown fields captured by Read are written after the known ones, so a
 			// read-then-write round trip loses nothing.
@@ -442,11 +441,10 @@ namespace DorneLix
 			}
 			if (instance.guidSpecified)
 			{
-				ulong guid = instance.guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
 				// A ulong varint takes one byte for values under 128 and up to ten bytes for the
 				// largest guids.
-				ProtoWriter.WriteUInt64(guid, dest);
+				ProtoWriter.WriteUInt64(instance.guid, dest);
 			}
 			// A name flagged as specified but null is left out completely, so the reader will see
 			// nameSpecified as false.
@@ -461,15 +459,13 @@ namespace DorneLix
 			}
 			if (instance.vipSpecified)
 			{
-				int vip = instance.vip;
 				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(vip, dest);
+				ProtoWriter.WriteInt32(instance.vip, dest);
 			}
 			if (instance.show_hero_idSpecified)
 			{
-				int show_hero_id = instance.show_hero_id;
 				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(show_hero_id, dest);
+				ProtoWriter.WriteInt32(instance.show_hero_id, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -613,9 +609,8 @@ namespace DorneLix
 			}
 			if (instance.guidSpecified)
 			{
-				ulong guid = instance.guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-				ProtoWriter.WriteUInt64(guid, dest);
+				ProtoWriter.WriteUInt64(instance.guid, dest);
 			}
 			if (instance.nameSpecified)
 			{
@@ -647,9 +642,8 @@ namespace DorneLix
 			}
 			if (instance.vip_levelSpecified)
 			{
-				int vip_level = instance.vip_level;
 				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(vip_level, dest);
+				ProtoWriter.WriteInt32(instance.vip_level, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -866,17 +860,15 @@ namespace DorneLix
 			}
 			if (instance.grid_indexSpecified)
 			{
-				uint grid_index = instance.grid_index;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-				ProtoWriter.WriteUInt32(grid_index, dest);
+				ProtoWriter.WriteUInt32(instance.grid_index, dest);
 			}
 			if (instance.left_hp_rateSpecified)
 			{
-				float left_hp_rate = instance.left_hp_rate;
 				// Fixed32 always takes four bytes and holds the float in IEEE single precision, so
 				// the value round-trips without loss.
 				ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
-				ProtoWriter.WriteSingle(left_hp_rate, dest);
+				ProtoWriter.WriteSingle(instance.left_hp_rate, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -950,39 +942,33 @@ namespace DorneLix
 			}
 			if (instance.idSpecified)
 			{
-				int id = instance.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(id, dest);
+				ProtoWriter.WriteInt32(instance.id, dest);
 			}
 			if (instance.cntSpecified)
 			{
-				int cnt = instance.cnt;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(cnt, dest);
+				ProtoWriter.WriteInt32(instance.cnt, dest);
 			}
 			if (instance.add_cntSpecified)
 			{
-				int add_cnt = instance.add_cnt;
 				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(add_cnt, dest);
+				ProtoWriter.WriteInt32(instance.add_cnt, dest);
 			}
 			if (instance.priceSpecified)
 			{
-				int price = instance.price;
 				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(price, dest);
+				ProtoWriter.WriteInt32(instance.price, dest);
 			}
 			if (instance.hotSpecified)
 			{
-				bool hot = instance.hot;
 				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
-				ProtoWriter.WriteBoolean(hot, dest);
+				ProtoWriter.WriteBoolean(instance.hot, dest);
 			}
 			if (instance.super_valueSpecified)
 			{
-				bool super_value = instance.super_value;
 				ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
-				ProtoWriter.WriteBoolean(super_value, dest);
+				ProtoWriter.WriteBoolean(instance.super_value, dest);
 			}
 			// For string fields, both the Specified flag and a non-null value are needed;
 			// otherwise the field is left out.
@@ -1006,21 +992,18 @@ namespace DorneLix
 			}
 			if (instance.month_card_idSpecified)
 			{
-				int month_card_id = instance.month_card_id;
 				ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(month_card_id, dest);
+				ProtoWriter.WriteInt32(instance.month_card_id, dest);
 			}
 			if (instance.multiSpecified)
 			{
-				bool multi = instance.multi;
 				ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
-				ProtoWriter.WriteBoolean(multi, dest);
+				ProtoWriter.WriteBoolean(instance.multi, dest);
 			}
 			if (instance.displaySpecified)
 			{
-				bool display = instance.display;
 				ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
-				ProtoWriter.WriteBoolean(display, dest);
+				ProtoWriter.WriteBoolean(instance.display, dest);
 			}
 			if (instance.productidSpecified)
 			{

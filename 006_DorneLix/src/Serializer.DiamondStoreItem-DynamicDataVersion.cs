@@ -236,27 +236,23 @@ namespace DorneLix
 			}
 			if (instance.typeSpecified)
 			{
-				int type = instance.type;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(type, dest);
+				ProtoWriter.WriteInt32(instance.type, dest);
 			}
 			if (instance.idSpecified)
 			{
-				int id = instance.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(id, dest);
+				ProtoWriter.WriteInt32(instance.id, dest);
 			}
 			if (instance.cntSpecified)
 			{
-				int cnt = instance.cnt;
 				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(cnt, dest);
+				ProtoWriter.WriteInt32(instance.cnt, dest);
 			}
 			if (instance.is_fragSpecified)
 			{
-				bool is_frag = instance.is_frag;
 				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
-				ProtoWriter.WriteBoolean(is_frag, dest);
+				ProtoWriter.WriteBoolean(instance.is_frag, dest);
 			}
 			// Extension data goes after the known fields. Protobuf readers accept fields in any
 			// order, so unknown fields still round-trip.
@@ -357,15 +353,13 @@ namespace DorneLix
 			}
 			if (instance.hero_or_equip_idSpecified)
 			{
-				int hero_or_equip_id = instance.hero_or_equip_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(hero_or_equip_id, dest);
+				ProtoWriter.WriteInt32(instance.hero_or_equip_id, dest);
 			}
 			if (instance.soul_or_frag_cntsSpecified)
 			{
-				int soul_or_frag_cnts = instance.soul_or_frag_cnts;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-				ProtoWriter.WriteInt32(soul_or_frag_cnts, dest);
+				ProtoWriter.WriteInt32(instance.soul_or_frag_cnts, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -841,9 +835,8 @@ namespace DorneLix
 			// sign extension.
 			if (instance.versionSpecified)
 			{
-				uint version = instance.version;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-				ProtoWriter.WriteUInt32(version, dest);
+				ProtoWriter.WriteUInt32(instance.version, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}

@@ -244,57 +244,48 @@ private static void Write(proto.EquipItemInfo obj, ProtoWriter writer)
     {
         // Field 1 is unsigned, so it must be read back with ReadUInt32; reading it as Int32 would
         // misinterpret values above int.MaxValue.
-        uint value = obj.grid_index;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-        ProtoWriter.WriteUInt32(value, writer);
+        ProtoWriter.WriteUInt32(obj.grid_index, writer);
     }
     if (obj.remove_flagSpecified)
     {
-        bool value = obj.remove_flag;
         ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-        ProtoWriter.WriteBoolean(value, writer);
+        ProtoWriter.WriteBoolean(obj.remove_flag, writer);
     }
     if (obj.equip_item_idSpecified)
     {
-        int value = obj.equip_item_id;
         ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.equip_item_id, writer);
     }
     if (obj.timeoutSpecified)
     {
-        int value = obj.timeout;
         ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.timeout, writer);
     }
     if (obj.solid_levelSpecified)
     {
-        int value = obj.solid_level;
         ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.solid_level, writer);
     }
     if (obj.refine_levelSpecified)
     {
-        int value = obj.refine_level;
         ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.refine_level, writer);
     }
     if (obj.solid_moneySpecified)
     {
-        int value = obj.solid_money;
         ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.solid_money, writer);
     }
     if (obj.starSpecified)
     {
-        int value = obj.star;
         ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.star, writer);
     }
     if (obj.refine_valueSpecified)
     {
-        int value = obj.refine_value;
         ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.refine_value, writer);
     }
 
     {
@@ -422,9 +413,8 @@ private static void Write(proto.EquipItemInfo.HolyExtra obj, ProtoWriter writer)
     }
     if (obj.factor_random_indexSpecified)
     {
-        int value = obj.factor_random_index;
         ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.factor_random_index, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -475,9 +465,8 @@ private static void Write(proto.EquipItemInfo.HolyExtra.SlotData obj, ProtoWrite
     if (((object)obj).GetType() != typeof(proto.EquipItemInfo.HolyExtra.SlotData)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.EquipItemInfo.HolyExtra.SlotData), ((object)obj).GetType());
     if (obj.random_idSpecified)
     {
-        int value = obj.random_id;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.random_id, writer);
     }
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -715,35 +704,30 @@ private static void Write(proto.ExploreDayTimesLimitedStageInfo obj, ProtoWriter
     if (((object)obj).GetType() != typeof(proto.ExploreDayTimesLimitedStageInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.ExploreDayTimesLimitedStageInfo), ((object)obj).GetType());
     if (obj.section_indexSpecified)
     {
-        int value = obj.section_index;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.section_index, writer);
     }
     if (obj.map_typeSpecified)
     {
-        int value = obj.map_type;
         ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.map_type, writer);
     }
     if (obj.stage_indexSpecified)
     {
-        int value = obj.stage_index;
         ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.stage_index, writer);
     }
     // Negative values are valid here but WriteInt32 encodes them as ten-byte varints, e.g. -1
     // takes ten bytes, while 3 takes one.
     if (obj.fight_timesSpecified)
     {
-        int value = obj.fight_times;
         ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.fight_times, writer);
     }
     if (obj.reset_timesSpecified)
     {
-        int value = obj.reset_times;
         ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(value, writer);
+        ProtoWriter.WriteInt32(obj.reset_times, writer);
     }
     // Unknown fields retained from an earlier read are re-emitted last, after the known fields.
     ProtoWriter.AppendExtensionData(obj, writer);

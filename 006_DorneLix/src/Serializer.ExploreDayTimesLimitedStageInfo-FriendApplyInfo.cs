@@ -289,57 +289,48 @@ namespace DorneLix {
                 TypeModel.ThrowUnexpectedSubtype(typeof(ExploreStageSynInfo), obj.GetType());
             }
             if (obj.section_indexSpecified) {
-                int section_index = obj.section_index;
                 // Field 1 varint header. Example: section_index = 3 goes out as the two bytes 0x08
                 // 0x03.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(section_index, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.section_index, writer);
             }
             if (obj.map_typeSpecified) {
-                int map_type = obj.map_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(map_type, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.map_type, writer);
             }
             if (obj.stage_indexSpecified) {
-                int stage_index = obj.stage_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(stage_index, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.stage_index, writer);
             }
             if (obj.is_deleteSpecified) {
-                bool is_delete = obj.is_delete;
                 // Booleans are varints: true is written as 1 and false as 0. False is still sent
                 // when is_deleteSpecified is set.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteBoolean(is_delete, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.is_delete, writer);
             }
             if (obj.is_finishSpecified) {
-                bool is_finish = obj.is_finish;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteBoolean(is_finish, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.is_finish, writer);
             }
             if (obj.star_flagSpecified) {
-                uint star_flag = obj.star_flag;
                 // star_flag is unsigned. A value with the top bit set, such as 0x80000000, goes
                 // out as a five-byte varint and stays non-negative.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(star_flag, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.star_flag, writer);
             }
             if (obj.fight_timesSpecified) {
-                int fight_times = obj.fight_times;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(fight_times, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.fight_times, writer);
             }
             if (obj.reset_timesSpecified) {
-                int reset_times = obj.reset_times;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(reset_times, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.reset_times, writer);
             }
             if (obj.expire_timeSpecified) {
-                uint expire_time = obj.expire_time;
                 // expire_time is field 9 here but field 4 in ExploreTimeLimitStageInfo. The
                 // numbers are per message and must not be unified.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(expire_time, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.expire_time, writer);
             }
             // The nested user has no Specified flag. It is written only when non-null, and then as
             // a length-delimited sub-message.
@@ -513,11 +504,10 @@ namespace DorneLix {
                 TypeModel.ThrowUnexpectedSubtype(typeof(ExploreStageSynInfo.TopFinishUserInfo), obj.GetType());
             }
             if (obj.guidSpecified) {
-                ulong guid = obj.guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 // guid is sent as an unsigned 64-bit varint. Values at or above 2^63 take the full
                 // ten bytes but keep their sign.
-                ProtoBuf.ProtoWriter.WriteUInt64(guid, writer);
+                ProtoBuf.ProtoWriter.WriteUInt64(obj.guid, writer);
             }
             // Two conditions must both hold: nameSpecified and a non-null string. A Specified flag
             // with a null name writes nothing for field 2.
@@ -681,24 +671,20 @@ namespace DorneLix {
                 TypeModel.ThrowUnexpectedSubtype(typeof(ExploreTimeLimitStageInfo), obj.GetType());
             }
             if (obj.section_indexSpecified) {
-                int section_index = obj.section_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(section_index, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.section_index, writer);
             }
             if (obj.map_typeSpecified) {
-                int map_type = obj.map_type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(map_type, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.map_type, writer);
             }
             if (obj.stage_indexSpecified) {
-                int stage_index = obj.stage_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(stage_index, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.stage_index, writer);
             }
             if (obj.expire_timeSpecified) {
-                uint expire_time = obj.expire_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(expire_time, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.expire_time, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -835,31 +821,26 @@ namespace DorneLix {
             // grid_id, create_time and rand_index are all unsigned 32-bit varints, so 0 encodes as
             // a single byte.
             if (obj.grid_idSpecified) {
-                uint grid_id = obj.grid_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(grid_id, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.grid_id, writer);
             }
             if (obj.guidSpecified) {
-                ulong guid = obj.guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt64(guid, writer);
+                ProtoBuf.ProtoWriter.WriteUInt64(obj.guid, writer);
             }
             if (obj.create_timeSpecified) {
-                uint create_time = obj.create_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(create_time, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.create_time, writer);
             }
             if (obj.rand_indexSpecified) {
-                uint rand_index = obj.rand_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(rand_index, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.rand_index, writer);
             }
             // new_flag = false is still sent when new_flagSpecified is true, which lets a receiver
             // tell "explicitly false" from "absent".
             if (obj.new_flagSpecified) {
-                bool new_flag = obj.new_flag;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteBoolean(new_flag, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.new_flag, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }

@@ -17,27 +17,23 @@ public sealed partial class Serializer : TypeModel
 		// holds a value.
 		if (obj.grid_idSpecified)
 		{
-			uint val = obj.grid_id;
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteUInt32(val, writer);
+			ProtoWriter.WriteUInt32(obj.grid_id, writer);
 		}
 		if (obj.guidSpecified)
 		{
-			ulong val = obj.guid;
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			ProtoWriter.WriteUInt64(val, writer);
+			ProtoWriter.WriteUInt64(obj.guid, writer);
 		}
 		if (obj.onlineSpecified)
 		{
-			bool val = obj.online;
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(val, writer);
+			ProtoWriter.WriteBoolean(obj.online, writer);
 		}
 		if (obj.create_timeSpecified)
 		{
-			uint val = obj.create_time;
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-			ProtoWriter.WriteUInt32(val, writer);
+			ProtoWriter.WriteUInt32(obj.create_time, writer);
 		}
 		// Unknown fields kept from an earlier read are written back after the known ones, so data
 		// from a newer peer survives a read and write cycle.
@@ -125,21 +121,18 @@ public sealed partial class Serializer : TypeModel
 		}
 		if (obj.grid_idSpecified)
 		{
-			uint val = obj.grid_id;
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			ProtoWriter.WriteUInt32(val, writer);
+			ProtoWriter.WriteUInt32(obj.grid_id, writer);
 		}
 		if (obj.targetSpecified)
 		{
-			ulong val = obj.target;
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-			ProtoWriter.WriteUInt64(val, writer);
+			ProtoWriter.WriteUInt64(obj.target, writer);
 		}
 		if (obj.create_timeSpecified)
 		{
-			uint val = obj.create_time;
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-			ProtoWriter.WriteUInt32(val, writer);
+			ProtoWriter.WriteUInt32(obj.create_time, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -248,21 +241,18 @@ public sealed partial class Serializer : TypeModel
 		if (obj.GetType() != typeof(proto.FriendInfo)) ThrowUnexpectedSubtype(typeof(proto.FriendInfo), obj.GetType());
 		if (obj.grid_idSpecified)
 		{
-			uint val = obj.grid_id;
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteUInt32(val, writer);
+			ProtoWriter.WriteUInt32(obj.grid_id, writer);
 		}
 		if (obj.guidSpecified)
 		{
-			ulong val = obj.guid;
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			ProtoWriter.WriteUInt64(val, writer);
+			ProtoWriter.WriteUInt64(obj.guid, writer);
 		}
 		if (obj.onlineSpecified)
 		{
-			bool val = obj.online;
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(val, writer);
+			ProtoWriter.WriteBoolean(obj.online, writer);
 		}
 		// The nested message has no Specified flag, so null means absent.
 		if (obj.first_red_packet != null)
@@ -276,27 +266,23 @@ public sealed partial class Serializer : TypeModel
 		}
 		if (obj.create_timeSpecified)
 		{
-			uint val = obj.create_time;
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-			ProtoWriter.WriteUInt32(val, writer);
+			ProtoWriter.WriteUInt32(obj.create_time, writer);
 		}
 		if (obj.new_flagSpecified)
 		{
-			bool val = obj.new_flag;
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(val, writer);
+			ProtoWriter.WriteBoolean(obj.new_flag, writer);
 		}
 		if (obj.ask_energy_flagSpecified)
 		{
-			bool val = obj.ask_energy_flag;
 			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(val, writer);
+			ProtoWriter.WriteBoolean(obj.ask_energy_flag, writer);
 		}
 		if (obj.friendnessSpecified)
 		{
-			uint val = obj.friendness;
 			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-			ProtoWriter.WriteUInt32(val, writer);
+			ProtoWriter.WriteUInt32(obj.friendness, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -438,21 +424,18 @@ public sealed partial class Serializer : TypeModel
 		if (obj.GetType() != typeof(proto.FriendNewsInfo)) ThrowUnexpectedSubtype(typeof(proto.FriendNewsInfo), obj.GetType());
 		if (obj.grid_idSpecified)
 		{
-			uint val = obj.grid_id;
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteUInt32(val, writer);
+			ProtoWriter.WriteUInt32(obj.grid_id, writer);
 		}
 		if (obj.guidSpecified)
 		{
-			ulong val = obj.guid;
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			ProtoWriter.WriteUInt64(val, writer);
+			ProtoWriter.WriteUInt64(obj.guid, writer);
 		}
 		if (obj.create_timeSpecified)
 		{
-			uint val = obj.create_time;
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-			ProtoWriter.WriteUInt32(val, writer);
+			ProtoWriter.WriteUInt32(obj.create_time, writer);
 		}
 		if (obj.typeSpecified)
 		{
@@ -553,15 +536,13 @@ public sealed partial class Serializer : TypeModel
 		}
 		if (obj.praisedSpecified)
 		{
-			bool val = obj.praised;
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(val, writer);
+			ProtoWriter.WriteBoolean(obj.praised, writer);
 		}
 		if (obj.new_flagSpecified)
 		{
-			bool val = obj.new_flag;
 			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(val, writer);
+			ProtoWriter.WriteBoolean(obj.new_flag, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}

@@ -59,9 +59,8 @@ namespace DorneLix
             }
             if (obj.reconnectSpecified)
             {
-                bool tmp = obj.reconnect;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(tmp, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.reconnect, dest);
             }
             if (obj.pf_keySpecified)
             {

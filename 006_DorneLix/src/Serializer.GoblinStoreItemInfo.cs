@@ -17,27 +17,23 @@ namespace DorneLix
             if (obj.GetType() != expected) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(expected, obj.GetType());
             if (obj.grid_idSpecified)
             {
-                uint tmp = obj.grid_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.grid_id, dest);
             }
             if (obj.idSpecified)
             {
-                int tmp = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.sub_idSpecified)
             {
-                int tmp = obj.sub_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.sub_id, dest);
             }
             if (obj.can_buySpecified)
             {
-                bool tmp = obj.can_buy;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(tmp, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.can_buy, dest);
             }
             // Unknown fields kept from an earlier read are written back after the known ones. A
             // message passed through therefore keeps fields this build does not know.

@@ -16,9 +16,8 @@ namespace DorneLix
             if (obj.player_guidSpecified)
             {
                 // player_guid is a plain varint, not zigzag, so large ids take up to ten bytes.
-                ulong tmp = obj.player_guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt64(tmp, dest);
+                ProtoBuf.ProtoWriter.WriteUInt64(obj.player_guid, dest);
             }
             if (obj.nameSpecified)
             {
@@ -31,9 +30,8 @@ namespace DorneLix
             }
             if (obj.levelSpecified)
             {
-                uint tmp = obj.level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.level, dest);
             }
             // The nested message goes out as field 4 with header byte 22. The paired StartSubItem
             // and EndSubItem calls give it a length prefix.
@@ -49,9 +47,8 @@ namespace DorneLix
             {
                 // combat_power is an int32 written as a plain varint. A negative value is
                 // sign-extended, so -1 becomes the ten bytes FF FF FF FF FF FF FF FF FF 01.
-                int tmp = obj.combat_power;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.combat_power, dest);
             }
             // Extension data goes last so unknown fields survive a read and write round trip.
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

@@ -17,20 +17,18 @@ using proto;
             // stay distinct. A level of 0 with levelSpecified true is written as field 4 with
             // value 0, while an unset level is left out entirely.
             if (obj.guild_idSpecified) {
-                int val14 = obj.guild_id;
                 // Field numbers 1 to 16 are the wire contract for GuildDetail, and they differ
                 // from GuildInfo's numbers for the same names. For example, name is 3 here and 2
                 // there, and sign is 12 here and 6 there. Reusing or swapping a number breaks
                 // peers that read the old layout.
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val14, writer);
+                ProtoWriter.WriteInt32(obj.guild_id, writer);
             }
             if (obj.guild_guidSpecified) {
-                ulong val15 = obj.guild_guid;
                 ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
                 // guild_guid is an unsigned 64-bit varint carrying 7 data bits per byte. Values up
                 // to 127 take 1 byte, and the full ulong range takes up to 10 bytes.
-                ProtoWriter.WriteUInt64(val15, writer);
+                ProtoWriter.WriteUInt64(obj.guild_guid, writer);
             }
             if (obj.nameSpecified) {
                 string val16 = obj.name;
@@ -42,14 +40,12 @@ using proto;
                 }
             }
             if (obj.levelSpecified) {
-                int val17 = obj.level;
                 ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val17, writer);
+                ProtoWriter.WriteInt32(obj.level, writer);
             }
             if (obj.flourishSpecified) {
-                int val18 = obj.flourish;
                 ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val18, writer);
+                ProtoWriter.WriteInt32(obj.flourish, writer);
             }
             if (obj.declarationSpecified) {
                 string val19 = obj.declaration;
@@ -90,48 +86,40 @@ using proto;
                 }
             }
             if (obj.join_level_limitSpecified) {
-                int val23 = obj.join_level_limit;
                 ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val23, writer);
+                ProtoWriter.WriteInt32(obj.join_level_limit, writer);
             }
             if (obj.member_countSpecified) {
-                int val24 = obj.member_count;
                 ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val24, writer);
+                ProtoWriter.WriteInt32(obj.member_count, writer);
             }
             if (obj.rankSpecified) {
-                int val25 = obj.rank;
                 // rank and war_rank are signed int32. A negative value such as -1 is sign-extended
                 // and costs 10 bytes, while a non-negative value under 128 costs 1 byte.
                 ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val25, writer);
+                ProtoWriter.WriteInt32(obj.rank, writer);
             }
             if (obj.signSpecified) {
-                uint val26 = obj.sign;
                 ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
                 // sign, war_point and the win counters are written as unsigned. A value of 300
                 // takes 2 bytes, since 300 = 2 × 128 + 44.
-                ProtoWriter.WriteUInt32(val26, writer);
+                ProtoWriter.WriteUInt32(obj.sign, writer);
             }
             if (obj.war_pointSpecified) {
-                uint val27 = obj.war_point;
                 ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
-                ProtoWriter.WriteUInt32(val27, writer);
+                ProtoWriter.WriteUInt32(obj.war_point, writer);
             }
             if (obj.activity_win_timesSpecified) {
-                uint val28 = obj.activity_win_times;
                 ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
-                ProtoWriter.WriteUInt32(val28, writer);
+                ProtoWriter.WriteUInt32(obj.activity_win_times, writer);
             }
             if (obj.war_win_timesSpecified) {
-                uint val29 = obj.war_win_times;
                 ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
-                ProtoWriter.WriteUInt32(val29, writer);
+                ProtoWriter.WriteUInt32(obj.war_win_times, writer);
             }
             if (obj.war_rankSpecified) {
-                int val30 = obj.war_rank;
                 ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val30, writer);
+                ProtoWriter.WriteInt32(obj.war_rank, writer);
             }
             // Extension data captured by Read is written after all known fields, so unrecognised
             // fields survive a read-then-write round trip.
@@ -447,13 +435,12 @@ using proto;
                 TypeModel.ThrowUnexpectedSubtype(typeof(GuildInfo), obj.GetType());
             }
             if (obj.guild_idSpecified) {
-                int val17 = obj.guild_id;
                 // GuildInfo has its own numbering. Several names match GuildDetail but not their
                 // numbers: rank is 17 here and 11 there, and combat_power and active_member_count
                 // exist only here. Decoding one message with the other's reader either puts values
                 // into the wrong members or throws on a wire-type mismatch.
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val17, writer);
+                ProtoWriter.WriteInt32(obj.guild_id, writer);
             }
             if (obj.nameSpecified) {
                 string val18 = obj.name;
@@ -463,24 +450,20 @@ using proto;
                 }
             }
             if (obj.levelSpecified) {
-                int val19 = obj.level;
                 ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val19, writer);
+                ProtoWriter.WriteInt32(obj.level, writer);
             }
             if (obj.flourishSpecified) {
-                int val20 = obj.flourish;
                 ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val20, writer);
+                ProtoWriter.WriteInt32(obj.flourish, writer);
             }
             if (obj.member_countSpecified) {
-                int val21 = obj.member_count;
                 ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val21, writer);
+                ProtoWriter.WriteInt32(obj.member_count, writer);
             }
             if (obj.signSpecified) {
-                uint val22 = obj.sign;
                 ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
-                ProtoWriter.WriteUInt32(val22, writer);
+                ProtoWriter.WriteUInt32(obj.sign, writer);
             }
             if (obj.chief_nameSpecified) {
                 string val23 = obj.chief_name;
@@ -499,39 +482,32 @@ using proto;
             // Numbering jumps from 8 to 13. Numbers 9 to 12 are never written here, and on read
             // they land in extension data rather than in any member.
             if (obj.war_pointSpecified) {
-                uint val25 = obj.war_point;
                 ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
-                ProtoWriter.WriteUInt32(val25, writer);
+                ProtoWriter.WriteUInt32(obj.war_point, writer);
             }
             if (obj.activity_win_timesSpecified) {
-                uint val26 = obj.activity_win_times;
                 ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
-                ProtoWriter.WriteUInt32(val26, writer);
+                ProtoWriter.WriteUInt32(obj.activity_win_times, writer);
             }
             if (obj.war_win_timesSpecified) {
-                uint val27 = obj.war_win_times;
                 ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
-                ProtoWriter.WriteUInt32(val27, writer);
+                ProtoWriter.WriteUInt32(obj.war_win_times, writer);
             }
             if (obj.combat_powerSpecified) {
-                int val28 = obj.combat_power;
                 ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val28, writer);
+                ProtoWriter.WriteInt32(obj.combat_power, writer);
             }
             if (obj.rankSpecified) {
-                int val29 = obj.rank;
                 ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val29, writer);
+                ProtoWriter.WriteInt32(obj.rank, writer);
             }
             if (obj.war_rankSpecified) {
-                int val30 = obj.war_rank;
                 ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val30, writer);
+                ProtoWriter.WriteInt32(obj.war_rank, writer);
             }
             if (obj.active_member_countSpecified) {
-                int val31 = obj.active_member_count;
                 ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(val31, writer);
+                ProtoWriter.WriteInt32(obj.active_member_count, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }

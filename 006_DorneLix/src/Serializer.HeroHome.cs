@@ -11,39 +11,33 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(proto.HeroInfo), obj.GetType());
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.grid_indexSpecified)
             {
-                uint grid_index = obj.grid_index;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(grid_index, writer);
+                ProtoWriter.WriteUInt32(obj.grid_index, writer);
             }
             if (obj.levelSpecified)
             {
-                int level = obj.level;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(level, writer);
+                ProtoWriter.WriteInt32(obj.level, writer);
             }
             if (obj.expSpecified)
             {
-                int exp = obj.exp;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(exp, writer);
+                ProtoWriter.WriteInt32(obj.exp, writer);
             }
             if (obj.starSpecified)
             {
-                int star = obj.star;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(star, writer);
+                ProtoWriter.WriteInt32(obj.star, writer);
             }
             if (obj.talent_levelSpecified)
             {
-                int talent_level = obj.talent_level;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(talent_level, writer);
+                ProtoWriter.WriteInt32(obj.talent_level, writer);
             }
             if (obj.lock_flagSpecified)
             {
@@ -124,9 +118,8 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(proto.HeroRankInfo), obj.GetType());
             if (obj.occupation_idSpecified)
             {
-                int occupation_id = obj.occupation_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(occupation_id, writer);
+                ProtoWriter.WriteInt32(obj.occupation_id, writer);
             }
             proto.RankInfo ranker = obj.ranker;
             if (ranker != null)
@@ -138,15 +131,13 @@ namespace DorneLix
             }
             if (obj.scoreSpecified)
             {
-                long score = obj.score;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt64(score, writer);
+                ProtoWriter.WriteInt64(obj.score, writer);
             }
             if (obj.my_rankSpecified)
             {
-                int my_rank = obj.my_rank;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(my_rank, writer);
+                ProtoWriter.WriteInt32(obj.my_rank, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -194,9 +185,8 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(proto.HeroSoulInfo), obj.GetType());
             if (obj.numSpecified)
             {
-                uint num = obj.num;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(num, writer);
+                ProtoWriter.WriteUInt32(obj.num, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -228,15 +218,13 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(proto.HomeBasicUserInfo), obj.GetType());
             if (obj.guidSpecified)
             {
-                ulong guid = obj.guid;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteUInt64(guid, writer);
+                ProtoWriter.WriteUInt64(obj.guid, writer);
             }
             if (obj.home_createSpecified)
             {
-                bool home_create = obj.home_create;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(home_create, writer);
+                ProtoWriter.WriteBoolean(obj.home_create, writer);
             }
             if (obj.home_notify_flagsSpecified)
             {
@@ -285,27 +273,23 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof(proto.HomeBuildingData), obj.GetType());
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.levelSpecified)
             {
-                int level = obj.level;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(level, writer);
+                ProtoWriter.WriteInt32(obj.level, writer);
             }
             if (obj.pos_indexSpecified)
             {
-                int pos_index = obj.pos_index;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(pos_index, writer);
+                ProtoWriter.WriteInt32(obj.pos_index, writer);
             }
             if (obj.remove_flagSpecified)
             {
-                bool remove_flag = obj.remove_flag;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(remove_flag, writer);
+                ProtoWriter.WriteBoolean(obj.remove_flag, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }

@@ -125,9 +125,8 @@ namespace DorneLix
             // set still goes on the wire, and an unset field is left out, not written as zero.
             if (obj.home_guidSpecified)
             {
-                ulong homeGuid = obj.home_guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt64(homeGuid, writer);
+                ProtoBuf.ProtoWriter.WriteUInt64(obj.home_guid, writer);
             }
             // A null list and an empty list both write nothing, so on read both come back with no
             // elements. Fields are written in ascending number order.
@@ -226,11 +225,10 @@ namespace DorneLix
             }
             if (obj.total_workersSpecified)
             {
-                int totalWorkers = obj.total_workers;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 // total_workers is a signed int32 varint. A negative value takes ten bytes on the
                 // wire; for example, -1 is written as ten bytes, not one.
-                ProtoBuf.ProtoWriter.WriteInt32(totalWorkers, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.total_workers, writer);
             }
             List<proto.HomeWorkerData> workers = obj.workers;
             List<proto.HomeWorkerData> workerList = workers;
@@ -256,9 +254,8 @@ namespace DorneLix
             }
             if (obj.helped_timesSpecified)
             {
-                uint helpedTimes = obj.helped_times;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(helpedTimes, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.helped_times, writer);
             }
             List<proto.HomeTotemData> totems = obj.totems;
             List<proto.HomeTotemData> totemList = totems;
@@ -295,27 +292,23 @@ namespace DorneLix
             }
             if (obj.robbed_timesSpecified)
             {
-                uint robbedTimes = obj.robbed_times;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(robbedTimes, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.robbed_times, writer);
             }
             if (obj.praised_timesSpecified)
             {
-                uint praisedTimes = obj.praised_times;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(praisedTimes, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.praised_times, writer);
             }
             if (obj.worshiped_tiemsSpecified)
             {
-                uint worshipedTimes = obj.worshiped_tiems;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(worshipedTimes, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.worshiped_tiems, writer);
             }
             if (obj.popularitySpecified)
             {
-                uint popularity = obj.popularity;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(popularity, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.popularity, writer);
             }
             proto.HomeExpeditionData expedition_data = obj.expedition_data;
             proto.HomeExpeditionData expeditionData = expedition_data;
@@ -343,15 +336,13 @@ namespace DorneLix
             // each, as with total_workers.
             if (obj.owner_show_heroSpecified)
             {
-                int ownerShowHero = obj.owner_show_hero;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(ownerShowHero, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.owner_show_hero, writer);
             }
             if (obj.owner_levelSpecified)
             {
-                int ownerLevel = obj.owner_level;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(ownerLevel, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.owner_level, writer);
             }
             proto.HomeMainBuildingData main_building_data = obj.main_building_data;
             proto.HomeMainBuildingData mainBuildingData = main_building_data;
@@ -760,9 +751,8 @@ namespace DorneLix
             }
             if (obj.pos_indexSpecified)
             {
-                int posIndex = obj.pos_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(posIndex, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.pos_index, writer);
             }
             // Events are written in list order, one length-delimited field 2 per event. A null or
             // empty list writes nothing.
@@ -790,37 +780,32 @@ namespace DorneLix
             }
             if (obj.hero_countSpecified)
             {
-                int heroCount = obj.hero_count;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(heroCount, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.hero_count, writer);
             }
             // Times are uint32 varints. For example, 300 is written as two bytes, 0xAC 0x02, after
             // the header.
             if (obj.start_timeSpecified)
             {
-                uint startTime = obj.start_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(startTime, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.start_time, writer);
             }
             if (obj.end_timeSpecified)
             {
-                uint endTime = obj.end_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(endTime, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.end_time, writer);
             }
             if (obj.real_end_timeSpecified)
             {
-                uint realEndTime = obj.real_end_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(realEndTime, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.real_end_time, writer);
             }
             // A bool is written as a varint 0 or 1, one byte after its header, and only when
             // is_firstSpecified is set.
             if (obj.is_firstSpecified)
             {
-                bool isFirst = obj.is_first;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteBoolean(isFirst, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.is_first, writer);
             }
             // Unknown fields from an earlier read go after fields 1 to 7.
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -969,15 +954,13 @@ namespace DorneLix
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             if (obj.trigger_timeSpecified)
             {
-                uint triggerTime = obj.trigger_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(triggerTime, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(obj.trigger_time, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }

@@ -20,10 +20,9 @@ namespace DorneLix
             // the same flags, so decoding and then encoding writes back the same set of fields.
             if(obj.grid_indexSpecified)
             {
-                int val = obj.grid_index;
                 // Worked example: grid_index 300 encodes as header 0x08, then 0xAC 0x02.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.grid_index, writer);
             }
             if(obj.typeSpecified)
             {
@@ -49,16 +48,14 @@ namespace DorneLix
             }
             if(obj.targetSpecified)
             {
-                ulong val = obj.target;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 // target is an unsigned 64-bit varint, so large values take up to ten bytes.
-                ProtoWriter.WriteUInt64(val, writer);
+                ProtoWriter.WriteUInt64(obj.target, writer);
             }
             if(obj.target_indexSpecified)
             {
-                int val = obj.target_index;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.target_index, writer);
             }
             // Retained unknown fields are written after the known ones. Field order carries no
             // meaning to a protobuf reader, so this affects only the byte layout.
@@ -160,29 +157,25 @@ namespace DorneLix
             }
             if(obj.pos_indexSpecified)
             {
-                int val = obj.pos_index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.pos_index, writer);
             }
             if(obj.valueSpecified)
             {
-                uint val = obj.value;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(val, writer);
+                ProtoWriter.WriteUInt32(obj.value, writer);
             }
             if(obj.last_calc_timeSpecified)
             {
-                uint val = obj.last_calc_time;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 // This is an unsigned 32-bit varint, so its length grows with the value: 127 fits
                 // in one byte, 128 needs two, and values from 2^28 upward need five.
-                ProtoWriter.WriteUInt32(val, writer);
+                ProtoWriter.WriteUInt32(obj.last_calc_time, writer);
             }
             if(obj.calc_corner_valueSpecified)
             {
-                uint val = obj.calc_corner_value;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(val, writer);
+                ProtoWriter.WriteUInt32(obj.calc_corner_value, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
         }
@@ -294,51 +287,43 @@ namespace DorneLix
             }
             if(obj.pos_indexSpecified)
             {
-                int val = obj.pos_index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.pos_index, writer);
             }
             if(obj.guest_countSpecified)
             {
-                int val = obj.guest_count;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.guest_count, writer);
             }
             if(obj.activity_idSpecified)
             {
-                int val = obj.activity_id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.activity_id, writer);
             }
             if(obj.activity_close_timeSpecified)
             {
-                uint val = obj.activity_close_time;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(val, writer);
+                ProtoWriter.WriteUInt32(obj.activity_close_time, writer);
             }
             if(obj.cur_award_countSpecified)
             {
-                int val = obj.cur_award_count;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.cur_award_count, writer);
             }
             if(obj.max_award_countSpecified)
             {
-                int val = obj.max_award_count;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.max_award_count, writer);
             }
             if(obj.activity_open_timesSpecified)
             {
-                int val = obj.activity_open_times;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.activity_open_times, writer);
             }
             if(obj.last_invite_timeSpecified)
             {
-                uint val = obj.last_invite_time;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(val, writer);
+                ProtoWriter.WriteUInt32(obj.last_invite_time, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
         }
@@ -463,21 +448,18 @@ namespace DorneLix
             }
             if(obj.guidSpecified)
             {
-                ulong val = obj.guid;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteUInt64(val, writer);
+                ProtoWriter.WriteUInt64(obj.guid, writer);
             }
             if(obj.hero_idSpecified)
             {
-                int val = obj.hero_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.hero_id, writer);
             }
             if(obj.levelSpecified)
             {
-                int val = obj.level;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.level, writer);
             }
             if(obj.nameSpecified)
             {
@@ -488,22 +470,19 @@ namespace DorneLix
             }
             if(obj.friend_valueSpecified)
             {
-                int val = obj.friend_value;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.friend_value, writer);
             }
             if(obj.can_get_awardSpecified)
             {
-                bool val = obj.can_get_award;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 // Booleans go out as a one-byte varint, 0 or 1.
-                ProtoWriter.WriteBoolean(val, writer);
+                ProtoWriter.WriteBoolean(obj.can_get_award, writer);
             }
             if(obj.leave_timeSpecified)
             {
-                uint val = obj.leave_time;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(val, writer);
+                ProtoWriter.WriteUInt32(obj.leave_time, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
         }
@@ -570,36 +549,31 @@ namespace DorneLix
             }
             if(obj.res_factory_indexSpecified)
             {
-                int val = obj.res_factory_index;
                 // pos_index is field 2 in this message, while HomeMainBuildingData and HomePubData
                 // carry it as field 1. Field numbers are per message and must match the peer's
                 // schema, so do not copy them across.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.res_factory_index, writer);
             }
             if(obj.pos_indexSpecified)
             {
-                int val = obj.pos_index;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.pos_index, writer);
             }
             if(obj.last_calc_timeSpecified)
             {
-                uint val = obj.last_calc_time;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(val, writer);
+                ProtoWriter.WriteUInt32(obj.last_calc_time, writer);
             }
             if(obj.remove_flagSpecified)
             {
-                bool val = obj.remove_flag;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(val, writer);
+                ProtoWriter.WriteBoolean(obj.remove_flag, writer);
             }
             if(obj.calc_corner_valueSpecified)
             {
-                uint val = obj.calc_corner_value;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(val, writer);
+                ProtoWriter.WriteUInt32(obj.calc_corner_value, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
         }

@@ -125,20 +125,18 @@ namespace DorneLix
 
             if(instance.typeSpecified)
             {
-                int num = instance.type;
                 // A header is (field << 3) | wire type. Field 1 as a varint is the single byte
                 // 0x08, and field 2 is 0x10.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // Int32 values are written as plain varints, not zigzag. 300 takes 2 bytes, but
                 // any negative value such as -1 is sign-extended to 10 bytes.
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(instance.type, dest);
             }
 
             if(instance.valueSpecified)
             {
-                uint num_0 = instance.value;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(num_0, dest);
+                ProtoWriter.WriteUInt32(instance.value, dest);
             }
 
             // Unknown fields kept from reading go last, after field 2. They are written after the
@@ -211,16 +209,14 @@ namespace DorneLix
 
             if (instance.totem_indexSpecified)
             {
-                int num = instance.totem_index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(instance.totem_index, dest);
             }
 
             if(instance.pos_indexSpecified)
             {
-                int num_0 = instance.pos_index;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_0, dest);
+                ProtoWriter.WriteInt32(instance.pos_index, dest);
             }
 
             // A null list and an empty list both write nothing for field 3.
@@ -240,9 +236,8 @@ namespace DorneLix
 
             if (instance.remove_flagSpecified)
             {
-                bool remove_flag = instance.remove_flag;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(remove_flag, dest);
+                ProtoWriter.WriteBoolean(instance.remove_flag, dest);
             }
 
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -369,30 +364,26 @@ namespace DorneLix
 
             if(instance.ware_house_indexSpecified)
             {
-                int num = instance.ware_house_index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(instance.ware_house_index, dest);
             }
 
             if(instance.pos_indexSpecified)
             {
-                int num_0 = instance.pos_index;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_0, dest);
+                ProtoWriter.WriteInt32(instance.pos_index, dest);
             }
 
             if(instance.resource_valueSpecified)
             {
-                uint num_1 = instance.resource_value;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(num_1, dest);
+                ProtoWriter.WriteUInt32(instance.resource_value, dest);
             }
 
             if(instance.remove_flagSpecified)
             {
-                bool flag = instance.remove_flag;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(flag, dest);
+                ProtoWriter.WriteBoolean(instance.remove_flag, dest);
             }
 
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -487,23 +478,20 @@ namespace DorneLix
 
             if(instance.worker_indexSpecified)
             {
-                int num = instance.worker_index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(instance.worker_index, dest);
             }
 
             if(instance.pos_indexSpecified)
             {
-                int num_0 = instance.pos_index;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_0, dest);
+                ProtoWriter.WriteInt32(instance.pos_index, dest);
             }
 
             if(instance.finish_timeSpecified)
             {
-                uint num_1 = instance.finish_time;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(num_1, dest);
+                ProtoWriter.WriteUInt32(instance.finish_time, dest);
             }
 
             // Each guid is a UInt64 varint, so large values take up to 10 bytes plus a 1-byte
@@ -522,16 +510,14 @@ namespace DorneLix
 
             if(instance.remove_flagSpecified)
             {
-                bool flag = instance.remove_flag;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(flag, dest);
+                ProtoWriter.WriteBoolean(instance.remove_flag, dest);
             }
 
             if(instance.help_timesSpecified)
             {
-                int num_2 = instance.help_times;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_2, dest);
+                ProtoWriter.WriteInt32(instance.help_times, dest);
             }
 
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -672,9 +658,8 @@ namespace DorneLix
 
             if(instance.disabledSpecified)
             {
-                bool num = instance.disabled;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(num, dest);
+                ProtoWriter.WriteBoolean(instance.disabled, dest);
             }
 
             global::proto.V2 direction = instance.direction;
@@ -692,39 +677,34 @@ namespace DorneLix
 
             if(instance.displaceSpecified)
             {
-                float num_0 = instance.displace;
                 // Fixed32 always takes 4 bytes plus the header 0x1D, whatever the value, including
                 // 0 and NaN.
                 ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
-                ProtoWriter.WriteSingle(num_0, dest);
+                ProtoWriter.WriteSingle(instance.displace, dest);
             }
 
             if(instance.skill_keySpecified)
             {
-                int num_1 = instance.skill_key;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_1, dest);
+                ProtoWriter.WriteInt32(instance.skill_key, dest);
             }
 
             if (instance.call_partner_indexSpecified)
             {
-                int num_2 = instance.call_partner_index;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_2, dest);
+                ProtoWriter.WriteInt32(instance.call_partner_index, dest);
             }
 
             if (instance.motionSpecified)
             {
-                int num_3 = instance.motion;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_3, dest);
+                ProtoWriter.WriteInt32(instance.motion, dest);
             }
 
             if (instance.switch_indexSpecified)
             {
-                int num_4 = instance.switch_index;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_4, dest);
+                ProtoWriter.WriteInt32(instance.switch_index, dest);
             }
 
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -865,9 +845,8 @@ namespace DorneLix
             {
                 // A guid is an unsigned varint: values under 128 take 1 byte, and the full 64-bit
                 // range takes up to 10.
-                ulong num = instance.guid;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteUInt64(num, dest);
+                ProtoWriter.WriteUInt64(instance.guid, dest);
             }
 
             // A specified title that is null writes nothing. An empty string is still written, as
@@ -898,45 +877,39 @@ namespace DorneLix
 
             if(instance.levelSpecified)
             {
-                int num_0 = instance.level;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_0, dest);
+                ProtoWriter.WriteInt32(instance.level, dest);
             }
 
             if(instance.vip_levelSpecified)
             {
-                int num_1 = instance.vip_level;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_1, dest);
+                ProtoWriter.WriteInt32(instance.vip_level, dest);
             }
 
             if(instance.heroSpecified)
             {
-                int num_2 = instance.hero;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_2, dest);
+                ProtoWriter.WriteInt32(instance.hero, dest);
             }
 
             if(instance.weaponSpecified)
             {
-                int num_3 = instance.weapon;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num_3, dest);
+                ProtoWriter.WriteInt32(instance.weapon, dest);
             }
 
             if(instance.is_robotSpecified)
             {
-                bool is_robot = instance.is_robot;
                 // A bool is a 1-byte varint, 0 or 1, after the header 0x40.
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(is_robot, dest);
+                ProtoWriter.WriteBoolean(instance.is_robot, dest);
             }
 
             if(instance.robot_guidSpecified)
             {
-                ulong robot_guid = instance.robot_guid;
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-                ProtoWriter.WriteUInt64(robot_guid, dest);
+                ProtoWriter.WriteUInt64(instance.robot_guid, dest);
             }
 
             if(instance.robot_nameSpecified)

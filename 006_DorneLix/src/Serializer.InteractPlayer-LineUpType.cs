@@ -196,9 +196,8 @@ using q = global::System.Collections.Generic;
                 if (instance.GetType() != typeof(global::proto.InteractRoomInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.InteractRoomInfo), instance.GetType());
                 if (instance.room_idSpecified)
                 {
-                    int roomId = instance.room_id;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(roomId, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(instance.room_id, dest);
                 }
                 q::List<global::proto.InteractPlayer> players = instance.players;
 
@@ -519,15 +518,13 @@ using q = global::System.Collections.Generic;
                 if (instance.GetType() != typeof(global::proto.LineUpHomeTotemInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.LineUpHomeTotemInfo), instance.GetType());
                 if (instance.idSpecified)
                 {
-                    int id = instance.id;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
                 }
                 if (instance.levelSpecified)
                 {
-                    int level = instance.level;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(level, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(instance.level, dest);
                 }
                 global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
             }
@@ -596,9 +593,8 @@ using q = global::System.Collections.Generic;
             {
                 // The index is unsigned, so it is written with WriteUInt32. A value above
                 // int.MaxValue stays a short varint rather than becoming a ten-byte negative.
-                uint lineupIndex = instance.lineup_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(lineupIndex, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.lineup_index, dest);
             }
             List<global::proto.LineUpPosInfo> lineup = instance.heros;
             if (lineup != null)
@@ -739,9 +735,8 @@ using q = global::System.Collections.Generic;
             if (instance.GetType() != typeof(global::proto.LineUpPosInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.LineUpPosInfo), instance.GetType());
             if (instance.hero_indexSpecified)
             {
-                int heroIndex = instance.hero_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(heroIndex, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.hero_index, dest);
             }
             // A null list and an empty list both write no field 2, so both read back the same way.
             List<int> equip_index_byte = instance.equip_index;

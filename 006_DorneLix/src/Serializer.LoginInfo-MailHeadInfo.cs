@@ -755,21 +755,18 @@ namespace DorneLix{
             // absent field stay distinct on the wire.
             if (instance.typeSpecified)
             {
-                int value = instance.type;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.type, dest);
             }
             if (instance.idSpecified)
             {
-                int value = instance.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.numSpecified)
             {
-                int value = instance.num;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.num, dest);
             }
             // Unknown fields kept on read are written back after the known ones, so a message that
             // passes through this client keeps fields it does not understand.
@@ -848,11 +845,10 @@ namespace DorneLix{
             }
             if (instance.mail_idSpecified)
             {
-                ulong value = instance.mail_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 // mail_id is written as an unsigned varint, so the full ulong range survives; a
                 // value above long.MaxValue takes the full ten bytes.
-                ProtoBuf.ProtoWriter.WriteUInt64(value, dest);
+                ProtoBuf.ProtoWriter.WriteUInt64(instance.mail_id, dest);
             }
             if (instance.typeSpecified)
             {
@@ -896,9 +892,8 @@ namespace DorneLix{
             }
             if (instance.unget_attachement_numSpecified)
             {
-                int value = instance.unget_attachement_num;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.unget_attachement_num, dest);
             }
             // Unknown fields picked up on read are written back last, after fields 1 to 4.
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

@@ -105,17 +105,15 @@ namespace DorneLix {
             // camp of 0 is written when the flag is set, and an unset field is left out. On
             // reading, an absent field leaves its flag false.
             if (obj.campSpecified) {
-                int camp = obj.camp;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // Int32 goes out as a varint. Small non-negative values are short: 100 takes one
                 // byte and 300 takes two. Any negative value takes ten bytes.
-                ProtoWriter.WriteInt32(camp, writer);
+                ProtoWriter.WriteInt32(obj.camp, writer);
             }
 
             if (obj.capture_progressSpecified) {
-                int capture_progress = obj.capture_progress;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(capture_progress, writer);
+                ProtoWriter.WriteInt32(obj.capture_progress, writer);
             }
 
             // Extension data goes last, after all known fields, which are written in ascending
@@ -180,23 +178,20 @@ namespace DorneLix {
             }
 
             if (obj.stateSpecified) {
-                int state = obj.state;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(state, writer);
+                ProtoWriter.WriteInt32(obj.state, writer);
             }
 
             if (obj.ptsSpecified) {
-                int pts = obj.pts;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(pts, writer);
+                ProtoWriter.WriteInt32(obj.pts, writer);
             }
 
             if (obj.match_point_timerSpecified) {
-                float match_point_timer = obj.match_point_timer;
                 // The float is written as a fixed 4-byte value whatever its magnitude, unlike the
                 // varint fields.
                 ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(match_point_timer, writer);
+                ProtoWriter.WriteSingle(obj.match_point_timer, writer);
             }
 
             List<proto.MSG_CC_SyncConflictZone2.Player> players = obj.players;
@@ -309,74 +304,63 @@ namespace DorneLix {
             }
 
             if (obj.guidSpecified) {
-                ulong guid = obj.guid;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // The guid is a ulong varint. Values below 128 fit in one byte, and the largest
                 // values take ten.
-                ProtoWriter.WriteUInt64(guid, writer);
+                ProtoWriter.WriteUInt64(obj.guid, writer);
             }
 
             if (obj.killSpecified) {
-                int kill = obj.kill;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(kill, writer);
+                ProtoWriter.WriteInt32(obj.kill, writer);
             }
 
             if (obj.deathSpecified) {
-                int death = obj.death;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(death, writer);
+                ProtoWriter.WriteInt32(obj.death, writer);
             }
 
             if (obj.combo_killSpecified) {
-                int combo_kill = obj.combo_kill;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(combo_kill, writer);
+                ProtoWriter.WriteInt32(obj.combo_kill, writer);
             }
 
             if (obj.total_combo_killSpecified) {
-                int total_combo_kill = obj.total_combo_kill;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(total_combo_kill, writer);
+                ProtoWriter.WriteInt32(obj.total_combo_kill, writer);
             }
 
             if (obj.combo_timestampSpecified) {
-                float combo_timestamp = obj.combo_timestamp;
                 // combo_timestamp and timer are the only fixed-width fields here, always 4 bytes
                 // each.
                 ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(combo_timestamp, writer);
+                ProtoWriter.WriteSingle(obj.combo_timestamp, writer);
             }
 
             if (obj.serial_killSpecified) {
-                int serial_kill = obj.serial_kill;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(serial_kill, writer);
+                ProtoWriter.WriteInt32(obj.serial_kill, writer);
             }
 
             if (obj.max_serial_killSpecified) {
-                int max_serial_kill = obj.max_serial_kill;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(max_serial_kill, writer);
+                ProtoWriter.WriteInt32(obj.max_serial_kill, writer);
             }
 
             if (obj.total_ptsSpecified) {
-                int total_pts = obj.total_pts;
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(total_pts, writer);
+                ProtoWriter.WriteInt32(obj.total_pts, writer);
             }
 
             if (obj.timerSpecified) {
-                float timer = obj.timer;
                 ProtoWriter.WriteFieldHeader(10, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(timer, writer);
+                ProtoWriter.WriteSingle(obj.timer, writer);
             }
 
             if (obj.in_zoneSpecified) {
-                bool in_zone = obj.in_zone;
                 ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 // The bool goes out as a one-byte varint, 0 or 1.
-                ProtoWriter.WriteBoolean(in_zone, writer);
+                ProtoWriter.WriteBoolean(obj.in_zone, writer);
             }
 
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -620,15 +604,13 @@ namespace DorneLix {
             }
 
             if (obj.stateSpecified) {
-                int state = obj.state;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(state, writer);
+                ProtoWriter.WriteInt32(obj.state, writer);
             }
 
             if (obj.ptsSpecified) {
-                int pts = obj.pts;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(pts, writer);
+                ProtoWriter.WriteInt32(obj.pts, writer);
             }
 
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -765,21 +747,18 @@ namespace DorneLix {
             }
 
             if (obj.campSpecified) {
-                int camp = obj.camp;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(camp, writer);
+                ProtoWriter.WriteInt32(obj.camp, writer);
             }
 
             if (obj.scoreSpecified) {
-                int score = obj.score;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(score, writer);
+                ProtoWriter.WriteInt32(obj.score, writer);
             }
 
             if (obj.sourceSpecified) {
-                int source = obj.source;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(source, writer);
+                ProtoWriter.WriteInt32(obj.source, writer);
             }
 
             // cz_seqs is written unpacked, one header per value. Three values cost three headers,

@@ -133,20 +133,18 @@ namespace DorneLix
             // with the flag cleared is left out of the output.
             if (instance.next_targetSpecified)
             {
-                int num = instance.next_target;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 // Int32 is a varint. 300 takes two bytes (AC 02), but any negative value takes
                 // ten, because it is sign-extended to 64 bits. The header byte is (3 << 3) | 0 =
                 // 0x18.
-                ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.next_target, dest);
             }
             if (instance.growable_skillSpecified)
             {
-                bool b = instance.growable_skill;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 // A boolean goes out as a one-byte varint, 0 or 1, after the header byte (4 << 3)
                 // | 0 = 0x20.
-                ProtoBuf.ProtoWriter.WriteBoolean(b, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(instance.growable_skill, dest);
             }
             // Extension data goes out after the known fields, so unknown fields captured by Read
             // survive a read-then-write round trip. Field 2 has no named member here; when it
@@ -292,9 +290,8 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (proto.MSG_CC_SyncDispatchEffects), instance.GetType());
             if (instance.target_idSpecified)
             {
-                int num = instance.target_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.target_id, dest);
             }
             // Fields 2 and 3 are written as separate unpacked runs, in list order. Values may
             // appear in both lists; nothing here removes duplicates.
@@ -418,9 +415,8 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (proto.MSG_CC_SyncDynamicWall), instance.GetType());
             if (instance.visibleSpecified)
             {
-                bool b = instance.visible;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(b, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(instance.visible, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) instance, dest);
         }
@@ -532,19 +528,17 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (proto.MSG_CC_SyncEffect.EffectRunner), instance.GetType());
             if (instance.elapsed_timeSpecified)
             {
-                float f = instance.elapsed_time;
                 // A float uses Fixed32: always four little-endian IEEE 754 bytes, whatever the
                 // value. For example, 1.5f is 00 00 C0 3F after header byte (1 << 3) | 5 = 0x0D.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Fixed32, dest);
-                ProtoBuf.ProtoWriter.WriteSingle(f, dest);
+                ProtoBuf.ProtoWriter.WriteSingle(instance.elapsed_time, dest);
             }
             if (instance.shared_timeSpecified)
             {
-                float f = instance.shared_time;
                 // Header byte (2 << 3) | 5 = 0x15, followed by four bytes. It is written only when
                 // shared_timeSpecified is set.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, dest);
-                ProtoBuf.ProtoWriter.WriteSingle(f, dest);
+                ProtoBuf.ProtoWriter.WriteSingle(instance.shared_time, dest);
             }
             System.Collections.Generic.List<proto.MSG_CC_SyncEffect.EffectRunner.Effect> effects = instance.effects;
             if (effects != null)
@@ -638,15 +632,13 @@ namespace DorneLix
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (proto.MSG_CC_SyncEffect.EffectRunner.Effect), instance.GetType());
             if (instance.timerSpecified)
             {
-                float f = instance.timer;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Fixed32, dest);
-                ProtoBuf.ProtoWriter.WriteSingle(f, dest);
+                ProtoBuf.ProtoWriter.WriteSingle(instance.timer, dest);
             }
             if (instance.elapsed_timeSpecified)
             {
-                float f = instance.elapsed_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, dest);
-                ProtoBuf.ProtoWriter.WriteSingle(f, dest);
+                ProtoBuf.ProtoWriter.WriteSingle(instance.elapsed_time, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) instance, dest);
         }
@@ -769,17 +761,15 @@ namespace DorneLix
             // field with that number can appear in the output only through extension data.
             if (instance.indexSpecified)
             {
-                int num = instance.index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.index, dest);
             }
             if (instance.rig_evSpecified)
             {
                 // The header byte for field 3 as a varint is (3 << 3) | 0 = 0x18. A negative
                 // rig_ev costs ten bytes after it.
-                int num = instance.rig_ev;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.rig_ev, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) instance, dest);
         }

@@ -88,19 +88,17 @@ namespace DorneLix
             bool hpSpecified = a.hpSpecified;
             if (hpSpecified)
             {
-                int num = a.hp;
                 // Header = (field << 3) | wire type. Here that is (1 << 3) | 0 = 0x08, so hp = 100
                 // goes out as 0x08 0x64. A negative value takes a 10-byte varint.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.hp, b);
             }
             bool causeSpecified = a.causeSpecified;
             if (causeSpecified)
             {
-                int num2 = a.cause;
                 // Header for field 2 varint is (2 << 3) | 0 = 0x10.
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num2, b);
+                ProtoWriter.WriteInt32(a.cause, b);
             }
             // Kept unknown fields are written after the known ones. A message read and written
             // again keeps all its fields, though unknown ones may move to the end.
@@ -264,18 +262,16 @@ namespace DorneLix
             bool rig_evSpecified = a.rig_evSpecified;
             if (rig_evSpecified)
             {
-                int num = a.rig_ev;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.rig_ev, b);
             }
             bool flagSpecified = a.flagSpecified;
             if (flagSpecified)
             {
                 // false is still written, as 0, when flagSpecified is true, so a false flag is not
                 // confused with one that was never set.
-                bool flag = a.flag;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(flag, b);
+                ProtoWriter.WriteBoolean(a.flag, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -427,9 +423,8 @@ namespace DorneLix
             bool idSpecified = a.idSpecified;
             if (idSpecified)
             {
-                int num = a.id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.id, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -488,16 +483,14 @@ namespace DorneLix
             bool indexSpecified = a.indexSpecified;
             if (indexSpecified)
             {
-                int num = a.index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.index, b);
             }
             bool intervalSpecified = a.intervalSpecified;
             if (intervalSpecified)
             {
-                int num2 = a.interval;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num2, b);
+                ProtoWriter.WriteInt32(a.interval, b);
             }
             List<proto.MSG_CC_SyncMonsterSpawn.Monster> monsters = a.monsters;
             if (monsters != null)
@@ -610,18 +603,16 @@ namespace DorneLix
             bool spawn_indexSpecified = a.spawn_indexSpecified;
             if (spawn_indexSpecified)
             {
-                int num = a.spawn_index;
                 // This type uses field numbers 2, 4, 5 and 6 only. Fields 1 and 3 arriving on the
                 // wire fall to the default branch of Read and survive only as extension data.
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.spawn_index, b);
             }
             bool killed_countSpecified = a.killed_countSpecified;
             if (killed_countSpecified)
             {
-                int num2 = a.killed_count;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num2, b);
+                ProtoWriter.WriteInt32(a.killed_count, b);
             }
             List<proto.MSG_CC_SyncMonsterSpawnpoint.SpawnSession> spawnSessions = a.spawn_sessions;
             if (spawnSessions != null)
@@ -644,11 +635,10 @@ namespace DorneLix
             bool trigger_seqSpecified = a.trigger_seqSpecified;
             if (trigger_seqSpecified)
             {
-                int num3 = a.trigger_seq;
                 // Written after the sessions, so trigger_seq (header (6 << 3) | 0 = 0x30) follows
                 // them on the wire. Read accepts the fields in any order.
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num3, b);
+                ProtoWriter.WriteInt32(a.trigger_seq, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -757,9 +747,8 @@ namespace DorneLix
             bool idSpecified = a.idSpecified;
             if (idSpecified)
             {
-                int num = a.id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.id, b);
             }
             // A null character is left out entirely rather than written as an empty sub-item.
             proto.SyncObject character = a.character;
@@ -773,9 +762,8 @@ namespace DorneLix
             bool sync_idSpecified = a.sync_idSpecified;
             if (sync_idSpecified)
             {
-                int num2 = a.sync_id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num2, b);
+                ProtoWriter.WriteInt32(a.sync_id, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -870,9 +858,8 @@ namespace DorneLix
             bool indexSpecified = a.indexSpecified;
             if (indexSpecified)
             {
-                int num = a.index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(num, b);
+                ProtoWriter.WriteInt32(a.index, b);
             }
             List<proto.MSG_CC_SyncMonsterSpawnpoint.Monster> monsters = a.monsters;
             if (monsters != null)

@@ -19,9 +19,8 @@ namespace DorneLix
 			// set is still sent; with the flag clear, nothing is sent.
 			if (obj.activeSpecified)
 			{
-				bool active = obj.active;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteBoolean(active, writer);
+				ProtoWriter.WriteBoolean(obj.active, writer);
 			}
 			SubItemToken token;
 			List<proto.MSG_CC_SyncRig.SyncCallback> callbacks = obj.sync_callback;
@@ -169,23 +168,20 @@ namespace DorneLix
 			// unset flag writes nothing.
 			if (obj.evSpecified)
 			{
-				int ev = obj.ev;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				// int32 values are plain varints. 5 takes one byte, but any negative value takes
 				// ten bytes on the wire.
-				ProtoWriter.WriteInt32(ev, writer);
+				ProtoWriter.WriteInt32(obj.ev, writer);
 			}
 			if (obj.target_rig_idSpecified)
 			{
-				int targetRigId = obj.target_rig_id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(targetRigId, writer);
+				ProtoWriter.WriteInt32(obj.target_rig_id, writer);
 			}
 			if (obj.target_widget_idSpecified)
 			{
-				int targetWidgetId = obj.target_widget_id;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(targetWidgetId, writer);
+				ProtoWriter.WriteInt32(obj.target_widget_id, writer);
 			}
 			if (obj.method_nameSpecified)
 			{
@@ -200,9 +196,8 @@ namespace DorneLix
 			}
 			if (obj.trigger_countSpecified)
 			{
-				int triggerCount = obj.trigger_count;
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(triggerCount, writer);
+				ProtoWriter.WriteInt32(obj.trigger_count, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -313,15 +308,13 @@ namespace DorneLix
 			}
 			if (obj.idSpecified)
 			{
-				int id = obj.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(id, writer);
+				ProtoWriter.WriteInt32(obj.id, writer);
 			}
 			if (obj.activeSpecified)
 			{
-				bool active = obj.active;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-				ProtoWriter.WriteBoolean(active, writer);
+				ProtoWriter.WriteBoolean(obj.active, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -392,9 +385,8 @@ namespace DorneLix
 			}
 			if (obj.spSpecified)
 			{
-				int sp = obj.sp;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(sp, writer);
+				ProtoWriter.WriteInt32(obj.sp, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -453,9 +445,8 @@ namespace DorneLix
 			}
 			if (obj.syncSpecified)
 			{
-				bool sync = obj.sync;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteBoolean(sync, writer);
+				ProtoWriter.WriteBoolean(obj.sync, writer);
 			}
 			// Sessions are always written unpacked, one header per value. For [3, 300] the bytes
 			// are 10 03 10 AC 02: tag 0x10 is field 2 as a varint, and AC 02 is the varint for
@@ -653,17 +644,15 @@ namespace DorneLix
 			}
 			if (obj.start_timeSpecified)
 			{
-				float startTime = obj.start_time;
 				// start_time is always four bytes (Fixed32), whatever its value. Its header byte
 				// is 0x15, made from field 2 and wire type 5.
 				ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-				ProtoWriter.WriteSingle(startTime, writer);
+				ProtoWriter.WriteSingle(obj.start_time, writer);
 			}
 			if (obj.event_firedSpecified)
 			{
-				bool eventFired = obj.event_fired;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-				ProtoWriter.WriteBoolean(eventFired, writer);
+				ProtoWriter.WriteBoolean(obj.event_fired, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -748,9 +737,8 @@ namespace DorneLix
 			}
 			if (obj.indexSpecified)
 			{
-				int index = obj.index;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(index, writer);
+				ProtoWriter.WriteInt32(obj.index, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -805,15 +793,13 @@ namespace DorneLix
 			}
 			if (obj.targetSpecified)
 			{
-				int target = obj.target;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(target, writer);
+				ProtoWriter.WriteInt32(obj.target, writer);
 			}
 			if (obj.last_targetSpecified)
 			{
-				int lastTarget = obj.last_target;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(lastTarget, writer);
+				ProtoWriter.WriteInt32(obj.last_target, writer);
 			}
 			List<int> targets = obj.targets;
 			if (targets != null)

@@ -22,33 +22,29 @@ namespace DorneLix
 			}
 			if (obj.enabledSpecified)
 			{
-				bool val = obj.enabled;
 				// Field 1 with a varint wire type gives the tag byte 0x08. The bool follows as a
 				// single 0 or 1.
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteBoolean(val, dest);
+				ProtoWriter.WriteBoolean(obj.enabled, dest);
 			}
 			if (obj.timerSpecified)
 			{
-				float val2 = obj.timer;
 				// Fixed32 gives the tag byte 0x15 for field 2. It is followed by always 4 bytes of
 				// the float, whatever the value, so the reader must use ReadSingle for this field.
 				ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
-				ProtoWriter.WriteSingle(val2, dest);
+				ProtoWriter.WriteSingle(obj.timer, dest);
 			}
 			if (obj.repeatSpecified)
 			{
-				int val3 = obj.repeat;
 				// A negative int32 is sign-extended to 64 bits as a varint: -1 takes 10 bytes,
 				// while 300 takes 2 bytes (0xAC 0x02).
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val3, dest);
+				ProtoWriter.WriteInt32(obj.repeat, dest);
 			}
 			if (obj.seq_indexSpecified)
 			{
-				int val4 = obj.seq_index;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val4, dest);
+				ProtoWriter.WriteInt32(obj.seq_index, dest);
 			}
 			// Fields captured as extension data on read are re-emitted after the known fields, so
 			// fields this model doesn't declare survive a read/write round trip.
@@ -250,9 +246,8 @@ namespace DorneLix
 			}
 			if (obj.uidSpecified)
 			{
-				int val = obj.uid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(obj.uid, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -302,9 +297,8 @@ namespace DorneLix
 			}
 			if (obj.idSpecified)
 			{
-				int val = obj.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(obj.id, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -387,23 +381,20 @@ namespace DorneLix
 			}
 			if (obj.module_idSpecified)
 			{
-				uint val = obj.module_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				// uint is written as an unsigned varint and never sign-extended, so 4294967295
 				// takes 5 bytes.
-				ProtoWriter.WriteUInt32(val, dest);
+				ProtoWriter.WriteUInt32(obj.module_id, dest);
 			}
 			if (obj.award_levelSpecified)
 			{
-				uint val2 = obj.award_level;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val2, dest);
+				ProtoWriter.WriteUInt32(obj.award_level, dest);
 			}
 			if (obj.red_packet_typeSpecified)
 			{
-				int val3 = obj.red_packet_type;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val3, dest);
+				ProtoWriter.WriteInt32(obj.red_packet_type, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -485,10 +476,9 @@ namespace DorneLix
 			}
 			if (obj.guidSpecified)
 			{
-				ulong val = obj.guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				// ulong as a varint: any value of 2^63 or more takes the full 10 bytes.
-				ProtoWriter.WriteUInt64(val, dest);
+				ProtoWriter.WriteUInt64(obj.guid, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -600,15 +590,13 @@ namespace DorneLix
 			}
 			if (obj.achieve_idSpecified)
 			{
-				uint val = obj.achieve_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val, dest);
+				ProtoWriter.WriteUInt32(obj.achieve_id, dest);
 			}
 			if (obj.achieve_sub_idSpecified)
 			{
-				uint val2 = obj.achieve_sub_id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val2, dest);
+				ProtoWriter.WriteUInt32(obj.achieve_sub_id, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -673,9 +661,8 @@ namespace DorneLix
 			}
 			if (obj.sequenceSpecified)
 			{
-				int val = obj.sequence;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(obj.sequence, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -725,9 +712,8 @@ namespace DorneLix
 			}
 			if (obj.sequenceSpecified)
 			{
-				int val = obj.sequence;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(obj.sequence, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -777,9 +763,8 @@ namespace DorneLix
 			}
 			if (obj.idSpecified)
 			{
-				int val = obj.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(obj.id, dest);
 			}
 			proto.ActivityCommand cmd = obj.cmd;
 			// Message-typed fields have no Specified flag. A null cmd leaves field 2 out entirely.
@@ -867,9 +852,8 @@ namespace DorneLix
 			}
 			if (obj.activity_idSpecified)
 			{
-				int val = obj.activity_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(obj.activity_id, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}

@@ -77,28 +77,24 @@ namespace DorneLix {
 			if (((object)(a).GetType() != (object)typeof(proto.MSG_CSC_BattleTick))) {
 				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_BattleTick), ((a).GetType()));
 			}
-			float cli_t = a.cli_t;
 			// Unlike the optional fields, this header is unconditional. A zero cli_t therefore
 			// still costs five bytes: one header byte plus four fixed bytes.
 			ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);
-			ProtoWriter.WriteSingle(cli_t, b);
+			ProtoWriter.WriteSingle(a.cli_t, b);
 			if (a.est_svr_lagSpecified) {
-				float est_svr_lag = a.est_svr_lag;
 				ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, b);
-				ProtoWriter.WriteSingle(est_svr_lag, b);
+				ProtoWriter.WriteSingle(a.est_svr_lag, b);
 			}
 			if (a.host_lagSpecified) {
-				float host_lag = a.host_lag;
 				ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, b);
-				ProtoWriter.WriteSingle(host_lag, b);
+				ProtoWriter.WriteSingle(a.host_lag, b);
 			}
 			if (a.battlefield_idSpecified) {
-				int battlefield_id = a.battlefield_id;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 				// Field 4 is written after fields 1 to 3, so the encoded fields come out in
 				// ascending order. Any new field should keep that order unless decoders are known
 				// to accept fields in any order.
-				ProtoWriter.WriteInt32(battlefield_id, b);
+				ProtoWriter.WriteInt32(a.battlefield_id, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -177,9 +173,8 @@ namespace DorneLix {
 				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_FullSync), ((a).GetType()));
 			}
 			if (a.issue_seqSpecified) {
-				int issue_seq = a.issue_seq;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(issue_seq, b);
+				ProtoWriter.WriteInt32(a.issue_seq, b);
 			}
 			System.Collections.Generic.List<proto.BattlePlayer> battle_players = a.battle_players;
 			if (battle_players != null) {
@@ -247,19 +242,16 @@ namespace DorneLix {
 				}
 			}
 			if (a.battlefield_idSpecified) {
-				int battlefield_id = a.battlefield_id;
 				ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
-				ProtoWriter.WriteInt32(battlefield_id, b);
+				ProtoWriter.WriteInt32(a.battlefield_id, b);
 			}
 			if (a.battlefield_phaseSpecified) {
-				int battlefield_phase = a.battlefield_phase;
 				ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-				ProtoWriter.WriteInt32(battlefield_phase, b);
+				ProtoWriter.WriteInt32(a.battlefield_phase, b);
 			}
 			if (a.host_guidSpecified) {
-				ulong host_guid = a.host_guid;
 				ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-				ProtoWriter.WriteUInt64(host_guid, b);
+				ProtoWriter.WriteUInt64(a.host_guid, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -434,14 +426,12 @@ namespace DorneLix {
 				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_FullSync.BattleTimer), ((a).GetType()));
 			}
 			if (a.idSpecified) {
-				int id = a.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(id, b);
+				ProtoWriter.WriteInt32(a.id, b);
 			}
 			if (a.time_leftSpecified) {
-				float time_left = a.time_left;
 				ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, b);
-				ProtoWriter.WriteSingle(time_left, b);
+				ProtoWriter.WriteSingle(a.time_left, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -528,21 +518,18 @@ namespace DorneLix {
 				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_HeartBeat), ((a).GetType()));
 			}
 			if (a.send_timeSpecified) {
-				float send_time = a.send_time;
 				ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);
-				ProtoWriter.WriteSingle(send_time, b);
+				ProtoWriter.WriteSingle(a.send_time, b);
 			}
 			if (a.server_timeSpecified) {
-				uint server_time = a.server_time;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(server_time, b);
+				ProtoWriter.WriteUInt32(a.server_time, b);
 			}
 			if (a.heartbeat_intervalSpecified) {
-				int heartbeat_interval = a.heartbeat_interval;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 				// WriteInt32 uses a plain varint with no zigzag step, so a negative interval is
 				// encoded as ten bytes.
-				ProtoWriter.WriteInt32(heartbeat_interval, b);
+				ProtoWriter.WriteInt32(a.heartbeat_interval, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -607,9 +594,8 @@ namespace DorneLix {
 				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_SyncBattleObjects), ((a).GetType()));
 			}
 			if (a.battlefield_idSpecified) {
-				int battlefield_id = a.battlefield_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(battlefield_id, b);
+				ProtoWriter.WriteInt32(a.battlefield_id, b);
 			}
 			System.Collections.Generic.List<proto.SyncData> sync_datas = a.sync_datas;
 			if (sync_datas != null) {
@@ -688,9 +674,8 @@ namespace DorneLix {
 				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_SyncPlayer), ((a).GetType()));
 			}
 			if (a.guidSpecified) {
-				ulong guid = a.guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteUInt64(guid, b);
+				ProtoWriter.WriteUInt64(a.guid, b);
 			}
 			proto.Mechanism mechanism = a.mechanism;
 			if (mechanism != null) {
@@ -761,25 +746,21 @@ namespace DorneLix {
 			if (((object)(a).GetType() != (object)typeof(proto.MSG_CSC_SyncReviveState))) {
 				TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CSC_SyncReviveState), ((a).GetType()));
 			}
-			float svr_time = a.svr_time;
 			ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);
-			ProtoWriter.WriteSingle(svr_time, b);
+			ProtoWriter.WriteSingle(a.svr_time, b);
 			if (a.player_guidSpecified) {
-				ulong player_guid = a.player_guid;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				// WriteUInt64 uses a varint, so small guids take fewer bytes; a guid of 300, for
 				// example, takes two bytes. A full 64-bit value takes ten bytes.
-				ProtoWriter.WriteUInt64(player_guid, b);
+				ProtoWriter.WriteUInt64(a.player_guid, b);
 			}
 			if (a.revive_stateSpecified) {
-				int revive_state = a.revive_state;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(revive_state, b);
+				ProtoWriter.WriteInt32(a.revive_state, b);
 			}
 			if (a.battlefield_idSpecified) {
-				int battlefield_id = a.battlefield_id;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-				ProtoWriter.WriteInt32(battlefield_id, b);
+				ProtoWriter.WriteInt32(a.battlefield_id, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}

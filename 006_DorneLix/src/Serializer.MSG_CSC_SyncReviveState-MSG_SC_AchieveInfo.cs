@@ -601,16 +601,14 @@ namespace DorneLix
             bool versionSpecified = message.versionSpecified;
             if (versionSpecified)
             {
-                uint version = message.version;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(version, writer);
+                ProtoWriter.WriteUInt32(message.version, writer);
             }
             bool is_fullSpecified = message.is_fullSpecified;
             if (is_fullSpecified)
             {
-                bool is_full = message.is_full;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(is_full, writer);
+                ProtoWriter.WriteBoolean(message.is_full, writer);
             }
             // Each achievement is written as its own length-delimited field 3 entry. An empty list
             // writes nothing, so on the wire it cannot be told apart from a null list.
@@ -643,9 +641,8 @@ namespace DorneLix
             bool is_respect_fullSpecified = message.is_respect_fullSpecified;
             if (is_respect_fullSpecified)
             {
-                bool is_respect_full = message.is_respect_full;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(is_respect_full, writer);
+                ProtoWriter.WriteBoolean(message.is_respect_full, writer);
             }
             List<ulong> respect_guids = message.respect_guids;
             if (respect_guids != null)
@@ -662,51 +659,44 @@ namespace DorneLix
             bool respect_total_timesSpecified = message.respect_total_timesSpecified;
             if (respect_total_timesSpecified)
             {
-                uint respect_total_times = message.respect_total_times;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(respect_total_times, writer);
+                ProtoWriter.WriteUInt32(message.respect_total_times, writer);
             }
             bool respected_timesSpecified = message.respected_timesSpecified;
             if (respected_timesSpecified)
             {
-                uint respected_times = message.respected_times;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(respected_times, writer);
+                ProtoWriter.WriteUInt32(message.respected_times, writer);
             }
             bool respected_total_timesSpecified = message.respected_total_timesSpecified;
             if (respected_total_timesSpecified)
             {
-                uint respected_total_times = message.respected_total_times;
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(respected_total_times, writer);
+                ProtoWriter.WriteUInt32(message.respected_total_times, writer);
             }
             bool respected_award_flagSpecified = message.respected_award_flagSpecified;
             if (respected_award_flagSpecified)
             {
-                bool respected_award_flag = message.respected_award_flag;
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(respected_award_flag, writer);
+                ProtoWriter.WriteBoolean(message.respected_award_flag, writer);
             }
             bool praise_timesSpecified = message.praise_timesSpecified;
             if (praise_timesSpecified)
             {
-                uint praise_times = message.praise_times;
                 ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(praise_times, writer);
+                ProtoWriter.WriteUInt32(message.praise_times, writer);
             }
             bool praised_timesSpecified = message.praised_timesSpecified;
             if (praised_timesSpecified)
             {
-                uint praised_times = message.praised_times;
                 ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(praised_times, writer);
+                ProtoWriter.WriteUInt32(message.praised_times, writer);
             }
             bool praised_total_timesSpecified = message.praised_total_timesSpecified;
             if (praised_total_timesSpecified)
             {
-                uint praised_total_times = message.praised_total_times;
                 ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(praised_total_times, writer);
+                ProtoWriter.WriteUInt32(message.praised_total_times, writer);
             }
             // Unknown fields kept from an earlier read come last, after all known fields.
             ProtoWriter.AppendExtensionData(message, writer);

@@ -87,9 +87,8 @@ namespace DorneLix
 			// "zero".
 			if (a.activity_idSpecified)
 			{
-				int num = a.activity_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(num, b);
+				ProtoWriter.WriteInt32(a.activity_id, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -149,9 +148,8 @@ namespace DorneLix
 			// wire tag is 1.
 			if (a.actiivty_idSpecified)
 			{
-				int num = a.actiivty_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(num, b);
+				ProtoWriter.WriteInt32(a.actiivty_id, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -201,9 +199,8 @@ namespace DorneLix
 			}
 			if (a.idSpecified)
 			{
-				int id = a.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(id, b);
+				ProtoWriter.WriteInt32(a.id, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -253,9 +250,8 @@ namespace DorneLix
 			}
 			if (a.award_indexSpecified)
 			{
-				int num = a.award_index;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(num, b);
+				ProtoWriter.WriteInt32(a.award_index, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -369,15 +365,13 @@ namespace DorneLix
             // order is a convention rather than a requirement for decoding.
             if (a.self_rankSpecified)
             {
-                int self_rank = a.self_rank;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(self_rank, b);
+                ProtoWriter.WriteInt32(a.self_rank, b);
             }
             if (a.rankSpecified)
             {
-                int rank = a.rank;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(rank, b);
+                ProtoWriter.WriteInt32(a.rank, b);
             }
             // The nested lineup is written as a length-delimited sub-message. StartSubItem and
             // EndSubItem must bracket the nested Write so the reader can find where the
@@ -489,9 +483,8 @@ namespace DorneLix
 			// is_querySpecified is set.
 			if (a.is_querySpecified)
 			{
-				bool flag = a.is_query;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteBoolean(flag, b);
+				ProtoWriter.WriteBoolean(a.is_query, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -543,9 +536,8 @@ namespace DorneLix
 			}
 			if (a.is_refresh_challenge_listSpecified)
 			{
-				bool flag = a.is_refresh_challenge_list;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteBoolean(flag, b);
+				ProtoWriter.WriteBoolean(a.is_refresh_challenge_list, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -595,9 +587,8 @@ namespace DorneLix
 			}
 			if (a.idSpecified)
 			{
-				int id = a.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(id, b);
+				ProtoWriter.WriteInt32(a.id, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -682,15 +673,13 @@ namespace DorneLix
 			}
 			if (a.system_idSpecified)
 			{
-				int system_id = a.system_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(system_id, b);
+				ProtoWriter.WriteInt32(a.system_id, b);
 			}
 			if (a.box_indexSpecified)
 			{
-				int box_index = a.box_index;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(box_index, b);
+				ProtoWriter.WriteInt32(a.box_index, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -759,9 +748,8 @@ namespace DorneLix
 			}
 			if (a.system_idSpecified)
 			{
-				int system_id = a.system_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(system_id, b);
+				ProtoWriter.WriteInt32(a.system_id, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -815,15 +803,13 @@ namespace DorneLix
 			}
 			if (a.system_idSpecified)
 			{
-				int system_id = a.system_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(system_id, b);
+				ProtoWriter.WriteInt32(a.system_id, b);
 			}
 			if (a.box_indexSpecified)
 			{
-				int box_index = a.box_index;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(box_index, b);
+				ProtoWriter.WriteInt32(a.box_index, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}

@@ -23,17 +23,15 @@ namespace DorneLix
             // actually present.
             if (obj.hero_pos_indexSpecified)
             {
-                int num = obj.hero_pos_index;
                 // The header byte is (field << 3) | wire type: field 1 as varint is 0x08 and field
                 // 2 is 0x10. A value of 300 then follows as 0xAC 0x02.
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.hero_pos_index, writer);
             }
             if (obj.revive_timesSpecified)
             {
-                int num = obj.revive_times;
                 ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.revive_times, writer);
             }
             // Unknown fields kept by Read are sent back after the known ones, so data this side
             // does not understand survives a round trip. Their original position among the known
@@ -554,9 +552,8 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof (global::proto.MSG_CS_BuyBeginnerItem), obj.GetType());
             if (obj.daySpecified)
             {
-                int day = obj.day;
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(day, writer);
+                ProtoWriter.WriteInt32(obj.day, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
         }
@@ -598,15 +595,13 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof (global::proto.MSG_CS_ChangeHero), obj.GetType());
             if (obj.show_hero_idSpecified)
             {
-                int showHeroId = obj.show_hero_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(showHeroId, writer);
+                ProtoWriter.WriteInt32(obj.show_hero_id, writer);
             }
             if (obj.weapon_idSpecified)
             {
-                int num = obj.weapon_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(num, writer);
+                ProtoWriter.WriteInt32(obj.weapon_id, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
         }
@@ -654,15 +649,13 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof (global::proto.MSG_CS_ChangeHostAck), obj.GetType());
             if (obj.issue_seqSpecified)
             {
-                int issueSeq = obj.issue_seq;
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(issueSeq, writer);
+                ProtoWriter.WriteInt32(obj.issue_seq, writer);
             }
             if (obj.battlefield_idSpecified)
             {
-                int battlefieldId = obj.battlefield_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(battlefieldId, writer);
+                ProtoWriter.WriteInt32(obj.battlefield_id, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
         }
@@ -711,29 +704,25 @@ namespace DorneLix
                 TypeModel.ThrowUnexpectedSubtype(typeof (global::proto.MSG_CS_ChangeScene), obj.GetType());
             if (obj.scene_idSpecified)
             {
-                int sceneId = obj.scene_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(sceneId, writer);
+                ProtoWriter.WriteInt32(obj.scene_id, writer);
             }
             if (obj.room_idSpecified)
             {
-                int roomId = obj.room_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(roomId, writer);
+                ProtoWriter.WriteInt32(obj.room_id, writer);
             }
             // Same rule as the other fields: written only when flagged, so an unset hero leaves
             // field 3 off entirely.
             if (obj.show_hero_idSpecified)
             {
-                int showHeroId = obj.show_hero_id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(showHeroId, writer);
+                ProtoWriter.WriteInt32(obj.show_hero_id, writer);
             }
             if (obj.weapon_idSpecified)
             {
-                int weaponId = obj.weapon_id;
                 ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
-                ProtoWriter.WriteInt32(weaponId, writer);
+                ProtoWriter.WriteInt32(obj.weapon_id, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
         }

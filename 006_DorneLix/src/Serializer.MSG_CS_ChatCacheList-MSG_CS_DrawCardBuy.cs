@@ -466,9 +466,8 @@ namespace DorneLix
 		// set still goes on the wire.
 		if (obj.award_indexSpecified)
 		{
-			int award_index = obj.award_index;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-			global::ProtoBuf.ProtoWriter.WriteInt32(award_index, writer);
+			global::ProtoBuf.ProtoWriter.WriteInt32(obj.award_index, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -589,9 +588,8 @@ namespace DorneLix
 		// sent explicitly when it is flagged.
 		if (obj.is_resetSpecified)
 		{
-			bool is_reset = obj.is_reset;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(is_reset, writer);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_reset, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -691,9 +689,8 @@ namespace DorneLix
 		}
 		if (obj.idSpecified)
 		{
-			int id = obj.id;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-			global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+			global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
 		}
 		// Each string needs both its flag set and a non-null value to be written.
 		if (obj.recepitSpecified)
@@ -812,9 +809,8 @@ namespace DorneLix
 		if (obj.stateSpecified)
 		{
 			// State is sent as a plain int32 with no mapping, so negative values take ten bytes.
-			int state = obj.state;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-			global::ProtoBuf.ProtoWriter.WriteInt32(state, writer);
+			global::ProtoBuf.ProtoWriter.WriteInt32(obj.state, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -883,9 +879,8 @@ namespace DorneLix
 		}
 		if (obj.idSpecified)
 		{
-			int id = obj.id;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-			global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+			global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -940,9 +935,8 @@ namespace DorneLix
 		// sign extension.
 		if (obj.part_idSpecified)
 		{
-			uint part_id = obj.part_id;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-			global::ProtoBuf.ProtoWriter.WriteUInt32(part_id, writer);
+			global::ProtoBuf.ProtoWriter.WriteUInt32(obj.part_id, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1000,15 +994,13 @@ namespace DorneLix
 		}
 		if (obj.diamond_drawSpecified)
 		{
-			bool diamond_draw = obj.diamond_draw;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(diamond_draw, writer);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(obj.diamond_draw, writer);
 		}
 		if (obj.hero_drawSpecified)
 		{
-			bool hero_draw = obj.hero_draw;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(hero_draw, writer);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(obj.hero_draw, writer);
 		}
 		if (obj.draw_typeSpecified)
 		{

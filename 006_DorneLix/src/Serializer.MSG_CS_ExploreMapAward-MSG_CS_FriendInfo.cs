@@ -21,15 +21,13 @@ namespace DorneLix
             {
                 // section_index is written as a protobuf int32. A negative value is sign-extended
                 // to a 10-byte varint.
-                System.Int32 val = obj.section_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.section_index, writer);
             }
             if (obj.map_typeSpecified)
             {
-                System.Int32 val = obj.map_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.map_type, writer);
             }
             if (obj.award_typeSpecified)
             {
@@ -57,9 +55,8 @@ namespace DorneLix
             }
             if (obj.award_indexSpecified)
             {
-                System.Int32 val = obj.award_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.award_index, writer);
             }
             // Unknown fields kept from an earlier read are emitted last. A round-trip therefore
             // keeps their bytes but may move them after the known fields.
@@ -148,15 +145,13 @@ namespace DorneLix
             // encodes to zero bytes, apart from any retained unknown fields.
             if (obj.section_indexSpecified)
             {
-                System.Int32 val = obj.section_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.section_index, writer);
             }
             if (obj.map_typeSpecified)
             {
-                System.Int32 val = obj.map_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.map_type, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -198,21 +193,18 @@ namespace DorneLix
             // order, because it dispatches on each field number.
             if (obj.section_indexSpecified)
             {
-                System.Int32 val = obj.section_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.section_index, writer);
             }
             if (obj.map_typeSpecified)
             {
-                System.Int32 val = obj.map_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.map_type, writer);
             }
             if (obj.stage_indexSpecified)
             {
-                System.Int32 val = obj.stage_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.stage_index, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -277,9 +269,8 @@ namespace DorneLix
             // target_hero_id is a uint32 varint. A value of 300 takes 2 bytes on the wire.
             if (obj.target_hero_idSpecified)
             {
-                System.UInt32 val = obj.target_hero_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(obj.target_hero_id, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -374,9 +365,8 @@ namespace DorneLix
             // sign-extended int32 varint.
             if (obj.battlefield_idSpecified)
             {
-                System.Int32 val = obj.battlefield_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.battlefield_id, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -409,27 +399,23 @@ namespace DorneLix
             // and the reader marks exactly those it sees as Specified.
             if (obj.guide_pointSpecified)
             {
-                System.Int32 val = obj.guide_point;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.guide_point, writer);
             }
             if (obj.param1Specified)
             {
-                System.Int32 val = obj.param1;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.param1, writer);
             }
             if (obj.param2Specified)
             {
-                System.Int32 val = obj.param2;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.param2, writer);
             }
             if (obj.param3Specified)
             {
-                System.Int32 val = obj.param3;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.param3, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -537,9 +523,8 @@ namespace DorneLix
             // grid_id is an unsigned varint. The largest value, 4294967295, takes 5 bytes.
             if (obj.grid_idSpecified)
             {
-                System.UInt32 val = obj.grid_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(obj.grid_id, writer);
             }
             if (obj.typeSpecified)
             {

@@ -129,9 +129,8 @@ namespace DorneLix
         // A field is emitted only when refreshSpecified is set. False is then still written
         // explicitly, as a one-byte varint 0.
         if(message.refreshSpecified) {
-        bool refresh = message.refresh;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteBoolean(refresh, writer);
+        ProtoWriter.WriteBoolean(message.refresh, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
         }
@@ -273,16 +272,14 @@ namespace DorneLix
         // Each int field is guarded separately. A message with neither flag set serializes to
         // extension data only, possibly zero bytes.
         if(message.issue_seqSpecified) {
-        int issueSeq = message.issue_seq;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // Negative values such as a sequence of -1 cost ten bytes, because Int32 varints are
         // sign-extended to 64 bits.
-        ProtoWriter.WriteInt32(issueSeq, writer);
+        ProtoWriter.WriteInt32(message.issue_seq, writer);
         }
         if(message.battlefield_idSpecified) {
-        int battlefieldId = message.battlefield_id;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(battlefieldId, writer);
+        ProtoWriter.WriteInt32(message.battlefield_id, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
         }
@@ -383,14 +380,12 @@ namespace DorneLix
         if(message.GetType() != typeof(global::proto.MSG_CS_GetVipRedPacket)) ThrowUnexpectedSubtype(typeof(global::proto.MSG_CS_GetVipRedPacket), message.GetType());
         // vip_level and red_packet_type are independent. Either can be sent without the other.
         if(message.vip_levelSpecified) {
-        int vipLevel = message.vip_level;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(vipLevel, writer);
+        ProtoWriter.WriteInt32(message.vip_level, writer);
         }
         if(message.red_packet_typeSpecified) {
-        int redPacketType = message.red_packet_type;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(redPacketType, writer);
+        ProtoWriter.WriteInt32(message.red_packet_type, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
         }
@@ -440,19 +435,16 @@ namespace DorneLix
         // The three ids are each optional on the wire. The receiver sees only those whose
         // Specified flag was set.
         if(message.idSpecified) {
-        int id = message.id;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(id, writer);
+        ProtoWriter.WriteInt32(message.id, writer);
         }
         if(message.sub_idSpecified) {
-        int subId = message.sub_id;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(subId, writer);
+        ProtoWriter.WriteInt32(message.sub_id, writer);
         }
         if(message.grid_idSpecified) {
-        int gridId = message.grid_id;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(gridId, writer);
+        ProtoWriter.WriteInt32(message.grid_id, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
         }
@@ -612,14 +604,12 @@ namespace DorneLix
         // The guids are unsigned 64-bit varints, up to ten bytes each. A value of zero is still
         // written when its flag is set.
         if(message.guild_guidSpecified) {
-        ulong guildGuid = message.guild_guid;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteUInt64(guildGuid, writer);
+        ProtoWriter.WriteUInt64(message.guild_guid, writer);
         }
         if(message.inviter_guidSpecified) {
-        ulong inviterGuid = message.inviter_guid;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteUInt64(inviterGuid, writer);
+        ProtoWriter.WriteUInt64(message.inviter_guid, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
         }

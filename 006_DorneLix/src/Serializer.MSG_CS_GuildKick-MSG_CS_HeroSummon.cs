@@ -180,11 +180,10 @@ namespace DorneLix {
             // nothing here. With mission_id 5 the bytes are 0x08 0x05: header (1 << 3 | 0)
             // followed by the value.
             if (message.mission_idSpecified) {
-                int missionId = message.mission_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // WriteInt32 sign-extends negative values to 64 bits, so a negative mission_id
                 // such as -1 takes ten bytes instead of one.
-                ProtoBuf.ProtoWriter.WriteInt32(missionId, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(message.mission_id, writer);
             }
 
             ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -368,15 +367,13 @@ namespace DorneLix {
             // Each field is emitted independently, so either one may be missing from the output if
             // its flag is clear.
             if (message.member_guidSpecified) {
-                ulong memberGuid = message.member_guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt64(memberGuid, writer);
+                ProtoBuf.ProtoWriter.WriteUInt64(message.member_guid, writer);
             }
 
             if (message.titleSpecified) {
-                int title = message.title;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(title, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(message.title, writer);
             }
 
             ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -506,9 +503,8 @@ namespace DorneLix {
             }
 
             if (message.join_level_limitSpecified) {
-                int joinLevelLimit = message.join_level_limit;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(joinLevelLimit, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(message.join_level_limit, writer);
             }
 
             ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -596,9 +592,8 @@ namespace DorneLix {
             }
 
             if (message.goods_indexSpecified) {
-                int goodsIndex = message.goods_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(goodsIndex, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(message.goods_index, writer);
             }
 
             ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -685,9 +680,8 @@ namespace DorneLix {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CS_GuildWarBestMember), ((object)message).GetType());
             }
             if (message.guild_idSpecified) {
-                int guildId = message.guild_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(guildId, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(message.guild_id, writer);
             }
 
             ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -741,9 +735,8 @@ namespace DorneLix {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CS_GuildWarEncourage), ((object)message).GetType());
             }
             if (message.guidSpecified) {
-                long guid = message.guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt64(guid, writer);
+                ProtoBuf.ProtoWriter.WriteInt64(message.guid, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
         }
@@ -829,9 +822,8 @@ namespace DorneLix {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CS_HeroAutoLevelUp), ((object)message).GetType());
             }
             if (message.hero_indexSpecified) {
-                int heroIndex = message.hero_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(heroIndex, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(message.hero_index, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
         }
@@ -884,9 +876,8 @@ namespace DorneLix {
             }
 
             if (message.hero_indexSpecified) {
-                int heroIndex = message.hero_index;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(heroIndex, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(message.hero_index, writer);
             }
 
             ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -940,9 +931,8 @@ namespace DorneLix {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CS_HeroSummon), ((object)message).GetType());
             }
             if (message.idSpecified) {
-                uint id = message.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteUInt32(id, writer);
+                ProtoBuf.ProtoWriter.WriteUInt32(message.id, writer);
             }
 
             ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);

@@ -67,11 +67,10 @@ namespace DorneLix
             }
             if (a.hero_indexSpecified)
             {
-                int hero_index = a.hero_index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 // The index is a signed 32-bit varint, so a negative value takes ten bytes on the
                 // wire.
-                ProtoWriter.WriteInt32(hero_index, b);
+                ProtoWriter.WriteInt32(a.hero_index, b);
             }
             // Kept unknown fields are appended after the known ones, so the output keeps data read
             // earlier.
@@ -125,9 +124,8 @@ namespace DorneLix
             }
             if (a.indexSpecified)
             {
-                uint index = a.index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(index, b);
+                ProtoWriter.WriteUInt32(a.index, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -181,15 +179,13 @@ namespace DorneLix
             // The guid is an unsigned 64-bit varint, so large values take up to ten bytes.
             if (a.home_guidSpecified)
             {
-                ulong home_guid = a.home_guid;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteUInt64(home_guid, b);
+                ProtoWriter.WriteUInt64(a.home_guid, b);
             }
             if (a.building_indexSpecified)
             {
-                int building_index = a.building_index;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteInt32(building_index, b);
+                ProtoWriter.WriteInt32(a.building_index, b);
             }
             if (a.typeSpecified)
             {
@@ -551,9 +547,8 @@ namespace DorneLix
             }
             if (a.home_guidSpecified)
             {
-                ulong home_guid = a.home_guid;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteUInt64(home_guid, b);
+                ProtoWriter.WriteUInt64(a.home_guid, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -676,9 +671,8 @@ namespace DorneLix
             }
             if (a.home_guidSpecified)
             {
-                ulong home_guid = a.home_guid;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteUInt64(home_guid, b);
+                ProtoWriter.WriteUInt64(a.home_guid, b);
             }
             if (a.typeSpecified)
             {
@@ -893,9 +887,8 @@ namespace DorneLix
             }
             if (a.idSpecified)
             {
-                int id = a.id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteInt32(id, b);
+                ProtoWriter.WriteInt32(a.id, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -982,9 +975,8 @@ namespace DorneLix
             }
             if (a.part_idSpecified)
             {
-                uint part_id = a.part_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(part_id, b);
+                ProtoWriter.WriteUInt32(a.part_id, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }

@@ -17,10 +17,9 @@ namespace DorneLix
             // The Specified flag, not the value, decides whether field 1 is written. A frame of 0
             // is still sent when flagged, and an unflagged frame is absent from the output.
             if(obj.input_frameSpecified) {
-                int val = obj.input_frame;
                 // Int32 goes out as a plain varint, so a negative value is sign-extended to 64
                 // bits. For example, -1 takes ten bytes while 300 takes two (AC 02).
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(obj.input_frame, writer);
             }
             var tmp = obj.input_data; if (tmp != null) {
                 // StartSubItem and EndSubItem must pair; together they produce the length prefix
@@ -83,8 +82,7 @@ namespace DorneLix
         {
             if (obj.GetType() != typeof(proto.MSG_CS_IslandStoreBuy)) ThrowUnexpectedSubtype(typeof(proto.MSG_CS_IslandStoreBuy), obj.GetType());
             if(obj.idSpecified) {
-                int val = obj.id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(obj.id, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -360,8 +358,7 @@ namespace DorneLix
         {
             if (obj.GetType() != typeof(proto.MSG_CS_MailDelete.DeleteInfo)) ThrowUnexpectedSubtype(typeof(proto.MSG_CS_MailDelete.DeleteInfo), obj.GetType());
             if(obj.typeSpecified) {
-                int val = obj.type;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(obj.type, writer);
             }
             var tmp = obj.mail_id_list; if (tmp != null) {
                 foreach (var val in tmp) {
@@ -440,10 +437,9 @@ namespace DorneLix
         {
             if (obj.GetType() != typeof(proto.MSG_CS_MailGetAttachment)) ThrowUnexpectedSubtype(typeof(proto.MSG_CS_MailGetAttachment), obj.GetType());
             if(obj.mail_idSpecified) {
-                ulong val = obj.mail_id;
                 // Mail ids are unsigned 64-bit varints, so values up to 2^64-1 take at most ten
                 // bytes and are never sign-extended.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteUInt64(val, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteUInt64(obj.mail_id, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -490,8 +486,7 @@ namespace DorneLix
                 }
             }
             if(obj.mail_idSpecified) {
-                ulong val = obj.mail_id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer); ProtoWriter.WriteUInt64(val, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer); ProtoWriter.WriteUInt64(obj.mail_id, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -553,8 +548,7 @@ namespace DorneLix
                 }
             }
             if(obj.reciver_idSpecified) {
-                ulong val = obj.reciver_id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer); ProtoWriter.WriteUInt64(val, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer); ProtoWriter.WriteUInt64(obj.reciver_id, writer);
             }
             if(obj.contentSpecified) {
                 string val = obj.content;

@@ -179,11 +179,10 @@ private static void Write(proto.MSG_CS_MissionOper value, ProtoBuf.ProtoWriter d
     }
     if (value.idSpecified)
     {
-        int id = value.id;
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         // The int32 is written as a plain varint. For example, 300 becomes AC 02, and a negative
         // id is sign-extended to ten bytes.
-        ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(value.id, dest);
     }
     // Extension data captured by Read is written after the known fields, which preserves fields
     // this model does not declare.
@@ -314,11 +313,10 @@ private static void Write(proto.MSG_CS_MoneyStoreBuy value, ProtoBuf.ProtoWriter
     }
     if (value.multi_buySpecified)
     {
-        bool multi_buy = value.multi_buy;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         // The boolean goes out as a single varint byte, 0 or 1. False is still sent whenever
         // multi_buySpecified is true.
-        ProtoBuf.ProtoWriter.WriteBoolean(multi_buy, dest);
+        ProtoBuf.ProtoWriter.WriteBoolean(value.multi_buy, dest);
     }
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 }
@@ -370,9 +368,8 @@ private static void Write(proto.MSG_CS_MonthCardBuyCheck value, ProtoBuf.ProtoWr
     {
         // The card id is sent only when idSpecified is set. An id of 0 is sent if the flag is
         // true.
-        int id = value.id;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(value.id, dest);
     }
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 }
@@ -422,9 +419,8 @@ private static void Write(proto.MSG_CS_MonthCardGetAward value, ProtoBuf.ProtoWr
     {
         // This uses the same single-field layout as MSG_CS_MonthCardBuyCheck: field 1, tag 0x08,
         // int32 varint.
-        int id = value.id;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(value.id, dest);
     }
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 }
@@ -582,17 +578,15 @@ private static void Write(proto.MSG_CS_OtherGuildInfo value, ProtoBuf.ProtoWrite
     {
         // guild_id and guild_guid are independent. Both, either or neither may be sent, and the
         // reader sets only the flags for fields it actually sees.
-        int guild_id = value.guild_id;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(guild_id, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(value.guild_id, dest);
     }
     if (value.guild_guidSpecified)
     {
-        long guild_guid = value.guild_guid;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         // guild_guid is a signed varint with tag 0x10. Any negative value costs the full ten
         // bytes.
-        ProtoBuf.ProtoWriter.WriteInt64(guild_guid, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(value.guild_guid, dest);
     }
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 }
@@ -656,9 +650,8 @@ private static void Write(proto.MSG_CS_OtherUserViewAchieveInfo value, ProtoBuf.
     {
         // guid is an unsigned 64-bit varint. Small values take one byte, while ulong.MaxValue
         // takes ten.
-        ulong guid = value.guid;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt64(guid, dest);
+        ProtoBuf.ProtoWriter.WriteUInt64(value.guid, dest);
     }
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 }
@@ -704,24 +697,21 @@ private static void Write(proto.MSG_CS_OtherUserViewEquipItemInfo value, ProtoBu
     }
     if (value.guidSpecified)
     {
-        ulong guid = value.guid;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt64(guid, dest);
+        ProtoBuf.ProtoWriter.WriteUInt64(value.guid, dest);
     }
     if (value.equip_item_idSpecified)
     {
-        int equip_item_id = value.equip_item_id;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         // Field 2 has tag byte 0x10. Field 3 below has 0x18.
-        ProtoBuf.ProtoWriter.WriteInt32(equip_item_id, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(value.equip_item_id, dest);
     }
     if (value.equip_item_indexSpecified)
     {
-        int equip_item_index = value.equip_item_index;
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         // equip_item_index is an int32 varint like equip_item_id. A negative index would take ten
         // bytes.
-        ProtoBuf.ProtoWriter.WriteInt32(equip_item_index, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(value.equip_item_index, dest);
     }
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 }
@@ -798,28 +788,24 @@ private static void Write(proto.MSG_CS_OtherUserViewHeroInfo value, ProtoBuf.Pro
     }
     if (value.guidSpecified)
     {
-        ulong guid = value.guid;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt64(guid, dest);
+        ProtoBuf.ProtoWriter.WriteUInt64(value.guid, dest);
     }
     if (value.hero_idSpecified)
     {
-        int hero_id = value.hero_id;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(hero_id, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(value.hero_id, dest);
     }
     if (value.hero_indexSpecified)
     {
-        int hero_index = value.hero_index;
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(hero_index, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(value.hero_index, dest);
     }
     if (value.hero_lineup_indexSpecified)
     {
-        int hero_lineup_index = value.hero_lineup_index;
         ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         // Field 4 has tag byte 0x20 ((4 << 3) | 0).
-        ProtoBuf.ProtoWriter.WriteInt32(hero_lineup_index, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(value.hero_lineup_index, dest);
     }
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 }
@@ -915,9 +901,8 @@ private static void Write(proto.MSG_CS_OtherUserViewInfo value, ProtoBuf.ProtoWr
     }
     if (value.guidSpecified)
     {
-        ulong guid = value.guid;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt64(guid, dest);
+        ProtoBuf.ProtoWriter.WriteUInt64(value.guid, dest);
     }
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 }

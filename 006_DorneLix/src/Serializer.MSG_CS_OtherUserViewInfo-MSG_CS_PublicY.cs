@@ -66,10 +66,9 @@ namespace DorneLix
             // on the wire, while a cleared flag leaves the field out entirely.
             if(instance.idSpecified)
             {
-                int num = instance.id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // id is a signed int32, so a negative id takes ten bytes.
-                ProtoWriter.WriteInt32(num, dest);
+                ProtoWriter.WriteInt32(instance.id, dest);
             }
             // Extension data is appended after the known fields, so unknown fields read earlier go
             // out again unchanged.
@@ -192,23 +191,20 @@ namespace DorneLix
             // set.
             if(instance.idSpecified)
             {
-                uint num2 = instance.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 // id is unsigned, so values up to 127 take one byte and the largest uint takes
                 // five.
-                ProtoWriter.WriteUInt32(num2, dest);
+                ProtoWriter.WriteUInt32(instance.id, dest);
             }
             if(instance.praise_target_guidSpecified)
             {
-                ulong num3 = instance.praise_target_guid;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteUInt64(num3, dest);
+                ProtoWriter.WriteUInt64(instance.praise_target_guid, dest);
             }
             if(instance.guild_guidSpecified)
             {
-                ulong num4 = instance.guild_guid;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteUInt64(num4, dest);
+                ProtoWriter.WriteUInt64(instance.guild_guid, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -472,9 +468,8 @@ namespace DorneLix
             }
             if(instance.use_timesSpecified)
             {
-                uint num3 = instance.use_times;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(num3, dest);
+                ProtoWriter.WriteUInt32(instance.use_times, dest);
             }
             // grid_cnts is written separately from grid_ids, and nothing checks that the two lists
             // have the same length.
@@ -745,9 +740,8 @@ namespace DorneLix
             }
             if(instance.use_timesSpecified)
             {
-                uint num3 = instance.use_times;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(num3, dest);
+                ProtoWriter.WriteUInt32(instance.use_times, dest);
             }
             List<int> use_params = instance.use_params;
             if(use_params != null)
