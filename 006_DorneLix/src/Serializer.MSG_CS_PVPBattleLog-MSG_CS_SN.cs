@@ -67,11 +67,10 @@ namespace DorneLix
 			// flag set is still written, and a nonzero value with the flag clear is not.
 			if (instance.rank_idSpecified)
 			{
-				int rankId = instance.rank_id;
 				// Field 1 as a varint gives tag byte 0x08. For example, rank_id 300 encodes as 08
 				// AC 02, while a negative int32 such as -1 takes a full 10-byte varint.
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(rankId, writer);
+				ProtoWriter.WriteInt32(instance.rank_id, writer);
 			}
 			ProtoWriter.AppendExtensionData((IExtensible)instance, writer);
 		}
@@ -121,9 +120,8 @@ namespace DorneLix
 			}
 			if (instance.rank_idSpecified)
 			{
-				int rankId = instance.rank_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(rankId, writer);
+				ProtoWriter.WriteInt32(instance.rank_id, writer);
 			}
 			if (instance.query_typeSpecified)
 			{
@@ -326,9 +324,8 @@ namespace DorneLix
 			{
 				// This is written as an unsigned varint, so values of 2^63 and above round-trip
 				// unchanged, taking up to 10 bytes.
-				ulong sendGuid = instance.send_guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteUInt64(sendGuid, writer);
+				ProtoWriter.WriteUInt64(instance.send_guid, writer);
 			}
 			proto.RedPacketInfo redPacket = instance.red_packet;
 			if (redPacket != null)
@@ -413,15 +410,13 @@ namespace DorneLix
 			}
 			if (instance.guidSpecified)
 			{
-				ulong guid = instance.guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteUInt64(guid, writer);
+				ProtoWriter.WriteUInt64(instance.guid, writer);
 			}
 			if (instance.send_guidSpecified)
 			{
-				ulong sendGuid = instance.send_guid;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-				ProtoWriter.WriteUInt64(sendGuid, writer);
+				ProtoWriter.WriteUInt64(instance.send_guid, writer);
 			}
 			ProtoWriter.AppendExtensionData((IExtensible)instance, writer);
 		}
@@ -664,9 +659,8 @@ namespace DorneLix
 			}
 			if (instance.lineup_indexSpecified)
 			{
-				int lineupIndex = instance.lineup_index;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(lineupIndex, writer);
+				ProtoWriter.WriteInt32(instance.lineup_index, writer);
 			}
 			if (instance.typeSpecified)
 			{
@@ -853,10 +847,9 @@ namespace DorneLix
 			}
 			if (instance.light_flagSpecified)
 			{
-				bool lightFlag = instance.light_flag;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				// A bool goes on the wire as varint 0 or 1, so the field costs two bytes in total.
-				ProtoWriter.WriteBoolean(lightFlag, writer);
+				ProtoWriter.WriteBoolean(instance.light_flag, writer);
 			}
 			ProtoWriter.AppendExtensionData((IExtensible)instance, writer);
 		}

@@ -45,17 +45,15 @@ namespace DorneLix
             // the wire, which is not the same as sending zero.
             if (instance.idSpecified)
             {
-                int val = instance.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.cntSpecified)
             {
-                int val = instance.cnt;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 // WriteInt32 encodes a negative count as a ten-byte varint, so a cnt of -1 costs
                 // ten bytes, while a cnt of 1 costs one.
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.cnt, dest);
             }
             // Extension data goes last, after the known fields, so unknown fields read earlier are
             // written back out.
@@ -92,17 +90,15 @@ namespace DorneLix
             if (!object.ReferenceEquals(instance.GetType(), typeof(proto.MSG_CS_SuitExchange))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CS_SuitExchange), instance.GetType());
             if (instance.idSpecified)
             {
-                int val = instance.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             // cost_equip_grid goes on the wire as field 2. Its number must match what the reader
             // below expects.
             if (instance.cost_equip_gridSpecified)
             {
-                int val = instance.cost_equip_grid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.cost_equip_grid, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -186,9 +182,8 @@ namespace DorneLix
             // values take the full ten varint bytes.
             if (instance.box_guidSpecified)
             {
-                ulong val = instance.box_guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
+                ProtoBuf.ProtoWriter.WriteUInt64(instance.box_guid, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -281,9 +276,8 @@ namespace DorneLix
             if (!object.ReferenceEquals(instance.GetType(), typeof(proto.MSG_CS_TBayInvite))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CS_TBayInvite), instance.GetType());
             if (instance.guidSpecified)
             {
-                ulong val = instance.guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
+                ProtoBuf.ProtoWriter.WriteUInt64(instance.guid, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -312,9 +306,8 @@ namespace DorneLix
             if (!object.ReferenceEquals(instance.GetType(), typeof(proto.MSG_CS_TeamApply))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_CS_TeamApply), instance.GetType());
             if (instance.team_idSpecified)
             {
-                uint val = instance.team_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+                ProtoBuf.ProtoWriter.WriteUInt32(instance.team_id, dest);
             }
             if (instance.team_passwordSpecified)
             {
@@ -329,16 +322,14 @@ namespace DorneLix
             }
             if (instance.team_guidSpecified)
             {
-                ulong val = instance.team_guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
+                ProtoBuf.ProtoWriter.WriteUInt64(instance.team_guid, dest);
             }
             if (instance.hyper_linkSpecified)
             {
-                bool val = instance.hyper_link;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 // A boolean goes on the wire as a one-byte varint, 0 or 1.
-                ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(instance.hyper_link, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -398,9 +389,8 @@ namespace DorneLix
             }
             if (instance.readySpecified)
             {
-                bool val = instance.ready;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(instance.ready, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -481,27 +471,23 @@ namespace DorneLix
             }
             if (instance.need_passwordSpecified)
             {
-                bool val = instance.need_password;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(instance.need_password, dest);
             }
             if (instance.readySpecified)
             {
-                bool val = instance.ready;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(instance.ready, dest);
             }
             if (instance.auto_startSpecified)
             {
-                bool val = instance.auto_start;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(instance.auto_start, dest);
             }
             if (instance.join_last_teamSpecified)
             {
-                bool val = instance.join_last_team;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(instance.join_last_team, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -566,15 +552,13 @@ namespace DorneLix
             // sent.
             if (instance.real_timeSpecified)
             {
-                bool val = instance.real_time;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(instance.real_time, dest);
             }
             if (instance.refreshSpecified)
             {
-                bool val = instance.refresh;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+                ProtoBuf.ProtoWriter.WriteBoolean(instance.refresh, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }

@@ -216,9 +216,8 @@ namespace DorneLix
 			}
 			if (instance.member_posSpecified)
 			{
-				int member_pos = instance.member_pos;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(member_pos, dest);
+				ProtoWriter.WriteInt32(instance.member_pos, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -294,11 +293,10 @@ namespace DorneLix
 			}
 			if (instance.guidSpecified)
 			{
-				ulong guid = instance.guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				// The guid goes out as an unsigned varint, so large ids take up to ten bytes; it
 				// must be read back with ReadUInt64.
-				ProtoWriter.WriteUInt64(guid, dest);
+				ProtoWriter.WriteUInt64(instance.guid, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -348,9 +346,8 @@ namespace DorneLix
 			}
 			if (instance.member_posSpecified)
 			{
-				int member_pos = instance.member_pos;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(member_pos, dest);
+				ProtoWriter.WriteInt32(instance.member_pos, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -462,9 +459,8 @@ namespace DorneLix
 			}
 			if (instance.readySpecified)
 			{
-				bool ready = instance.ready;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteBoolean(ready, dest);
+				ProtoWriter.WriteBoolean(instance.ready, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -514,9 +510,8 @@ namespace DorneLix
 			}
 			if (instance.recreateSpecified)
 			{
-				bool recreate = instance.recreate;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteBoolean(recreate, dest);
+				ProtoWriter.WriteBoolean(instance.recreate, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -566,9 +561,8 @@ namespace DorneLix
 			}
 			if (instance.auto_startSpecified)
 			{
-				bool auto_start = instance.auto_start;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteBoolean(auto_start, dest);
+				ProtoWriter.WriteBoolean(instance.auto_start, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -653,9 +647,8 @@ namespace DorneLix
 			}
 			if (instance.confirmSpecified)
 			{
-				bool confirm = instance.confirm;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteBoolean(confirm, dest);
+				ProtoWriter.WriteBoolean(instance.confirm, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -827,9 +820,8 @@ namespace DorneLix
 			}
 			if (instance.idSpecified)
 			{
-				int id = instance.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(id, dest);
+				ProtoWriter.WriteInt32(instance.id, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}
@@ -914,9 +906,8 @@ namespace DorneLix
 			}
 			if (instance.invitee_guidSpecified)
 			{
-				ulong invitee_guid = instance.invitee_guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteUInt64(invitee_guid, dest);
+				ProtoWriter.WriteUInt64(instance.invitee_guid, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
 		}

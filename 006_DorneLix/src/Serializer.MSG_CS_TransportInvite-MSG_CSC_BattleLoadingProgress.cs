@@ -104,9 +104,8 @@ namespace DorneLix
 		// than being sent as 0.
 		if (value.idSpecified)
 		{
-		int num = value.id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		ProtoWriter.WriteInt32(num, writer);
+		ProtoWriter.WriteInt32(value.id, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)value, writer);
 	}
@@ -188,16 +187,14 @@ namespace DorneLix
 		// Fields are written in field-number order; each one only when its Specified flag is set.
 		if (value.goods_levelSpecified)
 		{
-		int num = value.goods_level;
 		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		ProtoWriter.WriteInt32(num, writer);
+		ProtoWriter.WriteInt32(value.goods_level, writer);
 		}
 		// The Specified flag lets false be sent explicitly, as distinct from absent.
 		if (value.is_refreshSpecified)
 		{
-		bool flag = value.is_refresh;
 		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-		ProtoWriter.WriteBoolean(flag, writer);
+		ProtoWriter.WriteBoolean(value.is_refresh, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)value, writer);
 	}
@@ -259,9 +256,8 @@ namespace DorneLix
 		}
 		if (value.indexSpecified)
 		{
-		int num = value.index;
 		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		ProtoWriter.WriteInt32(num, writer);
+		ProtoWriter.WriteInt32(value.index, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)value, writer);
 	}
@@ -311,9 +307,8 @@ namespace DorneLix
 		}
 		if (value.idSpecified)
 		{
-		int num = value.id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		ProtoWriter.WriteInt32(num, writer);
+		ProtoWriter.WriteInt32(value.id, writer);
 		}
 		// Sub-messages have no Specified flag: a null reference is the only way to leave field 2
 		// out.
@@ -330,9 +325,8 @@ namespace DorneLix
 		// The guid is written as an unsigned 64-bit varint, up to ten bytes for large values.
 		if (value.invitee_guidSpecified)
 		{
-		ulong num2 = value.invitee_guid;
 		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
-		ProtoWriter.WriteUInt64(num2, writer);
+		ProtoWriter.WriteUInt64(value.invitee_guid, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)value, writer);
 	}
@@ -510,9 +504,8 @@ namespace DorneLix
 		}
 		if (value.sequenceSpecified)
 		{
-		int num = value.sequence;
 		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-		ProtoWriter.WriteInt32(num, writer);
+		ProtoWriter.WriteInt32(value.sequence, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)value, writer);
 	}
@@ -585,9 +578,8 @@ namespace DorneLix
 		// values take.
 		if (value.guide_idSpecified)
 		{
-		uint num = value.guide_id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		ProtoWriter.WriteUInt32(num, writer);
+		ProtoWriter.WriteUInt32(value.guide_id, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)value, writer);
 	}
@@ -668,9 +660,8 @@ namespace DorneLix
 		}
 		if (value.idSpecified)
 		{
-		int num = value.id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		ProtoWriter.WriteInt32(num, writer);
+		ProtoWriter.WriteInt32(value.id, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)value, writer);
 	}
@@ -720,9 +711,8 @@ namespace DorneLix
 		}
 		if (value.grid_idSpecified)
 		{
-		uint num = value.grid_id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		ProtoWriter.WriteUInt32(num, writer);
+		ProtoWriter.WriteUInt32(value.grid_id, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)value, writer);
 	}
@@ -794,9 +784,8 @@ namespace DorneLix
 		// battlefield_id is written after all kick guids, keeping field-number order.
 		if (value.battlefield_idSpecified)
 		{
-		int num2 = value.battlefield_id;
 		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-		ProtoWriter.WriteInt32(num2, writer);
+		ProtoWriter.WriteInt32(value.battlefield_id, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)value, writer);
 	}
@@ -890,23 +879,20 @@ namespace DorneLix
 		}
 		if (value.guidSpecified)
 		{
-		ulong num = value.guid;
 		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-		ProtoWriter.WriteUInt64(num, writer);
+		ProtoWriter.WriteUInt64(value.guid, writer);
 		}
 		if (value.progressSpecified)
 		{
-		float num2 = value.progress;
 		// The float goes out as Fixed32, always four bytes, so its size does not depend on the
 		// value.
 		ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-		ProtoWriter.WriteSingle(num2, writer);
+		ProtoWriter.WriteSingle(value.progress, writer);
 		}
 		if (value.battlefield_idSpecified)
 		{
-		int num3 = value.battlefield_id;
 		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
-		ProtoWriter.WriteInt32(num3, writer);
+		ProtoWriter.WriteInt32(value.battlefield_id, writer);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible)value, writer);
 	}

@@ -348,9 +348,8 @@ namespace DorneLix
             // The id is sent only when flagged, so a zero id still goes out if idSpecified is set.
             if (message.idSpecified)
             {
-                int id = message.id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(id, writer);
+                ProtoWriter.WriteInt32(message.id, writer);
             }
             // A null command omits field 3.
             ActivityCommand command = message.cmd;

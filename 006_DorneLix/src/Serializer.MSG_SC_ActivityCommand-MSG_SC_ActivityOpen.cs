@@ -201,16 +201,14 @@ namespace DorneLix
             }
             if (obj.versionSpecified)
             {
-                uint tmp = obj.version;
                 // Field 1 as a varint has tag byte 0x08, and field 2 has 0x10.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(tmp, writer);
+                ProtoWriter.WriteUInt32(obj.version, writer);
             }
             if (obj.fullSpecified)
             {
-                bool tmp = obj.full;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(tmp, writer);
+                ProtoWriter.WriteBoolean(obj.full, writer);
             }
             if (obj.infos != null)
             {
@@ -537,9 +535,8 @@ namespace DorneLix
             {
                 // activity_id is a signed int32, so a negative id takes ten bytes on the wire,
                 // like the -1 error code.
-                int tmp = obj.activity_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(tmp, writer);
+                ProtoWriter.WriteInt32(obj.activity_id, writer);
             }
             if (obj.kingly_info != null)
             {

@@ -191,18 +191,16 @@ namespace DorneLix
       if (message.GetType() != typeof(global::proto.MSG_SC_ActivityTaskInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_ActivityTaskInfo), message.GetType());
       if (message.versionSpecified)
       {
-        uint value = message.version;
         // version is unsigned, so it is a plain varint with no sign extension. For example, 300
         // takes two bytes.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(message.version, writer);
       }
       if (message.is_fullSpecified)
       {
-        bool value = message.is_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         // A bool goes out as a one-byte varint, 0 or 1.
-        global::ProtoBuf.ProtoWriter.WriteBoolean(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(message.is_full, writer);
       }
       if (message.mission != null)
       {
@@ -222,9 +220,8 @@ namespace DorneLix
       }
       if (message.award_valueSpecified)
       {
-        int value = message.award_value;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(message.award_value, writer);
       }
       if (message.award_flagSpecified)
       {
@@ -239,15 +236,13 @@ namespace DorneLix
       }
       if (message.reach_award_countSpecified)
       {
-        int value = message.reach_award_count;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(message.reach_award_count, writer);
       }
       if (message.level_idSpecified)
       {
-        int value = message.level_id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(message.level_id, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -412,15 +407,13 @@ namespace DorneLix
       if (message.GetType() != typeof(global::proto.MSG_SC_ActivityTaskOpen)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_ActivityTaskOpen), message.GetType());
       if (message.force_war_index_of_daySpecified)
       {
-        int value = message.force_war_index_of_day;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(message.force_war_index_of_day, writer);
       }
       if (message.guild_mission_index_of_daySpecified)
       {
-        int value = message.guild_mission_index_of_day;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(message.guild_mission_index_of_day, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -571,15 +564,13 @@ namespace DorneLix
       if (message.GetType() != typeof(global::proto.MSG_SC_ArenaClearChallengeCoolDown)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_ArenaClearChallengeCoolDown), message.GetType());
       if (message.is_querySpecified)
       {
-        bool value = message.is_query;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(message.is_query, writer);
       }
       if (message.timeSpecified)
       {
-        int value = message.time;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(message.time, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -651,15 +642,13 @@ namespace DorneLix
       if (message.GetType() != typeof(global::proto.MSG_SC_ArenaOpen)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_ArenaOpen), message.GetType());
       if (message.rankSpecified)
       {
-        int value = message.rank;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(message.rank, writer);
       }
       if (message.challenge_cooldownSpecified)
       {
-        int value = message.challenge_cooldown;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(message.challenge_cooldown, writer);
       }
       if (message.challenge_list != null)
       {

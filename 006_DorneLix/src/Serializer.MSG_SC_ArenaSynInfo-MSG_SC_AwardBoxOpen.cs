@@ -20,29 +20,25 @@ namespace DorneLix
 			// set is still written, and a non-zero value with the flag clear is dropped.
 			if (a.versionSpecified)
 			{
-				uint @uint = a.version;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(@uint, b);
+				ProtoWriter.WriteUInt32(a.version, b);
 			}
 			if (a.challenge_timesSpecified)
 			{
-				int int32 = a.challenge_times;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				// Negative int32 values go out as 10-byte varints. For example, a rank of -1 costs
 				// 10 bytes, while a uint field of 4294967295 costs only 5.
-				ProtoWriter.WriteInt32(int32, b);
+				ProtoWriter.WriteInt32(a.challenge_times, b);
 			}
 			if (a.buy_reset_timesSpecified)
 			{
-				int int33 = a.buy_reset_times;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(int33, b);
+				ProtoWriter.WriteInt32(a.buy_reset_times, b);
 			}
 			if (a.store_refresh_timesSpecified)
 			{
-				int int34 = a.store_refresh_times;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-				ProtoWriter.WriteInt32(int34, b);
+				ProtoWriter.WriteInt32(a.store_refresh_times, b);
 			}
 			if (a.store_goods_buy_flagSpecified)
 			{
@@ -66,21 +62,18 @@ namespace DorneLix
 			}
 			if (a.coinSpecified)
 			{
-				int int35 = a.coin;
 				ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-				ProtoWriter.WriteInt32(int35, b);
+				ProtoWriter.WriteInt32(a.coin, b);
 			}
 			if (a.next_refresh_challenge_timeSpecified)
 			{
-				int int36 = a.next_refresh_challenge_time;
 				ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-				ProtoWriter.WriteInt32(int36, b);
+				ProtoWriter.WriteInt32(a.next_refresh_challenge_time, b);
 			}
 			if (a.highest_rankSpecified)
 			{
-				int int37 = a.highest_rank;
 				ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
-				ProtoWriter.WriteInt32(int37, b);
+				ProtoWriter.WriteInt32(a.highest_rank, b);
 			}
 			// lineup_info has no Specified flag, so it is written whenever it is non-null.
 			LineUpInfo lineUpInfo = a.lineup_info;
@@ -95,21 +88,18 @@ namespace DorneLix
 			}
 			if (a.arena_win_timesSpecified)
 			{
-				uint uint2 = a.arena_win_times;
 				ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(uint2, b);
+				ProtoWriter.WriteUInt32(a.arena_win_times, b);
 			}
 			if (a.rankSpecified)
 			{
-				int int38 = a.rank;
 				ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
-				ProtoWriter.WriteInt32(int38, b);
+				ProtoWriter.WriteInt32(a.rank, b);
 			}
 			if (a.arena_join_timesSpecified)
 			{
-				uint uint3 = a.arena_join_times;
 				ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(uint3, b);
+				ProtoWriter.WriteUInt32(a.arena_join_times, b);
 			}
 			// Unknown fields captured on read are re-emitted after the known ones. Field order
 			// therefore differs from the original bytes, but no data is lost.
@@ -543,21 +533,18 @@ namespace DorneLix
 			}
 			if (a.system_idSpecified)
 			{
-				int num = a.system_id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(num, b);
+				ProtoWriter.WriteInt32(a.system_id, b);
 			}
 			if (a.box_idSpecified)
 			{
-				int num2 = a.box_id;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(num2, b);
+				ProtoWriter.WriteInt32(a.box_id, b);
 			}
 			if (a.box_indexSpecified)
 			{
-				int num3 = a.box_index;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-				ProtoWriter.WriteInt32(num3, b);
+				ProtoWriter.WriteInt32(a.box_index, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -691,9 +678,8 @@ namespace DorneLix
 			}
 			if (a.versionSpecified)
 			{
-				uint @uint = a.version;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(@uint, b);
+				ProtoWriter.WriteUInt32(a.version, b);
 			}
 			List<AwardBoxFullData> systems = a.systems;
 			if (systems != null)

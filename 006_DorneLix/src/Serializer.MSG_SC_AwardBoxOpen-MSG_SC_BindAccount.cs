@@ -358,9 +358,8 @@ namespace DorneLix
             // still written, while an unset flag writes nothing.
             if (message.battlefield_idSpecified)
             {
-                int battlefieldId = message.battlefield_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(battlefieldId, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(message.battlefield_id, writer);
             }
             global::System.Collections.Generic.List<proto.BattlePlayerConnectState> states = message.conn_state;
             // A null list writes no field 2 entries.
@@ -467,15 +466,13 @@ namespace DorneLix
             {
                 // Negative indexes are legal here. They are encoded as 10-byte varints by
                 // WriteInt32.
-                int heroPosIndex = message.hero_pos_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(heroPosIndex, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(message.hero_pos_index, writer);
             }
             if (message.revive_timesSpecified)
             {
-                int reviveTimes = message.revive_times;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(reviveTimes, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(message.revive_times, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
         }

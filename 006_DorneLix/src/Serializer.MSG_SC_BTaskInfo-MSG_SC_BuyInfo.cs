@@ -17,15 +17,13 @@ namespace DorneLix
       }
       if (obj.versionSpecified)
       {
-        global::System.UInt32 __val = obj.version;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.version, writer);
       }
       if (obj.is_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_full, writer);
       }
       // A null list writes nothing and an empty list also writes nothing, so the reader cannot
       // tell the two apart.
@@ -46,29 +44,25 @@ namespace DorneLix
       }
       if (obj.cur_daySpecified)
       {
-        global::System.Int32 __val = obj.cur_day;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         // WriteInt32 on a negative day produces a ten-byte varint, for example -1 takes 10 bytes
         // where 1 takes one byte.
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.cur_day, writer);
       }
       if (obj.complete_mission_numSpecified)
       {
-        global::System.Int32 __val = obj.complete_mission_num;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.complete_mission_num, writer);
       }
       if (obj.final_awardSpecified)
       {
-        global::System.Boolean __val = obj.final_award;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.final_award, writer);
       }
       if (obj.buy_flagsSpecified)
       {
-        global::System.Int32 __val = obj.buy_flags;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.buy_flags, writer);
       }
       // Extension data captured on read is appended after all known fields, so unknown fields
       // survive a read-then-write round trip, though they move to the end.
@@ -333,15 +327,13 @@ namespace DorneLix
       }
       if (obj.versionSpecified)
       {
-        global::System.UInt32 __val = obj.version;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.version, writer);
       }
       if (obj.is_suit_exchange_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_suit_exchange_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_suit_exchange_full, writer);
       }
       // Every nested list in this message uses the same pattern: one length-prefixed entry per
       // element under its own field header, with a null or empty list writing nothing.
@@ -358,9 +350,8 @@ namespace DorneLix
       }
       if (obj.is_goblin_buy_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_goblin_buy_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_goblin_buy_full, writer);
       }
       if (obj.goblin_store_items != null)
       {
@@ -375,15 +366,13 @@ namespace DorneLix
       }
       if (obj.next_auto_refresh_timeSpecified)
       {
-        global::System.UInt32 __val = obj.next_auto_refresh_time;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.next_auto_refresh_time, writer);
       }
       if (obj.is_pit_buy_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_pit_buy_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_pit_buy_full, writer);
       }
       if (obj.pit_store_items != null)
       {
@@ -398,9 +387,8 @@ namespace DorneLix
       }
       if (obj.is_vip_buy_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_vip_buy_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_vip_buy_full, writer);
       }
       if (obj.vip_buy_times != null)
       {
@@ -415,15 +403,13 @@ namespace DorneLix
       }
       if (obj.is_vip_daily_awardSpecified)
       {
-        global::System.Boolean __val = obj.is_vip_daily_award;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_vip_daily_award, writer);
       }
       if (obj.is_money_buy_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_money_buy_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_money_buy_full, writer);
       }
       if (obj.money_buy_info != null)
       {
@@ -438,15 +424,13 @@ namespace DorneLix
       }
       if (obj.money_buy_timesSpecified)
       {
-        global::System.UInt32 __val = obj.money_buy_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.money_buy_times, writer);
       }
       if (obj.is_vip_box_items_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_vip_box_items_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_vip_box_items_full, writer);
       }
       if (obj.vip_box_items != null)
       {
@@ -463,21 +447,18 @@ namespace DorneLix
       }
       if (obj.melt_typeSpecified)
       {
-        global::System.Int32 __val = obj.melt_type;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.melt_type, writer);
       }
       if (obj.melt_next_refresh_timeSpecified)
       {
-        global::System.UInt32 __val = obj.melt_next_refresh_time;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.melt_next_refresh_time, writer);
       }
       if (obj.is_store_buy_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_store_buy_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_store_buy_full, writer);
       }
       if (obj.store_buy_times != null)
       {
@@ -492,57 +473,48 @@ namespace DorneLix
       }
       if (obj.draw_card_info_existSpecified)
       {
-        global::System.Boolean __val = obj.draw_card_info_exist;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.draw_card_info_exist, writer);
       }
       if (obj.draw_card_next_free_draw_timeSpecified)
       {
-        global::System.UInt32 __val = obj.draw_card_next_free_draw_time;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.draw_card_next_free_draw_time, writer);
       }
       if (obj.draw_card_equip_draw_timesSpecified)
       {
-        global::System.UInt32 __val = obj.draw_card_equip_draw_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.draw_card_equip_draw_times, writer);
       }
       if (obj.draw_card_equip_lucky_pointsSpecified)
       {
-        global::System.UInt32 __val = obj.draw_card_equip_lucky_points;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.draw_card_equip_lucky_points, writer);
       }
       if (obj.draw_card_equip_box_lucky_pointsSpecified)
       {
-        global::System.UInt32 __val = obj.draw_card_equip_box_lucky_points;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.draw_card_equip_box_lucky_points, writer);
       }
       if (obj.draw_card_equip_can_draw_timesSpecified)
       {
-        global::System.UInt32 __val = obj.draw_card_equip_can_draw_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.draw_card_equip_can_draw_times, writer);
       }
       if (obj.vip_box_idSpecified)
       {
-        global::System.Int32 __val = obj.vip_box_id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.vip_box_id, writer);
       }
       if (obj.soul_clone_timesSpecified)
       {
-        global::System.Int32 __val = obj.soul_clone_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.soul_clone_times, writer);
       }
       if (obj.max_base_soul_clone_timesSpecified)
       {
-        global::System.Int32 __val = obj.max_base_soul_clone_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.max_base_soul_clone_times, writer);
       }
       // Boolean lists are written unpacked: each flag gets its own field-30 header followed by one
       // varint byte, so three flags take six bytes.
@@ -578,33 +550,28 @@ namespace DorneLix
       }
       if (obj.is_month_card_info_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_month_card_info_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(33, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_month_card_info_full, writer);
       }
       if (obj.vip_daily_award_lvlSpecified)
       {
-        global::System.Int32 __val = obj.vip_daily_award_lvl;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(34, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.vip_daily_award_lvl, writer);
       }
       if (obj.pit_refresh_timesSpecified)
       {
-        global::System.Int32 __val = obj.pit_refresh_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(35, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.pit_refresh_times, writer);
       }
       if (obj.draw_card_bingo_left_timesSpecified)
       {
-        global::System.UInt32 __val = obj.draw_card_bingo_left_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(36, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.draw_card_bingo_left_times, writer);
       }
       if (obj.is_island_buy_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_island_buy_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(37, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_island_buy_full, writer);
       }
       if (obj.island_store_items != null)
       {
@@ -621,27 +588,23 @@ namespace DorneLix
       }
       if (obj.island_refresh_timesSpecified)
       {
-        global::System.Int32 __val = obj.island_refresh_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.island_refresh_times, writer);
       }
       if (obj.energy_buy_timesSpecified)
       {
-        global::System.Int32 __val = obj.energy_buy_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(40, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.energy_buy_times, writer);
       }
       if (obj.hero_auto_levelup_timesSpecified)
       {
-        global::System.Int32 __val = obj.hero_auto_levelup_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(41, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.hero_auto_levelup_times, writer);
       }
       if (obj.is_3v3_buy_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_3v3_buy_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(42, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_3v3_buy_full, writer);
       }
       if (obj.store_3v3_items != null)
       {
@@ -656,15 +619,13 @@ namespace DorneLix
       }
       if (obj.store_3v3_refresh_timesSpecified)
       {
-        global::System.Int32 __val = obj.store_3v3_refresh_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(44, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.store_3v3_refresh_times, writer);
       }
       if (obj.is_home_buy_fullSpecified)
       {
-        global::System.Boolean __val = obj.is_home_buy_full;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(45, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_home_buy_full, writer);
       }
       if (obj.store_home_items != null)
       {
@@ -679,9 +640,8 @@ namespace DorneLix
       }
       if (obj.store_home_refresh_timesSpecified)
       {
-        global::System.Int32 __val = obj.store_home_refresh_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(47, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.store_home_refresh_times, writer);
       }
       // As in the other writers, extension data kept from a previous read is written last, after
       // field 47.

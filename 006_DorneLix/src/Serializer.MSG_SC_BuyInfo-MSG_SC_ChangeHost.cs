@@ -726,17 +726,15 @@ namespace DorneLix {
 			// Optional scalars are written only when their Specified flag is set. A value of 0
 			// with the flag clear is omitted entirely, and reads back as not specified.
 			if (instance.issue_seqSpecified) {
-				int issue_seq = instance.issue_seq;
 				// Tag byte is (1 << 3) | 0 = 8 for a varint field 1.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(issue_seq, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(instance.issue_seq, dest);
 			}
 			if (instance.host_guidSpecified) {
-				ulong host_guid = instance.host_guid;
 				// host_guid goes out as an unsigned 64-bit varint, up to ten bytes. Read uses
 				// ReadUInt64 to match.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteUInt64(host_guid, dest);
+				ProtoBuf.ProtoWriter.WriteUInt64(instance.host_guid, dest);
 			}
 			List<proto.BattlePlayerConnectState> conn_state = instance.conn_state;
 			// A null list writes nothing. An empty list also writes nothing, so on read both come

@@ -57,21 +57,18 @@ namespace DorneLix {
       // "absent".
       if (instance.scene_idSpecified)
       {
-        int __value = instance.scene_id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.scene_id, writer);
       }
       if (instance.room_idSpecified)
       {
-        int __value = instance.room_id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.room_id, writer);
       }
       if (instance.room_countSpecified)
       {
-        int __value = instance.room_count;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.room_count, writer);
       }
       // Re-emits unknown fields kept from an earlier read. A message read and written again keeps
       // fields this code has no case for.
@@ -261,9 +258,8 @@ namespace DorneLix {
       if(instance.GetType() != typeof(global::proto.MSG_SC_ChatInfo)) ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_ChatInfo), instance.GetType());
       if (instance.free_chat_timesSpecified)
       {
-        int __value = instance.free_chat_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.free_chat_times, writer);
       }
       if (instance.sequence_chat_channels != null)
       {
@@ -387,9 +383,8 @@ namespace DorneLix {
       // create_time is an int32 varint, so a negative value costs 10 bytes like -1 above.
       if (instance.create_timeSpecified)
       {
-        int __value = instance.create_time;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(instance.create_time, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
     }

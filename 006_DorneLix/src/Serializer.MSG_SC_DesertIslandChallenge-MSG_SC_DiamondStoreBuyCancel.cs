@@ -167,29 +167,25 @@ namespace DorneLix
 			{
 				// version is unsigned, so WriteUInt32 keeps values above int.MaxValue as a
 				// positive varint of at most five bytes.
-				uint __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_version = obj.version;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteUInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_version, writer);
+				global::ProtoBuf.ProtoWriter.WriteUInt32(obj.version, writer);
 			}
 			if(obj.cur_progressSpecified)
 			{
-				int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_cur_progress = obj.cur_progress;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_cur_progress, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(obj.cur_progress, writer);
 			}
 			if(obj.reset_timesSpecified)
 			{
-				int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_reset_times = obj.reset_times;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_reset_times, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(obj.reset_times, writer);
 			}
 			// Field numbers skip 4. A field 4 arriving on the wire falls to the default case in
 			// Read and is kept as extension data.
 			if(obj.coinSpecified)
 			{
-				int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_coin = obj.coin;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_coin, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(obj.coin, writer);
 			}
 			// Sub-messages are length-prefixed, so StartSubItem and EndSubItem must pair around
 			// the nested write. A null reference writes nothing, so null and absent look the same
@@ -225,21 +221,18 @@ namespace DorneLix
 			// as a zero-length field.
 			if(obj.award_flagSpecified && obj.award_flag != null)
 			{
-				byte[] __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_award_flag = obj.award_flag;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, writer);
-				global::ProtoBuf.ProtoWriter.WriteBytes(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_award_flag, writer);
+				global::ProtoBuf.ProtoWriter.WriteBytes(obj.award_flag, writer);
 			}
 			if(obj.table_level_idSpecified)
 			{
-				int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_table_level_id = obj.table_level_id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_table_level_id, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(obj.table_level_id, writer);
 			}
 			if(obj.total_win_timesSpecified)
 			{
-				int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_total_win_times = obj.total_win_times;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DesertIslandInfo_total_win_times, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(obj.total_win_times, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
 		}
@@ -425,11 +418,10 @@ namespace DorneLix
 			}
 			if(obj.is_resetSpecified)
 			{
-				bool __pb__DorneLix_proto_MSG_SC_DesertIslandReset_is_reset = obj.is_reset;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				// WriteBoolean emits a one-byte varint, 1 or 0, and false is written too whenever
 				// is_resetSpecified is set.
-				global::ProtoBuf.ProtoWriter.WriteBoolean(__pb__DorneLix_proto_MSG_SC_DesertIslandReset_is_reset, writer);
+				global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_reset, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
 		}
@@ -561,15 +553,13 @@ namespace DorneLix
 			// out as a zero-length field.
 			if(obj.cp_order_idSpecified && obj.cp_order_id != null)
 			{
-				string __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_cp_order_id = obj.cp_order_id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
-				global::ProtoBuf.ProtoWriter.WriteString(__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_cp_order_id, writer);
+				global::ProtoBuf.ProtoWriter.WriteString(obj.cp_order_id, writer);
 			}
 			if(obj.diamond_idSpecified)
 			{
-				int __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_diamond_id = obj.diamond_id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_diamond_id, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(obj.diamond_id, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
 		}
@@ -711,17 +701,15 @@ namespace DorneLix
 			}
 			if(obj.cp_order_idSpecified && obj.cp_order_id != null)
 			{
-				string __pb__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_cp_order_id = obj.cp_order_id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
-				global::ProtoBuf.ProtoWriter.WriteString(__pb__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_cp_order_id, writer);
+				global::ProtoBuf.ProtoWriter.WriteString(obj.cp_order_id, writer);
 			}
 			// state is a plain int with no mapping table, so any value is written as it stands. A
 			// negative value takes ten bytes.
 			if(obj.stateSpecified)
 			{
-				int __pb__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_state = obj.state;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(__pb__DorneLix_proto_MSG_SC_DiamondStoreBuyCancel_state, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(obj.state, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
 		}

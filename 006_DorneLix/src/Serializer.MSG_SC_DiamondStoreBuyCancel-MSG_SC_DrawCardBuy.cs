@@ -133,9 +133,8 @@ ProtoReader.NoteObject( instance = new proto.MSG_SC_DiamondStoreBuyCancel(), sou
 			}
 			if (instance.idSpecified)
 			{
-					int num = instance.id;
 					ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-					ProtoWriter.WriteInt32(num, dest);
+					ProtoWriter.WriteInt32(instance.id, dest);
 			}
 			if (instance.cp_order_idSpecified)
 			{
@@ -358,9 +357,8 @@ private static proto.MSG_SC_DiamondStoreList Read(proto.MSG_SC_DiamondStoreList 
 			{
 					// gid is an unsigned 32-bit varint. For example, 300 encodes as the two bytes
 					// 0xAC 0x02.
-					uint num = instance.gid;
 					ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-					ProtoWriter.WriteUInt32(num, dest);
+					ProtoWriter.WriteUInt32(instance.gid, dest);
 			}
 			{
 					List<proto.SockConnectInfo> list = instance.connect_infos;
@@ -384,9 +382,8 @@ private static proto.MSG_SC_DiamondStoreList Read(proto.MSG_SC_DiamondStoreList 
 			{
 					// guid is an unsigned 64-bit varint, so it takes 1 to 10 bytes depending on
 					// its size.
-					ulong num = instance.guid;
 					ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-					ProtoWriter.WriteUInt64(num, dest);
+					ProtoWriter.WriteUInt64(instance.guid, dest);
 			}
 			if (instance.msgSpecified)
 			{
@@ -537,15 +534,13 @@ private static proto.MSG_SC_Dispatch Read(proto.MSG_SC_Dispatch instance, ProtoB
 			{
 					// A bool goes out as a varint 0 or 1. False is still written when its flag is
 					// set.
-					bool flag = instance.diamond_draw;
 					ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-					ProtoWriter.WriteBoolean(flag, dest);
+					ProtoWriter.WriteBoolean(instance.diamond_draw, dest);
 			}
 			if (instance.hero_drawSpecified)
 			{
-					bool flag = instance.hero_draw;
 					ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-					ProtoWriter.WriteBoolean(flag, dest);
+					ProtoWriter.WriteBoolean(instance.hero_draw, dest);
 			}
 			if (instance.draw_typeSpecified)
 			{

@@ -295,17 +295,15 @@ namespace DorneLix
             // decides whether the field appears.
             if (a.reconnectSpecified)
             {
-                bool reconnect = a.reconnect;
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-                ProtoWriter.WriteBoolean(reconnect, b);
+                ProtoWriter.WriteBoolean(a.reconnect, b);
             }
             if (a.step_idSpecified)
             {
-                int step_id = a.step_id;
                 // Field numbers skip 2. Writing step_id under any other number would change how
                 // older readers see it.
                 ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
-                ProtoWriter.WriteInt32(step_id, b);
+                ProtoWriter.WriteInt32(a.step_id, b);
             }
             ProtoWriter.AppendExtensionData(a, b);
         }
@@ -728,9 +726,8 @@ namespace DorneLix
             }
             if (a.versionSpecified)
             {
-                uint version = a.version;
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-                ProtoWriter.WriteUInt32(version, b);
+                ProtoWriter.WriteUInt32(a.version, b);
             }
             // Each byte array is written raw as its own length-delimited field 2. The same applies
             // to fields 5, 7 and 9.
@@ -780,9 +777,8 @@ namespace DorneLix
             // negative int32 takes ten bytes on the wire.
             if (a.sweep_timesSpecified)
             {
-                int sweep_times = a.sweep_times;
                 ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
-                ProtoWriter.WriteInt32(sweep_times, b);
+                ProtoWriter.WriteInt32(a.sweep_times, b);
             }
             if (a.map_enter_flag != null)
             {
@@ -795,9 +791,8 @@ namespace DorneLix
             }
             if (a.next_sweep_reset_timeSpecified)
             {
-                int next_sweep_reset_time = a.next_sweep_reset_time;
                 ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
-                ProtoWriter.WriteInt32(next_sweep_reset_time, b);
+                ProtoWriter.WriteInt32(a.next_sweep_reset_time, b);
             }
             if (a.section_unlock_flag != null)
             {

@@ -153,16 +153,14 @@ namespace DorneLix
             // svr_time has no Specified flag, so field 1 is written on every call, including when
             // it is 0. It goes out as a 4-byte Fixed32 float, so the wire size is fixed at a
             // 1-byte header plus 4 bytes.
-            float svr_time = a.svr_time;
             ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);
-            ProtoWriter.WriteSingle(svr_time, b);
+            ProtoWriter.WriteSingle(a.svr_time, b);
             // kicked is optional. It is written only when kickedSpecified is set, so a false value
             // can still be sent deliberately.
             if (a.kickedSpecified)
             {
-                bool kicked = a.kicked;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(kicked, b);
+                ProtoWriter.WriteBoolean(a.kicked, b);
             }
             // Extension data goes last, after the known fields, so unknown fields kept from an
             // earlier read are written back unchanged.
@@ -524,11 +522,10 @@ namespace DorneLix
             }
             if (a.grid_idSpecified)
             {
-                uint grid_id = a.grid_id;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                 // grid_id is a uint written as a varint, so 300 takes two bytes and values of 2^28
                 // or more take five.
-                ProtoWriter.WriteUInt32(grid_id, b);
+                ProtoWriter.WriteUInt32(a.grid_id, b);
             }
             if (a.typeSpecified)
             {
@@ -746,15 +743,13 @@ namespace DorneLix
             }
             if (a.versionSpecified)
             {
-                uint version = a.version;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                ProtoWriter.WriteUInt32(version, b);
+                ProtoWriter.WriteUInt32(a.version, b);
             }
             if (a.full_friendSpecified)
             {
-                bool full_friend = a.full_friend;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(full_friend, b);
+                ProtoWriter.WriteBoolean(a.full_friend, b);
             }
             // A null list writes nothing, and so does an empty list. The reader cannot tell the
             // two apart.
@@ -781,9 +776,8 @@ namespace DorneLix
             }
             if (a.full_friend_newsSpecified)
             {
-                bool full_friend_news = a.full_friend_news;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(full_friend_news, b);
+                ProtoWriter.WriteBoolean(a.full_friend_news, b);
             }
             List<proto.FriendNewsInfo> friend_news_list = a.friend_news_list;
             if (friend_news_list != null)
@@ -802,9 +796,8 @@ namespace DorneLix
             }
             if (a.full_friend_applySpecified)
             {
-                bool full_friend_apply = a.full_friend_apply;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(full_friend_apply, b);
+                ProtoWriter.WriteBoolean(a.full_friend_apply, b);
             }
             List<proto.FriendApplyInfo> friend_apply_list = a.friend_apply_list;
             if (friend_apply_list != null)
@@ -823,9 +816,8 @@ namespace DorneLix
             }
             if (a.full_blackSpecified)
             {
-                bool full_black = a.full_black;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(full_black, b);
+                ProtoWriter.WriteBoolean(a.full_black, b);
             }
             List<proto.FriendBlackInfo> black_list = a.black_list;
             if (black_list != null)
@@ -844,9 +836,8 @@ namespace DorneLix
             }
             if (a.full_energySpecified)
             {
-                bool full_energy = a.full_energy;
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
-                ProtoWriter.WriteBoolean(full_energy, b);
+                ProtoWriter.WriteBoolean(a.full_energy, b);
             }
             List<proto.FriendEnergyInfo> energy_msgs = a.energy_msgs;
             if (energy_msgs != null)

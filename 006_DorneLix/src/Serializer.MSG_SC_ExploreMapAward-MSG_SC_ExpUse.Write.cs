@@ -22,15 +22,13 @@ namespace DorneLix
             {
                 // Negative int32 values are written as ten-byte varints, since WriteInt32
                 // sign-extends them and does not zigzag-encode.
-                int val = obj.@section_index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.@section_index, writer);
             }
             if(obj.map_typeSpecified)
             {
-                int val = obj.@map_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.@map_type, writer);
             }
             if(obj.award_typeSpecified)
             {
@@ -81,9 +79,8 @@ namespace DorneLix
             }
             if(obj.award_indexSpecified)
             {
-                int val = obj.@award_index;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.@award_index, writer);
             }
             // Unknown fields kept from an earlier read are written after the known ones, so a
             // round trip keeps them even though the field order may change.
@@ -131,15 +128,13 @@ namespace DorneLix
                 ThrowUnexpectedSubtype(typeof(proto.MSG_SC_ExploreSectionUnlock), obj.GetType());
             if(obj.section_indexSpecified)
             {
-                int val = obj.@section_index;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.@section_index, writer);
             }
             if(obj.map_typeSpecified)
             {
-                int val = obj.@map_type;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.@map_type, writer);
             }
             if(obj.ret_typeSpecified)
             {
@@ -200,9 +195,8 @@ namespace DorneLix
                 ThrowUnexpectedSubtype(typeof(proto.MSG_SC_ExploreSyn), obj.GetType());
             if(obj.versionSpecified)
             {
-                uint val = obj.@version;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(val, writer);
+                ProtoWriter.WriteUInt32(obj.@version, writer);
             }
             if(obj.syn_flagSpecified)
             {
@@ -234,15 +228,13 @@ namespace DorneLix
             }
             if(obj.sweep_timesSpecified)
             {
-                int val = obj.@sweep_times;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.@sweep_times, writer);
             }
             if(obj.next_sweep_reset_timeSpecified)
             {
-                int val = obj.@next_sweep_reset_time;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(val, writer);
+                ProtoWriter.WriteInt32(obj.@next_sweep_reset_time, writer);
             }
             {
                 // Every element gets its own field-6 header; a zero-length array is still written

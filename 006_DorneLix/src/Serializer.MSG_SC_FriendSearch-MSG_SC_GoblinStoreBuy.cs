@@ -132,9 +132,8 @@ namespace DorneLix
             // present.
             if (instance.issue_seqSpecified)
             {
-                int tmp1 = instance.issue_seq;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(tmp1, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.issue_seq, dest);
             }
             // A null list and an empty list both write no field 2, so a reader cannot tell them
             // apart.
@@ -478,9 +477,8 @@ namespace DorneLix
             // two from separate fields and does not compare them.
             if (instance.room_countSpecified)
             {
-                int tmp11 = instance.room_count;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(tmp11, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(instance.room_count, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }

@@ -193,16 +193,14 @@ public sealed partial class Serializer : TypeModel {
         if(obj.session_idSpecified) {
             // session_id is unsigned, so values above int.MaxValue are written as a positive
             // varint of at most five bytes.
-            uint val = obj.session_id;
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(obj.session_id, writer);
         }
         // false is still written when has_charSpecified is set, as a one-byte varint 0. Only the
         // flag decides whether the field appears.
         if(obj.has_charSpecified) {
-            bool val = obj.has_char;
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteBoolean(obj.has_char, writer);
         }
         if(obj.msgSpecified) {
             string val = obj.msg;
@@ -214,9 +212,8 @@ public sealed partial class Serializer : TypeModel {
             }
         }
         if(obj.enable_chargeSpecified) {
-            bool val = obj.enable_charge;
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteBoolean(obj.enable_charge, writer);
         }
         if(obj.announce_envSpecified) {
             string val = obj.announce_env;
@@ -226,31 +223,26 @@ public sealed partial class Serializer : TypeModel {
             }
         }
         if(obj.enable_snSpecified) {
-            bool val = obj.enable_sn;
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteBoolean(obj.enable_sn, writer);
         }
         if(obj.enable_month_cardSpecified) {
-            bool val = obj.enable_month_card;
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteBoolean(obj.enable_month_card, writer);
         }
         if(obj.enable_kefuSpecified) {
-            bool val = obj.enable_kefu;
             ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteBoolean(obj.enable_kefu, writer);
         }
         if(obj.kick_timeoutSpecified) {
-            int val = obj.kick_timeout;
             ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.kick_timeout, writer);
         }
         // timezone is a signed Int32 written as a plain varint, not zigzag. A negative value such
         // as -5 takes ten bytes. kick_timeout above is encoded the same way.
         if(obj.timezoneSpecified) {
-            int val = obj.timezone;
             ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.timezone, writer);
         }
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
     }
@@ -401,19 +393,16 @@ public sealed partial class Serializer : TypeModel {
     private static void Write(proto.MSG_SC_GuildAddSupply obj, ProtoWriter writer) {
         if(((object)obj).GetType() != typeof(proto.MSG_SC_GuildAddSupply)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_SC_GuildAddSupply), obj.GetType());
         if(obj.supplySpecified) {
-            int val = obj.supply;
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.supply, writer);
         }
         if(obj.unit_valueSpecified) {
-            int val = obj.unit_value;
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.unit_value, writer);
         }
         if(obj.award_unit_valueSpecified) {
-            int val = obj.award_unit_value;
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.award_unit_value, writer);
         }
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
     }
@@ -549,9 +538,8 @@ public sealed partial class Serializer : TypeModel {
     private static void Write(proto.MSG_SC_GuildApplyJoin obj, ProtoWriter writer) {
         if(((object)obj).GetType() != typeof(proto.MSG_SC_GuildApplyJoin)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_SC_GuildApplyJoin), obj.GetType());
         if(obj.guild_idSpecified) {
-            int val = obj.guild_id;
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(obj.guild_id, writer);
         }
         // Each GuildInfo is written as a separate field 2 entry in list order, and Read appends
         // them in that same order.

@@ -40,11 +40,10 @@ namespace DorneLix
 			// written when flagged.
 			if (a.member_countSpecified)
 			{
-				int member_count = a.member_count;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				// A negative int32 is sign-extended to a 10-byte varint, so -1 costs 10 bytes
 				// while 1 costs 1.
-				ProtoWriter.WriteInt32(member_count, b);
+				ProtoWriter.WriteInt32(a.member_count, b);
 			}
 			// Unknown fields captured on read are appended after the known ones, so fields this
 			// model does not define pass through a round trip.
@@ -137,9 +136,8 @@ namespace DorneLix
 			}
 			if (a.idSpecified)
 			{
-				int id = a.id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(id, b);
+				ProtoWriter.WriteInt32(a.id, b);
 			}
 			if (a.nameSpecified)
 			{
@@ -277,15 +275,13 @@ namespace DorneLix
 			}
 			if (a.levelSpecified)
 			{
-				int level = a.level;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(level, b);
+				ProtoWriter.WriteInt32(a.level, b);
 			}
 			if (a.flourishSpecified)
 			{
-				int flourish = a.flourish;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(flourish, b);
+				ProtoWriter.WriteInt32(a.flourish, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -344,27 +340,23 @@ namespace DorneLix
 			}
 			if (a.mail_remain_timeSpecified)
 			{
-				int mail_remain_time = a.mail_remain_time;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(mail_remain_time, b);
+				ProtoWriter.WriteInt32(a.mail_remain_time, b);
 			}
 			if (a.push_remain_timeSpecified)
 			{
-				int push_remain_time = a.push_remain_time;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(push_remain_time, b);
+				ProtoWriter.WriteInt32(a.push_remain_time, b);
 			}
 			if (a.left_diamond_numSpecified)
 			{
-				int left_diamond_num = a.left_diamond_num;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(left_diamond_num, b);
+				ProtoWriter.WriteInt32(a.left_diamond_num, b);
 			}
 			if (a.left_money_numSpecified)
 			{
-				int left_money_num = a.left_money_num;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-				ProtoWriter.WriteInt32(left_money_num, b);
+				ProtoWriter.WriteInt32(a.left_money_num, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -486,11 +478,10 @@ namespace DorneLix
 			}
 			if (a.kicked_member_guidSpecified)
 			{
-				ulong kicked_member_guid = a.kicked_member_guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				// The guid is written as an unsigned varint with no sign handling. Values from
 				// 2^63 up take 10 bytes.
-				ProtoWriter.WriteUInt64(kicked_member_guid, b);
+				ProtoWriter.WriteUInt64(a.kicked_member_guid, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -604,9 +595,8 @@ namespace DorneLix
 			{
 				// create_time is unsigned, so values above int.MaxValue keep their meaning instead
 				// of turning negative.
-				uint create_time = a.create_time;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(create_time, b);
+				ProtoWriter.WriteUInt32(a.create_time, b);
 			}
 			if (a.dataSpecified)
 			{
@@ -705,23 +695,20 @@ namespace DorneLix
 			}
 			if (a.is_massSpecified)
 			{
-				bool is_mass = a.is_mass;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				// Written as varint 0 or 1. A false value is still sent when is_massSpecified is
 				// set.
-				ProtoWriter.WriteBoolean(is_mass, b);
+				ProtoWriter.WriteBoolean(a.is_mass, b);
 			}
 			if (a.mass_numSpecified)
 			{
-				int mass_num = a.mass_num;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(mass_num, b);
+				ProtoWriter.WriteInt32(a.mass_num, b);
 			}
 			if (a.end_timeSpecified)
 			{
-				int end_time = a.end_time;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(end_time, b);
+				ProtoWriter.WriteInt32(a.end_time, b);
 			}
 			List<proto.MSG_SC_GuildMassInfo.MassMemberInfo> mass_member_list = a.mass_member_list;
 			if (mass_member_list != null)

@@ -159,11 +159,10 @@ namespace DorneLix
 			// flagged, and an unflagged value is left out even if it is non-zero.
 			if(instance.mission_idSpecified == true)
 			{
-				int missionId = instance.mission_id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				// WriteInt32 uses a plain varint. A value of 1 takes one byte, but a negative
 				// value such as -1 takes ten.
-				global::ProtoBuf.ProtoWriter.WriteInt32(missionId, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.mission_id, dest);
 			}
 			
 			global::System.Collections.Generic.List<proto.UserAwardInfo> awards = instance.awards;
@@ -359,16 +358,14 @@ namespace DorneLix
 			
 			if(instance.member_guidSpecified == true)
 			{
-				ulong memberGuid = instance.member_guid;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteUInt64(memberGuid, dest);
+				global::ProtoBuf.ProtoWriter.WriteUInt64(instance.member_guid, dest);
 			}
 			
 			if(instance.titleSpecified == true)
 			{
-				int title = instance.title;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(title, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.title, dest);
 			}
 			
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance: (global::ProtoBuf.IExtensible)instance, writer: dest);
@@ -424,16 +421,14 @@ namespace DorneLix
 			
 			if(instance.new_red_packetSpecified == true)
 			{
-				bool newRedPacket = instance.new_red_packet;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteBoolean(newRedPacket, dest);
+				global::ProtoBuf.ProtoWriter.WriteBoolean(instance.new_red_packet, dest);
 			}
 			
 			if(instance.new_applicantSpecified == true)
 			{
-				bool newApplicant = instance.new_applicant;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteBoolean(newApplicant, dest);
+				global::ProtoBuf.ProtoWriter.WriteBoolean(instance.new_applicant, dest);
 			}
 			
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance: (global::ProtoBuf.IExtensible)instance, writer: dest);
@@ -545,9 +540,8 @@ namespace DorneLix
 			
 			if(instance.join_level_limitSpecified == true)
 			{
-				int joinLevelLimit = instance.join_level_limit;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(joinLevelLimit, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.join_level_limit, dest);
 			}
 			
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(instance: (global::ProtoBuf.IExtensible)instance, writer: dest);
@@ -653,32 +647,28 @@ namespace DorneLix
 			
 			if(instance.versionSpecified == true)
 			{
-				uint version = instance.version;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				// The value is an unsigned varint: 300 is sent as two bytes, 0xAC 0x02.
-				global::ProtoBuf.ProtoWriter.WriteUInt32(version, dest);
+				global::ProtoBuf.ProtoWriter.WriteUInt32(instance.version, dest);
 			}
 			
 			if(instance.guild_guidSpecified == true)
 			{
 				// An unsigned 64-bit varint takes 1 to 10 bytes depending on size.
-				ulong guildGuid = instance.guild_guid;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteUInt64(guildGuid, dest);
+				global::ProtoBuf.ProtoWriter.WriteUInt64(instance.guild_guid, dest);
 			}
 			
 			if(instance.coinSpecified == true)
 			{
-				int coin = instance.coin;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(coin, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.coin, dest);
 			}
 			
 			if(instance.store_refresh_timesSpecified == true)
 			{
-				int storeRefreshTimes = instance.store_refresh_times;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(storeRefreshTimes, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.store_refresh_times, dest);
 			}
 			
 			if(instance.store_goods_bug_flagSpecified == true)
@@ -715,16 +705,14 @@ namespace DorneLix
 			
 			if(instance.gold_donate_timesSpecified == true)
 			{
-				int goldDonateTimes = instance.gold_donate_times;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(goldDonateTimes, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.gold_donate_times, dest);
 			}
 			
 			if(instance.diamond_donate_timesSpecified == true)
 			{
-				int diamondDonateTimes = instance.diamond_donate_times;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(diamondDonateTimes, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.diamond_donate_times, dest);
 			}
 			
 			proto.MSG_SC_GuildSynInfo.WarInfo warInfo = instance.war_info;

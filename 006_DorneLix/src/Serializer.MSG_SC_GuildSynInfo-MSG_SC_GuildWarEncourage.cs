@@ -155,23 +155,20 @@ namespace DorneLix {
             // subclass's extra state would be lost without notice.
             if (writingType != typeof(proto.MSG_SC_GuildSynInfo.BaseInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_SC_GuildSynInfo.BaseInfo), writingType);
             if (instance.guild_levelSpecified) {
-                var __pFieldValue = instance.guild_level;
                 // The tag is (field << 3) | wire type. Field 1 as a varint gives 8; field 4 as
                 // length-delimited gives (4 << 3) | 2 = 34.
                 ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Int32 uses a sign-extended varint. For example, 300 takes 2 bytes but -1 takes
                 // 10, so negative values cost the most space.
-                ProtoWriter.WriteInt32(__pFieldValue, dest);
+                ProtoWriter.WriteInt32(instance.guild_level, dest);
             }
             if (instance.contributionSpecified) {
-                var __pFieldValue = instance.contribution;
                 ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pFieldValue, dest);
+                ProtoWriter.WriteInt32(instance.contribution, dest);
             }
             if (instance.titleSpecified) {
-                var __pFieldValue = instance.title;
                 ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pFieldValue, dest);
+                ProtoWriter.WriteInt32(instance.title, dest);
             }
             if (instance.guild_nameSpecified) {
                 var __pFieldValue = instance.guild_name;
@@ -183,9 +180,8 @@ namespace DorneLix {
                 }
             }
             if (instance.signSpecified) {
-                var __pFieldValue = instance.sign;
                 ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(__pFieldValue, dest);
+                ProtoWriter.WriteUInt32(instance.sign, dest);
             }
             // Extension data is written after the known fields. Readers accept fields in any
             // order, so this placement is fine.
@@ -254,9 +250,8 @@ namespace DorneLix {
             // is_mass is sent whenever its flag is set, including false. A receiver can then tell
             // an explicit false from no data.
             if (instance.is_massSpecified) {
-                var __pFieldValue = instance.is_mass;
                 ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(__pFieldValue, dest);
+                ProtoWriter.WriteBoolean(instance.is_mass, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -291,9 +286,8 @@ namespace DorneLix {
             var writingType = instance.GetType();
             if (writingType != typeof(proto.MSG_SC_GuildSynInfo.MissionInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_SC_GuildSynInfo.MissionInfo), writingType);
             if (instance.have_mission_hintSpecified) {
-                var __pFieldValue = instance.have_mission_hint;
                 ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(__pFieldValue, dest);
+                ProtoWriter.WriteBoolean(instance.have_mission_hint, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -357,9 +351,8 @@ namespace DorneLix {
             // is_double follows the same rule as the other flags: false is sent when flagged and
             // omitted when not.
             if (instance.is_doubleSpecified) {
-                var __pFieldValue = instance.is_double;
                 ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(__pFieldValue, dest);
+                ProtoWriter.WriteBoolean(instance.is_double, dest);
             }
             // enemy_guild has no Specified flag. It is written whenever it is non-null and omitted
             // otherwise.
@@ -375,24 +368,20 @@ namespace DorneLix {
                 ProtoWriter.EndSubItem(token, dest);
             }
             if (instance.encourage_timesSpecified) {
-                var __pFieldValue = instance.encourage_times;
                 ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pFieldValue, dest);
+                ProtoWriter.WriteInt32(instance.encourage_times, dest);
             }
             if (instance.next_start_timeSpecified) {
-                var __pFieldValue = instance.next_start_time;
                 ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pFieldValue, dest);
+                ProtoWriter.WriteInt32(instance.next_start_time, dest);
             }
             if (instance.self_win_timesSpecified) {
-                var __pFieldValue = instance.self_win_times;
                 ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pFieldValue, dest);
+                ProtoWriter.WriteInt32(instance.self_win_times, dest);
             }
             if (instance.enemy_win_timesSpecified) {
-                var __pFieldValue = instance.enemy_win_times;
                 ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(__pFieldValue, dest);
+                ProtoWriter.WriteInt32(instance.enemy_win_times, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
         }

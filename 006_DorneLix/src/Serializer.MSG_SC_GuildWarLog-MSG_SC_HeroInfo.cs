@@ -144,27 +144,23 @@ namespace DorneLix
             }
             if (message.enemy_war_pointSpecified)
             {
-                int enemy_war_point = message.enemy_war_point;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(enemy_war_point, writer);
+                ProtoWriter.WriteInt32(message.enemy_war_point, writer);
             }
             if (message.enemy_signSpecified)
             {
-                int enemy_sign = message.enemy_sign;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(enemy_sign, writer);
+                ProtoWriter.WriteInt32(message.enemy_sign, writer);
             }
             if (message.enemy_win_timesSpecified)
             {
-                int enemy_win_times = message.enemy_win_times;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(enemy_win_times, writer);
+                ProtoWriter.WriteInt32(message.enemy_win_times, writer);
             }
             if (message.self_win_timesSpecified)
             {
-                int self_win_times = message.self_win_times;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteInt32(self_win_times, writer);
+                ProtoWriter.WriteInt32(message.self_win_times, writer);
             }
             if (message.resultSpecified)
             {
@@ -186,18 +182,16 @@ namespace DorneLix
             }
             if (message.create_timeSpecified)
             {
-                int create_time = message.create_time;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 // create_time is written as a signed int32 varint, so values up to 2147483647 fit;
                 // a negative value would take ten bytes.
-                ProtoWriter.WriteInt32(create_time, writer);
+                ProtoWriter.WriteInt32(message.create_time, writer);
             }
             if (message.is_doubleSpecified)
             {
-                bool is_double = message.is_double;
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 // Booleans go out as a one-byte varint, 0 or 1.
-                ProtoWriter.WriteBoolean(is_double, writer);
+                ProtoWriter.WriteBoolean(message.is_double, writer);
             }
             if (message.conditionSpecified)
             {
@@ -559,17 +553,15 @@ namespace DorneLix
             }
             if (message.versionSpecified)
             {
-                uint version = message.version;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // version is unsigned, so values above 2147483647 are written without the ten-byte
                 // sign extension that a negative int32 would get.
-                ProtoWriter.WriteUInt32(version, writer);
+                ProtoWriter.WriteUInt32(message.version, writer);
             }
             if (message.is_fullSpecified)
             {
-                bool is_full = message.is_full;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                ProtoWriter.WriteBoolean(is_full, writer);
+                ProtoWriter.WriteBoolean(message.is_full, writer);
             }
             List<proto.HeroInfo> heros = message.heros;
             if (heros != null)

@@ -17,9 +17,8 @@ namespace DorneLix {
 				// presence intact across a round trip.
 				if (obj.indexSpecified)
 				{
-					uint __field_value = obj.index;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteUInt32(__field_value, dest);
+					global::ProtoBuf.ProtoWriter.WriteUInt32(obj.index, dest);
 				}
 				// Unknown fields captured during Read are re-emitted here, so a message passed
 				// through this client keeps fields it does not understand. This must come after
@@ -96,9 +95,8 @@ namespace DorneLix {
 				}
 				if (obj.hero_indexSpecified)
 				{
-					int __field_value = obj.hero_index;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(__field_value, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(obj.hero_index, dest);
 				}
 				global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 			}
@@ -159,9 +157,8 @@ namespace DorneLix {
 				}
 				if (obj.indexSpecified)
 				{
-					uint __field_value = obj.index;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteUInt32(__field_value, dest);
+					global::ProtoBuf.ProtoWriter.WriteUInt32(obj.index, dest);
 				}
 				global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 			}
@@ -252,15 +249,13 @@ namespace DorneLix {
 				if (obj.home_guidSpecified)
 				{
 					// home_guid is a full uint64 varint, so a large guid can take up to 10 bytes.
-					ulong __field_value = obj.home_guid;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteUInt64(__field_value, dest);
+					global::ProtoBuf.ProtoWriter.WriteUInt64(obj.home_guid, dest);
 				}
 				if (obj.building_indexSpecified)
 				{
-					int __field_value = obj.building_index;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(__field_value, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(obj.building_index, dest);
 				}
 				if (obj.typeSpecified)
 				{

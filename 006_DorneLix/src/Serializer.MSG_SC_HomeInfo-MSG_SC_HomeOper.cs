@@ -19,21 +19,18 @@ namespace DorneLix
 		    if (instance.GetType() != typeof(proto.MSG_SC_HomeInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_SC_HomeInfo), instance.GetType());
             if(typed.versionSpecified)
             {
-                var __value = typed.version;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(typed.version, writer);
             }
             if(typed.home_createSpecified)
             {
-                var __value = typed.home_create;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(typed.home_create, writer);
             }
             if(typed.helpother_timesSpecified)
             {
-                var __value = typed.helpother_times;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(typed.helpother_times, writer);
             }
             // Guids are written unpacked, with a field-4 header before every element. A null list
             // writes nothing, the same as an empty one. List order is kept on the wire.
@@ -86,42 +83,36 @@ namespace DorneLix
             }
             if(typed.robother_timesSpecified)
             {
-                var __value = typed.robother_times;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(typed.robother_times, writer);
             }
             if(typed.cur_praise_timesSpecified)
             {
-                var __value = typed.cur_praise_times;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(typed.cur_praise_times, writer);
             }
             // Field 9 is written as int32, so a negative limit is encoded in 10 bytes.
             if(typed.max_praise_tiemsSpecified)
             {
-                var __value = typed.max_praise_tiems;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(typed.max_praise_tiems, writer);
             }
             if(typed.cur_worship_timesSpecified)
             {
-                var __value = typed.cur_worship_times;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(typed.cur_worship_times, writer);
             }
             if(typed.max_worship_tiemsSpecified)
             {
-                var __value = typed.max_worship_tiems;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(typed.max_worship_tiems, writer);
             }
             // This field is written only when it is both flagged and non-null. A flagged but null
             // array produces no field 12 at all.
             if(typed.notify_flagsSpecified && typed.notify_flags is not null)
             {
-                var __value = typed.notify_flags;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, writer);
-                global::ProtoBuf.ProtoWriter.WriteBytes(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteBytes(typed.notify_flags, writer);
             }
             if(typed.praise_guids is not null)
             {
@@ -149,9 +140,8 @@ namespace DorneLix
             }
             if(typed.log_unread_countSpecified)
             {
-                var __value = typed.log_unread_count;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(typed.log_unread_count, writer);
             }
             // Unknown fields captured during Read are appended after the known ones. A message
             // that is read and written back therefore keeps fields this schema does not define.
@@ -354,15 +344,13 @@ namespace DorneLix
 		    if (instance.GetType() != typeof(proto.MSG_SC_HomeInfo.TotemKeyData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.MSG_SC_HomeInfo.TotemKeyData), instance.GetType());
             if(typed.config_idSpecified)
             {
-                var __value = typed.config_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(typed.config_id, writer);
             }
             if(typed.levelSpecified)
             {
-                var __value = typed.level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteInt32(typed.level, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(typed, writer);
         }
@@ -463,17 +451,15 @@ namespace DorneLix
             // maximum 4294967295 takes five.
             if(typed.create_timeSpecified)
             {
-                var __value = typed.create_time;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(typed.create_time, writer);
             }
             // Written only when flagged and non-null. An empty string is still written as a
             // zero-length field.
             if(typed.dataSpecified && typed.data is not null)
             {
-                var __value = typed.data;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
-                global::ProtoBuf.ProtoWriter.WriteString(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteString(typed.data, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(typed, writer);
         }
@@ -629,9 +615,8 @@ namespace DorneLix
             // up to 10 bytes for the largest guids.
             if(typed.home_guidSpecified)
             {
-                var __value = typed.home_guid;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                global::ProtoBuf.ProtoWriter.WriteUInt64(__value, writer);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(typed.home_guid, writer);
             }
             if(typed.typeSpecified)
             {

@@ -25,11 +25,10 @@ namespace DorneLix
                 // tell "unset" from "absent".
                 if (obj.versionSpecified)
                 {
-                    var val = obj.version;
                     // The field header is (field << 3) | wire type, so field 1 as a varint is the
                     // single byte 0x08. A uint32 of 300 then follows as the two bytes 0xAC 0x02.
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                    global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+                    global::ProtoBuf.ProtoWriter.WriteUInt32(obj.version, writer);
                 }
             }
 
@@ -249,9 +248,8 @@ namespace DorneLix
             {
                 if (obj.session_idSpecified)
                 {
-                    var val = obj.session_id;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                    global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+                    global::ProtoBuf.ProtoWriter.WriteUInt32(obj.session_id, writer);
                 }
             }
 
@@ -362,9 +360,8 @@ namespace DorneLix
                 // header is 0x58, and for field 13 it is 0x68.
                 if (obj.server_encryptSpecified)
                 {
-                    var val = obj.server_encrypt;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
-                    global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+                    global::ProtoBuf.ProtoWriter.WriteBoolean(obj.server_encrypt, writer);
                 }
             }
 
@@ -383,9 +380,8 @@ namespace DorneLix
             {
                 if (obj.adultSpecified)
                 {
-                    var val = obj.adult;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
-                    global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+                    global::ProtoBuf.ProtoWriter.WriteBoolean(obj.adult, writer);
                 }
             }
 

@@ -79,11 +79,10 @@ namespace DorneLix
             // sent if the flag is set, and a nonzero id is dropped if the flag is not set.
             if (obj.mail_idSpecified)
             {
-                ulong val = obj.mail_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // The id is encoded as an unsigned varint. For example, 300 takes two bytes, and
                 // the largest ulong takes ten.
-                global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(obj.mail_id, dest);
             }
             // Extension data is written last, after all known fields. Unknown fields read earlier
             // are therefore sent on unchanged.
@@ -289,23 +288,20 @@ namespace DorneLix
             // and 3 must match the reader below.
             if (obj.idSpecified)
             {
-                int val = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // A plain int32 varint is used, so a negative id, type or count costs ten bytes.
                 // For example, 5 takes one byte and -5 takes ten.
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.typeSpecified)
             {
-                int val = obj.type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.type, dest);
             }
             if (obj.need_cntSpecified)
             {
-                int val = obj.need_cnt;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.need_cnt, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
         }
@@ -458,9 +454,8 @@ namespace DorneLix
             // The mission id is a plain int32 with no range check.
             if (obj.idSpecified)
             {
-                int val = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
         }

@@ -133,15 +133,13 @@ namespace DorneLix
 			}
 			if (message.guild_idSpecified)
 			{
-				int guild_id = message.guild_id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(guild_id, writer);
+				ProtoWriter.WriteInt32(message.guild_id, writer);
 			}
 			if (message.guild_guidSpecified)
 			{
-				ulong guild_guid = message.guild_guid;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-				ProtoWriter.WriteUInt64(guild_guid, writer);
+				ProtoWriter.WriteUInt64(message.guild_guid, writer);
 			}
 			if (message.nameSpecified)
 			{
@@ -154,15 +152,13 @@ namespace DorneLix
 			}
 			if (message.levelSpecified)
 			{
-				int level = message.level;
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(level, writer);
+				ProtoWriter.WriteInt32(message.level, writer);
 			}
 			if (message.flourishSpecified)
 			{
-				int flourish = message.flourish;
 				ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(flourish, writer);
+				ProtoWriter.WriteInt32(message.flourish, writer);
 			}
 			if (message.bulletinSpecified)
 			{
@@ -198,9 +194,8 @@ namespace DorneLix
 			}
 			if (message.join_level_limitSpecified)
 			{
-				int join_level_limit = message.join_level_limit;
 				ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(join_level_limit, writer);
+				ProtoWriter.WriteInt32(message.join_level_limit, writer);
 			}
 			if (message.declarationSpecified)
 			{
@@ -213,27 +208,23 @@ namespace DorneLix
 			}
 			if (message.signSpecified)
 			{
-				uint sign = message.sign;
 				ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
-				ProtoWriter.WriteUInt32(sign, writer);
+				ProtoWriter.WriteUInt32(message.sign, writer);
 			}
 			if (message.member_countSpecified)
 			{
-				int member_count = message.member_count;
 				ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(member_count, writer);
+				ProtoWriter.WriteInt32(message.member_count, writer);
 			}
 			if (message.combat_powerSpecified)
 			{
-				int combat_power = message.combat_power;
 				ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(combat_power, writer);
+				ProtoWriter.WriteInt32(message.combat_power, writer);
 			}
 			if (message.rankSpecified)
 			{
-				int rank = message.rank;
 				ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(rank, writer);
+				ProtoWriter.WriteInt32(message.rank, writer);
 			}
 			if (message.president_nameSpecified)
 			{
@@ -246,27 +237,23 @@ namespace DorneLix
 			}
 			if (message.war_pointSpecified)
 			{
-				uint war_point = message.war_point;
 				ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
-				ProtoWriter.WriteUInt32(war_point, writer);
+				ProtoWriter.WriteUInt32(message.war_point, writer);
 			}
 			if (message.activity_win_timesSpecified)
 			{
-				uint activity_win_times = message.activity_win_times;
 				ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
-				ProtoWriter.WriteUInt32(activity_win_times, writer);
+				ProtoWriter.WriteUInt32(message.activity_win_times, writer);
 			}
 			if (message.war_win_timesSpecified)
 			{
-				uint war_win_times = message.war_win_times;
 				ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
-				ProtoWriter.WriteUInt32(war_win_times, writer);
+				ProtoWriter.WriteUInt32(message.war_win_times, writer);
 			}
 			if (message.war_rankSpecified)
 			{
-				int war_rank = message.war_rank;
 				ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(war_rank, writer);
+				ProtoWriter.WriteInt32(message.war_rank, writer);
 			}
 			// The members are written unpacked, with one field-20 header and one length-prefixed
 			// sub-item per entry. A null or empty list writes nothing.
@@ -941,9 +928,8 @@ namespace DorneLix
 			}
 			if (message.guidSpecified)
 			{
-				ulong guid = message.guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-				ProtoWriter.WriteUInt64(guid, writer);
+				ProtoWriter.WriteUInt64(message.guid, writer);
 			}
 			List<uint> achieve_points = message.achieve_points;
 			if (achieve_points != null)

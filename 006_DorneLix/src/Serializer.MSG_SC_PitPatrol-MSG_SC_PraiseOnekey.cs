@@ -386,23 +386,20 @@ namespace DorneLix
             // 0xAC 0x02.
             if (message.idSpecified)
             {
-                uint id = message.id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-                ProtoWriter.WriteUInt32(id, writer);
+                ProtoWriter.WriteUInt32(message.id, writer);
             }
             // Both guids are UInt64 varints, so a large value can take up to ten bytes. The tags
             // are 0x20 for field 4 and 0x28 for field 5.
             if (message.praise_target_guidSpecified)
             {
-                ulong targetGuid = message.praise_target_guid;
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-                ProtoWriter.WriteUInt64(targetGuid, writer);
+                ProtoWriter.WriteUInt64(message.praise_target_guid, writer);
             }
             if (message.guild_guidSpecified)
             {
-                ulong guildGuid = message.guild_guid;
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-                ProtoWriter.WriteUInt64(guildGuid, writer);
+                ProtoWriter.WriteUInt64(message.guild_guid, writer);
             }
             ProtoWriter.AppendExtensionData(message, writer);
         }

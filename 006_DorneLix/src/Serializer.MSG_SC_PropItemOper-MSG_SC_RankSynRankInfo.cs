@@ -331,10 +331,9 @@ public sealed partial class Serializer : TypeModel {
     private static void Write(global::proto.MSG_SC_RankAwardGet obj, ProtoWriter writer) {
         if(((object)obj).GetType() != typeof(global::proto.MSG_SC_RankAwardGet)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_RankAwardGet), ((object)obj).GetType());
         if(obj.rank_idSpecified) {
-            int rank_id = obj.rank_id;
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // rank_id is plain int32, not zigzag, so a negative rank id takes ten bytes.
-            ProtoWriter.WriteInt32(rank_id, writer);
+            ProtoWriter.WriteInt32(obj.rank_id, writer);
         }
         if(obj.retSpecified) {
             global::proto.ErrorCode ret = obj.ret;
@@ -405,9 +404,8 @@ public sealed partial class Serializer : TypeModel {
     private static void Write(global::proto.MSG_SC_RankList obj, ProtoWriter writer) {
         if(((object)obj).GetType() != typeof(global::proto.MSG_SC_RankList)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MSG_SC_RankList), ((object)obj).GetType());
         if(obj.rank_idSpecified) {
-            int rank_id = obj.rank_id;
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            ProtoWriter.WriteInt32(rank_id, writer);
+            ProtoWriter.WriteInt32(obj.rank_id, writer);
         }
         if(obj.query_typeSpecified) {
             global::proto.RankQueryType query_type = obj.query_type;

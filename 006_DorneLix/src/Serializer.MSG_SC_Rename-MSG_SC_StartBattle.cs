@@ -348,9 +348,8 @@ namespace DorneLix
 			}
 			if (obj.randseedSpecified)
 			{
-				int randseed = obj.randseed;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(randseed, writer);
+				ProtoWriter.WriteInt32(obj.randseed, writer);
 			}
 			StageBattleParam stage_battle_param = obj.stage_battle_param;
 			if (stage_battle_param != null)
@@ -384,15 +383,13 @@ namespace DorneLix
 			}
 			if (obj.top_damageSpecified)
 			{
-				int top_damage = obj.top_damage;
 				ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(top_damage, writer);
+				ProtoWriter.WriteInt32(obj.top_damage, writer);
 			}
 			if (obj.team_idSpecified)
 			{
-				int team_id = obj.team_id;
 				ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(team_id, writer);
+				ProtoWriter.WriteInt32(obj.team_id, writer);
 			}
 			proto.BattleConfig config = obj.config;
 			if (config != null)
@@ -404,22 +401,19 @@ namespace DorneLix
 			}
 			if (obj.demo_battleSpecified)
 			{
-				bool demo_battle = obj.demo_battle;
 				ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 				// A bool is sent as a one-byte varint, 0 or 1.
-				ProtoWriter.WriteBoolean(demo_battle, writer);
+				ProtoWriter.WriteBoolean(obj.demo_battle, writer);
 			}
 			if (obj.sequenceSpecified)
 			{
-				int sequence = obj.sequence;
 				ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(sequence, writer);
+				ProtoWriter.WriteInt32(obj.sequence, writer);
 			}
 			if (obj.battlefield_idSpecified)
 			{
-				int battlefield_id = obj.battlefield_id;
 				ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(battlefield_id, writer);
+				ProtoWriter.WriteInt32(obj.battlefield_id, writer);
 			}
 			if (obj.lineup_typeSpecified)
 			{

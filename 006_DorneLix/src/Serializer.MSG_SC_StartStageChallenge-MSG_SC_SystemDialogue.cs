@@ -439,9 +439,8 @@ namespace DorneLix
 			// as a varint.
 			if (a.stage_idSpecified)
 			{
-				int stage_id = a.stage_id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
-				ProtoWriter.WriteInt32(stage_id, b);
+				ProtoWriter.WriteInt32(a.stage_id, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -575,9 +574,8 @@ namespace DorneLix
 			}
 			if (a.has_closeSpecified)
 			{
-				bool has_close = a.has_close;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-				ProtoWriter.WriteBoolean(has_close, b);
+				ProtoWriter.WriteBoolean(a.has_close, b);
 			}
 			if (a.left_btn_nameSpecified)
 			{
@@ -698,9 +696,8 @@ namespace DorneLix
 			}
 			if (a.is_bubbleSpecified)
 			{
-				bool is_bubble = a.is_bubble;
 				ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
-				ProtoWriter.WriteBoolean(is_bubble, b);
+				ProtoWriter.WriteBoolean(a.is_bubble, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -715,15 +712,13 @@ namespace DorneLix
 			// sent without the other, so no difference between them is implied here.
 			if (a.compbat_power_beforeSpecified)
 			{
-				int compbat_power_before = a.compbat_power_before;
 				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-				ProtoWriter.WriteInt32(compbat_power_before, b);
+				ProtoWriter.WriteInt32(a.compbat_power_before, b);
 			}
 			if (a.compbat_power_afterSpecified)
 			{
-				int compbat_power_after = a.compbat_power_after;
 				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
-				ProtoWriter.WriteInt32(compbat_power_after, b);
+				ProtoWriter.WriteInt32(a.compbat_power_after, b);
 			}
 			List<UserAwardInfo> awards = a.awards;
 			if (awards != null)

@@ -299,15 +299,13 @@ namespace DorneLix
       // example, -1 becomes ten bytes while 3 becomes one.
       if (instance.prioritySpecified)
       {
-        int priority = instance.priority;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(priority, dest);
+        ProtoWriter.WriteInt32(instance.priority, dest);
       }
       if (instance.fakeSpecified)
       {
-        bool fake = instance.fake;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(fake, dest);
+        ProtoWriter.WriteBoolean(instance.fake, dest);
       }
       // Unknown fields go after the known ones. Readers handle fields in any order, so this
       // placement is not required for correct parsing.
@@ -458,9 +456,8 @@ namespace DorneLix
         TypeModel.ThrowUnexpectedSubtype(typeof (proto.MSG_SC_SystemWaitingMsg), instance.GetType());
       if (instance.openSpecified)
       {
-        bool open = instance.open;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(open, dest);
+        ProtoWriter.WriteBoolean(instance.open, dest);
       }
       if (instance.waiting_msgSpecified)
       {
@@ -473,29 +470,25 @@ namespace DorneLix
       }
       if (instance.countdownSpecified)
       {
-        bool countdown = instance.countdown;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(countdown, dest);
+        ProtoWriter.WriteBoolean(instance.countdown, dest);
       }
       if (instance.waiting_secondsSpecified)
       {
         // waiting_seconds is a signed Int32 varint. A negative value costs ten bytes, while a
         // value such as 30 fits in one.
-        int waiting_seconds = instance.waiting_seconds;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(waiting_seconds, dest);
+        ProtoWriter.WriteInt32(instance.waiting_seconds, dest);
       }
       if (instance.timeout_hideSpecified)
       {
-        bool timeout_hide = instance.timeout_hide;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(timeout_hide, dest);
+        ProtoWriter.WriteBoolean(instance.timeout_hide, dest);
       }
       if (instance.can_cancelSpecified)
       {
-        bool can_cancel = instance.can_cancel;
         ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(can_cancel, dest);
+        ProtoWriter.WriteBoolean(instance.can_cancel, dest);
       }
       ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
     }
@@ -726,15 +719,13 @@ namespace DorneLix
       {
         // guid is written as an unsigned varint, taking from one to ten bytes depending on its
         // magnitude.
-        ulong guid = instance.guid;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt64(guid, dest);
+        ProtoWriter.WriteUInt64(instance.guid, dest);
       }
       if (instance.is_onlineSpecified)
       {
-        bool is_online = instance.is_online;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(is_online, dest);
+        ProtoWriter.WriteBoolean(instance.is_online, dest);
       }
       ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
     }
@@ -801,21 +792,18 @@ namespace DorneLix
       {
         // version is unsigned on the wire. Read uses ReadUInt32, so the two sides must keep the
         // same type to decode the same value.
-        uint version = instance.version;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(version, dest);
+        ProtoWriter.WriteUInt32(instance.version, dest);
       }
       if (instance.open_timesSpecified)
       {
-        int open_times = instance.open_times;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(open_times, dest);
+        ProtoWriter.WriteInt32(instance.open_times, dest);
       }
       if (instance.assist_pointSpecified)
       {
-        int assist_point = instance.assist_point;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(assist_point, dest);
+        ProtoWriter.WriteInt32(instance.assist_point, dest);
       }
       // A null curr_tbay_data emits no field 4, so a reader keeps whatever TBayData it already
       // holds.

@@ -23,48 +23,41 @@ namespace DorneLix
             }
             if (a.close_timeSpecified)
             {
-                uint field = a.close_time;
                 // Field numbers and wire types must match the case labels in Read. Changing a
                 // number breaks decoding of data written with the old one.
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-                ProtoWriter.WriteUInt32(field, b);
+                ProtoWriter.WriteUInt32(a.close_time, b);
             }
             if (a.levelSpecified)
             {
-                int field2 = a.level;
                 ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
-                ProtoWriter.WriteInt32(field2, b);
+                ProtoWriter.WriteInt32(a.level, b);
             }
             if (a.main_stage_idSpecified)
             {
-                int field3 = a.main_stage_id;
                 ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
-                ProtoWriter.WriteInt32(field3, b);
+                ProtoWriter.WriteInt32(a.main_stage_id, b);
             }
             if (a.is_finishSpecified)
             {
-                bool field4 = a.is_finish;
                 ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
                 // A bool goes on the wire as a one-byte varint, 0 or 1.
-                ProtoWriter.WriteBoolean(field4, b);
+                ProtoWriter.WriteBoolean(a.is_finish, b);
             }
             if (a.box_guidSpecified)
             {
-                ulong field5 = a.box_guid;
                 ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
-                ProtoWriter.WriteUInt64(field5, b);
+                ProtoWriter.WriteUInt64(a.box_guid, b);
             }
             if (a.is_assist_finishSpecified)
             {
-                bool field6 = a.is_assist_finish;
                 ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
-                ProtoWriter.WriteBoolean(field6, b);
+                ProtoWriter.WriteBoolean(a.is_assist_finish, b);
             }
             if (a.curr_assist_userSpecified)
             {
-                ulong field7 = a.curr_assist_user;
                 ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
-                ProtoWriter.WriteUInt64(field7, b);
+                ProtoWriter.WriteUInt64(a.curr_assist_user, b);
             }
             if (a.curr_assist_user_nameSpecified)
             {
@@ -275,9 +268,8 @@ namespace DorneLix
             }
             if (a.hyper_linkSpecified)
             {
-                bool field_ = a.hyper_link;
                 ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
-                ProtoWriter.WriteBoolean(field_, b);
+                ProtoWriter.WriteBoolean(a.hyper_link, b);
             }
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -352,9 +344,8 @@ namespace DorneLix
             }
             if (a.team_idSpecified)
             {
-                int field = a.team_id;
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-                ProtoWriter.WriteInt32(field, b);
+                ProtoWriter.WriteInt32(a.team_id, b);
             }
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -403,9 +394,8 @@ namespace DorneLix
             }
             if (a.real_timeSpecified)
             {
-                bool field = a.real_time;
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-                ProtoWriter.WriteBoolean(field, b);
+                ProtoWriter.WriteBoolean(a.real_time, b);
             }
             // A list has no Specified flag. A null list and an empty list both write nothing, and
             // the encoded bytes cannot tell them apart.
@@ -673,9 +663,8 @@ namespace DorneLix
             }
             if (a.versionSpecified)
             {
-                uint field = a.version;
                 ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
-                ProtoWriter.WriteUInt32(field, b);
+                ProtoWriter.WriteUInt32(a.version, b);
             }
             // info has no Specified flag; it is written only when non-null. An info with no fields
             // still writes a zero-length entry, so its presence survives the round trip.

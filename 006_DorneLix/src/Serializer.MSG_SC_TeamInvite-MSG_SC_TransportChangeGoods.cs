@@ -86,11 +86,10 @@ namespace DorneLix
             }
             if(obj.team_idSpecified)
             {
-                int teamId = obj.team_id;
                 // A negative team_id is also sign-extended to ten bytes. Values 0 to 127 take one
                 // byte.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(teamId, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.team_id, writer);
             }
             if(obj.team_passwordSpecified)
             {
@@ -103,11 +102,10 @@ namespace DorneLix
             }
             if(obj.team_guidSpecified)
             {
-                ulong teamGuid = obj.team_guid;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 // An unsigned 64-bit varint uses 7 bits per byte, so a guid of 2^63 or more takes
                 // ten bytes.
-                ProtoBuf.ProtoWriter.WriteUInt64(teamGuid, writer);
+                ProtoBuf.ProtoWriter.WriteUInt64(obj.team_guid, writer);
             }
 
             // This sub-message has no Specified flag. It is written whenever it is non-null and
@@ -340,10 +338,9 @@ namespace DorneLix
             // refresh_only at its default.
             if(obj.refresh_onlySpecified)
             {
-                bool refreshOnly = obj.refresh_only;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 // Written as a varint of 0 or 1. False is still sent whenever the flag is set.
-                ProtoBuf.ProtoWriter.WriteBoolean(refreshOnly, writer);
+                ProtoBuf.ProtoWriter.WriteBoolean(obj.refresh_only, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -786,9 +783,8 @@ namespace DorneLix
             if(((object) obj).GetType() != typeof (global::proto.MSG_SC_TransportAward)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::proto.MSG_SC_TransportAward), ((object) obj).GetType());
             if(obj.idSpecified)
             {
-                int id = obj.id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -844,15 +840,13 @@ namespace DorneLix
             if(((object) obj).GetType() != typeof (global::proto.MSG_SC_TransportChangeGoods)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::proto.MSG_SC_TransportChangeGoods), ((object) obj).GetType());
             if(obj.goods_idSpecified)
             {
-                int goodsId = obj.goods_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(goodsId, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.goods_id, writer);
             }
             if(obj.random_award_idSpecified)
             {
-                int randomAwardId = obj.random_award_id;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-                ProtoBuf.ProtoWriter.WriteInt32(randomAwardId, writer);
+                ProtoBuf.ProtoWriter.WriteInt32(obj.random_award_id, writer);
             }
             if(obj.retSpecified)
             {

@@ -149,17 +149,15 @@ namespace DorneLix
 			{
 				// invitee_guid goes out as an unsigned 64-bit varint. A value at or above 2^63 is
 				// still written correctly, taking up to 10 bytes on the wire.
-				ulong invitee_guid = instance.invitee_guid;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteUInt64(invitee_guid, dest);
+				global::ProtoBuf.ProtoWriter.WriteUInt64(instance.invitee_guid, dest);
 			}
 			if (instance.hp_addSpecified)
 			{
-				int hp_add = instance.hp_add;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				// A negative hp_add written as int32 is sign-extended and so costs 10 bytes. For
 				// example, -1 encodes as ten bytes rather than one.
-				global::ProtoBuf.ProtoWriter.WriteInt32(hp_add, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.hp_add, dest);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
 		}
@@ -331,9 +329,8 @@ namespace DorneLix
 			}
 			if (instance.idSpecified)
 			{
-				int id = instance.id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
 			}
 			if (instance.log_list != null)
 			{
@@ -445,21 +442,18 @@ namespace DorneLix
 			}
 			if (instance.create_timeSpecified)
 			{
-				uint create_time = instance.create_time;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteUInt32(create_time, dest);
+				global::ProtoBuf.ProtoWriter.WriteUInt32(instance.create_time, dest);
 			}
 			if (instance.resultSpecified)
 			{
-				int result = instance.result;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(result, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
 			}
 			if (instance.guidSpecified)
 			{
-				ulong guid = instance.guid;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteUInt64(guid, dest);
+				global::ProtoBuf.ProtoWriter.WriteUInt64(instance.guid, dest);
 			}
 			if (instance.nameSpecified)
 			{
@@ -474,9 +468,8 @@ namespace DorneLix
 			}
 			if (instance.money_robbed_numSpecified)
 			{
-				int money_robbed_num = instance.money_robbed_num;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(money_robbed_num, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.money_robbed_num, dest);
 			}
 			if (instance.goods_item_robbed_num != null)
 			{
@@ -716,15 +709,13 @@ namespace DorneLix
 			}
 			if (instance.goods_idSpecified)
 			{
-				int goods_id = instance.goods_id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(goods_id, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.goods_id, dest);
 			}
 			if (instance.random_award_idSpecified)
 			{
-				int random_award_id = instance.random_award_id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(random_award_id, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.random_award_id, dest);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
 		}
@@ -824,9 +815,8 @@ namespace DorneLix
 			}
 			if (instance.goods_levelSpecified)
 			{
-				int goods_level = instance.goods_level;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(goods_level, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.goods_level, dest);
 			}
 			if (instance.rob_info_list != null)
 			{
@@ -936,15 +926,13 @@ namespace DorneLix
 			}
 			if (instance.goods_idSpecified)
 			{
-				int goods_id = instance.goods_id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(goods_id, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.goods_id, dest);
 			}
 			if (instance.random_award_idSpecified)
 			{
-				int random_award_id = instance.random_award_id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(random_award_id, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(instance.random_award_id, dest);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
 		}

@@ -16,21 +16,18 @@ namespace DorneLix
       // are different on the wire: the first writes nothing, the second writes the field.
       if (obj.versionSpecified)
       {
-        uint version = obj.version;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(version, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.version, dest);
       }
       if (obj.carry_timesSpecified)
       {
-        int carry_times = obj.carry_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(carry_times, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.carry_times, dest);
       }
       if (obj.rob_timesSpecified)
       {
-        int rob_times = obj.rob_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(rob_times, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.rob_times, dest);
       }
       // A null list writes nothing. An empty list also writes nothing, so the reader cannot tell
       // the two apart.
@@ -160,9 +157,8 @@ namespace DorneLix
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::proto.MSG_SC_TransportSynInfo.CarryInfo), ((object) obj).GetType());
       if (obj.finish_timeSpecified)
       {
-        int finish_time = obj.finish_time;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(finish_time, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.finish_time, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, dest);
     }
@@ -229,9 +225,8 @@ namespace DorneLix
       // is_refreshSpecified is set.
       if (obj.is_refreshSpecified)
       {
-        bool isRefresh = obj.is_refresh;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(isRefresh, dest);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_refresh, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, dest);
     }
@@ -620,15 +615,13 @@ namespace DorneLix
       // above int.MaxValue stay positive.
       if (obj.versionSpecified)
       {
-        uint version = obj.version;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(version, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.version, dest);
       }
       if (obj.zero_stepSpecified)
       {
-        uint zero_step = obj.zero_step;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(zero_step, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.zero_step, dest);
       }
       // finish_flags is sent length-delimited as raw bytes. Both an unset flag and a null array
       // write nothing.
@@ -644,9 +637,8 @@ namespace DorneLix
       // open_flag is a signed int32 variant. A negative value is written as 10 bytes.
       if (obj.open_flagSpecified)
       {
-        int open_flag = obj.open_flag;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(open_flag, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.open_flag, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, dest);
     }

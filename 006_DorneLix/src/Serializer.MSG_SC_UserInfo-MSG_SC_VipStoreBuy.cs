@@ -14,11 +14,10 @@ namespace DorneLix
 			// Presence on the wire follows the Specified flag and not the value. A zero is still
 			// written when its flag is set, and a set value is dropped when its flag is clear.
 			if (obj.versionSpecified) {
-				uint val0 = obj.version;
 				// The field numbers 1 to 32 are the wire contract shared with the reader below.
 				// Renumbering or reusing one makes old and new peers misread each other's data.
 				ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val0, dest);
+				ProtoWriter.WriteUInt32(obj.version, dest);
 			}
 			if (obj.syn_flagSpecified)
 			{
@@ -41,73 +40,60 @@ namespace DorneLix
 				}
 			}
 			if (obj.genderSpecified) {
-				int val0 = obj.gender;
 				ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 				// A negative int32 is sign-extended to 64 bits as a varint. For example, -1 takes
 				// 10 bytes on the wire, while 1 takes one.
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.gender, dest);
 			}
 			if (obj.main_hero_indexSpecified) {
-				int val0 = obj.main_hero_index;
 				ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.main_hero_index, dest);
 			}
 			if (obj.levelSpecified) {
-				int val0 = obj.level;
 				ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.level, dest);
 			}
 			if (obj.expSpecified) {
-				int val0 = obj.exp;
 				ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.exp, dest);
 			}
 			if (obj.energySpecified) {
-				int val0 = obj.energy;
 				ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.energy, dest);
 			}
 			if (obj.next_energy_recover_timeSpecified) {
-				uint val0 = obj.next_energy_recover_time;
 				ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
 				// Fields declared as uint are written as plain unsigned varints. A value such as
 				// 300 takes two bytes.
-				ProtoWriter.WriteUInt32(val0, dest);
+				ProtoWriter.WriteUInt32(obj.next_energy_recover_time, dest);
 			}
 			if (obj.next_energy_all_recover_timeSpecified) {
-				uint val0 = obj.next_energy_all_recover_time;
 				ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val0, dest);
+				ProtoWriter.WriteUInt32(obj.next_energy_all_recover_time, dest);
 			}
 			if (obj.vip_levelSpecified) {
-				int val0 = obj.vip_level;
 				ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.vip_level, dest);
 			}
 			if (obj.goldSpecified) {
-				int val0 = obj.gold;
 				ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.gold, dest);
 			}
 			if (obj.diamondSpecified) {
-				int val0 = obj.diamond;
 				ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.diamond, dest);
 			}
 			if (obj.soul_moneySpecified) {
-				uint val0 = obj.soul_money;
 				ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val0, dest);
+				ProtoWriter.WriteUInt32(obj.soul_money, dest);
 			}
 			if (obj.pve_moneySpecified) {
-				uint val0 = obj.pve_money;
 				ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val0, dest);
+				ProtoWriter.WriteUInt32(obj.pve_money, dest);
 			}
 			if (obj.total_charge_diamondSpecified) {
-				uint val0 = obj.total_charge_diamond;
 				ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val0, dest);
+				ProtoWriter.WriteUInt32(obj.total_charge_diamond, dest);
 			}
 			// The byte-array fields carry opaque payloads. They are copied to the wire unchanged
 			// and are not interpreted here.
@@ -139,70 +125,57 @@ namespace DorneLix
 				}
 			}
 			if (obj.xg_push_lightSpecified) {
-				bool val0 = obj.xg_push_light;
 				ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, dest);
 				// A boolean goes out as a varint, 0 or 1, in a single byte.
-				ProtoWriter.WriteBoolean(val0, dest);
+				ProtoWriter.WriteBoolean(obj.xg_push_light, dest);
 			}
 			if (obj.next_rename_timeSpecified) {
-				uint val0 = obj.next_rename_time;
 				ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val0, dest);
+				ProtoWriter.WriteUInt32(obj.next_rename_time, dest);
 			}
 			if (obj.role_create_timeSpecified) {
-				uint val0 = obj.role_create_time;
 				ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val0, dest);
+				ProtoWriter.WriteUInt32(obj.role_create_time, dest);
 			}
 			if (obj.show_hero_indexSpecified) {
-				int val0 = obj.show_hero_index;
 				ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.show_hero_index, dest);
 			}
 			if (obj.is_first_loginSpecified) {
-				bool val0 = obj.is_first_login;
 				ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteBoolean(val0, dest);
+				ProtoWriter.WriteBoolean(obj.is_first_login, dest);
 			}
 			if (obj.max_levelSpecified) {
-				int val0 = obj.max_level;
 				ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.max_level, dest);
 			}
 			if (obj.activity_pointSpecified) {
-				int val0 = obj.activity_point;
 				ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.activity_point, dest);
 			}
 			if (obj.match_pointSpecified) {
-				int val0 = obj.match_point;
 				ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.match_point, dest);
 			}
 			if (obj.coin_3v3Specified) {
-				int val0 = obj.coin_3v3;
 				ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.coin_3v3, dest);
 			}
 			if (obj.pvp_win_timesSpecified) {
-				uint val0 = obj.pvp_win_times;
 				ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val0, dest);
+				ProtoWriter.WriteUInt32(obj.pvp_win_times, dest);
 			}
 			if (obj.last_match_pointSpecified) {
-				int val0 = obj.last_match_point;
 				ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.last_match_point, dest);
 			}
 			if (obj.friend_valueSpecified) {
-				int val0 = obj.friend_value;
 				ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val0, dest);
+				ProtoWriter.WriteInt32(obj.friend_value, dest);
 			}
 			if (obj.pvp_join_timesSpecified) {
-				uint val0 = obj.pvp_join_times;
 				ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.Variant, dest);
-				ProtoWriter.WriteUInt32(val0, dest);
+				ProtoWriter.WriteUInt32(obj.pvp_join_times, dest);
 			}
 			// This re-emits any unknown fields that were kept during Read. It lets a message from
 			// a newer schema pass through this code without losing data. It comes after all known

@@ -616,10 +616,9 @@ namespace DorneLix
             // the flag, not on the value.
             if (guidSpecified)
             {
-                ulong guid = obj.guid;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // A UInt64 varint takes one to ten bytes depending on its size.
-                global::ProtoBuf.ProtoWriter.WriteUInt64(guid, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(obj.guid, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -690,9 +689,8 @@ namespace DorneLix
             bool idSpecified = obj.idSpecified;
             if (idSpecified)
             {
-                uint id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(id, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(obj.id, dest);
             }
             bool nameSpecified = obj.nameSpecified;
             if (nameSpecified)
@@ -776,25 +774,22 @@ namespace DorneLix
             if (newSpecified)
             {
                 // The name is escaped with @ because new is a C# keyword.
-                bool @new = obj.@new;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 // A false value is still written when it is specified, as a single zero byte, so
                 // false and absent stay different.
-                global::ProtoBuf.ProtoWriter.WriteBoolean(@new, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(obj.@new, dest);
             }
             bool recommendSpecified = obj.recommendSpecified;
             if (recommendSpecified)
             {
-                bool recommend = obj.recommend;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(recommend, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(obj.recommend, dest);
             }
             bool has_charSpecified = obj.has_charSpecified;
             if (has_charSpecified)
             {
-                bool has_char = obj.has_char;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(has_char, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(obj.has_char, dest);
             }
             // Preserved unknown fields follow field 6.
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

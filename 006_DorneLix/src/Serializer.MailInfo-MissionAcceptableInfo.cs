@@ -33,11 +33,10 @@ namespace DorneLix
 			// The Specified flag, not the value, decides whether the field is written. A sender_id
 			// of 0 is still sent if flagged, and a non-zero id is skipped if not flagged.
 			if (obj.sender_idSpecified) {
-				ulong senderId = obj.sender_id;
 				// Header for field 2 as a varint: (2 << 3) | 0 = 0x10, followed by the id in
 				// base-128 groups.
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteUInt64(senderId, writer);
+				global::ProtoBuf.ProtoWriter.WriteUInt64(obj.sender_id, writer);
 			}
 			if (obj.sender_nameSpecified) {
 				string senderName = obj.sender_name;
@@ -56,9 +55,8 @@ namespace DorneLix
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 			if (obj.send_timeSpecified) {
-				uint sendTime = obj.send_time;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteUInt32(sendTime, writer);
+				global::ProtoBuf.ProtoWriter.WriteUInt32(obj.send_time, writer);
 			}
 			if (obj.contentSpecified) {
 				string content = obj.content;
@@ -81,11 +79,10 @@ namespace DorneLix
 				}
 			}
 			if (obj.sender_levelSpecified) {
-				int senderLevel = obj.sender_level;
 				// WriteInt32 sign-extends negatives to 64 bits. A sender_level of -1 therefore
 				// costs 10 bytes on the wire, while 0 to 127 take one.
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(senderLevel, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(obj.sender_level, writer);
 			}
 			// Fields captured as extension data on read are written back after the known fields,
 			// so a message passes through without losing them. This includes field 6, which has no
@@ -431,11 +428,10 @@ namespace DorneLix
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.Mechanism), ((object)obj).GetType());
 			}
 			if (obj.timestampSpecified) {
-				float timestamp = obj.timestamp;
 				// Fixed32 always takes four bytes, whatever the value. For example, 1.5f is
 				// written as 00 00 C0 3F, little-endian.
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(timestamp, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(obj.timestamp, writer);
 			}
 			global::proto.Mechanism.Animator animator = obj.animator;
 			global::ProtoBuf.SubItemToken token;
@@ -600,20 +596,17 @@ namespace DorneLix
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.Mechanism.Animator.Blending), ((object)obj).GetType());
 			}
 			if (obj.indexSpecified) {
-				int index = obj.index;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				// index is a signed varint, so a negative index costs 10 bytes.
-				global::ProtoBuf.ProtoWriter.WriteInt32(index, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(obj.index, writer);
 			}
 			if (obj.fade_lengthSpecified) {
-				float fadeLength = obj.fade_length;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(fadeLength, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(obj.fade_length, writer);
 			}
 			if (obj.timestampSpecified) {
-				float timestamp = obj.timestamp;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(timestamp, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(obj.timestamp, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -680,19 +673,16 @@ namespace DorneLix
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.Mechanism.Movement), ((object)obj).GetType());
 			}
 			if (obj.xSpecified) {
-				float x = obj.x;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(x, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(obj.x, writer);
 			}
 			if (obj.zSpecified) {
-				float z = obj.z;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(z, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(obj.z, writer);
 			}
 			if (obj.facingSpecified) {
-				float facing = obj.facing;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, writer);
-				global::ProtoBuf.ProtoWriter.WriteSingle(facing, writer);
+				global::ProtoBuf.ProtoWriter.WriteSingle(obj.facing, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -758,9 +748,8 @@ namespace DorneLix
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.MissionAcceptableInfo), ((object)obj).GetType());
 			}
 			if (obj.idSpecified) {
-				int id = obj.id;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-				global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+				global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}

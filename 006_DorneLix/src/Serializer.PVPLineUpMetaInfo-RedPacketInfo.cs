@@ -21,53 +21,45 @@ namespace DorneLix
 			// is 0. An unset flag means absent on the wire and is not the same as 0.
 			if (a.monster_idSpecified)
 			{
-				int monster_id = a.monster_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(monster_id, b);
+				ProtoWriter.WriteInt32(a.monster_id, b);
 			}
 			if (a.idSpecified)
 			{
-				int id = a.id;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(id, b);
+				ProtoWriter.WriteInt32(a.id, b);
 			}
 			if (a.levelSpecified)
 			{
-				int level = a.level;
 				// Example: level 300 with the flag set is written as header 0x18 (field 3 << 3 |
 				// varint), then 0xAC 0x02. A negative int32 is sign-extended and takes 10 bytes.
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(level, b);
+				ProtoWriter.WriteInt32(a.level, b);
 			}
 			if (a.starSpecified)
 			{
-				int star = a.star;
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-				ProtoWriter.WriteInt32(star, b);
+				ProtoWriter.WriteInt32(a.star, b);
 			}
 			if (a.talent_levelSpecified)
 			{
-				int talent_level = a.talent_level;
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-				ProtoWriter.WriteInt32(talent_level, b);
+				ProtoWriter.WriteInt32(a.talent_level, b);
 			}
 			if (a.combat_powerSpecified)
 			{
-				int combat_power = a.combat_power;
 				ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
-				ProtoWriter.WriteInt32(combat_power, b);
+				ProtoWriter.WriteInt32(a.combat_power, b);
 			}
 			if (a.left_hpSpecified)
 			{
-				int left_hp = a.left_hp;
 				ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-				ProtoWriter.WriteInt32(left_hp, b);
+				ProtoWriter.WriteInt32(a.left_hp, b);
 			}
 			if (a.max_hpSpecified)
 			{
-				int max_hp = a.max_hp;
 				ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-				ProtoWriter.WriteInt32(max_hp, b);
+				ProtoWriter.WriteInt32(a.max_hp, b);
 			}
 			// Unknown fields kept on read are appended after all known fields, so a read followed
 			// by a write keeps data this code does not model.
@@ -238,15 +230,13 @@ namespace DorneLix
 			}
 			if (a.recv_award_valueSpecified)
 			{
-				int recv_award_value = a.recv_award_value;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(recv_award_value, b);
+				ProtoWriter.WriteInt32(a.recv_award_value, b);
 			}
 			if (a.recv_award_value2Specified)
 			{
-				int recv_award_value2 = a.recv_award_value2;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(recv_award_value2, b);
+				ProtoWriter.WriteInt32(a.recv_award_value2, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -334,21 +324,18 @@ namespace DorneLix
 			}
 			if (a.hero_idSpecified)
 			{
-				int hero_id = a.hero_id;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(hero_id, b);
+				ProtoWriter.WriteInt32(a.hero_id, b);
 			}
 			if (a.hero_talent_levelSpecified)
 			{
-				int hero_talent_level = a.hero_talent_level;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(hero_talent_level, b);
+				ProtoWriter.WriteInt32(a.hero_talent_level, b);
 			}
 			if (a.starSpecified)
 			{
-				int star = a.star;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(star, b);
+				ProtoWriter.WriteInt32(a.star, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -425,23 +412,20 @@ namespace DorneLix
 			}
 			if (a.guidSpecified)
 			{
-				ulong guid = a.guid;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteUInt64(guid, b);
+				ProtoWriter.WriteUInt64(a.guid, b);
 			}
 			// Both conditions are needed: a set flag with a null name writes nothing rather than
 			// failing inside WriteString.
 			if (a.nameSpecified && a.name != null)
 			{
-				string name = a.name;
 				ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-				ProtoWriter.WriteString(name, b);
+				ProtoWriter.WriteString(a.name, b);
 			}
 			if (a.levelSpecified)
 			{
-				uint level = a.level;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(level, b);
+				ProtoWriter.WriteUInt32(a.level, b);
 			}
 			RankIconInfo icon = a.icon;
 			if (icon != null)
@@ -454,21 +438,18 @@ namespace DorneLix
 			if (a.scoreSpecified)
 			{
 				// score is an int64 varint; a negative score takes 10 bytes on the wire.
-				long score = a.score;
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-				ProtoWriter.WriteInt64(score, b);
+				ProtoWriter.WriteInt64(a.score, b);
 			}
 			if (a.vip_levelSpecified)
 			{
-				uint vip_level = a.vip_level;
 				ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(vip_level, b);
+				ProtoWriter.WriteUInt32(a.vip_level, b);
 			}
 			if (a.rankSpecified)
 			{
-				int rank = a.rank;
 				ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-				ProtoWriter.WriteInt32(rank, b);
+				ProtoWriter.WriteInt32(a.rank, b);
 			}
 			// Field 8 is taken from the property guid_info and is read back into that same
 			// property.
@@ -490,9 +471,8 @@ namespace DorneLix
 			}
 			if (a.guild_nameSpecified && a.guild_name != null)
 			{
-				string guild_name = a.guild_name;
 				ProtoWriter.WriteFieldHeader(10, WireType.String, b);
-				ProtoWriter.WriteString(guild_name, b);
+				ProtoWriter.WriteString(a.guild_name, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -703,15 +683,13 @@ namespace DorneLix
 			}
 			if (a.my_rankSpecified)
 			{
-				int my_rank = a.my_rank;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteInt32(my_rank, b);
+				ProtoWriter.WriteInt32(a.my_rank, b);
 			}
 			if (a.scoreSpecified)
 			{
-				long score = a.score;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt64(score, b);
+				ProtoWriter.WriteInt64(a.score, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -871,16 +849,14 @@ namespace DorneLix
 			}
 			if (a.same_guildSpecified)
 			{
-				bool same_guild = a.same_guild;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				// A bool is written as a one-byte varint, 0 or 1.
-				ProtoWriter.WriteBoolean(same_guild, b);
+				ProtoWriter.WriteBoolean(a.same_guild, b);
 			}
 			if (a.is_onlineSpecified)
 			{
-				bool is_online = a.is_online;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteBoolean(is_online, b);
+				ProtoWriter.WriteBoolean(a.is_online, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}
@@ -965,21 +941,18 @@ namespace DorneLix
 			}
 			if (a.red_packet_typeSpecified)
 			{
-				int red_packet_type = a.red_packet_type;
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteInt32(red_packet_type, b);
+				ProtoWriter.WriteInt32(a.red_packet_type, b);
 			}
 			if (a.red_packet_guidSpecified)
 			{
-				ulong red_packet_guid = a.red_packet_guid;
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteUInt64(red_packet_guid, b);
+				ProtoWriter.WriteUInt64(a.red_packet_guid, b);
 			}
 			if (a.red_packet_idSpecified)
 			{
-				int red_packet_id = a.red_packet_id;
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteInt32(red_packet_id, b);
+				ProtoWriter.WriteInt32(a.red_packet_id, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
 		}

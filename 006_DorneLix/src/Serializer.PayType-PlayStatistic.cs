@@ -155,9 +155,8 @@ namespace DorneLix {
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.PitGateInfo), obj.GetType());
       }
       if (obj.gate_idSpecified) {
-        int val = obj.gate_id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.gate_id, dest);
       }
       {
         global::System.Collections.Generic.List<global::proto.PitPhaseInfo> list = obj.phases;
@@ -175,14 +174,12 @@ namespace DorneLix {
         }
       }
       if (obj.open_timeSpecified) {
-        int val = obj.open_time;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.open_time, dest);
       }
       if (obj.close_timeSpecified) {
-        int val = obj.close_time;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.close_time, dest);
       }
       // Unknown fields kept from an earlier read are written back after the known ones, so
       // round-tripping through an older schema does not drop them.
@@ -285,14 +282,12 @@ namespace DorneLix {
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.PitPatrolResult), obj.GetType());
       }
       if (obj.idSpecified) {
-        int val = obj.id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
       }
       if (obj.stateSpecified) {
-        int val = obj.state;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.state, dest);
       }
       {
         global::System.Collections.Generic.List<global::proto.UserAwardInfo> list = obj.award;
@@ -436,19 +431,16 @@ namespace DorneLix {
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.PitPhaseInfo), obj.GetType());
       }
       if (obj.stage_indexSpecified) {
-        int val = obj.stage_index;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.stage_index, dest);
       }
       if (obj.award_flagSpecified) {
-        int val = obj.award_flag;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.award_flag, dest);
       }
       if (obj.last_battle_timeSpecified) {
-        int val = obj.last_battle_time;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.last_battle_time, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -520,19 +512,16 @@ namespace DorneLix {
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.PitStoreItemInfo), obj.GetType());
       }
       if (obj.idSpecified) {
-        int val = obj.id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
       }
       if (obj.buy_timesSpecified) {
-        int val = obj.buy_times;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.buy_times, dest);
       }
       if (obj.can_buySpecified) {
-        bool val = obj.can_buy;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.can_buy, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -604,19 +593,16 @@ namespace DorneLix {
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.PlayStatistic), obj.GetType());
       }
       if (obj.guidSpecified) {
-        ulong val = obj.guid;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt64(obj.guid, dest);
       }
       if (obj.total_damageSpecified) {
-        int val = obj.total_damage;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.total_damage, dest);
       }
       if (obj.total_healSpecified) {
-        int val = obj.total_heal;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.total_heal, dest);
       }
       {
         global::System.Collections.Generic.List<global::proto.PlayStatistic.Hero> list = obj.heros;

@@ -20,17 +20,15 @@ namespace DorneLix
       // still written. Without it, even a non-zero hp is left out and reads back as unset.
       if (obj.hpSpecified)
       {
-        int val = obj.hp;
         // Header byte is (field << 3) | wire type. For example, hp = 100 encodes as 0x08 0x64, two
         // bytes.
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(val, dest);
+        ProtoWriter.WriteInt32(obj.hp, dest);
       }
       if (obj.spSpecified)
       {
-        int val = obj.sp;
         ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(val, dest);
+        ProtoWriter.WriteInt32(obj.sp, dest);
       }
       // Unknown fields captured during Read are written back after the known ones, so a round trip
       // keeps data this version does not understand.
@@ -107,52 +105,44 @@ namespace DorneLix
       // Read.
       if (obj.scoreSpecified)
       {
-        int val = obj.score;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(val, dest);
+        ProtoWriter.WriteInt32(obj.score, dest);
       }
       if (obj.total_kill_numSpecified)
       {
-        int val = obj.total_kill_num;
         ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(val, dest);
+        ProtoWriter.WriteInt32(obj.total_kill_num, dest);
       }
       if (obj.total_dead_numSpecified)
       {
-        int val = obj.total_dead_num;
         ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(val, dest);
+        ProtoWriter.WriteInt32(obj.total_dead_num, dest);
       }
       if (obj.max_accumulate_kill_numSpecified)
       {
-        int val = obj.max_accumulate_kill_num;
         ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(val, dest);
+        ProtoWriter.WriteInt32(obj.max_accumulate_kill_num, dest);
       }
       if (obj.continue_kill_numSpecified)
       {
-        int val = obj.continue_kill_num;
         ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(val, dest);
+        ProtoWriter.WriteInt32(obj.continue_kill_num, dest);
       }
       if (obj.new_match_pointSpecified)
       {
-        int val = obj.new_match_point;
         ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(val, dest);
+        ProtoWriter.WriteInt32(obj.new_match_point, dest);
       }
       if (obj.old_match_pointSpecified)
       {
-        int val = obj.old_match_point;
         ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(val, dest);
+        ProtoWriter.WriteInt32(obj.old_match_point, dest);
       }
       if (obj.is_mvpSpecified)
       {
-        bool val = obj.is_mvp;
         // A bool is a one-byte varint: is_mvp = true encodes as 0x40 0x01 (field 8).
         ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
-        ProtoWriter.WriteBoolean(val, dest);
+        ProtoWriter.WriteBoolean(obj.is_mvp, dest);
       }
       ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -275,15 +265,13 @@ namespace DorneLix
       {
         // left_hp and total_hp are unsigned 64-bit values, and a varint for them takes up to 10
         // bytes. Both sides must use UInt64, or large values are misread.
-        ulong left_hp = obj.left_hp;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-        ProtoWriter.WriteUInt64(left_hp, dest);
+        ProtoWriter.WriteUInt64(obj.left_hp, dest);
       }
       if (obj.total_hpSpecified)
       {
-        ulong total_hp = obj.total_hp;
         ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-        ProtoWriter.WriteUInt64(total_hp, dest);
+        ProtoWriter.WriteUInt64(obj.total_hp, dest);
       }
       ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -409,35 +397,30 @@ namespace DorneLix
       {
         // grid_index is unsigned 32-bit, so values above int.MaxValue encode as plain varints of
         // up to 5 bytes, not as negative numbers.
-        uint grid_index = obj.grid_index;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-        ProtoWriter.WriteUInt32(grid_index, dest);
+        ProtoWriter.WriteUInt32(obj.grid_index, dest);
       }
       if (obj.remove_flagSpecified)
       {
         // remove_flag is written whenever its Specified flag is set, so an explicit false is kept
         // apart from "not sent".
-        bool remove_flag = obj.remove_flag;
         ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
-        ProtoWriter.WriteBoolean(remove_flag, dest);
+        ProtoWriter.WriteBoolean(obj.remove_flag, dest);
       }
       if (obj.prop_item_idSpecified)
       {
-        int prop_item_id = obj.prop_item_id;
         ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(prop_item_id, dest);
+        ProtoWriter.WriteInt32(obj.prop_item_id, dest);
       }
       if (obj.overlapSpecified)
       {
-        int overlap = obj.overlap;
         ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(overlap, dest);
+        ProtoWriter.WriteInt32(obj.overlap, dest);
       }
       if (obj.timeoutSpecified)
       {
-        int timeout = obj.timeout;
         ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(timeout, dest);
+        ProtoWriter.WriteInt32(obj.timeout, dest);
       }
       ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }
@@ -608,9 +591,8 @@ namespace DorneLix
         ThrowUnexpectedSubtype(typeof (proto.PVPBattleLog), ((object) obj).GetType());
       if (obj.is_mvpSpecified)
       {
-        bool is_mvp = obj.is_mvp;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-        ProtoWriter.WriteBoolean(is_mvp, dest);
+        ProtoWriter.WriteBoolean(obj.is_mvp, dest);
       }
       if (obj.resultSpecified)
       {
@@ -642,35 +624,30 @@ namespace DorneLix
       }
       if (obj.kill_numSpecified)
       {
-        int kill_num = obj.kill_num;
         ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(kill_num, dest);
+        ProtoWriter.WriteInt32(obj.kill_num, dest);
       }
       if (obj.dead_numSpecified)
       {
-        int dead_num = obj.dead_num;
         ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(dead_num, dest);
+        ProtoWriter.WriteInt32(obj.dead_num, dest);
       }
       if (obj.delta_match_pointSpecified)
       {
         // delta_match_point may be negative, which costs 10 bytes as an int32 varint.
-        int delta_match_point = obj.delta_match_point;
         ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(delta_match_point, dest);
+        ProtoWriter.WriteInt32(obj.delta_match_point, dest);
       }
       if (obj.create_timeSpecified)
       {
         // create_time is a signed 32-bit varint. A negative value would take 10 bytes on the wire.
-        int create_time = obj.create_time;
         ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(create_time, dest);
+        ProtoWriter.WriteInt32(obj.create_time, dest);
       }
       if (obj.battle_scoreSpecified)
       {
-        int battle_score = obj.battle_score;
         ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
-        ProtoWriter.WriteInt32(battle_score, dest);
+        ProtoWriter.WriteInt32(obj.battle_score, dest);
       }
       ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
     }

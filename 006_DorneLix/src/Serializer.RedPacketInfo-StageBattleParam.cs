@@ -317,9 +317,8 @@ namespace DorneLix
             }
             if (instance.portSpecified)
             {
-                uint num3 = instance.port;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(num3, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.port, dest);
             }
             // Unknown fields kept from an earlier read are emitted last, after the known fields.
             global::ProtoBuf.ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -399,9 +398,8 @@ namespace DorneLix
             // written, but after the field header has already gone out.
             if (instance.stage_typeSpecified)
             {
-                global::proto.StageType tmp4 = instance.stage_type;
                 ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                tmp2 = tmp4;
+                tmp2 = instance.stage_type;
                 switch (tmp2)
                 {
                     case global::proto.StageType.NONE:
@@ -459,21 +457,18 @@ namespace DorneLix
             }
             if (instance.stage_idSpecified)
             {
-                int num3 = instance.stage_id;
                 ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num3, dest);
+                ProtoWriter.WriteInt32(instance.stage_id, dest);
             }
             if (instance.star_flagSpecified)
             {
-                uint num5 = instance.star_flag;
                 ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteUInt32(num5, dest);
+                ProtoWriter.WriteUInt32(instance.star_flag, dest);
             }
             if (instance.is_first_finishSpecified)
             {
-                bool tmp5 = instance.is_first_finish;
                 ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(tmp5, dest);
+                ProtoWriter.WriteBoolean(instance.is_first_finish, dest);
             }
             // Each cache is written only when its reference is non-null. A cache with no set
             // fields still produces an empty sub-message, so on read the field is present and a
@@ -863,9 +858,8 @@ namespace DorneLix
             }
             if (instance.activity_idSpecified)
             {
-                int num3 = instance.activity_id;
                 ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num3, dest);
+                ProtoWriter.WriteInt32(instance.activity_id, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
 
@@ -926,21 +920,18 @@ namespace DorneLix
             }
             if (instance.old_rankSpecified)
             {
-                int num3 = instance.old_rank;
                 ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num3, dest);
+                ProtoWriter.WriteInt32(instance.old_rank, dest);
             }
             if (instance.new_rankSpecified)
             {
-                int num5 = instance.new_rank;
                 ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num5, dest);
+                ProtoWriter.WriteInt32(instance.new_rank, dest);
             }
             if (instance.rank_award_numSpecified)
             {
-                int num7 = instance.rank_award_num;
                 ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num7, dest);
+                ProtoWriter.WriteInt32(instance.rank_award_num, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
         }

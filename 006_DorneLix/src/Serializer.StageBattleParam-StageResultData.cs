@@ -50,24 +50,21 @@ namespace DorneLix
             // bytes and reads back as unspecified, not as zero.
             if (instance.section_indexSpecified)
             {
-                int val = instance.section_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Int32 is written as a plain varint, not zigzag. Small non-negative values stay
                 // short, for example 3 takes one byte and 300 takes two, but any negative value is
                 // sign-extended to the full ten bytes.
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.section_index, dest);
             }
             if (instance.map_typeSpecified)
             {
-                int val = instance.map_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.map_type, dest);
             }
             if (instance.stage_indexSpecified)
             {
-                int val = instance.stage_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.stage_index, dest);
             }
             // Extension data goes out after all known fields. Field order on the wire is therefore
             // not preserved for unknown fields, but protobuf readers accept fields in any order.
@@ -98,15 +95,13 @@ namespace DorneLix
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageBattleParam.ForceWarCache), instance.GetType());
             if (instance.force_war_idSpecified)
             {
-                int val = instance.force_war_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.force_war_id, dest);
             }
             if (instance.force_indexSpecified)
             {
-                int val = instance.force_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.force_index, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -135,59 +130,50 @@ namespace DorneLix
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageBattleParam.InfiniteCache), instance.GetType());
             if (instance.activity_idSpecified)
             {
-                int val = instance.activity_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.activity_id, dest);
             }
             if (instance.common_scoreSpecified)
             {
-                int val = instance.common_score;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.common_score, dest);
             }
             if (instance.boss_scoreSpecified)
             {
-                int val = instance.boss_score;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.boss_score, dest);
             }
             if (instance.building_scoreSpecified)
             {
-                int val = instance.building_score;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.building_score, dest);
             }
             if (instance.score_factorSpecified)
             {
-                float val = instance.score_factor;
                 // The float uses Fixed32, so it always takes exactly four bytes after the header
                 // regardless of its value. Reading must use ReadSingle to match this wire type.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(instance.score_factor, dest);
             }
             if (instance.total_scoreSpecified)
             {
-                int val = instance.total_score;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.total_score, dest);
             }
             if (instance.top_history_scoreSpecified)
             {
-                int val = instance.top_history_score;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.top_history_score, dest);
             }
             if (instance.score_rankSpecified)
             {
-                int val = instance.score_rank;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.score_rank, dest);
             }
             if (instance.diffSpecified)
             {
-                int val = instance.diff;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.diff, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -224,15 +210,13 @@ namespace DorneLix
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageBattleParam.MissionCache), instance.GetType());
             if (instance.mission_typeSpecified)
             {
-                int val = instance.mission_type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.mission_type, dest);
             }
             if (instance.mission_idSpecified)
             {
-                int val = instance.mission_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.mission_id, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -260,18 +244,16 @@ namespace DorneLix
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageBattleParam.TBayCache), instance.GetType());
             if (instance.is_assistSpecified)
             {
-                bool val = instance.is_assist;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // A bool goes out as a one-byte varint, 0 or 1. Because it is guarded by
                 // is_assistSpecified, a false that was set is still sent and can be told apart
                 // from an absent value.
-                global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(instance.is_assist, dest);
             }
             if (instance.assist_stage_idSpecified)
             {
-                int val = instance.assist_stage_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.assist_stage_id, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -301,21 +283,18 @@ namespace DorneLix
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageBattleParam.WorldBossCache), instance.GetType());
             if (instance.activity_idSpecified)
             {
-                int val = instance.activity_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.activity_id, dest);
             }
             if (instance.boss_idSpecified)
             {
-                int val = instance.boss_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.boss_id, dest);
             }
             if (instance.is_last_killSpecified)
             {
-                bool val = instance.is_last_kill;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(instance.is_last_kill, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -345,33 +324,28 @@ namespace DorneLix
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageResultAward), instance.GetType());
             if (instance.typeSpecified)
             {
-                int val = instance.type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.type, dest);
             }
             if (instance.sourceSpecified)
             {
-                int val = instance.source;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.source, dest);
             }
             if (instance.idSpecified)
             {
-                int val = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.numSpecified)
             {
-                int val = instance.num;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.num, dest);
             }
             if (instance.scoreSpecified)
             {
-                int val = instance.score;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.score, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -426,15 +400,13 @@ namespace DorneLix
             {
                 // The levels are uint and use WriteUInt32, so they are written as unsigned varints
                 // with no ten-byte sign extension.
-                uint val = instance.user_before_level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.user_before_level, dest);
             }
             if (instance.user_after_levelSpecified)
             {
-                uint val = instance.user_after_level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.user_after_level, dest);
             }
             // A null awards list and an empty one both write nothing, so after a read the two
             // cannot be told apart.
@@ -483,23 +455,20 @@ namespace DorneLix
             // around it, so a negative value is encoded in ten bytes.
             if (instance.top_finish_timeSpecified)
             {
-                int val = instance.top_finish_time;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.top_finish_time, dest);
             }
             if (instance.user_before_expSpecified)
             {
                 // Experience before and after is written as unsigned varints; the before and after
                 // pairs are independent fields, and either may be present without the other.
-                uint val = instance.user_before_exp;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.user_before_exp, dest);
             }
             if (instance.user_after_expSpecified)
             {
-                uint val = instance.user_after_exp;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.user_after_exp, dest);
             }
             // Unknown fields kept from an earlier read are written last, after field 9.
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

@@ -208,39 +208,33 @@ namespace DorneLix
             {
                 // grid_index is a signed int32. A negative value is encoded as a 10-byte varint:
                 // -1 takes 10 bytes, while 1 takes 1.
-                int grid_index = instance.grid_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(grid_index, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.grid_index, dest);
             }
             if (instance.before_levelSpecified)
             {
-                uint before_level = instance.before_level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(before_level, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.before_level, dest);
             }
             if (instance.before_expSpecified)
             {
-                uint before_exp = instance.before_exp;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(before_exp, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.before_exp, dest);
             }
             if (instance.after_levelSpecified)
             {
-                uint after_level = instance.after_level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(after_level, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.after_level, dest);
             }
             if (instance.after_expSpecified)
             {
-                uint after_exp = instance.after_exp;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(after_exp, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.after_exp, dest);
             }
             if (instance.award_expSpecified)
             {
-                uint award_exp = instance.award_exp;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(award_exp, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.award_exp, dest);
             }
             // Extension data captured by Read is appended after the known fields, so unknown
             // fields survive a read-write round trip.
@@ -517,15 +511,13 @@ namespace DorneLix
 
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.buy_timesSpecified)
             {
-                int buy_times = instance.buy_times;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(buy_times, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.buy_times, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -594,15 +586,13 @@ namespace DorneLix
 
             if (instance.idSpecified)
             {
-                int id = instance.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, dest);
             }
             if (instance.exchange_timesSpecified)
             {
-                int exchange_times = instance.exchange_times;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(exchange_times, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.exchange_times, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -671,15 +661,13 @@ namespace DorneLix
 
             if (instance.sync_idSpecified)
             {
-                int sync_id = instance.sync_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(sync_id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.sync_id, dest);
             }
             if (instance.message_idSpecified)
             {
-                uint message_id = instance.message_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt32(message_id, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt32(instance.message_id, dest);
             }
             // dataSpecified alone does not write the field: a null data array writes no field 3
             // even when the flag is set.
@@ -773,14 +761,12 @@ namespace DorneLix
 
             // svr_time has no Specified flag, so it is always written, even when it is 0. It is a
             // fixed 4-byte float, 5 bytes with its header.
-            float svr_time = instance.svr_time;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
-            global::ProtoBuf.ProtoWriter.WriteSingle(svr_time, dest);
+            global::ProtoBuf.ProtoWriter.WriteSingle(instance.svr_time, dest);
             if (instance.sync_idSpecified)
             {
-                int sync_id = instance.sync_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(sync_id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.sync_id, dest);
             }
             // A null or empty sync_frame writes nothing. Otherwise each frame is written as its
             // own length-prefixed field 3, in list order.
@@ -888,9 +874,8 @@ namespace DorneLix
             }
             if (instance.keySpecified)
             {
-                int key = instance.key;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(key, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(instance.key, dest);
             }
             // A null or empty int_params list writes nothing. Elements are written in list order.
             System.Collections.Generic.List<long> int_params = instance.int_params;

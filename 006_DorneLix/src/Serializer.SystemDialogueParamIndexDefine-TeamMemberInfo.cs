@@ -322,14 +322,12 @@ break;
     private static void Write(proto.TeamCustomInfo obj, ProtoWriter writer) {
       if (obj.GetType() != typeof(proto.TeamCustomInfo)) ThrowUnexpectedSubtype(typeof(proto.TeamCustomInfo), obj.GetType());
       if (obj.activity_idSpecified) {
-        uint val = obj.activity_id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.activity_id, writer);
       }
       if (obj.diff_indexSpecified) {
-        uint val = obj.diff_index;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(obj.diff_index, writer);
       }
       ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -387,9 +385,8 @@ break;
     private static void Write(proto.TeamInfo obj, ProtoWriter writer) {
       if (obj.GetType() != typeof(proto.TeamInfo)) ThrowUnexpectedSubtype(typeof(proto.TeamInfo), obj.GetType());
       if (obj.idSpecified) {
-        int val = obj.id;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, writer);
       }
       if (obj.nameSpecified) {
         string val = obj.name;
@@ -401,9 +398,8 @@ break;
         }
       }
       if (obj.need_passwordSpecified) {
-        bool val = obj.need_password;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.need_password, writer);
       }
       if (obj.passwordSpecified) {
         string val = obj.password;
@@ -423,10 +419,9 @@ break;
         }
       }
       if (obj.team_guidSpecified) {
-        ulong val = obj.team_guid;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
         // The guid is written as a full 64-bit varint, so large values take up to ten bytes.
-        global::ProtoBuf.ProtoWriter.WriteUInt64(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt64(obj.team_guid, writer);
       }
       {
         // custom has no Specified flag, so its presence follows null alone.
@@ -464,14 +459,12 @@ break;
         break; }
       }
       if (obj.auto_startSpecified) {
-        bool val = obj.auto_start;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.auto_start, writer);
       }
       if (obj.max_member_cntSpecified) {
-        int val = obj.max_member_cnt;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.max_member_cnt, writer);
       }
       ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -640,19 +633,16 @@ break;
     private static void Write(proto.TeamMemberInfo obj, ProtoWriter writer) {
       if (obj.GetType() != typeof(proto.TeamMemberInfo)) ThrowUnexpectedSubtype(typeof(proto.TeamMemberInfo), obj.GetType());
       if (obj.guidSpecified) {
-        ulong val = obj.guid;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteUInt64(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteUInt64(obj.guid, writer);
       }
       if (obj.readySpecified) {
-        bool val = obj.ready;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.ready, writer);
       }
       if (obj.offlineSpecified) {
-        bool val = obj.offline;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(obj.offline, writer);
       }
       if (obj.confirmSpecified) {
         var val = obj.confirm;
@@ -681,14 +671,12 @@ break;
         }
       }
       if (obj.levelSpecified) {
-        int val = obj.level;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.level, writer);
       }
       if (obj.showheroidSpecified) {
-        int val = obj.showheroid;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.showheroid, writer);
       }
       // heros is repeated field 8 with one length-prefixed entry per hero. A null list and an
       // empty one both write nothing.
@@ -701,9 +689,8 @@ break;
         }
       }
       if (obj.match_pointSpecified) {
-        int val = obj.match_point;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(obj.match_point, writer);
       }
       ProtoWriter.AppendExtensionData(obj, writer);
     }

@@ -458,9 +458,8 @@ namespace DorneLix
             // flagged is dropped. A rotation of 0 that is flagged still costs 5 bytes.
             if (obj.rotationSpecified)
             {
-                float rotation = obj.rotation;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(rotation, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(obj.rotation, dest);
             }
             // Unknown fields kept by Read are written back last, after the known ones. This keeps
             // them through a read-then-write round trip.
@@ -552,29 +551,25 @@ namespace DorneLix
             }
             if (obj.idSpecified)
             {
-                int num = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // WriteInt32 sign-extends negative values. For example, -1 takes 10 bytes after
                 // the key, whereas 1 takes a single byte.
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.goods_idSpecified)
             {
-                int num = obj.goods_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.goods_id, dest);
             }
             if (obj.random_award_idSpecified)
             {
-                int num = obj.random_award_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.random_award_id, dest);
             }
             if (obj.money_robbed_numSpecified)
             {
-                int num = obj.money_robbed_num;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.money_robbed_num, dest);
             }
             // Each element gets its own key with field 5 and no packing. The list [3, 4] is
             // written as 0x28 0x03 0x28 0x04.
@@ -603,9 +598,8 @@ namespace DorneLix
             }
             if (obj.expire_timeSpecified)
             {
-                int num = obj.expire_time;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.expire_time, dest);
             }
             // The lineup is nested under field 8 with the key 0x42. A null lineup omits the field.
             global::proto.PVPLineUpMetaInfo lineup = obj.lineup;
@@ -618,16 +612,14 @@ namespace DorneLix
             }
             if (obj.hp_addSpecified)
             {
-                int num = obj.hp_add;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.hp_add, dest);
             }
             if (obj.has_robbedSpecified)
             {
                 // The bool is a varint, so true under field 10 becomes 0x50 0x01.
-                bool has_robbed = obj.has_robbed;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(has_robbed, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(obj.has_robbed, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -873,9 +865,8 @@ namespace DorneLix
             }
             if (obj.guidSpecified)
             {
-                ulong guid = obj.guid;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt64(guid, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(obj.guid, dest);
             }
             // The name is emitted only when it is both flagged and non-null. A flagged null name
             // is silently omitted.
@@ -909,33 +900,28 @@ namespace DorneLix
             // is_enemy is a varint bool under field 5. True is encoded as 0x28 0x01.
             if (obj.is_enemySpecified)
             {
-                bool is_enemy = obj.is_enemy;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteBoolean(is_enemy, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_enemy, dest);
             }
             if (obj.goods_levelSpecified)
             {
-                int num = obj.goods_level;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.goods_level, dest);
             }
             if (obj.goods_idSpecified)
             {
-                int num = obj.goods_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.goods_id, dest);
             }
             if (obj.random_award_idSpecified)
             {
-                int num = obj.random_award_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.random_award_id, dest);
             }
             if (obj.money_robbed_numSpecified)
             {
-                int num = obj.money_robbed_num;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.money_robbed_num, dest);
             }
             // Field 10 is written unpacked, one key 0x50 per element. The list [2, 9] is written
             // as 0x50 0x02 0x50 0x09.
@@ -966,15 +952,13 @@ namespace DorneLix
             // because the field numbers are below 16.
             if (obj.carry_idSpecified)
             {
-                int num = obj.carry_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.carry_id, dest);
             }
             if (obj.main_hero_indexSpecified)
             {
-                int num = obj.main_hero_index;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.main_hero_index, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }

@@ -384,35 +384,30 @@ namespace DorneLix
             // score of 0 with the flag set is sent; a nonzero score without the flag is not.
             if (obj.typeSpecified)
             {
-                int type = obj.type;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // An Int32 goes out as a plain varint. The value 5 takes one byte, but a negative
                 // value is sign-extended to 64 bits and takes ten.
-                global::ProtoBuf.ProtoWriter.WriteInt32(type, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.type, dest);
             }
             if (obj.sourceSpecified)
             {
-                int source = obj.source;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(source, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.source, dest);
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.numSpecified)
             {
-                int num = obj.num;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.num, dest);
             }
             if (obj.scoreSpecified)
             {
-                int score = obj.score;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(score, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.score, dest);
             }
             // Extension data kept from an earlier read is written after the known fields, so
             // fields this model does not know round-trip unchanged.
@@ -665,18 +660,16 @@ namespace DorneLix
             // keeps whatever value it already held.
             if (obj.xSpecified)
             {
-                float x = obj.x;
                 // A float uses Fixed32: four bytes after a one-byte header, whatever the value. A
                 // V2 with both coordinates set is therefore 10 bytes, and a V3 with all three set
                 // is 15.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(x, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(obj.x, dest);
             }
             if (obj.ySpecified)
             {
-                float y = obj.y;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(y, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(obj.y, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -749,21 +742,18 @@ namespace DorneLix
             }
             if (obj.xSpecified)
             {
-                float x = obj.x;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(x, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(obj.x, dest);
             }
             if (obj.ySpecified)
             {
-                float y = obj.y;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(y, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(obj.y, dest);
             }
             if (obj.zSpecified)
             {
-                float z = obj.z;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-                global::ProtoBuf.ProtoWriter.WriteSingle(z, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(obj.z, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -850,15 +840,13 @@ namespace DorneLix
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.buy_timesSpecified)
             {
-                int buy_times = obj.buy_times;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(buy_times, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.buy_times, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -933,27 +921,23 @@ namespace DorneLix
             {
                 // A ulong varint takes 1 to 10 bytes. The value 300 takes 2 bytes, and any value
                 // of 2^63 or more takes 10.
-                ulong damage = obj.damage;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt64(damage, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(obj.damage, dest);
             }
             if (obj.total_damageSpecified)
             {
-                ulong total_damage = obj.total_damage;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt64(total_damage, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(obj.total_damage, dest);
             }
             if (obj.boss_idSpecified)
             {
-                int boss_id = obj.boss_id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(boss_id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.boss_id, dest);
             }
             if (obj.boss_left_hpSpecified)
             {
-                ulong boss_left_hp = obj.boss_left_hp;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteUInt64(boss_left_hp, dest);
+                global::ProtoBuf.ProtoWriter.WriteUInt64(obj.boss_left_hp, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -1054,17 +1038,15 @@ namespace DorneLix
             }
             if (obj.idSpecified)
             {
-                int id = obj.id;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-                global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(obj.id, dest);
             }
             if (obj.flagSpecified)
             {
-                bool flag = obj.flag;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 // A bool goes out as a one-byte varint, 0 or 1. A false flag is still sent when
                 // flagSpecified is set.
-                global::ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(obj.flag, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }

@@ -17,15 +17,13 @@ namespace DorneLix
       // sent, while an unset field is omitted entirely.
       if(obj.invitee_guidSpecified)
       {
-        ulong num = obj.invitee_guid;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-        ProtoWriter.WriteUInt64(num, writer);
+        ProtoWriter.WriteUInt64(obj.invitee_guid, writer);
       }
       if(obj.create_timeSpecified)
       {
-        uint num = obj.create_time;
         ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-        ProtoWriter.WriteUInt32(num, writer);
+        ProtoWriter.WriteUInt32(obj.create_time, writer);
       }
       // Unknown fields kept from an earlier Read are written after the known ones, so a record
       // passed through keeps the fields it does not understand.
@@ -533,21 +531,18 @@ namespace DorneLix
         ThrowUnexpectedSubtype(typeof (proto.AchieveAwardInfo), obj.GetType());
       if(obj.idSpecified)
       {
-        uint num = obj.id;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-        ProtoWriter.WriteUInt32(num, writer);
+        ProtoWriter.WriteUInt32(obj.id, writer);
       }
       if(obj.award_flagsSpecified)
       {
-        uint num = obj.award_flags;
         ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-        ProtoWriter.WriteUInt32(num, writer);
+        ProtoWriter.WriteUInt32(obj.award_flags, writer);
       }
       if(obj.award_pkg_flagsSpecified)
       {
-        uint num = obj.award_pkg_flags;
         ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
-        ProtoWriter.WriteUInt32(num, writer);
+        ProtoWriter.WriteUInt32(obj.award_pkg_flags, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
     }
@@ -627,21 +622,18 @@ namespace DorneLix
         ThrowUnexpectedSubtype(typeof (proto.AchieveInfo), obj.GetType());
       if(obj.idSpecified)
       {
-        uint num = obj.id;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-        ProtoWriter.WriteUInt32(num, writer);
+        ProtoWriter.WriteUInt32(obj.id, writer);
       }
       if(obj.cntSpecified)
       {
-        uint num = obj.cnt;
         ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
-        ProtoWriter.WriteUInt32(num, writer);
+        ProtoWriter.WriteUInt32(obj.cnt, writer);
       }
       if(obj.cnt_extSpecified)
       {
-        uint num = obj.cnt_ext;
         ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
-        ProtoWriter.WriteUInt32(num, writer);
+        ProtoWriter.WriteUInt32(obj.cnt_ext, writer);
       }
       // The Specified flag alone is not enough: a null array writes no field 4 even when the flag
       // is set.
@@ -787,9 +779,8 @@ namespace DorneLix
       if(obj.cmd_idSpecified)
       {
         // cmd_id is written as a signed int32 varint, so a negative id costs ten bytes.
-        var num = obj.cmd_id;
         ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-        ProtoWriter.WriteInt32(num, writer);
+        ProtoWriter.WriteInt32(obj.cmd_id, writer);
       }
       var cmdParams = obj.cmd_params;
       if (cmdParams != null)
