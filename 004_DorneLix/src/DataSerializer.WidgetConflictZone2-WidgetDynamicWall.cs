@@ -168,8 +168,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetConflictZone, reader);
 						instance = widgetConflictZone;
 					}
-					int total_pts = reader.ReadInt32();
-					instance.total_pts = total_pts;
+					instance.total_pts = reader.ReadInt32();
 					// The flag is set only when the field actually appears, so a later Write emits
 					// exactly what was read.
 					instance.total_ptsSpecified = true;
@@ -182,8 +181,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetConflictZone2, reader);
 						instance = widgetConflictZone2;
 					}
-					int pts_per_player = reader.ReadInt32();
-					instance.pts_per_player = pts_per_player;
+					instance.pts_per_player = reader.ReadInt32();
 					instance.pts_per_playerSpecified = true;
 				}
 				else if ((field == 3))
@@ -194,8 +192,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetConflictZone3, reader);
 						instance = widgetConflictZone3;
 					}
-					float pts_interval = reader.ReadSingle();
-					instance.pts_interval = pts_interval;
+					instance.pts_interval = reader.ReadSingle();
 					instance.pts_intervalSpecified = true;
 				}
 				else if ((field == 4))
@@ -206,8 +203,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetConflictZone4, reader);
 						instance = widgetConflictZone4;
 					}
-					float range = reader.ReadSingle();
-					instance.range = range;
+					instance.range = reader.ReadSingle();
 					instance.rangeSpecified = true;
 				}
 				else if ((field == 5))
@@ -218,8 +214,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetConflictZone5, reader);
 						instance = widgetConflictZone5;
 					}
-					float matchpoint_countdown = reader.ReadSingle();
-					instance.matchpoint_countdown = matchpoint_countdown;
+					instance.matchpoint_countdown = reader.ReadSingle();
 					instance.matchpoint_countdownSpecified = true;
 				}
 				else if ((field == 6))
@@ -230,8 +225,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetConflictZone6, reader);
 						instance = widgetConflictZone6;
 					}
-					float combo_time_window = reader.ReadSingle();
-					instance.combo_time_window = combo_time_window;
+					instance.combo_time_window = reader.ReadSingle();
 					instance.combo_time_windowSpecified = true;
 				}
 				else if ((field == 7))
@@ -242,8 +236,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetConflictZone7, reader);
 						instance = widgetConflictZone7;
 					}
-					int terminate_require_num = reader.ReadInt32();
-					instance.terminate_require_num = terminate_require_num;
+					instance.terminate_require_num = reader.ReadInt32();
 					instance.terminate_require_numSpecified = true;
 				}
 				else if ((field == 8))
@@ -257,8 +250,7 @@ namespace DorneLix
 					global::System.Collections.Generic.List<int> underfeet_vfx = instance.underfeet_vfx;
 					if (((underfeet_vfx) == (null)))
 					{
-						global::System.Collections.Generic.List<int> list = new global::System.Collections.Generic.List<int>();
-						underfeet_vfx = list;
+						underfeet_vfx = new global::System.Collections.Generic.List<int>();
 					}
 					// A String wire type here means the packed form: one length prefix, then the
 					// varints back to back. Both packed and unpacked input are accepted.
@@ -297,8 +289,7 @@ namespace DorneLix
 					global::System.Collections.Generic.List<int> gainpts_vfx = instance.gainpts_vfx;
 					if (((gainpts_vfx) == (null)))
 					{
-						global::System.Collections.Generic.List<int> list2 = new global::System.Collections.Generic.List<int>();
-						gainpts_vfx = list2;
+						gainpts_vfx = new global::System.Collections.Generic.List<int>();
 					}
 					if ((reader.WireType == global::ProtoBuf.WireType.String))
 					{
@@ -330,8 +321,7 @@ namespace DorneLix
 					global::System.Collections.Generic.List<int> boss_appear_vfx = instance.boss_appear_vfx;
 					if (((boss_appear_vfx) == (null)))
 					{
-						global::System.Collections.Generic.List<int> list3 = new global::System.Collections.Generic.List<int>();
-						boss_appear_vfx = list3;
+						boss_appear_vfx = new global::System.Collections.Generic.List<int>();
 					}
 					if ((reader.WireType == global::ProtoBuf.WireType.String))
 					{
@@ -433,8 +423,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetConflictZoneScore, reader);
 						instance = widgetConflictZoneScore;
 					}
-					int target_score = reader.ReadInt32();
-					instance.target_score = target_score;
+					instance.target_score = reader.ReadInt32();
 					instance.target_scoreSpecified = true;
 				}
 				else
@@ -491,8 +480,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetConveyer, reader);
 						instance = widgetConveyer;
 					}
-					float speed = reader.ReadSingle();
-					instance.speed = speed;
+					instance.speed = reader.ReadSingle();
 					instance.speedSpecified = true;
 				}
 				else
@@ -591,8 +579,7 @@ namespace DorneLix
 							global::ProtoBuf.ProtoReader.NoteObject(widgetCounter, reader);
 							instance = widgetCounter;
 						}
-						bool update_ui = reader.ReadBoolean();
-						instance.update_ui = update_ui;
+						instance.update_ui = reader.ReadBoolean();
 						instance.update_uiSpecified = true;
 					}
 					else
@@ -635,8 +622,7 @@ namespace DorneLix
 					global::System.Collections.Generic.List<global::telrelor.WidgetCounter.Group> groups = instance.groups;
 					if (((groups) == (null)))
 					{
-						global::System.Collections.Generic.List<global::telrelor.WidgetCounter.Group> list = new global::System.Collections.Generic.List<global::telrelor.WidgetCounter.Group>();
-						groups = list;
+						groups = new global::System.Collections.Generic.List<global::telrelor.WidgetCounter.Group>();
 					}
 					// Consecutive field 1 entries are read in one loop. Each one is its own
 					// length-prefixed Group.
@@ -726,8 +712,7 @@ namespace DorneLix
 								global::ProtoBuf.ProtoReader.NoteObject(group, reader);
 								instance = group;
 							}
-							int times = reader.ReadInt32();
-							instance.times = times;
+							instance.times = reader.ReadInt32();
 							instance.timesSpecified = true;
 						}
 						else
@@ -767,8 +752,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(group3, reader);
 						instance = group3;
 					}
-					int rig_event = reader.ReadInt32();
-					instance.rig_event = rig_event;
+					instance.rig_event = reader.ReadInt32();
 					instance.rig_eventSpecified = true;
 				}
 			}
@@ -817,8 +801,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetDestination, reader);
 						instance = widgetDestination;
 					}
-					int area_id = reader.ReadInt32();
-					instance.area_id = area_id;
+					instance.area_id = reader.ReadInt32();
 					instance.area_idSpecified = true;
 				}
 				else
@@ -929,8 +912,7 @@ namespace DorneLix
 							global::ProtoBuf.ProtoReader.NoteObject(widgetDirectorGuide3, reader);
 							instance = widgetDirectorGuide3;
 						}
-						int preliminary_flags = reader.ReadInt32();
-						instance.preliminary_flags = preliminary_flags;
+						instance.preliminary_flags = reader.ReadInt32();
 						instance.preliminary_flagsSpecified = true;
 					}
 				}
@@ -1016,8 +998,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetDispatchEffects4, reader);
 						instance = widgetDispatchEffects4;
 					}
-					bool check_relation = reader.ReadBoolean();
-					instance.check_relation = check_relation;
+					instance.check_relation = reader.ReadBoolean();
 					instance.check_relationSpecified = true;
 				}
 				else if (((num) != 1))
@@ -1041,8 +1022,7 @@ namespace DorneLix
 					global::System.Collections.Generic.List<int> obj = instance.eids;
 					if (((obj) == (null)))
 					{
-						global::System.Collections.Generic.List<int> list = new global::System.Collections.Generic.List<int>();
-						obj = list;
+						obj = new global::System.Collections.Generic.List<int>();
 					}
 					// Packed input (String wire type) is read up to its length prefix. Unpacked
 					// input is read as a run of same-number headers.
@@ -1114,8 +1094,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(widgetDynamicWall, reader);
 						instance = widgetDynamicWall;
 					}
-					int type = reader.ReadInt32();
-					instance.type = type;
+					instance.type = reader.ReadInt32();
 					instance.typeSpecified = true;
 				}
 				else

@@ -110,8 +110,7 @@ namespace DorneLix
                         }
                         // The value is stored first and the flag set after, so a throw from
                         // ReadInt32 leaves the field marked as unset.
-                        int activeCount = reader.ReadInt32();
-                        obj.active_count = activeCount;
+                        obj.active_count = reader.ReadInt32();
                         obj.active_countSpecified = true;
                     } else {
                         if (field == 3) {
@@ -185,8 +184,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int type = reader.ReadInt32();
-                    obj.type = type;
+                    obj.type = reader.ReadInt32();
                     obj.typeSpecified = true;
                 } else {
                     if (obj == null)
@@ -248,8 +246,7 @@ namespace DorneLix
                         obj = created;
                     }
                     // ReadSingle expects the Fixed32 wire type written above.
-                    float damageInterval = reader.ReadSingle();
-                    obj.damage_interval = damageInterval;
+                    obj.damage_interval = reader.ReadSingle();
                     obj.damage_intervalSpecified = true;
                 } else {
                     if (field == 2) {
@@ -362,8 +359,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int groupId = reader.ReadInt32();
-                    obj.group_id = groupId;
+                    obj.group_id = reader.ReadInt32();
                     obj.group_idSpecified = true;
                 } else {
                     if (field == 2) {
@@ -400,8 +396,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 obj = created;
                             }
-                            bool playSound = reader.ReadBoolean();
-                            obj.play_sound = playSound;
+                            obj.play_sound = reader.ReadBoolean();
                             obj.play_soundSpecified = true;
                         } else {
                             if (field == 5) {
@@ -411,8 +406,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(created, reader);
                                     obj = created;
                                 }
-                                int topMark = reader.ReadInt32();
-                                obj.top_mark = topMark;
+                                obj.top_mark = reader.ReadInt32();
                                 obj.top_markSpecified = true;
                             } else {
                                 if (field == 6) {
@@ -422,8 +416,7 @@ namespace DorneLix
                                         ProtoReader.NoteObject(created, reader);
                                         obj = created;
                                     }
-                                    int minimapIcon = reader.ReadInt32();
-                                    obj.minimap_icon = minimapIcon;
+                                    obj.minimap_icon = reader.ReadInt32();
                                     obj.minimap_iconSpecified = true;
                                 } else {
                                     if (field == 7) {
@@ -433,8 +426,7 @@ namespace DorneLix
                                             ProtoReader.NoteObject(created, reader);
                                             obj = created;
                                         }
-                                        bool playEffect = reader.ReadBoolean();
-                                        obj.play_effect = playEffect;
+                                        obj.play_effect = reader.ReadBoolean();
                                         obj.play_effectSpecified = true;
                                     } else {
                                         // Field 3 and any number above 7 arrive here and are kept
@@ -517,8 +509,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        float facing = reader.ReadSingle();
-                        obj.facing = facing;
+                        obj.facing = reader.ReadSingle();
                         obj.facingSpecified = true;
                     } else {
                         if (field == 3) {
@@ -528,8 +519,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(created, reader);
                                 obj = created;
                             }
-                            bool bornAnim = reader.ReadBoolean();
-                            obj.born_anim = bornAnim;
+                            obj.born_anim = reader.ReadBoolean();
                             obj.born_animSpecified = true;
                         } else {
                             if (obj == null)
@@ -585,8 +575,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int rigId = reader.ReadInt32();
-                    obj.rig_id = rigId;
+                    obj.rig_id = reader.ReadInt32();
                     obj.rig_idSpecified = true;
                 } else {
                     if (field == 2) {
@@ -728,8 +717,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int rigId = reader.ReadInt32();
-                    obj.rig_id = rigId;
+                    obj.rig_id = reader.ReadInt32();
                     obj.rig_idSpecified = true;
                 } else {
                     if (field == 2) {
@@ -739,8 +727,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        int ev = reader.ReadInt32();
-                        obj.ev = ev;
+                        obj.ev = reader.ReadInt32();
                         obj.evSpecified = true;
                     } else {
                         if (field == 3) {

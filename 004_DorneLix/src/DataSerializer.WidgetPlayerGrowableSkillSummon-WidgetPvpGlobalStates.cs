@@ -422,8 +422,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(widgetPlayerSpawnpoint, source);
                         instance = widgetPlayerSpawnpoint;
                     }
-                    int num2 = source.ReadInt32();
-                    instance.battle_type = num2;
+                    instance.battle_type = source.ReadInt32();
                     instance.battle_typeSpecified = true;
                 }
                 else
@@ -436,8 +435,7 @@ namespace DorneLix
                             global::ProtoBuf.ProtoReader.NoteObject(widgetPlayerSpawnpoint2, source);
                             instance = widgetPlayerSpawnpoint2;
                         }
-                        int num2 = source.ReadInt32();
-                        instance.index = num2;
+                        instance.index = source.ReadInt32();
                         instance.indexSpecified = true;
                         // Each known field ends its pass with continue, so only unknown numbers
                         // reach the extension-data branch at the bottom.
@@ -452,8 +450,7 @@ namespace DorneLix
                             instance = widgetPlayerSpawnpoint3;
                         }
                         // ReadSingle consumes the 4-byte Fixed32 value written by Write.
-                        float num3 = source.ReadSingle();
-                        instance.camera_angle = num3;
+                        instance.camera_angle = source.ReadSingle();
                         instance.camera_angleSpecified = true;
                         continue;
                     }
@@ -465,8 +462,7 @@ namespace DorneLix
                             global::ProtoBuf.ProtoReader.NoteObject(widgetPlayerSpawnpoint4, source);
                             instance = widgetPlayerSpawnpoint4;
                         }
-                        int num2 = source.ReadInt32();
-                        instance.area_id = num2;
+                        instance.area_id = source.ReadInt32();
                         instance.area_idSpecified = true;
                         continue;
                     }
@@ -478,8 +474,7 @@ namespace DorneLix
                             global::ProtoBuf.ProtoReader.NoteObject(widgetPlayerSpawnpoint5, source);
                             instance = widgetPlayerSpawnpoint5;
                         }
-                        float num3 = source.ReadSingle();
-                        instance.formation_rotate_angle = num3;
+                        instance.formation_rotate_angle = source.ReadSingle();
                         instance.formation_rotate_angleSpecified = true;
                         continue;
                     }
@@ -491,8 +486,7 @@ namespace DorneLix
                             global::ProtoBuf.ProtoReader.NoteObject(widgetPlayerSpawnpoint6, source);
                             instance = widgetPlayerSpawnpoint6;
                         }
-                        int num2 = source.ReadInt32();
-                        instance.player_index = num2;
+                        instance.player_index = source.ReadInt32();
                         instance.player_indexSpecified = true;
                         continue;
                     }
@@ -504,8 +498,7 @@ namespace DorneLix
                             global::ProtoBuf.ProtoReader.NoteObject(widgetPlayerSpawnpoint7, source);
                             instance = widgetPlayerSpawnpoint7;
                         }
-                        bool flag = source.ReadBoolean();
-                        instance.use_local = flag;
+                        instance.use_local = source.ReadBoolean();
                         instance.use_localSpecified = true;
                         continue;
                     }
@@ -599,8 +592,7 @@ namespace DorneLix
                             global::ProtoBuf.ProtoReader.NoteObject(widgetPlayShowBoss, source);
                             instance = widgetPlayShowBoss;
                         }
-                        bool flag = source.ReadBoolean();
-                        instance.adjust_position = flag;
+                        instance.adjust_position = source.ReadBoolean();
                         instance.adjust_positionSpecified = true;
                     }
                     else
@@ -686,8 +678,7 @@ namespace DorneLix
                         instance = widgetPvpBossNotice2;
                     }
                     // If field 1 appears more than once, the last value read wins.
-                    float num2 = source.ReadSingle();
-                    instance.time_offset = num2;
+                    instance.time_offset = source.ReadSingle();
                     instance.time_offsetSpecified = true;
                 }
             }
@@ -935,8 +926,7 @@ namespace DorneLix
                             instance = widgetPvpGlobalStates7;
                         }
                         // Later occurrences of field 2 overwrite earlier ones.
-                        float num3 = source.ReadSingle();
-                        instance.interval = num3;
+                        instance.interval = source.ReadSingle();
                         instance.intervalSpecified = true;
                     }
                 }
@@ -948,8 +938,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(widgetPvpGlobalStates8, source);
                         instance = widgetPvpGlobalStates8;
                     }
-                    float num3 = source.ReadSingle();
-                    instance.initial_delay = num3;
+                    instance.initial_delay = source.ReadSingle();
                     instance.initial_delaySpecified = true;
                 }
             }

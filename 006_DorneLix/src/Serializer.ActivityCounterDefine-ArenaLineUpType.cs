@@ -484,8 +484,7 @@ namespace DorneLix
                                 obj = new proto.ActivityInfo();
                                 ProtoBuf.ProtoReader.NoteObject(obj, source);
                             }
-                            uint num3 = source.ReadUInt32();
-                            obj.next_time = num3;
+                            obj.next_time = source.ReadUInt32();
                             obj.next_timeSpecified = true;
                             break;
                         }
@@ -641,8 +640,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(obj, source);
                             }
                             // Read as unsigned 64-bit to match the WriteUInt64 encoding of guid.
-                            ulong num3 = source.ReadUInt64();
-                            obj.guid = num3;
+                            obj.guid = source.ReadUInt64();
                             obj.guidSpecified = true;
                             continue;
                         }

@@ -59,8 +59,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            bool val4 = b.ReadBoolean();
-                            a.guild_apply_red_dot = val4;
+                            a.guild_apply_red_dot = b.ReadBoolean();
                             a.guild_apply_red_dotSpecified = true;
                             continue;
                         }
@@ -415,8 +414,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            bool bool3 = b.ReadBoolean();
-                            a.cast_skill_camera = bool3;
+                            a.cast_skill_camera = b.ReadBoolean();
                             a.cast_skill_cameraSpecified = true;
                             continue;
                         }
@@ -429,8 +427,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            bool bool4 = b.ReadBoolean();
-                            a.battle_delegate = bool4;
+                            a.battle_delegate = b.ReadBoolean();
                             a.battle_delegateSpecified = true;
                             continue;
                         }
@@ -537,8 +534,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            int int4 = b.ReadInt32();
-                            a.receipt_id = int4;
+                            a.receipt_id = b.ReadInt32();
                             a.receipt_idSpecified = true;
                             continue;
                         }
@@ -566,8 +562,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            bool bool6 = b.ReadBoolean();
-                            a.is_cancel = bool6;
+                            a.is_cancel = b.ReadBoolean();
                             a.is_cancelSpecified = true;
                             continue;
                         }
@@ -580,8 +575,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            bool bool7 = b.ReadBoolean();
-                            a.is_unknown = bool7;
+                            a.is_unknown = b.ReadBoolean();
                             a.is_unknownSpecified = true;
                             continue;
                         }
@@ -733,8 +727,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            int int2 = b.ReadInt32();
-                            a.effect_setting = int2;
+                            a.effect_setting = b.ReadInt32();
                             a.effect_settingSpecified = true;
                             continue;
                         }
@@ -747,8 +740,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            bool bool3 = b.ReadBoolean();
-                            a.sound_setting = bool3;
+                            a.sound_setting = b.ReadBoolean();
                             a.sound_settingSpecified = true;
                             continue;
                         }
@@ -761,8 +753,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            int int4 = b.ReadInt32();
-                            a.lang_id = int4;
+                            a.lang_id = b.ReadInt32();
                             a.lang_idSpecified = true;
                             continue;
                         }
@@ -966,8 +957,7 @@ namespace DorneLix
                             }
                             // A value written as a ten-byte negative varint reads back as the same
                             // negative int.
-                            int int6 = b.ReadInt32();
-                            a.account_type = int6;
+                            a.account_type = b.ReadInt32();
                             a.account_typeSpecified = true;
                             continue;
                         }
@@ -980,8 +970,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(newResult, b);
                                 a = newResult;
                             }
-                            bool bool7 = b.ReadBoolean();
-                            a.is_guest = bool7;
+                            a.is_guest = b.ReadBoolean();
                             a.is_guestSpecified = true;
                             continue;
                         }

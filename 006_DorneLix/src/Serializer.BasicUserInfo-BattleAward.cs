@@ -271,8 +271,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					ulong guid = source.ReadUInt64();
-					instance.guid = guid;
+					instance.guid = source.ReadUInt64();
 					instance.guidSpecified = true;
 					continue;
 				}
@@ -361,8 +360,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					int level = source.ReadInt32();
-					instance.level = level;
+					instance.level = source.ReadInt32();
 					instance.levelSpecified = true;
 					continue;
 				}
@@ -374,8 +372,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					int vip_level = source.ReadInt32();
-					instance.vip_level = vip_level;
+					instance.vip_level = source.ReadInt32();
 					instance.vip_levelSpecified = true;
 					continue;
 				}
@@ -387,8 +384,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					int combat_power = source.ReadInt32();
-					instance.combat_power = combat_power;
+					instance.combat_power = source.ReadInt32();
 					instance.combat_powerSpecified = true;
 					continue;
 				}
@@ -431,8 +427,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					ulong guild_guid = source.ReadUInt64();
-					instance.guild_guid = guild_guid;
+					instance.guild_guid = source.ReadUInt64();
 					instance.guild_guidSpecified = true;
 					continue;
 				}
@@ -495,8 +490,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					ulong praised_times = source.ReadUInt64();
-					instance.praised_times = praised_times;
+					instance.praised_times = source.ReadUInt64();
 					instance.praised_timesSpecified = true;
 					continue;
 				}
@@ -508,8 +502,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					uint last_login_time = source.ReadUInt32();
-					instance.last_login_time = last_login_time;
+					instance.last_login_time = source.ReadUInt32();
 					instance.last_login_timeSpecified = true;
 					continue;
 				}
@@ -521,8 +514,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					int match_point = source.ReadInt32();
-					instance.match_point = match_point;
+					instance.match_point = source.ReadInt32();
 					instance.match_pointSpecified = true;
 					continue;
 				}
@@ -534,8 +526,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					uint last_offline_time = source.ReadUInt32();
-					instance.last_offline_time = last_offline_time;
+					instance.last_offline_time = source.ReadUInt32();
 					instance.last_offline_timeSpecified = true;
 					continue;
 				}
@@ -547,8 +538,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					int last_match_point = source.ReadInt32();
-					instance.last_match_point = last_match_point;
+					instance.last_match_point = source.ReadInt32();
 					instance.last_match_pointSpecified = true;
 					continue;
 				}
@@ -560,8 +550,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					int arena_rank = source.ReadInt32();
-					instance.arena_rank = arena_rank;
+					instance.arena_rank = source.ReadInt32();
 					instance.arena_rankSpecified = true;
 					continue;
 				}
@@ -573,8 +562,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					uint guild_sign = source.ReadUInt32();
-					instance.guild_sign = guild_sign;
+					instance.guild_sign = source.ReadUInt32();
 					instance.guild_signSpecified = true;
 					continue;
 				}
@@ -586,8 +574,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					bool home_create = source.ReadBoolean();
-					instance.home_create = home_create;
+					instance.home_create = source.ReadBoolean();
 					instance.home_createSpecified = true;
 					continue;
 				}
@@ -789,8 +776,7 @@ namespace DorneLix
 										ProtoReader.NoteObject(created, source);
 										instance = created;
 									}
-									int combat_power = source.ReadInt32();
-									instance.combat_power = combat_power;
+									instance.combat_power = source.ReadInt32();
 									instance.combat_powerSpecified = true;
 								}
 							}
@@ -802,8 +788,7 @@ namespace DorneLix
 									ProtoReader.NoteObject(created, source);
 									instance = created;
 								}
-								int talent_level = source.ReadInt32();
-								instance.talent_level = talent_level;
+								instance.talent_level = source.ReadInt32();
 								instance.talent_levelSpecified = true;
 							}
 						}
@@ -815,8 +800,7 @@ namespace DorneLix
 								ProtoReader.NoteObject(created, source);
 								instance = created;
 							}
-							int star = source.ReadInt32();
-							instance.star = star;
+							instance.star = source.ReadInt32();
 							instance.starSpecified = true;
 						}
 					}
@@ -828,8 +812,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(created, source);
 							instance = created;
 						}
-						int level = source.ReadInt32();
-						instance.level = level;
+						instance.level = source.ReadInt32();
 						instance.levelSpecified = true;
 					}
 				}
@@ -841,8 +824,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					int id = source.ReadInt32();
-					instance.id = id;
+					instance.id = source.ReadInt32();
 					instance.idSpecified = true;
 				}
 			}
@@ -910,8 +892,7 @@ namespace DorneLix
 								ProtoReader.NoteObject(created, source);
 								instance = created;
 							}
-							int star = source.ReadInt32();
-							instance.star = star;
+							instance.star = source.ReadInt32();
 							instance.starSpecified = true;
 						}
 					}
@@ -923,8 +904,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(created, source);
 							instance = created;
 						}
-						int talent_level = source.ReadInt32();
-						instance.talent_level = talent_level;
+						instance.talent_level = source.ReadInt32();
 						instance.talent_levelSpecified = true;
 					}
 				}
@@ -936,8 +916,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, source);
 						instance = created;
 					}
-					int id = source.ReadInt32();
-					instance.id = id;
+					instance.id = source.ReadInt32();
 					instance.idSpecified = true;
 				}
 			}

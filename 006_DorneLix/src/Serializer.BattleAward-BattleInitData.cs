@@ -625,8 +625,7 @@ namespace DorneLix {
                                             obj = (created = new proto.BattleHeroInfo());
                                             ProtoBuf.ProtoReader.NoteObject(created, reader);
                                         }
-                                        int value = reader.ReadInt32();
-                                        obj.fate_active_num = value;
+                                        obj.fate_active_num = reader.ReadInt32();
                                         obj.fate_active_numSpecified = true;
                                     }
                                 }
@@ -637,8 +636,7 @@ namespace DorneLix {
                                         obj = (created = new proto.BattleHeroInfo());
                                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                                     }
-                                    int value = reader.ReadInt32();
-                                    obj.monster_id = value;
+                                    obj.monster_id = reader.ReadInt32();
                                     obj.monster_idSpecified = true;
                                 }
                             }
@@ -649,8 +647,7 @@ namespace DorneLix {
                                     obj = (created = new proto.BattleHeroInfo());
                                     ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 }
-                                int value = reader.ReadInt32();
-                                obj.left_sp = value;
+                                obj.left_sp = reader.ReadInt32();
                                 obj.left_spSpecified = true;
                             }
                         }
@@ -661,8 +658,7 @@ namespace DorneLix {
                                 obj = (created = new proto.BattleHeroInfo());
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                             }
-                            int value = reader.ReadInt32();
-                            obj.left_hp = value;
+                            obj.left_hp = reader.ReadInt32();
                             obj.left_hpSpecified = true;
                         }
                     }
@@ -878,8 +874,7 @@ namespace DorneLix {
                         obj = (created = new proto.BattleInitData());
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                     }
-                    int value = reader.ReadInt32();
-                    obj.scene_group_id = value;
+                    obj.scene_group_id = reader.ReadInt32();
                     obj.scene_group_idSpecified = true;
                 }
             }

@@ -200,8 +200,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                                 obj = instance;
                             }
-                            ulong value = source.ReadUInt64();
-                            obj.guid = value;
+                            obj.guid = source.ReadUInt64();
                             obj.guidSpecified = true;
                           }
                           break;
@@ -427,8 +426,7 @@ namespace DorneLix
                             }
                             // Field 2 is read as a 4-byte float, matching the Fixed32 wire type
                             // used by Write(Callout).
-                            float value = source.ReadSingle();
-                            obj.timeout = value;
+                            obj.timeout = source.ReadSingle();
                             obj.timeoutSpecified = true;
                           }
                           break;
@@ -440,8 +438,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                                 obj = instance;
                             }
-                            bool value = source.ReadBoolean();
-                            obj.is_dead = value;
+                            obj.is_dead = source.ReadBoolean();
                             obj.is_deadSpecified = true;
                           }
                           break;
@@ -648,8 +645,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                                 obj = instance;
                             }
-                            ulong value = source.ReadUInt64();
-                            obj.guid = value;
+                            obj.guid = source.ReadUInt64();
                             obj.guidSpecified = true;
                           }
                           break;

@@ -24,8 +24,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val0 = source.ReadInt32();
-                      obj.hero_dead_num = val0;
+                      obj.hero_dead_num = source.ReadInt32();
                       // The Specified flag lets a sent zero be told apart from an absent field.
                       // The writers in this file emit a scalar only when its flag is set.
                       obj.hero_dead_numSpecified = true;
@@ -36,8 +35,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val1 = source.ReadBoolean();
-                      obj.hero_class_constraint = val1;
+                      obj.hero_class_constraint = source.ReadBoolean();
                       obj.hero_class_constraintSpecified = true;
                       continue;
                   }
@@ -46,8 +44,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val2 = source.ReadBoolean();
-                      obj.is_open_all_chest = val2;
+                      obj.is_open_all_chest = source.ReadBoolean();
                       obj.is_open_all_chestSpecified = true;
                       continue;
                   }
@@ -56,8 +53,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val3 = source.ReadBoolean();
-                      obj.is_kill_all_monster = val3;
+                      obj.is_kill_all_monster = source.ReadBoolean();
                       obj.is_kill_all_monsterSpecified = true;
                       continue;
                   }
@@ -66,8 +62,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val4 = source.ReadBoolean();
-                      obj.is_hit_debuff = val4;
+                      obj.is_hit_debuff = source.ReadBoolean();
                       obj.is_hit_debuffSpecified = true;
                       continue;
                   }
@@ -76,8 +71,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val5 = source.ReadBoolean();
-                      obj.is_avoid_all_trap = val5;
+                      obj.is_avoid_all_trap = source.ReadBoolean();
                       obj.is_avoid_all_trapSpecified = true;
                       continue;
                   }
@@ -86,8 +80,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val6 = source.ReadBoolean();
-                      obj.is_destroy_all_trap = val6;
+                      obj.is_destroy_all_trap = source.ReadBoolean();
                       obj.is_destroy_all_trapSpecified = true;
                       continue;
                   }
@@ -96,8 +89,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val7 = source.ReadBoolean();
-                      obj.hero_hp_constraint = val7;
+                      obj.hero_hp_constraint = source.ReadBoolean();
                       obj.hero_hp_constraintSpecified = true;
                       continue;
                   }
@@ -106,8 +98,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val8 = source.ReadInt32();
-                      obj.top_damage = val8;
+                      obj.top_damage = source.ReadInt32();
                       obj.top_damageSpecified = true;
                       continue;
                   }
@@ -137,8 +128,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val9 = source.ReadInt32();
-                      obj.active_skill_num = val9;
+                      obj.active_skill_num = source.ReadInt32();
                       obj.active_skill_numSpecified = true;
                       continue;
                   }
@@ -147,8 +137,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val10 = source.ReadInt32();
-                      obj.charge_skill_num = val10;
+                      obj.charge_skill_num = source.ReadInt32();
                       obj.charge_skill_numSpecified = true;
                       continue;
                   }
@@ -157,8 +146,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val11 = source.ReadInt32();
-                      obj.battle_time = val11;
+                      obj.battle_time = source.ReadInt32();
                       obj.battle_timeSpecified = true;
                       continue;
                   }
@@ -167,8 +155,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val12 = source.ReadInt32();
-                      obj.combo_input = val12;
+                      obj.combo_input = source.ReadInt32();
                       obj.combo_inputSpecified = true;
                       continue;
                   }
@@ -177,8 +164,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val13 = source.ReadInt32();
-                      obj.swipe_input = val13;
+                      obj.swipe_input = source.ReadInt32();
                       obj.swipe_inputSpecified = true;
                       continue;
                   }
@@ -187,8 +173,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val14 = source.ReadInt32();
-                      obj.swipe_skill_executed = val14;
+                      obj.swipe_skill_executed = source.ReadInt32();
                       obj.swipe_skill_executedSpecified = true;
                       continue;
                   }
@@ -197,8 +182,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val15 = source.ReadInt32();
-                      obj.charge_attack_input = val15;
+                      obj.charge_attack_input = source.ReadInt32();
                       obj.charge_attack_inputSpecified = true;
                       continue;
                   }
@@ -207,8 +191,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val16 = source.ReadInt32();
-                      obj.active_skill_input = val16;
+                      obj.active_skill_input = source.ReadInt32();
                       obj.active_skill_inputSpecified = true;
                       continue;
                   }
@@ -217,8 +200,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val17 = source.ReadInt32();
-                      obj.switch_hero_input = val17;
+                      obj.switch_hero_input = source.ReadInt32();
                       obj.switch_hero_inputSpecified = true;
                       continue;
                   }
@@ -227,8 +209,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val18 = source.ReadInt32();
-                      obj.switch_hero_executed = val18;
+                      obj.switch_hero_executed = source.ReadInt32();
                       obj.switch_hero_executedSpecified = true;
                       continue;
                   }
@@ -237,8 +218,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val19 = source.ReadInt32();
-                      obj.qte_prompt = val19;
+                      obj.qte_prompt = source.ReadInt32();
                       obj.qte_promptSpecified = true;
                       continue;
                   }
@@ -247,8 +227,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val20 = source.ReadInt32();
-                      obj.qte_executed = val20;
+                      obj.qte_executed = source.ReadInt32();
                       obj.qte_executedSpecified = true;
                       continue;
                   }
@@ -285,8 +264,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val23 = source.ReadSingle();
-                      obj.delegate_time_proportion = val23;
+                      obj.delegate_time_proportion = source.ReadSingle();
                       obj.delegate_time_proportionSpecified = true;
                       continue;
                   }
@@ -425,8 +403,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData.InfiniteData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val0 = source.ReadInt32();
-                      obj.common_kill_num = val0;
+                      obj.common_kill_num = source.ReadInt32();
                       obj.common_kill_numSpecified = true;
                       continue;
                   }
@@ -435,8 +412,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData.InfiniteData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val1 = source.ReadInt32();
-                      obj.boss_kill_num = val1;
+                      obj.boss_kill_num = source.ReadInt32();
                       obj.boss_kill_numSpecified = true;
                       continue;
                   }
@@ -445,8 +421,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData.InfiniteData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val2 = source.ReadInt32();
-                      obj.building_kill_num = val2;
+                      obj.building_kill_num = source.ReadInt32();
                       obj.building_kill_numSpecified = true;
                       continue;
                   }
@@ -455,8 +430,7 @@ namespace DorneLix
                           obj = new global::proto.BattleStatisticalData.InfiniteData();
                           global::ProtoBuf.ProtoReader.NoteObject(obj, source);
                       }
-                      var val3 = source.ReadInt32();
-                      obj.wave_num = val3;
+                      obj.wave_num = source.ReadInt32();
                       obj.wave_numSpecified = true;
                       continue;
                   }

@@ -86,8 +86,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(chatMsg, source);
 						instance = chatMsg;
 					}
-					uint num2 = source.ReadUInt32();
-					instance.sequence = num2;
+					instance.sequence = source.ReadUInt32();
 					instance.sequenceSpecified = true;
 					break;
 				}
@@ -156,8 +155,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(chatMsg, source);
 						instance = chatMsg;
 					}
-					ulong praise_target = source.ReadUInt64();
-					instance.praise_target = praise_target;
+					instance.praise_target = source.ReadUInt64();
 					instance.praise_targetSpecified = true;
 					break;
 				}
@@ -169,8 +167,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(chatMsg, source);
 						instance = chatMsg;
 					}
-					bool praised = source.ReadBoolean();
-					instance.praised = praised;
+					instance.praised = source.ReadBoolean();
 					instance.praisedSpecified = true;
 					break;
 				}
@@ -182,8 +179,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(chatMsg, source);
 						instance = chatMsg;
 					}
-					uint num2 = source.ReadUInt32();
-					instance.chat_time = num2;
+					instance.chat_time = source.ReadUInt32();
 					instance.chat_timeSpecified = true;
 					break;
 				}
@@ -195,8 +191,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(chatMsg, source);
 						instance = chatMsg;
 					}
-					bool num3 = source.ReadBoolean();
-					instance.world = num3;
+					instance.world = source.ReadBoolean();
 					instance.worldSpecified = true;
 					break;
 				}
@@ -339,8 +334,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(chatSeq, source);
 						instance = chatSeq;
 					}
-					uint sequence = source.ReadUInt32();
-					instance.sequence = sequence;
+					instance.sequence = source.ReadUInt32();
 					instance.sequenceSpecified = true;
 					break;
 				}
@@ -497,8 +491,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(chatUser, source);
 						instance = chatUser;
 					}
-					ulong guid = source.ReadUInt64();
-					instance.guid = guid;
+					instance.guid = source.ReadUInt64();
 					instance.guidSpecified = true;
 					break;
 				}
@@ -526,8 +519,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(chatUser, source);
 						instance = chatUser;
 					}
-					int vip = source.ReadInt32();
-					instance.vip = vip;
+					instance.vip = source.ReadInt32();
 					instance.vipSpecified = true;
 					break;
 				}
@@ -539,8 +531,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(chatUser, source);
 						instance = chatUser;
 					}
-					int show_hero_id = source.ReadInt32();
-					instance.show_hero_id = show_hero_id;
+					instance.show_hero_id = source.ReadInt32();
 					instance.show_hero_idSpecified = true;
 					break;
 				}
@@ -676,8 +667,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(desertIslandEnemyInfo, source);
 						instance = desertIslandEnemyInfo;
 					}
-					ulong guid = source.ReadUInt64();
-					instance.guid = guid;
+					instance.guid = source.ReadUInt64();
 					instance.guidSpecified = true;
 					break;
 				}
@@ -741,8 +731,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(desertIslandEnemyInfo, source);
 						instance = desertIslandEnemyInfo;
 					}
-					int vip_level = source.ReadInt32();
-					instance.vip_level = vip_level;
+					instance.vip_level = source.ReadInt32();
 					instance.vip_levelSpecified = true;
 					break;
 				}
@@ -901,8 +890,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(heroInfo, source);
 						instance = heroInfo;
 					}
-					uint grid_index = source.ReadUInt32();
-					instance.grid_index = grid_index;
+					instance.grid_index = source.ReadUInt32();
 					instance.grid_indexSpecified = true;
 					break;
 				}
@@ -914,8 +902,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(heroInfo, source);
 						instance = heroInfo;
 					}
-					float left_hp_rate = source.ReadSingle();
-					instance.left_hp_rate = left_hp_rate;
+					instance.left_hp_rate = source.ReadSingle();
 					instance.left_hp_rateSpecified = true;
 					break;
 				}

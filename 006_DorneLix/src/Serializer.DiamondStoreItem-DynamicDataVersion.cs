@@ -38,8 +38,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(diamondStoreItem, source);
 						instance = diamondStoreItem;
 					}
-					int num2 = source.ReadInt32();
-					instance.id = num2;
+					instance.id = source.ReadInt32();
 					instance.idSpecified = true;
 					continue;
 				}
@@ -51,8 +50,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(diamondStoreItem2, source);
 						instance = diamondStoreItem2;
 					}
-					int num2 = source.ReadInt32();
-					instance.cnt = num2;
+					instance.cnt = source.ReadInt32();
 					instance.cntSpecified = true;
 					continue;
 				}
@@ -64,8 +62,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(diamondStoreItem3, source);
 						instance = diamondStoreItem3;
 					}
-					int num2 = source.ReadInt32();
-					instance.add_cnt = num2;
+					instance.add_cnt = source.ReadInt32();
 					instance.add_cntSpecified = true;
 					continue;
 				}
@@ -77,8 +74,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(diamondStoreItem4, source);
 						instance = diamondStoreItem4;
 					}
-					int num2 = source.ReadInt32();
-					instance.price = num2;
+					instance.price = source.ReadInt32();
 					instance.priceSpecified = true;
 					continue;
 				}
@@ -92,8 +88,7 @@ namespace DorneLix
 					}
 					// Booleans are read as varints. The Specified flag is set even when the value
 					// is false, so an explicit false can be told apart from an absent field.
-					bool flag = source.ReadBoolean();
-					instance.hot = flag;
+					instance.hot = source.ReadBoolean();
 					instance.hotSpecified = true;
 					continue;
 				}
@@ -105,8 +100,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(diamondStoreItem6, source);
 						instance = diamondStoreItem6;
 					}
-					bool flag = source.ReadBoolean();
-					instance.super_value = flag;
+					instance.super_value = source.ReadBoolean();
 					instance.super_valueSpecified = true;
 					continue;
 				}
@@ -152,8 +146,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(diamondStoreItem9, source);
 						instance = diamondStoreItem9;
 					}
-					int num2 = source.ReadInt32();
-					instance.month_card_id = num2;
+					instance.month_card_id = source.ReadInt32();
 					instance.month_card_idSpecified = true;
 					continue;
 				}
@@ -165,8 +158,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(diamondStoreItem10, source);
 						instance = diamondStoreItem10;
 					}
-					bool flag = source.ReadBoolean();
-					instance.multi = flag;
+					instance.multi = source.ReadBoolean();
 					instance.multiSpecified = true;
 					continue;
 				}
@@ -178,8 +170,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(diamondStoreItem11, source);
 						instance = diamondStoreItem11;
 					}
-					bool flag = source.ReadBoolean();
-					instance.display = flag;
+					instance.display = source.ReadBoolean();
 					instance.displaySpecified = true;
 					continue;
 				}
@@ -279,8 +270,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(drawAward, source);
 						instance = drawAward;
 					}
-					int type = source.ReadInt32();
-					instance.type = type;
+					instance.type = source.ReadInt32();
 					instance.typeSpecified = true;
 					continue;
 				}
@@ -292,8 +282,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(drawAward2, source);
 						instance = drawAward2;
 					}
-					int type = source.ReadInt32();
-					instance.id = type;
+					instance.id = source.ReadInt32();
 					instance.idSpecified = true;
 					continue;
 				}
@@ -305,8 +294,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(drawAward3, source);
 						instance = drawAward3;
 					}
-					int type = source.ReadInt32();
-					instance.cnt = type;
+					instance.cnt = source.ReadInt32();
 					instance.cntSpecified = true;
 					continue;
 				}
@@ -318,8 +306,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(drawAward4, source);
 						instance = drawAward4;
 					}
-					bool is_frag = source.ReadBoolean();
-					instance.is_frag = is_frag;
+					instance.is_frag = source.ReadBoolean();
 					instance.is_fragSpecified = true;
 					continue;
 				}
@@ -383,8 +370,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(drawCardResult, source);
 						instance = drawCardResult;
 					}
-					int hero_or_equip_id = source.ReadInt32();
-					instance.hero_or_equip_id = hero_or_equip_id;
+					instance.hero_or_equip_id = source.ReadInt32();
 					instance.hero_or_equip_idSpecified = true;
 					continue;
 				}
@@ -396,8 +382,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(drawCardResult2, source);
 						instance = drawCardResult2;
 					}
-					int hero_or_equip_id = source.ReadInt32();
-					instance.soul_or_frag_cnts = hero_or_equip_id;
+					instance.soul_or_frag_cnts = source.ReadInt32();
 					instance.soul_or_frag_cntsSpecified = true;
 					continue;
 				}
@@ -871,8 +856,7 @@ namespace DorneLix
 						}
 						// Read as uint32 to match the writer. A negative value written as int32 by
 						// another peer would reinterpret here as a large unsigned number.
-						uint version = source.ReadUInt32();
-						instance.version = version;
+						instance.version = source.ReadUInt32();
 						instance.versionSpecified = true;
 						continue;
 					}

@@ -25,8 +25,7 @@ namespace DorneLix {
                     // Each known field sets its value and then its Specified flag. The flag is
                     // what records presence, so a value of 0 read from the wire is still written
                     // back out.
-                    int _cfg_target2 = reader.ReadInt32();
-                    obj.section_index = _cfg_target2;
+                    obj.section_index = reader.ReadInt32();
                     obj.section_indexSpecified = true;
                     continue;
                 }
@@ -36,8 +35,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target3, reader);
                         obj = _cfg_target3;
                     }
-                    int _cfg_target4 = reader.ReadInt32();
-                    obj.map_type = _cfg_target4;
+                    obj.map_type = reader.ReadInt32();
                     obj.map_typeSpecified = true;
                     continue;
                 }
@@ -47,8 +45,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target5, reader);
                         obj = _cfg_target5;
                     }
-                    int _cfg_target6 = reader.ReadInt32();
-                    obj.stage_index = _cfg_target6;
+                    obj.stage_index = reader.ReadInt32();
                     obj.stage_indexSpecified = true;
                     continue;
                 }
@@ -58,8 +55,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target7, reader);
                         obj = _cfg_target7;
                     }
-                    int _cfg_target8 = reader.ReadInt32();
-                    obj.fight_times = _cfg_target8;
+                    obj.fight_times = reader.ReadInt32();
                     obj.fight_timesSpecified = true;
                     continue;
                 }
@@ -69,8 +65,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target9, reader);
                         obj = _cfg_target9;
                     }
-                    int _cfg_target10 = reader.ReadInt32();
-                    obj.reset_times = _cfg_target10;
+                    obj.reset_times = reader.ReadInt32();
                     obj.reset_timesSpecified = true;
                     continue;
                 }
@@ -362,8 +357,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target, reader);
                         obj = _cfg_target;
                     }
-                    int _cfg_target2 = reader.ReadInt32();
-                    obj.section_index = _cfg_target2;
+                    obj.section_index = reader.ReadInt32();
                     obj.section_indexSpecified = true;
                     continue;
                 }
@@ -373,8 +367,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target3, reader);
                         obj = _cfg_target3;
                     }
-                    int _cfg_target4 = reader.ReadInt32();
-                    obj.map_type = _cfg_target4;
+                    obj.map_type = reader.ReadInt32();
                     obj.map_typeSpecified = true;
                     continue;
                 }
@@ -384,8 +377,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target5, reader);
                         obj = _cfg_target5;
                     }
-                    int _cfg_target6 = reader.ReadInt32();
-                    obj.stage_index = _cfg_target6;
+                    obj.stage_index = reader.ReadInt32();
                     obj.stage_indexSpecified = true;
                     continue;
                 }
@@ -396,8 +388,7 @@ namespace DorneLix {
                         obj = _cfg_target7;
                     }
                     // ReadBoolean treats any nonzero varint as true.
-                    bool _cfg_target8 = reader.ReadBoolean();
-                    obj.is_delete = _cfg_target8;
+                    obj.is_delete = reader.ReadBoolean();
                     obj.is_deleteSpecified = true;
                     continue;
                 }
@@ -407,8 +398,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target9, reader);
                         obj = _cfg_target9;
                     }
-                    bool _cfg_target10 = reader.ReadBoolean();
-                    obj.is_finish = _cfg_target10;
+                    obj.is_finish = reader.ReadBoolean();
                     obj.is_finishSpecified = true;
                     continue;
                 }
@@ -418,8 +408,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target11, reader);
                         obj = _cfg_target11;
                     }
-                    uint _cfg_target12 = reader.ReadUInt32();
-                    obj.star_flag = _cfg_target12;
+                    obj.star_flag = reader.ReadUInt32();
                     obj.star_flagSpecified = true;
                     continue;
                 }
@@ -429,8 +418,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target13, reader);
                         obj = _cfg_target13;
                     }
-                    int _cfg_target14 = reader.ReadInt32();
-                    obj.fight_times = _cfg_target14;
+                    obj.fight_times = reader.ReadInt32();
                     obj.fight_timesSpecified = true;
                     continue;
                 }
@@ -440,8 +428,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target15, reader);
                         obj = _cfg_target15;
                     }
-                    int _cfg_target16 = reader.ReadInt32();
-                    obj.reset_times = _cfg_target16;
+                    obj.reset_times = reader.ReadInt32();
                     obj.reset_timesSpecified = true;
                     continue;
                 }
@@ -451,8 +438,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target17, reader);
                         obj = _cfg_target17;
                     }
-                    uint _cfg_target18 = reader.ReadUInt32();
-                    obj.expire_time = _cfg_target18;
+                    obj.expire_time = reader.ReadUInt32();
                     obj.expire_timeSpecified = true;
                     continue;
                 }
@@ -532,8 +518,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target, reader);
                         obj = _cfg_target;
                     }
-                    ulong _cfg_target2 = reader.ReadUInt64();
-                    obj.guid = _cfg_target2;
+                    obj.guid = reader.ReadUInt64();
                     obj.guidSpecified = true;
                     continue;
                 }
@@ -701,8 +686,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target, reader);
                         obj = _cfg_target;
                     }
-                    int _cfg_target2 = reader.ReadInt32();
-                    obj.section_index = _cfg_target2;
+                    obj.section_index = reader.ReadInt32();
                     obj.section_indexSpecified = true;
                     continue;
                 }
@@ -712,8 +696,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target3, reader);
                         obj = _cfg_target3;
                     }
-                    int _cfg_target4 = reader.ReadInt32();
-                    obj.map_type = _cfg_target4;
+                    obj.map_type = reader.ReadInt32();
                     obj.map_typeSpecified = true;
                     continue;
                 }
@@ -723,8 +706,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target5, reader);
                         obj = _cfg_target5;
                     }
-                    int _cfg_target6 = reader.ReadInt32();
-                    obj.stage_index = _cfg_target6;
+                    obj.stage_index = reader.ReadInt32();
                     obj.stage_indexSpecified = true;
                     continue;
                 }
@@ -734,8 +716,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target7, reader);
                         obj = _cfg_target7;
                     }
-                    uint _cfg_target8 = reader.ReadUInt32();
-                    obj.expire_time = _cfg_target8;
+                    obj.expire_time = reader.ReadUInt32();
                     obj.expire_timeSpecified = true;
                     continue;
                 }
@@ -858,8 +839,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target, reader);
                         obj = _cfg_target;
                     }
-                    uint _cfg_target2 = reader.ReadUInt32();
-                    obj.grid_id = _cfg_target2;
+                    obj.grid_id = reader.ReadUInt32();
                     obj.grid_idSpecified = true;
                     continue;
                 }
@@ -869,8 +849,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target3, reader);
                         obj = _cfg_target3;
                     }
-                    ulong _cfg_target4 = reader.ReadUInt64();
-                    obj.guid = _cfg_target4;
+                    obj.guid = reader.ReadUInt64();
                     obj.guidSpecified = true;
                     continue;
                 }
@@ -880,8 +859,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target5, reader);
                         obj = _cfg_target5;
                     }
-                    uint _cfg_target6 = reader.ReadUInt32();
-                    obj.create_time = _cfg_target6;
+                    obj.create_time = reader.ReadUInt32();
                     obj.create_timeSpecified = true;
                     continue;
                 }
@@ -891,8 +869,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target7, reader);
                         obj = _cfg_target7;
                     }
-                    uint _cfg_target8 = reader.ReadUInt32();
-                    obj.rand_index = _cfg_target8;
+                    obj.rand_index = reader.ReadUInt32();
                     obj.rand_indexSpecified = true;
                     continue;
                 }
@@ -902,8 +879,7 @@ namespace DorneLix {
                         ProtoBuf.ProtoReader.NoteObject(_cfg_target9, reader);
                         obj = _cfg_target9;
                     }
-                    bool _cfg_target10 = reader.ReadBoolean();
-                    obj.new_flag = _cfg_target10;
+                    obj.new_flag = reader.ReadBoolean();
                     obj.new_flagSpecified = true;
                     continue;
                 }

@@ -53,32 +53,28 @@ public sealed partial class Serializer : TypeModel
 					// The object is created only when the first field arrives. NoteObject
 					// registers it with the reader right after creation, before any value is read.
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendBlackInfo(), reader); }
-					uint val = reader.ReadUInt32();
-					obj.grid_id = val;
+					obj.grid_id = reader.ReadUInt32();
 					obj.grid_idSpecified = true;
 					continue;
 				}
 				case 2:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendBlackInfo(), reader); }
-					ulong val = reader.ReadUInt64();
-					obj.guid = val;
+					obj.guid = reader.ReadUInt64();
 					obj.guidSpecified = true;
 					continue;
 				}
 				case 3:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendBlackInfo(), reader); }
-					bool val = reader.ReadBoolean();
-					obj.online = val;
+					obj.online = reader.ReadBoolean();
 					obj.onlineSpecified = true;
 					continue;
 				}
 				case 4:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendBlackInfo(), reader); }
-					uint val = reader.ReadUInt32();
-					obj.create_time = val;
+					obj.create_time = reader.ReadUInt32();
 					obj.create_timeSpecified = true;
 					continue;
 				}
@@ -166,24 +162,21 @@ public sealed partial class Serializer : TypeModel
 				case 2:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendEnergyInfo(), reader); }
-					uint val = reader.ReadUInt32();
-					obj.grid_id = val;
+					obj.grid_id = reader.ReadUInt32();
 					obj.grid_idSpecified = true;
 					continue;
 				}
 				case 3:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendEnergyInfo(), reader); }
-					ulong val = reader.ReadUInt64();
-					obj.target = val;
+					obj.target = reader.ReadUInt64();
 					obj.targetSpecified = true;
 					continue;
 				}
 				case 4:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendEnergyInfo(), reader); }
-					uint val = reader.ReadUInt32();
-					obj.create_time = val;
+					obj.create_time = reader.ReadUInt32();
 					obj.create_timeSpecified = true;
 					continue;
 				}
@@ -296,24 +289,21 @@ public sealed partial class Serializer : TypeModel
 				case 1:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendInfo(), reader); }
-					uint val = reader.ReadUInt32();
-					obj.grid_id = val;
+					obj.grid_id = reader.ReadUInt32();
 					obj.grid_idSpecified = true;
 					continue;
 				}
 				case 2:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendInfo(), reader); }
-					ulong val = reader.ReadUInt64();
-					obj.guid = val;
+					obj.guid = reader.ReadUInt64();
 					obj.guidSpecified = true;
 					continue;
 				}
 				case 3:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendInfo(), reader); }
-					bool val = reader.ReadBoolean();
-					obj.online = val;
+					obj.online = reader.ReadBoolean();
 					obj.onlineSpecified = true;
 					continue;
 				}
@@ -332,32 +322,28 @@ public sealed partial class Serializer : TypeModel
 				case 5:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendInfo(), reader); }
-					uint val = reader.ReadUInt32();
-					obj.create_time = val;
+					obj.create_time = reader.ReadUInt32();
 					obj.create_timeSpecified = true;
 					continue;
 				}
 				case 6:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendInfo(), reader); }
-					bool val = reader.ReadBoolean();
-					obj.new_flag = val;
+					obj.new_flag = reader.ReadBoolean();
 					obj.new_flagSpecified = true;
 					continue;
 				}
 				case 7:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendInfo(), reader); }
-					bool val = reader.ReadBoolean();
-					obj.ask_energy_flag = val;
+					obj.ask_energy_flag = reader.ReadBoolean();
 					obj.ask_energy_flagSpecified = true;
 					continue;
 				}
 				case 8:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendInfo(), reader); }
-					uint val = reader.ReadUInt32();
-					obj.friendness = val;
+					obj.friendness = reader.ReadUInt32();
 					obj.friendnessSpecified = true;
 					continue;
 				}
@@ -557,24 +543,21 @@ public sealed partial class Serializer : TypeModel
 				case 1:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendNewsInfo(), reader); }
-					uint val = reader.ReadUInt32();
-					obj.grid_id = val;
+					obj.grid_id = reader.ReadUInt32();
 					obj.grid_idSpecified = true;
 					continue;
 				}
 				case 2:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendNewsInfo(), reader); }
-					ulong val = reader.ReadUInt64();
-					obj.guid = val;
+					obj.guid = reader.ReadUInt64();
 					obj.guidSpecified = true;
 					continue;
 				}
 				case 3:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendNewsInfo(), reader); }
-					uint val = reader.ReadUInt32();
-					obj.create_time = val;
+					obj.create_time = reader.ReadUInt32();
 					obj.create_timeSpecified = true;
 					continue;
 				}
@@ -645,16 +628,14 @@ public sealed partial class Serializer : TypeModel
 				case 6:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendNewsInfo(), reader); }
-					bool val = reader.ReadBoolean();
-					obj.praised = val;
+					obj.praised = reader.ReadBoolean();
 					obj.praisedSpecified = true;
 					continue;
 				}
 				case 7:
 				{
 					if (obj == null) { ProtoReader.NoteObject(obj = new proto.FriendNewsInfo(), reader); }
-					bool val = reader.ReadBoolean();
-					obj.new_flag = val;
+					obj.new_flag = reader.ReadBoolean();
 					obj.new_flagSpecified = true;
 					continue;
 				}

@@ -160,8 +160,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(val, source);
                                 value = val;
                             }
-                            bool old = source.ReadBoolean();
-                            value.reconnect = old;
+                            value.reconnect = source.ReadBoolean();
                             value.reconnectSpecified = true;
                         }
                         continue;

@@ -60,8 +60,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(val, source);
                                 value = val;
                             }
-                            uint old = source.ReadUInt32();
-                            value.grid_id = old;
+                            value.grid_id = source.ReadUInt32();
                             // Setting the flag marks the field as present, so a zero read from the
                             // wire is still written back later.
                             value.grid_idSpecified = true;
@@ -75,8 +74,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(val, source);
                                 value = val;
                             }
-                            int old = source.ReadInt32();
-                            value.id = old;
+                            value.id = source.ReadInt32();
                             value.idSpecified = true;
                         }
                         continue;
@@ -88,8 +86,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(val, source);
                                 value = val;
                             }
-                            int old = source.ReadInt32();
-                            value.sub_id = old;
+                            value.sub_id = source.ReadInt32();
                             value.sub_idSpecified = true;
                         }
                         continue;
@@ -101,8 +98,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(val, source);
                                 value = val;
                             }
-                            bool old = source.ReadBoolean();
-                            value.can_buy = old;
+                            value.can_buy = source.ReadBoolean();
                             value.can_buySpecified = true;
                         }
                         continue;

@@ -73,8 +73,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(val, source);
                                 value = val;
                             }
-                            ulong old = source.ReadUInt64();
-                            value.player_guid = old;
+                            value.player_guid = source.ReadUInt64();
                             value.player_guidSpecified = true;
                         }
                         continue;
@@ -99,8 +98,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(val, source);
                                 value = val;
                             }
-                            uint old = source.ReadUInt32();
-                            value.level = old;
+                            value.level = source.ReadUInt32();
                             value.levelSpecified = true;
                         }
                         continue;
@@ -131,8 +129,7 @@ namespace DorneLix
                                 ProtoBuf.ProtoReader.NoteObject(val, source);
                                 value = val;
                             }
-                            int old = source.ReadInt32();
-                            value.combat_power = old;
+                            value.combat_power = source.ReadInt32();
                             value.combat_powerSpecified = true;
                         }
                         continue;

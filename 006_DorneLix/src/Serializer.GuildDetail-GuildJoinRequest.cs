@@ -146,8 +146,7 @@ using proto;
                         obj = new GuildDetail();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int num3 = reader.ReadInt32();
-                    obj.guild_id = num3;
+                    obj.guild_id = reader.ReadInt32();
                     obj.guild_idSpecified = true;
                 }
                 else {
@@ -156,8 +155,7 @@ using proto;
                             obj = new GuildDetail();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        ulong num4 = reader.ReadUInt64();
-                        obj.guild_guid = num4;
+                        obj.guild_guid = reader.ReadUInt64();
                         obj.guild_guidSpecified = true;
                     }
                     else {
@@ -181,8 +179,7 @@ using proto;
                                     obj = new GuildDetail();
                                     ProtoReader.NoteObject(obj, reader);
                                 }
-                                int num5 = reader.ReadInt32();
-                                obj.level = num5;
+                                obj.level = reader.ReadInt32();
                                 obj.levelSpecified = true;
                             }
                             else {
@@ -191,8 +188,7 @@ using proto;
                                         obj = new GuildDetail();
                                         ProtoReader.NoteObject(obj, reader);
                                     }
-                                    int num6 = reader.ReadInt32();
-                                    obj.flourish = num6;
+                                    obj.flourish = reader.ReadInt32();
                                     obj.flourishSpecified = true;
                                 }
                                 else {
@@ -251,10 +247,9 @@ using proto;
                                                         }
                                                     }
                                                 }
-                                                GuildJoinCondition val32 = val31;
                                                 // join_conditionSpecified is set only after a number
                                                 // has mapped to a known member.
-                                                obj.join_condition = val32;
+                                                obj.join_condition = val31;
                                                 obj.join_conditionSpecified = true;
                                             }
                                             else {
@@ -263,8 +258,7 @@ using proto;
                                                         obj = new GuildDetail();
                                                         ProtoReader.NoteObject(obj, reader);
                                                     }
-                                                    int num8 = reader.ReadInt32();
-                                                    obj.join_level_limit = num8;
+                                                    obj.join_level_limit = reader.ReadInt32();
                                                     obj.join_level_limitSpecified = true;
                                                 }
                                                 else {
@@ -273,8 +267,7 @@ using proto;
                                                             obj = new GuildDetail();
                                                             ProtoReader.NoteObject(obj, reader);
                                                         }
-                                                        int num9 = reader.ReadInt32();
-                                                        obj.member_count = num9;
+                                                        obj.member_count = reader.ReadInt32();
                                                         obj.member_countSpecified = true;
                                                     }
                                                     else {
@@ -283,8 +276,7 @@ using proto;
                                                                 obj = new GuildDetail();
                                                                 ProtoReader.NoteObject(obj, reader);
                                                             }
-                                                            int num10 = reader.ReadInt32();
-                                                            obj.rank = num10;
+                                                            obj.rank = reader.ReadInt32();
                                                             obj.rankSpecified = true;
                                                         }
                                                         else {
@@ -293,8 +285,7 @@ using proto;
                                                                     obj = new GuildDetail();
                                                                     ProtoReader.NoteObject(obj, reader);
                                                                 }
-                                                                uint num11 = reader.ReadUInt32();
-                                                                obj.sign = num11;
+                                                                obj.sign = reader.ReadUInt32();
                                                                 obj.signSpecified = true;
                                                             }
                                                             else {
@@ -303,8 +294,7 @@ using proto;
                                                                         obj = new GuildDetail();
                                                                         ProtoReader.NoteObject(obj, reader);
                                                                     }
-                                                                    uint num12 = reader.ReadUInt32();
-                                                                    obj.war_point = num12;
+                                                                    obj.war_point = reader.ReadUInt32();
                                                                     obj.war_pointSpecified = true;
                                                                 }
                                                                 else {
@@ -313,8 +303,7 @@ using proto;
                                                                             obj = new GuildDetail();
                                                                             ProtoReader.NoteObject(obj, reader);
                                                                         }
-                                                                        uint num16 = reader.ReadUInt32();
-                                                                        obj.activity_win_times = num16;
+                                                                        obj.activity_win_times = reader.ReadUInt32();
                                                                         obj.activity_win_timesSpecified = true;
                                                                     }
                                                                     else {
@@ -323,8 +312,7 @@ using proto;
                                                                                 obj = new GuildDetail();
                                                                                 ProtoReader.NoteObject(obj, reader);
                                                                             }
-                                                                            uint num14 = reader.ReadUInt32();
-                                                                            obj.war_win_times = num14;
+                                                                            obj.war_win_times = reader.ReadUInt32();
                                                                             obj.war_win_timesSpecified = true;
                                                                         }
                                                                         else {
@@ -333,8 +321,7 @@ using proto;
                                                                                     obj = new GuildDetail();
                                                                                     ProtoReader.NoteObject(obj, reader);
                                                                                 }
-                                                                                int num15 = reader.ReadInt32();
-                                                                                obj.war_rank = num15;
+                                                                                obj.war_rank = reader.ReadInt32();
                                                                                 obj.war_rankSpecified = true;
                                                                             }
                                                                             else {
@@ -525,8 +512,7 @@ using proto;
                         obj = new GuildInfo();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int num3 = reader.ReadInt32();
-                    obj.guild_id = num3;
+                    obj.guild_id = reader.ReadInt32();
                     obj.guild_idSpecified = true;
                 }
                 else {
@@ -549,8 +535,7 @@ using proto;
                                 obj = new GuildInfo();
                                 ProtoReader.NoteObject(obj, reader);
                             }
-                            int num4 = reader.ReadInt32();
-                            obj.level = num4;
+                            obj.level = reader.ReadInt32();
                             obj.levelSpecified = true;
                         }
                         else {
@@ -559,8 +544,7 @@ using proto;
                                     obj = new GuildInfo();
                                     ProtoReader.NoteObject(obj, reader);
                                 }
-                                int num5 = reader.ReadInt32();
-                                obj.flourish = num5;
+                                obj.flourish = reader.ReadInt32();
                                 obj.flourishSpecified = true;
                             }
                             else {
@@ -569,8 +553,7 @@ using proto;
                                         obj = new GuildInfo();
                                         ProtoReader.NoteObject(obj, reader);
                                     }
-                                    int num6 = reader.ReadInt32();
-                                    obj.member_count = num6;
+                                    obj.member_count = reader.ReadInt32();
                                     obj.member_countSpecified = true;
                                 }
                                 else {
@@ -579,8 +562,7 @@ using proto;
                                             obj = new GuildInfo();
                                             ProtoReader.NoteObject(obj, reader);
                                         }
-                                        uint num7 = reader.ReadUInt32();
-                                        obj.sign = num7;
+                                        obj.sign = reader.ReadUInt32();
                                         obj.signSpecified = true;
                                     }
                                     else {
@@ -613,8 +595,7 @@ using proto;
                                                         obj = new GuildInfo();
                                                         ProtoReader.NoteObject(obj, reader);
                                                     }
-                                                    uint num8 = reader.ReadUInt32();
-                                                    obj.war_point = num8;
+                                                    obj.war_point = reader.ReadUInt32();
                                                     obj.war_pointSpecified = true;
                                                 }
                                                 else {
@@ -623,8 +604,7 @@ using proto;
                                                             obj = new GuildInfo();
                                                             ProtoReader.NoteObject(obj, reader);
                                                         }
-                                                        uint num9 = reader.ReadUInt32();
-                                                        obj.activity_win_times = num9;
+                                                        obj.activity_win_times = reader.ReadUInt32();
                                                         obj.activity_win_timesSpecified = true;
                                                     }
                                                     else {
@@ -633,8 +613,7 @@ using proto;
                                                                 obj = new GuildInfo();
                                                                 ProtoReader.NoteObject(obj, reader);
                                                             }
-                                                            uint num10 = reader.ReadUInt32();
-                                                            obj.war_win_times = num10;
+                                                            obj.war_win_times = reader.ReadUInt32();
                                                             obj.war_win_timesSpecified = true;
                                                         }
                                                         else {
@@ -643,8 +622,7 @@ using proto;
                                                                     obj = new GuildInfo();
                                                                     ProtoReader.NoteObject(obj, reader);
                                                                 }
-                                                                int num11 = reader.ReadInt32();
-                                                                obj.combat_power = num11;
+                                                                obj.combat_power = reader.ReadInt32();
                                                                 obj.combat_powerSpecified = true;
                                                             }
                                                             else {
@@ -653,8 +631,7 @@ using proto;
                                                                         obj = new GuildInfo();
                                                                         ProtoReader.NoteObject(obj, reader);
                                                                     }
-                                                                    int num12 = reader.ReadInt32();
-                                                                    obj.rank = num12;
+                                                                    obj.rank = reader.ReadInt32();
                                                                     obj.rankSpecified = true;
                                                                 }
                                                                 else {
@@ -663,8 +640,7 @@ using proto;
                                                                             obj = new GuildInfo();
                                                                             ProtoReader.NoteObject(obj, reader);
                                                                         }
-                                                                        int num15 = reader.ReadInt32();
-                                                                        obj.war_rank = num15;
+                                                                        obj.war_rank = reader.ReadInt32();
                                                                         obj.war_rankSpecified = true;
                                                                     }
                                                                     else {
@@ -673,8 +649,7 @@ using proto;
                                                                                 obj = new GuildInfo();
                                                                                 ProtoReader.NoteObject(obj, reader);
                                                                             }
-                                                                            int num14 = reader.ReadInt32();
-                                                                            obj.active_member_count = num14;
+                                                                            obj.active_member_count = reader.ReadInt32();
                                                                             obj.active_member_countSpecified = true;
                                                                         }
                                                                         else {

@@ -382,8 +382,7 @@ namespace DorneLix
                     }
                     // If a scalar field appears more than once, each later value overwrites the
                     // earlier one, so the last one wins.
-                    ulong homeGuid = reader.ReadUInt64();
-                    obj.home_guid = homeGuid;
+                    obj.home_guid = reader.ReadUInt64();
                     obj.home_guidSpecified = true;
                 }
                 else if (field == 2)
@@ -498,8 +497,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int totalWorkers = reader.ReadInt32();
-                    obj.total_workers = totalWorkers;
+                    obj.total_workers = reader.ReadInt32();
                     obj.total_workersSpecified = true;
                 }
                 else if (field == 7)
@@ -534,8 +532,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    uint helpedTimes = reader.ReadUInt32();
-                    obj.helped_times = helpedTimes;
+                    obj.helped_times = reader.ReadUInt32();
                     obj.helped_timesSpecified = true;
                 }
                 else if (field == 9)
@@ -590,8 +587,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    uint robbedTimes = reader.ReadUInt32();
-                    obj.robbed_times = robbedTimes;
+                    obj.robbed_times = reader.ReadUInt32();
                     obj.robbed_timesSpecified = true;
                 }
                 else if (field == 12)
@@ -602,8 +598,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    uint praisedTimes = reader.ReadUInt32();
-                    obj.praised_times = praisedTimes;
+                    obj.praised_times = reader.ReadUInt32();
                     obj.praised_timesSpecified = true;
                 }
                 else if (field == 13)
@@ -614,8 +609,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    uint worshipedTimes = reader.ReadUInt32();
-                    obj.worshiped_tiems = worshipedTimes;
+                    obj.worshiped_tiems = reader.ReadUInt32();
                     obj.worshiped_tiemsSpecified = true;
                 }
                 else if (field == 14)
@@ -626,8 +620,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    uint popularity = reader.ReadUInt32();
-                    obj.popularity = popularity;
+                    obj.popularity = reader.ReadUInt32();
                     obj.popularitySpecified = true;
                 }
                 else if (field == 15)
@@ -678,8 +671,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int ownerShowHero = reader.ReadInt32();
-                    obj.owner_show_hero = ownerShowHero;
+                    obj.owner_show_hero = reader.ReadInt32();
                     obj.owner_show_heroSpecified = true;
                 }
                 else if (field == 18)
@@ -690,8 +682,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int ownerLevel = reader.ReadInt32();
-                    obj.owner_level = ownerLevel;
+                    obj.owner_level = reader.ReadInt32();
                     obj.owner_levelSpecified = true;
                 }
                 else if (field == 19)
@@ -828,8 +819,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int posIndex = reader.ReadInt32();
-                    obj.pos_index = posIndex;
+                    obj.pos_index = reader.ReadInt32();
                     obj.pos_indexSpecified = true;
                 }
                 else if (field == 2)
@@ -868,8 +858,7 @@ namespace DorneLix
                     }
                     // hero_count is signed, so a negative count read here is kept as it is, with
                     // no range check.
-                    int heroCount = reader.ReadInt32();
-                    obj.hero_count = heroCount;
+                    obj.hero_count = reader.ReadInt32();
                     obj.hero_countSpecified = true;
                 }
                 else if (field == 4)
@@ -880,8 +869,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    uint startTime = reader.ReadUInt32();
-                    obj.start_time = startTime;
+                    obj.start_time = reader.ReadUInt32();
                     obj.start_timeSpecified = true;
                 }
                 else if (field == 5)
@@ -892,8 +880,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    uint endTime = reader.ReadUInt32();
-                    obj.end_time = endTime;
+                    obj.end_time = reader.ReadUInt32();
                     obj.end_timeSpecified = true;
                 }
                 else if (field == 6)
@@ -904,8 +891,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    uint realEndTime = reader.ReadUInt32();
-                    obj.real_end_time = realEndTime;
+                    obj.real_end_time = reader.ReadUInt32();
                     obj.real_end_timeSpecified = true;
                 }
                 else if (field == 7)
@@ -916,8 +902,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    bool isFirst = reader.ReadBoolean();
-                    obj.is_first = isFirst;
+                    obj.is_first = reader.ReadBoolean();
                     obj.is_firstSpecified = true;
                 }
                 else
@@ -982,8 +967,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    int id = reader.ReadInt32();
-                    obj.id = id;
+                    obj.id = reader.ReadInt32();
                     obj.idSpecified = true;
                 }
                 else if (field == 2)
@@ -994,8 +978,7 @@ namespace DorneLix
                         ProtoBuf.ProtoReader.NoteObject(created, reader);
                         obj = created;
                     }
-                    uint triggerTime = reader.ReadUInt32();
-                    obj.trigger_time = triggerTime;
+                    obj.trigger_time = reader.ReadUInt32();
                     obj.trigger_timeSpecified = true;
                 }
                 else

@@ -295,8 +295,7 @@ namespace DorneLix
                     List<int> hero_ids = instance.hero_ids;
                     if(hero_ids == null)
                     {
-                        List<int> newInstance_3 = new List<int>();
-                        hero_ids = newInstance_3;
+                        hero_ids = new List<int>();
                     }
                     // Packed form: one length-delimited block of back-to-back varints. It arrives
                     // with wire type String even though the elements are Variant.
@@ -586,8 +585,7 @@ namespace DorneLix
                     List<ulong> help_guids = instance.help_guids;
                     if(help_guids == null)
                     {
-                        List<ulong> newInstance_4 = new List<ulong>();
-                        help_guids = newInstance_4;
+                        help_guids = new List<ulong>();
                     }
                     // Packed guids arrive as one length-delimited block of UInt64 varints.
                     if(source.WireType == WireType.String)

@@ -28,8 +28,7 @@ namespace DorneLix {
 
                     // When field 1 appears more than once, the last value read wins. Setting
                     // fullSpecified marks the field as present, even for false.
-                    bool full = reader.ReadBoolean();
-                    obj.full = full;
+                    obj.full = reader.ReadBoolean();
                     obj.fullSpecified = true;
                 } else if (num == 2) {
                     if (obj == null) {
@@ -38,8 +37,7 @@ namespace DorneLix {
                         obj = msg_CC_SyncConflictZone2;
                     }
 
-                    int current_camp = reader.ReadInt32();
-                    obj.current_camp = current_camp;
+                    obj.current_camp = reader.ReadInt32();
                     obj.current_campSpecified = true;
                 } else if (num == 3) {
                     if (obj == null) {
@@ -135,8 +133,7 @@ namespace DorneLix {
                         obj = faction;
                     }
 
-                    int camp = reader.ReadInt32();
-                    obj.camp = camp;
+                    obj.camp = reader.ReadInt32();
                     obj.campSpecified = true;
                 } else if (num == 2) {
                     if (obj == null) {
@@ -145,8 +142,7 @@ namespace DorneLix {
                         obj = faction2;
                     }
 
-                    int capture_progress = reader.ReadInt32();
-                    obj.capture_progress = capture_progress;
+                    obj.capture_progress = reader.ReadInt32();
                     obj.capture_progressSpecified = true;
                 } else {
                     if (obj == null) {
@@ -228,8 +224,7 @@ namespace DorneLix {
                         obj = msg_CC_SyncConflictZone;
                     }
 
-                    int state = reader.ReadInt32();
-                    obj.state = state;
+                    obj.state = reader.ReadInt32();
                     obj.stateSpecified = true;
                 } else if (num == 2) {
                     if (obj == null) {
@@ -238,8 +233,7 @@ namespace DorneLix {
                         obj = msg_CC_SyncConflictZone2;
                     }
 
-                    int pts = reader.ReadInt32();
-                    obj.pts = pts;
+                    obj.pts = reader.ReadInt32();
                     obj.ptsSpecified = true;
                 } else if (num == 3) {
                     if (obj == null) {
@@ -248,8 +242,7 @@ namespace DorneLix {
                         obj = msg_CC_SyncConflictZone3;
                     }
 
-                    float match_point_timer = reader.ReadSingle();
-                    obj.match_point_timer = match_point_timer;
+                    obj.match_point_timer = reader.ReadSingle();
                     obj.match_point_timerSpecified = true;
                 } else if (num == 4) {
                     if (obj == null) {
@@ -380,8 +373,7 @@ namespace DorneLix {
                         obj = player;
                     }
 
-                    ulong guid = reader.ReadUInt64();
-                    obj.guid = guid;
+                    obj.guid = reader.ReadUInt64();
                     obj.guidSpecified = true;
                 } else if (num == 2) {
                     if (obj == null) {
@@ -390,8 +382,7 @@ namespace DorneLix {
                         obj = player2;
                     }
 
-                    int kill = reader.ReadInt32();
-                    obj.kill = kill;
+                    obj.kill = reader.ReadInt32();
                     obj.killSpecified = true;
                 } else if (num == 3) {
                     if (obj == null) {
@@ -400,8 +391,7 @@ namespace DorneLix {
                         obj = player3;
                     }
 
-                    int death = reader.ReadInt32();
-                    obj.death = death;
+                    obj.death = reader.ReadInt32();
                     obj.deathSpecified = true;
                 } else if (num == 4) {
                     if (obj == null) {
@@ -410,8 +400,7 @@ namespace DorneLix {
                         obj = player4;
                     }
 
-                    int combo_kill = reader.ReadInt32();
-                    obj.combo_kill = combo_kill;
+                    obj.combo_kill = reader.ReadInt32();
                     obj.combo_killSpecified = true;
                 } else if (num == 5) {
                     if (obj == null) {
@@ -420,8 +409,7 @@ namespace DorneLix {
                         obj = player5;
                     }
 
-                    int total_combo_kill = reader.ReadInt32();
-                    obj.total_combo_kill = total_combo_kill;
+                    obj.total_combo_kill = reader.ReadInt32();
                     obj.total_combo_killSpecified = true;
                 } else if (num == 6) {
                     if (obj == null) {
@@ -430,8 +418,7 @@ namespace DorneLix {
                         obj = player6;
                     }
 
-                    float combo_timestamp = reader.ReadSingle();
-                    obj.combo_timestamp = combo_timestamp;
+                    obj.combo_timestamp = reader.ReadSingle();
                     obj.combo_timestampSpecified = true;
                 } else if (num == 7) {
                     if (obj == null) {
@@ -440,8 +427,7 @@ namespace DorneLix {
                         obj = player7;
                     }
 
-                    int serial_kill = reader.ReadInt32();
-                    obj.serial_kill = serial_kill;
+                    obj.serial_kill = reader.ReadInt32();
                     obj.serial_killSpecified = true;
                 } else if (num == 8) {
                     if (obj == null) {
@@ -450,8 +436,7 @@ namespace DorneLix {
                         obj = player8;
                     }
 
-                    int max_serial_kill = reader.ReadInt32();
-                    obj.max_serial_kill = max_serial_kill;
+                    obj.max_serial_kill = reader.ReadInt32();
                     obj.max_serial_killSpecified = true;
                 } else if (num == 9) {
                     if (obj == null) {
@@ -460,8 +445,7 @@ namespace DorneLix {
                         obj = player9;
                     }
 
-                    int total_pts = reader.ReadInt32();
-                    obj.total_pts = total_pts;
+                    obj.total_pts = reader.ReadInt32();
                     obj.total_ptsSpecified = true;
                 } else if (num == 10) {
                     if (obj == null) {
@@ -470,8 +454,7 @@ namespace DorneLix {
                         obj = player10;
                     }
 
-                    float timer = reader.ReadSingle();
-                    obj.timer = timer;
+                    obj.timer = reader.ReadSingle();
                     obj.timerSpecified = true;
                 } else if (num == 11) {
                     if (obj == null) {
@@ -482,8 +465,7 @@ namespace DorneLix {
 
                     // A missing field 11 leaves in_zoneSpecified false. Read that flag to tell
                     // absent from false.
-                    bool in_zone = reader.ReadBoolean();
-                    obj.in_zone = in_zone;
+                    obj.in_zone = reader.ReadBoolean();
                     obj.in_zoneSpecified = true;
                 } else {
                     if (obj == null) {
@@ -629,8 +611,7 @@ namespace DorneLix {
                         obj = msg_CC_SyncConflictZone2StateChange;
                     }
 
-                    int state = reader.ReadInt32();
-                    obj.state = state;
+                    obj.state = reader.ReadInt32();
                     obj.stateSpecified = true;
                 } else if (num == 2) {
                     if (obj == null) {
@@ -639,8 +620,7 @@ namespace DorneLix {
                         obj = msg_CC_SyncConflictZone2StateChange2;
                     }
 
-                    int pts = reader.ReadInt32();
-                    obj.pts = pts;
+                    obj.pts = reader.ReadInt32();
                     obj.ptsSpecified = true;
                 } else {
                     if (obj == null) {

@@ -30,8 +30,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncEventFlip_Flip, b);
                                 a = prototype_MSG_CC_SyncEventFlip_Flip;
                             }
-                            int num2 = b.ReadInt32();
-                            a.index = num2;
+                            a.index = b.ReadInt32();
                             a.indexSpecified = true;
                             continue;
                         }
@@ -43,8 +42,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncEventFlip_Flip, b);
                                 a = prototype_MSG_CC_SyncEventFlip_Flip;
                             }
-                            int num3 = b.ReadInt32();
-                            a.rig_ev = num3;
+                            a.rig_ev = b.ReadInt32();
                             a.rig_evSpecified = true;
                             continue;
                         }
@@ -123,8 +121,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncHp, b);
                                 a = prototype_MSG_CC_SyncHp;
                             }
-                            int num2 = b.ReadInt32();
-                            a.hp = num2;
+                            a.hp = b.ReadInt32();
                             a.hpSpecified = true;
                             continue;
                         }
@@ -136,8 +133,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncHp, b);
                                 a = prototype_MSG_CC_SyncHp;
                             }
-                            int num3 = b.ReadInt32();
-                            a.cause = num3;
+                            a.cause = b.ReadInt32();
                             a.causeSpecified = true;
                             continue;
                         }
@@ -293,8 +289,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncLogicTrigger_Flag, b);
                                 a = prototype_MSG_CC_SyncLogicTrigger_Flag;
                             }
-                            int num2 = b.ReadInt32();
-                            a.rig_ev = num2;
+                            a.rig_ev = b.ReadInt32();
                             a.rig_evSpecified = true;
                             continue;
                         }
@@ -308,8 +303,7 @@ namespace DorneLix
                             }
                             // The flag is taken as sent. flagSpecified marks that it was present
                             // whatever its value.
-                            bool flag = b.ReadBoolean();
-                            a.flag = flag;
+                            a.flag = b.ReadBoolean();
                             a.flagSpecified = true;
                             continue;
                         }
@@ -456,8 +450,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(prototype_MSG_CC_SyncMonsterSpawn_Monster, b);
                         a = prototype_MSG_CC_SyncMonsterSpawn_Monster;
                     }
-                    int num2 = b.ReadInt32();
-                    a.id = num2;
+                    a.id = b.ReadInt32();
                     a.idSpecified = true;
                 }
             }
@@ -530,8 +523,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncMonsterSpawn_SpawnSession, b);
                                 a = prototype_MSG_CC_SyncMonsterSpawn_SpawnSession;
                             }
-                            int num2 = b.ReadInt32();
-                            a.index = num2;
+                            a.index = b.ReadInt32();
                             a.indexSpecified = true;
                             continue;
                         }
@@ -543,8 +535,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncMonsterSpawn_SpawnSession, b);
                                 a = prototype_MSG_CC_SyncMonsterSpawn_SpawnSession;
                             }
-                            int num3 = b.ReadInt32();
-                            a.interval = num3;
+                            a.interval = b.ReadInt32();
                             a.intervalSpecified = true;
                             continue;
                         }
@@ -661,8 +652,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncMonsterSpawnpoint, b);
                                 a = prototype_MSG_CC_SyncMonsterSpawnpoint;
                             }
-                            int num2 = b.ReadInt32();
-                            a.spawn_index = num2;
+                            a.spawn_index = b.ReadInt32();
                             a.spawn_indexSpecified = true;
                             continue;
                         }
@@ -674,8 +664,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncMonsterSpawnpoint, b);
                                 a = prototype_MSG_CC_SyncMonsterSpawnpoint;
                             }
-                            int num3 = b.ReadInt32();
-                            a.killed_count = num3;
+                            a.killed_count = b.ReadInt32();
                             a.killed_countSpecified = true;
                             continue;
                         }
@@ -712,8 +701,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncMonsterSpawnpoint, b);
                                 a = prototype_MSG_CC_SyncMonsterSpawnpoint;
                             }
-                            int num4 = b.ReadInt32();
-                            a.trigger_seq = num4;
+                            a.trigger_seq = b.ReadInt32();
                             a.trigger_seqSpecified = true;
                             continue;
                         }
@@ -786,8 +774,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncMonsterSpawnpoint_Monster, b);
                                 a = prototype_MSG_CC_SyncMonsterSpawnpoint_Monster;
                             }
-                            int num2 = b.ReadInt32();
-                            a.id = num2;
+                            a.id = b.ReadInt32();
                             a.idSpecified = true;
                             continue;
                         }
@@ -823,8 +810,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(prototype_MSG_CC_SyncMonsterSpawnpoint_Monster, b);
                                 a = prototype_MSG_CC_SyncMonsterSpawnpoint_Monster;
                             }
-                            int num3 = b.ReadInt32();
-                            a.sync_id = num3;
+                            a.sync_id = b.ReadInt32();
                             a.sync_idSpecified = true;
                             continue;
                         }

@@ -76,8 +76,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					bool active = reader.ReadBoolean();
-					obj.active = active;
+					obj.active = reader.ReadBoolean();
 					obj.activeSpecified = true;
 					break;
 				}
@@ -217,8 +216,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int ev = reader.ReadInt32();
-					obj.ev = ev;
+					obj.ev = reader.ReadInt32();
 					obj.evSpecified = true;
 					break;
 				}
@@ -230,8 +228,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int targetRigId = reader.ReadInt32();
-					obj.target_rig_id = targetRigId;
+					obj.target_rig_id = reader.ReadInt32();
 					obj.target_rig_idSpecified = true;
 					break;
 				}
@@ -243,8 +240,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int targetWidgetId = reader.ReadInt32();
-					obj.target_widget_id = targetWidgetId;
+					obj.target_widget_id = reader.ReadInt32();
 					obj.target_widget_idSpecified = true;
 					break;
 				}
@@ -273,8 +269,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int triggerCount = reader.ReadInt32();
-					obj.trigger_count = triggerCount;
+					obj.trigger_count = reader.ReadInt32();
 					obj.trigger_countSpecified = true;
 					break;
 				}
@@ -337,8 +332,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int id = reader.ReadInt32();
-					obj.id = id;
+					obj.id = reader.ReadInt32();
 					obj.idSpecified = true;
 					break;
 				}
@@ -350,8 +344,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					bool active = reader.ReadBoolean();
-					obj.active = active;
+					obj.active = reader.ReadBoolean();
 					obj.activeSpecified = true;
 					break;
 				}
@@ -410,8 +403,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int sp = reader.ReadInt32();
-					obj.sp = sp;
+					obj.sp = reader.ReadInt32();
 					obj.spSpecified = true;
 					break;
 				}
@@ -478,8 +470,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					bool sync = reader.ReadBoolean();
-					obj.sync = sync;
+					obj.sync = reader.ReadBoolean();
 					obj.syncSpecified = true;
 					break;
 				}
@@ -689,8 +680,7 @@ namespace DorneLix
 						obj = created;
 					}
 					// ReadSingle expects the four-byte layout the writer uses for field 2.
-					float startTime = reader.ReadSingle();
-					obj.start_time = startTime;
+					obj.start_time = reader.ReadSingle();
 					obj.start_timeSpecified = true;
 					break;
 				}
@@ -702,8 +692,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					bool eventFired = reader.ReadBoolean();
-					obj.event_fired = eventFired;
+					obj.event_fired = reader.ReadBoolean();
 					obj.event_firedSpecified = true;
 					break;
 				}
@@ -758,8 +747,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int index = reader.ReadInt32();
-					obj.index = index;
+					obj.index = reader.ReadInt32();
 					obj.indexSpecified = true;
 					break;
 				}
@@ -840,8 +828,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int target = reader.ReadInt32();
-					obj.target = target;
+					obj.target = reader.ReadInt32();
 					obj.targetSpecified = true;
 					break;
 				}
@@ -853,8 +840,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int lastTarget = reader.ReadInt32();
-					obj.last_target = lastTarget;
+					obj.last_target = reader.ReadInt32();
 					obj.last_targetSpecified = true;
 					break;
 				}

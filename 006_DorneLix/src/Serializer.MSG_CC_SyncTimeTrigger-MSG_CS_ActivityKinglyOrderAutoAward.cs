@@ -91,8 +91,7 @@ namespace DorneLix
 									ProtoReader.NoteObject(obj3, source);
 									obj = obj3;
 								}
-								int seq_index = source.ReadInt32();
-								obj.seq_index = seq_index;
+								obj.seq_index = source.ReadInt32();
 								// Setting the flag means a value of 0 read from the wire is
 								// written back out, not dropped.
 								obj.seq_indexSpecified = true;
@@ -106,8 +105,7 @@ namespace DorneLix
 								ProtoReader.NoteObject(obj4, source);
 								obj = obj4;
 							}
-							int repeat = source.ReadInt32();
-							obj.repeat = repeat;
+							obj.repeat = source.ReadInt32();
 							obj.repeatSpecified = true;
 						}
 					}
@@ -119,8 +117,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(obj5, source);
 							obj = obj5;
 						}
-						float timer = source.ReadSingle();
-						obj.timer = timer;
+						obj.timer = source.ReadSingle();
 						obj.timerSpecified = true;
 					}
 				}
@@ -132,8 +129,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(obj6, source);
 						obj = obj6;
 					}
-					bool enabled = source.ReadBoolean();
-					obj.enabled = enabled;
+					obj.enabled = source.ReadBoolean();
 					obj.enabledSpecified = true;
 				}
 			}
@@ -275,8 +271,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(obj3, source);
 						obj = obj3;
 					}
-					int uid = source.ReadInt32();
-					obj.uid = uid;
+					obj.uid = source.ReadInt32();
 					obj.uidSpecified = true;
 				}
 			}
@@ -326,8 +321,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(obj3, source);
 						obj = obj3;
 					}
-					int id = source.ReadInt32();
-					obj.id = id;
+					obj.id = source.ReadInt32();
 					obj.idSpecified = true;
 				}
 			}
@@ -426,8 +420,7 @@ namespace DorneLix
 								ProtoReader.NoteObject(obj3, source);
 								obj = obj3;
 							}
-							int red_packet_type = source.ReadInt32();
-							obj.red_packet_type = red_packet_type;
+							obj.red_packet_type = source.ReadInt32();
 							obj.red_packet_typeSpecified = true;
 						}
 					}
@@ -441,8 +434,7 @@ namespace DorneLix
 						}
 						// This must be read with ReadUInt32 to match WriteUInt32. ReadInt32 would
 						// turn values above 2147483647 negative.
-						uint award_level = source.ReadUInt32();
-						obj.award_level = award_level;
+						obj.award_level = source.ReadUInt32();
 						obj.award_levelSpecified = true;
 					}
 				}
@@ -454,8 +446,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(obj5, source);
 						obj = obj5;
 					}
-					uint module_id = source.ReadUInt32();
-					obj.module_id = module_id;
+					obj.module_id = source.ReadUInt32();
 					obj.module_idSpecified = true;
 				}
 			}
@@ -506,8 +497,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(obj3, source);
 						obj = obj3;
 					}
-					ulong guid = source.ReadUInt64();
-					obj.guid = guid;
+					obj.guid = source.ReadUInt64();
 					obj.guidSpecified = true;
 				}
 			}
@@ -626,8 +616,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(obj3, source);
 							obj = obj3;
 						}
-						uint achieve_sub_id = source.ReadUInt32();
-						obj.achieve_sub_id = achieve_sub_id;
+						obj.achieve_sub_id = source.ReadUInt32();
 						obj.achieve_sub_idSpecified = true;
 					}
 				}
@@ -639,8 +628,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(obj4, source);
 						obj = obj4;
 					}
-					uint achieve_id = source.ReadUInt32();
-					obj.achieve_id = achieve_id;
+					obj.achieve_id = source.ReadUInt32();
 					obj.achieve_idSpecified = true;
 				}
 			}
@@ -690,8 +678,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(obj3, source);
 						obj = obj3;
 					}
-					int sequence = source.ReadInt32();
-					obj.sequence = sequence;
+					obj.sequence = source.ReadInt32();
 					obj.sequenceSpecified = true;
 				}
 			}
@@ -741,8 +728,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(obj3, source);
 						obj = obj3;
 					}
-					int sequence = source.ReadInt32();
-					obj.sequence = sequence;
+					obj.sequence = source.ReadInt32();
 					obj.sequenceSpecified = true;
 				}
 			}
@@ -830,8 +816,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(obj4, source);
 						obj = obj4;
 					}
-					int id = source.ReadInt32();
-					obj.id = id;
+					obj.id = source.ReadInt32();
 					obj.idSpecified = true;
 				}
 			}
@@ -881,8 +866,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(obj3, source);
 						obj = obj3;
 					}
-					int activity_id = source.ReadInt32();
-					obj.activity_id = activity_id;
+					obj.activity_id = source.ReadInt32();
 					obj.activity_idSpecified = true;
 				}
 			}

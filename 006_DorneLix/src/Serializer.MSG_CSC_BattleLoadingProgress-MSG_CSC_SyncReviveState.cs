@@ -20,8 +20,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj, b);
 						a = obj;
 					}
-					ulong value = b.ReadUInt64();
-					a.guid = value;
+					a.guid = b.ReadUInt64();
 					a.guidSpecified = true;
 					continue;
 				}
@@ -31,8 +30,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj2, b);
 						a = obj2;
 					}
-					float value2 = b.ReadSingle();
-					a.progress = value2;
+					a.progress = b.ReadSingle();
 					a.progressSpecified = true;
 					continue;
 				}
@@ -42,8 +40,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj3, b);
 						a = obj3;
 					}
-					int value3 = b.ReadInt32();
-					a.battlefield_id = value3;
+					a.battlefield_id = b.ReadInt32();
 					a.battlefield_idSpecified = true;
 					continue;
 				}
@@ -143,8 +140,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj4, b);
 						a = obj4;
 					}
-					int value2 = b.ReadInt32();
-					a.battlefield_id = value2;
+					a.battlefield_id = b.ReadInt32();
 					a.battlefield_idSpecified = true;
 					continue;
 				}
@@ -396,8 +392,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj8, b);
 						a = obj8;
 					}
-					ulong value6 = b.ReadUInt64();
-					a.host_guid = value6;
+					a.host_guid = b.ReadUInt64();
 					a.host_guidSpecified = true;
 					continue;
 				}
@@ -445,8 +440,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj, b);
 						a = obj;
 					}
-					int value = b.ReadInt32();
-					a.id = value;
+					a.id = b.ReadInt32();
 					a.idSpecified = true;
 					continue;
 				}
@@ -456,8 +450,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj2, b);
 						a = obj2;
 					}
-					float value2 = b.ReadSingle();
-					a.time_left = value2;
+					a.time_left = b.ReadSingle();
 					a.time_leftSpecified = true;
 					continue;
 				}
@@ -543,8 +536,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj, b);
 						a = obj;
 					}
-					float value = b.ReadSingle();
-					a.send_time = value;
+					a.send_time = b.ReadSingle();
 					a.send_timeSpecified = true;
 					continue;
 				}
@@ -554,8 +546,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj2, b);
 						a = obj2;
 					}
-					uint value2 = b.ReadUInt32();
-					a.server_time = value2;
+					a.server_time = b.ReadUInt32();
 					a.server_timeSpecified = true;
 					continue;
 				}
@@ -565,8 +556,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj3, b);
 						a = obj3;
 					}
-					int value3 = b.ReadInt32();
-					a.heartbeat_interval = value3;
+					a.heartbeat_interval = b.ReadInt32();
 					a.heartbeat_intervalSpecified = true;
 					continue;
 				}
@@ -696,8 +686,7 @@ namespace DorneLix {
 						ProtoReader.NoteObject(obj, b);
 						a = obj;
 					}
-					ulong value = b.ReadUInt64();
-					a.guid = value;
+					a.guid = b.ReadUInt64();
 					a.guidSpecified = true;
 					continue;
 				}

@@ -124,8 +124,7 @@ namespace DorneLix
 					// ReadInt32 accepts the varint written by WriteInt32. A negative value
 					// occupies ten bytes on the wire because the int32 is sign-extended to 64 bits
 					// before encoding.
-					int activity_id = b.ReadInt32();
-					a.activity_id = activity_id;
+					a.activity_id = b.ReadInt32();
 					a.activity_idSpecified = true;
 				}
 			}
@@ -177,8 +176,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(msg_CS_ActivityPanelClose, b);
 						a = msg_CS_ActivityPanelClose;
 					}
-					int actiivty_id = b.ReadInt32();
-					a.actiivty_id = actiivty_id;
+					a.actiivty_id = b.ReadInt32();
 					a.actiivty_idSpecified = true;
 				}
 			}
@@ -228,8 +226,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(msg_CS_ActivityResetRuntimes, b);
 						a = msg_CS_ActivityResetRuntimes;
 					}
-					int id = b.ReadInt32();
-					a.id = id;
+					a.id = b.ReadInt32();
 					a.idSpecified = true;
 				}
 			}
@@ -279,8 +276,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(msg_CS_ActivityTaskAward, b);
 						a = msg_CS_ActivityTaskAward;
 					}
-					int award_index = b.ReadInt32();
-					a.award_index = award_index;
+					a.award_index = b.ReadInt32();
 					a.award_indexSpecified = true;
 				}
 			}
@@ -446,8 +442,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(msg_CS_ArenaChallenge, b);
 							a = msg_CS_ArenaChallenge;
 						}
-						int rank = b.ReadInt32();
-						a.rank = rank;
+						a.rank = b.ReadInt32();
 						a.rankSpecified = true;
 					}
 				}
@@ -459,8 +454,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(msg_CS_ArenaChallenge, b);
 						a = msg_CS_ArenaChallenge;
 					}
-					int self_rank = b.ReadInt32();
-					a.self_rank = self_rank;
+					a.self_rank = b.ReadInt32();
 					a.self_rankSpecified = true;
 				}
 			}
@@ -514,8 +508,7 @@ namespace DorneLix
 					}
 					// After reading, is_querySpecified is always set, even when the value read is
 					// false.
-					bool is_query = b.ReadBoolean();
-					a.is_query = is_query;
+					a.is_query = b.ReadBoolean();
 					a.is_querySpecified = true;
 				}
 			}
@@ -565,8 +558,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(msg_CS_ArenaOpen, b);
 						a = msg_CS_ArenaOpen;
 					}
-					bool is_refresh_challenge_list = b.ReadBoolean();
-					a.is_refresh_challenge_list = is_refresh_challenge_list;
+					a.is_refresh_challenge_list = b.ReadBoolean();
 					a.is_refresh_challenge_listSpecified = true;
 				}
 			}
@@ -616,8 +608,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(msg_CS_ArenaStoreBuy, b);
 						a = msg_CS_ArenaStoreBuy;
 					}
-					int id = b.ReadInt32();
-					a.id = id;
+					a.id = b.ReadInt32();
 					a.idSpecified = true;
 				}
 			}
@@ -713,8 +704,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(msg_CS_AwardBoxBeginCounting, b);
 							a = msg_CS_AwardBoxBeginCounting;
 						}
-						int box_index = b.ReadInt32();
-						a.box_index = box_index;
+						a.box_index = b.ReadInt32();
 						a.box_indexSpecified = true;
 					}
 				}
@@ -726,8 +716,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(msg_CS_AwardBoxBeginCounting, b);
 						a = msg_CS_AwardBoxBeginCounting;
 					}
-					int system_id = b.ReadInt32();
-					a.system_id = system_id;
+					a.system_id = b.ReadInt32();
 					a.system_idSpecified = true;
 				}
 			}
@@ -777,8 +766,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(msg_CS_AwardBoxGenerate, b);
 						a = msg_CS_AwardBoxGenerate;
 					}
-					int system_id = b.ReadInt32();
-					a.system_id = system_id;
+					a.system_id = b.ReadInt32();
 					a.system_idSpecified = true;
 				}
 			}
@@ -839,8 +827,7 @@ namespace DorneLix
 							ProtoReader.NoteObject(msg_CS_AwardBoxOpen, b);
 							a = msg_CS_AwardBoxOpen;
 						}
-						int box_index = b.ReadInt32();
-						a.box_index = box_index;
+						a.box_index = b.ReadInt32();
 						a.box_indexSpecified = true;
 					}
 				}
@@ -852,8 +839,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(msg_CS_AwardBoxOpen, b);
 						a = msg_CS_AwardBoxOpen;
 					}
-					int system_id = b.ReadInt32();
-					a.system_id = system_id;
+					a.system_id = b.ReadInt32();
 					a.system_idSpecified = true;
 				}
 			}

@@ -499,8 +499,7 @@ namespace DorneLix
 					}
 					// The value is taken as sent, with no range check. A repeated field 1 keeps
 					// the last value.
-					int num2 = reader.ReadInt32();
-					obj.award_index = num2;
+					obj.award_index = reader.ReadInt32();
 					obj.award_indexSpecified = true;
 					break;
 				}
@@ -619,8 +618,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(ext2, reader);
 						obj = ext2;
 					}
-					bool is_reset = reader.ReadBoolean();
-					obj.is_reset = is_reset;
+					obj.is_reset = reader.ReadBoolean();
 					obj.is_resetSpecified = true;
 					break;
 				}
@@ -739,8 +737,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(ext2, reader);
 						obj = ext2;
 					}
-					int id = reader.ReadInt32();
-					obj.id = id;
+					obj.id = reader.ReadInt32();
 					obj.idSpecified = true;
 					break;
 				}
@@ -856,8 +853,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(ext3, reader);
 						obj = ext3;
 					}
-					int state = reader.ReadInt32();
-					obj.state = state;
+					obj.state = reader.ReadInt32();
 					obj.stateSpecified = true;
 					break;
 				}
@@ -910,8 +906,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(ext2, reader);
 						obj = ext2;
 					}
-					int id = reader.ReadInt32();
-					obj.id = id;
+					obj.id = reader.ReadInt32();
 					obj.idSpecified = true;
 					break;
 				}
@@ -968,8 +963,7 @@ namespace DorneLix
 					}
 					// Must stay ReadUInt32 to match WriteUInt32. Reading it as int32 would turn
 					// large ids negative.
-					uint part_id = reader.ReadUInt32();
-					obj.part_id = part_id;
+					obj.part_id = reader.ReadUInt32();
 					obj.part_idSpecified = true;
 					break;
 				}

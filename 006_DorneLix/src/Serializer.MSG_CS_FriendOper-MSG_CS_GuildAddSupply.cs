@@ -144,8 +144,7 @@ namespace DorneLix
         message = instance;
         }
         // Any nonzero varint reads as true.
-        bool refresh = reader.ReadBoolean();
-        message.refresh = refresh;
+        message.refresh = reader.ReadBoolean();
         message.refreshSpecified = true;
         continue;
         }
@@ -293,8 +292,7 @@ namespace DorneLix
         message = instance;
         }
         // Reading the same field twice keeps the last value.
-        int issueSeq = reader.ReadInt32();
-        message.issue_seq = issueSeq;
+        message.issue_seq = reader.ReadInt32();
         message.issue_seqSpecified = true;
         continue;
         }
@@ -304,8 +302,7 @@ namespace DorneLix
         ProtoReader.NoteObject(instance, reader);
         message = instance;
         }
-        int battlefieldId = reader.ReadInt32();
-        message.battlefield_id = battlefieldId;
+        message.battlefield_id = reader.ReadInt32();
         message.battlefield_idSpecified = true;
         continue;
         }
@@ -398,8 +395,7 @@ namespace DorneLix
         ProtoReader.NoteObject(instance, reader);
         message = instance;
         }
-        int vipLevel = reader.ReadInt32();
-        message.vip_level = vipLevel;
+        message.vip_level = reader.ReadInt32();
         message.vip_levelSpecified = true;
         continue;
         }
@@ -409,8 +405,7 @@ namespace DorneLix
         ProtoReader.NoteObject(instance, reader);
         message = instance;
         }
-        int redPacketType = reader.ReadInt32();
-        message.red_packet_type = redPacketType;
+        message.red_packet_type = reader.ReadInt32();
         message.red_packet_typeSpecified = true;
         continue;
         }
@@ -457,8 +452,7 @@ namespace DorneLix
         ProtoReader.NoteObject(instance, reader);
         message = instance;
         }
-        int id = reader.ReadInt32();
-        message.id = id;
+        message.id = reader.ReadInt32();
         message.idSpecified = true;
         continue;
         }
@@ -468,8 +462,7 @@ namespace DorneLix
         ProtoReader.NoteObject(instance, reader);
         message = instance;
         }
-        int subId = reader.ReadInt32();
-        message.sub_id = subId;
+        message.sub_id = reader.ReadInt32();
         message.sub_idSpecified = true;
         continue;
         }
@@ -479,8 +472,7 @@ namespace DorneLix
         ProtoReader.NoteObject(instance, reader);
         message = instance;
         }
-        int gridId = reader.ReadInt32();
-        message.grid_id = gridId;
+        message.grid_id = reader.ReadInt32();
         message.grid_idSpecified = true;
         continue;
         }
@@ -623,8 +615,7 @@ namespace DorneLix
         message = instance;
         }
         // ReadUInt64 takes the full unsigned range, so no sign handling applies here.
-        ulong guildGuid = reader.ReadUInt64();
-        message.guild_guid = guildGuid;
+        message.guild_guid = reader.ReadUInt64();
         message.guild_guidSpecified = true;
         continue;
         }
@@ -634,8 +625,7 @@ namespace DorneLix
         ProtoReader.NoteObject(instance, reader);
         message = instance;
         }
-        ulong inviterGuid = reader.ReadUInt64();
-        message.inviter_guid = inviterGuid;
+        message.inviter_guid = reader.ReadUInt64();
         message.inviter_guidSpecified = true;
         continue;
         }

@@ -25,8 +25,7 @@ namespace DorneLix {
                         // Field 1 is a plain varint holding an unsigned 64-bit value. It must stay
                         // paired with WriteUInt64 on the writing side, or values at or above 2^63
                         // would change on a round trip.
-                        ulong memberGuid = reader.ReadUInt64();
-                        instance.member_guid = memberGuid;
+                        instance.member_guid = reader.ReadUInt64();
                         // The Specified flag records that field 1 was present. This keeps a real 0
                         // on the wire distinct from an absent field, and Write relies on the flag
                         // to decide whether to emit the field.
@@ -203,8 +202,7 @@ namespace DorneLix {
                             instance = created;
                         }
 
-                        int missionId = reader.ReadInt32();
-                        instance.mission_id = missionId;
+                        instance.mission_id = reader.ReadInt32();
                         instance.mission_idSpecified = true;
                         continue;
                     }
@@ -394,8 +392,7 @@ namespace DorneLix {
                             instance = created;
                         }
 
-                        ulong memberGuid = reader.ReadUInt64();
-                        instance.member_guid = memberGuid;
+                        instance.member_guid = reader.ReadUInt64();
                         instance.member_guidSpecified = true;
                         continue;
                     }
@@ -407,8 +404,7 @@ namespace DorneLix {
                             instance = created;
                         }
 
-                        int title = reader.ReadInt32();
-                        instance.title = title;
+                        instance.title = reader.ReadInt32();
                         instance.titleSpecified = true;
                         continue;
                     }
@@ -559,8 +555,7 @@ namespace DorneLix {
 
                         // The join level limit is taken as sent; this reader applies no range
                         // check.
-                        int joinLevelLimit = reader.ReadInt32();
-                        instance.join_level_limit = joinLevelLimit;
+                        instance.join_level_limit = reader.ReadInt32();
                         instance.join_level_limitSpecified = true;
                         continue;
                     }
@@ -613,8 +608,7 @@ namespace DorneLix {
                             instance = created;
                         }
 
-                        int goodsIndex = reader.ReadInt32();
-                        instance.goods_index = goodsIndex;
+                        instance.goods_index = reader.ReadInt32();
                         instance.goods_indexSpecified = true;
                         continue;
                     }
@@ -701,8 +695,7 @@ namespace DorneLix {
                             instance = created;
                         }
 
-                        int guildId = reader.ReadInt32();
-                        instance.guild_id = guildId;
+                        instance.guild_id = reader.ReadInt32();
                         instance.guild_idSpecified = true;
                         continue;
                     }
@@ -755,8 +748,7 @@ namespace DorneLix {
                             instance = created;
                         }
 
-                        long guid = reader.ReadInt64();
-                        instance.guid = guid;
+                        instance.guid = reader.ReadInt64();
                         instance.guidSpecified = true;
                         continue;
                     }
@@ -842,8 +834,7 @@ namespace DorneLix {
                             instance = created;
                         }
 
-                        int heroIndex = reader.ReadInt32();
-                        instance.hero_index = heroIndex;
+                        instance.hero_index = reader.ReadInt32();
                         instance.hero_indexSpecified = true;
                         continue;
                     }
@@ -898,8 +889,7 @@ namespace DorneLix {
                             instance = created;
                         }
 
-                        int heroIndex = reader.ReadInt32();
-                        instance.hero_index = heroIndex;
+                        instance.hero_index = reader.ReadInt32();
                         instance.hero_indexSpecified = true;
                         continue;
                     }

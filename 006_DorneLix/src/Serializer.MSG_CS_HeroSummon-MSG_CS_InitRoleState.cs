@@ -28,8 +28,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(a, b);
                     }
                     // Field 1 is a plain varint read as unsigned 32 bits.
-                    uint d = b.ReadUInt32();
-                    a.id = d;
+                    a.id = b.ReadUInt32();
                     // The Specified flag is set so Write sends the field back even when its value
                     // is 0.
                     a.idSpecified = true;
@@ -92,8 +91,7 @@ namespace DorneLix
                         a = new proto.MSG_CS_HeroTalentLevelUp();
                         ProtoReader.NoteObject(a, b);
                     }
-                    int num = b.ReadInt32();
-                    a.hero_index = num;
+                    a.hero_index = b.ReadInt32();
                     a.hero_indexSpecified = true;
                     continue;
                 }
@@ -146,8 +144,7 @@ namespace DorneLix
                         a = new proto.MSG_CS_HeroWake();
                         ProtoReader.NoteObject(a, b);
                     }
-                    uint num = b.ReadUInt32();
-                    a.index = num;
+                    a.index = b.ReadUInt32();
                     a.indexSpecified = true;
                     continue;
                 }
@@ -340,8 +337,7 @@ namespace DorneLix
                                 a = new proto.MSG_CS_HomeBuildingOper();
                                 ProtoReader.NoteObject(a, b);
                             }
-                            ulong home_guid = b.ReadUInt64();
-                            a.home_guid = home_guid;
+                            a.home_guid = b.ReadUInt64();
                             a.home_guidSpecified = true;
                             continue;
                         }
@@ -352,8 +348,7 @@ namespace DorneLix
                                 a = new proto.MSG_CS_HomeBuildingOper();
                                 ProtoReader.NoteObject(a, b);
                             }
-                            int building_index = b.ReadInt32();
-                            a.building_index = building_index;
+                            a.building_index = b.ReadInt32();
                             a.building_indexSpecified = true;
                             continue;
                         }
@@ -568,8 +563,7 @@ namespace DorneLix
                         a = new proto.MSG_CS_HomeEnter();
                         ProtoReader.NoteObject(a, b);
                     }
-                    ulong num = b.ReadUInt64();
-                    a.home_guid = num;
+                    a.home_guid = b.ReadUInt64();
                     a.home_guidSpecified = true;
                     continue;
                 }
@@ -743,8 +737,7 @@ namespace DorneLix
                                 a = new proto.MSG_CS_HomeOper();
                                 ProtoReader.NoteObject(a, b);
                             }
-                            ulong home_guid = b.ReadUInt64();
-                            a.home_guid = home_guid;
+                            a.home_guid = b.ReadUInt64();
                             a.home_guidSpecified = true;
                             continue;
                         }
@@ -908,8 +901,7 @@ namespace DorneLix
                         a = new proto.MSG_CS_HomeStoreBuy();
                         ProtoReader.NoteObject(a, b);
                     }
-                    int num = b.ReadInt32();
-                    a.id = num;
+                    a.id = b.ReadInt32();
                     a.idSpecified = true;
                     continue;
                 }
@@ -996,8 +988,7 @@ namespace DorneLix
                         a = new proto.MSG_CS_InitRoleState();
                         ProtoReader.NoteObject(a, b);
                     }
-                    uint num = b.ReadUInt32();
-                    a.part_id = num;
+                    a.part_id = b.ReadUInt32();
                     a.part_idSpecified = true;
                     continue;
                 }

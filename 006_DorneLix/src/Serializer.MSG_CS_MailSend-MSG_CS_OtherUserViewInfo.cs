@@ -57,10 +57,9 @@ private static proto.MSG_CS_MailSend Read(proto.MSG_CS_MailSend value, ProtoBuf.
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_MailSend2, source);
                 value = mSG_CS_MailSend2;
             }
-            ulong num2 = source.ReadUInt64();
             // reciver_id is read as an unsigned 64-bit varint. It is stored whenever field 2
             // appears, including when its value is 0.
-            value.reciver_id = num2;
+            value.reciver_id = source.ReadUInt64();
             value.reciver_idSpecified = true;
         }
         else if (num == 3)
@@ -333,8 +332,7 @@ private static proto.MSG_CS_MoneyStoreBuy Read(proto.MSG_CS_MoneyStoreBuy value,
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_MoneyStoreBuy, source);
                 value = mSG_CS_MoneyStoreBuy;
             }
-            bool multi_buy = source.ReadBoolean();
-            value.multi_buy = multi_buy;
+            value.multi_buy = source.ReadBoolean();
             value.multi_buySpecified = true;
             // The continue skips the extension-data branch below, which handles every field number
             // other than 1.
@@ -388,8 +386,7 @@ private static proto.MSG_CS_MonthCardBuyCheck Read(proto.MSG_CS_MonthCardBuyChec
             }
             // Sets idSpecified even for 0, mirroring Write, so a message read and written again
             // keeps the same fields.
-            int num2 = source.ReadInt32();
-            value.id = num2;
+            value.id = source.ReadInt32();
             value.idSpecified = true;
             continue;
         }
@@ -437,8 +434,7 @@ private static proto.MSG_CS_MonthCardGetAward Read(proto.MSG_CS_MonthCardGetAwar
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_MonthCardGetAward, source);
                 value = mSG_CS_MonthCardGetAward;
             }
-            int num2 = source.ReadInt32();
-            value.id = num2;
+            value.id = source.ReadInt32();
             value.idSpecified = true;
             continue;
         }
@@ -603,8 +599,7 @@ private static proto.MSG_CS_OtherGuildInfo Read(proto.MSG_CS_OtherGuildInfo valu
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_OtherGuildInfo, source);
                 value = mSG_CS_OtherGuildInfo;
             }
-            int num2 = source.ReadInt32();
-            value.guild_id = num2;
+            value.guild_id = source.ReadInt32();
             value.guild_idSpecified = true;
         }
         else if (num == 2)
@@ -617,8 +612,7 @@ private static proto.MSG_CS_OtherGuildInfo Read(proto.MSG_CS_OtherGuildInfo valu
             }
             // Read as a signed 64-bit varint, matching WriteInt64. Reading it as unsigned would
             // turn negative guids into large positive values.
-            long num3 = source.ReadInt64();
-            value.guild_guid = num3;
+            value.guild_guid = source.ReadInt64();
             value.guild_guidSpecified = true;
         }
         else
@@ -668,8 +662,7 @@ private static proto.MSG_CS_OtherUserViewAchieveInfo Read(proto.MSG_CS_OtherUser
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_OtherUserViewAchieveInfo, source);
                 value = mSG_CS_OtherUserViewAchieveInfo;
             }
-            ulong num2 = source.ReadUInt64();
-            value.guid = num2;
+            value.guid = source.ReadUInt64();
             value.guidSpecified = true;
             continue;
         }
@@ -728,8 +721,7 @@ private static proto.MSG_CS_OtherUserViewEquipItemInfo Read(proto.MSG_CS_OtherUs
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_OtherUserViewEquipItemInfo, source);
                 value = mSG_CS_OtherUserViewEquipItemInfo;
             }
-            ulong num2 = source.ReadUInt64();
-            value.guid = num2;
+            value.guid = source.ReadUInt64();
             value.guidSpecified = true;
             continue;
         }
@@ -745,8 +737,7 @@ private static proto.MSG_CS_OtherUserViewEquipItemInfo Read(proto.MSG_CS_OtherUs
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_OtherUserViewEquipItemInfo2, source);
                 value = mSG_CS_OtherUserViewEquipItemInfo2;
             }
-            int num3 = source.ReadInt32();
-            value.equip_item_id = num3;
+            value.equip_item_id = source.ReadInt32();
             value.equip_item_idSpecified = true;
             continue;
         }
@@ -758,8 +749,7 @@ private static proto.MSG_CS_OtherUserViewEquipItemInfo Read(proto.MSG_CS_OtherUs
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_OtherUserViewEquipItemInfo3, source);
                 value = mSG_CS_OtherUserViewEquipItemInfo3;
             }
-            int num4 = source.ReadInt32();
-            value.equip_item_index = num4;
+            value.equip_item_index = source.ReadInt32();
             value.equip_item_indexSpecified = true;
             continue;
         }
@@ -822,8 +812,7 @@ private static proto.MSG_CS_OtherUserViewHeroInfo Read(proto.MSG_CS_OtherUserVie
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_OtherUserViewHeroInfo, source);
                 value = mSG_CS_OtherUserViewHeroInfo;
             }
-            ulong num2 = source.ReadUInt64();
-            value.guid = num2;
+            value.guid = source.ReadUInt64();
             value.guidSpecified = true;
             continue;
         }
@@ -839,8 +828,7 @@ private static proto.MSG_CS_OtherUserViewHeroInfo Read(proto.MSG_CS_OtherUserVie
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_OtherUserViewHeroInfo2, source);
                 value = mSG_CS_OtherUserViewHeroInfo2;
             }
-            int num3 = source.ReadInt32();
-            value.hero_id = num3;
+            value.hero_id = source.ReadInt32();
             value.hero_idSpecified = true;
             continue;
         }
@@ -852,8 +840,7 @@ private static proto.MSG_CS_OtherUserViewHeroInfo Read(proto.MSG_CS_OtherUserVie
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_OtherUserViewHeroInfo3, source);
                 value = mSG_CS_OtherUserViewHeroInfo3;
             }
-            int num4 = source.ReadInt32();
-            value.hero_index = num4;
+            value.hero_index = source.ReadInt32();
             value.hero_indexSpecified = true;
             continue;
         }
@@ -865,8 +852,7 @@ private static proto.MSG_CS_OtherUserViewHeroInfo Read(proto.MSG_CS_OtherUserVie
                 ProtoBuf.ProtoReader.NoteObject(mSG_CS_OtherUserViewHeroInfo4, source);
                 value = mSG_CS_OtherUserViewHeroInfo4;
             }
-            int num5 = source.ReadInt32();
-            value.hero_lineup_index = num5;
+            value.hero_lineup_index = source.ReadInt32();
             value.hero_lineup_indexSpecified = true;
             continue;
         }
