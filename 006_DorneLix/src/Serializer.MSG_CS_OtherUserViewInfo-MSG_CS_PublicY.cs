@@ -24,10 +24,9 @@ namespace DorneLix
                         ProtoReader.NoteObject(obj2, source);
                         instance = obj2;
                     }
-                    ulong num2 = source.ReadUInt64();
                     // guid is a 64-bit unsigned varint and can take up to ten bytes. The flag is
                     // set so that a later Write emits the field even when the value is 0.
-                    instance.guid = num2;
+                    instance.guid = source.ReadUInt64();
                     instance.guidSpecified = true;
                 }
                 else
@@ -88,8 +87,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(obj2, source);
                         instance = obj2;
                     }
-                    int num2 = source.ReadInt32();
-                    instance.id = num2;
+                    instance.id = source.ReadInt32();
                     instance.idSpecified = true;
                 }
                 else
@@ -264,8 +262,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(obj3, source);
                             instance = obj3;
                         }
-                        uint num4 = source.ReadUInt32();
-                        instance.id = num4;
+                        instance.id = source.ReadUInt32();
                         instance.idSpecified = true;
                     }
                     else if(num == 3)
@@ -276,8 +273,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(obj4, source);
                             instance = obj4;
                         }
-                        ulong num5 = source.ReadUInt64();
-                        instance.praise_target_guid = num5;
+                        instance.praise_target_guid = source.ReadUInt64();
                         instance.praise_target_guidSpecified = true;
                     }
                     else if(num == 4)
@@ -288,8 +284,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(obj5, source);
                             instance = obj5;
                         }
-                        ulong num6 = source.ReadUInt64();
-                        instance.guild_guid = num6;
+                        instance.guild_guid = source.ReadUInt64();
                         instance.guild_guidSpecified = true;
                     }
                     else
@@ -599,8 +594,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(obj5, source);
                         instance = obj5;
                     }
-                    uint num6 = source.ReadUInt32();
-                    instance.use_times = num6;
+                    instance.use_times = source.ReadUInt32();
                     instance.use_timesSpecified = true;
                 }
                 else if(num == 4)
@@ -841,8 +835,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(obj5, source);
                         instance = obj5;
                     }
-                    uint num6 = source.ReadUInt32();
-                    instance.use_times = num6;
+                    instance.use_times = source.ReadUInt32();
                     instance.use_timesSpecified = true;
                 }
                 else if(num == 4)

@@ -88,8 +88,7 @@ namespace DorneLix
 						ProtoReader.NoteObject((object)(created = new proto.MSG_CS_RankAwardGet()), reader);
 						instance = created;
 					}
-					int rankId = reader.ReadInt32();
-					instance.rank_id = rankId;
+					instance.rank_id = reader.ReadInt32();
 					// Setting the flag here keeps the Specified flag true after a round trip, even
 					// when the value read is 0.
 					instance.rank_idSpecified = true;
@@ -171,8 +170,7 @@ namespace DorneLix
 						ProtoReader.NoteObject((object)(created = new proto.MSG_CS_RankList()), reader);
 						instance = created;
 					}
-					int rankId = reader.ReadInt32();
-					instance.rank_id = rankId;
+					instance.rank_id = reader.ReadInt32();
 					instance.rank_idSpecified = true;
 					break;
 				}
@@ -355,8 +353,7 @@ namespace DorneLix
 						ProtoReader.NoteObject((object)(created = new proto.MSG_CS_RedPacketGet()), reader);
 						instance = created;
 					}
-					ulong sendGuid = reader.ReadUInt64();
-					instance.send_guid = sendGuid;
+					instance.send_guid = reader.ReadUInt64();
 					instance.send_guidSpecified = true;
 					break;
 				}
@@ -436,8 +433,7 @@ namespace DorneLix
 						ProtoReader.NoteObject((object)(created = new proto.MSG_CS_RedPacketInfoQuery()), reader);
 						instance = created;
 					}
-					ulong value = reader.ReadUInt64();
-					instance.guid = value;
+					instance.guid = reader.ReadUInt64();
 					instance.guidSpecified = true;
 					break;
 				}
@@ -449,8 +445,7 @@ namespace DorneLix
 						ProtoReader.NoteObject((object)(created = new proto.MSG_CS_RedPacketInfoQuery()), reader);
 						instance = created;
 					}
-					ulong value = reader.ReadUInt64();
-					instance.send_guid = value;
+					instance.send_guid = reader.ReadUInt64();
 					instance.send_guidSpecified = true;
 					break;
 				}
@@ -737,8 +732,7 @@ namespace DorneLix
 						ProtoReader.NoteObject((object)(created = new proto.MSG_CS_SetDefaultLineUp()), reader);
 						instance = created;
 					}
-					int lineupIndex = reader.ReadInt32();
-					instance.lineup_index = lineupIndex;
+					instance.lineup_index = reader.ReadInt32();
 					instance.lineup_indexSpecified = true;
 					break;
 				}
@@ -897,8 +891,7 @@ namespace DorneLix
 						instance = created;
 					}
 					// On read, any nonzero varint counts as true.
-					bool lightFlag = reader.ReadBoolean();
-					instance.light_flag = lightFlag;
+					instance.light_flag = reader.ReadBoolean();
 					instance.light_flagSpecified = true;
 					break;
 				}

@@ -324,8 +324,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(instance3, source);
 						instance = instance3;
 					}
-					ulong value = source.ReadUInt64();
-					instance.guid = value;
+					instance.guid = source.ReadUInt64();
 					instance.guidSpecified = true;
 				}
 			}
@@ -375,8 +374,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(instance3, source);
 						instance = instance3;
 					}
-					int value = source.ReadInt32();
-					instance.member_pos = value;
+					instance.member_pos = source.ReadInt32();
 					instance.member_posSpecified = true;
 				}
 			}
@@ -488,8 +486,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(instance3, source);
 						instance = instance3;
 					}
-					bool value = source.ReadBoolean();
-					instance.ready = value;
+					instance.ready = source.ReadBoolean();
 					instance.readySpecified = true;
 				}
 			}
@@ -539,8 +536,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(instance3, source);
 						instance = instance3;
 					}
-					bool value = source.ReadBoolean();
-					instance.recreate = value;
+					instance.recreate = source.ReadBoolean();
 					instance.recreateSpecified = true;
 				}
 			}
@@ -590,8 +586,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(instance3, source);
 						instance = instance3;
 					}
-					bool value = source.ReadBoolean();
-					instance.auto_start = value;
+					instance.auto_start = source.ReadBoolean();
 					instance.auto_startSpecified = true;
 				}
 			}
@@ -676,8 +671,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(instance3, source);
 						instance = instance3;
 					}
-					bool value = source.ReadBoolean();
-					instance.confirm = value;
+					instance.confirm = source.ReadBoolean();
 					instance.confirmSpecified = true;
 				}
 			}
@@ -849,8 +843,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(instance3, source);
 						instance = instance3;
 					}
-					int value = source.ReadInt32();
-					instance.id = value;
+					instance.id = source.ReadInt32();
 					instance.idSpecified = true;
 				}
 			}

@@ -29,8 +29,7 @@ namespace DorneLix
 				ProtoReader.NoteObject(obj, reader);
 				value = obj;
 				}
-					ulong num2 = reader.ReadUInt64();
-					value.invitee_guid = num2;
+					value.invitee_guid = reader.ReadUInt64();
 					// The Specified flag records that the field was present, so a zero read from
 					// the wire still counts as set and is written back.
 					value.invitee_guidSpecified = true;
@@ -123,8 +122,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj, reader);
 			value = obj;
 			}
-				int num2 = reader.ReadInt32();
-				value.id = num2;
+				value.id = reader.ReadInt32();
 				value.idSpecified = true;
 			}
 			else
@@ -212,8 +210,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj, reader);
 			value = obj;
 			}
-				int num2 = reader.ReadInt32();
-				value.goods_level = num2;
+				value.goods_level = reader.ReadInt32();
 				value.goods_levelSpecified = true;
 			}
 			else if (num == 2)
@@ -224,8 +221,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj2, reader);
 			value = obj2;
 			}
-				bool flag = reader.ReadBoolean();
-				value.is_refresh = flag;
+				value.is_refresh = reader.ReadBoolean();
 				value.is_refreshSpecified = true;
 			}
 			else
@@ -275,8 +271,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj, reader);
 			value = obj;
 			}
-				int num2 = reader.ReadInt32();
-				value.index = num2;
+				value.index = reader.ReadInt32();
 				value.indexSpecified = true;
 			}
 			else
@@ -344,8 +339,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj, reader);
 			value = obj;
 			}
-				int num2 = reader.ReadInt32();
-				value.id = num2;
+				value.id = reader.ReadInt32();
 				value.idSpecified = true;
 			}
 			else if (num == 2)
@@ -377,8 +371,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj3, reader);
 			value = obj3;
 			}
-				ulong num3 = reader.ReadUInt64();
-				value.invitee_guid = num3;
+				value.invitee_guid = reader.ReadUInt64();
 				value.invitee_guidSpecified = true;
 			}
 			else
@@ -544,8 +537,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj2, reader);
 			value = obj2;
 			}
-				int num2 = reader.ReadInt32();
-				value.sequence = num2;
+				value.sequence = reader.ReadInt32();
 				value.sequenceSpecified = true;
 			}
 			else
@@ -597,8 +589,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj, reader);
 			value = obj;
 			}
-				uint num2 = reader.ReadUInt32();
-				value.guide_id = num2;
+				value.guide_id = reader.ReadUInt32();
 				value.guide_idSpecified = true;
 			}
 			else
@@ -679,8 +670,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj, reader);
 			value = obj;
 			}
-				int num2 = reader.ReadInt32();
-				value.id = num2;
+				value.id = reader.ReadInt32();
 				value.idSpecified = true;
 			}
 			else
@@ -730,8 +720,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj, reader);
 			value = obj;
 			}
-				uint num2 = reader.ReadUInt32();
-				value.grid_id = num2;
+				value.grid_id = reader.ReadUInt32();
 				value.grid_idSpecified = true;
 			}
 			else
@@ -847,8 +836,7 @@ namespace DorneLix
 			ProtoReader.NoteObject(obj2, reader);
 			value = obj2;
 			}
-				int num2 = reader.ReadInt32();
-				value.battlefield_id = num2;
+				value.battlefield_id = reader.ReadInt32();
 				value.battlefield_idSpecified = true;
 			}
 			else

@@ -62,8 +62,7 @@ namespace DorneLix
                     case 2:
                         {
                             if (object.ReferenceEquals(obj, null)) { obj = new proto.MSG_SC_ActivityCommand(); ProtoReader.NoteObject(obj, reader); }
-                            int tmp = reader.ReadInt32();
-                            obj.id = tmp;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                             continue;
                         }
@@ -241,16 +240,14 @@ namespace DorneLix
                     case 1:
                         {
                             if (object.ReferenceEquals(obj, null)) { obj = new proto.MSG_SC_ActivityInfo(); ProtoReader.NoteObject(obj, reader); }
-                            uint tmp = reader.ReadUInt32();
-                            obj.version = tmp;
+                            obj.version = reader.ReadUInt32();
                             obj.versionSpecified = true;
                             continue;
                         }
                     case 2:
                         {
                             if (object.ReferenceEquals(obj, null)) { obj = new proto.MSG_SC_ActivityInfo(); ProtoReader.NoteObject(obj, reader); }
-                            bool tmp = reader.ReadBoolean();
-                            obj.full = tmp;
+                            obj.full = reader.ReadBoolean();
                             obj.fullSpecified = true;
                             continue;
                         }
@@ -597,8 +594,7 @@ namespace DorneLix
                     case 1:
                         {
                             if (object.ReferenceEquals(obj, null)) { obj = new proto.MSG_SC_ActivityOpen(); ProtoReader.NoteObject(obj, reader); }
-                            int tmp = reader.ReadInt32();
-                            obj.activity_id = tmp;
+                            obj.activity_id = reader.ReadInt32();
                             obj.activity_idSpecified = true;
                             continue;
                         }

@@ -45,8 +45,7 @@ namespace DorneLix
             {
               reader.ThrowEnumException(typeof(global::proto.ErrorCode), rawValue);
             }
-            global::proto.ErrorCode value_ret = value;
-            message.ret = value_ret;
+            message.ret = value;
             // The Specified flag records presence. An explicit default value is then told apart
             // from an absent field and is written again on the next Write.
             message.retSpecified = true;
@@ -60,8 +59,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            int value_id = reader.ReadInt32();
-            message.id = value_id;
+            message.id = reader.ReadInt32();
             message.idSpecified = true;
             break;
           }
@@ -155,8 +153,7 @@ namespace DorneLix
             {
               reader.ThrowEnumException(typeof(global::proto.ErrorCode), rawValue);
             }
-            global::proto.ErrorCode value_ret = value;
-            message.ret = value_ret;
+            message.ret = value;
             message.retSpecified = true;
             break;
           }
@@ -266,8 +263,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            uint value_version = reader.ReadUInt32();
-            message.version = value_version;
+            message.version = reader.ReadUInt32();
             message.versionSpecified = true;
             break;
           }
@@ -279,8 +275,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            bool value_is_full = reader.ReadBoolean();
-            message.is_full = value_is_full;
+            message.is_full = reader.ReadBoolean();
             message.is_fullSpecified = true;
             break;
           }
@@ -325,8 +320,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            int value_award_value = reader.ReadInt32();
-            message.award_value = value_award_value;
+            message.award_value = reader.ReadInt32();
             message.award_valueSpecified = true;
             break;
           }
@@ -358,8 +352,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            int value_reach_award_count = reader.ReadInt32();
-            message.reach_award_count = value_reach_award_count;
+            message.reach_award_count = reader.ReadInt32();
             message.reach_award_countSpecified = true;
             break;
           }
@@ -371,8 +364,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            int value_level_id = reader.ReadInt32();
-            message.level_id = value_level_id;
+            message.level_id = reader.ReadInt32();
             message.level_idSpecified = true;
             break;
           }
@@ -437,8 +429,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            int value_force_war_index_of_day = reader.ReadInt32();
-            message.force_war_index_of_day = value_force_war_index_of_day;
+            message.force_war_index_of_day = reader.ReadInt32();
             message.force_war_index_of_daySpecified = true;
             break;
           }
@@ -450,8 +441,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            int value_guild_mission_index_of_day = reader.ReadInt32();
-            message.guild_mission_index_of_day = value_guild_mission_index_of_day;
+            message.guild_mission_index_of_day = reader.ReadInt32();
             message.guild_mission_index_of_daySpecified = true;
             break;
           }
@@ -593,8 +583,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            bool value_is_query = reader.ReadBoolean();
-            message.is_query = value_is_query;
+            message.is_query = reader.ReadBoolean();
             message.is_querySpecified = true;
             break;
           }
@@ -606,8 +595,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            int value_time = reader.ReadInt32();
-            message.time = value_time;
+            message.time = reader.ReadInt32();
             message.timeSpecified = true;
             break;
           }
@@ -683,8 +671,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            int value_rank = reader.ReadInt32();
-            message.rank = value_rank;
+            message.rank = reader.ReadInt32();
             message.rankSpecified = true;
             break;
           }
@@ -696,8 +683,7 @@ namespace DorneLix
               global::ProtoBuf.ProtoReader.NoteObject(_, reader);
               message = _;
             }
-            int value_challenge_cooldown = reader.ReadInt32();
-            message.challenge_cooldown = value_challenge_cooldown;
+            message.challenge_cooldown = reader.ReadInt32();
             message.challenge_cooldownSpecified = true;
             break;
           }

@@ -126,8 +126,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_ArenaSynInfo, b);
 						a = mSG_SC_ArenaSynInfo;
 					}
-					uint num2 = b.ReadUInt32();
-					a.version = num2;
+					a.version = b.ReadUInt32();
 					a.versionSpecified = true;
 					continue;
 				}
@@ -139,8 +138,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_ArenaSynInfo2, b);
 						a = mSG_SC_ArenaSynInfo2;
 					}
-					int num3 = b.ReadInt32();
-					a.challenge_times = num3;
+					a.challenge_times = b.ReadInt32();
 					a.challenge_timesSpecified = true;
 					continue;
 				}
@@ -152,8 +150,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_ArenaSynInfo3, b);
 						a = mSG_SC_ArenaSynInfo3;
 					}
-					int num4 = b.ReadInt32();
-					a.buy_reset_times = num4;
+					a.buy_reset_times = b.ReadInt32();
 					a.buy_reset_timesSpecified = true;
 					continue;
 				}
@@ -165,8 +162,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_ArenaSynInfo4, b);
 						a = mSG_SC_ArenaSynInfo4;
 					}
-					int num5 = b.ReadInt32();
-					a.store_refresh_times = num5;
+					a.store_refresh_times = b.ReadInt32();
 					a.store_refresh_timesSpecified = true;
 					continue;
 				}
@@ -215,8 +211,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_ArenaSynInfo7, b);
 						a = mSG_SC_ArenaSynInfo7;
 					}
-					int num6 = b.ReadInt32();
-					a.coin = num6;
+					a.coin = b.ReadInt32();
 					a.coinSpecified = true;
 					continue;
 				}
@@ -228,8 +223,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_ArenaSynInfo8, b);
 						a = mSG_SC_ArenaSynInfo8;
 					}
-					int num7 = b.ReadInt32();
-					a.next_refresh_challenge_time = num7;
+					a.next_refresh_challenge_time = b.ReadInt32();
 					a.next_refresh_challenge_timeSpecified = true;
 					continue;
 				}
@@ -241,8 +235,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_ArenaSynInfo9, b);
 						a = mSG_SC_ArenaSynInfo9;
 					}
-					int num8 = b.ReadInt32();
-					a.highest_rank = num8;
+					a.highest_rank = b.ReadInt32();
 					a.highest_rankSpecified = true;
 					continue;
 				}
@@ -275,8 +268,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_ArenaSynInfo11, b);
 						a = mSG_SC_ArenaSynInfo11;
 					}
-					uint num9 = b.ReadUInt32();
-					a.arena_win_times = num9;
+					a.arena_win_times = b.ReadUInt32();
 					a.arena_win_timesSpecified = true;
 					continue;
 				}
@@ -288,8 +280,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_ArenaSynInfo12, b);
 						a = mSG_SC_ArenaSynInfo12;
 					}
-					int num10 = b.ReadInt32();
-					a.rank = num10;
+					a.rank = b.ReadInt32();
 					a.rankSpecified = true;
 					continue;
 				}
@@ -301,8 +292,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_ArenaSynInfo13, b);
 						a = mSG_SC_ArenaSynInfo13;
 					}
-					uint num11 = b.ReadUInt32();
-					a.arena_join_times = num11;
+					a.arena_join_times = b.ReadUInt32();
 					a.arena_join_timesSpecified = true;
 					continue;
 				}
@@ -454,8 +444,7 @@ namespace DorneLix
 						b.ThrowEnumException(typeof(ErrorCode), value);
 						break;
 					}
-					ErrorCode ret = errorCode;
-					a.ret = ret;
+					a.ret = errorCode;
 					a.retSpecified = true;
 				}
 				else
@@ -608,8 +597,7 @@ namespace DorneLix
 						b.ThrowEnumException(typeof(ErrorCode), value);
 						break;
 					}
-					ErrorCode ret = errorCode;
-					a.ret = ret;
+					a.ret = errorCode;
 					a.retSpecified = true;
 					continue;
 				}
@@ -621,8 +609,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_AwardBoxGenerate2, b);
 						a = mSG_SC_AwardBoxGenerate2;
 					}
-					int num10 = b.ReadInt32();
-					a.system_id = num10;
+					a.system_id = b.ReadInt32();
 					a.system_idSpecified = true;
 					continue;
 				}
@@ -634,8 +621,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_AwardBoxGenerate3, b);
 						a = mSG_SC_AwardBoxGenerate3;
 					}
-					int num11 = b.ReadInt32();
-					a.box_id = num11;
+					a.box_id = b.ReadInt32();
 					a.box_idSpecified = true;
 					continue;
 				}
@@ -647,8 +633,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_AwardBoxGenerate4, b);
 						a = mSG_SC_AwardBoxGenerate4;
 					}
-					int num12 = b.ReadInt32();
-					a.box_index = num12;
+					a.box_index = b.ReadInt32();
 					a.box_indexSpecified = true;
 					continue;
 				}
@@ -715,8 +700,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_AwardBoxInfo, b);
 						a = mSG_SC_AwardBoxInfo;
 					}
-					uint num2 = b.ReadUInt32();
-					a.version = num2;
+					a.version = b.ReadUInt32();
 					a.versionSpecified = true;
 					continue;
 				}

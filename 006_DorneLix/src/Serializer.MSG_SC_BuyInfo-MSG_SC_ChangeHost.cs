@@ -28,8 +28,7 @@ namespace DorneLix {
 					}
 					// Field 1 is read as an unsigned varint. Changing it to ReadInt32 would
 					// misread values at or above 2^31, which the writer encodes as unsigned.
-					uint version = source.ReadUInt32();
-					instance.version = version;
+					instance.version = source.ReadUInt32();
 					// The Specified flag separates "sent as 0" from "not sent". Consumers that
 					// read version without checking the flag cannot tell the two apart. A scalar
 					// field that appears twice keeps the last value.
@@ -42,8 +41,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item2, source);
 						instance = item2;
 					}
-					bool is_suit_exchange_full = source.ReadBoolean();
-					instance.is_suit_exchange_full = is_suit_exchange_full;
+					instance.is_suit_exchange_full = source.ReadBoolean();
 					instance.is_suit_exchange_fullSpecified = true;
 					continue;
 				}
@@ -83,8 +81,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item5, source);
 						instance = item5;
 					}
-					bool is_goblin_buy_full = source.ReadBoolean();
-					instance.is_goblin_buy_full = is_goblin_buy_full;
+					instance.is_goblin_buy_full = source.ReadBoolean();
 					instance.is_goblin_buy_fullSpecified = true;
 					continue;
 				}
@@ -117,8 +114,7 @@ namespace DorneLix {
 					// Times and counters in this message use ReadUInt32 or ReadInt32 as declared
 					// per field. The read method must match the sender's type for each number, or
 					// large values decode with the wrong sign.
-					uint version2 = source.ReadUInt32();
-					instance.next_auto_refresh_time = version2;
+					instance.next_auto_refresh_time = source.ReadUInt32();
 					instance.next_auto_refresh_timeSpecified = true;
 					continue;
 				}
@@ -128,8 +124,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item9, source);
 						instance = item9;
 					}
-					bool is_pit_buy_full = source.ReadBoolean();
-					instance.is_pit_buy_full = is_pit_buy_full;
+					instance.is_pit_buy_full = source.ReadBoolean();
 					instance.is_pit_buy_fullSpecified = true;
 					continue;
 				}
@@ -159,8 +154,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item12, source);
 						instance = item12;
 					}
-					bool is_vip_buy_full = source.ReadBoolean();
-					instance.is_vip_buy_full = is_vip_buy_full;
+					instance.is_vip_buy_full = source.ReadBoolean();
 					instance.is_vip_buy_fullSpecified = true;
 					continue;
 				}
@@ -190,8 +184,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item15, source);
 						instance = item15;
 					}
-					bool is_vip_daily_award = source.ReadBoolean();
-					instance.is_vip_daily_award = is_vip_daily_award;
+					instance.is_vip_daily_award = source.ReadBoolean();
 					instance.is_vip_daily_awardSpecified = true;
 					continue;
 				}
@@ -201,8 +194,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item16, source);
 						instance = item16;
 					}
-					bool is_money_buy_full = source.ReadBoolean();
-					instance.is_money_buy_full = is_money_buy_full;
+					instance.is_money_buy_full = source.ReadBoolean();
 					instance.is_money_buy_fullSpecified = true;
 					continue;
 				}
@@ -232,8 +224,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item19, source);
 						instance = item19;
 					}
-					uint version3 = source.ReadUInt32();
-					instance.money_buy_times = version3;
+					instance.money_buy_times = source.ReadUInt32();
 					instance.money_buy_timesSpecified = true;
 					continue;
 				}
@@ -243,8 +234,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item20, source);
 						instance = item20;
 					}
-					bool is_vip_box_items_full = source.ReadBoolean();
-					instance.is_vip_box_items_full = is_vip_box_items_full;
+					instance.is_vip_box_items_full = source.ReadBoolean();
 					instance.is_vip_box_items_fullSpecified = true;
 					continue;
 				}
@@ -276,8 +266,7 @@ namespace DorneLix {
 					}
 					// Signed varint. A negative value arrives as ten bytes on the wire and is read
 					// back as negative.
-					int melt_type = source.ReadInt32();
-					instance.melt_type = melt_type;
+					instance.melt_type = source.ReadInt32();
 					instance.melt_typeSpecified = true;
 					continue;
 				}
@@ -287,8 +276,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item24, source);
 						instance = item24;
 					}
-					uint version4 = source.ReadUInt32();
-					instance.melt_next_refresh_time = version4;
+					instance.melt_next_refresh_time = source.ReadUInt32();
 					instance.melt_next_refresh_timeSpecified = true;
 					continue;
 				}
@@ -298,8 +286,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item25, source);
 						instance = item25;
 					}
-					bool is_store_buy_full = source.ReadBoolean();
-					instance.is_store_buy_full = is_store_buy_full;
+					instance.is_store_buy_full = source.ReadBoolean();
 					instance.is_store_buy_fullSpecified = true;
 					continue;
 				}
@@ -329,8 +316,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item28, source);
 						instance = item28;
 					}
-					bool draw_card_info_exist = source.ReadBoolean();
-					instance.draw_card_info_exist = draw_card_info_exist;
+					instance.draw_card_info_exist = source.ReadBoolean();
 					instance.draw_card_info_existSpecified = true;
 					continue;
 				}
@@ -340,8 +326,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item29, source);
 						instance = item29;
 					}
-					uint version5 = source.ReadUInt32();
-					instance.draw_card_next_free_draw_time = version5;
+					instance.draw_card_next_free_draw_time = source.ReadUInt32();
 					instance.draw_card_next_free_draw_timeSpecified = true;
 					continue;
 				}
@@ -351,8 +336,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item30, source);
 						instance = item30;
 					}
-					uint version6 = source.ReadUInt32();
-					instance.draw_card_equip_draw_times = version6;
+					instance.draw_card_equip_draw_times = source.ReadUInt32();
 					instance.draw_card_equip_draw_timesSpecified = true;
 					continue;
 				}
@@ -362,8 +346,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item31, source);
 						instance = item31;
 					}
-					uint version7 = source.ReadUInt32();
-					instance.draw_card_equip_lucky_points = version7;
+					instance.draw_card_equip_lucky_points = source.ReadUInt32();
 					instance.draw_card_equip_lucky_pointsSpecified = true;
 					continue;
 				}
@@ -373,8 +356,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item32, source);
 						instance = item32;
 					}
-					uint version8 = source.ReadUInt32();
-					instance.draw_card_equip_box_lucky_points = version8;
+					instance.draw_card_equip_box_lucky_points = source.ReadUInt32();
 					instance.draw_card_equip_box_lucky_pointsSpecified = true;
 					continue;
 				}
@@ -384,8 +366,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item33, source);
 						instance = item33;
 					}
-					uint version9 = source.ReadUInt32();
-					instance.draw_card_equip_can_draw_times = version9;
+					instance.draw_card_equip_can_draw_times = source.ReadUInt32();
 					instance.draw_card_equip_can_draw_timesSpecified = true;
 					continue;
 				}
@@ -395,8 +376,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item34, source);
 						instance = item34;
 					}
-					int vip_box_id = source.ReadInt32();
-					instance.vip_box_id = vip_box_id;
+					instance.vip_box_id = source.ReadInt32();
 					instance.vip_box_idSpecified = true;
 					continue;
 				}
@@ -406,8 +386,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item35, source);
 						instance = item35;
 					}
-					int soul_clone_times = source.ReadInt32();
-					instance.soul_clone_times = soul_clone_times;
+					instance.soul_clone_times = source.ReadInt32();
 					instance.soul_clone_timesSpecified = true;
 					continue;
 				}
@@ -417,8 +396,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item36, source);
 						instance = item36;
 					}
-					int max_base_soul_clone_times = source.ReadInt32();
-					instance.max_base_soul_clone_times = max_base_soul_clone_times;
+					instance.max_base_soul_clone_times = source.ReadInt32();
 					instance.max_base_soul_clone_timesSpecified = true;
 					continue;
 				}
@@ -505,8 +483,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item41, source);
 						instance = item41;
 					}
-					bool is_month_card_info_full = source.ReadBoolean();
-					instance.is_month_card_info_full = is_month_card_info_full;
+					instance.is_month_card_info_full = source.ReadBoolean();
 					instance.is_month_card_info_fullSpecified = true;
 					continue;
 				}
@@ -516,8 +493,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item42, source);
 						instance = item42;
 					}
-					int vip_daily_award_lvl = source.ReadInt32();
-					instance.vip_daily_award_lvl = vip_daily_award_lvl;
+					instance.vip_daily_award_lvl = source.ReadInt32();
 					instance.vip_daily_award_lvlSpecified = true;
 					continue;
 				}
@@ -527,8 +503,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item43, source);
 						instance = item43;
 					}
-					int pit_refresh_times = source.ReadInt32();
-					instance.pit_refresh_times = pit_refresh_times;
+					instance.pit_refresh_times = source.ReadInt32();
 					instance.pit_refresh_timesSpecified = true;
 					continue;
 				}
@@ -538,8 +513,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item44, source);
 						instance = item44;
 					}
-					uint version10 = source.ReadUInt32();
-					instance.draw_card_bingo_left_times = version10;
+					instance.draw_card_bingo_left_times = source.ReadUInt32();
 					instance.draw_card_bingo_left_timesSpecified = true;
 					continue;
 				}
@@ -549,8 +523,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item45, source);
 						instance = item45;
 					}
-					bool is_island_buy_full = source.ReadBoolean();
-					instance.is_island_buy_full = is_island_buy_full;
+					instance.is_island_buy_full = source.ReadBoolean();
 					instance.is_island_buy_fullSpecified = true;
 					continue;
 				}
@@ -580,8 +553,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item48, source);
 						instance = item48;
 					}
-					int island_refresh_times = source.ReadInt32();
-					instance.island_refresh_times = island_refresh_times;
+					instance.island_refresh_times = source.ReadInt32();
 					instance.island_refresh_timesSpecified = true;
 					continue;
 				}
@@ -591,8 +563,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item49, source);
 						instance = item49;
 					}
-					int energy_buy_times = source.ReadInt32();
-					instance.energy_buy_times = energy_buy_times;
+					instance.energy_buy_times = source.ReadInt32();
 					instance.energy_buy_timesSpecified = true;
 					continue;
 				}
@@ -602,8 +573,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item50, source);
 						instance = item50;
 					}
-					int hero_auto_levelup_times = source.ReadInt32();
-					instance.hero_auto_levelup_times = hero_auto_levelup_times;
+					instance.hero_auto_levelup_times = source.ReadInt32();
 					instance.hero_auto_levelup_timesSpecified = true;
 					continue;
 				}
@@ -613,8 +583,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item51, source);
 						instance = item51;
 					}
-					bool is_3v3_buy_full = source.ReadBoolean();
-					instance.is_3v3_buy_full = is_3v3_buy_full;
+					instance.is_3v3_buy_full = source.ReadBoolean();
 					instance.is_3v3_buy_fullSpecified = true;
 					continue;
 				}
@@ -644,8 +613,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item54, source);
 						instance = item54;
 					}
-					int store_3v3_refresh_times = source.ReadInt32();
-					instance.store_3v3_refresh_times = store_3v3_refresh_times;
+					instance.store_3v3_refresh_times = source.ReadInt32();
 					instance.store_3v3_refresh_timesSpecified = true;
 					continue;
 				}
@@ -655,8 +623,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item55, source);
 						instance = item55;
 					}
-					bool is_home_buy_full = source.ReadBoolean();
-					instance.is_home_buy_full = is_home_buy_full;
+					instance.is_home_buy_full = source.ReadBoolean();
 					instance.is_home_buy_fullSpecified = true;
 					continue;
 				}
@@ -686,8 +653,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject((object)item58, source);
 						instance = item58;
 					}
-					int store_home_refresh_times = source.ReadInt32();
-					instance.store_home_refresh_times = store_home_refresh_times;
+					instance.store_home_refresh_times = source.ReadInt32();
 					instance.store_home_refresh_timesSpecified = true;
 					continue;
 				}
@@ -772,8 +738,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject(item, source);
 						instance = item;
 					}
-					int issue_seq = source.ReadInt32();
-					instance.issue_seq = issue_seq;
+					instance.issue_seq = source.ReadInt32();
 					// Lets a sender's explicit 0 be told apart from an absent issue_seq.
 					instance.issue_seqSpecified = true;
 					continue;
@@ -784,8 +749,7 @@ namespace DorneLix {
 						ProtoBuf.ProtoReader.NoteObject(item2, source);
 						instance = item2;
 					}
-					ulong host_guid = source.ReadUInt64();
-					instance.host_guid = host_guid;
+					instance.host_guid = source.ReadUInt64();
 					instance.host_guidSpecified = true;
 					continue;
 				}

@@ -251,32 +251,28 @@ namespace DorneLix
 					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
 					// This is read as unsigned to match the write side. Reading it as Int32 would
 					// turn values above int.MaxValue negative.
-					uint __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_version = reader.ReadUInt32();
-					obj.version = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_version;
+					obj.version = reader.ReadUInt32();
 					obj.versionSpecified = true;
 					break;
 				}
 				case 2:
 				{
 					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
-					int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_cur_progress = reader.ReadInt32();
-					obj.cur_progress = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_cur_progress;
+					obj.cur_progress = reader.ReadInt32();
 					obj.cur_progressSpecified = true;
 					break;
 				}
 				case 3:
 				{
 					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
-					int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_reset_times = reader.ReadInt32();
-					obj.reset_times = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_reset_times;
+					obj.reset_times = reader.ReadInt32();
 					obj.reset_timesSpecified = true;
 					break;
 				}
 				case 5:
 				{
 					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
-					int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_coin = reader.ReadInt32();
-					obj.coin = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_coin;
+					obj.coin = reader.ReadInt32();
 					obj.coinSpecified = true;
 					break;
 				}
@@ -342,16 +338,14 @@ namespace DorneLix
 				case 10:
 				{
 					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
-					int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_table_level_id = reader.ReadInt32();
-					obj.table_level_id = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_table_level_id;
+					obj.table_level_id = reader.ReadInt32();
 					obj.table_level_idSpecified = true;
 					break;
 				}
 				case 11:
 				{
 					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandInfo(), reader);
-					int __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_total_win_times = reader.ReadInt32();
-					obj.total_win_times = __pb__DorneLix_proto_MSG_SC_DesertIslandInfo_total_win_times;
+					obj.total_win_times = reader.ReadInt32();
 					obj.total_win_timesSpecified = true;
 					break;
 				}
@@ -485,8 +479,7 @@ namespace DorneLix
 				case 2:
 				{
 					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DesertIslandReset(), reader);
-					bool __pb__DorneLix_proto_MSG_SC_DesertIslandReset_is_reset = reader.ReadBoolean();
-					obj.is_reset = __pb__DorneLix_proto_MSG_SC_DesertIslandReset_is_reset;
+					obj.is_reset = reader.ReadBoolean();
 					obj.is_resetSpecified = true;
 					break;
 				}
@@ -633,8 +626,7 @@ namespace DorneLix
 				case 3:
 				{
 					if((object)obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.MSG_SC_DiamondStoreBuy(), reader);
-					int __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_diamond_id = reader.ReadInt32();
-					obj.diamond_id = __pb__DorneLix_proto_MSG_SC_DiamondStoreBuy_diamond_id;
+					obj.diamond_id = reader.ReadInt32();
 					obj.diamond_idSpecified = true;
 					break;
 				}

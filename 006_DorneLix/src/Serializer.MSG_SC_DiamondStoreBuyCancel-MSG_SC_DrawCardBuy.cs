@@ -79,8 +79,7 @@ private static proto.MSG_SC_DiamondStoreBuyCancel Read(proto.MSG_SC_DiamondStore
             {
                 if (instance == null) { ProtoReader.NoteObject( instance = new proto.MSG_SC_DiamondStoreBuyCancel(), source); }
                 
-                            int int0 = source.ReadInt32();
-                            instance.state = int0;
+                            instance.state = source.ReadInt32();
                             instance.stateSpecified = true;
                             continue;
                         
@@ -215,8 +214,7 @@ private static proto.MSG_SC_DiamondStoreBuyOrder Read(proto.MSG_SC_DiamondStoreB
             {
                 if (instance == null) { ProtoReader.NoteObject( instance = new proto.MSG_SC_DiamondStoreBuyOrder(), source); }
                 
-                            int int0 = source.ReadInt32();
-                            instance.id = int0;
+                            instance.id = source.ReadInt32();
                             instance.idSpecified = true;
                             continue;
                         
@@ -449,8 +447,7 @@ private static proto.MSG_SC_Dispatch Read(proto.MSG_SC_Dispatch instance, ProtoB
                 
                             // Read as unsigned, to match WriteUInt32; a value above int.MaxValue
                             // round-trips unchanged.
-                            uint uint0 = source.ReadUInt32();
-                            instance.gid = uint0;
+                            instance.gid = source.ReadUInt32();
                             instance.gidSpecified = true;
                             continue;
                         
@@ -480,8 +477,7 @@ private static proto.MSG_SC_Dispatch Read(proto.MSG_SC_Dispatch instance, ProtoB
                 if (instance == null) { ProtoReader.NoteObject( instance = new proto.MSG_SC_Dispatch(), source); }
                 
                             // Read as unsigned 64-bit, to match WriteUInt64 in Write.
-                            ulong ulong0 = source.ReadUInt64();
-                            instance.guid = ulong0;
+                            instance.guid = source.ReadUInt64();
                             instance.guidSpecified = true;
                             continue;
                         

@@ -120,8 +120,7 @@ namespace DorneLix
                                 break;
                             }
                     }
-                    proto.ErrorCode val3 = val2;
-                    instance.ret = val3;
+                    instance.ret = val2;
                     // The Specified flag is what the writer checks before emitting ret. Setting it
                     // records that field 1 was present, even when the value read is the default 0.
                     instance.retSpecified = true;
@@ -199,8 +198,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(obj3, source);
                             instance = (proto.MSG_SC_FinishLoadingAck)obj3;
                         }
-                        bool flag = source.ReadBoolean();
-                        instance.kicked = flag;
+                        instance.kicked = source.ReadBoolean();
                         // Setting kickedSpecified makes a later Write send field 2 again, keeping
                         // the round trip faithful.
                         instance.kickedSpecified = true;
@@ -213,10 +211,9 @@ namespace DorneLix
                         instance = (proto.MSG_SC_FinishLoadingAck)obj2;
                     }
                     float num2 = source.ReadSingle();
-                    float svr_time = num2;
                     // No Specified flag exists for svr_time, so an absent field 1 leaves whatever
                     // the constructor set.
-                    instance.svr_time = svr_time;
+                    instance.svr_time = num2;
                     continue;
                 }
                 if (instance == null)
@@ -420,8 +417,7 @@ namespace DorneLix
                                 break;
                             }
                     }
-                    proto.ErrorCode val3 = val2;
-                    instance.ret = val3;
+                    instance.ret = val2;
                     instance.retSpecified = true;
                     continue;
                 }
@@ -623,8 +619,7 @@ namespace DorneLix
                                         break;
                                     }
                             }
-                            proto.FriendEnergyMsgType val4 = val5;
-                            instance.type = val4;
+                            instance.type = val5;
                             instance.typeSpecified = true;
                             continue;
                         }
@@ -634,8 +629,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(obj3, source);
                             instance = (proto.MSG_SC_FriendConfirmEnergyMsg)obj3;
                         }
-                        uint value = source.ReadUInt32();
-                        instance.grid_id = value;
+                        instance.grid_id = source.ReadUInt32();
                         instance.grid_idSpecified = true;
                         continue;
                     }
@@ -714,8 +708,7 @@ namespace DorneLix
                                 break;
                             }
                     }
-                    proto.ErrorCode val3 = val2;
-                    instance.ret = val3;
+                    instance.ret = val2;
                     instance.retSpecified = true;
                     continue;
                 }
@@ -883,8 +876,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(obj, source);
                                     instance = (proto.MSG_SC_FriendInfo)obj;
                                 }
-                                uint num3 = source.ReadUInt32();
-                                instance.version = num3;
+                                instance.version = source.ReadUInt32();
                                 instance.versionSpecified = true;
                                 break;
                             }
@@ -896,8 +888,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(obj2, source);
                                     instance = (proto.MSG_SC_FriendInfo)obj2;
                                 }
-                                bool flag = source.ReadBoolean();
-                                instance.full_friend = flag;
+                                instance.full_friend = source.ReadBoolean();
                                 instance.full_friendSpecified = true;
                                 break;
                             }
@@ -948,8 +939,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(obj3, source);
                                     instance = (proto.MSG_SC_FriendInfo)obj3;
                                 }
-                                bool flag2 = source.ReadBoolean();
-                                instance.full_friend_news = flag2;
+                                instance.full_friend_news = source.ReadBoolean();
                                 instance.full_friend_newsSpecified = true;
                                 break;
                             }
@@ -985,8 +975,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(obj4, source);
                                     instance = (proto.MSG_SC_FriendInfo)obj4;
                                 }
-                                bool flag3 = source.ReadBoolean();
-                                instance.full_friend_apply = flag3;
+                                instance.full_friend_apply = source.ReadBoolean();
                                 instance.full_friend_applySpecified = true;
                                 break;
                             }
@@ -1022,8 +1011,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(obj5, source);
                                     instance = (proto.MSG_SC_FriendInfo)obj5;
                                 }
-                                bool flag4 = source.ReadBoolean();
-                                instance.full_black = flag4;
+                                instance.full_black = source.ReadBoolean();
                                 instance.full_blackSpecified = true;
                                 break;
                             }
@@ -1059,8 +1047,7 @@ namespace DorneLix
                                     ProtoReader.NoteObject(obj6, source);
                                     instance = (proto.MSG_SC_FriendInfo)obj6;
                                 }
-                                bool flag5 = source.ReadBoolean();
-                                instance.full_energy = flag5;
+                                instance.full_energy = source.ReadBoolean();
                                 instance.full_energySpecified = true;
                                 break;
                             }

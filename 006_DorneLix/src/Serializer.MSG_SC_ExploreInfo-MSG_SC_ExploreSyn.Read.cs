@@ -345,8 +345,7 @@ namespace DorneLix
                             reader.ThrowEnumException(typeof(proto.ExploreMapAwardType), num2);
                             break;
                     }
-                    proto.ExploreMapAwardType enumResult_cast = enum2;
-                    obj.@award_type = enumResult_cast;
+                    obj.@award_type = enum2;
                     obj.award_typeSpecified = true;
                     continue;
                }
@@ -378,8 +377,7 @@ namespace DorneLix
                             reader.ThrowEnumException(typeof(proto.MSG_SC_ExploreMapAward.RetType), num2);
                             break;
                     }
-                    proto.MSG_SC_ExploreMapAward.RetType enumResult_cast = enum3;
-                    obj.@ret_type = enumResult_cast;
+                    obj.@ret_type = enum3;
                     obj.ret_typeSpecified = true;
                     continue;
                }
@@ -515,8 +513,7 @@ namespace DorneLix
                             reader.ThrowEnumException(typeof(proto.MSG_SC_ExploreSectionUnlock.RetType), num2);
                             break;
                     }
-                    proto.MSG_SC_ExploreSectionUnlock.RetType enumResult_cast = enum2;
-                    obj.@ret_type = enumResult_cast;
+                    obj.@ret_type = enum2;
                     obj.ret_typeSpecified = true;
                     continue;
                }

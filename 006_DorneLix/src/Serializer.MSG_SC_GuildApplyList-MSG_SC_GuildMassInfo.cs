@@ -82,8 +82,7 @@ namespace DorneLix
 							a = new proto.MSG_SC_GuildApplyList();
 							ProtoReader.NoteObject(a, b);
 						}
-						int cached = b.ReadInt32();
-						a.member_count = cached;
+						a.member_count = b.ReadInt32();
 						// The flag is set even when the value read is 0, matching Write, which
 						// emits the field whenever the flag is set.
 						a.member_countSpecified = true;
@@ -190,10 +189,9 @@ namespace DorneLix
 						a = new proto.MSG_SC_GuildCreate();
 						ProtoReader.NoteObject(a, b);
 					}
-					int num1 = b.ReadInt32();
 					// A repeated scalar field overwrites the earlier value, so the last occurrence
 					// wins.
-					a.id = num1;
+					a.id = b.ReadInt32();
 					a.idSpecified = true;
 				}
 			}
@@ -308,8 +306,7 @@ namespace DorneLix
 							a = new proto.MSG_SC_GuildDonate();
 							ProtoReader.NoteObject(a, b);
 						}
-						int cached = b.ReadInt32();
-						a.flourish = cached;
+						a.flourish = b.ReadInt32();
 						a.flourishSpecified = true;
 					}
 				}
@@ -320,8 +317,7 @@ namespace DorneLix
 						a = new proto.MSG_SC_GuildDonate();
 						ProtoReader.NoteObject(a, b);
 					}
-					int cached1 = b.ReadInt32();
-					a.level = cached1;
+					a.level = b.ReadInt32();
 					a.levelSpecified = true;
 				}
 			}
@@ -387,8 +383,7 @@ namespace DorneLix
 									a = new proto.MSG_SC_GuildFreeMessage();
 									ProtoReader.NoteObject(a, b);
 								}
-								int cached = b.ReadInt32();
-								a.left_money_num = cached;
+								a.left_money_num = b.ReadInt32();
 								a.left_money_numSpecified = true;
 							}
 						}
@@ -399,8 +394,7 @@ namespace DorneLix
 								a = new proto.MSG_SC_GuildFreeMessage();
 								ProtoReader.NoteObject(a, b);
 							}
-							int num1 = b.ReadInt32();
-							a.left_diamond_num = num1;
+							a.left_diamond_num = b.ReadInt32();
 							a.left_diamond_numSpecified = true;
 						}
 					}
@@ -411,8 +405,7 @@ namespace DorneLix
 							a = new proto.MSG_SC_GuildFreeMessage();
 							ProtoReader.NoteObject(a, b);
 						}
-						int cached1 = b.ReadInt32();
-						a.push_remain_time = cached1;
+						a.push_remain_time = b.ReadInt32();
 						a.push_remain_timeSpecified = true;
 					}
 				}
@@ -423,8 +416,7 @@ namespace DorneLix
 						a = new proto.MSG_SC_GuildFreeMessage();
 						ProtoReader.NoteObject(a, b);
 					}
-					int num2 = b.ReadInt32();
-					a.mail_remain_time = num2;
+					a.mail_remain_time = b.ReadInt32();
 					a.mail_remain_timeSpecified = true;
 				}
 			}
@@ -506,8 +498,7 @@ namespace DorneLix
 						a = new proto.MSG_SC_GuildKick();
 						ProtoReader.NoteObject(a, b);
 					}
-					ulong cached = b.ReadUInt64();
-					a.kicked_member_guid = cached;
+					a.kicked_member_guid = b.ReadUInt64();
 					a.kicked_member_guidSpecified = true;
 				}
 			}
@@ -647,8 +638,7 @@ namespace DorneLix
 						a = new proto.MSG_SC_GuildLog.GuildLogInfo();
 						ProtoReader.NoteObject(a, b);
 					}
-					uint cached = b.ReadUInt32();
-					a.create_time = cached;
+					a.create_time = b.ReadUInt32();
 					a.create_timeSpecified = true;
 				}
 			}
@@ -777,8 +767,7 @@ namespace DorneLix
 								a = new proto.MSG_SC_GuildMassInfo();
 								ProtoReader.NoteObject(a, b);
 							}
-							int cached = b.ReadInt32();
-							a.end_time = cached;
+							a.end_time = b.ReadInt32();
 							a.end_timeSpecified = true;
 						}
 					}
@@ -789,8 +778,7 @@ namespace DorneLix
 							a = new proto.MSG_SC_GuildMassInfo();
 							ProtoReader.NoteObject(a, b);
 						}
-						int num1 = b.ReadInt32();
-						a.mass_num = num1;
+						a.mass_num = b.ReadInt32();
 						a.mass_numSpecified = true;
 					}
 				}
@@ -801,8 +789,7 @@ namespace DorneLix
 						a = new proto.MSG_SC_GuildMassInfo();
 						ProtoReader.NoteObject(a, b);
 					}
-					bool flag = b.ReadBoolean();
-					a.is_mass = flag;
+					a.is_mass = b.ReadBoolean();
 					a.is_massSpecified = true;
 				}
 			}

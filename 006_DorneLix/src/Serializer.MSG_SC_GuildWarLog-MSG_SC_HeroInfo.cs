@@ -243,8 +243,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
-                    int enemy_war_point = reader.ReadInt32();
-                    message.enemy_war_point = enemy_war_point;
+                    message.enemy_war_point = reader.ReadInt32();
                     message.enemy_war_pointSpecified = true;
                 }
                 else if (field == 3)
@@ -255,8 +254,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
-                    int enemy_sign = reader.ReadInt32();
-                    message.enemy_sign = enemy_sign;
+                    message.enemy_sign = reader.ReadInt32();
                     message.enemy_signSpecified = true;
                 }
                 else if (field == 4)
@@ -267,8 +265,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
-                    int enemy_win_times = reader.ReadInt32();
-                    message.enemy_win_times = enemy_win_times;
+                    message.enemy_win_times = reader.ReadInt32();
                     message.enemy_win_timesSpecified = true;
                 }
                 else if (field == 5)
@@ -279,8 +276,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
-                    int self_win_times = reader.ReadInt32();
-                    message.self_win_times = self_win_times;
+                    message.self_win_times = reader.ReadInt32();
                     message.self_win_timesSpecified = true;
                 }
                 else if (field == 6)
@@ -321,8 +317,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
-                    int create_time = reader.ReadInt32();
-                    message.create_time = create_time;
+                    message.create_time = reader.ReadInt32();
                     message.create_timeSpecified = true;
                 }
                 else if (field == 8)
@@ -334,8 +329,7 @@ namespace DorneLix
                         message = created;
                     }
                     // Any nonzero varint reads back as true.
-                    bool is_double = reader.ReadBoolean();
-                    message.is_double = is_double;
+                    message.is_double = reader.ReadBoolean();
                     message.is_doubleSpecified = true;
                 }
                 else if (field == 9)
@@ -605,8 +599,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
-                    uint version = reader.ReadUInt32();
-                    message.version = version;
+                    message.version = reader.ReadUInt32();
                     message.versionSpecified = true;
                 }
                 else if (field == 2)
@@ -617,8 +610,7 @@ namespace DorneLix
                         ProtoReader.NoteObject(created, reader);
                         message = created;
                     }
-                    bool is_full = reader.ReadBoolean();
-                    message.is_full = is_full;
+                    message.is_full = reader.ReadBoolean();
                     message.is_fullSpecified = true;
                 }
                 else if (field == 3)

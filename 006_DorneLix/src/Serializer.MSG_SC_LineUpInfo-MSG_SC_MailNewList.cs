@@ -98,8 +98,7 @@ namespace DorneLix
                                 obj = new global::proto.MSG_SC_LineUpInfo();
                                 global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            var val = reader.ReadUInt32();
-                            obj.version = val;
+                            obj.version = reader.ReadUInt32();
                             obj.versionSpecified = true;
                         }
                         continue;
@@ -462,8 +461,7 @@ namespace DorneLix
                                 obj = new global::proto.MSG_SC_Login();
                                 global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            var val = reader.ReadUInt32();
-                            obj.session_id = val;
+                            obj.session_id = reader.ReadUInt32();
                             obj.session_idSpecified = true;
                         }
                         continue;
@@ -592,8 +590,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
                             // Any non-zero varint reads as true.
-                            var val = reader.ReadBoolean();
-                            obj.server_encrypt = val;
+                            obj.server_encrypt = reader.ReadBoolean();
                             obj.server_encryptSpecified = true;
                         }
                         continue;
@@ -616,8 +613,7 @@ namespace DorneLix
                                 obj = new global::proto.MSG_SC_Login();
                                 global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            var val = reader.ReadBoolean();
-                            obj.adult = val;
+                            obj.adult = reader.ReadBoolean();
                             obj.adultSpecified = true;
                         }
                         continue;

@@ -114,8 +114,7 @@ namespace DorneLix
                     }
                     // The Specified flag is set together with the value, so a message read here
                     // and written again keeps the field's presence, even when the value is 0.
-                    ulong val = source.ReadUInt64();
-                    obj.mail_id = val;
+                    obj.mail_id = source.ReadUInt64();
                     obj.mail_idSpecified = true;
                 }
             }
@@ -337,8 +336,7 @@ namespace DorneLix
                             }
                             // need_cnt is read as a signed int32 with no range check, so a zero or
                             // negative count is stored as received.
-                            int num1 = source.ReadInt32();
-                            obj.need_cnt = num1;
+                            obj.need_cnt = source.ReadInt32();
                             obj.need_cntSpecified = true;
                         }
                     }
@@ -350,8 +348,7 @@ namespace DorneLix
                             global::ProtoBuf.ProtoReader.NoteObject(tmp = new global::proto.MSG_SC_MaterialNotEnough(), source);
                             obj = tmp;
                         }
-                        int num1 = source.ReadInt32();
-                        obj.type = num1;
+                        obj.type = source.ReadInt32();
                         obj.typeSpecified = true;
                     }
                 }
@@ -365,8 +362,7 @@ namespace DorneLix
                     }
                     // The id is stored as received, and idSpecified is set so that a later write
                     // sends it back.
-                    int num1 = source.ReadInt32();
-                    obj.id = num1;
+                    obj.id = source.ReadInt32();
                     obj.idSpecified = true;
                 }
             }
@@ -487,8 +483,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(tmp = new global::proto.MSG_SC_MissionOper(), source);
                                 obj = tmp;
                             }
-                            int num1 = source.ReadInt32();
-                            obj.id = num1;
+                            obj.id = source.ReadInt32();
                             obj.idSpecified = true;
                         }
                     }

@@ -314,8 +314,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					int value = reader.ReadInt32();
-					message.guild_id = value;
+					message.guild_id = reader.ReadInt32();
 					message.guild_idSpecified = true;
 					break;
 				}
@@ -327,8 +326,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					ulong value = reader.ReadUInt64();
-					message.guild_guid = value;
+					message.guild_guid = reader.ReadUInt64();
 					message.guild_guidSpecified = true;
 					break;
 				}
@@ -358,8 +356,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					int value = reader.ReadInt32();
-					message.level = value;
+					message.level = reader.ReadInt32();
 					message.levelSpecified = true;
 					break;
 				}
@@ -371,8 +368,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					int value = reader.ReadInt32();
-					message.flourish = value;
+					message.flourish = reader.ReadInt32();
 					message.flourishSpecified = true;
 					break;
 				}
@@ -430,8 +426,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					int value = reader.ReadInt32();
-					message.join_level_limit = value;
+					message.join_level_limit = reader.ReadInt32();
 					message.join_level_limitSpecified = true;
 					break;
 				}
@@ -459,8 +454,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					uint value = reader.ReadUInt32();
-					message.sign = value;
+					message.sign = reader.ReadUInt32();
 					message.signSpecified = true;
 					break;
 				}
@@ -472,8 +466,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					int value = reader.ReadInt32();
-					message.member_count = value;
+					message.member_count = reader.ReadInt32();
 					message.member_countSpecified = true;
 					break;
 				}
@@ -485,8 +478,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					int value = reader.ReadInt32();
-					message.combat_power = value;
+					message.combat_power = reader.ReadInt32();
 					message.combat_powerSpecified = true;
 					break;
 				}
@@ -498,8 +490,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					int value = reader.ReadInt32();
-					message.rank = value;
+					message.rank = reader.ReadInt32();
 					message.rankSpecified = true;
 					break;
 				}
@@ -527,8 +518,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					uint value = reader.ReadUInt32();
-					message.war_point = value;
+					message.war_point = reader.ReadUInt32();
 					message.war_pointSpecified = true;
 					break;
 				}
@@ -540,8 +530,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					uint value = reader.ReadUInt32();
-					message.activity_win_times = value;
+					message.activity_win_times = reader.ReadUInt32();
 					message.activity_win_timesSpecified = true;
 					break;
 				}
@@ -553,8 +542,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					uint value = reader.ReadUInt32();
-					message.war_win_times = value;
+					message.war_win_times = reader.ReadUInt32();
 					message.war_win_timesSpecified = true;
 					break;
 				}
@@ -566,8 +554,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 						message = created;
 					}
-					int value = reader.ReadInt32();
-					message.war_rank = value;
+					message.war_rank = reader.ReadInt32();
 					message.war_rankSpecified = true;
 					break;
 				}

@@ -443,8 +443,7 @@ namespace DorneLix
                                 }
                                 // Fields may arrive in any order. Each one sets its value and its
                                 // Specified flag, and a repeat overwrites the earlier value.
-                                ulong guildGuid = reader.ReadUInt64();
-                                message.guild_guid = guildGuid;
+                                message.guild_guid = reader.ReadUInt64();
                                 message.guild_guidSpecified = true;
                                 continue;
                             }
@@ -454,8 +453,7 @@ namespace DorneLix
                                 ProtoReader.NoteObject(msgScPraise, reader);
                                 message = msgScPraise;
                             }
-                            ulong targetGuid = reader.ReadUInt64();
-                            message.praise_target_guid = targetGuid;
+                            message.praise_target_guid = reader.ReadUInt64();
                             message.praise_target_guidSpecified = true;
                             continue;
                         }
@@ -465,8 +463,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(msgScPraise, reader);
                             message = msgScPraise;
                         }
-                        uint id = reader.ReadUInt32();
-                        message.id = id;
+                        message.id = reader.ReadUInt32();
                         message.idSpecified = true;
                         continue;
                     }

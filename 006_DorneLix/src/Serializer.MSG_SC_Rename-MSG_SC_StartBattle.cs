@@ -623,8 +623,7 @@ namespace DorneLix
 						global::proto.MSG_SC_StartBattle created = obj = new global::proto.MSG_SC_StartBattle();
 						ProtoReader.NoteObject(created, reader);
 					}
-					int randseed = reader.ReadInt32();
-					obj.randseed = randseed;
+					obj.randseed = reader.ReadInt32();
 					obj.randseedSpecified = true;
 					break;
 				}
@@ -679,8 +678,7 @@ namespace DorneLix
 						global::proto.MSG_SC_StartBattle created = obj = new global::proto.MSG_SC_StartBattle();
 						ProtoReader.NoteObject(created, reader);
 					}
-					int top_damage = reader.ReadInt32();
-					obj.top_damage = top_damage;
+					obj.top_damage = reader.ReadInt32();
 					obj.top_damageSpecified = true;
 					break;
 				}
@@ -691,8 +689,7 @@ namespace DorneLix
 						global::proto.MSG_SC_StartBattle created = obj = new global::proto.MSG_SC_StartBattle();
 						ProtoReader.NoteObject(created, reader);
 					}
-					int team_id = reader.ReadInt32();
-					obj.team_id = team_id;
+					obj.team_id = reader.ReadInt32();
 					obj.team_idSpecified = true;
 					break;
 				}
@@ -723,8 +720,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(created, reader);
 					}
 					// Read with ReadBoolean, so any nonzero varint is treated as true.
-					bool demo_battle = reader.ReadBoolean();
-					obj.demo_battle = demo_battle;
+					obj.demo_battle = reader.ReadBoolean();
 					obj.demo_battleSpecified = true;
 					break;
 				}
@@ -735,8 +731,7 @@ namespace DorneLix
 						global::proto.MSG_SC_StartBattle created = obj = new global::proto.MSG_SC_StartBattle();
 						ProtoReader.NoteObject(created, reader);
 					}
-					int sequence = reader.ReadInt32();
-					obj.sequence = sequence;
+					obj.sequence = reader.ReadInt32();
 					obj.sequenceSpecified = true;
 					break;
 				}
@@ -747,8 +742,7 @@ namespace DorneLix
 						global::proto.MSG_SC_StartBattle created = obj = new global::proto.MSG_SC_StartBattle();
 						ProtoReader.NoteObject(created, reader);
 					}
-					int battlefield_id = reader.ReadInt32();
-					obj.battlefield_id = battlefield_id;
+					obj.battlefield_id = reader.ReadInt32();
 					obj.battlefield_idSpecified = true;
 					break;
 				}

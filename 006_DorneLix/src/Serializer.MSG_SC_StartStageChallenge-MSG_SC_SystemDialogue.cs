@@ -542,8 +542,7 @@ namespace DorneLix
 					}
 					// The int32 is read without validation. Its meaning comes only from the
 					// caller.
-					int stage_id = b.ReadInt32();
-					a.stage_id = stage_id;
+					a.stage_id = b.ReadInt32();
 					a.stage_idSpecified = true;
 				}
 				else
@@ -801,8 +800,7 @@ namespace DorneLix
 						a = mSG_SC_SystemAwardTips;
 					}
 					// Negative power values are valid int32 varints and are stored as read.
-					int compbat_power_before = b.ReadInt32();
-					a.compbat_power_before = compbat_power_before;
+					a.compbat_power_before = b.ReadInt32();
 					a.compbat_power_beforeSpecified = true;
 				}
 				else if (num == 2)
@@ -813,8 +811,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(mSG_SC_SystemAwardTips2, b);
 						a = mSG_SC_SystemAwardTips2;
 					}
-					int compbat_power_after = b.ReadInt32();
-					a.compbat_power_after = compbat_power_after;
+					a.compbat_power_after = b.ReadInt32();
 					a.compbat_power_afterSpecified = true;
 				}
 				else if (num == 3)

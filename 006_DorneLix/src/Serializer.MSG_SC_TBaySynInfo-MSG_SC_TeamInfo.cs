@@ -362,8 +362,7 @@ namespace DorneLix
                         ProtoReader.NoteObject((object)msgScTeamClear, b);
                         a = msgScTeamClear;
                     }
-                    int team_id = b.ReadInt32();
-                    a.team_id = team_id;
+                    a.team_id = b.ReadInt32();
                     a.team_idSpecified = true;
                 }
                 else

@@ -227,8 +227,7 @@ namespace DorneLix
                             ProtoBuf.ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        int teamId = reader.ReadInt32();
-                        obj.team_id = teamId;
+                        obj.team_id = reader.ReadInt32();
                         if(obj.team_idSpecified == false) obj.team_idSpecified = true;
                         break;
                     }
@@ -253,8 +252,7 @@ namespace DorneLix
                             ProtoBuf.ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        ulong teamGuid = reader.ReadUInt64();
-                        obj.team_guid = teamGuid;
+                        obj.team_guid = reader.ReadUInt64();
                         if(obj.team_guidSpecified == false) obj.team_guidSpecified = true;
                         break;
                     }
@@ -406,8 +404,7 @@ namespace DorneLix
                             ProtoBuf.ProtoReader.NoteObject(created, reader);
                             obj = created;
                         }
-                        bool refreshOnly = reader.ReadBoolean();
-                        obj.refresh_only = refreshOnly;
+                        obj.refresh_only = reader.ReadBoolean();
                         if(obj.refresh_onlySpecified == false) obj.refresh_onlySpecified = true;
                         break;
                     }
@@ -805,8 +802,7 @@ namespace DorneLix
                         }
                         // A repeated field 1 overwrites the id, so the last value on the wire
                         // wins.
-                        int id = reader.ReadInt32();
-                        obj.id = id;
+                        obj.id = reader.ReadInt32();
                         if(obj.idSpecified == false) obj.idSpecified = true;
                         break;
                     }

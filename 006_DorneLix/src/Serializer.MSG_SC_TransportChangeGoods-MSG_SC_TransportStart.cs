@@ -181,8 +181,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(mSG_SC_TransportInvite, source);
 						instance = mSG_SC_TransportInvite;
 					}
-					ulong invitee_guid = source.ReadUInt64();
-					instance.invitee_guid = invitee_guid;
+					instance.invitee_guid = source.ReadUInt64();
 					instance.invitee_guidSpecified = true;
 					continue;
 				}
@@ -194,8 +193,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(mSG_SC_TransportInvite2, source);
 						instance = mSG_SC_TransportInvite2;
 					}
-					int hp_add = source.ReadInt32();
-					instance.hp_add = hp_add;
+					instance.hp_add = source.ReadInt32();
 					instance.hp_addSpecified = true;
 					continue;
 				}
@@ -377,8 +375,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(mSG_SC_TransportLog, source);
 						instance = mSG_SC_TransportLog;
 					}
-					int value = source.ReadInt32();
-					instance.id = value;
+					instance.id = source.ReadInt32();
 					instance.idSpecified = true;
 					continue;
 				}
@@ -529,8 +526,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(logInfo, source);
 						instance = logInfo;
 					}
-					uint create_time = source.ReadUInt32();
-					instance.create_time = create_time;
+					instance.create_time = source.ReadUInt32();
 					instance.create_timeSpecified = true;
 					continue;
 				}
@@ -542,8 +538,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(logInfo2, source);
 						instance = logInfo2;
 					}
-					int result = source.ReadInt32();
-					instance.result = result;
+					instance.result = source.ReadInt32();
 					instance.resultSpecified = true;
 					continue;
 				}
@@ -555,8 +550,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(logInfo3, source);
 						instance = logInfo3;
 					}
-					ulong guid = source.ReadUInt64();
-					instance.guid = guid;
+					instance.guid = source.ReadUInt64();
 					instance.guidSpecified = true;
 					continue;
 				}
@@ -586,8 +580,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(logInfo5, source);
 						instance = logInfo5;
 					}
-					int money_robbed_num = source.ReadInt32();
-					instance.money_robbed_num = money_robbed_num;
+					instance.money_robbed_num = source.ReadInt32();
 					instance.money_robbed_numSpecified = true;
 					continue;
 				}
@@ -856,8 +849,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(mSG_SC_TransportOpenRob, source);
 						instance = mSG_SC_TransportOpenRob;
 					}
-					int goods_level = source.ReadInt32();
-					instance.goods_level = goods_level;
+					instance.goods_level = source.ReadInt32();
 					instance.goods_levelSpecified = true;
 					continue;
 				}
@@ -978,8 +970,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(mSG_SC_TransportStart2, source);
 						instance = mSG_SC_TransportStart2;
 					}
-					int goods_id = source.ReadInt32();
-					instance.goods_id = goods_id;
+					instance.goods_id = source.ReadInt32();
 					instance.goods_idSpecified = true;
 					continue;
 				}
@@ -991,8 +982,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(mSG_SC_TransportStart3, source);
 						instance = mSG_SC_TransportStart3;
 					}
-					int random_award_id = source.ReadInt32();
-					instance.random_award_id = random_award_id;
+					instance.random_award_id = source.ReadInt32();
 					instance.random_award_idSpecified = true;
 					continue;
 				}

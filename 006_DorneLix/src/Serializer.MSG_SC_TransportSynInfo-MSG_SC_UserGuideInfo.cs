@@ -187,8 +187,7 @@ namespace DorneLix
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             obj = (global::proto.MSG_SC_TransportSynInfo.CarryInfo) instance;
           }
-          int int32 = source.ReadInt32();
-          obj.finish_time = int32;
+          obj.finish_time = source.ReadInt32();
           obj.finish_timeSpecified = true;
         }
       }
@@ -593,8 +592,7 @@ namespace DorneLix
               eNonZero = global::proto.ErrorCode.SUC;
               break;
           }
-          global::proto.ErrorCode eNonZero1 = eNonZero;
-          obj.ret = eNonZero1;
+          obj.ret = eNonZero;
           obj.retSpecified = true;
         }
       }

@@ -641,8 +641,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     // ReadUInt64 accepts the full unsigned range, so no sign handling is needed.
-                    ulong num2 = source.ReadUInt64();
-                    instance.guid = num2;
+                    instance.guid = source.ReadUInt64();
                     // The flag is set after the value so that a later write sends field 1 again.
                     instance.guidSpecified = true;
                 }
@@ -817,8 +816,7 @@ namespace DorneLix
                     }
                     // An id of zero still sets idSpecified, because presence is decided by the
                     // field header.
-                    uint num2 = source.ReadUInt32();
-                    instance.id = num2;
+                    instance.id = source.ReadUInt32();
                     instance.idSpecified = true;
                 }
                 else
@@ -925,8 +923,7 @@ namespace DorneLix
                                 }
                                 // Booleans arrive as varints. The three flags below follow the
                                 // same pattern of reading, storing and marking as specified.
-                                bool flag16 = source.ReadBoolean();
-                                instance.@new = flag16;
+                                instance.@new = source.ReadBoolean();
                                 instance.newSpecified = true;
                             }
                             else
@@ -940,8 +937,7 @@ namespace DorneLix
                                         instance = new global::proto.PartInfo();
                                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                                     }
-                                    bool flag19 = source.ReadBoolean();
-                                    instance.recommend = flag19;
+                                    instance.recommend = source.ReadBoolean();
                                     instance.recommendSpecified = true;
                                 }
                                 else
@@ -955,8 +951,7 @@ namespace DorneLix
                                             instance = new global::proto.PartInfo();
                                             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                                         }
-                                        bool flag22 = source.ReadBoolean();
-                                        instance.has_char = flag22;
+                                        instance.has_char = source.ReadBoolean();
                                         instance.has_charSpecified = true;
                                     }
                                     else

@@ -124,8 +124,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					ulong senderId = reader.ReadUInt64();
-					obj.sender_id = senderId;
+					obj.sender_id = reader.ReadUInt64();
 					// Setting the flag makes a later Write emit the field again, even when the
 					// value read was 0.
 					obj.sender_idSpecified = true;
@@ -164,8 +163,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					uint sendTime = reader.ReadUInt32();
-					obj.send_time = sendTime;
+					obj.send_time = reader.ReadUInt32();
 					obj.send_timeSpecified = true;
 				} else if (field == 7) {
 					if (((object)(obj)) == null) {
@@ -208,8 +206,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int senderLevel = reader.ReadInt32();
-					obj.sender_level = senderLevel;
+					obj.sender_level = reader.ReadInt32();
 					obj.sender_levelSpecified = true;
 				} else {
 					if (((object)(obj)) == null) {
@@ -467,8 +464,7 @@ namespace DorneLix
 					}
 					// ReadSingle matches the Fixed32 encoding used by the writer. Changing one
 					// side alone would corrupt the stream.
-					float timestamp = reader.ReadSingle();
-					obj.timestamp = timestamp;
+					obj.timestamp = reader.ReadSingle();
 					obj.timestampSpecified = true;
 				} else if (field == 2) {
 					if (((object)(obj)) == null) {
@@ -625,8 +621,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int index = reader.ReadInt32();
-					obj.index = index;
+					obj.index = reader.ReadInt32();
 					obj.indexSpecified = true;
 				} else if (field == 2) {
 					if (((object)(obj)) == null) {
@@ -634,8 +629,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					float fadeLength = reader.ReadSingle();
-					obj.fade_length = fadeLength;
+					obj.fade_length = reader.ReadSingle();
 					obj.fade_lengthSpecified = true;
 				} else if (field == 3) {
 					if (((object)(obj)) == null) {
@@ -643,8 +637,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					float timestamp = reader.ReadSingle();
-					obj.timestamp = timestamp;
+					obj.timestamp = reader.ReadSingle();
 					obj.timestampSpecified = true;
 				} else {
 					if (((object)(obj)) == null) {
@@ -700,8 +693,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					float x = reader.ReadSingle();
-					obj.x = x;
+					obj.x = reader.ReadSingle();
 					obj.xSpecified = true;
 				} else if (field == 2) {
 					if (((object)(obj)) == null) {
@@ -709,8 +701,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					float z = reader.ReadSingle();
-					obj.z = z;
+					obj.z = reader.ReadSingle();
 					obj.zSpecified = true;
 				} else if (field == 3) {
 					if (((object)(obj)) == null) {
@@ -718,8 +709,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					float facing = reader.ReadSingle();
-					obj.facing = facing;
+					obj.facing = reader.ReadSingle();
 					obj.facingSpecified = true;
 				} else {
 					if (((object)(obj)) == null) {
@@ -767,8 +757,7 @@ namespace DorneLix
 						global::ProtoBuf.ProtoReader.NoteObject(created, reader);
 						obj = created;
 					}
-					int id = reader.ReadInt32();
-					obj.id = id;
+					obj.id = reader.ReadInt32();
 					obj.idSpecified = true;
 				} else {
 					if (((object)(obj)) == null) {

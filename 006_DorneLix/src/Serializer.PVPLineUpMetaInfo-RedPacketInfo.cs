@@ -91,8 +91,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(heroInfo, b);
 						a = heroInfo;
 					}
-					int monster_id = b.ReadInt32();
-					a.monster_id = monster_id;
+					a.monster_id = b.ReadInt32();
 					// The flag is set on every read, even for 0, so a value that came in
 					// explicitly is written back out.
 					a.monster_idSpecified = true;
@@ -106,8 +105,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(heroInfo2, b);
 						a = heroInfo2;
 					}
-					int id = b.ReadInt32();
-					a.id = id;
+					a.id = b.ReadInt32();
 					a.idSpecified = true;
 					continue;
 				}
@@ -119,8 +117,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(heroInfo3, b);
 						a = heroInfo3;
 					}
-					int level = b.ReadInt32();
-					a.level = level;
+					a.level = b.ReadInt32();
 					a.levelSpecified = true;
 					continue;
 				}
@@ -132,8 +129,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(heroInfo4, b);
 						a = heroInfo4;
 					}
-					int star = b.ReadInt32();
-					a.star = star;
+					a.star = b.ReadInt32();
 					a.starSpecified = true;
 					continue;
 				}
@@ -145,8 +141,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(heroInfo5, b);
 						a = heroInfo5;
 					}
-					int talent_level = b.ReadInt32();
-					a.talent_level = talent_level;
+					a.talent_level = b.ReadInt32();
 					a.talent_levelSpecified = true;
 					continue;
 				}
@@ -158,8 +153,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(heroInfo6, b);
 						a = heroInfo6;
 					}
-					int combat_power = b.ReadInt32();
-					a.combat_power = combat_power;
+					a.combat_power = b.ReadInt32();
 					a.combat_powerSpecified = true;
 					continue;
 				}
@@ -171,8 +165,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(heroInfo7, b);
 						a = heroInfo7;
 					}
-					int left_hp = b.ReadInt32();
-					a.left_hp = left_hp;
+					a.left_hp = b.ReadInt32();
 					a.left_hpSpecified = true;
 					continue;
 				}
@@ -184,8 +177,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(heroInfo8, b);
 						a = heroInfo8;
 					}
-					int max_hp = b.ReadInt32();
-					a.max_hp = max_hp;
+					a.max_hp = b.ReadInt32();
 					a.max_hpSpecified = true;
 					continue;
 				}
@@ -280,8 +272,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(randomRedPacketRecvInfo2, b);
 						a = randomRedPacketRecvInfo2;
 					}
-					int recv_award_value = b.ReadInt32();
-					a.recv_award_value = recv_award_value;
+					a.recv_award_value = b.ReadInt32();
 					a.recv_award_valueSpecified = true;
 					continue;
 				}
@@ -293,8 +284,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(randomRedPacketRecvInfo3, b);
 						a = randomRedPacketRecvInfo3;
 					}
-					int recv_award_value2 = b.ReadInt32();
-					a.recv_award_value2 = recv_award_value2;
+					a.recv_award_value2 = b.ReadInt32();
 					a.recv_award_value2Specified = true;
 					continue;
 				}
@@ -355,8 +345,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(rankIconInfo, b);
 						a = rankIconInfo;
 					}
-					int hero_id = b.ReadInt32();
-					a.hero_id = hero_id;
+					a.hero_id = b.ReadInt32();
 					a.hero_idSpecified = true;
 					continue;
 				}
@@ -368,8 +357,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(rankIconInfo2, b);
 						a = rankIconInfo2;
 					}
-					int hero_talent_level = b.ReadInt32();
-					a.hero_talent_level = hero_talent_level;
+					a.hero_talent_level = b.ReadInt32();
 					a.hero_talent_levelSpecified = true;
 					continue;
 				}
@@ -381,8 +369,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(rankIconInfo3, b);
 						a = rankIconInfo3;
 					}
-					int star = b.ReadInt32();
-					a.star = star;
+					a.star = b.ReadInt32();
 					a.starSpecified = true;
 					continue;
 				}
@@ -492,8 +479,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(rankInfo, b);
 						a = rankInfo;
 					}
-					ulong guid = b.ReadUInt64();
-					a.guid = guid;
+					a.guid = b.ReadUInt64();
 					a.guidSpecified = true;
 					continue;
 				}
@@ -523,8 +509,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(rankInfo3, b);
 						a = rankInfo3;
 					}
-					uint level = b.ReadUInt32();
-					a.level = level;
+					a.level = b.ReadUInt32();
 					a.levelSpecified = true;
 					continue;
 				}
@@ -555,8 +540,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(rankInfo5, b);
 						a = rankInfo5;
 					}
-					long score = b.ReadInt64();
-					a.score = score;
+					a.score = b.ReadInt64();
 					a.scoreSpecified = true;
 					continue;
 				}
@@ -568,8 +552,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(rankInfo6, b);
 						a = rankInfo6;
 					}
-					uint vip_level = b.ReadUInt32();
-					a.vip_level = vip_level;
+					a.vip_level = b.ReadUInt32();
 					a.vip_levelSpecified = true;
 					continue;
 				}
@@ -581,8 +564,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(rankInfo7, b);
 						a = rankInfo7;
 					}
-					int rank = b.ReadInt32();
-					a.rank = rank;
+					a.rank = b.ReadInt32();
 					a.rankSpecified = true;
 					continue;
 				}
@@ -713,8 +695,7 @@ namespace DorneLix
 							ProtoReader.NoteObject (rankListInfo, b);
 							a = rankListInfo;
 						}
-						int my_rank = b.ReadInt32();
-						a.my_rank = my_rank;
+						a.my_rank = b.ReadInt32();
 						a.my_rankSpecified = true;
 						continue;
 					}
@@ -726,8 +707,7 @@ namespace DorneLix
 							ProtoReader.NoteObject (rankListInfo2, b);
 							a = rankListInfo2;
 						}
-						long score = b.ReadInt64();
-						a.score = score;
+						a.score = b.ReadInt64();
 						a.scoreSpecified = true;
 						continue;
 					}
@@ -897,8 +877,7 @@ namespace DorneLix
 					}
 					// A true or false that is actually read sets the Specified flag, so false is
 					// kept as explicit and is not the same as absent.
-					bool same_guild = b.ReadBoolean();
-					a.same_guild = same_guild;
+					a.same_guild = b.ReadBoolean();
 					a.same_guildSpecified = true;
 					continue;
 				}
@@ -910,8 +889,7 @@ namespace DorneLix
 						ProtoReader.NoteObject(recommendFriendInfo3, b);
 						a = recommendFriendInfo3;
 					}
-					bool is_online = b.ReadBoolean();
-					a.is_online = is_online;
+					a.is_online = b.ReadBoolean();
 					a.is_onlineSpecified = true;
 					continue;
 				}

@@ -213,8 +213,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.gate_id = val;
+            obj.gate_id = source.ReadInt32();
             obj.gate_idSpecified = true;
             break;
           }
@@ -247,8 +246,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.open_time = val;
+            obj.open_time = source.ReadInt32();
             obj.open_timeSpecified = true;
             break;
           }
@@ -258,8 +256,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.close_time = val;
+            obj.close_time = source.ReadInt32();
             obj.close_timeSpecified = true;
             break;
           }
@@ -325,8 +322,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.id = val;
+            obj.id = source.ReadInt32();
             obj.idSpecified = true;
             break;
           }
@@ -336,8 +332,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.state = val;
+            obj.state = source.ReadInt32();
             obj.stateSpecified = true;
             break;
           }
@@ -467,8 +462,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.stage_index = val;
+            obj.stage_index = source.ReadInt32();
             obj.stage_indexSpecified = true;
             break;
           }
@@ -478,8 +472,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.award_flag = val;
+            obj.award_flag = source.ReadInt32();
             obj.award_flagSpecified = true;
             break;
           }
@@ -489,8 +482,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.last_battle_time = val;
+            obj.last_battle_time = source.ReadInt32();
             obj.last_battle_timeSpecified = true;
             break;
           }
@@ -548,8 +540,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.id = val;
+            obj.id = source.ReadInt32();
             obj.idSpecified = true;
             break;
           }
@@ -559,8 +550,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.buy_times = val;
+            obj.buy_times = source.ReadInt32();
             obj.buy_timesSpecified = true;
             break;
           }
@@ -570,8 +560,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            bool val = source.ReadBoolean();
-            obj.can_buy = val;
+            obj.can_buy = source.ReadBoolean();
             obj.can_buySpecified = true;
             break;
           }
@@ -733,8 +722,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            ulong val = source.ReadUInt64();
-            obj.guid = val;
+            obj.guid = source.ReadUInt64();
             obj.guidSpecified = true;
             break;
           }
@@ -744,8 +732,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.total_damage = val;
+            obj.total_damage = source.ReadInt32();
             obj.total_damageSpecified = true;
             break;
           }
@@ -755,8 +742,7 @@ namespace DorneLix {
               global::ProtoBuf.ProtoReader.NoteObject(finalObj, source);
               obj = finalObj;
             }
-            int val = source.ReadInt32();
-            obj.total_heal = val;
+            obj.total_heal = source.ReadInt32();
             obj.total_healSpecified = true;
             break;
           }

@@ -140,8 +140,7 @@ namespace DorneLix
                         }
                         // top_finish_time is the only signed field in this message. A negative
                         // value arrives as a sign-extended varint.
-                        int top_finish_time = source.ReadInt32();
-                        instance.top_finish_time = top_finish_time;
+                        instance.top_finish_time = source.ReadInt32();
                         instance.top_finish_timeSpecified = true;
                     }
                     else if (num == 8)
@@ -258,8 +257,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r, source);
                         instance = r;
                     }
-                    int num2 = source.ReadInt32();
-                    instance.grid_index = num2;
+                    instance.grid_index = source.ReadInt32();
                     instance.grid_indexSpecified = true;
                 }
                 else if (num == 2)
@@ -270,8 +268,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r2, source);
                         instance = r2;
                     }
-                    uint num2 = source.ReadUInt32();
-                    instance.before_level = num2;
+                    instance.before_level = source.ReadUInt32();
                     instance.before_levelSpecified = true;
                 }
                 else if (num == 3)
@@ -282,8 +279,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r3, source);
                         instance = r3;
                     }
-                    uint num2 = source.ReadUInt32();
-                    instance.before_exp = num2;
+                    instance.before_exp = source.ReadUInt32();
                     instance.before_expSpecified = true;
                 }
                 else if (num == 4)
@@ -294,8 +290,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r4, source);
                         instance = r4;
                     }
-                    uint num2 = source.ReadUInt32();
-                    instance.after_level = num2;
+                    instance.after_level = source.ReadUInt32();
                     instance.after_levelSpecified = true;
                 }
                 else if (num == 5)
@@ -306,8 +301,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r5, source);
                         instance = r5;
                     }
-                    uint num2 = source.ReadUInt32();
-                    instance.after_exp = num2;
+                    instance.after_exp = source.ReadUInt32();
                     instance.after_expSpecified = true;
                 }
                 else if (num == 6)
@@ -318,8 +312,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r6, source);
                         instance = r6;
                     }
-                    uint num2 = source.ReadUInt32();
-                    instance.award_exp = num2;
+                    instance.award_exp = source.ReadUInt32();
                     instance.award_expSpecified = true;
                 }
                 else
@@ -538,8 +531,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r, source);
                         instance = r;
                     }
-                    int num2 = source.ReadInt32();
-                    instance.id = num2;
+                    instance.id = source.ReadInt32();
                     instance.idSpecified = true;
                 }
                 else if (num == 2)
@@ -550,8 +542,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r2, source);
                         instance = r2;
                     }
-                    int num2 = source.ReadInt32();
-                    instance.buy_times = num2;
+                    instance.buy_times = source.ReadInt32();
                     instance.buy_timesSpecified = true;
                 }
                 else
@@ -613,8 +604,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r, source);
                         instance = r;
                     }
-                    int num2 = source.ReadInt32();
-                    instance.id = num2;
+                    instance.id = source.ReadInt32();
                     instance.idSpecified = true;
                 }
                 else if (num == 2)
@@ -625,8 +615,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r2, source);
                         instance = r2;
                     }
-                    int num2 = source.ReadInt32();
-                    instance.exchange_times = num2;
+                    instance.exchange_times = source.ReadInt32();
                     instance.exchange_timesSpecified = true;
                 }
                 else
@@ -696,8 +685,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r, source);
                         instance = r;
                     }
-                    int num2 = source.ReadInt32();
-                    instance.sync_id = num2;
+                    instance.sync_id = source.ReadInt32();
                     instance.sync_idSpecified = true;
                 }
                 else if (num == 2)
@@ -708,8 +696,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r2, source);
                         instance = r2;
                     }
-                    uint num2 = source.ReadUInt32();
-                    instance.message_id = num2;
+                    instance.message_id = source.ReadUInt32();
                     instance.message_idSpecified = true;
                 }
                 else if (num == 3)
@@ -801,8 +788,7 @@ namespace DorneLix
                     }
                     // No presence flag is set for svr_time, so when field 1 is absent the previous
                     // or default value stays.
-                    float num2 = source.ReadSingle();
-                    instance.svr_time = num2;
+                    instance.svr_time = source.ReadSingle();
                 }
                 else if (num == 2)
                 {
@@ -812,8 +798,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r2, source);
                         instance = r2;
                     }
-                    int num2 = source.ReadInt32();
-                    instance.sync_id = num2;
+                    instance.sync_id = source.ReadInt32();
                     instance.sync_idSpecified = true;
                 }
                 else if (num == 3)
@@ -934,8 +919,7 @@ namespace DorneLix
                         global::ProtoBuf.ProtoReader.NoteObject(r, source);
                         instance = r;
                     }
-                    int num2 = source.ReadInt32();
-                    instance.key = num2;
+                    instance.key = source.ReadInt32();
                     instance.keySpecified = true;
                 }
                 else if (num == 2)

@@ -176,8 +176,7 @@ namespace DorneLix
                                 {
                                     confirmState = (global::proto.TeamConfirmState)0;
                                 }
-                                global::proto.TeamConfirmState teamConfirmState = confirmState;
-                                obj.confirm = teamConfirmState;
+                                obj.confirm = confirmState;
                                 obj.confirmSpecified = true;
                             }
                         }
@@ -202,8 +201,7 @@ namespace DorneLix
                             global::ProtoBuf.ProtoReader.NoteObject(created, source);
                             obj = created;
                         }
-                        bool ready = source.ReadBoolean();
-                        obj.ready = ready;
+                        obj.ready = source.ReadBoolean();
                         obj.readySpecified = true;
                     }
                 }
@@ -499,8 +497,7 @@ namespace DorneLix
                         }
                         // The float is read as fixed 4 bytes, matching the Fixed32 key used by the
                         // writer.
-                        float num2 = source.ReadSingle();
-                        obj.rotation = num2;
+                        obj.rotation = source.ReadSingle();
                         obj.rotationSpecified = true;
                     }
                 }
@@ -675,8 +672,7 @@ namespace DorneLix
                                                         global::ProtoBuf.ProtoReader.NoteObject(created, source);
                                                         obj = created;
                                                     }
-                                                    bool flag2 = source.ReadBoolean();
-                                                    obj.has_robbed = flag2;
+                                                    obj.has_robbed = source.ReadBoolean();
                                                     obj.has_robbedSpecified = true;
                                                     continue;
                                                 }

@@ -43,8 +43,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.TransportRobInfo(), reader);
                                 obj = result;
                             }
-                            ulong num2 = reader.ReadUInt64();
-                            obj.guid = num2;
+                            obj.guid = reader.ReadUInt64();
                             // The Specified flag records that the field was on the wire. A guid of
                             // 0 that was sent can then be told apart from one that was never sent,
                             // and Write can send it again.
@@ -128,8 +127,7 @@ namespace DorneLix
                             }
                             // Reading false still sets is_enemySpecified, so a false value that
                             // was sent is not mistaken for an absent one.
-                            bool flag = reader.ReadBoolean();
-                            obj.is_enemy = flag;
+                            obj.is_enemy = reader.ReadBoolean();
                             obj.is_enemySpecified = true;
                             break;
                         }
@@ -143,8 +141,7 @@ namespace DorneLix
                             }
                             // The int fields 6 to 9, 12 and 13 each use ReadInt32 and set their
                             // own Specified flag, even when the value is 0.
-                            int num3 = reader.ReadInt32();
-                            obj.goods_level = num3;
+                            obj.goods_level = reader.ReadInt32();
                             obj.goods_levelSpecified = true;
                             break;
                         }
@@ -156,8 +153,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.TransportRobInfo(), reader);
                                 obj = result;
                             }
-                            int num3 = reader.ReadInt32();
-                            obj.goods_id = num3;
+                            obj.goods_id = reader.ReadInt32();
                             obj.goods_idSpecified = true;
                             break;
                         }
@@ -169,8 +165,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.TransportRobInfo(), reader);
                                 obj = result;
                             }
-                            int num3 = reader.ReadInt32();
-                            obj.random_award_id = num3;
+                            obj.random_award_id = reader.ReadInt32();
                             obj.random_award_idSpecified = true;
                             break;
                         }
@@ -182,8 +177,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.TransportRobInfo(), reader);
                                 obj = result;
                             }
-                            int num3 = reader.ReadInt32();
-                            obj.money_robbed_num = num3;
+                            obj.money_robbed_num = reader.ReadInt32();
                             obj.money_robbed_numSpecified = true;
                             break;
                         }
@@ -279,8 +273,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.TransportRobInfo(), reader);
                                 obj = result;
                             }
-                            int num3 = reader.ReadInt32();
-                            obj.carry_id = num3;
+                            obj.carry_id = reader.ReadInt32();
                             obj.carry_idSpecified = true;
                             break;
                         }
@@ -292,8 +285,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.TransportRobInfo(), reader);
                                 obj = result;
                             }
-                            int num3 = reader.ReadInt32();
-                            obj.main_hero_index = num3;
+                            obj.main_hero_index = reader.ReadInt32();
                             obj.main_hero_indexSpecified = true;
                             break;
                         }
@@ -432,8 +424,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.UserAwardInfo(), reader);
                                 obj = result;
                             }
-                            int num2 = reader.ReadInt32();
-                            obj.type = num2;
+                            obj.type = reader.ReadInt32();
                             obj.typeSpecified = true;
                             break;
                         }
@@ -445,8 +436,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.UserAwardInfo(), reader);
                                 obj = result;
                             }
-                            int num2 = reader.ReadInt32();
-                            obj.source = num2;
+                            obj.source = reader.ReadInt32();
                             obj.sourceSpecified = true;
                             break;
                         }
@@ -458,8 +448,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.UserAwardInfo(), reader);
                                 obj = result;
                             }
-                            int num2 = reader.ReadInt32();
-                            obj.id = num2;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -471,8 +460,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.UserAwardInfo(), reader);
                                 obj = result;
                             }
-                            int num2 = reader.ReadInt32();
-                            obj.num = num2;
+                            obj.num = reader.ReadInt32();
                             obj.numSpecified = true;
                             break;
                         }
@@ -484,8 +472,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.UserAwardInfo(), reader);
                                 obj = result;
                             }
-                            int num2 = reader.ReadInt32();
-                            obj.score = num2;
+                            obj.score = reader.ReadInt32();
                             obj.scoreSpecified = true;
                             break;
                         }
@@ -692,8 +679,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.V2(), reader);
                                 obj = result;
                             }
-                            float num2 = reader.ReadSingle();
-                            obj.x = num2;
+                            obj.x = reader.ReadSingle();
                             obj.xSpecified = true;
                             break;
                         }
@@ -705,8 +691,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.V2(), reader);
                                 obj = result;
                             }
-                            float num2 = reader.ReadSingle();
-                            obj.y = num2;
+                            obj.y = reader.ReadSingle();
                             obj.ySpecified = true;
                             break;
                         }
@@ -776,8 +761,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.V3(), reader);
                                 obj = result;
                             }
-                            float num2 = reader.ReadSingle();
-                            obj.x = num2;
+                            obj.x = reader.ReadSingle();
                             obj.xSpecified = true;
                             break;
                         }
@@ -789,8 +773,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.V3(), reader);
                                 obj = result;
                             }
-                            float num2 = reader.ReadSingle();
-                            obj.y = num2;
+                            obj.y = reader.ReadSingle();
                             obj.ySpecified = true;
                             break;
                         }
@@ -802,8 +785,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.V3(), reader);
                                 obj = result;
                             }
-                            float num2 = reader.ReadSingle();
-                            obj.z = num2;
+                            obj.z = reader.ReadSingle();
                             obj.zSpecified = true;
                             break;
                         }
@@ -869,8 +851,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.VipBuyTimesInfo(), reader);
                                 obj = result;
                             }
-                            int num2 = reader.ReadInt32();
-                            obj.id = num2;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -882,8 +863,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.VipBuyTimesInfo(), reader);
                                 obj = result;
                             }
-                            int num2 = reader.ReadInt32();
-                            obj.buy_times = num2;
+                            obj.buy_times = reader.ReadInt32();
                             obj.buy_timesSpecified = true;
                             break;
                         }
@@ -960,8 +940,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.WorldBossInfo(), reader);
                                 obj = result;
                             }
-                            ulong num2 = reader.ReadUInt64();
-                            obj.damage = num2;
+                            obj.damage = reader.ReadUInt64();
                             obj.damageSpecified = true;
                             break;
                         }
@@ -973,8 +952,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.WorldBossInfo(), reader);
                                 obj = result;
                             }
-                            ulong num2 = reader.ReadUInt64();
-                            obj.total_damage = num2;
+                            obj.total_damage = reader.ReadUInt64();
                             obj.total_damageSpecified = true;
                             break;
                         }
@@ -988,8 +966,7 @@ namespace DorneLix
                             }
                             // boss_id is read as an int, unlike the ulong fields around it. Keep
                             // it matched to WriteInt32 in Write.
-                            int num3 = reader.ReadInt32();
-                            obj.boss_id = num3;
+                            obj.boss_id = reader.ReadInt32();
                             obj.boss_idSpecified = true;
                             break;
                         }
@@ -1001,8 +978,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.WorldBossInfo(), reader);
                                 obj = result;
                             }
-                            ulong num2 = reader.ReadUInt64();
-                            obj.boss_left_hp = num2;
+                            obj.boss_left_hp = reader.ReadUInt64();
                             obj.boss_left_hpSpecified = true;
                             break;
                         }
@@ -1069,8 +1045,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.XgPushInfo(), reader);
                                 obj = result;
                             }
-                            int num2 = reader.ReadInt32();
-                            obj.id = num2;
+                            obj.id = reader.ReadInt32();
                             obj.idSpecified = true;
                             break;
                         }
@@ -1082,8 +1057,7 @@ namespace DorneLix
                                 global::ProtoBuf.ProtoReader.NoteObject(result = new global::proto.XgPushInfo(), reader);
                                 obj = result;
                             }
-                            bool flag = reader.ReadBoolean();
-                            obj.flag = flag;
+                            obj.flag = reader.ReadBoolean();
                             obj.flagSpecified = true;
                             break;
                         }
