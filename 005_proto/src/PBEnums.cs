@@ -856,7 +856,7 @@ namespace proto
         TEAM_OPER_SEPARAM = 8,
         // The names the serializers (006) use: a name is set to the member above with its wire number, or takes a number of its own
         TEAM_OPER_INVALID = TEAM_OPER_DISMISS,
-        TEAM_OPER_JOIN = 9, // wire number 2, which is TEAM_OPER_CREATE here but not in Serializer.Common.cs
+        TEAM_OPER_JOIN = 9, // wire number 2, which is TEAM_OPER_CREATE here but not in Serializer.MSG_SC_TeamInvite-MSG_SC_TransportChangeGoods.cs
         TEAM_OPER_INVITE = TEAM_OPER_KICKMEMBER,
         TEAM_OPER_DISSOLVE = TEAM_OPER_AUTOMATCH,
         TEAM_OPER_KICK = TEAM_OPER_CANCELMATCH,
