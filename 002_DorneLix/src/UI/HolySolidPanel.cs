@@ -172,8 +172,8 @@ namespace DorneLix.UI
 				}, false, false));
 				return;
 			}
-			// Holds only the upgraded item's grid. The sacrificed item grids go only to the
-			// confirmation panel.
+			// Holds the upgraded item's grid. The confirmation panel gets the sacrificed item grids
+			// apart; the direct request adds them after it.
 			List<uint> grids = new List<uint>();
 			grids.Add(this._adapter.Info.grid_index);
 			List<uint> equip_solid_equip_material_grids = new List<uint>();
@@ -194,6 +194,7 @@ namespace DorneLix.UI
 			}
 			else
 			{
+				grids.AddRange(equip_solid_equip_material_grids);
 				ItemManager.Send_MSG_CS_EquipItemOper(EquipItemOperType.EQUIP_ITEM_OPER_TYPE_SOLID, grids, false);
 			}
 		}
