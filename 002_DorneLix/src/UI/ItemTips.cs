@@ -115,12 +115,12 @@ namespace DorneLix.UI
 	                count ++;
 	            }
 	            
+	            ShowSuit();
 	            for(int i = 0;i < allsuitlist.Count;i ++)
 	            {
 	                equipAttr.ShowSuitAttr(allsuitlist[i],i,false);
 	            }
 	            
-	            ShowSuit();
 	        }
 	        else
 	        {
