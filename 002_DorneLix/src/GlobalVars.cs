@@ -364,10 +364,10 @@ namespace DorneLix
             raw_info_.level = info.level;
             raw_info_.exp = 0;
             raw_info_.battle_info = new proto.HeroBattleInfo();
-            raw_info_.battle_info.combat_power = info.combat_power;
             raw_info_.talent_level = info.talent_level;
             raw_info_.star = info.star;
             Init();
+            raw_info_.battle_info.combat_power = info.combat_power;
 
             if (null != name)
             {
@@ -993,7 +993,7 @@ namespace DorneLix
         }
 
         /// <summary>
-        /// Every constructor ends here. An id missing from the hero table throws, so construction
+        /// Every constructor runs this. An id missing from the hero table throws, so construction
         /// fails for unknown heroes. The soul count and fate states are reset on each call.
         /// </summary>
         void Init(bool calc_local = true, bool active_state = true)
