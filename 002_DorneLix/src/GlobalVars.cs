@@ -408,10 +408,10 @@ namespace DorneLix
             raw_info_.grid_index = UInt32.MaxValue;
             raw_info_.level = info.level;
             raw_info_.battle_info = new proto.HeroBattleInfo();
-            raw_info_.battle_info.combat_power = info.combat_power;
             raw_info_.talent_level = info.talent_level;
             raw_info_.star = info.star;
             Init();
+            raw_info_.battle_info.combat_power = info.combat_power;
         }
 
         /// <summary>
