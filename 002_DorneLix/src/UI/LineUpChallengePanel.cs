@@ -414,6 +414,14 @@ namespace DorneLix.UI
                 if (from_function == ChanllengeFromFunc.ARENA)
                 {
                     int arena_times_ = 0;
+                    List<LineUpPos> lineup_heros = lineup_adjust_.GetProxy().ListUpHeroList();
+                    for (int i = 0; i < lineup_heros.Count; ++i)
+                    {
+                        if (lineup_heros[i].IsValid())
+                        {
+                            arena_times_ += 1;
+                        }
+                    }
                     if (arena_times_ < 3)   
                     {
                         UIManager.Instance.Notice(string.Format(StringTable.getValue("D_ACTIVITY_JJCTIPS003"), 3), null);
