@@ -42,16 +42,17 @@ namespace DorneLix.UI
                 if (pair.Value.Record == null || pair.Value.Record.id != equip_id)
                     continue;
 
-                // Slots are keyed by the item's dictionary key; only newly created slots receive
-                // the button name and click handler, reused slots keep the ones from when they
-                // were created.
+                // Slots are keyed by the item's dictionary key; only newly created slots are set
+                // up, while every slot, reused or new, takes this open's button name and click
+                // handler.
                 var element = slot_container_.GetElement<SlotEquipConsumeSelect>(pair.Key.ToString());
                 if (element == null )
                 {
                     element = slot_container_.NewElement<SlotEquipConsumeSelect>(pair.Key.ToString());
                     element.SetupPrefabGameObject(grid_equip_template, btn_name_);
-                    element.ObjClick = ObjClick;
                 }
+                element.lb_btn_name.text = btn_name_;
+                element.ObjClick = ObjClick;
                 element.BindData(pair.Value);
             }
             slot_container_.Reposition();

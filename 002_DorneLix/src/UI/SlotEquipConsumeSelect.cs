@@ -3,8 +3,8 @@ using UnityEngine;
 namespace DorneLix.UI
 {
     /// <summary>
-    /// Row for choosing equipment to consume. The button caption is fixed once per instance by
-    /// SetupPrefabGameObject.
+    /// Row for choosing equipment to consume. The button caption is first set by
+    /// SetupPrefabGameObject; the panel sets it again on each list refresh.
     /// </summary>
     class SlotEquipConsumeSelect : SlotTypeBase
     {
