@@ -76,8 +76,8 @@ namespace DorneLix.UI
             // The owned hero is looked up by id; HeroData can be a hero the player does not own.
             UserHero hero = HeroManager.Instance.GetUserHeroByID(HeroData.RawInfo.id);
 
-            // On-lineup display follows ownership alone.
-            grid_hero_.DisplayHeroOnLineUp = !(hero == null);
+            // On-lineup shows for an owned hero in the shown line-up; have-hero for any other owned hero.
+            grid_hero_.DisplayHeroOnLineUp = !(hero == null) && hero.IsHeroOnLineUp();
             grid_hero_.DisplayHaveHero = !grid_hero_.DisplayHeroOnLineUp && (hero != null);
 
             grid_hero_.BindData(HeroData);
