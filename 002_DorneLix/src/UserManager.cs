@@ -488,7 +488,7 @@ namespace DorneLix
 				isEnough = false;
 				break;
 			case MoneyType.MT_PVE:
-				isEnough = (DynamicInfo.diamond >= needMoney);
+				isEnough = (DynamicInfo.pve_money >= needMoney);
 				break;
 			case MoneyType.MT_PVP:
 				isEnough = (ArenaManager.Instance.PvpCoinNum >= needMoney);

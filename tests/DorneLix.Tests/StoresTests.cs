@@ -123,4 +123,17 @@ public class StoresTests : MainScreenTests
         Assert.Contains((int)MessageID.MSG_CS_ClientQuickBuy, sent_);
         CloseToTheMainScreen(power);
     }
+
+    // The PVE coins are checked against the player's PVE money, not its diamonds (a new player's 0).
+    [Fact]
+    public void MoneyCheck_ThePveCoinsAreTheirOwn()
+    {
+        object users = typeof(UIManager).Assembly.GetType("DorneLix.UserManager").GetProperty("Instance").GetValue(null);
+        Func<int, bool> enough = need => (bool)users.GetType().GetMethod("IsMoneyEnough").Invoke(users, new object[] { table.MoneyType.MT_PVE, need, false });
+        var info = (proto.MSG_SC_UserInfo)users.GetType().GetProperty("DynamicInfo").GetValue(users);
+        info.pve_money = 5;
+        Assert.True(enough(5));
+        Assert.False(enough(6));
+        info.pve_money = 0;
+    }
 }
