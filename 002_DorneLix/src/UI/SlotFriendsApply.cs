@@ -58,8 +58,8 @@ namespace DorneLix.UI
 			get_btn.SetActive(true);
 			get_yet_btn.SetActive(false);
 						if(Data!=null){
-								ShowDate(Data);
 								gameObject.SetActive(true);
+								ShowDate(Data);
 								return true;
 						}else{
 								gameObject.SetActive(false);
