@@ -116,6 +116,7 @@ namespace DorneLix.UI
 					UIManager.Instance.OpenNeedNotEnoughPanel(prestige_item_record_.item_id, table.AwardType.prop_item, 0, 0);
 					return;
 				}
+				last_world_prestige = PrestigeManager.Instance.WorldPrestige;
 			}
 			
 			private void OnCancelClick(GameObject go)
@@ -158,6 +159,7 @@ namespace DorneLix.UI
 								panel_.Show = false;
 							}, false, false));
 							
+							last_world_prestige = world_prestige;
 							break;
 						}
 					}
