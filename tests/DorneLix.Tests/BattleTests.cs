@@ -109,6 +109,8 @@ public class BattleTests : IDisposable
         Assert.Equal(0, (health - hero.status.hp) % 31);
         Assert.Equal(2, monsters.Count);
         Assert.All(monsters, m => Assert.Equal(m.attr.GetAttr(Attr.Health), m.status.hp));
+        // The demo's player is connected (READY), so it is not offline.
+        Assert.False(BattlefieldManager.Instance.player.mine.offline);
     }
 
     // Scene 16's events (battle_events 1: a set won on any child; 2: every monster killed, expecting victory): the hero's

@@ -237,7 +237,7 @@ namespace DorneLix.Adam
         public bool disableSwitch{ get; set; }
         public BasicUserShowHeroInfo portrait{ get; private set; }
         public int vip{ get; private set; }
-        public bool offline{ get { return connectivity.connectionState == BattlePlayerConnectState.State.Fine; } }
+        public bool offline{ get { return connectivity.connectionState == BattlePlayerConnectState.State.DROP; } }
         public bool connected{ get { return connectivity.connectionState == BattlePlayerConnectState.State.Connected; } }
         public int syncSequence{ get; set; }
         public bool hasControl
