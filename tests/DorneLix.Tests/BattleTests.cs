@@ -111,6 +111,13 @@ public class BattleTests : IDisposable
         Assert.All(monsters, m => Assert.Equal(m.attr.GetAttr(Attr.Health), m.status.hp));
         // The demo's player is connected (READY), so it is not offline.
         Assert.False(BattlefieldManager.Instance.player.mine.offline);
+
+        // Leaving a scene sends the called partners back (DisposeAll) while every slot is idle: the slots stay free, so
+        // the second hero can still be called.
+        CallPartner partners = BattlefieldManager.Instance.player.mine.callPartner;
+        CallPartner.CallFailedReson reason;
+        partners.DisposeAll();
+        Assert.True(partners.CanCall(1, out reason));
     }
 
     // Scene 16's events (battle_events 1: a set won on any child; 2: every monster killed, expecting victory): the hero's

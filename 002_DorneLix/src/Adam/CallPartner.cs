@@ -108,9 +108,9 @@ namespace DorneLix.Adam
             {
                 now = now || isDead;
 
-                state = State.Dispose;
                 if (null != partner)
                 {
+                    state = State.Dispose;
                     if (now)
                     {
                         partner.SetActive(false);
