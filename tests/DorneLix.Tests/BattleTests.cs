@@ -159,5 +159,12 @@ public class BattleTests : IDisposable
         EngineLoop.RunFrames(15, 1f / 30f);
         Assert.Equal(attack + 50, hero.attr.GetAttr(Attr.Attack));
         Assert.True(EngineLoop.RunUntil(() => hero.attr.GetAttr(Attr.Attack) == attack, 1f / 30f, 30));
+
+        // A context captured from the hero's sync object alone holds no target object: a tag filter checks the tag it
+        // captured.
+        var strike = DorneLix.Adam.SkillEffect.EffectBase.CreateEffect(1);
+        strike.ctx.Capture(hero.syncObject, hero.targetObject.camp, null);
+        Assert.True(new DorneLix.Adam.SkillEffect.IsTag(new List<string> { "Player" }).Test(strike));
+        Assert.False(new DorneLix.Adam.SkillEffect.IsTag(new List<string> { "Monster" }).Test(strike));
     }
 }

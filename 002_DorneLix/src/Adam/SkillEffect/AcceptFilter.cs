@@ -235,14 +235,14 @@ namespace DorneLix.Adam.SkillEffect
         public IsTag(List<string> tags) { mTags = tags; }
 
         /// <summary>
-        /// Checks the tag of the effect context's target object.
+        /// Checks the tag captured in the effect context.
         /// </summary>
         public bool Test(EffectBase e)
         {
             for (int i = 0; i < mTags.Count; ++i)
             {
                 var tag = mTags[i];
-                if (e.ctx.targetObject.CompareTag(tag))
+                if (e.ctx.CompareTag(tag))
                 {
                     return true;
                 }
