@@ -51,6 +51,10 @@ public class StartTests : IDisposable
         // As a new process with enough memory has them (the failing start flags the device in QualityManager).
         SystemInfo.systemMemorySize = 4096;
         QualityManager.Instance.hardwareNotSupported = false;
+        // And the platform, model and screen of the host (the low-memory iPad's start takes the screen down).
+        Application.platform = RuntimePlatform.LinuxPlayer;
+        SystemInfo.deviceModel = "PC";
+        Screen.SetResolution(1280, 720, true);
         TestProcess.DeleteFolder();
     }
 
@@ -145,6 +149,23 @@ public class StartTests : IDisposable
         // Its id (1) is at most 1000, so the failure goes to the SDK too.
         Assert.Contains(logs_, l => l.StartsWith("InitException"));
         Assert.Contains(logs_, l => l.EndsWith("|E|1"));
+    }
+
+    // An iPad with little memory and a large screen (the host's 1280 x 720): the start's first step takes the resolution
+    // down to 70 % (the steps after it run as on the host).
+    [Fact]
+    public void Start_OnALowMemoryIPad_TakesTheResolutionDown()
+    {
+        // As a new process has it: the screen not yet recorded by InitBaseSettings.
+        QualityManager.Instance.deviceScreenWidth = QualityManager.Instance.deviceScreenHeight = 0;
+        Application.platform = RuntimePlatform.IPhonePlayer;
+        SystemInfo.deviceModel = "iPad";
+        SystemInfo.systemMemorySize = 1024;
+        Program.BuildStartScene();
+        Assert.True(EngineLoop.RunUntil(() => logs_.Exists(l => l.StartsWith("Coroutine finished: AdjustResolution")), 1f / 30f, 300));
+        Application.platform = RuntimePlatform.LinuxPlayer;
+
+        Assert.Equal(new[] { 896, 504 }, new[] { Screen.width, Screen.height });
     }
 
     /// <summary>The game server stand-in on the port the server list names, each connection served as the program does.</summary>

@@ -165,16 +165,16 @@ public class InitGame : MonoBehaviour
     {
         if( Application.platform == RuntimePlatform.IPhonePlayer )
         {
-            if( SystemInfo.deviceModel.Contains( "iPad" ) && SystemInfo.systemMemorySize < 1500 && QualityManager.Instance.deviceScreenWidth > 1000 )
+            if( SystemInfo.deviceModel.Contains( "iPad" ) && SystemInfo.systemMemorySize < 1500 && Screen.width > 1000 )
             {
                 // A 2048x1536 iPad becomes 1433x1075, because the cast truncates 1433.6 and
                 // 1075.2.
-                Screen.SetResolution( (int) ( QualityManager.Instance.deviceScreenWidth * 0.7f ), (int) ( QualityManager.Instance.deviceScreenHeight * 0.7f ), true );
+                Screen.SetResolution( (int) ( Screen.width * 0.7f ), (int) ( Screen.height * 0.7f ), true );
             }
 
-            if ( SystemInfo.deviceModel.Contains ( "iPhone" ) && SystemInfo.systemMemorySize < 1500 && QualityManager.Instance.deviceScreenWidth > 1000 )
+            if ( SystemInfo.deviceModel.Contains ( "iPhone" ) && SystemInfo.systemMemorySize < 1500 && Screen.width > 1000 )
             {
-                Screen.SetResolution( (int) ( QualityManager.Instance.deviceScreenWidth * 0.8f ), (int) ( QualityManager.Instance.deviceScreenHeight * 0.8f ), true );
+                Screen.SetResolution( (int) ( Screen.width * 0.8f ), (int) ( Screen.height * 0.8f ), true );
             }
         }
         yield break;
