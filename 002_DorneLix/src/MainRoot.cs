@@ -246,7 +246,7 @@ namespace DorneLix
             obj.transform.localPosition = new Vector3(x, y);
             obj.transform.localRotation = Quaternion.identity;
             obj.transform.localScale = Vector3.one;
-            obj.transform.parent = parent;
+            obj.transform.SetParent(parent, false);
             return obj;
         }
 

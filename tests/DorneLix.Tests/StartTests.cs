@@ -168,6 +168,20 @@ public class StartTests : IDisposable
         Assert.Equal(new[] { 896, 504 }, new[] { Screen.width, Screen.height });
     }
 
+    // A prefab set under a holder away from the origin and scaled takes the local place, rotation and scale given.
+    [Fact]
+    public void InitPrefab2Holder_UnderAMovedAndScaledHolder_TakesTheLocalValuesGiven()
+    {
+        Transform holder = new GameObject("holder").transform;
+        holder.position = new Vector3(100f, 50f, 0f);
+        holder.localScale = new Vector3(2f, 2f, 2f);
+
+        GameObject obj = MainRoot.InitPrefab2Holder("Prefabs_System/battle_zhenrong_01", holder, 10f, 20f);
+        Assert.Same(holder, obj.transform.parent);
+        Assert.Equal(new Vector3(10f, 20f, 0f), obj.transform.localPosition);
+        Assert.Equal(Vector3.one, obj.transform.localScale);
+    }
+
     /// <summary>The game server stand-in on the port the server list names, each connection served as the program does.</summary>
     internal static TcpListener StartGameServer()
     {
