@@ -109,6 +109,15 @@ public class BattleTests : IDisposable
         Assert.Equal(0, (health - hero.status.hp) % 31);
         Assert.Equal(2, monsters.Count);
         Assert.All(monsters, m => Assert.Equal(m.attr.GetAttr(Attr.Health), m.status.hp));
+        // The demo's player is connected (READY), so it is not offline.
+        Assert.False(BattlefieldManager.Instance.player.mine.offline);
+
+        // Leaving a scene sends the called partners back (DisposeAll) while every slot is idle: the slots stay free, so
+        // the second hero can still be called.
+        CallPartner partners = BattlefieldManager.Instance.player.mine.callPartner;
+        CallPartner.CallFailedReson reason;
+        partners.DisposeAll();
+        Assert.True(partners.CanCall(1, out reason));
     }
 
     // Scene 16's events (battle_events 1: a set won on any child; 2: every monster killed, expecting victory): the hero's
@@ -150,5 +159,12 @@ public class BattleTests : IDisposable
         EngineLoop.RunFrames(15, 1f / 30f);
         Assert.Equal(attack + 50, hero.attr.GetAttr(Attr.Attack));
         Assert.True(EngineLoop.RunUntil(() => hero.attr.GetAttr(Attr.Attack) == attack, 1f / 30f, 30));
+
+        // A context captured from the hero's sync object alone holds no target object: a tag filter checks the tag it
+        // captured.
+        var strike = DorneLix.Adam.SkillEffect.EffectBase.CreateEffect(1);
+        strike.ctx.Capture(hero.syncObject, hero.targetObject.camp, null);
+        Assert.True(new DorneLix.Adam.SkillEffect.IsTag(new List<string> { "Player" }).Test(strike));
+        Assert.False(new DorneLix.Adam.SkillEffect.IsTag(new List<string> { "Monster" }).Test(strike));
     }
 }
