@@ -576,7 +576,7 @@ namespace DorneLix
 				result = (proto.ConstDefine)3;
 				break;
 			case 4:
-				result = (proto.ConstDefine)3;
+				source.ThrowEnumException(typeof(proto.ConstDefine), num);
 				break;
 			default:
 				source.ThrowEnumException(typeof(proto.ConstDefine), num);

@@ -133,6 +133,15 @@ public class ProtocolTests
     }
 
     [Fact]
+    public void EnumValue_ReadsBackAsItself_AndAnUndeclaredOneIsRefused()
+    {
+        var serializer = new DorneLix.Serializer();
+        // wire number 4: no ConstDefine has it
+        Assert.Equal(ConstDefine.MAX_TEST, Read<ConstDefine>(serializer, new byte[] { 0x08, 0x03 }));
+        Assert.Throws<ProtoException>(() => Read<ConstDefine>(serializer, new byte[] { 0x08, 0x04 }));
+    }
+
+    [Fact]
     public void LoginDataVersions_CarryTheCategoriesTheClientNames()
     {
         var login = new MSG_CS_GSLogin { gs_login_info = new GSLoginInfo() };
