@@ -4,7 +4,7 @@ namespace DorneLix
     {
         /// <summary>
         /// Writes an ActivityCommandDefine as field 1 with the Variant wire type. The number
-        /// written is picked by the chain below, not taken from the enum's own underlying value.
+        /// written is picked by the chain below and is the member's own value.
         /// </summary>
         private static void Write(global::proto.ActivityCommandDefine a, global::ProtoBuf.ProtoWriter b)
         {
@@ -13,9 +13,9 @@ namespace DorneLix
             // header already in the writer.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             // Members are tested one at a time, in order, and the first equal one decides the
-            // number. Many members share a wire number here. For example, ACTIVITY_CMD_BEGIN,
-            // ACTIVITY_CMD_NEW_USER_GIFT and ACTIVITY_CMD_REDEEM_CODE all write 0, so the wire
-            // value alone cannot tell them apart.
+            // number. Many members share a value here. For example, ACTIVITY_CMD_BEGIN,
+            // ACTIVITY_CMD_ITEM_EXCHANGE and ACTIVITY_CMD_ENTER_SCENE are all 0 and all write 0,
+            // so the wire value alone cannot tell them apart.
             if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_BEGIN)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
@@ -24,38 +24,38 @@ namespace DorneLix
             else
                 if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_NEW_USER_GIFT)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
             }
 
             else
                     if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_DOUBLE_RATE_TASK_EXP)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
             }
 
             else
                         if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_REDEEM_CODE)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(8, b);
             }
 
             else
                             if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_USER_LEVELUP)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(9, b);
             }
 
             else
                                 if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_ZUN_HUANG_RESET_FREE)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(10, b);
             }
 
             else
                                     if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_ZUN_HUANG_RESET_COST_CRITERIAL)
             {
-                // This member and several others below write 1, so any member in this chain is
-                // written only as 0, 1, 2 or 3.
+                // This member and several others below are 1 and write 1; the members with a
+                // number of their own (6 to 26) write that number.
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
             }
 
@@ -128,7 +128,7 @@ namespace DorneLix
             else
                                                                                     if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_ITEM_EXCHANGE_USER_ITEMID_RECEIVE)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(11, b);
             }
 
             else
@@ -140,19 +140,19 @@ namespace DorneLix
             else
                                                                                             if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_MALL_ADD_POINT_TAG_COST)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(12, b);
             }
 
             else
                                                                                                 if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_ROOM_JOIN_PASSWORD_LOGS)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(13, b);
             }
 
             else
                                                                                                     if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_EXIT_BATTLE_CONFIG_ROOM_DENY_ALL)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(14, b);
             }
 
             else
@@ -182,19 +182,19 @@ namespace DorneLix
             else
                                                                                                                         if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_USER_ADD_GOLD)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(15, b);
             }
 
             else
                                                                                                                             if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_YAO_SAI_POINT_EXCHANGE)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(16, b);
             }
 
             else
                                                                                                                                 if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_YAO_SAI_RANK_POINT)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(17, b);
             }
 
             else
@@ -212,7 +212,7 @@ namespace DorneLix
             else
                                                                                                                                             if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_WUXING_FUSE_CRITICAL_TIMES)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(18, b);
             }
 
             else
@@ -274,7 +274,7 @@ namespace DorneLix
             else
                                                                                                                                                                                     if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_CROSS_PK_ROOM_CREATE_OFFSET_MIN)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(19, b);
             }
 
             else
@@ -292,19 +292,19 @@ namespace DorneLix
             else
                                                                                                                                                                                                 if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_ITEM_BREAKDOWN_BASE_MATERIAL)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(20, b);
             }
 
             else
                                                                                                                                                                                                     if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_ITEM_BREAKDOWN_CRITICAL)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(21, b);
             }
 
             else
                                                                                                                                                                                                         if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_ITEM_BREAKDOWN_FORGE_TIMES)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(22, b);
             }
 
             else
@@ -322,19 +322,19 @@ namespace DorneLix
             else
                                                                                                                                                                                                                     if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_SHI_TU_EXP)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(23, b);
             }
 
             else
                                                                                                                                                                                                                         if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_ZHU_XIAN_TIME_ADD_MIN)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(24, b);
             }
 
             else
                                                                                                                                                                                                                             if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_LUCKY_ROLL_TY)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(25, b);
             }
 
             else
@@ -352,7 +352,7 @@ namespace DorneLix
             else
                                                                                                                                                                                                                                         if (a == global::proto.ActivityCommandDefine.ACTIVITY_CMD_FREE_CLEAN_YANYU)
             {
-                global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(26, b);
             }
 
             else
@@ -376,43 +376,36 @@ namespace DorneLix
             // The value is read as a 32-bit integer, so a negative number on the wire reaches the
             // switch as a negative int.
             int d = b.ReadInt32();
-            // Wire values 0 to 5 decode directly to the first six members in declaration order.
-            // Every other value, including negatives, falls through to the default branch.
+            // Wire values 0 and 6 to 10 decode directly to the first six members in declaration
+            // order. Every other value, including negatives, falls through to the default branch.
             switch (d)
             {
                 // Write sends 0 for many members, and all of them come back here as
-                // ACTIVITY_CMD_BEGIN. Because of that, a write followed by a read returns the same
-                // member only for some values.
+                // ACTIVITY_CMD_BEGIN, which is the same value, so a write followed by a read
+                // returns the value written.
                 case 0:
                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_BEGIN;
                     break;
-                // Write sends 1 for several members, such as
-                // ACTIVITY_CMD_ZUN_HUANG_RESET_COST_CRITERIAL. All of them read back as
-                // ACTIVITY_CMD_NEW_USER_GIFT.
-                case 1:
+                // Write sends 6 to 10 only for these five members, each its own number. Wire
+                // values 1, 2 and 3 are read in the default branch.
+                case 6:
                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_NEW_USER_GIFT;
                     break;
-                // Write sends 2 for several members, such as
-                // ACTIVITY_CMD_ITEM_EXCHANGE_USER_NEED_ITEM_CNT_LIM. All of them read back as
-                // ACTIVITY_CMD_DOUBLE_RATE_TASK_EXP.
-                case 2:
+                case 7:
                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_DOUBLE_RATE_TASK_EXP;
                     break;
-                // Write sends 3 only for ACTIVITY_CMD_WUXING_FUSE_COULD_NEW_FRIGE, and that member
-                // reads back as ACTIVITY_CMD_REDEEM_CODE.
-                case 3:
+                case 8:
                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_REDEEM_CODE;
                     break;
-                // No branch of Write emits 4 or 5, so these two cases are reached only by data
-                // that did not come from the Write method above.
-                case 4:
+                case 9:
                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_USER_LEVELUP;
                     break;
-                case 5:
+                case 10:
                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ZUN_HUANG_RESET_FREE;
                     break;
-                // Here d is 6 or more, or negative. Each test below compares d against 0 to 4, so
-                // none of them matches, and control passes to the inner default.
+                // Here d is 1 to 5, 11 or more, or negative. The inner switch compares d against
+                // the numbers already taken, so none of them matches, and control passes to the
+                // inner default.
                 default:
                     if (d == 1)
                         c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ZUN_HUANG_RESET_COST_CRITERIAL;
@@ -422,21 +415,21 @@ namespace DorneLix
                             case 0:
                                 c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_BEGIN;
                                 break;
-                            case 1:
+                            case 6:
                                 c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_NEW_USER_GIFT;
                                 break;
-                            case 2:
+                            case 7:
                                 c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_DOUBLE_RATE_TASK_EXP;
                                 break;
-                            case 3:
+                            case 8:
                                 c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_REDEEM_CODE;
                                 break;
-                            case 4:
+                            case 9:
                                 c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_USER_LEVELUP;
                                 break;
-                            // At this point every value left over ends at ThrowEnumException at
-                            // the bottom of the else chain. Decoding therefore fails for anything
-                            // outside 0 to 5.
+                            // Each test below gives the first member with the number d, and every
+                            // value left over ends at ThrowEnumException at the bottom of the else
+                            // chain. Decoding therefore fails for 4, 5 and anything outside 0 to 26.
                             default:
                                 if (d == 1)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ITEM_EXCHANGE_SERVER_NEED_ITEM_CNT_LIM;
@@ -456,19 +449,19 @@ namespace DorneLix
                                     if (d == 2)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_YAO_SAI_REWARD_MNG_SENT;
                                 else
-                                    if (d == 3)
+                                    if (d == 11)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ITEM_EXCHANGE_USER_ITEMID_RECEIVE;
                                 else
                                     if (d == 0)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_MALL_DEVIL_TAG_COST;
                                 else
-                                    if (d == 1)
+                                    if (d == 12)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_MALL_ADD_POINT_TAG_COST;
                                 else
-                                    if (d == 2)
+                                    if (d == 13)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ROOM_JOIN_PASSWORD_LOGS;
                                 else
-                                    if (d == 3)
+                                    if (d == 14)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_EXIT_BATTLE_CONFIG_ROOM_DENY_ALL;
                                 else
                                     if (d == 1)
@@ -483,13 +476,13 @@ namespace DorneLix
                                     if (d == 0)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ENTER_SCENE;
                                 else
-                                    if (d == 1)
+                                    if (d == 15)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_USER_ADD_GOLD;
                                 else
-                                    if (d == 2)
+                                    if (d == 16)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_YAO_SAI_POINT_EXCHANGE;
                                 else
-                                    if (d == 3)
+                                    if (d == 17)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_YAO_SAI_RANK_POINT;
                                 else
                                     if (d == 1)
@@ -498,7 +491,7 @@ namespace DorneLix
                                     if (d == 0)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_WUXING_FUSE;
                                 else
-                                    if (d == 1)
+                                    if (d == 18)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_WUXING_FUSE_CRITICAL_TIMES;
                                 else
                                     if (d == 1)
@@ -528,7 +521,7 @@ namespace DorneLix
                                     if (d == 0)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_SHOP_CENTER_DISCOUNT;
                                 else
-                                    if (d == 1)
+                                    if (d == 19)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_CROSS_PK_ROOM_CREATE_OFFSET_MIN;
                                 else
                                     if (d == 1)
@@ -537,13 +530,13 @@ namespace DorneLix
                                     if (d == 0)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ITEM_BREAKDOWN;
                                 else
-                                    if (d == 1)
+                                    if (d == 20)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ITEM_BREAKDOWN_BASE_MATERIAL;
                                 else
-                                    if (d == 2)
+                                    if (d == 21)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ITEM_BREAKDOWN_CRITICAL;
                                 else
-                                    if (d == 3)
+                                    if (d == 22)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ITEM_BREAKDOWN_FORGE_TIMES;
                                 else
                                     if (d == 1)
@@ -552,13 +545,13 @@ namespace DorneLix
                                     if (d == 0)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_USER_ADD_POINT;
                                 else
-                                    if (d == 1)
+                                    if (d == 23)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_SHI_TU_EXP;
                                 else
-                                    if (d == 2)
+                                    if (d == 24)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_ZHU_XIAN_TIME_ADD_MIN;
                                 else
-                                    if (d == 3)
+                                    if (d == 25)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_LUCKY_ROLL_TY;
                                 else
                                     if (d == 1)
@@ -567,7 +560,7 @@ namespace DorneLix
                                     if (d == 0)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_THOUSAND_EASY_COST;
                                 else
-                                    if (d == 1)
+                                    if (d == 26)
                                     c = global::proto.ActivityCommandDefine.ACTIVITY_CMD_FREE_CLEAN_YANYU;
                                 else
                                     b.ThrowEnumException(typeof(global::proto.ActivityCommandDefine), d);
@@ -581,8 +574,8 @@ namespace DorneLix
                     break;
             }
 
-            // The value returned is either one of the six members mapped from 0 to 5, or, when no
-            // branch assigned c, the default it started with.
+            // The value returned is either the member with the number read, or, when no branch
+            // assigned c, the default it started with.
             return c;
         }
 

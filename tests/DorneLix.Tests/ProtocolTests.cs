@@ -136,6 +136,14 @@ public class ProtocolTests
     public void EnumValue_ReadsBackAsItself_AndAnUndeclaredOneIsRefused()
     {
         var serializer = new DorneLix.Serializer();
+        foreach (var command in new[] { ActivityCommandDefine.ACTIVITY_CMD_BEGIN, ActivityCommandDefine.ACTIVITY_CMD_ZUN_HUANG_RESET_COST_CRITERIAL,
+            ActivityCommandDefine.ACTIVITY_CMD_YAO_SAI_REWARD_MNG_SENT, ActivityCommandDefine.ACTIVITY_CMD_WUXING_FUSE_COULD_NEW_FRIGE,
+            ActivityCommandDefine.ACTIVITY_CMD_NEW_USER_GIFT, ActivityCommandDefine.ACTIVITY_CMD_FREE_CLEAN_YANYU })
+        {
+            byte[] data = Write(serializer, command);
+            Assert.Equal(new byte[] { 0x08, (byte)command }, data);
+            Assert.Equal(command, Read<ActivityCommandDefine>(serializer, data));
+        }
         // wire number 4: no ConstDefine has it
         Assert.Equal(ConstDefine.MAX_TEST, Read<ConstDefine>(serializer, new byte[] { 0x08, 0x03 }));
         Assert.Throws<ProtoException>(() => Read<ConstDefine>(serializer, new byte[] { 0x08, 0x04 }));
