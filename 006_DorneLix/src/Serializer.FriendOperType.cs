@@ -20,7 +20,7 @@ namespace DorneLix
             else if (obj == FriendOperType.FRIEND_OPER_DISAGREE) ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             else if (obj == FriendOperType.FRIEND_OPER_RECOMMEND) ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             else if (obj == FriendOperType.FRIEND_OPER_AUTO_AGREE) ProtoBuf.ProtoWriter.WriteInt32(5, dest);
-            else if (obj == FriendOperType.FRIEND_OPER_DELETE) ProtoBuf.ProtoWriter.WriteInt32(6, dest);
+            else if (obj == FriendOperType.FRIEND_OPER_MAX) ProtoBuf.ProtoWriter.WriteInt32(6, dest);
             else ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
         }
 
@@ -39,7 +39,7 @@ namespace DorneLix
             else if (num == 3) result = FriendOperType.FRIEND_OPER_DISAGREE;
             else if (num == 4) result = FriendOperType.FRIEND_OPER_RECOMMEND;
             else if (num == 5) result = FriendOperType.FRIEND_OPER_AUTO_AGREE;
-            else if (num == 6) result = FriendOperType.FRIEND_OPER_DELETE;
+            else if (num == 6) result = FriendOperType.FRIEND_OPER_MAX;
             else source.ThrowEnumException(typeof(FriendOperType), num);
             return result;
         }

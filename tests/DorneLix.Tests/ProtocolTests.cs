@@ -144,6 +144,7 @@ public class ProtocolTests
             Assert.Equal(new byte[] { 0x08, (byte)command }, data);
             Assert.Equal(command, Read<ActivityCommandDefine>(serializer, data));
         }
+        Assert.Equal(FriendOperType.FRIEND_OPER_MAX, Read<FriendOperType>(serializer, Write(serializer, FriendOperType.FRIEND_OPER_MAX)));
         // wire number 4: no ConstDefine has it
         Assert.Equal(ConstDefine.MAX_TEST, Read<ConstDefine>(serializer, new byte[] { 0x08, 0x03 }));
         Assert.Throws<ProtoException>(() => Read<ConstDefine>(serializer, new byte[] { 0x08, 0x04 }));
