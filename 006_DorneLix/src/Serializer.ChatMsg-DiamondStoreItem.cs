@@ -576,8 +576,6 @@ namespace DorneLix
 				result = (proto.ConstDefine)3;
 				break;
 			case 4:
-				source.ThrowEnumException(typeof(proto.ConstDefine), num);
-				break;
 			default:
 				source.ThrowEnumException(typeof(proto.ConstDefine), num);
 				break;
