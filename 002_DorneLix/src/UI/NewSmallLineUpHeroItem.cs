@@ -105,8 +105,8 @@ namespace DorneLix.UI
                 string value = string.Empty;
                 bool hasOccupation = false;
                 // The element check runs first. Rarity, sex and level are checked only once
-                // hasOccupation is set, so they are skipped when the element fails or the record
-                // lists no classes.
+                // hasOccupation is set, that is when the hero's class is listed or the record lists
+                // no classes, so they are skipped when the element or the class fails.
                 if (record.element_type != hero.HeroElementType && record.element_type >= 0 && record.element_type < elements.Length)
                 {
                     type = DuelPrepare.IRLayer.LIMITTYPE.ELEMENT;
@@ -137,6 +137,10 @@ namespace DorneLix.UI
                         if (value.Length > 0)
                             value = value.Remove(value.Length - 1);
                     }
+                }
+                else
+                {
+                    hasOccupation = true;
                 }
 
                 if(hasOccupation)

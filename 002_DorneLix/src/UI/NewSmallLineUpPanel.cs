@@ -644,7 +644,7 @@ namespace DorneLix.UI
 				bool occ_yes = false;
 				// A negative element, rarity or sex in the limit record means that field is not
 				// constrained. The rarity, sex and level checks run only after the hero's
-				// occupation has matched the record's occupation list.
+				// occupation has matched the record's occupation list, or when that list is empty.
 				if (sl.element_type != hero.HeroElementType && sl.element_type >= 0)
 				{
 					isContain = true;
@@ -663,6 +663,10 @@ namespace DorneLix.UI
 					{
 						isContain = true;
 					}
+				}
+				else
+				{
+					occ_yes = true;
 				}
 				if (occ_yes)
 				{
