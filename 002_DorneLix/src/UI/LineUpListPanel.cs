@@ -492,13 +492,14 @@ namespace DorneLix.UI
                     }
 
                     // A type 0 item with an occupation other than -1 is dropped when its
-                    // occupation differs from that of the hero returned for index 0.
+                    // occupation differs from that of the hero at the edited position. An empty
+                    // or missing position (hero index -1) drops none.
                     if (iter.Record.type == 0 && iter.Record.occupation != -1)
                     {
-                        int lineup_index = 0;
-                        if (lineup_index >= 0)
+                        int hero_index = pos_info_ != null ? pos_info_.heroIndex : -1;
+                        if (hero_index >= 0)
                         {
-                            UserHero user_hero = HeroManager.Instance.GetUserHero((uint)lineup_index);
+                            UserHero user_hero = HeroManager.Instance.GetUserHero((uint)hero_index);
                             if (user_hero != null)
                             {
                                 rec.HeroRecord hero_rec = TableManager.Instance.hero_.GetRecord(user_hero.RawInfo.id);
