@@ -189,10 +189,10 @@ namespace DorneLix
 			}
 			else
 			{
-				// Version is copied on every merge, and the cache is updated before the remaining
-				// fields are merged.
+				// Version is copied on every merge, and the cache takes the message's own fields
+				// before they are merged, so the level-up report below carries the new level.
 				dynamic_info_.version = message.version;
-				UserInfoCache.Update(dynamic_info_);
+				UserInfoCache.Update(message);
 
 				if (message.nameSpecified)
 				{
