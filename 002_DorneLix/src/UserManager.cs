@@ -341,9 +341,9 @@ namespace DorneLix
 				}
 					
 				// The tree fields have no Specified check. They are taken from the message only
-				// when the stored syn_flag has the matching bit.
+				// when the message's syn_flag has the matching bit.
 				Util.BitFlagSetProxy flag = new Util.BitFlagSetProxy();
-				flag.Init(dynamic_info_.syn_flag);
+				flag.Init(message.syn_flag);
 				if (flag.GetFlagByIndex((uint)SynFlagType.IN_HERO_TREE_FLAG))
 				{
 					dynamic_info_.hero_tree = message.hero_tree;
