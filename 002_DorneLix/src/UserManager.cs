@@ -189,10 +189,10 @@ namespace DorneLix
 			}
 			else
 			{
-				// Version is copied on every merge, and the cache is updated before the remaining
-				// fields are merged.
+				// Version is copied on every merge, and the cache takes the message's own fields
+				// before they are merged, so the level-up report below carries the new level.
 				dynamic_info_.version = message.version;
-				UserInfoCache.Update(dynamic_info_);
+				UserInfoCache.Update(message);
 
 				if (message.nameSpecified)
 				{
@@ -341,9 +341,9 @@ namespace DorneLix
 				}
 					
 				// The tree fields have no Specified check. They are taken from the message only
-				// when the stored syn_flag has the matching bit.
+				// when the message's syn_flag has the matching bit.
 				Util.BitFlagSetProxy flag = new Util.BitFlagSetProxy();
-				flag.Init(dynamic_info_.syn_flag);
+				flag.Init(message.syn_flag);
 				if (flag.GetFlagByIndex((uint)SynFlagType.IN_HERO_TREE_FLAG))
 				{
 					dynamic_info_.hero_tree = message.hero_tree;
