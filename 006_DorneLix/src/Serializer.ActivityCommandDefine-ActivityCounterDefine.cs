@@ -590,8 +590,8 @@ namespace DorneLix
             // leaves a header in the stream when the throw happens.
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             // Numbers are again shared. For example, ACTIVITY_COUNTER_BEGIN,
-            // ACTIVITY_COUNTER_DOUBLE_TASK_EXP and ACTIVITY_COUNTER_YAO_SAI_DAY all write 0, so a
-            // receiver cannot tell these counters apart by number.
+            // ACTIVITY_COUNTER_DOUBLE_TASK_EXP and ACTIVITY_COUNTER_YAO_SAI_DAY all write 0: they
+            // are one slot index of the enum, whose meaning comes from the activity it belongs to.
             if (a == global::proto.ActivityCounterDefine.ACTIVITY_COUNTER_BEGIN)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(0, b);
